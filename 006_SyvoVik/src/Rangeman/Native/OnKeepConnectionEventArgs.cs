@@ -1,0 +1,11 @@
+using System;
+
+namespace SyvoVik.Rangeman.Native
+{
+    /// <summary>
+    /// OnKeepConnectionイベント引数
+    /// </summary>
+    public class OnKeepConnectionEventArgs : EventArgs
+    {
+    }
+}

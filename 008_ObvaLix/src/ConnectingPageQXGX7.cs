@@ -1,0 +1,26 @@
+using CASIO_Lib.ResourceManager;
+using ObvaLix.Util;
+using System;
+using Xamarin.Forms;
+
+namespace ObvaLix
+{
+    internal sealed class ConnectingPageQXGX7 : ConnectingPage
+    {
+        #region Logo
+        protected override ImageSource ImageLogoSource
+        {
+            // The string converts implicitly to a file-based ImageSource, so it must match a
+            // bundled image name.
+            get { return "cmn_rangeman_title_logo_connect"; }
+        }
+        #endregion
+
+        private readonly CASIO_Lib.WatchConstants.WatchModel mWatchModel = CASIO_Lib.WatchConstants.WatchModel.QxgX7;
+
+        public ConnectingPageQXGX7(String name) : base(name)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using CASIO_Lib;
+using Xamarin.Forms;
+
+namespace ObvaLix
+{
+    /// <summary>
+    /// Connecting screen for this model. Only the logo differs from the base page.
+    /// </summary>
+    sealed class ConnectingPageQXUN5 : ConnectingPage
+    {
+        // MTB-598
+        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.GW_B5600;
+
+        //--------------------------------------------------------------
+        // コンストラクタ
+        //--------------------------------------------------------------
+        public ConnectingPageQXUN5(String name) : base(name)
+        {
+        }
+
+        //--------------------------------------------------------------
+        // ブランドロゴのイメージソースを取得
+        //--------------------------------------------------------------
+        protected override ImageSource ImageLogoSource => "cmn_gm_title_logo_connect";
+    }
+}

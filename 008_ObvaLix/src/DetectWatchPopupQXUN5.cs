@@ -1,0 +1,31 @@
+using System;
+using Xamarin.Forms;
+using Version = ObvaLix.GshockUtility.Version;
+
+namespace ObvaLix
+{
+    /// <summary>
+    /// QXUN5（GW-B5600）のポップアップ表示を行う．
+    /// DetectWatchPopupを継承する．
+    /// </summary>
+    sealed class DetectWatchPopupQXUN5 : DetectWatchPopup
+    {
+        // MTB-598
+        readonly CASIO_Lib.WatchConstants.WatchModel mWatchModel = CASIO_Lib.WatchConstants.WatchModel.GW_B5600;
+
+        #region **** プロパティ ****
+
+        /// <summary>
+        /// Uses the same logo image as the connecting page.
+        /// </summary>
+        protected override string BrandLogName => "cmn_gm_title_logo_connect";
+
+        /// <summary>
+        /// The popup shows the short model name taken from the fixed model constant.
+        /// </summary>
+        protected override string ModelName => CASIO_Lib.WatchUtils.GetShortModelName(mWatchModel);
+
+        protected override double TopMaginOfImage => 42;
+        #endregion
+    }
+}
