@@ -1,0 +1,7 @@
+namespace AdobeAnalytics
+{
+	public enum Gender
+	{
+		Unknown
+	}
+}
