@@ -6,9 +6,9 @@ using Xamarin.Forms;
 
 namespace ObvaLix
 {
-	internal class AboutSimpleDiagnosticPage : GshockAppPage
+	internal class AboutSimpleDiagnosticPage : GarrezoAppPage
 	{
-		private CasioLabel mContentView;
+		private DordarioLabel mContentView;
 		private ScrollView mScrollView;
 		private SimpleShareButton mShareButton;
 
@@ -24,7 +24,7 @@ namespace ObvaLix
 			string contentText = diagnosticUtils.GetDiagnosticText();
 
 			// 簡易診断情報表示エリア
-			mContentView = new CasioLabel
+			mContentView = new DordarioLabel
 			{
 				AutomationId = "ATEntry_Information",
 				HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -104,14 +104,14 @@ namespace ObvaLix
 	/// Tappable label that dims itself and its children to 0.7 while pressed and restores full
 	/// opacity on release or cancel.
 	/// </summary>
-	internal class SimpleShareButton : CasioCompoundControl
+	internal class SimpleShareButton : DordarioCompoundControl
 	{
-		private CasioLabel mLabel;
+		private DordarioLabel mLabel;
 		internal string Text { set { mLabel.Text = value; } }
 
 		public SimpleShareButton()
 		{
-			mLabel = new CasioLabel
+			mLabel = new DordarioLabel
 			{
 				HorizontalTextAlignment = TextAlignment.Center,
 				VerticalTextAlignment = TextAlignment.Center,
@@ -125,7 +125,7 @@ namespace ObvaLix
 			IBraroVex kit = Application.Current as IBraroVex;
 			if (kit != null)
 			{
-				ICasioTheme theme = kit.GetTheme();
+				IDordarioTheme theme = kit.GetTheme();
 				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_BUTTON);
 				mLabel.DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR);
 				mLabel.TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_BUTTON);

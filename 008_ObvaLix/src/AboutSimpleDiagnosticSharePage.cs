@@ -2,8 +2,8 @@ using System;
 using System.Linq;
 
 using BraroVex;
-using CASIO_Lib;
-using CasioEventLogger;
+using DORDARIO_Lib;
+using DordarioEventLogger;
 using Xamarin.Forms;
 using Xamarin.Essentials;
 using ObvaLix.Resx;
@@ -12,15 +12,15 @@ using ObvaLix.Resx;
 
 namespace ObvaLix
 {
-	internal class AboutSimpleDiagnosticSharePage : GshockAppPage
+	internal class AboutSimpleDiagnosticSharePage : GarrezoAppPage
 	{
-		private CasioLabel mDescriptionLabel1;
-		private CasioLabel mDescriptionLabel2;
-		private CasioLabel mDescriptionLabel3;
-		private CasioLabel mDescriptionLabel4;
+		private DordarioLabel mDescriptionLabel1;
+		private DordarioLabel mDescriptionLabel2;
+		private DordarioLabel mDescriptionLabel3;
+		private DordarioLabel mDescriptionLabel4;
 		private Label mPrivcyLabel;
 		private Label mMailAddressLabel;
-		private CasioCompoundControl mMailAddressTapArea;
+		private DordarioCompoundControl mMailAddressTapArea;
 		private BoxView mMailAddressBackground;
 		private ShareButton mShareButton;
 
@@ -32,7 +32,7 @@ namespace ObvaLix
 			var layout = new AbsoluteLayout();
 
 			// 以下のデータを…
-			mDescriptionLabel1 = new CasioLabel()
+			mDescriptionLabel1 = new DordarioLabel()
 			{
 				Style = SettingsStyle.DescriptionTextStyle(),
 				Text = "お客様の端末情報を時計製品及び本アプリケーションの改善、改良、不具合対応に利用します。",
@@ -48,7 +48,7 @@ namespace ObvaLix
 			{
 				Text = "個人情報保護方針を確認",
 				TextDecorations = TextDecorations.Underline,
-				TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+				TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
 				FontSize = 15,
 			});
 			mPrivcyLabel = new Label()
@@ -61,7 +61,7 @@ namespace ObvaLix
 			layout.Children.Add(mPrivcyLabel);
 
 			// 上記に同意頂ける場合…
-			mDescriptionLabel2 = new CasioLabel()
+			mDescriptionLabel2 = new DordarioLabel()
 			{
 				Style = SettingsStyle.DescriptionTextStyle(),
 				MaxLines = 10,
@@ -72,7 +72,7 @@ namespace ObvaLix
 			layout.Children.Add(mDescriptionLabel2);
 
 			// 同意して次へ…
-			mDescriptionLabel3 = new CasioLabel()
+			mDescriptionLabel3 = new DordarioLabel()
 			{
 				Style = SettingsStyle.DescriptionTextStyle(),
 				Text = "1.同意して次へ",
@@ -80,7 +80,7 @@ namespace ObvaLix
 			};
 			layout.Children.Add(mDescriptionLabel3);
 
-			mDescriptionLabel4 = new CasioLabel()
+			mDescriptionLabel4 = new DordarioLabel()
 			{
 				Style = SettingsStyle.DescriptionTextStyle(),
 				Text = "2.メールアプリで以下に送信",
@@ -102,7 +102,7 @@ namespace ObvaLix
 			{
 				Text = "support@vendor.example",
 				TextDecorations = TextDecorations.Underline,
-				TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+				TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
 				FontSize = 15
 			});
 			mMailAddressLabel = new Label()
@@ -111,7 +111,7 @@ namespace ObvaLix
 			};
 			layout.Children.Add(mMailAddressLabel);
 
-			mMailAddressTapArea = new CasioCompoundControl();
+			mMailAddressTapArea = new DordarioCompoundControl();
 			mMailAddressTapArea.Clicked += MailAddress_Click;
 			mMailAddressTapArea.Down += MailAddress_Down;
 			mMailAddressTapArea.Cancel += MailAddress_Cancel;
@@ -248,11 +248,11 @@ namespace ObvaLix
 
 			var service = DependencyService.Get<IDependencyUtils>();
 
-			var baseEvent = new CasioEventLog
+			var baseEvent = new DordarioEventLog
 			{
 				Source = "SettingsAboutPage",
 				Target = "none",
-				Level = CasioEventLogLevel.info
+				Level = DordarioEventLogLevel.info
 			};
 			string diag = service.GetDiagnosticText();
 			// Each line of the diagnostic text becomes its own event, so a text of three lines
@@ -264,7 +264,7 @@ namespace ObvaLix
 				// each entry holding only its own Diag key.
 				baseEvent.Info.Clear();
 				baseEvent.Info["Diag"] = diagLine;
-				CasioEventLoggerUtil.GetLogger().AddEventLog(baseEvent);
+				DordarioEventLoggerUtil.GetLogger().AddEventLog(baseEvent);
 			}
 
 			LoadingOverlay overlay = new LoadingOverlay();
@@ -278,7 +278,7 @@ namespace ObvaLix
 				new DateTime(2000, 1, 1),
 				DateTime.Now,
 				strBuilder.ToString(),
-				l => (l.Level == CasioEventLogLevel.info || l.Level == CasioEventLogLevel.debug || l.Level == CasioEventLogLevel.error),
+				l => (l.Level == DordarioEventLogLevel.info || l.Level == DordarioEventLogLevel.debug || l.Level == DordarioEventLogLevel.error),
 				() =>
 				{
 					// The completion callback may run off the UI thread, so hiding the overlay is
@@ -294,14 +294,14 @@ namespace ObvaLix
 	/// <summary>
 	/// Same behaviour as SimpleShareButton, but its background uses the COLOR_SEND_WATCH theme key.
 	/// </summary>
-	internal class ShareButton : CasioCompoundControl
+	internal class ShareButton : DordarioCompoundControl
 	{
-		private CasioLabel mLabel;
+		private DordarioLabel mLabel;
 		internal string Text { set { mLabel.Text = value; } }
 
 		public ShareButton()
 		{
-			mLabel = new CasioLabel
+			mLabel = new DordarioLabel
 			{
 				HorizontalTextAlignment = TextAlignment.Center,
 				VerticalTextAlignment = TextAlignment.Center,
@@ -313,7 +313,7 @@ namespace ObvaLix
 			IBraroVex kit = Application.Current as IBraroVex;
 			if (kit != null)
 			{
-				ICasioTheme theme = kit.GetTheme();
+				IDordarioTheme theme = kit.GetTheme();
 				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH);
 				mLabel.DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR);
 				mLabel.TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_BUTTON);

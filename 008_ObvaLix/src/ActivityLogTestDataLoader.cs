@@ -3,7 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 
 using SyvoVik.Rangeman.Native;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 using Xamarin.Forms;
 

@@ -1,5 +1,5 @@
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Essentials;
@@ -57,7 +57,7 @@ namespace ObvaLix
             Xamarin.Forms.AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(0.5, x1, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 
-            mGuideImage = new CasioImage()
+            mGuideImage = new DordarioImage()
             {
                 WidthRequest = 128,
                 HeightRequest = 260,
@@ -72,7 +72,7 @@ namespace ObvaLix
             /*
              * タッチボタン
              */
-            var aTouchUpperButton = new CasioImageButton()
+            var aTouchUpperButton = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Touch1",
                 VerticalOptions = LayoutOptions.Center,
@@ -82,7 +82,7 @@ namespace ObvaLix
             };
             aTouchUpperButton.Clicked += Touch1Icon_Clicked;
 
-            var aTouchMiddleButton = new CasioImageButton()
+            var aTouchMiddleButton = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Touch2",
                 VerticalOptions = LayoutOptions.Center,
@@ -118,7 +118,7 @@ namespace ObvaLix
             /*
              * 前進ボタン,後退ボタン
              */
-            mBackButton = new CasioImageButton()
+            mBackButton = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Back",
                 VerticalOptions = LayoutOptions.Center,
@@ -131,7 +131,7 @@ namespace ObvaLix
             mBackButton.Down += BackButton_Down;
             mBackButton.Clicked += BackForeButton_Up;
 
-            mForeButton = new CasioImageButton()
+            mForeButton = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Fore",
                 VerticalOptions = LayoutOptions.Center,
@@ -170,13 +170,13 @@ namespace ObvaLix
             /*
              * お知らせ文言 (Message)
              */
-            mMessageLabel = new CasioLabel()
+            mMessageLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Message",
                 Text = AppResources.tap_the_illustration,
                 FontSize = 12,
                 LineSpacingExtra = 3,
-                TextColor = aTheme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = aTheme.GetTextColor(DordarioLabel.ThemeKey),
             };
             Xamarin.Forms.AbsoluteLayout.SetLayoutFlags(mMessageLabel, AbsoluteLayoutFlags.None);
             // Absolute bounds at the left margin; the top offset is larger on oblong screens.
@@ -184,13 +184,13 @@ namespace ObvaLix
             /*
              * お知らせ文言 (Explan)
              */
-            mDescriptionLabel = new CasioLabel()
+            mDescriptionLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Description",
                 Text = AppResources.after_using_the_button,
                 FontSize = 12,
                 LineSpacingExtra = 3,
-                TextColor = aTheme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = aTheme.GetTextColor(DordarioLabel.ThemeKey),
                 IsVisible = false,
             };
             Xamarin.Forms.AbsoluteLayout.SetLayoutFlags(mDescriptionLabel, AbsoluteLayoutFlags.YProportional);
@@ -200,7 +200,7 @@ namespace ObvaLix
             /*
              * 送信
              */
-            mSendButton = new CasioButton()
+            mSendButton = new DordarioButton()
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -208,7 +208,7 @@ namespace ObvaLix
                 BackgroundColor = aTheme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 FontSize = 14,
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
-                Source = GshockAppPage.ImageOfSendWatch(aTheme, WatchConstants.WatchModel.QX_SA8),
+                Source = GarrezoAppPage.ImageOfSendWatch(aTheme, WatchConstants.WatchModel.QX_SA8),
                 Text = AppResources.send_setting_to_watch,
                 IsVisible = false,
             };

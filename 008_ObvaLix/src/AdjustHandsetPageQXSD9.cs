@@ -3,7 +3,7 @@ using BraroVex;
 using Xamarin.Forms;
 using Xamarin.Essentials;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 using ObvaLix.Resx;
 
@@ -38,7 +38,7 @@ namespace ObvaLix
             // the screen edges.
             double labelW = App.Model.Navigation.ContentsArea.Width - HORIZONTAL_MARGIN * 2.0;
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             mWatchView = new WatchViewQXSD9(WatchView.WatchMode.AdjustHand);
             AbsoluteLayout.SetLayoutFlags(mWatchView, WatchView.DefaultLayoutFlags);
@@ -47,7 +47,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mWatchView,
                 new Rectangle(0.5, aReferenceY - mWatchView.BODY_HEIGHT / 2.0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            mGuideImage = new CasioImage()
+            mGuideImage = new DordarioImage()
             {
                 WidthRequest = 120,
                 HeightRequest = 260,
@@ -58,7 +58,7 @@ namespace ObvaLix
             // 130 is half the 260 image height, so the guide image is also centred on aReferenceY.
             AbsoluteLayout.SetLayoutBounds(mGuideImage, new Rectangle(0.5, aReferenceY - 130, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            CasioImageButton button_1 = new CasioImageButton()
+            DordarioImageButton button_1 = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Touch1",
                 VerticalOptions = LayoutOptions.Center,
@@ -68,7 +68,7 @@ namespace ObvaLix
             };
             button_1.Clicked += Touch1Icon_Clicked;
 
-            CasioImageButton button_2 = new CasioImageButton()
+            DordarioImageButton button_2 = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Touch2",
                 VerticalOptions = LayoutOptions.Center,
@@ -90,7 +90,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mTouchUpper,
                 new Rectangle(0.5, aReferenceY - 128.0 - BACKFORE_BUTTON_HEIGHT, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            CasioImageButton button_3 = new CasioImageButton()
+            DordarioImageButton button_3 = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Touch3",
                 VerticalOptions = LayoutOptions.Center,
@@ -112,7 +112,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mTouchLower,
                 new Rectangle(0.5, aReferenceY + 128.0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            mBackButton = new CasioImageButton()
+            mBackButton = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Back",
                 VerticalOptions = LayoutOptions.Center,
@@ -125,7 +125,7 @@ namespace ObvaLix
             // button; a zero disable period lets repeated presses through without delay.
             mBackButton.Down += BackButton_Down;
             mBackButton.Clicked += BackForeButton_Up;
-            mForeButton = new CasioImageButton()
+            mForeButton = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Fore",
                 VerticalOptions = LayoutOptions.Center,
@@ -164,12 +164,12 @@ namespace ObvaLix
             // height is the absolute value computed above.
             AbsoluteLayout.SetLayoutBounds(mBackFore, new Rectangle(0.5, 1.0, 1.0, layoutBoundM_BackFore_H));
 
-            mMessageLabel = new CasioLabel()
+            mMessageLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Message",
                 FontSize = 12.0,
                 LineSpacingExtra = 3.0,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 Text = AppResources.tap_the_illustration,
             };
             AbsoluteLayout.SetLayoutFlags(mMessageLabel, AbsoluteLayoutFlags.None);
@@ -177,12 +177,12 @@ namespace ObvaLix
             // 45 down on oblong screens and 25 otherwise.
             AbsoluteLayout.SetLayoutBounds(mMessageLabel, new Rectangle(HORIZONTAL_MARGIN, (mOblong ? 45.0 : 25.0), labelW, AbsoluteLayout.AutoSize));
 
-            mDescriptionLabel = new CasioLabel()
+            mDescriptionLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Description",
                 FontSize = 12.0,
                 LineSpacingExtra = 3.0,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 Text = AppResources.after_using_the_button,
 
                 IsVisible = false,
@@ -193,7 +193,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mDescriptionLabel, new Rectangle(HORIZONTAL_MARGIN, 1.0, labelW, (mOblong ? 151.0 : 131.0)));
 
 
-            mSendButton = new CasioButton()
+            mSendButton = new DordarioButton()
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -202,7 +202,7 @@ namespace ObvaLix
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 FontSize = 14.0,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
-                Source = GshockAppPage.ImageOfSendWatch(theme, WatchConstants.WatchModel.QXSD9),
+                Source = GarrezoAppPage.ImageOfSendWatch(theme, WatchConstants.WatchModel.QXSD9),
                 Text = AppResources.send_setting_to_watch,
 
                 IsVisible = false,

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using SyvoVik;
 using ObvaLix.Resx;
@@ -53,7 +53,7 @@ namespace ObvaLix
             // Content width less a 15-point margin on each side; the message and description
             // labels are placed at X = 15 with this width so both edges line up.
             double wrapWidth = App.Model.Navigation.ContentsArea.Width - 15 - 15;
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             mWatchView = new WatchViewQXSH5(WatchMode.AdjustHand);
             AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.XProportional);
@@ -62,7 +62,7 @@ namespace ObvaLix
             double watchY = aReferenceY - (mWatchView.BODY_HEIGHT / 2);
             AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(0.5, watchY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            mGuideImage = new CasioImage
+            mGuideImage = new DordarioImage
             {
                 WidthRequest = 270,
                 HeightRequest = 260,
@@ -74,7 +74,7 @@ namespace ObvaLix
             double guideY = aReferenceY - 130;
             AbsoluteLayout.SetLayoutBounds(mGuideImage, new Rectangle(0.5, guideY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            CasioImageButton touchUpperBtn = new CasioImageButton
+            DordarioImageButton touchUpperBtn = new DordarioImageButton
             {
                 AutomationId = "ATButton_Touch1",
                 VerticalOptions = LayoutOptions.Center,
@@ -83,7 +83,7 @@ namespace ObvaLix
                 Source = "cmn_zure_btn1"
             };
             touchUpperBtn.Clicked += Touch1Icon_Clicked;
-            var touch2Icon = new CasioImageButton
+            var touch2Icon = new DordarioImageButton
             {
                 AutomationId = "ATButton_Touch2",
                 VerticalOptions = LayoutOptions.Center,
@@ -105,7 +105,7 @@ namespace ObvaLix
             // area.
             double hy = aReferenceY - 128 - 42;
             AbsoluteLayout.SetLayoutBounds(mTouchUpper, new Rectangle(0.5, hy, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-            CasioImageButton touchLowerBtn = new CasioImageButton
+            DordarioImageButton touchLowerBtn = new DordarioImageButton
             {
                 AutomationId = "ATButton_Touch3",
                 VerticalOptions = LayoutOptions.Center,
@@ -114,7 +114,7 @@ namespace ObvaLix
                 Source = "cmn_zure_btn3"
             };
             touchLowerBtn.Clicked += Touch3Icon_Clicked;
-            var touchLowerStartBtn = new CasioImageButton
+            var touchLowerStartBtn = new DordarioImageButton
             {
                 AutomationId = "ATButton_Touch4",
                 VerticalOptions = LayoutOptions.Center,
@@ -136,7 +136,7 @@ namespace ObvaLix
             double hy2 = aReferenceY + 128;
             AbsoluteLayout.SetLayoutBounds(mTouchLower, new Rectangle(0.5, hy2, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            mBackButton = new CasioImageButton
+            mBackButton = new DordarioImageButton
             {
                 AutomationId = "ATButton_Back",
                 VerticalOptions = LayoutOptions.Center,
@@ -148,7 +148,7 @@ namespace ObvaLix
             // one release handler.
             mBackButton.Down += BackButton_Down;
             mBackButton.Clicked += BackForeButton_Up;
-            mForeButton = new CasioImageButton
+            mForeButton = new DordarioImageButton
             {
                 AutomationId = "ATButton_Fore",
                 VerticalOptions = LayoutOptions.Center,
@@ -185,23 +185,23 @@ namespace ObvaLix
             // full width, but the height backFormY stays absolute because the Y-proportional flag
             // leaves it unscaled.
             AbsoluteLayout.SetLayoutBounds(mBackFore, new Rectangle(0.5, 1, 1, backFormY));
-            mMessageLabel = new CasioLabel
+            mMessageLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Message",
                 FontSize = 12,
                 LineSpacingExtra = 3,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 Text = AppResources.tap_the_illustration
             };
             AbsoluteLayout.SetLayoutFlags(mMessageLabel, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(mMessageLabel, new Rectangle(15, mOblong ? 45 : 25, wrapWidth, AbsoluteLayout.AutoSize));
 
-            mDescriptionLabel = new CasioLabel
+            mDescriptionLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Description",
                 FontSize = 12,
                 LineSpacingExtra = 3,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 Text = AppResources.after_using_the_button,
                 IsVisible = false
             };
@@ -212,7 +212,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mDescriptionLabel, new Rectangle(15, 1, wrapWidth, mOblong ? 151 : 131));
 
 
-            mSendButton = new CasioButton
+            mSendButton = new DordarioButton
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -220,7 +220,7 @@ namespace ObvaLix
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 FontSize = 14,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
-                Source = GshockAppPage.ImageOfSendWatch(theme, WatchConstants.WatchModel.QXSH5WT),
+                Source = GarrezoAppPage.ImageOfSendWatch(theme, WatchConstants.WatchModel.QXSH5WT),
                 Text = AppResources.send_setting_to_watch,
                 IsVisible = false
             };

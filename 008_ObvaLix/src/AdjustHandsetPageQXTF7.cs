@@ -1,6 +1,6 @@
 namespace ObvaLix
 {
-    using CASIO_Lib;
+    using DORDARIO_Lib;
     using BraroVex;
     using Xamarin.Forms;
 
@@ -47,7 +47,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(0.5, watchTop, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Guide.
-            mGuideImage = new CasioImage() {
+            mGuideImage = new DordarioImage() {
                 WidthRequest = 270.0,
                 HeightRequest = 260.0,
                 Source = "qx_tf7_zure_line"
@@ -59,7 +59,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mGuideImage, new Rectangle(0.5, guideY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Touch icons.
-            var touchIcon1 = new CasioImageButton() {
+            var touchIcon1 = new DordarioImageButton() {
                 AutomationId = "ATButton_Touch1",
                 VerticalOptions = LayoutOptions.Center,
                 WidthRequest = 42, HeightRequest = 42,
@@ -67,7 +67,7 @@ namespace ObvaLix
             };
             touchIcon1.Clicked += Touch1Icon_Clicked;
 
-            var touchIcon2 = new CasioImageButton() {
+            var touchIcon2 = new DordarioImageButton() {
                 AutomationId = "ATButton_Touch2",
                 VerticalOptions = LayoutOptions.Center,
                 WidthRequest = 42,
@@ -89,7 +89,7 @@ namespace ObvaLix
             double upperY = aReferenceY - 128.0 - 42.0;
             AbsoluteLayout.SetLayoutBounds(mTouchUpper, new Rectangle(0.5, upperY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var touchIcon3 = new CasioImageButton() {
+            var touchIcon3 = new DordarioImageButton() {
                 AutomationId = "ATButton_Touch3",
                 VerticalOptions = LayoutOptions.Center,
                 WidthRequest = 42, HeightRequest = 42,
@@ -110,7 +110,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mTouchLower, new Rectangle(0.5, lowerY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Back and Fore buttons.
-            mBackButton = new CasioImageButton() {
+            mBackButton = new DordarioImageButton() {
                 AutomationId = "ATButton_Back",
                 VerticalOptions = LayoutOptions.Center,
                 WidthRequest = 42, HeightRequest = 42,
@@ -120,7 +120,7 @@ namespace ObvaLix
             // the release handler.
             mBackButton.Down += BackButton_Down;
             mBackButton.Clicked += BackForeButton_Up;
-            mForeButton = new CasioImageButton() {
+            mForeButton = new DordarioImageButton() {
                 AutomationId = "ATButton_Fore",
                 VerticalOptions = LayoutOptions.Center,
                 WidthRequest = 42, HeightRequest = 42,
@@ -158,11 +158,11 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mBackFore, new Rectangle(0.5, 1.0, 1.0, backForeH));
 
             // Message.
-            mMessageLabel = new CasioLabel() {
+            mMessageLabel = new DordarioLabel() {
                 AutomationId = "ATLabel_Message",
                 LineSpacingExtra = 3.0,
                 FontSize = 12.0,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 Text = Resx.AppResources.tap_the_illustration,
             };
             AbsoluteLayout.SetLayoutFlags(mMessageLabel, AbsoluteLayoutFlags.None);
@@ -170,11 +170,11 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mMessageLabel, new Rectangle(15, mOblong ? 45.0 : 25.0, labelWidth, AbsoluteLayout.AutoSize));
 
             // Description.
-            mDescriptionLabel = new CasioLabel() {
+            mDescriptionLabel = new DordarioLabel() {
                 AutomationId = "ATLabel_Description",
                 LineSpacingExtra = 3.0,
                 FontSize = 12.0,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 Text = Resx.AppResources.after_using_the_button,
                 IsVisible = false
             };
@@ -184,14 +184,14 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mDescriptionLabel, new Rectangle(15, 1, labelWidth, mOblong ? 151.0 : 131.0));
 
             // Send watch button.
-            mSendButton = new CasioButton() {
+            mSendButton = new DordarioButton() {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
                 Spacing = 15.0,
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 FontSize = 14.0,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
-                Source = GshockAppPage.ImageOfSendWatch(theme, WatchConstants.WatchModel.QXTF7),
+                Source = GarrezoAppPage.ImageOfSendWatch(theme, WatchConstants.WatchModel.QXTF7),
                 Text = Resx.AppResources.send_setting_to_watch,
                 IsVisible = false,
             };

@@ -1,9 +1,9 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using WatchView;
 using Xamarin.Forms;
 using ObvaLix.Resx;
-using static CASIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 
 namespace ObvaLix
 {    // HANDSET 調整画面
@@ -52,7 +52,7 @@ namespace ObvaLix
             // subtracted to get its top edge.
             base_y = aReferenceY - mWatchView.BODY_HEIGHT / 2;
             AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(0.5, base_y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-            mGuideImage = new CasioImage{WidthRequest = 120, HeightRequest = 260, Source = "qx_un5_zure_line"};
+            mGuideImage = new DordarioImage{WidthRequest = 120, HeightRequest = 260, Source = "qx_un5_zure_line"};
             AbsoluteLayout.SetLayoutFlags(mGuideImage, AbsoluteLayoutFlags.XProportional);
             // The guide image is 260 high, so subtracting 130 centres it on the same reference
             // line as the watch.
@@ -60,9 +60,9 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mGuideImage, new Rectangle(0.5, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // アップボタン
-            var downTouch1 = new CasioImageButton { AutomationId = "ATButton_Touch1", VerticalOptions = LayoutOptions.Center, WidthRequest = 42, HeightRequest = 42, Source= "cmn_zure_btn1" };
+            var downTouch1 = new DordarioImageButton { AutomationId = "ATButton_Touch1", VerticalOptions = LayoutOptions.Center, WidthRequest = 42, HeightRequest = 42, Source= "cmn_zure_btn1" };
             downTouch1.Clicked += Touch1Icon_Clicked;
-            var downTouch2 = new CasioImageButton { AutomationId = "ATButton_Touch2", VerticalOptions = LayoutOptions.Center, WidthRequest = 42, HeightRequest = 42, Source= "cmn_zure_btn2" };
+            var downTouch2 = new DordarioImageButton { AutomationId = "ATButton_Touch2", VerticalOptions = LayoutOptions.Center, WidthRequest = 42, HeightRequest = 42, Source= "cmn_zure_btn2" };
             downTouch2.Clicked += Touch2Icon_Clicked;
             mTouchUpper = new StackLayout { Orientation = StackOrientation.Horizontal, Children = { downTouch1, downTouch2 }, Spacing = 72 };
             AbsoluteLayout.SetLayoutFlags(mTouchUpper, AbsoluteLayoutFlags.XProportional);
@@ -71,7 +71,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mTouchUpper, new Rectangle(0.5, aReferenceY-128-42, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // ダウンボタン
-            var touch = new CasioImageButton { AutomationId = "ATButton_Touch3", VerticalOptions = LayoutOptions.Center, WidthRequest = 42, HeightRequest = 42, Source= "cmn_zure_btn3" };
+            var touch = new DordarioImageButton { AutomationId = "ATButton_Touch3", VerticalOptions = LayoutOptions.Center, WidthRequest = 42, HeightRequest = 42, Source= "cmn_zure_btn3" };
             touch.Clicked += Touch3Icon_Clicked;
             mTouchLower = new StackLayout { Orientation = StackOrientation.Horizontal, Children = { touch }, Spacing = 72 };
             AbsoluteLayout.SetLayoutFlags(mTouchLower, AbsoluteLayoutFlags.XProportional);
@@ -79,12 +79,12 @@ namespace ObvaLix
             // row.
             AbsoluteLayout.SetLayoutBounds(mTouchLower, new Rectangle(0.5, aReferenceY+128, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
             // バック/フォワード
-            mBackButton = new CasioImageButton { AutomationId = "ATButton_Back", VerticalOptions = LayoutOptions.Center, WidthRequest = 42, HeightRequest = 42, ButtonClickDisablePeriod = 0 };
+            mBackButton = new DordarioImageButton { AutomationId = "ATButton_Back", VerticalOptions = LayoutOptions.Center, WidthRequest = 42, HeightRequest = 42, ButtonClickDisablePeriod = 0 };
             // Down and Clicked are wired separately so pressing and releasing can be handled as
             // distinct events for back and forward.
             mBackButton.Down += BackButton_Down;
             mBackButton.Clicked += BackForeButton_Up;
-            mForeButton = new CasioImageButton { AutomationId = "ATButton_Fore", VerticalOptions = LayoutOptions.Center, WidthRequest = 42, HeightRequest = 42, ButtonClickDisablePeriod = 0 };
+            mForeButton = new DordarioImageButton { AutomationId = "ATButton_Fore", VerticalOptions = LayoutOptions.Center, WidthRequest = 42, HeightRequest = 42, ButtonClickDisablePeriod = 0 };
             mForeButton.Down += ForeButton_Down;
             mForeButton.Clicked += BackForeButton_Up;
             mBackFore = new RelativeLayout { IsVisible = false };
@@ -102,22 +102,22 @@ namespace ObvaLix
             var margin = context_y + 42;
             AbsoluteLayout.SetLayoutBounds(mBackFore, new Rectangle(0.5, 1, 1, margin));
 
-            mMessageLabel = new CasioLabel {
+            mMessageLabel = new DordarioLabel {
                 AutomationId = "ATLabel_Message",
                 FontSize = 12,
                 LineSpacingExtra = 3,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 Text = AppResources.tap_the_illustration
             };
             AbsoluteLayout.SetLayoutFlags(mMessageLabel, AbsoluteLayoutFlags.None);
             // Message label uses absolute coordinates, 45 from the top on oblong screens and 25
             // otherwise.
             AbsoluteLayout.SetLayoutBounds(mMessageLabel, new Rectangle(15, mOblong ? 45 : 25, WIDTH_LIMIT, AbsoluteLayout.AutoSize));
-            mDescriptionLabel = new CasioLabel {
+            mDescriptionLabel = new DordarioLabel {
                 AutomationId = "ATLabel_Description",
                 FontSize = 12,
                 LineSpacingExtra = 3,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 Text = AppResources.after_using_the_button,
                 IsVisible = false
             };
@@ -125,14 +125,14 @@ namespace ObvaLix
             // YProportional with y = 1 pins the description to the bottom, 151 or 131 high.
             AbsoluteLayout.SetLayoutBounds(mDescriptionLabel, new Rectangle(15, 1, WIDTH_LIMIT, mOblong ? 151 : 131));
 
-            mSendButton = new CasioButton {
+            mSendButton = new DordarioButton {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
                 Spacing = 15,
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 FontSize = 14,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
-                Source = GshockAppPage.ImageOfSendWatch(theme, WatchModel.QXUN5W2AJR),
+                Source = GarrezoAppPage.ImageOfSendWatch(theme, WatchModel.QXUN5W2AJR),
                 Text = AppResources.send_setting_to_watch,
                 IsVisible = false
             };

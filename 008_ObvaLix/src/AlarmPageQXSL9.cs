@@ -7,7 +7,7 @@ using DORDARIO_Lib;
 
 namespace ObvaLix
 {
-    internal class UtilityAlarmListPageQXSL9 : GshockAppPage
+    internal class UtilityAlarmListPageQXSL9 : GarrezoAppPage
     {
         private const int COUNT_DOWN_ALARM_QUANTITY = 5;
         private const int READ_FLAG_NAME_DATA = 0x01;

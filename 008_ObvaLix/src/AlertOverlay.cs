@@ -245,7 +245,7 @@ namespace ObvaLix
             {
                 AbsoluteLayout.SetLayoutFlags(ButtonLabel, AbsoluteLayoutFlags.PositionProportional);
                 AbsoluteLayout.SetLayoutBounds(ButtonLabel, new Rectangle(0.5, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-                GshockAppPage.FitFontSize(ButtonLabel, aWidth, 2, 8);
+                GarrezoAppPage.FitFontSize(ButtonLabel, aWidth, 2, 8);
             }
         }
     }

@@ -14,7 +14,7 @@ namespace ObvaLix
 
         #region views
         // control
-        private CasioImage mConnectImage;
+        private DordarioImage mConnectImage;
         private BoxView mLineView;
         #endregion
 
@@ -31,7 +31,7 @@ namespace ObvaLix
         {
             #region control
 
-            mConnectImage = new CasioImage()
+            mConnectImage = new DordarioImage()
             {
                 Source = "cmn_st_figure_attention_connect",
                 Opacity = 0,

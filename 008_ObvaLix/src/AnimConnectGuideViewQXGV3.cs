@@ -8,14 +8,14 @@ namespace ObvaLix
 	{
 		static string ANIMATION_HANDLE = "ANIMATION_CONNECT_VIEW";
 
-		CasioImage mConnectImage;
+		DordarioImage mConnectImage;
 		BoxView mLineView;
 
 		public AnimConnectGuideViewQXGV3() : base(260d, 97d) { }
 
 		protected override void Initialize()
 		{
-			this.mConnectImage = new CasioImage
+			this.mConnectImage = new DordarioImage
 			{
 				Source = "cmn_st_figure_attention_connect",
 				Opacity = 0d

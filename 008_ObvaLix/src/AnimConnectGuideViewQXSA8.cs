@@ -8,7 +8,7 @@ namespace ObvaLix
     {
         private static string ANIMATION_HANDLE = "ANIMATION_CONNECT_VIEW";
 
-        private CasioImage mConnectImage;
+        private DordarioImage mConnectImage;
         private BoxView mLineView;
         
         public AnimConnectGuideViewQXSA8() : base(260.0, 97.0)
@@ -24,7 +24,7 @@ namespace ObvaLix
             /*
              * コネクト画像
              */
-            mConnectImage = new CasioImage()
+            mConnectImage = new DordarioImage()
             {
                 Source = "cmn_st_figure_attention_connect",
                 Opacity = 0,

@@ -1,9 +1,9 @@
-using CasioEventLogger;
+using DordarioEventLogger;
 using BraroVex;
 
 using Xamarin.Forms;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 using ObvaLix.Resx;
 

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using System;
 using Xamarin.Forms;
 
@@ -17,7 +17,7 @@ namespace ObvaLix
         /// <summary>
         /// 接続ボタン指定ビュー
         /// </summary>
-        private BraroVex.CasioImage mConnectImage;
+        private BraroVex.DordarioImage mConnectImage;
 
         /// <summary>
         /// 赤線ビュー
@@ -36,7 +36,7 @@ namespace ObvaLix
         /// </summary>
         protected override void Initialize()
         {
-            mConnectImage = new BraroVex.CasioImage
+            mConnectImage = new BraroVex.DordarioImage
             {
                 Source = "cmn_figure_attention_connect_animetarget",
                 Opacity = 0

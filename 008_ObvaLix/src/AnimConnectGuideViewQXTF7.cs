@@ -1,6 +1,6 @@
 namespace ObvaLix
 {
-    using CASIO_Lib;
+    using DORDARIO_Lib;
 
     /// <summary>
     /// Connect-guide animation for the QXTF7; only passes the model's two values to the base.

@@ -1,8 +1,8 @@
 using Xamarin.Forms;
 using SkiaSharp.Views.Forms;
 using SkiaSharp;
-using CASIO_Lib;
-using static CASIO_Lib.WatchConstants;
+using DORDARIO_Lib;
+using static DORDARIO_Lib.WatchConstants;
 
 namespace ObvaLix
 {

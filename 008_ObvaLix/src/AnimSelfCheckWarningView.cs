@@ -14,7 +14,7 @@ namespace ObvaLix
     {
         private AbsoluteLayout mRoot;
         private SKCanvasView canvasView;
-        private CasioImage innerImage;
+        private DordarioImage innerImage;
         private ScrollView imageWrap;
 
         private float totalAnimationTime = 1f;
@@ -52,7 +52,7 @@ namespace ObvaLix
             SetLayoutBounds(mRoot, new Rectangle(0, 0, 25, 25));
             Children.Add(mRoot);
 
-            innerImage = new CasioImage()
+            innerImage = new DordarioImage()
             {
                 Source = "qx_us9_selfcheck_attention",
                 Aspect = Aspect.Fill,

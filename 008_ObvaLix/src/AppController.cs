@@ -1,6 +1,6 @@
 using System;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using Xamarin.Forms;
 using ObvaLix.Resx;
 
@@ -21,7 +21,7 @@ namespace ObvaLix
         /// <summary>
         /// Current Page
         /// </summary>
-        private GshockAppPage CurrentPage
+        private GarrezoAppPage CurrentPage
         {
             get
             {
@@ -29,14 +29,14 @@ namespace ObvaLix
                 {
                     return null;
                 }
-                CasioNavigationPage navigation = App.Model.Navigation;
+                DordarioNavigationPage navigation = App.Model.Navigation;
                 if (navigation == null || navigation.CountPages <= 0)
                 {
                     return null;
                 }
                 // The last page in the navigation stack is the visible one; it is null when that
                 // page is not a GshockAppPage.
-                return navigation.PageAt(navigation.CountPages - 1) as GshockAppPage;
+                return navigation.PageAt(navigation.CountPages - 1) as GarrezoAppPage;
             }
         }
 
@@ -83,7 +83,7 @@ namespace ObvaLix
             }
         }
 
-        private void GTSManager_OnTimeZoneChanged(object sender, CASIO_Lib.Native.OnTimeZoneChangedEventArgs e)
+        private void GTSManager_OnTimeZoneChanged(object sender, DORDARIO_Lib.Native.OnTimeZoneChangedEventArgs e)
         {
             // Time-zone alerts are suppressed until both the EULA is agreed and the privacy
             // question is answered.
@@ -91,16 +91,16 @@ namespace ObvaLix
             {
                 switch (e.Type)
                 {
-                    case CASIO_Lib.Native.ChangeTimeZoneType.ChangeCity:
+                    case DORDARIO_Lib.Native.ChangeTimeZoneType.ChangeCity:
                     // An unknown change type is reported with the same message as a city change.
-                    case CASIO_Lib.Native.ChangeTimeZoneType.Unknown:
-                        CASIO_Lib.City city = CASIO_Lib.CityData.Instance.GetCity(e.CityNo);
-                        CASIO_Lib.Log.Debug(string.Empty, "GTSManager_OnTimeZoneChanged() Type=ChangeCity, CityNo={0:x}, City is {1}", e.CityNo, city == null ? "null" : "not null");
+                    case DORDARIO_Lib.Native.ChangeTimeZoneType.Unknown:
+                        DORDARIO_Lib.City city = DORDARIO_Lib.CityData.Instance.GetCity(e.CityNo);
+                        DORDARIO_Lib.Log.Debug(string.Empty, "GTSManager_OnTimeZoneChanged() Type=ChangeCity, CityNo={0:x}, City is {1}", e.CityNo, city == null ? "null" : "not null");
 
                         NotifyTimezoneChanged(AppResources.the_time_zone_was_changed);
                         break;
                     // A DST on/off change uses the "unknown" time-zone message instead.
-                    case CASIO_Lib.Native.ChangeTimeZoneType.DstEnableDisable:
+                    case DORDARIO_Lib.Native.ChangeTimeZoneType.DstEnableDisable:
                         NotifyTimezoneChanged(AppResources.the_time_zone_unknown);
                         break;
                 }
@@ -128,7 +128,7 @@ namespace ObvaLix
             }
         }
 
-        private async void OnWatchTimeStateUpdatedAsync(object sender, CASIO_Lib.Native.OnWatchTimeStateUpdatedEventArgs e)
+        private async void OnWatchTimeStateUpdatedAsync(object sender, DORDARIO_Lib.Native.OnWatchTimeStateUpdatedEventArgs e)
         {
             // The prompt is shown only when the watch time differs and the user has not refused it
             // earlier for this watch.

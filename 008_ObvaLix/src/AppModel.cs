@@ -1,7 +1,7 @@
 using System;
 using BraroVex;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 using System.Reflection;
 using System.Collections.Generic;
 using System.Transactions;
@@ -9,8 +9,8 @@ using System.Threading.Tasks;
 
 namespace ObvaLix
 {
-	using CASIO_Lib.MtgbPartner;
-	using CASIO_Lib.MudmasterPartner;
+	using DORDARIO_Lib.MtgbPartner;
+	using DORDARIO_Lib.MudmasterPartner;
 	using Events;
 	using SyvoVik;
 	using SyvoVik.FrogMan.Native;
@@ -22,9 +22,9 @@ namespace ObvaLix
 	using GravityMaster = SyvoVik.GravityMaster.GravityMaster;
 	using StepTracker = SyvoVik.StepTracker.StepTracker;
 	using Xamarin.Forms;
-	using CASIO_Lib.WatchFace.Native;
+	using DORDARIO_Lib.WatchFace.Native;
 	using ObvaLix.Resources.v1_4;
-    using CASIO_Lib.WatchFace;
+    using DORDARIO_Lib.WatchFace;
 using System.Globalization;
 
 	public sealed class AppModel : IDisposable
@@ -74,8 +74,8 @@ using System.Globalization;
         }
 
 		private WatchSettingForBasicData mBasicData;
-		private List<CasioContentPageSaveData> mSaveData;
-		private CasioNavigationPage mNavigation;
+		private List<DordarioContentPageSaveData> mSaveData;
+		private DordarioNavigationPage mNavigation;
 		private INativeAppInterface mNativeAppInterface;
 		private bool mIsDisconnectedForAnotherWatch;
 		private ConnectionState mConnectionState;
@@ -106,7 +106,7 @@ using System.Globalization;
 		private readonly BLEManager mBLEManager = BLEManager.Instance;
 		private readonly LocationManager mLocationManager = LocationManager.Instance;
 
-		public CasioNavigationPage Navigation
+		public DordarioNavigationPage Navigation
 		{
 			get { return mNavigation; }
 		}
@@ -126,7 +126,7 @@ using System.Globalization;
 			}
 		}
 
-		private CasioTheme mAppTheme = new AppTheme();
+		private DordarioTheme mAppTheme = new AppTheme();
 
 		public bool IsConnected
 		{
@@ -170,7 +170,7 @@ using System.Globalization;
 			get
 			{
 				for (int i = Navigation.CountPages - 1; i >= 0; --i) {
-					CasioContentPage page = Navigation.PageAt(i);
+					DordarioContentPage page = Navigation.PageAt(i);
 					if (page is SettingsConnectedWatchPage) {
 						return ((SettingsConnectedWatchPage)page).Watch;
 					}
@@ -196,7 +196,7 @@ using System.Globalization;
 
 		private string mUpdateWatchIdentifier = string.Empty;
 
-		public CasioTheme AppTheme()
+		public DordarioTheme AppTheme()
 		{
 			return mAppTheme;
 		}
@@ -247,7 +247,7 @@ using System.Globalization;
 		/// This uses the same family rule as the model overload, and the supplied instance is
 		/// always stored.
 		/// </summary>
-		public void ChangeTheme(CasioTheme aTheme)
+		public void ChangeTheme(DordarioTheme aTheme)
 		{
 			bool changed = false;
 			if (aTheme is AppThemeQXSA8) {
@@ -268,12 +268,12 @@ using System.Globalization;
 			ThemeChanged.Invoke(mAppTheme);
 		}
 
-		public delegate void ThemeChangedHandler(ICasioTheme newTheme);
+		public delegate void ThemeChangedHandler(IDordarioTheme newTheme);
 
 		/// <summary>
 		/// The empty delegate means Invoke never sees a null handler list.
 		/// </summary>
-		private ThemeChangedHandler ThemeChanged = delegate (ICasioTheme a) { };
+		private ThemeChangedHandler ThemeChanged = delegate (IDordarioTheme a) { };
 
 		public MissionStamp LoadLastMissionStamp(IWatch watch)
 		{
@@ -340,8 +340,8 @@ using System.Globalization;
 			get
 			{
 				if (mNavigation != null && mNavigation.IsUserInteractionEnable && mNavigation.CountPages > 0) {
-					CasioContentPage page = mNavigation.PageAt(mNavigation.CountPages - 1);
-					bool isAppeared = page.State == CasioContentPage.PageState.APPEARED;
+					DordarioContentPage page = mNavigation.PageAt(mNavigation.CountPages - 1);
+					bool isAppeared = page.State == DordarioContentPage.PageState.APPEARED;
 					if (IsDemoMode) {
 						return isAppeared;
 					}
@@ -406,7 +406,7 @@ using System.Globalization;
 
 		}
 
-		public AppModel(System.Collections.Generic.List<CasioContentPageSaveData> saveData)
+		public AppModel(System.Collections.Generic.List<DordarioContentPageSaveData> saveData)
 		{
             Log.Debug (string.Empty, "AppModel.AppModel| saveData is {0}null", saveData == null ? string.Empty : "not ");
 			mSaveData = saveData;
@@ -414,9 +414,9 @@ using System.Globalization;
 			mKindOfConnection = mBLEManager.KindOfConnection;
 			View backgroundView = CreateBackgroundView();
 			if (mSaveData == null) {
-				mNavigation = new CasioNavigationPage(new SplashPage(), backgroundView, true);
+				mNavigation = new DordarioNavigationPage(new SplashPage(), backgroundView, true);
 			} else {
-				mNavigation = new CasioNavigationPage(mSaveData, backgroundView);
+				mNavigation = new DordarioNavigationPage(mSaveData, backgroundView);
 			}
 			mNavigation.PopDelay = 100;
 			mNavigation.OnBackgroundChanged += OnBackgroundChangedHandler;
@@ -527,7 +527,7 @@ using System.Globalization;
 			}
 		}
 
-		private CASIO_Lib.Native.LatLng MLocationManager_OnConvertGPSLatLngToChinaLatLng(CASIO_Lib.Native.LatLng gpsLatLng)
+		private DORDARIO_Lib.Native.LatLng MLocationManager_OnConvertGPSLatLngToChinaLatLng(DORDARIO_Lib.Native.LatLng gpsLatLng)
 		{
             LocationCoordinate p1 = new LocationCoordinate()
             {
@@ -537,7 +537,7 @@ using System.Globalization;
 
             LocationCoordinate p2 = AlbMapUtils.ConvertToAlbCoordinate(p1);
 
-            CASIO_Lib.Native.LatLng chinaLatLng = new CASIO_Lib.Native.LatLng()
+            DORDARIO_Lib.Native.LatLng chinaLatLng = new DORDARIO_Lib.Native.LatLng()
             {
                 Latitude = p2.Latitude,
                 Longitude = p2.Longitude
@@ -560,14 +560,14 @@ using System.Globalization;
 		{
 			Log.Debug (string.Empty, "AppModel.OnConnectionStateUpdated| Watch={0}, Kind={1}, State={2}, IsDisconnectedForUpdateWatchSoft={3}", e.Watch.ModelName, e.KindOfConnection, e.ConnectionState, e.IsDisconnectedForUpdateWatchSoft);
 
-			CasioEventLogger.CasioEventLogWatchInfo watchLogInfo = new CasioEventLogger.CasioEventLogWatchInfo ();
+			DordarioEventLogger.DordarioEventLogWatchInfo watchLogInfo = new DordarioEventLogger.DordarioEventLogWatchInfo ();
 			watchLogInfo.Identifier = e.Watch.Identifier;
 			watchLogInfo.Name = e.Watch.ModelName;
 
-			CasioEventLogger.CasioEventLog log = new CasioEventLogger.CasioEventLog ();
+			DordarioEventLogger.DordarioEventLog log = new DordarioEventLogger.DordarioEventLog ();
 			log.Source = "AppModel";
 			log.Target = "(none)";
-			log.Level = CasioEventLogger.CasioEventLogLevel.INFO;
+			log.Level = DordarioEventLogger.DordarioEventLogLevel.INFO;
 			log.Wathes.Add (watchLogInfo);
 			log.Info ["Method"] = "OnConnectionStateUpdated";
 			log.Info ["KindOfConnection"] = string.Format ("{0}", e.KindOfConnection);
@@ -579,7 +579,7 @@ using System.Globalization;
 				log.Info ["IsAlwaysConnectWatchModelConnectedState"] = string.Format ("{0}", IsAlwaysConnectWatchModelConnectedState (mBLEManager.ConnectingWatch));
 			}
 
-			CasioEventLogger.CasioEventLoggerUtil.GetLogger ().AddEventLog (log);
+			DordarioEventLogger.DordarioEventLoggerUtil.GetLogger ().AddEventLog (log);
 
 			// Before the EULA and privacy answers exist, only the state is recorded and no screen
 			// changes happen.
@@ -888,12 +888,12 @@ using System.Globalization;
 		public void GotoSettingByClick()
 		{
 			if (!App.Model.IsConnected){
-				var watch = CASIO_Lib.BLEManager.Instance.LastConnectedWatch;
+				var watch = DORDARIO_Lib.BLEManager.Instance.LastConnectedWatch;
 				App.Model.ChangeTheme (watch.WatchModel);
 				var settingPage = SettingsConnectedWatchPage.Create(watch, true);
 				Navigation.Push(settingPage, CreateBackgroundView(), true, null, null, false);
 			} else {
-				var watch = CASIO_Lib.BLEManager.Instance.ConnectingWatch;
+				var watch = DORDARIO_Lib.BLEManager.Instance.ConnectingWatch;
 				var settingPage = SettingsConnectedWatchPage.Create (watch, true);
 				Navigation.Push (settingPage, true, null, null, false);
 			}
@@ -1455,9 +1455,9 @@ using System.Globalization;
 				IsCalledTFPageForQXGN4 = true;
                 if (mIsDisconnectedForAnotherWatch) {
 					mIsDisconnectedForAnotherWatch = false;
-					CasioContentPage page = null;
+					DordarioContentPage page = null;
 					for (int i = 0; i < Navigation.CountPages; ++i) {
-						CasioContentPage p = Navigation.PageAt (i);
+						DordarioContentPage p = Navigation.PageAt (i);
                         if (p.GetType().Equals(typeof(ModelSelectPage)))
 						{
 							page = p;
@@ -1541,7 +1541,7 @@ using System.Globalization;
 
 		public void ClearWatchSettingMode()
 		{
-			CasioContentPage page = mNavigation.PageAt (mNavigation.CountPages - 1);
+			DordarioContentPage page = mNavigation.PageAt (mNavigation.CountPages - 1);
 			if (!(page is HomePage)) {
 				Log.Warn ("Other", "BLEManager.ClearWatchSettingMode was called by unexpected page");
 			}
@@ -1755,7 +1755,7 @@ using System.Globalization;
 					} else {
 						ChangeTheme(mBLEManager.ConnectingWatch.WatchModel);
 						bool pairing = aKindOfConnection == KindOfConnection.PAIRING_TRUE;
-                        if(mBLEManager.ConnectingWatch.WatchModel == CASIO_Lib.WatchConstants.WatchModel.IDSA_720 && AppSettings.Instance.CasioMenuDigitalAttentionEnabled) {
+                        if(mBLEManager.ConnectingWatch.WatchModel == DORDARIO_Lib.WatchConstants.WatchModel.IDSA_720 && AppSettings.Instance.DordarioMenuDigitalAttentionEnabled) {
                             Navigation.Push(HomePage.Create(mBLEManager.ConnectingWatch, pairing), 
                                             CreateBackgroundView(), 
                                             animated, 
@@ -1914,7 +1914,7 @@ using System.Globalization;
                 data.Add("communication_reason", "SELF CHECK");
                 analytics.TrackAction(AdobeAnalytics.AdobeTrackAction.AppToSilentCommunicationToA1, data);
 
-                CASIO_Lib.SelfCheck selfCheck = new CASIO_Lib.SelfCheck(mBLEManager.ConnectingWatch.Identifier);
+                DORDARIO_Lib.SelfCheck selfCheck = new DORDARIO_Lib.SelfCheck(mBLEManager.ConnectingWatch.Identifier);
 
                 List<AppSettings.SelfCheckLogHistory> selfCheckLogHistories = new List<AppSettings.SelfCheckLogHistory>();
 
@@ -1933,7 +1933,7 @@ using System.Globalization;
                     timeAdjustStatus = true;
                     AppSettings.SelfCheckLogHistory addData = new AppSettings.SelfCheckLogHistory
                     {
-                        DateTime = CASIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
+                        DateTime = DORDARIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
                         Type = AppSettings.SelfCheckLogHistory.DisplayType.TimeAdjust
                     };
                     selfCheckLogHistories.Add(addData);
@@ -1948,7 +1948,7 @@ using System.Globalization;
                     batteryResult.SetToShowSupportCenter();
                     AppSettings.SelfCheckLogHistory addData = new AppSettings.SelfCheckLogHistory
                     {
-                        DateTime = CASIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
+                        DateTime = DORDARIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
                         Type = AppSettings.SelfCheckLogHistory.DisplayType.PossibilityOfBatteryB
                     };
                     selfCheckLogHistories.Add(addData);
@@ -1959,7 +1959,7 @@ using System.Globalization;
                     batteryResult.SetToCloseChargeWarning();
                     AppSettings.SelfCheckLogHistory addData = new AppSettings.SelfCheckLogHistory
                     {
-                        DateTime = CASIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
+                        DateTime = DORDARIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
                         Type = AppSettings.SelfCheckLogHistory.DisplayType.PossibilityOfBatteryA
                     };
                     selfCheckLogHistories.Add(addData);
@@ -1972,7 +1972,7 @@ using System.Globalization;
                     solarCellResult.SetToShowSupportCenter();
                     AppSettings.SelfCheckLogHistory addData = new AppSettings.SelfCheckLogHistory
                     {
-                        DateTime = CASIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
+                        DateTime = DORDARIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
                         Type = AppSettings.SelfCheckLogHistory.DisplayType.PossibilityOfBatteryB
                     };
                     selfCheckLogHistories.Add(addData);
@@ -1983,7 +1983,7 @@ using System.Globalization;
                     solarCellResult.SetToCloseChargeWarning();
                     AppSettings.SelfCheckLogHistory addData = new AppSettings.SelfCheckLogHistory
                     {
-                        DateTime = CASIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
+                        DateTime = DORDARIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
                         Type = AppSettings.SelfCheckLogHistory.DisplayType.PossibilityOfBatteryA
                     };
                     selfCheckLogHistories.Add(addData);
@@ -1995,7 +1995,7 @@ using System.Globalization;
                     handsStatusLevelB = true;
                     AppSettings.SelfCheckLogHistory addData = new AppSettings.SelfCheckLogHistory
                     {
-                        DateTime = CASIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
+                        DateTime = DORDARIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
                         Type = AppSettings.SelfCheckLogHistory.DisplayType.PossibilityOfMagneticInfluenceB
                     };
                     selfCheckLogHistories.Add(addData);
@@ -2006,7 +2006,7 @@ using System.Globalization;
                     selfCheckResult.SetToCloseMagneticField();
                     AppSettings.SelfCheckLogHistory addData = new AppSettings.SelfCheckLogHistory
                     {
-                        DateTime = CASIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
+                        DateTime = DORDARIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime,
                         Type = AppSettings.SelfCheckLogHistory.DisplayType.PossibilityOfMagneticInfluenceA
                     };
                     selfCheckLogHistories.Add(addData);
@@ -2027,7 +2027,7 @@ using System.Globalization;
                     }
                 }
 
-                AppSettings.Instance.AddSelfCheckLog(mBLEManager.ConnectingWatch.Identifier, CASIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime, AppSettings.SelfCheckLog.CheckType.Auto, selfCheckLogHistories, selfCheck.Algorithm3FlagIsA);
+                AppSettings.Instance.AddSelfCheckLog(mBLEManager.ConnectingWatch.Identifier, DORDARIO_Lib.BLEManager.Instance.ConnectingWatch.HTCityTimeInfo.DateTime, AppSettings.SelfCheckLog.CheckType.Auto, selfCheckLogHistories, selfCheck.Algorithm3FlagIsA);
 
                 var homePage = CurrentPage as HomePageQXUS9;
                 if (homePage != null)
@@ -2112,7 +2112,7 @@ using System.Globalization;
             }
         }
 
-		public void SetSelfCheckResult(CASIO_Lib.SelfCheckResult result)
+		public void SetSelfCheckResult(DORDARIO_Lib.SelfCheckResult result)
 		{
 			selfCheckResult = result;
 		}
@@ -2181,7 +2181,7 @@ using System.Globalization;
                 if (AppSettings.Instance.IsSteptrackStepCompleteNotificationClick && !"".Equals(AppSettings.Instance.SteptrackLastPushWatchIdentifier))
                 {
                     var tmp = false;
-                    CasioContentPage page = null;
+                    DordarioContentPage page = null;
                     // FirstPageの状態を定刻通知のボタンを押した時点の状態に戻す
                     foreach (RegisteredWatch w in mBLEManager.RegisteredWatches)
                     {
@@ -2219,7 +2219,7 @@ using System.Globalization;
                 else if (AppSettings.Instance.IsStepCompleteNotificationClick && !"".Equals(AppSettings.Instance.MudmasterLastPushWatchIdentifier))
                 {
                     var found = false;
-                    CasioContentPage page = null;
+                    DordarioContentPage page = null;
                     foreach (RegisteredWatch w in mBLEManager.RegisteredWatches)
                     {
                         if (w.Identifier.Equals(AppSettings.Instance.MudmasterLastPushWatchIdentifier))
@@ -2253,7 +2253,7 @@ using System.Globalization;
                 }
                 else
                 {
-                    CasioContentPage page = null;
+                    DordarioContentPage page = null;
 					if (mBLEManager.LastConnectedWatch != null)
 					{
 						ChangeTheme(mBLEManager.LastConnectedWatch.WatchModel);
@@ -2423,7 +2423,7 @@ using System.Globalization;
                 {
                     case ConnectionState.IDLE:
                         {
-							CasioContentPage page = null;
+							DordarioContentPage page = null;
                             foreach (RegisteredWatch w in mBLEManager.RegisteredWatches)
                             {
                                 if (w.Identifier.Equals(AppSettings.Instance.SteptrackLastPushWatchIdentifier))
@@ -2473,7 +2473,7 @@ using System.Globalization;
                                 return;
                             }
 
-                            CasioContentPage page = null;
+                            DordarioContentPage page = null;
                             foreach (RegisteredWatch w in mBLEManager.RegisteredWatches)
                             {
                                 if (w.Identifier.Equals(AppSettings.Instance.MudmasterLastPushWatchIdentifier))
@@ -2709,7 +2709,7 @@ using System.Globalization;
 		private HomePage FindHomePage()
 		{
 			for (int i = 0; i < Navigation.CountPages; ++i) {
-				CasioContentPage page = Navigation.PageAt (i);
+				DordarioContentPage page = Navigation.PageAt (i);
 				if (page is HomePage) {
 					return page as HomePage;
 				}
@@ -2724,7 +2724,7 @@ using System.Globalization;
 		public GarrezoAppPage FindPage(Type typeOfPage)
 		{
 			for (int i = Navigation.CountPages - 1; i >= 0; --i) {
-				CasioContentPage page = Navigation.PageAt (i);
+				DordarioContentPage page = Navigation.PageAt (i);
 				if (page.GetType().GetTypeInfo().IsSubclassOf(typeOfPage)) {
 					return page as GarrezoAppPage;
 				}
@@ -2735,7 +2735,7 @@ using System.Globalization;
 		public GarrezoAppPage FindPageRev(Type typeOfPage)
 		{
 			for (int i = 0; i < Navigation.CountPages; ++i) {
-				CasioContentPage page = Navigation.PageAt (i);
+				DordarioContentPage page = Navigation.PageAt (i);
 				bool sameClass = page.GetType ().Equals (typeOfPage);
 				bool sameSuperClass = page.GetType ().GetTypeInfo ().IsSubclassOf(typeOfPage);
 				if (sameClass || sameSuperClass) {
@@ -2752,7 +2752,7 @@ using System.Globalization;
 		public static View CreateBackgroundView()
 		{
 			AppModel app = App.Model;
-			CasioTheme theme = (app != null) ? app.AppTheme () : null;
+			DordarioTheme theme = (app != null) ? app.AppTheme () : null;
             View result = null;
 			if (theme is AppThemeQXSA8) {
                 Image image = new Image();
@@ -2858,7 +2858,7 @@ using System.Globalization;
 			if (popPage) {
 				int index = -1;
 				for (int i = Navigation.CountPages - 1; i >= 0; --i) {
-					CasioContentPage page = Navigation.PageAt (i);
+					DordarioContentPage page = Navigation.PageAt (i);
 					if (page is HomePage) {
 						index = i - 1;
 						break;
@@ -2951,7 +2951,7 @@ using System.Globalization;
 			// Matches HomePageQXGX7 or a subclass, from the bottom of the stack.
 			for (int i = 0; i < Navigation.CountPages; ++i) 
 			{
-				CasioContentPage page = Navigation.PageAt(i);
+				DordarioContentPage page = Navigation.PageAt(i);
 				bool sameClass = page.GetType().Equals(typeof(HomePageQXGX7));
 				bool sameSuperClass = page.GetType().GetTypeInfo().IsSubclassOf(typeof(HomePageQXGX7));
 				if (sameClass || sameSuperClass) 
@@ -2982,7 +2982,7 @@ using System.Globalization;
 
         private void OnSendIntervalTimerData (object sender, OnSendIntervalTimerDataEventArgs args)
 		{
-			CASIO_Lib.Log.Debug ("", "AppModel#OnSendIntervalTimerData");
+			DORDARIO_Lib.Log.Debug ("", "AppModel#OnSendIntervalTimerData");
 
 			if (args.Results == true) {
                 SyvoVik.StepTracker.Native.IntervalData intervalData = new SyvoVik.StepTracker.Native.IntervalData ();
@@ -3040,7 +3040,7 @@ using System.Globalization;
 
 		private void OnSendStopWatchData (object sender, OnSendStopWatchDataEventArgs args)
 		{
-			CASIO_Lib.Log.Debug ("", "AppModel#OnSendStopWatchData");
+			DORDARIO_Lib.Log.Debug ("", "AppModel#OnSendStopWatchData");
 			if (args.Results == true) {
 				// TotalTime is not a sum. It is the last item, in order 1..10, whose time parses
 				// above zero. It stays "00:00:00" when none does.

@@ -1,49 +1,49 @@
 using System.Collections.Generic;
 using BraroVex;
 using Xamarin.Forms;
-using static BraroVex.CasioButton;
-using static BraroVex.CasioDateView;
-using static BraroVex.CasioDemoEscapeButton;
-using static BraroVex.CasioDigitalClockView;
-using static BraroVex.CasioEntry;
-using static BraroVex.CasioImageButton;
-using static BraroVex.CasioLabel;
-using static BraroVex.CasioListView;
-using static BraroVex.CasioNavigationBar;
-using static BraroVex.CasioNavigationBarButton;
-using static BraroVex.CasioSearchBar;
-using static BraroVex.CasioSeparator;
-using static BraroVex.CasioSettingLineButton;
-using static BraroVex.CasioSwitch;
+using static BraroVex.DordarioButton;
+using static BraroVex.DordarioDateView;
+using static BraroVex.DordarioDemoEscapeButton;
+using static BraroVex.DordarioDigitalClockView;
+using static BraroVex.DordarioEntry;
+using static BraroVex.DordarioImageButton;
+using static BraroVex.DordarioLabel;
+using static BraroVex.DordarioListView;
+using static BraroVex.DordarioNavigationBar;
+using static BraroVex.DordarioNavigationBarButton;
+using static BraroVex.DordarioSearchBar;
+using static BraroVex.DordarioSeparator;
+using static BraroVex.DordarioSettingLineButton;
+using static BraroVex.DordarioSwitch;
 
 namespace ObvaLix {
     /// <summary>
     /// Theme for this watch model: every lookup goes straight to a dictionary, so a key absent from
     /// the matching table throws KeyNotFoundException rather than falling back to a default.
     /// </summary>
-    public class AppThemeQXGV1 : CasioTheme {
+    public class AppThemeQXGV1 : DordarioTheme {
         /// <summary>
         /// Text colours keyed by control theme keys and AppTheme colour names. Most text is the
         /// dark grey 0x1A1A1A; the entry text uses alpha 128 of 255, about half opacity, to read as
         /// secondary.
         /// </summary>
         private readonly Dictionary<string, Color> mTextColor = new Dictionary<string, Color> {
-          { CasioLabel.ThemeKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
-          { CasioButton.ThemeKey, Color.White },
-          { CasioDateView.ThemeKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
-          { CasioDigitalClockView.ThemeKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
-          { CasioEntry.ThemeKey, Color.FromRgba(0x1A, 0x1A, 0x1A, 128) },
+          { DordarioLabel.ThemeKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
+          { DordarioButton.ThemeKey, Color.White },
+          { DordarioDateView.ThemeKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
+          { DordarioDigitalClockView.ThemeKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
+          { DordarioEntry.ThemeKey, Color.FromRgba(0x1A, 0x1A, 0x1A, 128) },
           { AppTheme.COLOR_SEND_WATCH, Color.White },
           { AppTheme.COLOR_GROUP_TITLE, Color.FromRgb(0x77, 0x77, 0x77) },
           { AppTheme.COLOR_CELL_TEXT, Color.FromRgb(0x1A, 0x1A, 0x1A) },
           { AppTheme.COLOR_CELL_SUBTEXT, Color.FromRgb(0x77, 0x77, 0x77) },
           { AppTheme.COLOR_CELL_BLUETEXT, Color.FromRgb(0x00, 0xA8, 0xFF) },
           { AppTheme.COLOR_DESCRIPTION_TEXT, Color.FromRgb(0x1A, 0x1A, 0x1A) },
-          { CasioDemoEscapeButton.ThemeKey, Color.White },
-          { CasioNavigationBar.ThemeKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
-          { CasioSearchBar.ThemeKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
-          { CasioSearchBar.ThemeIconSearchColorKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
-          { CasioSearchBar.ThemePlaceholderColorKey, Color.FromRgba(0x1A, 0x1A, 0x1A, 76) },
+          { DordarioDemoEscapeButton.ThemeKey, Color.White },
+          { DordarioNavigationBar.ThemeKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
+          { DordarioSearchBar.ThemeKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
+          { DordarioSearchBar.ThemeIconSearchColorKey, Color.FromRgb(0x1A, 0x1A, 0x1A) },
+          { DordarioSearchBar.ThemePlaceholderColorKey, Color.FromRgba(0x1A, 0x1A, 0x1A, 76) },
           { AppTheme.COLOR_POPUP, Color.FromRgb(0x33, 0x33, 0x33) },
           { AppTheme.COLOR_WORLD_GROUP_TITLE, Color.FromRgb(0x33, 0x33, 0x33) },
           { AppTheme.COLOR_WORLD_CELL_TEXT, Color.FromRgb(0x1A, 0x1A, 0x1A) },
@@ -76,25 +76,25 @@ namespace ObvaLix {
         /// takes the int overload, 0 to 255, giving near-black at 30 percent.
         /// </summary>
         private readonly Dictionary<string, Color> mBackgroundColor = new Dictionary<string, Color> {
-          { CasioLabel.ThemeKey, Color.Transparent },
-          { CasioButton.ThemeKey, Color.FromRgb(0xE3, 0x0B, 0x20) },
-          { CasioDateView.ThemeKey, Color.Transparent },
-          { CasioDigitalClockView.ThemeKey, Color.Transparent },
-          { CasioEntry.ThemeKey, Color.Transparent },
-          { CasioImageButton.ThemeKey, Color.Transparent},
-          { CasioSeparator.ThemeKey, Color.FromRgb(0xC1, 0xC1, 0xC1) },
-          { CasioSettingLineButton.ThemeKey, Color.FromRgba(1, 1, 1, 0.45) },
-          { CasioNavigationBarButton.ThemeKey, Color.Transparent },
-          { CasioDemoEscapeButton.ThemeKey, Color.FromRgba(15, 15, 15, 0.3f) },
-          { CasioSwitch.ThemeKeyTrackOnKey, Color.FromRgb(0xED, 0x2A, 0x1D) },
-          { CasioSwitch.ThemeKeyTrackOffKey, Color.FromRgba(255, 255, 255, 0.45) },
+          { DordarioLabel.ThemeKey, Color.Transparent },
+          { DordarioButton.ThemeKey, Color.FromRgb(0xE3, 0x0B, 0x20) },
+          { DordarioDateView.ThemeKey, Color.Transparent },
+          { DordarioDigitalClockView.ThemeKey, Color.Transparent },
+          { DordarioEntry.ThemeKey, Color.Transparent },
+          { DordarioImageButton.ThemeKey, Color.Transparent},
+          { DordarioSeparator.ThemeKey, Color.FromRgb(0xC1, 0xC1, 0xC1) },
+          { DordarioSettingLineButton.ThemeKey, Color.FromRgba(1, 1, 1, 0.45) },
+          { DordarioNavigationBarButton.ThemeKey, Color.Transparent },
+          { DordarioDemoEscapeButton.ThemeKey, Color.FromRgba(15, 15, 15, 0.3f) },
+          { DordarioSwitch.ThemeKeyTrackOnKey, Color.FromRgb(0xED, 0x2A, 0x1D) },
+          { DordarioSwitch.ThemeKeyTrackOffKey, Color.FromRgba(255, 255, 255, 0.45) },
           { AppTheme.COLOR_SETTING_LINE_BUTTONS, Color.Transparent },
           { AppTheme.COLOR_SEND_WATCH, Color.FromRgb(0xED, 0x2A, 0x1D) },
           { AppTheme.COLOR_CELL, Color.FromRgba(1, 1, 1, 0.45) },
           { AppTheme.COLOR_BACKGROUND_OVERLAY, Color.FromRgba(1, 1, 1, 0.7) },
-          { CasioNavigationBar.ThemeKey, Color.Transparent },
+          { DordarioNavigationBar.ThemeKey, Color.Transparent },
           { AppTheme.COLOR_NAVIGATIONBAR_SEPARATOR, Color.FromRgb(0x51, 0x51, 0x54) },
-          { CasioSearchBar.ThemeKey, Color.FromRgba(1, 1, 1, Device.OnPlatform<double>(0.45, 1, 1) ) },
+          { DordarioSearchBar.ThemeKey, Color.FromRgba(1, 1, 1, Device.OnPlatform<double>(0.45, 1, 1) ) },
           { AppTheme.COLOR_GUIDE_CATE_ON, Color.FromRgb(0xED, 0x2A, 0x1D) },
           { AppTheme.COLOR_GUIDE_CATE_OFF, Color.FromRgba(1, 1, 1, 0.45) },
           { AppTheme.COLOR_GUIDE_POP_BACKGROUND, Color.FromRgba(255, 255, 255, 0.45) },
@@ -147,7 +147,7 @@ namespace ObvaLix {
         /// </summary>
         private readonly Dictionary<string, string> mImageString = new Dictionary<string, string> {
           { ThemeLeftImageKey, "cmn_st_barbutton_back" },
-          { ThemeRightImageKey, null }, { CasioDemoEscapeButton.ThemeKey, "cmn_icon_close_demo" },
+          { ThemeRightImageKey, null }, { DordarioDemoEscapeButton.ThemeKey, "cmn_icon_close_demo" },
           { AppTheme.IMAGE_SEND_WATCH_ANALOG, "cmn_button_icon_send_watch_analog" },
           { AppTheme.IMAGE_SEND_WATCH_FULLDIGITAL, "cmn_button_icon_send_watch_fulldigital" },
           { AppTheme.IMAGE_SEND_WATCH_5600, "cmn_button_icon_send_watch_5600" },
@@ -194,14 +194,14 @@ namespace ObvaLix {
         /// navigation cancel text comes from localised resources.
         /// </summary>
         private Dictionary<string, string> mText = new Dictionary<string, string> {
-          { CasioDemoEscapeButton.ThemeKey, "解除" },
-          { CasioNavigationBar.ThemeCancelTextKey, Resx.AppResources.cancel }
+          { DordarioDemoEscapeButton.ThemeKey, "解除" },
+          { DordarioNavigationBar.ThemeCancelTextKey, Resx.AppResources.cancel }
         };
         /// <summary>
         /// Only the list view has a base colour entry; asking for any other key throws.
         /// </summary>
         private readonly Dictionary<string, BaseThemeColor> mBaseThemeColor = new Dictionary<string, BaseThemeColor> {
-          { CasioListView.ThemeKey, BaseThemeColor.Light }
+          { DordarioListView.ThemeKey, BaseThemeColor.Light }
         };
         /// <summary>
         /// Sizes in points, except the loading cover alpha, which is an opacity in the range 0 to 1

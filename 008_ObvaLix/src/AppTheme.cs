@@ -11,7 +11,7 @@ namespace ObvaLix
     /// own dictionary, so one key can carry a different value in each. Every table is filled once
     /// in the constructor and never changed afterwards.
     /// </summary>
-    public class AppTheme : CasioTheme
+    public class AppTheme : DordarioTheme
     {
         // Key 一覧 -----------------------------------
         public static readonly string COLOR_BACKGROUND = "COLOR_BACKGROUND";
@@ -273,12 +273,12 @@ namespace ObvaLix
             // ThemeKey.
             mTextColor = new Dictionary<string, Color>
             {
-                { CasioLabel.ThemeKey, Color.White },
-                { CasioButton.ThemeKey, Color.White },
-                { CasioDateView.ThemeKey, Color.White },
-                { CasioDigitalClockView.ThemeKey, Color.White },
-                { CasioEntry.ThemeKey, Color.White },
-                { CasioHomeStatusGraphView.ThemeKey_Label, Color.Black },
+                { DordarioLabel.ThemeKey, Color.White },
+                { DordarioButton.ThemeKey, Color.White },
+                { DordarioDateView.ThemeKey, Color.White },
+                { DordarioDigitalClockView.ThemeKey, Color.White },
+                { DordarioEntry.ThemeKey, Color.White },
+                { DordarioHomeStatusGraphView.ThemeKey_Label, Color.Black },
 
                 { COLOR_SEND_WATCH, Color.White},
 
@@ -290,14 +290,14 @@ namespace ObvaLix
                 { COLOR_DESCRIPTION_TEXT, Color.FromRgb(170, 170, 170)},
 
                 //DemoEscapeButton
-                { CasioDemoEscapeButton.ThemeKey, Color.White },
+                { DordarioDemoEscapeButton.ThemeKey, Color.White },
 
-                { CasioNavigationBar.ThemeKey, Color.FromRgb(255, 255, 255) },
-                { CasioNavigationBar.ThemeIndicatorColor, Color.White },
+                { DordarioNavigationBar.ThemeKey, Color.FromRgb(255, 255, 255) },
+                { DordarioNavigationBar.ThemeIndicatorColor, Color.White },
 
-                { CasioSearchBar.ThemeKey, Color.White },
-                { CasioSearchBar.ThemeIconSearchColorKey, Color.White },
-                { CasioSearchBar.ThemePlaceholderColorKey, Color.FromRgba(255, 255, 255, 0.3) },
+                { DordarioSearchBar.ThemeKey, Color.White },
+                { DordarioSearchBar.ThemeIconSearchColorKey, Color.White },
+                { DordarioSearchBar.ThemePlaceholderColorKey, Color.FromRgba(255, 255, 255, 0.3) },
 
                 { COLOR_POPUP , Color.FromRgb(51, 51, 51)},
 
@@ -357,27 +357,27 @@ namespace ObvaLix
             // -----------------------------------
             mBackgroundColor = new Dictionary<string, Color>
             {
-                { CasioLabel.ThemeKey, Color.Transparent },
-                { CasioButton.ThemeKey, Color.FromRgb(227, 11, 32) },
-                { CasioDateView.ThemeKey, Color.Transparent },
-                { CasioDigitalClockView.ThemeKey, Color.Transparent },
-                { CasioEntry.ThemeKey, Color.Transparent },
-                { CasioImageButton.ThemeKey, Color.Transparent },
-                { CasioSeparator.ThemeKey, Color.FromRgb(68, 68, 68) },
-                { CasioSettingLineButton.ThemeKey, Color.FromRgb(32, 32, 32) },
-                { CasioNavigationBarButton.ThemeKey, Color.Transparent },
+                { DordarioLabel.ThemeKey, Color.Transparent },
+                { DordarioButton.ThemeKey, Color.FromRgb(227, 11, 32) },
+                { DordarioDateView.ThemeKey, Color.Transparent },
+                { DordarioDigitalClockView.ThemeKey, Color.Transparent },
+                { DordarioEntry.ThemeKey, Color.Transparent },
+                { DordarioImageButton.ThemeKey, Color.Transparent },
+                { DordarioSeparator.ThemeKey, Color.FromRgb(68, 68, 68) },
+                { DordarioSettingLineButton.ThemeKey, Color.FromRgb(32, 32, 32) },
+                { DordarioNavigationBarButton.ThemeKey, Color.Transparent },
 
                 //DemoEscapeButton
-                { CasioDemoEscapeButton.ThemeKey, Color.FromRgba(15, 15, 15, 0.3f) },
-                { CasioSwitch.ThemeKeyTrackOnKey, Color.FromRgb(227, 11, 32) },
-                { CasioSwitch.ThemeKeyTrackOffKey, Color.Black },
+                { DordarioDemoEscapeButton.ThemeKey, Color.FromRgba(15, 15, 15, 0.3f) },
+                { DordarioSwitch.ThemeKeyTrackOnKey, Color.FromRgb(227, 11, 32) },
+                { DordarioSwitch.ThemeKeyTrackOffKey, Color.Black },
 
                 //Graph
-                { CasioGraphImage.ThemeKey, Color.FromRgba(86, 86, 86, 255) },
-                { CasioGraphImage.ThemeKeyOffset, Color.FromRgb(32, 32, 32) },
-                { CasioGraphView.ThemeKeyLine, Color.FromRgb(157, 157, 157) },
-                { CasioGraphView.ThemeKeyCurrent, Color.FromRgb(227, 11, 32) },
-                { CasioHomeStatusGraphView.ThemeKey_CurrentLine, Color.Black }
+                { DordarioGraphImage.ThemeKey, Color.FromRgba(86, 86, 86, 255) },
+                { DordarioGraphImage.ThemeKeyOffset, Color.FromRgb(32, 32, 32) },
+                { DordarioGraphView.ThemeKeyLine, Color.FromRgb(157, 157, 157) },
+                { DordarioGraphView.ThemeKeyCurrent, Color.FromRgb(227, 11, 32) },
+                { DordarioHomeStatusGraphView.ThemeKey_CurrentLine, Color.Black }
                 
                 ,
                 { COLOR_SETTING_LINE_BUTTONS, Color.FromRgb(32, 32, 32) },
@@ -385,10 +385,10 @@ namespace ObvaLix
                 { COLOR_CELL , Color.FromRgb(32, 32, 32)},
                 { COLOR_BACKGROUND_OVERLAY, Color.FromRgba(0, 0, 0, 0.7) },
 
-                { CasioNavigationBar.ThemeKey, Color.FromRgb(0, 0, 0) },
+                { DordarioNavigationBar.ThemeKey, Color.FromRgb(0, 0, 0) },
                 { COLOR_NAVIGATIONBAR_SEPARATOR, Color.FromRgb(68, 68, 68) },
 
-                { CasioSearchBar.ThemeKey, Color.FromRgb(68, 68, 68) },
+                { DordarioSearchBar.ThemeKey, Color.FromRgb(68, 68, 68) },
 
                 { COLOR_GUIDE_CATE_ON , Color.FromRgb(227, 11, 32)},
                 { COLOR_GUIDE_CATE_OFF , Color.FromRgb(32, 32, 32)},
@@ -448,20 +448,20 @@ namespace ObvaLix
             // -----------------------------------
             mDesignFont = new Dictionary<string, string>
             {
-                { FONT_HIRA_W6, CasioLabel.HIRA_KAKU_PRO_N_W6 },
-                { FONT_CO2_REGULAR, CasioLabel.CO2_REGULAR },
-                { FONT_ALPHA_REGULAR, CasioLabel.HELVETICA_NEUE_REGULAR },
-                { FONT_ALPHA_MEDIUM, CasioLabel.HELVETICA_NEUE_MEDIUM },
-                { FONT_ALPHA_LIGHT, CasioLabel.HELVETICA_NEUE_LIGHT },
-                { FONT_WORLD_CITY_NAME, CasioLabel.HELVETICA_NEUE_MEDIUM },
-                { FONT_CITY_VIEW, CasioLabel.HELVETICA_NEUE_MEDIUM },
-                { FONT_CITY_VIEW_TIME, CasioLabel.HELVETICA_NEUE_MEDIUM },
-                { FONT_CITY_VIEW_UTC, CasioLabel.HELVETICA_NEUE_REGULAR },
-                { FONT_CITY_VIEW_SUMMERTIME, CasioLabel.HELVETICA_NEUE_MEDIUM },
-                { FONT_WORLD_HOME_SUMMERTIME , CasioLabel.HELVETICA_NEUE_MEDIUM},
-                { FONT_WORLD_SENDING_DATE , CasioLabel.HELVETICA_NEUE_REGULAR},
-                { FONT_WORLD_SENDING_TIME , CasioLabel.HELVETICA_NEUE_MEDIUM},
-                { FONT_OSWALD_BOLD, CasioLabel.OSWALD_BOLD}
+                { FONT_HIRA_W6, DordarioLabel.HIRA_KAKU_PRO_N_W6 },
+                { FONT_CO2_REGULAR, DordarioLabel.CO2_REGULAR },
+                { FONT_ALPHA_REGULAR, DordarioLabel.HELVETICA_NEUE_REGULAR },
+                { FONT_ALPHA_MEDIUM, DordarioLabel.HELVETICA_NEUE_MEDIUM },
+                { FONT_ALPHA_LIGHT, DordarioLabel.HELVETICA_NEUE_LIGHT },
+                { FONT_WORLD_CITY_NAME, DordarioLabel.HELVETICA_NEUE_MEDIUM },
+                { FONT_CITY_VIEW, DordarioLabel.HELVETICA_NEUE_MEDIUM },
+                { FONT_CITY_VIEW_TIME, DordarioLabel.HELVETICA_NEUE_MEDIUM },
+                { FONT_CITY_VIEW_UTC, DordarioLabel.HELVETICA_NEUE_REGULAR },
+                { FONT_CITY_VIEW_SUMMERTIME, DordarioLabel.HELVETICA_NEUE_MEDIUM },
+                { FONT_WORLD_HOME_SUMMERTIME , DordarioLabel.HELVETICA_NEUE_MEDIUM},
+                { FONT_WORLD_SENDING_DATE , DordarioLabel.HELVETICA_NEUE_REGULAR},
+                { FONT_WORLD_SENDING_TIME , DordarioLabel.HELVETICA_NEUE_MEDIUM},
+                { FONT_OSWALD_BOLD, DordarioLabel.OSWALD_BOLD}
             };
 
             // -----------------------------------
@@ -469,9 +469,9 @@ namespace ObvaLix
             // -----------------------------------
             mImageString = new Dictionary<string, string>
             {
-                { CasioNavigationBar.ThemeLeftImageKey, "cmn_barbutton_back"},
-                { CasioNavigationBar.ThemeRightImageKey, null},
-                { CasioDemoEscapeButton.ThemeKey, "cmn_icon_close_demo"},
+                { DordarioNavigationBar.ThemeLeftImageKey, "cmn_barbutton_back"},
+                { DordarioNavigationBar.ThemeRightImageKey, null},
+                { DordarioDemoEscapeButton.ThemeKey, "cmn_icon_close_demo"},
 
                 { IMAGE_SEND_WATCH_ANALOG, "cmn_button_icon_send_watch_analog" },
                 { IMAGE_SEND_WATCH_FULLDIGITAL, "cmn_button_icon_send_watch_fulldigital" },
@@ -504,7 +504,7 @@ namespace ObvaLix
                 { IMAGE_BATTERY_LEVEL5_CHARGETRY, "cmn_icon_battery_2" },
                 { IMAGE_BATTERY_LEVEL5_CHARGENOW, "cmn_icon_battery_1" },
 
-                { CasioSearchBar.ThemeCancelButtonImageKey, "cmn_icon_close_search"},
+                { DordarioSearchBar.ThemeCancelButtonImageKey, "cmn_icon_close_search"},
 
                 { IMAGE_SOUND_OFF , "cmn_cell_icon_sound_off"},
                 { IMAGE_SOUND_MAX , "cmn_cell_icon_sound"},
@@ -536,8 +536,8 @@ namespace ObvaLix
 
             mText = new Dictionary<string, string>
             {
-                { CasioDemoEscapeButton.ThemeKey, "解除"},
-                { CasioNavigationBar.ThemeCancelTextKey, AppResources.cancel }
+                { DordarioDemoEscapeButton.ThemeKey, "解除"},
+                { DordarioNavigationBar.ThemeCancelTextKey, AppResources.cancel }
             };
 
 
@@ -547,7 +547,7 @@ namespace ObvaLix
 
             mBaseThemeColor = new Dictionary<string, BaseThemeColor>
             {
-                { CasioListView.ThemeKey, BaseThemeColor.Dark }
+                { DordarioListView.ThemeKey, BaseThemeColor.Dark }
             };
 
 

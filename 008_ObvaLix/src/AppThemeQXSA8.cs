@@ -10,7 +10,7 @@ namespace ObvaLix
     /// one table by theme key. A key that is not in the table throws KeyNotFoundException and is
     /// not given a fallback, so every key a screen asks for under this theme needs an entry here.
     /// </summary>
-    public class AppThemeQXSA8 : CasioTheme
+    public class AppThemeQXSA8 : DordarioTheme
     {
         private Dictionary<string, Color> mTextColor;
         private Dictionary<string, Color> mBackgroundColor;
@@ -33,23 +33,23 @@ namespace ObvaLix
             // 128 on the entry and alternate text is about 50% opacity, and 76 on the search
             // placeholder is about 30%.
             mTextColor = new Dictionary<string, Color>() {
-                { CasioLabel.ThemeKey, Color.FromRgb(26, 26, 26) },
-                { CasioButton.ThemeKey, Color.White },
-                { CasioDateView.ThemeKey, Color.FromRgb(26, 26, 26) },
-                { CasioDigitalClockView.ThemeKey, Color.FromRgb(26, 26, 26) },
-                { CasioEntry.ThemeKey, Color.FromRgba(26, 26, 26, 128) },
+                { DordarioLabel.ThemeKey, Color.FromRgb(26, 26, 26) },
+                { DordarioButton.ThemeKey, Color.White },
+                { DordarioDateView.ThemeKey, Color.FromRgb(26, 26, 26) },
+                { DordarioDigitalClockView.ThemeKey, Color.FromRgb(26, 26, 26) },
+                { DordarioEntry.ThemeKey, Color.FromRgba(26, 26, 26, 128) },
                 { AppTheme.COLOR_SEND_WATCH, Color.White },
                 { AppTheme.COLOR_GROUP_TITLE, Color.FromRgb(119, 119, 119) },
                 { AppTheme.COLOR_CELL_TEXT, Color.FromRgb(26, 26, 26) },
                 { AppTheme.COLOR_CELL_SUBTEXT, Color.FromRgb(119, 119, 119) },
                 { AppTheme.COLOR_CELL_BLUETEXT, Color.FromRgb(0, 168, 255)},
                 { AppTheme.COLOR_DESCRIPTION_TEXT, Color.FromRgb(26, 26, 26) },
-                { CasioDemoEscapeButton.ThemeKey, Color.White },
-                { CasioNavigationBar.ThemeKey, Color.FromRgb(26, 26, 26) },
-                { CasioNavigationBar.ThemeIndicatorColor, Color.FromRgb(26, 26, 26) },
-                { CasioSearchBar.ThemeKey, Color.FromRgb(26, 26, 26) },
-                { CasioSearchBar.ThemeIconSearchColorKey, Color.FromRgb(26, 26, 26) },
-                { CasioSearchBar.ThemePlaceholderColorKey, Color.FromRgba(26, 26, 26, 76) },
+                { DordarioDemoEscapeButton.ThemeKey, Color.White },
+                { DordarioNavigationBar.ThemeKey, Color.FromRgb(26, 26, 26) },
+                { DordarioNavigationBar.ThemeIndicatorColor, Color.FromRgb(26, 26, 26) },
+                { DordarioSearchBar.ThemeKey, Color.FromRgb(26, 26, 26) },
+                { DordarioSearchBar.ThemeIconSearchColorKey, Color.FromRgb(26, 26, 26) },
+                { DordarioSearchBar.ThemePlaceholderColorKey, Color.FromRgba(26, 26, 26, 76) },
                 { AppTheme.COLOR_POPUP, Color.FromRgb(51, 51, 51) },
                 { AppTheme.COLOR_WORLD_GROUP_TITLE,  Color.FromRgb(51, 51, 51) },
                 { AppTheme.COLOR_WORLD_CELL_TEXT, Color.FromRgb(26, 26, 26) },
@@ -81,25 +81,25 @@ namespace ObvaLix
             // FromRgba(1d, 1d, 1d, 0.45d) is white at 45% opacity, and 0.7d is white at 70%.
             // Mixing the int and double overloads changes the scale of each number.
             mBackgroundColor = new Dictionary<string, Color>() {
-            { CasioLabel.ThemeKey, Color.Transparent },
-            { CasioButton.ThemeKey, Color.FromRgb(227, 11, 32) },
-            { CasioDateView.ThemeKey, Color.Transparent },
-            { CasioDigitalClockView.ThemeKey, Color.Transparent },
-            { CasioEntry.ThemeKey, Color.Transparent },
-            { CasioImageButton.ThemeKey, Color.Transparent },
-            { CasioSeparator.ThemeKey, Color.FromRgb(193, 193, 193) },
-            { CasioSettingLineButton.ThemeKey, Color.FromRgba(1d, 1d, 1d, 0.45d) },
-            { CasioNavigationBarButton.ThemeKey, Color.Transparent },
-            { CasioDemoEscapeButton.ThemeKey, Color.FromRgba(15d, 15d, 15d, 0.3d) },
-            { CasioSwitch.ThemeKeyTrackOnKey, Color.FromRgb(237, 42, 29) },
-            { CasioSwitch.ThemeKeyTrackOffKey, Color.FromRgba(255d, 255d, 255d, 0.45d) },
+            { DordarioLabel.ThemeKey, Color.Transparent },
+            { DordarioButton.ThemeKey, Color.FromRgb(227, 11, 32) },
+            { DordarioDateView.ThemeKey, Color.Transparent },
+            { DordarioDigitalClockView.ThemeKey, Color.Transparent },
+            { DordarioEntry.ThemeKey, Color.Transparent },
+            { DordarioImageButton.ThemeKey, Color.Transparent },
+            { DordarioSeparator.ThemeKey, Color.FromRgb(193, 193, 193) },
+            { DordarioSettingLineButton.ThemeKey, Color.FromRgba(1d, 1d, 1d, 0.45d) },
+            { DordarioNavigationBarButton.ThemeKey, Color.Transparent },
+            { DordarioDemoEscapeButton.ThemeKey, Color.FromRgba(15d, 15d, 15d, 0.3d) },
+            { DordarioSwitch.ThemeKeyTrackOnKey, Color.FromRgb(237, 42, 29) },
+            { DordarioSwitch.ThemeKeyTrackOffKey, Color.FromRgba(255d, 255d, 255d, 0.45d) },
             { AppTheme.COLOR_SETTING_LINE_BUTTONS, Color.Transparent },
             { AppTheme.COLOR_SEND_WATCH, Color.FromRgb(237, 42, 29) },
             { AppTheme.COLOR_CELL, Color.FromRgba(1d, 1d, 1d, 0.45d) },
             { AppTheme.COLOR_BACKGROUND_OVERLAY, Color.FromRgba(1d, 1d, 1d, 0.7d) },
-            { CasioNavigationBar.ThemeKey, Color.Transparent },
+            { DordarioNavigationBar.ThemeKey, Color.Transparent },
             { AppTheme.COLOR_NAVIGATIONBAR_SEPARATOR, Color.FromRgb(81, 81, 84) },
-            { CasioSearchBar.ThemeKey, Color.FromRgba(1d, 1d, 1d, Device.RuntimePlatform == Device.iOS ? 0.45d : 1d) },
+            { DordarioSearchBar.ThemeKey, Color.FromRgba(1d, 1d, 1d, Device.RuntimePlatform == Device.iOS ? 0.45d : 1d) },
             { AppTheme.COLOR_GUIDE_CATE_ON, Color.FromRgb(237, 42, 29) },
             { AppTheme.COLOR_GUIDE_CATE_OFF, Color.FromRgba(1d, 1d, 1d, 0.45d) },
             { AppTheme.COLOR_GUIDE_POP_BACKGROUND, Color.FromRgba(255d, 255d, 255d, 0.45d) },
@@ -130,26 +130,26 @@ namespace ObvaLix
             // Maps app font roles to the font names that CasioLabel exposes. Several roles share
             // one font, for example ROBOTO_REGULAR for UTC and both summertime labels.
             mDesignFont = new Dictionary<string, string>() {
-            { AppTheme.FONT_HIRA_W6, CasioLabel.HIRA_KAKU_PRO_N_W6 },
-            { AppTheme.FONT_CO2_REGULAR, CasioLabel.CO2_REGULAR },    // CO2デザインフォント Regular
-            { AppTheme.FONT_ALPHA_REGULAR, CasioLabel.HELVETICA_NEUE_REGULAR },
-            { AppTheme.FONT_ALPHA_MEDIUM, CasioLabel.HELVETICA_NEUE_MEDIUM },
-            { AppTheme.FONT_ALPHA_LIGHT, CasioLabel.HELVETICA_NEUE_LIGHT },
-            { AppTheme.FONT_WORLD_CITY_NAME, CasioLabel.ROBOTO_BOLD },
-            { AppTheme.FONT_CITY_VIEW, CasioLabel.ROBOTO_MEDIUM },
-            { AppTheme.FONT_CITY_VIEW_UTC, CasioLabel.ROBOTO_REGULAR },
-            { AppTheme.FONT_CITY_VIEW_SUMMERTIME, CasioLabel.ROBOTO_REGULAR },
-            { AppTheme.FONT_WORLD_HOME_SUMMERTIME, CasioLabel.ROBOTO_REGULAR },
-            { AppTheme.FONT_CITY_VIEW_TIME, CasioLabel.OSWALD_MEDIUM },
-            { AppTheme.FONT_WORLD_SENDING_DATE, CasioLabel.ROBOTO_MEDIUM },
-            { AppTheme.FONT_WORLD_SENDING_TIME, CasioLabel.OSWALD_MEDIUM },
+            { AppTheme.FONT_HIRA_W6, DordarioLabel.HIRA_KAKU_PRO_N_W6 },
+            { AppTheme.FONT_CO2_REGULAR, DordarioLabel.CO2_REGULAR },    // CO2デザインフォント Regular
+            { AppTheme.FONT_ALPHA_REGULAR, DordarioLabel.HELVETICA_NEUE_REGULAR },
+            { AppTheme.FONT_ALPHA_MEDIUM, DordarioLabel.HELVETICA_NEUE_MEDIUM },
+            { AppTheme.FONT_ALPHA_LIGHT, DordarioLabel.HELVETICA_NEUE_LIGHT },
+            { AppTheme.FONT_WORLD_CITY_NAME, DordarioLabel.ROBOTO_BOLD },
+            { AppTheme.FONT_CITY_VIEW, DordarioLabel.ROBOTO_MEDIUM },
+            { AppTheme.FONT_CITY_VIEW_UTC, DordarioLabel.ROBOTO_REGULAR },
+            { AppTheme.FONT_CITY_VIEW_SUMMERTIME, DordarioLabel.ROBOTO_REGULAR },
+            { AppTheme.FONT_WORLD_HOME_SUMMERTIME, DordarioLabel.ROBOTO_REGULAR },
+            { AppTheme.FONT_CITY_VIEW_TIME, DordarioLabel.OSWALD_MEDIUM },
+            { AppTheme.FONT_WORLD_SENDING_DATE, DordarioLabel.ROBOTO_MEDIUM },
+            { AppTheme.FONT_WORLD_SENDING_TIME, DordarioLabel.OSWALD_MEDIUM },
         };
 
             // Values are image resource names. They are passed on unchanged.
             mImageString = new Dictionary<string, string>() {
-            { CasioNavigationBar.ThemeLeftImageKey, "cmn_st_barbutton_back" },
-            { CasioNavigationBar.ThemeRightImageKey, null },
-            { CasioDemoEscapeButton.ThemeKey, "cmn_icon_close_demo" },
+            { DordarioNavigationBar.ThemeLeftImageKey, "cmn_st_barbutton_back" },
+            { DordarioNavigationBar.ThemeRightImageKey, null },
+            { DordarioDemoEscapeButton.ThemeKey, "cmn_icon_close_demo" },
             { AppTheme.IMAGE_SEND_WATCH_ANALOG, "cmn_button_icon_send_watch_analog" },
             { AppTheme.IMAGE_SEND_WATCH_FULLDIGITAL, "cmn_button_icon_send_watch_fulldigital" },
             { AppTheme.IMAGE_SEND_WATCH_5600, "cmn_button_icon_send_watch_5600" },
@@ -176,7 +176,7 @@ namespace ObvaLix
             { AppTheme.IMAGE_BATTERY_LEVEL5, "cmn_icon_battery_blk_2" },
             { AppTheme.IMAGE_BATTERY_LEVEL5_CHARGETRY, "cmn_icon_battery_blk_2" },
             { AppTheme.IMAGE_BATTERY_LEVEL5_CHARGENOW, "cmn_icon_battery_1" },
-            { CasioSearchBar.ThemeCancelButtonImageKey, "cmn_st_icon_close_search" },
+            { DordarioSearchBar.ThemeCancelButtonImageKey, "cmn_st_icon_close_search" },
             { AppTheme.IMAGE_SOUND_OFF, "cmn_st_cell_icon_sound_off" },
             { AppTheme.IMAGE_SOUND_MAX, "cmn_st_cell_icon_sound" },
             { AppTheme.IMAGE_DISCONNECT, "cmn_st_figure_disconnect" },
@@ -195,13 +195,13 @@ namespace ObvaLix
             // The cancel text comes from localized resources. The demo escape label is a fixed
             // string.
             mText = new Dictionary<string, string>() {
-            { CasioDemoEscapeButton.ThemeKey, "解除" },
-            { CasioNavigationBar.ThemeCancelTextKey, ObvaLix.Resx.AppResources.cancel },
+            { DordarioDemoEscapeButton.ThemeKey, "解除" },
+            { DordarioNavigationBar.ThemeCancelTextKey, ObvaLix.Resx.AppResources.cancel },
         };
 
             mBaseThemeColor = new Dictionary<string, BaseThemeColor>() {
 
-            { CasioListView.ThemeKey, BaseThemeColor.Light }
+            { DordarioListView.ThemeKey, BaseThemeColor.Light }
         };
 
             // Most values are font or view sizes. SIZE_WORLD_LOADING_COVER_ALPHA is the exception:

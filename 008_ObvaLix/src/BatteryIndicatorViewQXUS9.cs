@@ -1,5 +1,5 @@
-using CasioEventLogger;
-using CASIO_Lib;
+using DordarioEventLogger;
+using DORDARIO_Lib;
 using BraroVex;
 using AdobeAnalytics;
 using ObvaLix.Resx;
@@ -29,7 +29,7 @@ namespace ObvaLix
         /// </summary>
         protected override void UpdateIndicatorImage()
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             string uri;
             switch (BatteryLevel)
             {

@@ -74,7 +74,7 @@ namespace ObvaLix
 			DordarioLabel title = new DordarioLabel
 			{
 				AutomationId = "ATLabel_BalloonTitle",
-				DesignFont = GshockAppPage.IsJapanese() ? DordarioLabel.HIRA_KAKU_PRO_N_W6 : DordarioLabel.ROBOTO_BOLD,
+				DesignFont = GarrezoAppPage.IsJapanese() ? DordarioLabel.HIRA_KAKU_PRO_N_W6 : DordarioLabel.ROBOTO_BOLD,
 				Text = AppResources.hold_25_s,
 				FontSize = 13,
 				TextColor = theme.GetTextColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE)
@@ -92,8 +92,8 @@ namespace ObvaLix
 			};
 			// Smaller description font for Russian and Italian, set before the height is measured
 			// at line 98 so the measurement uses it.
-			if (GshockAppPage.IsRussian()) { desc.FontSize = 9; }
-			if (GshockAppPage.IsItaliano()) { desc.FontSize = 10; }
+			if (GarrezoAppPage.IsRussian()) { desc.FontSize = 9; }
+			if (GarrezoAppPage.IsItaliano()) { desc.FontSize = 10; }
 
 			#region タイトル、説明文レイアウト
 			// タイトル表示位置計算

@@ -26,7 +26,7 @@ namespace ObvaLix
 
         public override void PopupLayout(AbsoluteLayout aPanel)
         {
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
             IDependencyUtils dependency = DependencyService.Get<IDependencyUtils>();
 
             double labelWidth = PopupWidth - POPUP_SIDE_MARGIN * 2.0;
@@ -40,7 +40,7 @@ namespace ObvaLix
             Iw = (PopupWidth - IMAGE_WIDTH) / 2.0;
             Ih = (PopupHeight - IMAGE_HEIGHT) / 2.0;
 
-            ImageWatch = new CasioImage()
+            ImageWatch = new DordarioImage()
             {
                 Source = IMAGE_SOURCE,
             };
@@ -51,7 +51,7 @@ namespace ObvaLix
 
 
             // DESCRIPTION
-            CasioLabel descriptionLabel = new CasioLabel()
+            DordarioLabel descriptionLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Description",
                 Text = mDescriptionText,
@@ -68,7 +68,7 @@ namespace ObvaLix
             double Bw = 11.0;
             // The balloon sits 11 in from the left and 11 up from the bottom of the popup.
             double Bh = PopupHeight - 11.0 - BALLOON_HEIGHT;
-            CasioShapeView balloonBase = new CasioShapeView()
+            DordarioShapeView balloonBase = new DordarioShapeView()
             {
                 BackgroundColor = Color.FromRgba(0, 0, 0, 127), //fill color
                 Color = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT), //border element
@@ -81,10 +81,10 @@ namespace ObvaLix
 
             // TEXT CONNECT: hold 2s
             double tw = POPUP_SIDE_MARGIN; //25
-            CasioLabel labelTitle = new CasioLabel()
+            DordarioLabel labelTitle = new DordarioLabel()
             {
                 AutomationId = "ATLabel_BalloonTitle",
-                DesignFont = (GshockAppPage.IsJapanese() ? CasioLabel.HIRA_KAKU_PRO_N_W6 : CasioLabel.ROBOTO_BOLD),
+                DesignFont = (GarrezoAppPage.IsJapanese() ? DordarioLabel.HIRA_KAKU_PRO_N_W6 : DordarioLabel.ROBOTO_BOLD),
                 Text = AppResources.hold_2_s,
                 FontSize = 13.0,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE),
@@ -94,7 +94,7 @@ namespace ObvaLix
             // TEXT CONNECT: IYSPL button
             double tw2 = POPUP_SIDE_MARGIN; //25
 
-            CasioLabel labelConnect = new CasioLabel()
+            DordarioLabel labelConnect = new DordarioLabel()
             {
                 AutomationId = "ATLabel_BalloonDescription",
                 Text = AppResources.to_connect_the_watch_press_and_hold_r2,
@@ -102,12 +102,12 @@ namespace ObvaLix
                 TextColor = theme.GetTextColor(AppTheme.COLOR_GUIDE_BALLOON_DETAIL),
                 LineSpacingExtra = 3.0,
             };
-            if(GshockAppPage.IsRussian())
+            if(GarrezoAppPage.IsRussian())
             {
                 labelConnect.FontSize = 9.0;    // ROBOTO_BOLDの11だと途中で切れてしまう。
             }
 
-            if (GshockAppPage.IsItaliano())
+            if (GarrezoAppPage.IsItaliano())
             {
                 labelConnect.FontSize = 10.0;    // ROBOTO_BOLDの11だと途中で切れてしまう。
             }

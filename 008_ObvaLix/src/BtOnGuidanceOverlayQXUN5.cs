@@ -1,12 +1,12 @@
-using CASIO_Lib;
-using CasioEventLogger;
+using DORDARIO_Lib;
+using DordarioEventLogger;
 using BraroVex;
 using SyvoVik;
 using ObvaLix.Resx;
 using Xamarin.Forms;
-using static CASIO_Lib.WatchConstants;
-using static BraroVex.CasioLabel;
-using static ObvaLix.GshockAppPage;
+using static DORDARIO_Lib.WatchConstants;
+using static BraroVex.DordarioLabel;
+using static ObvaLix.GarrezoAppPage;
 
 namespace ObvaLix
 {
@@ -42,12 +42,12 @@ namespace ObvaLix
             x = (PopupWidth - IMAGE_WIDTH) / 2;
             y = (PopupHeight - IMAGE_HEIGHT) / 2;
 
-            ImageWatch = new CasioImage { Source = IMAGE_SOURCE };
+            ImageWatch = new DordarioImage { Source = IMAGE_SOURCE };
             aPanel.Children.Add(ImageWatch);
             AbsoluteLayout.SetLayoutFlags(ImageWatch, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(ImageWatch, new Rectangle(x, y, IMAGE_WIDTH,  IMAGE_HEIGHT));
 
-            LabelDescription = new CasioLabel {
+            LabelDescription = new DordarioLabel {
                 AutomationId = "ATLabel_Description",
                 Text = mDescriptionText,
                 FontSize = 12,
@@ -61,12 +61,12 @@ namespace ObvaLix
             // Balloon sits 11 above the popup bottom and 11 in from the left, so the same margin
             // applies on both sides.
             y = PopupHeight - 11 - BALLOON_HEIGHT;
-            var balloon = new CasioShapeView { BackgroundColor = Color.FromRgba(0,0,0,127), Color = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT), BorderWidth = 1, BorderRadius = 0 };
+            var balloon = new DordarioShapeView { BackgroundColor = Color.FromRgba(0,0,0,127), Color = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT), BorderWidth = 1, BorderRadius = 0 };
             aPanel.Children.Add(balloon);
             AbsoluteLayout.SetLayoutFlags(balloon, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(balloon, new Rectangle(11, y, BALLOON_WIDTH, BALLOON_HEIGHT));
 
-            var title = new CasioLabel {
+            var title = new DordarioLabel {
                 AutomationId = "ATLabel_BalloonTitle",
                 DesignFont = IsJapanese() ? HIRA_KAKU_PRO_N_W6 : ROBOTO_BOLD,
                 Text = AppResources.hold_2_s,
@@ -74,7 +74,7 @@ namespace ObvaLix
                 TextColor = theme.GetTextColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE)
             };
             aPanel.Children.Add(title);
-            var message = new CasioLabel {
+            var message = new DordarioLabel {
                 AutomationId = "ATLabel_BalloonDescription",
                 Text = AppResources.to_connect_the_watch_press_and_hold_ready,
                 FontSize = 11,

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Essentials;
@@ -25,7 +25,7 @@ namespace ObvaLix
         /// </summary>
         public override void PopupLayout(AbsoluteLayout aPanel)
         {
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
 
             IDependencyUtils utils = DependencyService.Get<IDependencyUtils>();
 
@@ -36,7 +36,7 @@ namespace ObvaLix
             // 時計画像を表示
             imageX = (PopupWidth - IMAGE_WIDTH) / 2;
             imageY = (PopupHeight - IMAGE_HEIGHT) / 2;
-            ImageWatch = new CasioImage()
+            ImageWatch = new DordarioImage()
             {
                 Source = IMAGE_SOURCE
             };
@@ -45,7 +45,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(ImageWatch, new Rectangle(imageX, imageY, IMAGE_WIDTH, IMAGE_HEIGHT));
 
             // Description を表示
-            LabelDescription = new CasioLabel()
+            LabelDescription = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Description",
                 Text = mDescriptionText,
@@ -60,7 +60,7 @@ namespace ObvaLix
             // バルーン表示位置を指定
             imageY = PopupHeight - 8 - BALLOON_HEIGHT;
 
-            CasioBalloonView v = new CasioBalloonView()
+            DordarioBalloonView v = new DordarioBalloonView()
             {
                 Title = AppResources.hold_25_s,
                 Message = AppResources.hold_down_the_connect_button_and_connect_to_the_watch_c,

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -8,17 +8,17 @@ namespace ObvaLix {
     /// </summary>
     internal class BtOnGuidancePageQXGV1 : BtOnGuidancePage {
         protected override string ScreenNameForAnalytics =>
-            Resx.AppResources.sr_bton_guide_new_ + CASIO_Lib.WatchUtils.GetShortModelName(WatchConstants.WatchModel.NEW);
+            Resx.AppResources.sr_bton_guide_new_ + DORDARIO_Lib.WatchUtils.GetShortModelName(WatchConstants.WatchModel.NEW);
 
         protected override WatchConstants.WatchModel WatchModel => WatchConstants.WatchModel.NEW;
 
         protected override string GuideTitle => Resx.AppResources.hold_3_s;
 
-        protected override CasioLabel.CasioLabelFontFamily GuideTitleNonJapaneseFontFamily => CasioLabel.CasioLabelFontFamily.Bold;
+        protected override DordarioLabel.DordarioLabelFontFamily GuideTitleNonJapaneseFontFamily => DordarioLabel.DordarioLabelFontFamily.Bold;
 
         protected override string GuideMessage => Resx.AppResources.to_connect_please_push_this_button_on_the_watch;
 
-        protected override CasioLabel.CasioLabelFontFamily GuideMessageNonJapaneseFontFamily => CasioLabel.CasioLabelFontFamily.Bold;
+        protected override DordarioLabel.DordarioLabelFontFamily GuideMessageNonJapaneseFontFamily => DordarioLabel.DordarioLabelFontFamily.Bold;
 
         public BtOnGuidancePageQXGV1(ShowType aShowType, IWatch aWatch) : base(aShowType, aWatch) { }
 
@@ -62,7 +62,7 @@ namespace ObvaLix {
             // centre is at 264.
             double lBalloonCenter = App.Model.Navigation.ContentsArea.Height * 0.44;
             double lWatchCenter = lBalloonCenter - mWatchView.BODY_HEIGHT / 2;
-            var lBalloonView = new CasioBalloonView {
+            var lBalloonView = new DordarioBalloonView {
                 AutomationId = "ATBalloonView_Guide",
                 Title = GuideTitle,
                 TitleNonJapaneseFontFamily = GuideTitleNonJapaneseFontFamily,

@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 using BraroVex;
 using SkiaSharp.Views.Forms;
 using Xamarin.Forms;
 
 namespace ObvaLix
 {
-    internal abstract class BtOnGuidancePage : GshockAppPage, IWatchProvider
+    internal abstract class BtOnGuidancePage : GarrezoAppPage, IWatchProvider
     {
         private readonly int CONNECTION_WAIT_TIMER = 600000;
 
@@ -22,38 +22,38 @@ namespace ObvaLix
         }
 
         protected WatchView mWatchView;
-        protected CasioLabel mWatchNameLabel;
-        protected CasioBalloonView mBalloonView;
+        protected DordarioLabel mWatchNameLabel;
+        protected DordarioBalloonView mBalloonView;
         protected ShowType mShowType;
         protected IWatch mWatch = null;
         private IWatch mDetectWatch = null;
         private DetectWatchPopup mDetectWatchPopup = null;
         protected double mWatchTop;
-        private CasioLabel mGuideLabel;
-        private CasioImage mIndicator;
-        protected CasioCompoundControl mGuideButton;
+        private DordarioLabel mGuideLabel;
+        private DordarioImage mIndicator;
+        protected DordarioCompoundControl mGuideButton;
 
         protected AbsoluteLayout RootLayout { get; set; }
         protected AnimConnectGuideView AnimConnectGuideView { get; set; }
 
-        public CasioClockUpdater ClockUpdater { get; private set; }
+        public DordarioClockUpdater ClockUpdater { get; private set; }
         protected virtual WatchConstants.WatchModel WatchModel => WatchConstants.WatchModel.UNKNOWN;
         protected virtual WatchView.WatchMode WatchMode => WatchView.WatchMode.BtOnGuidance;
 
         protected virtual string GuideTitle => string.Empty;
 
-        protected virtual CasioLabel.CasioLabelFontFamily GuideTitleNonJapaneseFontFamily => CasioLabel.CasioLabelFontFamily.NONE;
+        protected virtual DordarioLabel.DordarioLabelFontFamily GuideTitleNonJapaneseFontFamily => DordarioLabel.DordarioLabelFontFamily.NONE;
 
         protected virtual string GuideMessage => string.Empty;
 
-        protected virtual CasioLabel.CasioLabelFontFamily GuideMessageNonJapaneseFontFamily => CasioLabel.CasioLabelFontFamily.NONE;
+        protected virtual DordarioLabel.DordarioLabelFontFamily GuideMessageNonJapaneseFontFamily => DordarioLabel.DordarioLabelFontFamily.NONE;
         protected virtual string AlternativeMessage => null;
 
         private bool mIsFirstTime = true;
 
         protected BtOnGuidancePage(ShowType show_type, IWatch watch = null)
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             mShowType = show_type;
             mWatch = watch;
@@ -129,7 +129,7 @@ namespace ObvaLix
 
         protected virtual Layout InitContentLayout()
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             double page_width = App.Model.Navigation.ContentsArea.Width;
             double letterSpacing = 3.0;
@@ -165,11 +165,11 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle((page_width - watch_width) / 2.0, mWatchTop, watch_width, watch_height));
             RootLayout.Children.Add(mWatchView);
 
-            mWatchNameLabel = new CasioLabel()
+            mWatchNameLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_ModelName",
                 Margin = new Thickness(defaultPadding, guideTop, defaultPadding, 0),
-                Text = CASIO_Lib.WatchUtils.GetShortModelName(WatchModel),
+                Text = DORDARIO_Lib.WatchUtils.GetShortModelName(WatchModel),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
                 FontSize = 14.0,
                 LineSpacingExtra = letterSpacing
@@ -178,7 +178,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mWatchNameLabel, new Rectangle(0.5, 0.0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
             RootLayout.Children.Add(mWatchNameLabel);
 
-            this.mGuideButton = new CasioCompoundControl()
+            this.mGuideButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATCompoundControl_Guide",
                 BackgroundColor = Color.Transparent,
@@ -196,10 +196,10 @@ namespace ObvaLix
                 }
                 var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
                 analytics.ActionShowGuide();
-                Navigation.Push(GuideCategoryPage.Create(WatchModel, GuideCategoryPage.ShowType.ModalSlideUp), true, GshockAppPage.SlideUpAnimation);
+                Navigation.Push(GuideCategoryPage.Create(WatchModel, GuideCategoryPage.ShowType.ModalSlideUp), true, GarrezoAppPage.SlideUpAnimation);
             };
 
-            mGuideLabel = new CasioLabel()
+            mGuideLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Guide",
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -209,7 +209,7 @@ namespace ObvaLix
             };
             mGuideButton.Children.Add(mGuideLabel);
 
-            this.mIndicator = new CasioImage()
+            this.mIndicator = new DordarioImage()
             {
                 Source = theme.GetImageString(AppTheme.IMAGE_SETTING_INDICATOR),
                 WidthRequest = 10,
@@ -272,7 +272,7 @@ namespace ObvaLix
         /// </summary>
         protected virtual void InitAnimation()
         {
-            mBalloonView = new CasioBalloonView()
+            mBalloonView = new DordarioBalloonView()
             {
                 AutomationId = "ATBalloonView_Guide",
                 Title = GuideTitle,
@@ -319,7 +319,7 @@ namespace ObvaLix
 
             var htProvider = new HTProvider();
             var wtProvider = new WTProvider();
-            ClockUpdater = new CasioClockUpdater(htProvider, wtProvider);
+            ClockUpdater = new DordarioClockUpdater(htProvider, wtProvider);
             ClockUpdater.RegisterWatch(mWatchView);
             ClockUpdater.UpdateClocks();
         }
@@ -544,7 +544,7 @@ namespace ObvaLix
             return watch;
         }
 
-        private sealed class HTProvider : ICasioTimeProvider
+        private sealed class HTProvider : IDordarioTimeProvider
         {
             public DateTime GetTime()
             {
@@ -557,7 +557,7 @@ namespace ObvaLix
         /// <summary>
         /// Reads the time of city index 0 from CityData.
         /// </summary>
-        private sealed class WTProvider : ICasioTimeProvider
+        private sealed class WTProvider : IDordarioTimeProvider
         {
             public DateTime GetTime()
             {

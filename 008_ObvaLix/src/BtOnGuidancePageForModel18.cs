@@ -2,7 +2,7 @@ using System;
 
 using Xamarin.Forms;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 using AdobeAnalytics;
 
 namespace ObvaLix

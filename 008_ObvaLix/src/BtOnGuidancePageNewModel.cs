@@ -1,6 +1,6 @@
 using Xamarin.Forms;
-using CASIO_Lib;
-using BraroVex.CasioLabel;
+using DORDARIO_Lib;
+using BraroVex.DordarioLabel;
 using ObvaLix.Resx;
 
 namespace ObvaLix
@@ -38,9 +38,9 @@ namespace ObvaLix
         /// <summary>
         /// 非日本語環境でガイド画面に表示するタイトルテキストのフォントを取得する
         /// </summary>
-        protected override CasioLabelFontFamily GuideTitleNonJapaneseFontFamily
+        protected override DordarioLabelFontFamily GuideTitleNonJapaneseFontFamily
         {
-            get { return CasioLabelFontFamily.RegularRobotoArial; }
+            get { return DordarioLabelFontFamily.RegularRobotoArial; }
         }
 
         /// <summary>
@@ -54,9 +54,9 @@ namespace ObvaLix
         /// <summary>
         /// 非日本語環境でガイド画面に表示するメッセージテキストのフォントを取得する
         /// </summary>
-        protected override CasioLabelFontFamily GuideMessageNonJapaneseFontFamily
+        protected override DordarioLabelFontFamily GuideMessageNonJapaneseFontFamily
         {
-            get { return CasioLabelFontFamily.RegularRobotoArial; }
+            get { return DordarioLabelFontFamily.RegularRobotoArial; }
         }
 
         #region public メソッド
@@ -129,7 +129,7 @@ namespace ObvaLix
         {
             // 吹き出しの配置位置（上寄せ配置）
             var balloonPosY = App.Model.Navigation.ContentsArea.Height * 0.44 - mWatchView.BODY_HEIGHT / 2; // 時計の中央
-            var balloonView = new CasioBalloonView()
+            var balloonView = new DordarioBalloonView()
             {
                 AutomationId = "ATBalloonView_Guide",
                 Title = GuideTitle,

@@ -216,7 +216,7 @@ namespace ObvaLix
 			AdobeMobileAnalytics analytics = AdobeMobileAnalytics.Instance;
 			analytics.ActionShowGuide();
 			var nextPage = GuideCategoryPage.Create(WatchModel, GuideCategoryPage.ShowType.ModalSlideUp);
-			Navigation.Push(nextPage, animeated: true, aTransitionAnimationCreator: new PageTransitionAnimationCreator(GshockAppPage.SlideUpAnimation));
+			Navigation.Push(nextPage, animeated: true, aTransitionAnimationCreator: new PageTransitionAnimationCreator(GarrezoAppPage.SlideUpAnimation));
 		}
 
 		private void PurposeGuideButton_Clicked(object sender, EventArgs e)
@@ -231,7 +231,7 @@ namespace ObvaLix
 			analytics.TrackAction(AdobeTrackAction.PurposeGuide, new Dictionary<string, string>());
 
 			var nextPage = Guide4PurposePage.Create(WatchModel, Guide4PurposePage.ShowType.ModalSlideUp);
-			Navigation.Push(nextPage, animeated: true, aTransitionAnimationCreator: new PageTransitionAnimationCreator(GshockAppPage.SlideUpAnimation));
+			Navigation.Push(nextPage, animeated: true, aTransitionAnimationCreator: new PageTransitionAnimationCreator(GarrezoAppPage.SlideUpAnimation));
 		}
 	}
 }

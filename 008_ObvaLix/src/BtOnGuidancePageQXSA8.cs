@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 using Xamarin.Forms;
 

@@ -1,7 +1,7 @@
 using Xamarin.Forms;
 using Xamarin.Essentials;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 
 using ObvaLix.Resx;
@@ -62,7 +62,7 @@ namespace ObvaLix
             double watchViewC = base.Navigation.ContentsArea.Height * 0.44 /*ちとでかいんでこのくらい*/
                 - mWatchView.BODY_HEIGHT / 2.0;
 
-            CasioBalloonView balloon = new CasioBalloonView() {
+            DordarioBalloonView balloon = new DordarioBalloonView() {
                 AutomationId = "ATBalloonView_Guide",
                 Title = GuideTitle,
                 TitleNonJapaneseFontFamily = GuideTitleNonJapaneseFontFamily,

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using SyvoVik;
 using ObvaLix.Resx;
@@ -79,7 +79,7 @@ namespace ObvaLix
         /// </summary>
         protected override void InitAnimation()
         {
-            mBalloonView = new CasioBalloonView
+            mBalloonView = new DordarioBalloonView
             {
                 AutomationId = "ATBalloonView_Guide",
                 Title = GuideTitle,

@@ -1,6 +1,6 @@
 namespace ObvaLix
 {
-    using CASIO_Lib;
+    using DORDARIO_Lib;
     using BraroVex;
     using Resx;
     using Xamarin.Forms;
@@ -53,7 +53,7 @@ namespace ObvaLix
         }
         protected override void InitAnimation() {
             // Message balloon.
-            mBalloonView = new CasioBalloonView() {
+            mBalloonView = new DordarioBalloonView() {
                 AutomationId = "ATBalloonView_Guide",
                 Title = GuideTitle,
                 TitleNonJapaneseFontFamily = GuideTitleNonJapaneseFontFamily,

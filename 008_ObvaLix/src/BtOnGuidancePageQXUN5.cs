@@ -1,9 +1,9 @@
-using CASIO_Lib;
-using CasioEventLogger;
+using DORDARIO_Lib;
+using DordarioEventLogger;
 using ObvaLix.Resx;
 using BraroVex;
 using Xamarin.Forms;
-using static CASIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 
 namespace ObvaLix
 {
@@ -58,7 +58,7 @@ namespace ObvaLix
             // 画像
             var watch_y = Navigation.ContentsArea.Height * 0.44 - mWatchView.BODY_HEIGHT / 2;
 
-            var guide = new CasioBalloonView
+            var guide = new DordarioBalloonView
             {
                 AutomationId                = "ATBalloonView_Guide",
                 Title                       = GuideTitle,

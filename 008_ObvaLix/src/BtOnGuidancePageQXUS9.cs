@@ -4,8 +4,8 @@
 /************************************************************/
 using System;
 using Xamarin.Forms;
-using CasioEventLogger;
-using CASIO_Lib;
+using DordarioEventLogger;
+using DORDARIO_Lib;
 using BraroVex;
 using BraroVex.Resources;
 using Xamarin.Essentials;
@@ -41,7 +41,7 @@ namespace ObvaLix
         /// </summary>
         protected override Layout InitContentLayout()
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             double sw = App.Model.Navigation.ContentsArea.Width;
             double sh = App.Model.Navigation.ContentsArea.Height;
 
@@ -76,7 +76,7 @@ namespace ObvaLix
             // platforms.
             double offsetY = 92.0 - PlatformMargin;
             double offsetX = 20.0;
-            mWatchNameLabel = new CasioLabel()
+            mWatchNameLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_ModelName",
                 Margin = new Thickness(offsetX, offsetY, offsetX, 0),
@@ -133,7 +133,7 @@ namespace ObvaLix
 
         protected override void InitAnimation()
         {
-            mBalloonView = new CasioBalloonView()
+            mBalloonView = new DordarioBalloonView()
             {
                 AutomationId = "ATBalloonView_Guide",
                 Title = GuideTitle,

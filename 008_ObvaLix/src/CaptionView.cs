@@ -19,9 +19,9 @@ namespace ObvaLix
             /// </summary>
             public BoxView BackgroundView { get; private set; }
 
-            public CasioLabel Caption { get; private set; }
+            public DordarioLabel Caption { get; private set; }
 
-            public CasioImage DisclosureIcon { get; private set; }
+            public DordarioImage DisclosureIcon { get; private set; }
 
             bool mIsPageTransition;
 
@@ -70,10 +70,10 @@ namespace ObvaLix
 
                 // Caption text
                 
-                Caption = new CasioLabel()
+                Caption = new DordarioLabel()
                 {
                     TextColor = Color.FromRgb(237, 42, 29),
-                    DesignFont = CasioLabel.ROBOTO_BOLD,
+                    DesignFont = DordarioLabel.ROBOTO_BOLD,
                     FontSize = 19,
                     HorizontalTextAlignment = TextAlignment.End,
                 };
@@ -81,7 +81,7 @@ namespace ObvaLix
                 
                 // DisclosureIcon
                 
-                DisclosureIcon = new CasioImage()
+                DisclosureIcon = new DordarioImage()
                 {
                     WidthRequest = 12,
                     HeightRequest = 12,

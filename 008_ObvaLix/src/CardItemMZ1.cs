@@ -113,7 +113,7 @@ namespace ObvaLix
 		public override void InitTransitionAnimations(bool willAppear, bool aAnimate)
 		{
 			DebugOut("InitTransitionAnimations: " + CardUIDataState.ToString());
-			CASIO_Lib.Log.Debug("", "HomeStepTrackerQXVQ6.TransitionAnimations({0})", willAppear);
+			DORDARIO_Lib.Log.Debug("", "HomeStepTrackerQXVQ6.TransitionAnimations({0})", willAppear);
 
 			base.InitTransitionAnimations(willAppear, aAnimate);
 
@@ -183,7 +183,7 @@ namespace ObvaLix
 		public override void OnAnimationAborted(string name)
 		{
 			DebugOut("OnAnimationAborted : " + name);
-			CASIO_Lib.Log.Debug("", "HomeStepTrackerQXVQ6.OnAnimationAborted({0})", name);
+			DORDARIO_Lib.Log.Debug("", "HomeStepTrackerQXVQ6.OnAnimationAborted({0})", name);
 
 			base.OnAnimationAborted(name);
 			// Only this card's page animation resets state here. Aborts of other named animations

@@ -49,13 +49,13 @@ namespace ObvaLix
 		private View NavigationBarBackground;
 
 		public CardNavigationControlQXGV1(
-			GshockAppPage owner,
+			GarrezoAppPage owner,
 			IWatchProvider watchProvider,
 		    View bgView,
 			IList<CardItem> cardItems,
 			uint defaultItemIndex = 0) : base(owner, watchProvider, bgView, cardItems, defaultItemIndex)
 		{
-			var bgImage = new CasioImage
+			var bgImage = new DordarioImage
 			{
 				Source = "qx_gv1_bg",
 				Aspect = Aspect.Fill,
@@ -91,13 +91,13 @@ namespace ObvaLix
 			};
 			base.Children.Add(CenterBorder);
 
-			TabLeftEdge = new CasioImage
+			TabLeftEdge = new DordarioImage
 			{
 				Source = "cmn_st_naviline_left"
 			};
 			base.Children.Add(TabLeftEdge);
 
-			TabRightEdge = new CasioImage
+			TabRightEdge = new DordarioImage
 			{
 				Source = "cmn_st_naviline_right"
 			};
@@ -112,13 +112,13 @@ namespace ObvaLix
 					throw new ArgumentException("Tab title must not be empty");
 				}
 
-				var tabFocus = new CasioImage {
+				var tabFocus = new DordarioImage {
 					AutomationId = string.Format("ATImage_TabFocus{0}", no),
 					BackgroundColor = Color.Transparent,
 					Source = item.TabTitle,
 					Opacity = 1,
 				};
-				var tabUnfocus = new CasioImage {
+				var tabUnfocus = new DordarioImage {
 					AutomationId = string.Format("ATImage_TabUnfocus{0}", no),
 					BackgroundColor = Color.Transparent,
 					Source = item.TabTitleOffImage,
@@ -168,13 +168,13 @@ namespace ObvaLix
 				{
 					throw new ArgumentException("Tab title must not be empty");
 				}
-				var tabFocus = new CasioImage {
+				var tabFocus = new DordarioImage {
 					AutomationId = string.Format("ATImage_TabFocus{0}", no),
 					BackgroundColor = Color.Transparent,
                     Source = item.TabTitle,
 					Opacity = 1,
 				};
-				var tabUnfocus = new CasioImage {
+				var tabUnfocus = new DordarioImage {
 					AutomationId = string.Format("ATImage_TabUnfocus{0}", no),
 					BackgroundColor = Color.Transparent,
 					Source = item.TabTitleOffImage,
@@ -748,7 +748,7 @@ namespace ObvaLix
 
 			if(init)
 			{
-                var defHeight = BraroVex.CasioViewConstants.STATUS_BAR_HEIGHT;
+                var defHeight = BraroVex.DordarioViewConstants.STATUS_BAR_HEIGHT;
                 
 				//カードと同じ横幅でタブ背景を表示
 				var bgRect = new Rectangle(0, 0, App.Model.Navigation.ContentsArea.Width, defHeight+40);
@@ -794,9 +794,9 @@ namespace ObvaLix
 			var WIDTH = HM * 2 + 14;
 
 			var endCardItem = CardItems[(int)CardIndex];
-			var endFocus = TabFocus[(int)CardIndex] as CasioImage;
+			var endFocus = TabFocus[(int)CardIndex] as DordarioImage;
 			endFocus.Opacity = 1;
-			var endUnfocus = TabUnfocus[(int)CardIndex] as CasioImage;
+			var endUnfocus = TabUnfocus[(int)CardIndex] as DordarioImage;
 			endUnfocus.Opacity = 0;
 			end2 = new Rectangle((width - endCardItem.TabTitleWidth) / 2, tabCenterY - endCardItem.TabTitleHeight / 2, endCardItem.TabTitleWidth, endCardItem.TabTitleHeight);
 			AbsoluteLayout.SetLayoutBounds(endFocus, end2);
@@ -813,9 +813,9 @@ namespace ObvaLix
 		        {
 		            var prevItem = CardItems[i];
 
-		            var prevFocus = TabFocus[i] as CasioImage;
+		            var prevFocus = TabFocus[i] as DordarioImage;
 		            prevFocus.Opacity = 0;
-					var prevUnfocus = TabUnfocus[i] as CasioImage;
+					var prevUnfocus = TabUnfocus[i] as DordarioImage;
                     prevUnfocus.Opacity = 1;
 
 		            var itemWidth1 = prevItem.TabTitleWidth + TAB_TAP_MARGIN * 2;
@@ -840,9 +840,9 @@ namespace ObvaLix
 				{
 					var nextItem = CardItems[i];
 
-					var nextFocus = TabFocus[i] as CasioImage;
+					var nextFocus = TabFocus[i] as DordarioImage;
 					nextFocus.Opacity = 0;
-					var nextUnfocus = TabUnfocus[i] as CasioImage;
+					var nextUnfocus = TabUnfocus[i] as DordarioImage;
                     nextUnfocus.Opacity = 1;
 
 					var itemWidth2 = nextItem.TabTitleWidth + TAB_TAP_MARGIN * 2;

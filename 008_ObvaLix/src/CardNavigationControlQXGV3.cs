@@ -53,13 +53,13 @@ namespace ObvaLix
         /// <param name="watchProvider">The watch provider class</param>
         /// <param name="bgView">The background image</param>
         /// <param name="cardItems">The card items</param>
-        public CardNavigationControlQXGV3(GshockAppPage owner, IWatchProvider watchProvider, View bgView,
+        public CardNavigationControlQXGV3(GarrezoAppPage owner, IWatchProvider watchProvider, View bgView,
                                     IList<CardItem> cardItems, uint defaultItemIndex = 0) :
             base(owner, watchProvider, bgView, cardItems, defaultItemIndex)
         {
 
 
-            CasioImage bgImage = new CasioImage
+            DordarioImage bgImage = new DordarioImage
             {
                 Source = "qx_gv1_bg",
                 Aspect = Aspect.Fill
@@ -95,13 +95,13 @@ namespace ObvaLix
             };
             Children.Add(CenterBorder);
 
-            TabLeftEdge = new CasioImage
+            TabLeftEdge = new DordarioImage
             {
                 Source = "cmn_st_naviline_left",
             };
             Children.Add(TabLeftEdge);
 
-            TabRightEdge = new CasioImage
+            TabRightEdge = new DordarioImage
             {
                 Source = "cmn_st_naviline_right",
             };
@@ -113,14 +113,14 @@ namespace ObvaLix
                 // Every card needs a tab title, because the title is used as the image source for
                 // the focused tab.
                 if (String.IsNullOrEmpty(item.TabTitle)) throw new ArgumentException("Tab title must not be empty");
-                CasioImage tabFocusCIM = new CasioImage
+                DordarioImage tabFocusCIM = new DordarioImage
                 {
                     AutomationId = "ATImage_TabFocus" + no,
                     BackgroundColor = Xamarin.Forms.Color.Transparent,
                     Source = item.TabTitle,
                     Opacity = 1.0,
                 };
-                CasioImage tabUnfocusCIM = new CasioImage
+                DordarioImage tabUnfocusCIM = new DordarioImage
                 {
                     AutomationId = "ATImage_TabUnfocus" + no,
                     BackgroundColor = Xamarin.Forms.Color.Transparent,
@@ -168,14 +168,14 @@ namespace ObvaLix
             foreach (CardItem item in CardItems)
             {
                 if (String.IsNullOrEmpty(item.TabTitle)) throw new ArgumentException("Tab title must not be empty");
-                CasioImage tabFocusCIM = new CasioImage
+                DordarioImage tabFocusCIM = new DordarioImage
                 {
                     AutomationId = "ATImage_TabFocus" + no,
                     BackgroundColor = Xamarin.Forms.Color.Transparent,
                     Source = item.TabTitle,
                     Opacity = 1.0,
                 };
-                CasioImage tabUnfocusCIM = new CasioImage
+                DordarioImage tabUnfocusCIM = new DordarioImage
                 {
                     AutomationId = "ATImage_TabUnfocus" + no,
                     BackgroundColor = Xamarin.Forms.Color.Transparent,
@@ -750,8 +750,8 @@ namespace ObvaLix
             // and re-anchors the watch.
             if (init)
             {
-                double statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT;
-                double navigationBarHeight = CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+                double statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT;
+                double navigationBarHeight = DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
 
                 // ナビゲーションバーの背景のレイアウトを反映
                 Rectangle navigationBarBounds = new Rectangle(0, 0, App.Model.Navigation.ContentsArea.Width, statusBarHeight + 40);
@@ -812,9 +812,9 @@ namespace ObvaLix
 
             // 中心に来るタブを描画位置に置く
             CardItem targetCard = CardItems[(int)CardIndex];
-            CasioImage tabFocusCI = TabFocus[(int)CardIndex] as CasioImage;
+            DordarioImage tabFocusCI = TabFocus[(int)CardIndex] as DordarioImage;
             tabFocusCI.Opacity = 1.0;
-            CasioImage tabUnfocusCI = TabUnfocus[(int)CardIndex] as CasioImage;
+            DordarioImage tabUnfocusCI = TabUnfocus[(int)CardIndex] as DordarioImage;
             tabUnfocusCI.Opacity = 0.0;
             currTabUnfocusBounds = new Rectangle((width - targetCard.TabTitleWidth) / 2, centralY - targetCard.TabTitleHeight / 2,
                 targetCard.TabTitleWidth, targetCard.TabTitleHeight);
@@ -831,10 +831,10 @@ namespace ObvaLix
             for (int i = (int)CardIndex - 1; i >= 0; i--)
             {
                 CardItem cardItem = CardItems[i];
-                CasioImage tabFocusCasioImage = TabFocus[i] as CasioImage;
-                tabFocusCasioImage.Opacity = 0.0;
-                CasioImage tabUnfocusCasioImage = TabUnfocus[i] as CasioImage;
-                tabUnfocusCasioImage.Opacity = 1.0;
+                DordarioImage tabFocusDordarioImage = TabFocus[i] as DordarioImage;
+                tabFocusDordarioImage.Opacity = 0.0;
+                DordarioImage tabUnfocusDordarioImage = TabUnfocus[i] as DordarioImage;
+                tabUnfocusDordarioImage.Opacity = 1.0;
 
                 double tabLeftWidth = cardItem.TabTitleWidth + TAB_TAP_MARGIN * 2;
                 double tabLeftHeight = cardItem.TabTitleHeight + TAB_TAP_MARGIN * 2;
@@ -845,10 +845,10 @@ namespace ObvaLix
                 currTabUnfocusBounds = new Rectangle(tabLeftX - (tabMarginWidth - TAB_TAP_MARGIN) - cardItem.TabTitleWidth, centralY - cardItem.TabTitleHeight / 2,
                     cardItem.TabTitleWidth, cardItem.TabTitleHeight);
 
-                AbsoluteLayout.SetLayoutBounds(tabFocusCasioImage, currTabUnfocusBounds);
-                tabFocusCasioImage.TranslationX = 0;
-                AbsoluteLayout.SetLayoutBounds(tabUnfocusCasioImage, currTabUnfocusBounds);
-                tabUnfocusCasioImage.TranslationX = 0;
+                AbsoluteLayout.SetLayoutBounds(tabFocusDordarioImage, currTabUnfocusBounds);
+                tabFocusDordarioImage.TranslationX = 0;
+                AbsoluteLayout.SetLayoutBounds(tabUnfocusDordarioImage, currTabUnfocusBounds);
+                tabUnfocusDordarioImage.TranslationX = 0;
             }
 
             // 自身の右側のタブを配置する
@@ -856,10 +856,10 @@ namespace ObvaLix
             for (int i = (int)CardIndex + 1; i < CardItems.Count; i++)
             {
                 CardItem cardItem = CardItems[i];
-                CasioImage tabFocusCasioImage = TabFocus[i] as CasioImage;
-                tabFocusCasioImage.Opacity = 0.0;
-                CasioImage tabUnfocusCasioImage = TabUnfocus[i] as CasioImage;
-                tabUnfocusCasioImage.Opacity = 1.0;
+                DordarioImage tabFocusDordarioImage = TabFocus[i] as DordarioImage;
+                tabFocusDordarioImage.Opacity = 0.0;
+                DordarioImage tabUnfocusDordarioImage = TabUnfocus[i] as DordarioImage;
+                tabUnfocusDordarioImage.Opacity = 1.0;
 
                 double tabRightWidth = cardItem.TabTitleWidth + TAB_TAP_MARGIN * 2;
                 double tabRightHeight = cardItem.TabTitleHeight + TAB_TAP_MARGIN * 2;
@@ -870,10 +870,10 @@ namespace ObvaLix
                 currTabUnfocusBounds = new Rectangle(tabRightX + (tabMarginWidth - TAB_TAP_MARGIN), centralY - cardItem.TabTitleHeight / 2,
                     cardItem.TabTitleWidth, cardItem.TabTitleHeight);
 
-                AbsoluteLayout.SetLayoutBounds(tabFocusCasioImage, currTabUnfocusBounds);
-                tabFocusCasioImage.TranslationX = 0;
-                AbsoluteLayout.SetLayoutBounds(tabUnfocusCasioImage, currTabUnfocusBounds);
-                tabUnfocusCasioImage.TranslationX = 0;
+                AbsoluteLayout.SetLayoutBounds(tabFocusDordarioImage, currTabUnfocusBounds);
+                tabFocusDordarioImage.TranslationX = 0;
+                AbsoluteLayout.SetLayoutBounds(tabUnfocusDordarioImage, currTabUnfocusBounds);
+                tabUnfocusDordarioImage.TranslationX = 0;
 
             }
 

@@ -1,8 +1,8 @@
 using Xamarin.Forms;
 using System;
 using System.Collections.Generic;
-using CASIO_Lib.DeviceDB;
-using CASIO_Lib;
+using DORDARIO_Lib.DeviceDB;
+using DORDARIO_Lib;
 using BraroVex;
 using System.Linq;
 
@@ -56,10 +56,10 @@ namespace ObvaLix
             };
             Children.Add(CenterBorder);
 
-            TabLeftEdge = new CasioImage() { Source = (FileImageSource)"cmn_naviline_left" };
+            TabLeftEdge = new DordarioImage() { Source = (FileImageSource)"cmn_naviline_left" };
             Children.Add(TabLeftEdge);
 
-            TabRightEdge = new CasioImage() { Source = (FileImageSource)"cmn_naviline_right" };
+            TabRightEdge = new DordarioImage() { Source = (FileImageSource)"cmn_naviline_right" };
             Children.Add(TabRightEdge);
 
             int i = 0;
@@ -71,13 +71,13 @@ namespace ObvaLix
                 {
                     throw new ArgumentException("Tab title must not be empty");
                 }
-                var label = new CasioLabel() {
+                var label = new DordarioLabel() {
                     AutomationId = string.Format("ATLabel_Tab{0}", i)
                 };
 
                 label.BackgroundColor = Color.Transparent;
                 label.Text = cardItem.TabTitle;
-                label.DesignFont = CasioLabel.CO2_REGULAR;
+                label.DesignFont = DordarioLabel.CO2_REGULAR;
                 label.VerticalTextAlignment = TextAlignment.Center;
                 label.HorizontalTextAlignment = TextAlignment.Center;
                 label.FontSize = TAB_TEXT_SIZE;
@@ -621,7 +621,7 @@ namespace ObvaLix
             var tabOffset = borderOffsetX * 2 + 14;
 
             var card = CardItems[(int)CardIndex];
-            var tab = Tabs[(int)CardIndex] as CasioLabel;
+            var tab = Tabs[(int)CardIndex] as DordarioLabel;
             tab.TextColor = FOCUS_COLOR;
             tab.Opacity = 1;
 
@@ -631,7 +631,7 @@ namespace ObvaLix
             for (int i = (int)CardIndex - 1; i >= 0; i--)
             {
                 var c = CardItems[i];
-                var t = Tabs[i] as CasioLabel;
+                var t = Tabs[i] as DordarioLabel;
                 t.TextColor = UNFOCUS_COLOR;
                 t.Opacity = CardNavigationControl.UNFOCUS_ALPHA;
                 var tabWidth = c.TabTitleWidth + TAB_TAP_MARGIN * 2;
@@ -651,7 +651,7 @@ namespace ObvaLix
             for (int i = (int)CardIndex + 1; i < CardItems.Count; i++)
             {
                 var c = CardItems[i];
-                var t = Tabs[i] as CasioLabel;
+                var t = Tabs[i] as DordarioLabel;
                 t.TextColor = UNFOCUS_COLOR;
                 t.Opacity = CardNavigationControl.UNFOCUS_ALPHA;
                 var tabWidth = c.TabTitleWidth + TAB_TAP_MARGIN * 2;

@@ -52,9 +52,9 @@ namespace ObvaLix
             Children.Add(RightBorder);
             CenterBorder = new ClippingLine { LineColor = Color.FromHex("#515154"), InputTransparent = false };
             Children.Add(CenterBorder);
-            TabLeftEdge = new CasioImage { Source = "cmn_st_naviline_left" };
+            TabLeftEdge = new DordarioImage { Source = "cmn_st_naviline_left" };
             Children.Add(TabLeftEdge);
-            TabRightEdge = new CasioImage { Source = "cmn_st_naviline_right" };
+            TabRightEdge = new DordarioImage { Source = "cmn_st_naviline_right" };
             Children.Add(TabRightEdge);
 
             int index = 0;
@@ -66,14 +66,14 @@ namespace ObvaLix
                     throw new ArgumentException("Tab title must not be empty");
                 }
 
-                CasioImage focusImage = new CasioImage
+                DordarioImage focusImage = new DordarioImage
                 {
                     AutomationId = string.Format("ATImage_TabFocus{0}", index),
                     BackgroundColor = Color.Transparent,
                     Source = item.TabTitle,
                     Opacity = 1d
                 };
-                CasioImage unfocusImage = new CasioImage
+                DordarioImage unfocusImage = new DordarioImage
                 {
                     AutomationId = string.Format("ATImage_TabUnfocus{0}", index),
                     BackgroundColor = Color.Transparent,
@@ -526,7 +526,7 @@ namespace ObvaLix
 
             if (init)
             {
-                double statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT;
+                double statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT;
                 Rectangle navigationBarBounds = new Rectangle(0d, 0d, App.Model.Navigation.ContentsArea.Width, statusBarHeight + 40d);
                 AbsoluteLayout.SetLayoutBounds(NavigationBarBackground, navigationBarBounds);
                 for (int i = 0; i < CardItems.Count; i++)
@@ -557,9 +557,9 @@ namespace ObvaLix
             // gap of 44.
             double tabGap = tabSpacing * 2d + 14d;
 
-            CasioImage currentFocus = TabFocus[(int)CardIndex] as CasioImage;
+            DordarioImage currentFocus = TabFocus[(int)CardIndex] as DordarioImage;
             currentFocus.Opacity = 1d;
-            CasioImage currentUnfocus = TabUnfocus[(int)CardIndex] as CasioImage;
+            DordarioImage currentUnfocus = TabUnfocus[(int)CardIndex] as DordarioImage;
             currentUnfocus.Opacity = 0d;
             Rectangle titleBounds = new Rectangle((width - currentCard.TabTitleWidth) / 2d, tabCenterY - currentCard.TabTitleHeight / 2d, currentCard.TabTitleWidth, currentCard.TabTitleHeight);
             AbsoluteLayout.SetLayoutBounds(currentFocus, titleBounds);
@@ -570,9 +570,9 @@ namespace ObvaLix
             for (int i = (int)CardIndex - 1; i >= 0; i--)
             {
                 CardItem item = CardItems[i];
-                CasioImage focusImage = TabFocus[i] as CasioImage;
+                DordarioImage focusImage = TabFocus[i] as DordarioImage;
                 focusImage.Opacity = 0d;
-                CasioImage unfocusImage = TabUnfocus[i] as CasioImage;
+                DordarioImage unfocusImage = TabUnfocus[i] as DordarioImage;
                 unfocusImage.Opacity = 1d;
                 double itemTapWidth = item.TabTitleWidth + TAB_TAP_MARGIN * 2d;
                 double itemTapHeight = item.TabTitleHeight + TAB_TAP_MARGIN * 2d;
@@ -594,9 +594,9 @@ namespace ObvaLix
             for (int i = (int)CardIndex + 1; i < CardItems.Count; i++)
             {
                 CardItem item = CardItems[i];
-                CasioImage focusImage = TabFocus[i] as CasioImage;
+                DordarioImage focusImage = TabFocus[i] as DordarioImage;
                 focusImage.Opacity = 0d;
-                CasioImage unfocusImage = TabUnfocus[i] as CasioImage;
+                DordarioImage unfocusImage = TabUnfocus[i] as DordarioImage;
                 unfocusImage.Opacity = 1d;
                 double itemTapWidth = item.TabTitleWidth + TAB_TAP_MARGIN * 2d;
                 double itemTapHeight = item.TabTitleHeight + TAB_TAP_MARGIN * 2d;

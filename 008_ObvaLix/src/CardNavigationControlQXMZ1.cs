@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -18,7 +18,7 @@ namespace ObvaLix
         /// only by code in this class.
         /// </summary>
         private new Size BackgroundViewSize { get; set; } = Size.Zero;
-        public CardNavigationControlQXMZ1(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, Size backgroundImageSize, IList<CardItem> cardItems, uint defaultItemIndex = 0) : base(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex)
+        public CardNavigationControlQXMZ1(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, Size backgroundImageSize, IList<CardItem> cardItems, uint defaultItemIndex = 0) : base(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex)
         {
             BackgroundViewSize = backgroundImageSize;
         }
@@ -36,9 +36,9 @@ namespace ObvaLix
             CenterBorder = new ClippingLine() { LineColor = Color.FromHex("#757b87"), InputTransparent = false };
             Children.Add(CenterBorder);
 
-            TabLeftEdge = new CasioImage() { Source = "cmn_naviline_left" };
+            TabLeftEdge = new DordarioImage() { Source = "cmn_naviline_left" };
             Children.Add(TabLeftEdge);
-            TabRightEdge = new CasioImage() { Source = "cmn_naviline_right" };
+            TabRightEdge = new DordarioImage() { Source = "cmn_naviline_right" };
             Children.Add(TabRightEdge);
 
             int i = 0;
@@ -48,12 +48,12 @@ namespace ObvaLix
                 {
                     throw new ArgumentException("Tab title must not be empty");
                 }
-                var label = new CasioLabel()
+                var label = new DordarioLabel()
                 {
                     AutomationId = $"ATLabel_Tab{i}",
                     BackgroundColor = Color.Transparent,
                     Text = item.TabTitle,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
                     FontSize = TAB_TEXT_SIZE,
@@ -604,7 +604,7 @@ namespace ObvaLix
             // allows for the padding on both rectangles.
             var anotherTabWidth = focusedTabWidth * 2 + 14;
 
-            var focusedLabel = Tabs[(int)CardIndex] as CasioLabel;
+            var focusedLabel = Tabs[(int)CardIndex] as DordarioLabel;
             focusedLabel.TextColor = FOCUS_COLOR;
             focusedLabel.Opacity = 1;
             AbsoluteLayout.SetLayoutBounds(focusedLabel, rect);
@@ -612,7 +612,7 @@ namespace ObvaLix
             for (int i = (int)CardIndex - 1; i >= 0; --i)
             {
                 var cd = CardItems[i];
-                var label = Tabs[i] as CasioLabel;
+                var label = Tabs[i] as DordarioLabel;
                 label.TextColor = UNFOCUS_COLOR;
                 label.Opacity = UNFOCUS_ALPHA;
                 var tabTitleWidth = cd.TabTitleWidth + 20;
@@ -628,7 +628,7 @@ namespace ObvaLix
             for (int i = (int)CardIndex + 1; i < CardItems.Count; ++i)
             {
                 var cd = CardItems[i];
-                var label = Tabs[i] as CasioLabel;
+                var label = Tabs[i] as DordarioLabel;
                 label.TextColor = UNFOCUS_COLOR;
                 label.Opacity = UNFOCUS_ALPHA;
                 var tabTitleWidth = cd.TabTitleWidth + 20;

@@ -78,9 +78,9 @@ namespace ObvaLix
             Children.Add(RightBorder);
             CenterBorder = new ClippingLine() { LineColor = Color.FromHex( "#515154" ), InputTransparent = false };
             Children.Add(CenterBorder);
-            TabLeftEdge = new CasioImage() { Source = "cmn_st_naviline_left" };
+            TabLeftEdge = new DordarioImage() { Source = "cmn_st_naviline_left" };
             Children.Add(TabLeftEdge);
-            TabRightEdge = new CasioImage() { Source = "cmn_st_naviline_right" };
+            TabRightEdge = new DordarioImage() { Source = "cmn_st_naviline_right" };
             Children.Add(TabRightEdge);
 
             int index = 0;
@@ -93,7 +93,7 @@ namespace ObvaLix
                     throw new ArgumentException("Tab title must not be empty");
                 }
 
-                var focusTab = new CasioImage
+                var focusTab = new DordarioImage
                 {
                     AutomationId = string.Format("ATImage_TabFocus{0}", index),
                     BackgroundColor = Color.Transparent,
@@ -101,7 +101,7 @@ namespace ObvaLix
                     Opacity = 1.0
                 };
 
-                var unfocusTab = new CasioImage
+                var unfocusTab = new DordarioImage
                 {
                     AutomationId = string.Format("ATImage_TabUnfocus{0}", index),
                     BackgroundColor = Color.Transparent,
@@ -654,7 +654,7 @@ namespace ObvaLix
 
             if (init)
             {
-                var statusbarHeight = CasioViewConstants.STATUS_BAR_HEIGHT;
+                var statusbarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT;
                 var navBgBounds = new Rectangle(0, 0, App.Model.Navigation.ContentsArea.Width, statusbarHeight + 40);
 
                 AbsoluteLayout.SetLayoutBounds( NavigationBarBackground, navBgBounds );
@@ -711,19 +711,19 @@ namespace ObvaLix
             {
                 var selectedTabItem = CardItems[(int)CardIndex];
 
-                var selectedTabFocus = TabFocus[(int)CardIndex] as CasioImage;
+                var selectedTabFocus = TabFocus[(int)CardIndex] as DordarioImage;
                 selectedTabFocus.Opacity = 1;
 
-                var selectedTabUnfocus = TabUnfocus[(int)CardIndex] as CasioImage;
+                var selectedTabUnfocus = TabUnfocus[(int)CardIndex] as DordarioImage;
                 selectedTabUnfocus.Opacity = 0;
 
                 centeredCurrentTabUnfocusBounds = new Rectangle((width - selectedTabItem.TabTitleWidth) / 2, navBarCenterY - selectedTabItem.TabTitleHeight / 2,
                     selectedTabItem.TabTitleWidth, selectedTabItem.TabTitleHeight);
                 AbsoluteLayout.SetLayoutBounds( selectedTabFocus, centeredCurrentTabUnfocusBounds );
-                ((CasioImage)selectedTabFocus).TranslationX = 0;
+                ((DordarioImage)selectedTabFocus).TranslationX = 0;
 
                 AbsoluteLayout.SetLayoutBounds( selectedTabUnfocus, centeredCurrentTabUnfocusBounds );
-                ((CasioImage)selectedTabUnfocus).TranslationX = 0;
+                ((DordarioImage)selectedTabUnfocus).TranslationX = 0;
             }
 
             // 左側のtab
@@ -731,10 +731,10 @@ namespace ObvaLix
             {
                 var tabItem = CardItems[i];
 
-                var tabFocus = TabFocus[i] as CasioImage;
+                var tabFocus = TabFocus[i] as DordarioImage;
                 tabFocus.Opacity = 0;
 
-                var tabUnfocus = TabUnfocus[i] as CasioImage;
+                var tabUnfocus = TabUnfocus[i] as DordarioImage;
                 tabUnfocus.Opacity = 1;
 
                 var width2 = tabItem.TabTitleWidth + TAB_TAP_MARGIN * 2;
@@ -760,10 +760,10 @@ namespace ObvaLix
             {
                 var tabItem = CardItems[i];
 
-                var tabFocus = TabFocus[i] as CasioImage;
+                var tabFocus = TabFocus[i] as DordarioImage;
                 tabFocus.Opacity = 0;
 
-                var tabUnfocus = TabUnfocus[i] as CasioImage;
+                var tabUnfocus = TabUnfocus[i] as DordarioImage;
                 tabUnfocus.Opacity = 1;
 
                 var width2 = tabItem.TabTitleWidth + TAB_TAP_MARGIN * 2;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 namespace ObvaLix
@@ -52,7 +52,7 @@ namespace ObvaLix
         /// <param name="backgroundImage">Background image.</param>
         /// <param name="cardItems">Card items.</param>
         /// <param name="defaultItemIndex">Default item index.</param>
-        public CardNavigationControlQXSB1(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0U)
+        public CardNavigationControlQXSB1(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0U)
             : base(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex)
             {
             }
@@ -86,13 +86,13 @@ namespace ObvaLix
             };
             Children.Add(CenterBorder);
 
-            TabLeftEdge = new CasioImage
+            TabLeftEdge = new DordarioImage
             {
                 Source = "cmn_naviline_left",
             };
             Children.Add(TabLeftEdge);
 
-            TabRightEdge = new CasioImage
+            TabRightEdge = new DordarioImage
             {
                 Source = "cmn_naviline_right",
             };
@@ -108,12 +108,12 @@ namespace ObvaLix
                 {
                     throw new ArgumentException("Tab title must not be empty");
                 }
-                var tab = new CasioLabel
+                var tab = new DordarioLabel
                 {
                     AutomationId = string.Format("ATLabel_Tab{0}", index),
                     BackgroundColor = Color.Transparent,
                     Text = item.TabTitle,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
                     FontSize = TAB_TEXT_SIZE,
@@ -743,7 +743,7 @@ namespace ObvaLix
                 rect = tabRect;
 
                 // Opacity and translation reset here undo any leftovers from a swipe animation.
-                var tab = this.Tabs[(int)this.CardIndex] as CasioLabel;
+                var tab = this.Tabs[(int)this.CardIndex] as DordarioLabel;
                 //ATで使われるため消してはいけない line
                 tab.TextColor = FOCUS_COLOR;  
                 tab.Opacity = 1.0f;              
@@ -763,7 +763,7 @@ namespace ObvaLix
             for (int i = (int)this.CardIndex - 1; i >= 0; --i)
             {
                 var item = this.CardItems[i];
-                var tab = this.Tabs[i] as CasioLabel;
+                var tab = this.Tabs[i] as DordarioLabel;
                 tab.TextColor = UNFOCUS_COLOR;
                 tab.Opacity = UNFOCUS_ALPHA;
 
@@ -782,7 +782,7 @@ namespace ObvaLix
             for (int i = (int)this.CardIndex + 1; i < (int)this.CardItems.Count; ++i)
             {
                 var item = this.CardItems[i];
-                var tab = this.Tabs[i] as CasioLabel;
+                var tab = this.Tabs[i] as DordarioLabel;
                 tab.TextColor = UNFOCUS_COLOR;
                 tab.Opacity = UNFOCUS_ALPHA;
 

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CASIO;
-using CASIO_Lib;
+using DORDARIO;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -55,7 +55,7 @@ namespace ObvaLix
         /// backgroundImageSize supplies the aspect ratio used to scale the background to the
         /// content height; a zero height makes that ratio infinite or NaN.
         /// </summary>
-        public CardNavigationControlQXSD9( GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, Size backgroundImageSize, IList<CardItem> cardItems, uint defaultItemIndex = 0 ) : base( owner, watchProvider, backgroundImage, cardItems, defaultItemIndex )
+        public CardNavigationControlQXSD9( GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, Size backgroundImageSize, IList<CardItem> cardItems, uint defaultItemIndex = 0 ) : base( owner, watchProvider, backgroundImage, cardItems, defaultItemIndex )
         {
             BackgroundViewSize = backgroundImageSize;
         }
@@ -105,9 +105,9 @@ namespace ObvaLix
             CenterBorder = new ClippingLine { LineColor = Color.FromHex( "#757b87" ), InputTransparent = false };
             Children.Add( CenterBorder );
 
-            TabLeftEdge = new CasioImage() { Source = "cmn_naviline_left" };
+            TabLeftEdge = new DordarioImage() { Source = "cmn_naviline_left" };
             Children.Add( TabLeftEdge );
-            TabRightEdge = new CasioImage() { Source = "cmn_naviline_right" };
+            TabRightEdge = new DordarioImage() { Source = "cmn_naviline_right" };
             Children.Add( TabRightEdge );
 
             var itemCount = 0;
@@ -120,12 +120,12 @@ namespace ObvaLix
                     throw new ArgumentException( "Tab title must not be empty" );
                 }
 
-                var tabTitle = new CasioLabel()
+                var tabTitle = new DordarioLabel()
                 {
                     AutomationId = string.Format( "ATLabel_Tab{0}", itemCount ),
                     BackgroundColor = Color.Transparent,
                     Text = cardItem.TabTitle,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
                     FontSize = TAB_TEXT_SIZE
@@ -632,7 +632,7 @@ namespace ObvaLix
             var tabTotal = tabMargin * 2 + 14;
 
             // Text for current tab
-            var curTab = Tabs[ ( int )CardIndex ] as CasioLabel;
+            var curTab = Tabs[ ( int )CardIndex ] as DordarioLabel;
             curTab.TextColor = FOCUS_COLOR;
             curTab.Opacity = 1;
             AbsoluteLayout.SetLayoutBounds( curTab, curTabBounds );
@@ -642,7 +642,7 @@ namespace ObvaLix
             for( var i = ( int )CardIndex - 1; i >= 0; i-- )
             {
                 var item = CardItems[ i ];
-                var tab = Tabs[ i ] as CasioLabel;
+                var tab = Tabs[ i ] as DordarioLabel;
                 tab.TextColor = UNFOCUS_COLOR;
                 tab.Opacity = UNFOCUS_ALPHA;
 
@@ -663,7 +663,7 @@ namespace ObvaLix
             for( var i = ( int )CardIndex + 1; i < CardItems.Count; i++ )
             {
                 var item = CardItems[ i ];
-                var tab = Tabs[ i ] as CasioLabel;
+                var tab = Tabs[ i ] as DordarioLabel;
                 tab.TextColor = UNFOCUS_COLOR;
                 tab.Opacity = UNFOCUS_ALPHA;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -53,7 +53,7 @@ namespace ObvaLix
         private double mHeight;
 
         public CardNavigationControlQXSH5(
-          ObvaLix.GshockAppPage owner,
+          ObvaLix.GarrezoAppPage owner,
           IWatchProvider watchProvider,
           string backgroundImage, IList<CardItem> cardItems,
           uint defaultItemIndex = 0)
@@ -87,7 +87,7 @@ namespace ObvaLix
 
             Children.Add(CenterBorder);
 
-            TabLeftEdge = new CasioImage()
+            TabLeftEdge = new DordarioImage()
             {
                 Source = "cmn_naviline_left"
             };
@@ -95,7 +95,7 @@ namespace ObvaLix
 
             Children.Add(TabLeftEdge);
 
-            TabRightEdge = new CasioImage()
+            TabRightEdge = new DordarioImage()
             {
                 Source = "cmn_naviline_right"
             };
@@ -114,12 +114,12 @@ namespace ObvaLix
                     throw new ArgumentException("Tab title must not be empty");
                 }
 
-                var label = new CasioLabel()
+                var label = new DordarioLabel()
                 {
                     AutomationId = string.Format("ATLabel_Tab{0}", num),
                     BackgroundColor = Color.Transparent,
                     Text = cardItem.TabTitle,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
 
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
@@ -148,7 +148,7 @@ namespace ObvaLix
             {
                 if (mCardAnimationName != null)
                 {
-                    CASIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.InitCardIndexAnimated: AbortAnimation - 1");
+                    DORDARIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.InitCardIndexAnimated: AbortAnimation - 1");
                     Owner.AbortAnimation(mCardAnimationName);
                     mCardAnimationName = null;
                 }
@@ -156,7 +156,7 @@ namespace ObvaLix
             }
             
             prevCard.OnDisappearingStarted(false);
-            CASIO_Lib.Log.Debug("", "***** prevCard.OnDisappearingStarted(false):" + aPrevCardIndex);
+            DORDARIO_Lib.Log.Debug("", "***** prevCard.OnDisappearingStarted(false):" + aPrevCardIndex);
 
             ClockUpdater.UpdateClocks();
 
@@ -359,10 +359,10 @@ namespace ObvaLix
                          }, 0, 1, Easing.Linear, () =>
                          {
                              prevCard.OnTransitionAnimationFinished(false);
-                             CASIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.InitCardIndexAnimated prevCard.OnTransitionAnimationFinished(false) " + aPrevCardIndex);
+                             DORDARIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.InitCardIndexAnimated prevCard.OnTransitionAnimationFinished(false) " + aPrevCardIndex);
                              prevCard.SetElementVisibilities(false, false);
                              prevCard.OnDisappearingFinished();
-                             CASIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.InitCardIndexAnimated prevCard.OnDisappearingFinished():" + aPrevCardIndex);
+                             DORDARIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.InitCardIndexAnimated prevCard.OnDisappearingFinished():" + aPrevCardIndex);
 
                              // Clearing the name marks that no page animation is running, so later
                              // code will not abort a finished one.
@@ -433,7 +433,7 @@ namespace ObvaLix
         {
             if (mCardAnimationName != null)
             {
-                CASIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.SetCardIndexImplNoAnim: AbortAnimation - 2");
+                DORDARIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.SetCardIndexImplNoAnim: AbortAnimation - 2");
                 Owner.AbortAnimation(mCardAnimationName);
                 mCardAnimationName = null;
             }
@@ -459,7 +459,7 @@ namespace ObvaLix
 
                 nextCard.SetElementEnabled(true);
                 nextCard.OnAppearingStarted(force);
-                CASIO_Lib.Log.Debug("", "***** nextCard.OnAppearingStarted():" + CardIndex);
+                DORDARIO_Lib.Log.Debug("", "***** nextCard.OnAppearingStarted():" + CardIndex);
 
                 InitializeLayout(mWidth, mHeight, true);
 
@@ -482,7 +482,7 @@ namespace ObvaLix
 
                     nextCard.SetElementEnabled(true);
                     nextCard.OnAppearingStarted(force);
-                    CASIO_Lib.Log.Debug("", "***** nextCard.OnAppearingStarted():" + CardIndex);
+                    DORDARIO_Lib.Log.Debug("", "***** nextCard.OnAppearingStarted():" + CardIndex);
 
                     InitTransitionAnimations(CardIndex, PrevCardIndex, true);
                     nextCard.AnimatePageCard(0);
@@ -502,9 +502,9 @@ namespace ObvaLix
                         }, 0, 1, Easing.Linear, () =>
                         {
                                 InitializeLayout(mWidth, mHeight, false);
-                                CASIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.SetCardIndexImplNoAnim OnTransitionAnimationFinished(true):" + CardIndex);
+                                DORDARIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.SetCardIndexImplNoAnim OnTransitionAnimationFinished(true):" + CardIndex);
                                 nextCard.OnTransitionAnimationFinished(true);
-                                CASIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.SetCardIndexImplNoAnim OnAppearingFinished():" + CardIndex);
+                                DORDARIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.SetCardIndexImplNoAnim OnAppearingFinished():" + CardIndex);
                                 nextCard.OnAppearingFinished();
                                 mCardAnimationName = null;
 
@@ -525,7 +525,7 @@ namespace ObvaLix
 
                     nextCard.SetElementEnabled(true);
                     nextCard.OnAppearingStarted(force);
-                    CASIO_Lib.Log.Debug("", "***** nextCard.OnAppearingStarted() :" + CardIndex);
+                    DORDARIO_Lib.Log.Debug("", "***** nextCard.OnAppearingStarted() :" + CardIndex);
 
                     InitTransitionAnimations(CardIndex, prevIndex, true);
                     nextCard.AnimatePageCard(0);
@@ -547,9 +547,9 @@ namespace ObvaLix
                         }, 0, 1, Easing.Linear, () =>
                         {
                             InitializeLayout(mWidth, mHeight, false);
-                            CASIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.SetCardIndexImplNoAnim OnTransitionAnimationFinished(true):" + CardIndex);
+                            DORDARIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.SetCardIndexImplNoAnim OnTransitionAnimationFinished(true):" + CardIndex);
                             nextCard.OnTransitionAnimationFinished(true);
-                            CASIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.SetCardIndexImplNoAnim OnAppearingFinished():" + CardIndex);
+                            DORDARIO_Lib.Log.Debug("", "***** CardNavigationControlQXST8.SetCardIndexImplNoAnim OnAppearingFinished():" + CardIndex);
                             nextCard.OnAppearingFinished();
                             mCardAnimationName = null;
 
@@ -675,7 +675,7 @@ namespace ObvaLix
             var horizontalSpace = interval * 2 + 14;
 
             {
-                var control = Tabs[(int)CardIndex] as CasioLabel;
+                var control = Tabs[(int)CardIndex] as DordarioLabel;
                 control.TextColor = FOCUS_COLOR;
                 control.Opacity = 1.0;
                 AbsoluteLayout.SetLayoutBounds(control, baseCenterTab);
@@ -687,7 +687,7 @@ namespace ObvaLix
             for (var i = (int)CardIndex - 1; i >= 0; --i)
             {
                 var prevCard = CardItems[i];
-                var prevControl = Tabs[i] as CasioLabel;
+                var prevControl = Tabs[i] as DordarioLabel;
                 prevControl.TextColor = UNFOCUS_COLOR;
                 prevControl.Opacity = UNFOCUS_ALPHA;
 
@@ -704,7 +704,7 @@ namespace ObvaLix
             for (var i = (int)CardIndex + 1; i < CardItems.Count; ++i)
             {
                 var nextCard = CardItems[i];
-                var nextControl = Tabs[i] as CasioLabel;
+                var nextControl = Tabs[i] as DordarioLabel;
                 nextControl.TextColor = UNFOCUS_COLOR;
                 nextControl.Opacity = UNFOCUS_ALPHA;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -43,7 +43,7 @@ namespace ObvaLix
         private static readonly double TAB_TAP_MARGIN = 10.0d;    // タブ文字列をタップするときの幅の増減値
 
         public CardNavigationControlQXSL9(
-            GshockAppPage owner,
+            GarrezoAppPage owner,
             IWatchProvider watchProvider,
             string backgroundImage,
             IList<CardItem> cardItems,
@@ -80,13 +80,13 @@ namespace ObvaLix
             };
             Children.Add(CenterBorder);
 
-            TabLeftEdge = new CasioImage
+            TabLeftEdge = new DordarioImage
             {
                 Source = "cmn_naviline_left"
             };
             Children.Add(TabLeftEdge);
 
-            TabRightEdge = new CasioImage
+            TabRightEdge = new DordarioImage
             {
                 Source = "cmn_naviline_right"
             };
@@ -101,12 +101,12 @@ namespace ObvaLix
                 {
                     throw new ArgumentException("Tab title must not be empty");
                 }
-                var tab = new CasioLabel
+                var tab = new DordarioLabel
                 {
                     AutomationId = $"ATLabel_Tab{ti}",
                     BackgroundColor = Color.Transparent,
                     Text = item.TabTitle,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
                     FontSize = TAB_TEXT_SIZE
@@ -756,7 +756,7 @@ namespace ObvaLix
                 var baseTabHeight = card.TabTitleHeight + TAB_TAP_MARGIN * 2;
                 nextTabRect = new Rectangle((width - baseTabWidth) / 2, tabTopMargin - (baseTabHeight / 2), baseTabWidth, baseTabHeight);
                 baseTabRect = nextTabRect;
-                var tab = Tabs[(int)CardIndex] as CasioLabel;
+                var tab = Tabs[(int)CardIndex] as DordarioLabel;
                 tab.TextColor = FOCUS_COLOR;               // 選択中のスタイルにしておく
                 tab.Opacity = 1.0d;
                 AbsoluteLayout.SetLayoutBounds(tab, nextTabRect);
@@ -769,7 +769,7 @@ namespace ObvaLix
                 {
                     // 一度も選択しない場合のスタイルにしておく
                     var backItem = CardItems[index];
-                    var backTab = Tabs[index] as CasioLabel;
+                    var backTab = Tabs[index] as DordarioLabel;
                     backTab.TextColor = UNFOCUS_COLOR;
                     backTab.Opacity = UNFOCUS_ALPHA;
 
@@ -786,7 +786,7 @@ namespace ObvaLix
                 {
                     // 一度も選択しない場合のスタイルにしておく
                     var nextItem = CardItems[index];
-                    var nextTab = Tabs[index] as CasioLabel;
+                    var nextTab = Tabs[index] as DordarioLabel;
                     nextTab.TextColor = UNFOCUS_COLOR;
                     nextTab.Opacity = UNFOCUS_ALPHA;
 

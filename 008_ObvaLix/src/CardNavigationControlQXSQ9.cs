@@ -72,7 +72,7 @@ namespace ObvaLix
         /// <param name="backgroundImage">Background image.</param>
         /// <param name="cardItems">Card category list.</param>
         /// <param name="defaultItemIndex">Default item index.</param>
-        public CardNavigationControlQXSQ9(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
+        public CardNavigationControlQXSQ9(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
 			:base(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex)
 		{
 		}

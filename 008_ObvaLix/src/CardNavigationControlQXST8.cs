@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System;
 using System.Collections.Generic;
@@ -68,10 +68,10 @@ namespace ObvaLix
 
             this.Children.Add(item: this.CenterBorder);
 
-            this.TabLeftEdge = new CasioImage {Source = "cmn_naviline_left"};
+            this.TabLeftEdge = new DordarioImage {Source = "cmn_naviline_left"};
             this.Children.Add(item: this.TabLeftEdge);
 
-            this.TabRightEdge = new CasioImage {Source = "cmn_naviline_right"};
+            this.TabRightEdge = new DordarioImage {Source = "cmn_naviline_right"};
             this.Children.Add(item: this.TabRightEdge);
 
             var no = 0;
@@ -85,12 +85,12 @@ namespace ObvaLix
                     throw new ArgumentException("Tab title must not be empty");
                 }
 
-                var tab = new CasioLabel
+                var tab = new DordarioLabel
                           {
                               AutomationId = $"ATLabel_Tab{no}",
                               BackgroundColor  = Color.Transparent,
                               Text             = cardItem.TabTitle,
-                              DesignFont       = CasioLabel.CO2_REGULAR,
+                              DesignFont       = DordarioLabel.CO2_REGULAR,
                               VerticalTextAlignment = TextAlignment.Center,
                               HorizontalTextAlignment = TextAlignment.Center,
                               FontSize = TAB_TEXT_SIZE
@@ -800,7 +800,7 @@ namespace ObvaLix
                 var lineMarginFromTab = 15.0 * (width / 320.0);
                 var marginBetweenTabs = lineMarginFromTab * 2 + 14;
 
-                (this.Tabs[index: (int) this.CardIndex] as CasioLabel).TextColor = CardNavigationControl.FOCUS_COLOR;
+                (this.Tabs[index: (int) this.CardIndex] as DordarioLabel).TextColor = CardNavigationControl.FOCUS_COLOR;
                 this.Tabs[index: (int) this.CardIndex].Opacity   = 1.0;
                 AbsoluteLayout.SetLayoutBounds(bindable: this.Tabs[index: (int) this.CardIndex],
                                                bounds: currentTabRect);
@@ -814,7 +814,7 @@ namespace ObvaLix
                 {
                     var prevCard = this.CardItems[index: i];
 
-                    (this.Tabs[index: i] as CasioLabel).TextColor   = CardNavigationControl.UNFOCUS_COLOR;
+                    (this.Tabs[index: i] as DordarioLabel).TextColor   = CardNavigationControl.UNFOCUS_COLOR;
                     this.Tabs[index: i].Opacity     = CardNavigationControl.UNFOCUS_ALPHA;
 
                     var prevTabTapWidth  = prevCard.TabTitleWidth + TAB_TAP_MARGIN * 2;
@@ -852,7 +852,7 @@ namespace ObvaLix
                 {
                     var nextCard = this.CardItems[index: i];
 
-                    (this.Tabs[index: i] as CasioLabel).TextColor   = CardNavigationControl.UNFOCUS_COLOR;
+                    (this.Tabs[index: i] as DordarioLabel).TextColor   = CardNavigationControl.UNFOCUS_COLOR;
                     this.Tabs[index: i].Opacity     = CardNavigationControl.UNFOCUS_ALPHA;
 
                     var nextTabTapWidth  = nextCard.TabTitleWidth + TAB_TAP_MARGIN * 2;

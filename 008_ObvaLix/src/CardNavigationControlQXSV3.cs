@@ -76,11 +76,11 @@ namespace ObvaLix
             Children.Add (CenterBorder);
 
             // タブの左の装飾に表示する画像
-            TabLeftEdge = new BraroVex.CasioImage() { Source = "cmn_naviline_left" };
+            TabLeftEdge = new BraroVex.DordarioImage() { Source = "cmn_naviline_left" };
             Children.Add(TabLeftEdge);
 
             // タブの右の装飾に表示する画像
-            TabRightEdge = new BraroVex.CasioImage() { Source = "cmn_naviline_right" };
+            TabRightEdge = new BraroVex.DordarioImage() { Source = "cmn_naviline_right" };
             Children.Add(TabRightEdge);
 
             // タブを作成する
@@ -92,12 +92,12 @@ namespace ObvaLix
                     throw new System.ArgumentException("Tab title must not be empty");
                 }
 
-                var lbl = new BraroVex.CasioLabel()
+                var lbl = new BraroVex.DordarioLabel()
                 {
                     AutomationId = string.Format("ATLabel_Tab{0}", index),
                     BackgroundColor = Color.Transparent,
                     Text = item.TabTitle,
-                    DesignFont = BraroVex.CasioLabel.CO2_REGULAR,
+                    DesignFont = BraroVex.DordarioLabel.CO2_REGULAR,
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
                     FontSize = TAB_TEXT_SIZE
@@ -786,7 +786,7 @@ namespace ObvaLix
             double defaultMargin = margin * 2 + 14;
 
             // 現在のタブを配置
-            var lbl = Tabs[(int)CardIndex] as BraroVex.CasioLabel;
+            var lbl = Tabs[(int)CardIndex] as BraroVex.DordarioLabel;
             lbl.TextColor = FOCUS_COLOR;
             lbl.Opacity = 1;
             AbsoluteLayout.SetLayoutBounds(lbl, tabBounds);
@@ -796,7 +796,7 @@ namespace ObvaLix
             for (int i = (int)CardIndex - 1; i >= 0; i--)
             {
                 var index = CardItems[i];
-                var tabLabel = Tabs[i] as BraroVex.CasioLabel;
+                var tabLabel = Tabs[i] as BraroVex.DordarioLabel;
                 tabLabel.TextColor = UNFOCUS_COLOR;
                 tabLabel.Opacity = UNFOCUS_ALPHA;
 
@@ -821,7 +821,7 @@ namespace ObvaLix
             for (int i = (int)CardIndex + 1; i < CardItems.Count; i++)
             {
                 var index = CardItems[i];
-                var tabLabel = Tabs[i] as BraroVex.CasioLabel;
+                var tabLabel = Tabs[i] as BraroVex.DordarioLabel;
                 tabLabel.TextColor = UNFOCUS_COLOR;
                 tabLabel.Opacity = UNFOCUS_ALPHA;
 

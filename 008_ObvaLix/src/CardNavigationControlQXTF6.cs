@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using Xamarin.Forms;
 namespace ObvaLix
 {
@@ -48,9 +48,9 @@ namespace ObvaLix
                 InputTransparent = false,
             };
             Children.Add(CenterBorder);
-            TabLeftEdge = new BraroVex.CasioImage() { Source = "cmn_naviline_left" };
+            TabLeftEdge = new BraroVex.DordarioImage() { Source = "cmn_naviline_left" };
             Children.Add(TabLeftEdge);
-            TabRightEdge = new BraroVex.CasioImage() { Source = "cmn_naviline_right" };
+            TabRightEdge = new BraroVex.DordarioImage() { Source = "cmn_naviline_right" };
             Children.Add(TabRightEdge);
             var i = 0;
             
@@ -59,12 +59,12 @@ namespace ObvaLix
                 if (string.IsNullOrEmpty(cardItem.TabTitle))
                     throw new ArgumentException("Tab title must not be empty");
                 
-                var tab = new BraroVex.CasioLabel
+                var tab = new BraroVex.DordarioLabel
                 {
                     AutomationId = string.Format("ATLabel_Tab{0}", i++),
                     BackgroundColor = Color.Transparent, 
                     Text = cardItem.TabTitle,
-                    DesignFont = BraroVex.CasioLabel.CO2_REGULAR,
+                    DesignFont = BraroVex.DordarioLabel.CO2_REGULAR,
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
                     FontSize = TAB_TEXT_SIZE
@@ -620,7 +620,7 @@ namespace ObvaLix
             var tabWidth = singleLineMargin * 2 + 14;
             {
                 var cardItem = CardItems[(int)CardIndex];
-                var label = Tabs[(int)CardIndex] as BraroVex.CasioLabel;
+                var label = Tabs[(int)CardIndex] as BraroVex.DordarioLabel;
                 label.TextColor = FOCUS_COLOR;
                 label.Opacity = 1.0;
                 AbsoluteLayout.SetLayoutBounds(label, tabLabelRect);
@@ -631,7 +631,7 @@ namespace ObvaLix
             for (int i = (int)CardIndex - 1; i >= 0; i--)
             {
                 var cardItem = CardItems[i];
-                var label = Tabs[i] as BraroVex.CasioLabel;
+                var label = Tabs[i] as BraroVex.DordarioLabel;
                 label.TextColor = UNFOCUS_COLOR;
                 label.Opacity = UNFOCUS_ALPHA;
                 var tapWidth = cardItem.TabTitleWidth + TAB_TAP_MARGIN * 2;
@@ -644,7 +644,7 @@ namespace ObvaLix
             for (int i = (int)CardIndex + 1; i < CardItems.Count; i++)
             {
                 var cardItem = CardItems[i];
-                var label = Tabs[i] as BraroVex.CasioLabel;
+                var label = Tabs[i] as BraroVex.DordarioLabel;
                 label.TextColor = UNFOCUS_COLOR;
                 label.Opacity = UNFOCUS_ALPHA;
                 var tapWidth = cardItem.TabTitleWidth + TAB_TAP_MARGIN * 2;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using SkiaSharp;
 using Xamarin.Forms;
@@ -40,13 +40,13 @@ namespace ObvaLix
             };
             Children.Add(CenterBorder);
 
-            TabLeftEdge = new CasioImage
+            TabLeftEdge = new DordarioImage
             {
                 Source = "cmn_naviline_left",
             };
             Children.Add(TabLeftEdge);
 
-            TabRightEdge = new CasioImage
+            TabRightEdge = new DordarioImage
             {
                 Source = "cmn_naviline_right",
             };
@@ -61,12 +61,12 @@ namespace ObvaLix
                     throw new ArgumentException("Tab title must not be empty");
                 }
 
-                CasioLabel tab = new CasioLabel
+                DordarioLabel tab = new DordarioLabel
                 {
                     AutomationId = $"ATLabel_Tab{tabIndex}",
                     BackgroundColor = Color.Transparent,
                     Text = item.TabTitle,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
                     FontSize = TAB_TEXT_SIZE,
@@ -714,7 +714,7 @@ namespace ObvaLix
                 {
                     // Layout center tab
                     //
-                    CasioLabel tabCenter = Tabs[(int)CardIndex] as CasioLabel;
+                    DordarioLabel tabCenter = Tabs[(int)CardIndex] as DordarioLabel;
                     tabCenter.TextColor = FOCUS_COLOR;
                     tabCenter.Opacity = 1.0;
                     AbsoluteLayout.SetLayoutBounds(tabCenter, rectCenterTab);
@@ -726,7 +726,7 @@ namespace ObvaLix
                     {
                         CardItem item = CardItems[i];
 
-                        CasioLabel tab = Tabs[i] as CasioLabel;
+                        DordarioLabel tab = Tabs[i] as DordarioLabel;
                         tab.TextColor = UNFOCUS_COLOR;
                         tab.Opacity = UNFOCUS_ALPHA;
 
@@ -749,7 +749,7 @@ namespace ObvaLix
                     {
                         CardItem item = CardItems[i];
 
-                        CasioLabel tab = Tabs[i] as CasioLabel;
+                        DordarioLabel tab = Tabs[i] as DordarioLabel;
                         tab.TextColor = UNFOCUS_COLOR;
                         tab.Opacity = UNFOCUS_ALPHA;
 

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System;
 using System.Collections.Generic;
@@ -13,7 +13,7 @@ namespace ObvaLix
     /// </summary>
     public class CardNavigationControlQXUN5 : CardNavigationControl
     {
-        public CardNavigationControlQXUN5(GshockAppPage owner, IWatchProvider watchProvider, String backgroundImage, IList<CardItem> cardItems, UInt32 defaultItemIndex = 0)
+        public CardNavigationControlQXUN5(GarrezoAppPage owner, IWatchProvider watchProvider, String backgroundImage, IList<CardItem> cardItems, UInt32 defaultItemIndex = 0)
             : base(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex)
         {
         }
@@ -51,13 +51,13 @@ namespace ObvaLix
 
 
             // アクティブタブ両端画像
-            TabLeftEdge = new CasioImage()
+            TabLeftEdge = new DordarioImage()
             {
                 Source = "cmn_naviline_left",
             };
 
             Children.Add(TabLeftEdge);
-            TabRightEdge = new CasioImage()
+            TabRightEdge = new DordarioImage()
             {
                 Source = "cmn_naviline_right",
             };
@@ -74,12 +74,12 @@ namespace ObvaLix
                 }
 
                 // ラベル
-                CasioLabel tabLabel = new CasioLabel()
+                DordarioLabel tabLabel = new DordarioLabel()
                 {
                     AutomationId = string.Format("ATLabel_Tab{0}", index),
                     BackgroundColor = Color.Transparent,
                     Text = item.TabTitle,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
                     FontSize = TAB_TEXT_SIZE,
@@ -619,7 +619,7 @@ namespace ObvaLix
             CardItem nowCard = CardItems[(int)CardIndex];
             View nowTab = Tabs[(int)CardIndex];
 
-            Label nowLabel = nowTab as CasioLabel;
+            Label nowLabel = nowTab as DordarioLabel;
             nowLabel.TextColor = FOCUS_COLOR;
             nowLabel.Opacity = 1;
             AbsoluteLayout.SetLayoutBounds(nowLabel, tabTitleLayoutBounds);
@@ -631,7 +631,7 @@ namespace ObvaLix
                 CardItem card2 = CardItems[i];
                 View prevTab = Tabs[i];
 
-                Label prevLabel = prevTab as CasioLabel;
+                Label prevLabel = prevTab as DordarioLabel;
                 prevLabel.TextColor = UNFOCUS_COLOR;
                 prevLabel.Opacity = UNFOCUS_ALPHA;
 
@@ -652,7 +652,7 @@ namespace ObvaLix
                 CardItem card2 = CardItems[i];
                 View nextTab = Tabs[i];
 
-                Label nextLabel = nextTab as CasioLabel;
+                Label nextLabel = nextTab as DordarioLabel;
                 nextLabel.TextColor = UNFOCUS_COLOR;
                 nextLabel.Opacity = UNFOCUS_ALPHA;
 

@@ -25,7 +25,7 @@ namespace ObvaLix
 		double mHeight = 0;
 
 		public CardNavigationControlQXUS9(
-		    GshockAppPage owner,
+		    GarrezoAppPage owner,
 		    IWatchProvider watchProvider,
 		    String backgroundImage,
 		    IList<CardItem> cardItems,
@@ -47,10 +47,10 @@ namespace ObvaLix
 			Children.Add(CenterBorder);
 
 			//タブ部計算用のアイコンを入れておくので親を設定しておく
-			TabLeftEdge = new CasioImage() { Source = "cmn_naviline_left" };
+			TabLeftEdge = new DordarioImage() { Source = "cmn_naviline_left" };
 			Children.Add(TabLeftEdge);
 
-			TabRightEdge = new CasioImage() { Source = "cmn_naviline_right" };
+			TabRightEdge = new DordarioImage() { Source = "cmn_naviline_right" };
 			Children.Add(TabRightEdge);
 
 			int tabCnt = 0;
@@ -62,9 +62,9 @@ namespace ObvaLix
 					throw new ArgumentException("Tab title must not be empty");
 				}
 
-				var tab = new CasioLabel()
+				var tab = new DordarioLabel()
 				{
-					DesignFont = CasioLabel.CO2_REGULAR,
+					DesignFont = DordarioLabel.CO2_REGULAR,
 					VerticalTextAlignment = TextAlignment.Center,
 					HorizontalTextAlignment = TextAlignment.Center,
 					FontSize=TAB_TEXT_SIZE,
@@ -646,7 +646,7 @@ namespace ObvaLix
 			double tabWidth = padding * 2 + 14;
 			//中央に配置するタブの枠線の位置を計算
 			CardItem tab2 = CardItems[(int)CardIndex];
-			var tabView2 = ((CasioLabel)this.Tabs[(int)CardIndex]);
+			var tabView2 = ((DordarioLabel)this.Tabs[(int)CardIndex]);
 			tabView2.TextColor = FOCUS_COLOR;
 			tabView2.Opacity = 1.0;
 			AbsoluteLayout.SetLayoutBounds(tabView2, rect);
@@ -657,7 +657,7 @@ namespace ObvaLix
 			{
 				//これ以前に来たものは文字色を薄くして位置を変更
 				tab = CardItems[i];
-				var tabView = ((CasioLabel)this.Tabs[i]);
+				var tabView = ((DordarioLabel)this.Tabs[i]);
 				tabView.TextColor = UNFOCUS_COLOR;
 				tabView.Opacity = UNFOCUS_ALPHA;
 				tabTextWidth = tab.TabTitleWidth + 20;
@@ -673,7 +673,7 @@ namespace ObvaLix
 			for (int i = (int)CardIndex + 1; i < CardItems.Count; ++i)
 			{
 				tab = CardItems[i];
-				var tabView = ((CasioLabel)this.Tabs[i]);
+				var tabView = ((DordarioLabel)this.Tabs[i]);
 				tabView.TextColor = UNFOCUS_COLOR;
 				tabView.Opacity = UNFOCUS_ALPHA;
 				tabTextWidth = tab.TabTitleWidth + 20;

@@ -7,16 +7,16 @@ namespace ObvaLix
     /// Balloon that shows a title and message, and when an alternative message is set, cross-fades
     /// to it and back on a repeating 10 second cycle.
     /// </summary>
-    internal class CasioBalloonView : AbsoluteLayout {
+    internal class DordarioBalloonView : AbsoluteLayout {
         private const string ANIMATION_NAME = "ANIMATION_CROSSFADE";
 
-        public CasioBalloonView() {
+        public DordarioBalloonView() {
             var theme = App.Model.AppTheme();
             WidthRequest = 260;
             HeightRequest = 78;
 
             // create child views.
-            mShapeView = new CasioShapeView() {
+            mShapeView = new DordarioShapeView() {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_POP_BACKGROUND),
                 Color = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 BorderWidth = 1,
@@ -27,7 +27,7 @@ namespace ObvaLix
             SetLayoutBounds(mShapeView, new Rectangle(0, 0, 1, 1));
             Children.Add(mShapeView);
 
-            mTitle = new CasioLabel() {
+            mTitle = new DordarioLabel() {
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalTextAlignment = TextAlignment.Center,
                 HorizontalTextAlignment = TextAlignment.Center,
@@ -37,7 +37,7 @@ namespace ObvaLix
             };
             Children.Add(mTitle);
 
-            mMessage = new CasioLabel() {
+            mMessage = new DordarioLabel() {
                 Margin = new Thickness(15, 0, 15, 0),
                 FontSize = 12,
                 LineSpacingExtra = 3,
@@ -47,7 +47,7 @@ namespace ObvaLix
             };
             Children.Add(mMessage);
 
-            mAlternative = new CasioLabel() {
+            mAlternative = new DordarioLabel() {
                 Margin = new Thickness(15, 0),
                 FontSize = 11,
                 LineSpacingExtra = 3
@@ -55,10 +55,10 @@ namespace ObvaLix
             Children.Add(mAlternative);
         }
 
-        CasioShapeView mShapeView;
-        CasioLabel mTitle;
-        CasioLabel mMessage;
-        CasioLabel mAlternative;
+        DordarioShapeView mShapeView;
+        DordarioLabel mTitle;
+        DordarioLabel mMessage;
+        DordarioLabel mAlternative;
 
         internal string TitleAutomationID {
             set {
@@ -72,7 +72,7 @@ namespace ObvaLix
             }
         }
 
-        internal CasioLabel.CasioLabelFontFamily TitleNonJapaneseFontFamily {
+        internal DordarioLabel.DordarioLabelFontFamily TitleNonJapaneseFontFamily {
             set {
                 mTitle.NonJapaneseFontFamily = value;
             }
@@ -91,7 +91,7 @@ namespace ObvaLix
             }
         }
 
-        internal CasioLabel.CasioLabelFontFamily MessageNonJapaneseFontFamily {
+        internal DordarioLabel.DordarioLabelFontFamily MessageNonJapaneseFontFamily {
             set {
                 mMessage.NonJapaneseFontFamily = value;
             }
@@ -158,7 +158,7 @@ namespace ObvaLix
         /// </summary>
         internal void SetMessageFontSize() {
             mMessage.MinimumFontSize = 8;
-            if (GshockAppPage.IsJapanese()) {
+            if (GarrezoAppPage.IsJapanese()) {
                 // Text must already be set; a null message throws here.
                 if (mMessage.Text.Length > 44) {
                     mMessage.FontSize = 10;
@@ -167,15 +167,15 @@ namespace ObvaLix
                     mMessage.FontSize = 11;
                 }
             }
-            else if (GshockAppPage.IsEnglish() || GshockAppPage.IsSpain() || GshockAppPage.IsFrance() || GshockAppPage.IsRussian() || GshockAppPage.IsItaliano() || GshockAppPage.IsPortuguese() || GshockAppPage.IsDeutsch()) {
+            else if (GarrezoAppPage.IsEnglish() || GarrezoAppPage.IsSpain() || GarrezoAppPage.IsFrance() || GarrezoAppPage.IsRussian() || GarrezoAppPage.IsItaliano() || GarrezoAppPage.IsPortuguese() || GarrezoAppPage.IsDeutsch()) {
                 mMessage.MaxLines = 3;
-                if (GshockAppPage.IsRussian()) {
+                if (GarrezoAppPage.IsRussian()) {
                     mMessage.FontSize = 10;
                 }
-                if (GshockAppPage.IsItaliano()) {
+                if (GarrezoAppPage.IsItaliano()) {
                     mMessage.FontSize = 11;
                 }
-                if (GshockAppPage.IsPortuguese()) {
+                if (GarrezoAppPage.IsPortuguese()) {
                     mMessage.FontSize = 11;
                 }
             }

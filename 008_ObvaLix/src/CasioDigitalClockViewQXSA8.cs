@@ -10,9 +10,9 @@ namespace ObvaLix {
     /// Horizontal row of digit images that draws a time as H H : M M S S, with the leading hour
     /// digit hidden when it is zero.
     /// </summary>
-    public class CasioDigitalClockViewQXSA8 : StackLayout, ICasioClockView, IControlProperty {
+    public class DordarioDigitalClockViewQXSA8 : StackLayout, IDordarioClockView, IControlProperty {
 
-        public class CasioNumberImage : CasioImage {
+        public class DordarioNumberImage : DordarioImage {
             /// <summary>
             /// Stays -1 until a digit is assigned; GetWidth counts -1 as zero width.
             /// </summary>
@@ -26,13 +26,13 @@ namespace ObvaLix {
         bool mSecondTimeVisible = true;
         bool mIsDetailsVisible = true;
 
-        CasioNumberImage mHourView1;
-        CasioNumberImage mHourView2;
-        CasioNumberImage mColonView;
-        CasioNumberImage mMinuteView1;
-        CasioNumberImage mMinuteView2;
-        CasioNumberImage mSecondView1;
-        CasioNumberImage mSecondView2;
+        DordarioNumberImage mHourView1;
+        DordarioNumberImage mHourView2;
+        DordarioNumberImage mColonView;
+        DordarioNumberImage mMinuteView1;
+        DordarioNumberImage mMinuteView2;
+        DordarioNumberImage mSecondView1;
+        DordarioNumberImage mSecondView2;
 
         Xamarin.Forms.View mDstImage = null;
         Xamarin.Forms.View mUtcView = null;
@@ -40,21 +40,21 @@ namespace ObvaLix {
 
         bool mIsEnabledSummerTime = false;
 
-        public CasioDigitalClockViewQXSA8() {
+        public DordarioDigitalClockViewQXSA8() {
             Orientation = StackOrientation.Horizontal;
             VerticalOptions = LayoutOptions.End;
             this.Spacing = 0;
             // Each view holds one digit position; the order they are added below is the order they
             // are drawn, left to right.
-            mHourView1 = new CasioNumberImage();
-            mHourView2 = new CasioNumberImage();
-            mColonView = new CasioNumberImage() {
+            mHourView1 = new DordarioNumberImage();
+            mHourView2 = new DordarioNumberImage();
+            mColonView = new DordarioNumberImage() {
                 Source = "qx_sa8_number_colon"
             };
-            mMinuteView1 = new CasioNumberImage();
-            mMinuteView2 = new CasioNumberImage();
-            mSecondView1 = new CasioNumberImage();
-            mSecondView2 = new CasioNumberImage();
+            mMinuteView1 = new DordarioNumberImage();
+            mMinuteView2 = new DordarioNumberImage();
+            mSecondView1 = new DordarioNumberImage();
+            mSecondView2 = new DordarioNumberImage();
 
             Children.Add(mHourView1);
             Children.Add(mHourView2);
@@ -191,7 +191,7 @@ namespace ObvaLix {
             }
         }
 
-        public void SetTheme(ICasioTheme aTheme) {
+        public void SetTheme(IDordarioTheme aTheme) {
             Color casioNumberColor = aTheme.GetTextColor(ThemeKey);
             BackgroundColor = aTheme.GetBackgroundColor(ThemeKey);
         }

@@ -5,7 +5,7 @@ namespace ObvaLix {
     /// Base for cells of the editable list; each subclass wires itself to its platform through
     /// InitPlatformDependency.
     /// </summary>
-    public abstract class CasioEditableListCell : ViewCell {
+    public abstract class DordarioEditableListCell : ViewCell {
 
         public class CellData {
             public string Id { get; set; }
@@ -15,10 +15,10 @@ namespace ObvaLix {
             public Color CellBackgroundColor { get; set; } = Color.Black;
         }
 
-        CasioEditableListView ave = null;
-        public abstract void InitPlatformDependency(CasioEditableListView listView);
+        DordarioEditableListView ave = null;
+        public abstract void InitPlatformDependency(DordarioEditableListView listView);
 
-        public CasioEditableListView ListView {
+        public DordarioEditableListView ListView {
             set { ave = value; }
         }
     }

@@ -6,7 +6,7 @@ namespace ObvaLix {
     /// List control that carries data, a template and events; the editing itself is raised through
     /// the Notify methods, each of which forwards to its event.
     /// </summary>
-    public class CasioEditableListView : View {
+    public class DordarioEditableListView : View {
 
         public delegate void CollectionChangedHandler();
         /// <summary>
@@ -15,25 +15,25 @@ namespace ObvaLix {
         /// </summary>
         public event CollectionChangedHandler CollectionChanged = () => { };
 
-        public delegate void ItemStatusChangedHandler(CasioEditableListView listView, CasioEditableListCell.CellData itemData);
+        public delegate void ItemStatusChangedHandler(DordarioEditableListView listView, DordarioEditableListCell.CellData itemData);
         public event ItemStatusChangedHandler ItemStatusChanged = (a, b) => { };
 
-        public delegate void ItemMovedHandler(CasioEditableListView listView, int fromPosition, int toPosition);
+        public delegate void ItemMovedHandler(DordarioEditableListView listView, int fromPosition, int toPosition);
         public event ItemMovedHandler ItemMoved = (a, b, c) => { };
 
         public static readonly BindableProperty ItemSourceProperty =
-            BindableProperty.Create ("ItemSource", typeof (IList<CasioEditableListCell.CellData>), typeof (CasioEditableListView));
+            BindableProperty.Create ("ItemSource", typeof (IList<DordarioEditableListCell.CellData>), typeof (DordarioEditableListView));
         public static readonly BindableProperty ItemTemplateProperty =
-            BindableProperty.Create ("ItemTemplpate", typeof (DataTemplate), typeof (CasioEditableListView));
+            BindableProperty.Create ("ItemTemplpate", typeof (DataTemplate), typeof (DordarioEditableListView));
 
         public static readonly BindableProperty ThumbImageSourceProperty =
-            BindableProperty.Create ("ThumbImageSource", typeof (ImageSource), typeof (CasioEditableListView));
+            BindableProperty.Create ("ThumbImageSource", typeof (ImageSource), typeof (DordarioEditableListView));
         public static readonly BindableProperty BorderColorProperty =
-            BindableProperty.Create ("BorderColor", typeof (Color), typeof (CasioSwitchCell), Color.FromRgb (0x44, 0x44, 0x44));
+            BindableProperty.Create ("BorderColor", typeof (Color), typeof (DordarioSwitchCell), Color.FromRgb (0x44, 0x44, 0x44));
 
-        public IList<CasioEditableListCell.CellData> ItemSource {
+        public IList<DordarioEditableListCell.CellData> ItemSource {
             get {
-                return (IList<CasioEditableListCell.CellData>) GetValue (ItemSourceProperty);
+                return (IList<DordarioEditableListCell.CellData>) GetValue (ItemSourceProperty);
             }
             set {
                 SetValue (ItemSourceProperty, value);
@@ -68,15 +68,15 @@ namespace ObvaLix {
             CollectionChanged ();
         }
 
-        public delegate void CellDataChangedHandler(CasioEditableListCell.CellData cellData);
+        public delegate void CellDataChangedHandler(DordarioEditableListCell.CellData cellData);
 
         public event CellDataChangedHandler CellDataChanged = (a) => { };
 
-        public void NotifyCellDataChanged(CasioEditableListCell.CellData cellData) {
+        public void NotifyCellDataChanged(DordarioEditableListCell.CellData cellData) {
             CellDataChanged(cellData);
         }
 
-        public void NotifyItemStatusChanged(CasioEditableListCell.CellData itemData) {
+        public void NotifyItemStatusChanged(DordarioEditableListCell.CellData itemData) {
             ItemStatusChanged (this, itemData);
         }
 

@@ -6,14 +6,14 @@ namespace ObvaLix
     /// <summary>
     /// Clock drawn from one image per digit, with an optional seconds pair depending on ClockType.
     /// </summary>
-    public class CasioImageDigitalClockView : StackLayout, ICasioClockView, IControlProperty {
+    public class DordarioImageDigitalClockView : StackLayout, IDordarioClockView, IControlProperty {
         public enum ClockType {
             HMMSS,
             HHMM,
             HMM
         }
 
-        public CasioImageDigitalClockView.ClockType Type { get; private set; }
+        public DordarioImageDigitalClockView.ClockType Type { get; private set; }
 
         private static readonly System.Globalization.CultureInfo CULTUREINFO_US = new System.Globalization.CultureInfo("en-US");
 
@@ -21,21 +21,21 @@ namespace ObvaLix
 
         private string mDigitImageSourceBase;
 
-        private CasioImage mHourView1;
+        private DordarioImage mHourView1;
 
-        private CasioImage mHourView2;
+        private DordarioImage mHourView2;
 
-        private CasioImage mColonView;
+        private DordarioImage mColonView;
 
-        private CasioImage mMinuteView1;
+        private DordarioImage mMinuteView1;
 
-        private CasioImage mMinuteView2;
+        private DordarioImage mMinuteView2;
 
-        private CasioImage mSecondView1;
+        private DordarioImage mSecondView1;
 
-        private CasioImage mSecondView2;
+        private DordarioImage mSecondView2;
 
-        public CasioImageDigitalClockView(string digitImageSourceBase, string colonImageSource, ClockType type) {
+        public DordarioImageDigitalClockView(string digitImageSourceBase, string colonImageSource, ClockType type) {
             Type = type;
             mDigitImageSourceBase = digitImageSourceBase;
 
@@ -47,11 +47,11 @@ namespace ObvaLix
             if ((Type == ClockType.HHMM) || (Type == ClockType.HMM)) {
                 Spacing = 2.0;
             }
-            mHourView1 = new CasioImage();
-            mHourView2 = new CasioImage();
-            mColonView = new CasioImage() { Source = colonImageSource };
-            mMinuteView1 = new CasioImage();
-            mMinuteView2 = new CasioImage();
+            mHourView1 = new DordarioImage();
+            mHourView2 = new DordarioImage();
+            mColonView = new DordarioImage() { Source = colonImageSource };
+            mMinuteView1 = new DordarioImage();
+            mMinuteView2 = new DordarioImage();
             Children.Add(mHourView1);
             Children.Add(mHourView2);
             Children.Add(mColonView);
@@ -60,8 +60,8 @@ namespace ObvaLix
             // Seconds images exist only for HMMSS, so they stay null otherwise and every use
             // checks for null.
             if (Type == ClockType.HMMSS) {
-                mSecondView1 = new CasioImage();
-                mSecondView2 = new CasioImage();
+                mSecondView1 = new DordarioImage();
+                mSecondView2 = new DordarioImage();
                 Children.Add(mSecondView1);
                 Children.Add(mSecondView2);
             }
@@ -140,7 +140,7 @@ namespace ObvaLix
             }
         }
 
-        public void SetTheme(ICasioTheme aTheme) {
+        public void SetTheme(IDordarioTheme aTheme) {
             BackgroundColor = aTheme.GetBackgroundColor(ThemeKey);
         }
 

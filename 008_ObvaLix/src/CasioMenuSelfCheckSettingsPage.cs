@@ -1,29 +1,29 @@
 using System;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
-    public class CasioMenuSelfCheckSettingsPage : GshockAppPage
+    public class DordarioMenuSelfCheckSettingsPage : GarrezoAppPage
     {
         RegisteredWatch mRegisteredWatch;
         SelfCheck mDigitalAttention;
         bool mIsLoadingSettings = false;
 
-        CasioSwitch mForceUnderBatteryLevel5Switch;
+        DordarioSwitch mForceUnderBatteryLevel5Switch;
 
-        CasioSwitch mA1FlagIsA1Switch;
-        CasioSwitch mA1JudgeDateIsOver30DaysSwitch;
-        CasioSwitch mA2FlagIsA2Switch;
-        CasioSwitch mA2JudgeDateIsOver30DaysSwitch;
-        CasioSwitch mA3FlagIsA3Switch;
-        CasioSwitch mA3JudgeDateIsOver30DaysSwitch;
-        CasioSwitch mAlgorithm3ForceOneYearPassedSincePairingSwitch;
+        DordarioSwitch mA1FlagIsA1Switch;
+        DordarioSwitch mA1JudgeDateIsOver30DaysSwitch;
+        DordarioSwitch mA2FlagIsA2Switch;
+        DordarioSwitch mA2JudgeDateIsOver30DaysSwitch;
+        DordarioSwitch mA3FlagIsA3Switch;
+        DordarioSwitch mA3JudgeDateIsOver30DaysSwitch;
+        DordarioSwitch mAlgorithm3ForceOneYearPassedSincePairingSwitch;
         Label mAlgorithm3SavedCheckItemValueLabel;
-        CasioSwitch mEnableUpdateDataOnConnectionSwitch;
+        DordarioSwitch mEnableUpdateDataOnConnectionSwitch;
 
-        public CasioMenuSelfCheckSettingsPage(RegisteredWatch aRegisteredWatch)
+        public DordarioMenuSelfCheckSettingsPage(RegisteredWatch aRegisteredWatch)
         {
             Title = aRegisteredWatch.NickName;
             mRegisteredWatch = aRegisteredWatch;
@@ -42,9 +42,9 @@ namespace ObvaLix
         {
             base.OnAppearingStarted();
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
-            CasioLabel batteryLability5 = new CasioLabel
+            DordarioLabel batteryLability5 = new DordarioLabel
             {
                 Style = SettingsStyle.SettingCellNameStyle(),
                 Text = "Force under Battery level 5"
@@ -52,7 +52,7 @@ namespace ObvaLix
 
             // The initial IsToggled is set in the initializer before any handler is attached, so
             // it does not reach the store.
-            mForceUnderBatteryLevel5Switch = new CasioSwitch
+            mForceUnderBatteryLevel5Switch = new DordarioSwitch
             {
                 VerticalOptions = LayoutOptions.Center,
                 IsToggled = mDigitalAttention.UnderBatteryLevel5Force,
@@ -85,7 +85,7 @@ namespace ObvaLix
             };
 
             // Algorithm1
-            CasioLabel algorithm1GroupLabel = new CasioLabel
+            DordarioLabel algorithm1GroupLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Algorithm1",
                 Text = "Algorithm(1)",
@@ -93,14 +93,14 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupTitleStyle()
             };
 
-            CasioLabel algorithm1FlagIsALabel = new CasioLabel
+            DordarioLabel algorithm1FlagIsALabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_A1FlagIsA1",
                 Style = SettingsStyle.SettingCellNameStyle(),
                 Text = "Flag is 'A1'"
             };
 
-            mA1FlagIsA1Switch = new CasioSwitch
+            mA1FlagIsA1Switch = new DordarioSwitch
             {
                 AutomationId = "ATSwitch_A1FlagIsA1",
                 VerticalOptions = LayoutOptions.Center,
@@ -129,14 +129,14 @@ namespace ObvaLix
                 }
             };
 
-            CasioLabel algorithm1JudgeDateIsOver30DaysLabel = new CasioLabel
+            DordarioLabel algorithm1JudgeDateIsOver30DaysLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_A1JudgeDateIsOver30Days",
                 Style = SettingsStyle.SettingCellNameStyle(),
                 Text = "Judge date is Over 30 days"
             };
 
-            mA1JudgeDateIsOver30DaysSwitch = new CasioSwitch
+            mA1JudgeDateIsOver30DaysSwitch = new DordarioSwitch
             {
                 AutomationId = "ATSwitch_A1JudgeDateIsOver30Days",
                 VerticalOptions = LayoutOptions.Center,
@@ -166,7 +166,7 @@ namespace ObvaLix
             };
 
             // Algorithm2
-            CasioLabel algorithm2GroupLabel = new CasioLabel
+            DordarioLabel algorithm2GroupLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Algorithm2",
                 Text = "Algorithm(2)",
@@ -174,14 +174,14 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupTitleStyle()
             };
 
-            CasioLabel algorithm2FlagIsALabel = new CasioLabel
+            DordarioLabel algorithm2FlagIsALabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_A2FlagIsA2",
                 Style = SettingsStyle.SettingCellNameStyle(),
                 Text = "Flag is 'A2'"
             };
 
-            mA2FlagIsA2Switch = new CasioSwitch
+            mA2FlagIsA2Switch = new DordarioSwitch
             {
                 AutomationId = "ATSwitch_A2FlagIsA2",
                 VerticalOptions = LayoutOptions.Center,
@@ -210,14 +210,14 @@ namespace ObvaLix
                 }
             };
 
-            CasioLabel algorithm2JudgeDateIsOver30DaysLabel = new CasioLabel
+            DordarioLabel algorithm2JudgeDateIsOver30DaysLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_A2JudgeDateIsOver30Days",
                 Style = SettingsStyle.SettingCellNameStyle(),
                 Text = "Judge date is Over 30 days"
             };
 
-            mA2JudgeDateIsOver30DaysSwitch = new CasioSwitch
+            mA2JudgeDateIsOver30DaysSwitch = new DordarioSwitch
             {
                 AutomationId = "ATSwitch_A2JudgeDateIsOver30Days",
                 VerticalOptions = LayoutOptions.Center,
@@ -247,7 +247,7 @@ namespace ObvaLix
             };
 
             // Algorithm3
-            CasioLabel algorithm3GroupLabel = new CasioLabel
+            DordarioLabel algorithm3GroupLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Algorithm3",
                 Text = "Algorithm(3)",
@@ -255,14 +255,14 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupTitleStyle()
             };
 
-            CasioLabel algorithm3FlagIsALabel = new CasioLabel
+            DordarioLabel algorithm3FlagIsALabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_A3FlagIsA3",
                 Style = SettingsStyle.SettingCellNameStyle(),
                 Text = "Flag is 'A3'"
             };
 
-            mA3FlagIsA3Switch = new CasioSwitch
+            mA3FlagIsA3Switch = new DordarioSwitch
             {
                 AutomationId = "ATSwitch_A3FlagIsA3",
                 VerticalOptions = LayoutOptions.Center,
@@ -291,14 +291,14 @@ namespace ObvaLix
                 }
             };
 
-            CasioLabel algorithm3JudgeDateIsOver30DaysLabel = new CasioLabel
+            DordarioLabel algorithm3JudgeDateIsOver30DaysLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_A3JudgeDateIsOver30Days",
                 Style = SettingsStyle.SettingCellNameStyle(),
                 Text = "Judge date is Over 30 days"
             };
 
-            mA3JudgeDateIsOver30DaysSwitch = new CasioSwitch
+            mA3JudgeDateIsOver30DaysSwitch = new DordarioSwitch
             {
                 AutomationId = "ATSwitch_A3JudgeDateIsOver30Days",
                 VerticalOptions = LayoutOptions.Center,
@@ -327,14 +327,14 @@ namespace ObvaLix
                 }
             };
 
-            CasioLabel algorithm3ForceOneYearPassedSincePairingLabel = new CasioLabel
+            DordarioLabel algorithm3ForceOneYearPassedSincePairingLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Force1yearPassedSincePairingLabel",
                 Style = SettingsStyle.SettingCellNameStyle(),
                 Text = "Force 1 year passed since pairing"
             };
 
-            mAlgorithm3ForceOneYearPassedSincePairingSwitch = new CasioSwitch
+            mAlgorithm3ForceOneYearPassedSincePairingSwitch = new DordarioSwitch
             {
                 AutomationId = "ATSwitch_Force1yearPassedSincePairing",
                 VerticalOptions = LayoutOptions.Center,
@@ -363,7 +363,7 @@ namespace ObvaLix
                 }
             };
 
-            CasioLabel algorithm3SavedCheckItemLabel = new CasioLabel
+            DordarioLabel algorithm3SavedCheckItemLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_SavedCheckItemLabel",
                 Style = SettingsStyle.SettingCellNameStyle(),
@@ -391,14 +391,14 @@ namespace ObvaLix
                 }
             };
 
-            CasioLabel enableUpdateDataOnConnectionLabel = new CasioLabel
+            DordarioLabel enableUpdateDataOnConnectionLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_EnableUpdateDataOnConnection",
                 Style = SettingsStyle.SettingCellNameStyle(),
                 Text = "Enable update data on connection"
             };
 
-            mEnableUpdateDataOnConnectionSwitch = new CasioSwitch
+            mEnableUpdateDataOnConnectionSwitch = new DordarioSwitch
             {
                 AutomationId = "ATSwitch_EnableUpdateDataOnConnection",
                 VerticalOptions = LayoutOptions.Center,
@@ -427,7 +427,7 @@ namespace ObvaLix
                 }
             };
 
-            CasioButton replaceTestDataButton = new CasioButton
+            DordarioButton replaceTestDataButton = new DordarioButton
             {
                 AutomationId = "ATButton_ReplaceTestData",
                 Text = "REPLACE TEST DATA",
@@ -450,7 +450,7 @@ namespace ObvaLix
                     Resx.AppResources.ok);
             };
 
-            CasioButton checkBatteryButton = new CasioButton
+            DordarioButton checkBatteryButton = new DordarioButton
             {
                 AutomationId = "ATButton_CheckBatteryButton",
                 Text = "Check battery (Algorithm 1)",
@@ -471,7 +471,7 @@ namespace ObvaLix
                 LoadSettings();
             };
 
-            CasioButton checkSolarCellButton = new CasioButton
+            DordarioButton checkSolarCellButton = new DordarioButton
             {
                 AutomationId = "ATButton_CheckSolarCellButton",
                 Text = "Check solar cell (Algorithm 2)",
@@ -491,7 +491,7 @@ namespace ObvaLix
                 LoadSettings();
             };
 
-            CasioButton checkMagneticFieldButton = new CasioButton
+            DordarioButton checkMagneticFieldButton = new DordarioButton
             {
                 AutomationId = "ATButton_CheckMagneticFieldButton",
                 Text = "Check magnetic field (Algorithm 3)",
@@ -516,9 +516,9 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupStyle(theme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     forceUnderBattery5StackLayout,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
             StackLayout algorithm1SettingsStackLayout = new StackLayout
@@ -526,14 +526,14 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupStyle(theme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     a1FlagIsA1StackLayout,
-                    new CasioSeparator
+                    new DordarioSeparator
                     {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     a1JudgeDateIsOver30DaysStackLayout,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
             StackLayout algorithm2SettingsStackLayout = new StackLayout
@@ -541,14 +541,14 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupStyle(theme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     a2FlagIsA1StackLayout,
-                    new CasioSeparator
+                    new DordarioSeparator
                     {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     a2JudgeDateIsOver30DaysStackLayout,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
             StackLayout algorithm3SettingsStackLayout = new StackLayout
@@ -556,24 +556,24 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupStyle(theme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     a3FlagIsA1StackLayout,
-                    new CasioSeparator
+                    new DordarioSeparator
                     {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     a3JudgeDateIsOver30DaysStackLayout,
-                    new CasioSeparator
+                    new DordarioSeparator
                     {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     a3ForceOneYearPassedSincePairingStackLayout,
-                    new CasioSeparator
+                    new DordarioSeparator
                     {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     a3SavedCheckItemStackLayout,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
             StackLayout connectionSettingsStackLayout = new StackLayout
@@ -581,9 +581,9 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupStyle(theme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     enableUpdateDataOnConnectionStackLayout,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
             StackLayout contentsStackLayout = new StackLayout

@@ -1,8 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using CASIO_Lib;
-using CASIO_Lib.Native;
-using CASIO_Lib.WatchConstants;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
+using DORDARIO_Lib.WatchConstants;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -10,7 +10,7 @@ using AdobeAnalytics;
 
 namespace ObvaLix
 {
-	abstract class ConnectingPage : GshockAppPage
+	abstract class ConnectingPage : GarrezoAppPage
 	{
 		private static string ANIMATION_CONNECTING_HANDLE = "ANIMATION_CONNECTING";
 		private static string ANIMATION_COMPLETE_HANDLE = "ANIMATION_COMPLETE";
@@ -22,14 +22,14 @@ namespace ObvaLix
 		Xamarin.Forms.View mLogo;
 		Xamarin.Forms.View mShapeCircle;
 		Xamarin.Forms.View mCircle;
-		CasioImage mImageLogo;
-		CasioLabel mLabelComplete;
+		DordarioImage mImageLogo;
+		DordarioLabel mLabelComplete;
 
 		AbsoluteLayout mLayoutAirData;
 		BoxView mAirDataBackground;
-		CasioFlipAnimationImage mFlipAnimationImage;
+		DordarioFlipAnimationImage mFlipAnimationImage;
 		View mProgressForeground;
-		CasioButton mAirDataCancelButton;
+		DordarioButton mAirDataCancelButton;
 		bool mIsShowAirDataProgress;
 		string mAirDataCancelIdentifier;
 		AirData mAirDataCancel;
@@ -85,7 +85,7 @@ namespace ObvaLix
 			var theme = App.Model.AppTheme();
 
 
-			mWatchName = new CasioLabel
+			mWatchName = new DordarioLabel
 			{
 				Margin = new Thickness(0, 118, 0, 0),
 				Text = watchName,
@@ -95,7 +95,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutFlags(mWatchName, AbsoluteLayoutFlags.XProportional);
 			AbsoluteLayout.SetLayoutBounds(mWatchName, new Rectangle(0.5, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-			mImageLogo = new CasioImage
+			mImageLogo = new DordarioImage
 			{
 				Source = ImageLogoSource,
 				Margin = new Thickness(0, 80, 0, 0),
@@ -104,7 +104,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(mImageLogo, new Rectangle(0.5, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 
-			mLogo = new CasioImage
+			mLogo = new DordarioImage
 			{
 				Source = "cmn_figure_newloading_logo",
 				Margin = new Thickness(0, 0, 0, 10),
@@ -112,7 +112,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutFlags(mLogo, AbsoluteLayoutFlags.PositionProportional);
 			AbsoluteLayout.SetLayoutBounds(mLogo, new Rectangle(0.5, 0.5, 100, 100));
 
-			mShapeCircle = new CasioImage
+			mShapeCircle = new DordarioImage
 			{
 				Source = "cmn_figure_newloading_base",
 				Margin = new Thickness(0, 0, 0, 10),
@@ -120,7 +120,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutFlags(mShapeCircle, AbsoluteLayoutFlags.PositionProportional);
 			AbsoluteLayout.SetLayoutBounds(mShapeCircle, new Rectangle(0.5, 0.5, 100, 100));
 
-			mCircle = new CasioImage
+			mCircle = new DordarioImage
 			{
 				Source = "cmn_figure_newloading_fix",
 				Opacity = 0.0,
@@ -129,7 +129,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutFlags(mCircle, AbsoluteLayoutFlags.PositionProportional);
 			AbsoluteLayout.SetLayoutBounds(mCircle, new Rectangle(0.5, 0.5, 100, 100));
 
-			mLabelComplete = new CasioLabel
+			mLabelComplete = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Complete",
 				FontSize = 13,
@@ -158,7 +158,7 @@ namespace ObvaLix
 			// are placed inside it.
 			AbsoluteLayout.SetLayoutBounds(mLayoutAirData, new Rectangle(0.5, 0.5, WIDTH_PROGRESS, 100));
 
-			var shelf = new CasioImage
+			var shelf = new DordarioImage
 			{
 				Source = "cmn_figure_progressbar",
 			};
@@ -166,7 +166,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(shelf, new Rectangle(0.5, 0, 134, 38));
 			mLayoutAirData.Children.Add(shelf);
 
-			mFlipAnimationImage = new CasioFlipAnimationImage
+			mFlipAnimationImage = new DordarioFlipAnimationImage
 			{
 				AutomationId = "ATImage_AirDataProgress",
 				FlipAnimationSource = "cmn_pbar",
@@ -181,7 +181,7 @@ namespace ObvaLix
 			mLayoutAirData.Children.Add(mFlipAnimationImage);
 
 
-			var updatingAirData = new CasioLabel
+			var updatingAirData = new DordarioLabel
 			{
 				AutomationId = "ATLabel_UpdatingAirData",
 				Text = AppResources.data_transfer_in_progress,
@@ -209,7 +209,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(mProgressForeground, new Rectangle(0, 1, WIDTH_PROGRESS, 4));
 			mLayoutAirData.Children.Add(mProgressForeground);
 
-			mAirDataCancelButton = new CasioButton
+			mAirDataCancelButton = new DordarioButton
 			{
 				IsVisible = false,
 				AutomationId = "ATButton_AirDataCancel",
@@ -363,7 +363,7 @@ namespace ObvaLix
 				case AirData.Sony:
 					MessageConfirm = AppResources.confirmation_message_of_the_sonyfirm_update;
 					break;
-				case AirData.Casio:
+				case AirData.Dordario:
 					MessageConfirm = AppResources.confirmation_message_of_the_casiofirm_update;
 					break;
 			}
@@ -381,7 +381,7 @@ namespace ObvaLix
 
 		public void OnAirDataCannotUpdated(OnAirDataCannotUpdatedEventArgs e)
 		{
-			CASIO_Lib.Log.Debug(string.Empty, "ConnectingPage.OnAirDataCannotUpdated| Watch={0}, AirData={1}", e.Watch.ModelName, e.AirData);
+			DORDARIO_Lib.Log.Debug(string.Empty, "ConnectingPage.OnAirDataCannotUpdated| Watch={0}, AirData={1}", e.Watch.ModelName, e.AirData);
 
 			string message = AppResources.cannot_update_the_watch_software;
 			// Reasons other than the ones listed keep the plain cannot-update message.
@@ -414,7 +414,7 @@ namespace ObvaLix
 
 		public void OnAirDataWriteProgressUpdated(OnAirDataWriteProgressUpdatedEventArgs e)
 		{
-			CASIO_Lib.Log.Debug(string.Empty, "AppModel.OnAirDataWriteProgressUpdated| Watch={0}, AirData={1}, Progress={2}", e.Watch.ModelName, e.AirData, e.Progress);
+			DORDARIO_Lib.Log.Debug(string.Empty, "AppModel.OnAirDataWriteProgressUpdated| Watch={0}, AirData={1}, Progress={2}", e.Watch.ModelName, e.AirData, e.Progress);
 
 			// At 100 percent the overlay is left as it is; the completed or cannot-update handler
 			// hides it.
@@ -446,7 +446,7 @@ namespace ObvaLix
 		/// </summary>
 		public async void OnAirDataUpdateCompleted(OnAirDataUpdateCompletedEventArgs e)
 		{
-			CASIO_Lib.Log.Debug(string.Empty, "AppModel.OnAirDataUpdateCompleted| Watch={0}, AirData={1}", e.Watch.ModelName, e.AirData);
+			DORDARIO_Lib.Log.Debug(string.Empty, "AppModel.OnAirDataUpdateCompleted| Watch={0}, AirData={1}", e.Watch.ModelName, e.AirData);
 
 			string message;
 			if (e.Success)

@@ -1,4 +1,4 @@
-using CASIO_Lib.ResourceManager;
+using DORDARIO_Lib.ResourceManager;
 using ObvaLix.Util;
 using System;
 using Xamarin.Forms;
@@ -16,7 +16,7 @@ namespace ObvaLix
         }
         #endregion
 
-        private readonly CASIO_Lib.WatchConstants.WatchModel mWatchModel = CASIO_Lib.WatchConstants.WatchModel.QxgX7;
+        private readonly DORDARIO_Lib.WatchConstants.WatchModel mWatchModel = DORDARIO_Lib.WatchConstants.WatchModel.QxgX7;
 
         public ConnectingPageQXGX7(String name) : base(name)
         {

@@ -1,4 +1,4 @@
-using CasioEventLogger;
+using DordarioEventLogger;
 using Xamarin.Forms;
 
 namespace ObvaLix

@@ -1,6 +1,6 @@
 using Xamarin.Forms;
-using CASIO;
-using CASIO_Lib;
+using DORDARIO;
+using DORDARIO_Lib;
 using BraroVex;
 
 namespace ObvaLix

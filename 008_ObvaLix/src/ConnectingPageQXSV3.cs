@@ -1,4 +1,4 @@
-using CASIO_Lib.WatchConstants;
+using DORDARIO_Lib.WatchConstants;
 
 using Xamarin.Forms;
 

@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using Xamarin.Forms;
 
 namespace ObvaLix

@@ -1,6 +1,6 @@
 using Xamarin.Forms;
-using CasioEventLogger;
-using CASIO_Lib;
+using DordarioEventLogger;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 

@@ -7,10 +7,10 @@ namespace ObvaLix
 	/// <summary>
 	/// BLE接続ステータス表示ビュー.
 	/// </summary>
-	class ConnectionIndicatorView : CasioNavigationBarButton
+	class ConnectionIndicatorView : DordarioNavigationBarButton
 	{
-		private CasioImage mBase;
-		private CasioImage mBlink;
+		private DordarioImage mBase;
+		private DordarioImage mBlink;
 		private bool mRepeat;
 		private bool mIsConnected;
 		/// <summary>
@@ -52,11 +52,11 @@ namespace ObvaLix
 		/// </summary>
 		public ConnectionIndicatorView()
 		{
-			this.mBase = new CasioImage();
+			this.mBase = new DordarioImage();
 			AbsoluteLayout.SetLayoutFlags(mBase, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(mBase, new Rectangle(0, 0, 45, 45));
 			
-			this.mBlink = new CasioImage();
+			this.mBlink = new DordarioImage();
 			this.mBlink.Source = "cmn_cell_icon_watch_connectedanime";
 			AbsoluteLayout.SetLayoutFlags(mBlink, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(mBlink, new Rectangle(0, 0, 45, 45));

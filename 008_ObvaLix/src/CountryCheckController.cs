@@ -5,8 +5,8 @@ using Xamarin.Forms;
 
 using SyvoVik.Common;
 using SyvoVik.Common.Native;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 
 namespace ObvaLix
 {
@@ -16,7 +16,7 @@ namespace ObvaLix
     /// </summary>
     public class CountryCheckController
     {
-        private CASIO_Lib.LocationManager mCasioLibIF = LocationManager.Instance;
+        private DORDARIO_Lib.LocationManager mDordarioLibIF = LocationManager.Instance;
         private SyvoVik.Common.CountryCheck mGSExtLibIF = SyvoVik.Common.CountryCheck.Instance;
 
         public static CountryCheckController Instance { get; } = new CountryCheckController();
@@ -27,7 +27,7 @@ namespace ObvaLix
         /// </summary>
         private CountryCheckController()
         {
-            mCasioLibIF.OnGetCountryCodeCompleted += new EventHandler<OnGetCountryCodeCompletedEventArgs>(OnGetCountryCodeCompleted);
+            mDordarioLibIF.OnGetCountryCodeCompleted += new EventHandler<OnGetCountryCodeCompletedEventArgs>(OnGetCountryCodeCompleted);
             mGSExtLibIF.OnRequestCountryCode += new EventHandler<OnRequestCountryCodeEventArgs>(OnRequestCountryCode);
             mGSExtLibIF.OnGetCountCodeSync += new GetCountryCodeSyncHandler(OnGetCountCodeSync);
         }
@@ -38,7 +38,7 @@ namespace ObvaLix
         /// </summary>
         private void OnGetCountryCodeCompleted(object sender, OnGetCountryCodeCompletedEventArgs args)
         {
-            var countryCode = ConvertFromCasioCountryCode(args.CountryCode);
+            var countryCode = ConvertFromDordarioCountryCode(args.CountryCode);
             
             mGSExtLibIF.SetCountryCode(countryCode);
         }
@@ -53,11 +53,11 @@ namespace ObvaLix
             {
                 double latitude = (double)args.Lat;
                 double longitude = (double)args.Lng;
-                mCasioLibIF.GetCountryCodeAsync(latitude, longitude);
+                mDordarioLibIF.GetCountryCodeAsync(latitude, longitude);
             }
             else
             {
-                mCasioLibIF.GetCountryCodeAsync();
+                mDordarioLibIF.GetCountryCodeAsync();
             }
         }
 
@@ -67,20 +67,20 @@ namespace ObvaLix
         /// </summary>
         private SyvoVik.Common.Native.CountryCode OnGetCountCodeSync(double? latitude, double? longitude)
         {
-            CASIO_Lib.CountryCode casioCountryCode = CASIO_Lib.CountryCode.Unknown;
+            DORDARIO_Lib.CountryCode casioCountryCode = DORDARIO_Lib.CountryCode.Unknown;
 
             if (latitude != null && longitude != null)
             {
                 double lat = (double)latitude;
                 double lng = (double)longitude;
-                casioCountryCode = mCasioLibIF.GetCountryCode(lat, lng);
+                casioCountryCode = mDordarioLibIF.GetCountryCode(lat, lng);
             }
             else
             {
-                casioCountryCode = mCasioLibIF.GetCountryCode();
+                casioCountryCode = mDordarioLibIF.GetCountryCode();
             }
 
-            return ConvertFromCasioCountryCode(casioCountryCode);
+            return ConvertFromDordarioCountryCode(casioCountryCode);
         }
 
 
@@ -88,17 +88,17 @@ namespace ObvaLix
         /// Only AU, CN, US and JP map across; any other country, including Unknown, becomes Unknown
         /// in the extra library.
         /// </summary>
-        private SyvoVik.Common.Native.CountryCode ConvertFromCasioCountryCode(CASIO_Lib.CountryCode casioCountryCode)
+        private SyvoVik.Common.Native.CountryCode ConvertFromDordarioCountryCode(DORDARIO_Lib.CountryCode casioCountryCode)
         {
             switch (casioCountryCode)
             {
-                case CASIO_Lib.CountryCode.AU:
+                case DORDARIO_Lib.CountryCode.AU:
                     return SyvoVik.Common.Native.CountryCode.AU;
-                case CASIO_Lib.CountryCode.CN:
+                case DORDARIO_Lib.CountryCode.CN:
                     return SyvoVik.Common.Native.CountryCode.CN;
-                case CASIO_Lib.CountryCode.US:
+                case DORDARIO_Lib.CountryCode.US:
                     return SyvoVik.Common.Native.CountryCode.US;
-                case CASIO_Lib.CountryCode.JP:
+                case DORDARIO_Lib.CountryCode.JP:
                     return SyvoVik.Common.Native.CountryCode.JP;
                 default:
                     return SyvoVik.Common.Native.CountryCode.Unknown;

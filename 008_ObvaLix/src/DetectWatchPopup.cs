@@ -1,13 +1,13 @@
 using System;
 using BraroVex;
 using ObvaLix.Resx;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using Xamarin.Forms;
 using AdobeAnalytics;
 
 namespace ObvaLix
 {
-    abstract class DetectWatchPopup : CasioPopupBase
+    abstract class DetectWatchPopup : DordarioPopupBase
     {
         /// <summary>
         /// Subclasses override these three values. The defaults are used by variants that do not
@@ -166,10 +166,10 @@ namespace ObvaLix
         void Update()
         {
             //	アプリのテーマ取得
-            ICasioTheme lAppTheme = App.Model.AppTheme();
+            IDordarioTheme lAppTheme = App.Model.AppTheme();
 
             //	表示コンテンツ
-            var lButtonOK = new CasioImageButton
+            var lButtonOK = new DordarioImageButton
             {
                 AutomationId = "ATButton_Close",
                 HorizontalOptions = LayoutOptions.End,
@@ -180,16 +180,16 @@ namespace ObvaLix
 
             // Only the first two corners are rounded here and only the last two on the bottom
             // frame. Together the two frames read as one rounded card.
-            var mTopBoxFrame = new CasioShapeView()
+            var mTopBoxFrame = new DordarioShapeView()
             {
-                Shape = CasioShapeView.ShapeType.ROUNDRECTANGLE,
+                Shape = DordarioShapeView.ShapeType.ROUNDRECTANGLE,
                 BackgroundColor = lAppTheme.GetBackgroundColor(AppTheme.COLOR_POPUP),
                 BorderWidth = 0,
                 Corner = new[] { true, true, false, false },
                 CornerRadius = 4
             };
 
-            var lTitleText = new CasioLabel
+            var lTitleText = new DordarioLabel
             {
                 AutomationId = "ATLabel_Text",
                 Margin = new Thickness(15, 0, 15, 0),
@@ -199,14 +199,14 @@ namespace ObvaLix
                 Text = AppResources.a_new_watch_was_found
             };
 
-            var lLogoImage = new CasioImage
+            var lLogoImage = new DordarioImage
             {
                 Margin = new Thickness(0, 0, 0, 0),
                 HorizontalOptions = LayoutOptions.Center,
                 Source = BrandLogName
             };
 
-            var lModelText = new CasioLabel
+            var lModelText = new DordarioLabel
             {
                 AutomationId = "ATLabel_ModelName",
                 Margin = new Thickness(15, 0, 15, 0),
@@ -215,23 +215,23 @@ namespace ObvaLix
                 Text = ModelName
             };
 
-            var mBottomBoxFrame = new CasioShapeView()
+            var mBottomBoxFrame = new DordarioShapeView()
             {
-                Shape = CasioShapeView.ShapeType.ROUNDRECTANGLE,
+                Shape = DordarioShapeView.ShapeType.ROUNDRECTANGLE,
                 BorderWidth = 0,
                 Corner = new[] { false, false, true, true },
                 CornerRadius = 4,
                 BackgroundColor = Color.FromRgb(255, 255, 255)
             };
 
-            var lRegisterButton = new CasioImageButton
+            var lRegisterButton = new DordarioImageButton
             {
                 AutomationId = "ATButton_RegistWatch",
-                BackgroundColor = lAppTheme.GetBackgroundColor(CasioButton.ThemeKey),
+                BackgroundColor = lAppTheme.GetBackgroundColor(DordarioButton.ThemeKey),
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
                 VerticalOptions = LayoutOptions.CenterAndExpand,
                 Children = {
-                    new CasioLabel
+                    new DordarioLabel
                     {
                         AutomationId = "ATLabel_RegistWatch",
                         HeightRequest = 65,

@@ -1,8 +1,8 @@
 using Xamarin.Forms;
 
-using CASIO;
+using DORDARIO;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {

@@ -1,5 +1,5 @@
-using CASIO_Lib;
-using CASIO_Lib.WatchConstants;
+using DORDARIO_Lib;
+using DORDARIO_Lib.WatchConstants;
 
 namespace ObvaLix
 {

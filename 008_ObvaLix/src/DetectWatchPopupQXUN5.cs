@@ -1,6 +1,6 @@
 using System;
 using Xamarin.Forms;
-using Version = ObvaLix.GshockUtility.Version;
+using Version = ObvaLix.GarrezoUtility.Version;
 
 namespace ObvaLix
 {
@@ -11,7 +11,7 @@ namespace ObvaLix
     sealed class DetectWatchPopupQXUN5 : DetectWatchPopup
     {
         // MTB-598
-        readonly CASIO_Lib.WatchConstants.WatchModel mWatchModel = CASIO_Lib.WatchConstants.WatchModel.GW_B5600;
+        readonly DORDARIO_Lib.WatchConstants.WatchModel mWatchModel = DORDARIO_Lib.WatchConstants.WatchModel.GW_B5600;
 
         #region **** プロパティ ****
 
@@ -23,7 +23,7 @@ namespace ObvaLix
         /// <summary>
         /// The popup shows the short model name taken from the fixed model constant.
         /// </summary>
-        protected override string ModelName => CASIO_Lib.WatchUtils.GetShortModelName(mWatchModel);
+        protected override string ModelName => DORDARIO_Lib.WatchUtils.GetShortModelName(mWatchModel);
 
         protected override double TopMaginOfImage => 42;
         #endregion

@@ -1,6 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 
 namespace ObvaLix

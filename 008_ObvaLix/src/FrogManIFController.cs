@@ -6,8 +6,8 @@ using Xamarin.Forms;
 using SyvoVik.FrogMan;
 using SyvoVik.FrogMan.Native;
 using AdobeAnalytics;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 
 namespace ObvaLix
 {
@@ -145,7 +145,7 @@ namespace ObvaLix
 
             // Demo mode always reports Connected without consulting BLE, substituting the
             // placeholder identifier when none is given.
-            if (CASIO_Lib.Library.Instance.RunningMode == CASIO_Lib.RunningMode.Demo)
+            if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.Demo)
             {
                 if (identifier == null)
                 {
@@ -155,7 +155,7 @@ namespace ObvaLix
                 mGSExtLibIF.OnWatchStatus(ConnectionStatus.Connected, identifier);
                 return;
             }
-            else if (CASIO_Lib.Library.Instance.RunningMode == CASIO_Lib.RunningMode.DebugStub || identifier == null)
+            else if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.DebugStub || identifier == null)
             {
                 identifier = "virtual_watch_identifier";
             }

@@ -4,7 +4,7 @@ using BraroVex;
 
 using Xamarin.Forms;
 
-using CasioEventLogger;
+using DordarioEventLogger;
 
 namespace ObvaLix
 {
@@ -21,17 +21,17 @@ namespace ObvaLix
         /// <summary>
         /// タテ画面用ラベル
         /// </summary>
-        private CasioLabel mCaption;
+        private DordarioLabel mCaption;
 
         /// <summary>
         /// データ不足用メッセージ.
         /// </summary>
-        private CasioLabel mMessage;
+        private DordarioLabel mMessage;
 
         /// <summary>
         /// データ不足用アイコン.
         /// </summary>
-        private CasioImage mIcon;
+        private DordarioImage mIcon;
 
         /// <summary>
         /// 垂直レイアウト.
@@ -55,23 +55,23 @@ namespace ObvaLix
             // and height.
             AbsoluteLayout.SetLayoutBounds(mBackground, new Rectangle(0d, 0d, 1d, 1d));
 
-            mCaption = new CasioLabel()
+            mCaption = new DordarioLabel()
             {
                 AutomationId = "ATLabel_DiveMode",
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Center,
-                DesignFont = CasioLabel.CO2_REGULAR,
+                DesignFont = DordarioLabel.CO2_REGULAR,
                 FontSize = 8.0d,
                 TextColor = Color.White,
                 Text = AppResources.dive_mode
             };
 
-            mMessage = new CasioLabel()
+            mMessage = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Hold2s",
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Center,
-                DesignFont = CasioLabel.CO2_REGULAR,
+                DesignFont = DordarioLabel.CO2_REGULAR,
                 FontSize = 11.0d,
                 TextColor = Color.White,
                 Text = AppResources.hold_2_0_s
@@ -81,7 +81,7 @@ namespace ObvaLix
             // matches the 84-wide parent so the text can span the whole row.
             AbsoluteLayout.SetLayoutBounds(mMessage, new Rectangle(0, 0.5, 84.0d, AbsoluteLayout.AutoSize));
 
-            mIcon = new CasioImage()
+            mIcon = new DordarioImage()
             {
                 HorizontalOptions = LayoutOptions.End,
                 VerticalOptions = LayoutOptions.Center,
@@ -159,12 +159,12 @@ namespace ObvaLix
         /// <summary>
         /// タテ画面用ラベル
         /// </summary>
-        private CasioLabel mCaption;
+        private DordarioLabel mCaption;
 
         /// <summary>
         /// データ不足用メッセージ.
         /// </summary>
-        private CasioLabel mMessage;
+        private DordarioLabel mMessage;
 
         /// <summary>
         /// 垂直レイアウト.
@@ -174,7 +174,7 @@ namespace ObvaLix
         /// <summary>
         /// データ不足用アイコン.
         /// </summary>
-        private CasioImage mIcon;
+        private DordarioImage mIcon;
 
         /// <summary>
         /// 水平レイアウト.
@@ -233,30 +233,30 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(mBackground, AbsoluteLayoutFlags.SizeProportional);
             AbsoluteLayout.SetLayoutBounds(mBackground, new Rectangle(0d, 0d, 1d, 1d));
 
-            mCaption = new CasioLabel()
+            mCaption = new DordarioLabel()
             {
                 AutomationId = "ATLabel_TidePointCaption",
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Start,
-                DesignFont = CasioLabel.CO2_REGULAR,
+                DesignFont = DordarioLabel.CO2_REGULAR,
                 FontSize = 11.0d,
                 TextColor = Color.FromHex("#E30B20"),
                 Text = "TIDE POINT"
             };
 
-            mMessage = new CasioLabel()
+            mMessage = new DordarioLabel()
             {
                 AutomationId = "ATLabel_TidePointText",
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Fill,
                 Margin = new Thickness(0, 0, 10, 0),
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 10.0d,
                 TextColor = Color.White,
                 Text = "NAOSHIMA",
                 MaxLines = 3,
                 WidthRequest = 76,
-                Ellipsize = CasioLabel.CasioLabelTruncate.End
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End
             };
 
             mVerticalLayout = new StackLayout()
@@ -271,7 +271,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(mVerticalLayout, AbsoluteLayoutFlags.PositionProportional);
             AbsoluteLayout.SetLayoutBounds(mVerticalLayout, new Rectangle(0, 0.5, 76d, AbsoluteLayout.AutoSize));
 
-            mIcon = new CasioImage()
+            mIcon = new DordarioImage()
             {
                 HorizontalOptions = LayoutOptions.End,
                 VerticalOptions = LayoutOptions.Center,

@@ -10,19 +10,19 @@ namespace ObvaLix {
 
         public static readonly int REMINDER_INITIAL = -1;
 
-        private CASIO_Lib.GShockIF mCasioLibIF = CASIO_Lib.GShockIF.Instance;
+        private DORDARIO_Lib.GShockIF mDordarioLibIF = DORDARIO_Lib.GShockIF.Instance;
         private SyvoVik.GarreZo.QXGV1 mGSExtLibIF = SyvoVik.GarreZo.QXGV1.Instance;
-        private CASIO_Lib.BLEManager mBLEManager = CASIO_Lib.BLEManager.Instance;
-        private CASIO_Lib.CityData mCasioCityData = CASIO_Lib.CityData.Instance;
-        private CASIO_Lib.LocationManager mLocationManager = CASIO_Lib.LocationManager.Instance;
+        private DORDARIO_Lib.BLEManager mBLEManager = DORDARIO_Lib.BLEManager.Instance;
+        private DORDARIO_Lib.CityData mDordarioCityData = DORDARIO_Lib.CityData.Instance;
+        private DORDARIO_Lib.LocationManager mLocationManager = DORDARIO_Lib.LocationManager.Instance;
 
         private GShockIFController() {
             mGSExtLibIF.OnRequestWatchStatus += OnRequestWatchStatus;
             mGSExtLibIF.OnRequestKeepAlive += OnRequestKeepAlive;
             mGSExtLibIF.OnRequestReminderSettingList += OnRequestReminderSettingList;
-            mCasioLibIF.OnReminderSettingListResults += OnReminderSettingListResults;
+            mDordarioLibIF.OnReminderSettingListResults += OnReminderSettingListResults;
             mGSExtLibIF.OnSendReminderSetting += OnSendReminderSetting;
-            mCasioLibIF.OnSendReminderSettingResults += OnSendReminderSettingResults;
+            mDordarioLibIF.OnSendReminderSettingResults += OnSendReminderSettingResults;
             mGSExtLibIF.OnRequestWorldTimeCityList += OnRequestWorldTimeCityList;
             mGSExtLibIF.OnRequestWorldTimeInfo += OnRequestWorldTimeInfo;
             mGSExtLibIF.OnSendWorldTimeSetting += OnSendWorldTimeSetting;
@@ -32,12 +32,12 @@ namespace ObvaLix {
             mBLEManager.OnConnectionStateUpdated += OnConnectionStateUpdated;
         }
         private void OnRequestWatchStatus(System.Object sender, SyvoVik.GarreZo.Native.OnRequestWatchStatusEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnRequestWatchStatus");
+            DORDARIO_Lib.Log.Debug(TAG, "OnRequestWatchStatus");
             SendAppDateIfNeeded();
             var targetWatchIdentifier = args.WatchIdentifier;
             // Demo mode answers CONNECTED at once without querying the watch. Both demo and
             // simulation fall back to a fixed identifier when needed.
-            if (CASIO_Lib.Library.Instance.RunningMode == CASIO_Lib.RunningMode.Demo) {
+            if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.Demo) {
                 if (targetWatchIdentifier == null) {
                     targetWatchIdentifier = "virtual_watch_identifier";
                 }
@@ -45,18 +45,18 @@ namespace ObvaLix {
             }
             else {
                 // Simulation always uses the fixed identifier, even when one is given.
-                if (CASIO_Lib.Library.Instance.RunningMode == CASIO_Lib.RunningMode.Simulation || targetWatchIdentifier == null) {
+                if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.Simulation || targetWatchIdentifier == null) {
                     targetWatchIdentifier = "virtual_watch_identifier";
                 }
 
                 Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
-                    var connectionState = mCasioLibIF.GetWatchStatus(targetWatchIdentifier);
+                    var connectionState = mDordarioLibIF.GetWatchStatus(targetWatchIdentifier);
                     // Any state other than Connected or Connecting is reported as DISCONNECTED.
                     var connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.DISCONNECTED;
-                    if (connectionState == CASIO_Lib.Native.ConnectionState.Connected) {
+                    if (connectionState == DORDARIO_Lib.Native.ConnectionState.Connected) {
                         connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.CONNECTED;
                     }
-                    else if (connectionState == CASIO_Lib.Native.ConnectionState.Connecting) {
+                    else if (connectionState == DORDARIO_Lib.Native.ConnectionState.Connecting) {
                         connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.CONNECTING;
                     }
                     mGSExtLibIF.OnWatchStatusResults(connectionStatus, targetWatchIdentifier);
@@ -65,7 +65,7 @@ namespace ObvaLix {
         }
 
         private void OnRequestKeepAlive(System.Object sender, SyvoVik.GarreZo.Native.OnRequestKeepAliveEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnRequestKeepAlive");
+            DORDARIO_Lib.Log.Debug(TAG, "OnRequestKeepAlive");
             SendAppDateIfNeeded();
             var connectingWatch = mBLEManager.ConnectingWatch;
             if (connectingWatch != null) {
@@ -76,15 +76,15 @@ namespace ObvaLix {
         }
 
         private void OnRequestReminderSettingList(System.Object sender, SyvoVik.GarreZo.Native.OnRequestReminderSettingListEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnRequestReminderSettingList");
+            DORDARIO_Lib.Log.Debug(TAG, "OnRequestReminderSettingList");
             SendAppDateIfNeeded();
             Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
-                mCasioLibIF.RequestRemiderSettingList();
+                mDordarioLibIF.RequestRemiderSettingList();
             });
         }
 
-        private void OnReminderSettingListResults(System.Object sender, CASIO_Lib.Native.OnReminderSettingListResultsEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnReminderSettingListResults");
+        private void OnReminderSettingListResults(System.Object sender, DORDARIO_Lib.Native.OnReminderSettingListResultsEventArgs args) {
+            DORDARIO_Lib.Log.Debug(TAG, "OnReminderSettingListResults");
             SendAppDateIfNeeded();
             System.Collections.Generic.List<SyvoVik.GarreZo.Native.RMData> rmDataList = new System.Collections.Generic.List<SyvoVik.GarreZo.Native.RMData>();
             foreach (var reminderData in args.ReminderList) {
@@ -145,7 +145,7 @@ namespace ObvaLix {
         }
 
         private void OnSendReminderSetting(System.Object sender, SyvoVik.GarreZo.Native.OnSendReminderSettingEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnSendReminderSetting");
+            DORDARIO_Lib.Log.Debug(TAG, "OnSendReminderSetting");
             SendAppDateIfNeeded();
             var rmData = args.Data;
             var reminderNo = rmData.rmId;
@@ -162,8 +162,8 @@ namespace ObvaLix {
                 return;
             }
 
-            var nameData = new CASIO_Lib.WatchReminderNameData();
-            var settingData = new CASIO_Lib.WatchSettingForReminderData();
+            var nameData = new DORDARIO_Lib.WatchReminderNameData();
+            var settingData = new DORDARIO_Lib.WatchSettingForReminderData();
 
             nameData.ReminderNo = reminderNo;
             if (rmData.title != null) {
@@ -174,14 +174,14 @@ namespace ObvaLix {
             settingData.IsReminderOn = rmData.status;
             // The casts go through byte, so only the low 8 bits of notificationSetting and dRepeat
             // reach the watch enums.
-            settingData.ReminderSetType = (CASIO_Lib.ReminderSetType)(byte)rmData.notificationSetting;
-            settingData.ReminderRepeatType = (CASIO_Lib.ReminderRepeatType)(byte)rmData.dRepeat;
+            settingData.ReminderSetType = (DORDARIO_Lib.ReminderSetType)(byte)rmData.notificationSetting;
+            settingData.ReminderRepeatType = (DORDARIO_Lib.ReminderRepeatType)(byte)rmData.dRepeat;
 
             // 基本的に「StartDate」「EndDate」を設定する。
             settingData.StartDate = rmData.tStart;
             settingData.EndDate = rmData.tEnd;
             // ただし単独一致通知の場合は「StartDate」「EndDate」の値が同じになるよう調整する。
-            if (settingData.ReminderSetType == CASIO_Lib.ReminderSetType.Independent) {
+            if (settingData.ReminderSetType == DORDARIO_Lib.ReminderSetType.Independent) {
                 settingData.StartDate = rmData.dDate;
                 settingData.EndDate = rmData.dDate;
             }
@@ -220,13 +220,13 @@ namespace ObvaLix {
                 }
             }
             Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
-                mCasioLibIF.SendReminderSetting(nameData, settingData);
+                mDordarioLibIF.SendReminderSetting(nameData, settingData);
             });
             
         }
 
-        private void OnSendReminderSettingResults(System.Object sender, CASIO_Lib.Native.OnSendReminderSettingResultsEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnSendReminderSettingResults");
+        private void OnSendReminderSettingResults(System.Object sender, DORDARIO_Lib.Native.OnSendReminderSettingResultsEventArgs args) {
+            DORDARIO_Lib.Log.Debug(TAG, "OnSendReminderSettingResults");
             AdobeAnalytics.AdobeMobileAnalytics adobeAnalytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
             // Analytics are recorded before the result is forwarded, for both success and failure.
             if (args.Results) {
@@ -242,10 +242,10 @@ namespace ObvaLix {
         }
 
         private void OnRequestWorldTimeCityList(System.Object sender, SyvoVik.GarreZo.Native.OnRequestWorldTimeCityListEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnRequestWorldTimeCityList");
+            DORDARIO_Lib.Log.Debug(TAG, "OnRequestWorldTimeCityList");
             SendAppDateIfNeeded();
             var retCityData = new System.Collections.Generic.List<SyvoVik.GarreZo.Native.CityData>();
-            System.Collections.Generic.List<CASIO_Lib.City> cityList = mCasioCityData.AllCityList;
+            System.Collections.Generic.List<DORDARIO_Lib.City> cityList = mDordarioCityData.AllCityList;
             foreach (var city in cityList) {
                 var ret = new SyvoVik.GarreZo.Native.CityData();
                 ret.cityNo = (int)city.CityNo;
@@ -266,7 +266,7 @@ namespace ObvaLix {
         }
 
         private void OnRequestWorldTimeInfo(System.Object sender, SyvoVik.GarreZo.Native.OnRequestWorldTimeInfoEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnRequestWorldTimeInfo");
+            DORDARIO_Lib.Log.Debug(TAG, "OnRequestWorldTimeInfo");
             SendAppDateIfNeeded();
             SyvoVik.GarreZo.Native.WTInfo retData = new SyvoVik.GarreZo.Native.WTInfo();
 
@@ -277,11 +277,11 @@ namespace ObvaLix {
             }
 
             // City 0 supplies the UTC date for every reply.
-            CASIO_Lib.City utcCity = mCasioCityData.GetCity(0);
+            DORDARIO_Lib.City utcCity = mDordarioCityData.GetCity(0);
 
             // 「都市番号」が0以上で指定された場合
             if (args.CityNo.HasValue && 0 <= args.CityNo.GetValueOrDefault()) {
-                var info = mCasioCityData.GetCity((uint)args.CityNo.Value);
+                var info = mDordarioCityData.GetCity((uint)args.CityNo.Value);
                 retData.cityNo = (int)info.CityNo;
                 retData.cityName = info.CityName;
                 retData.countryName = info.CountryName;
@@ -330,7 +330,7 @@ namespace ObvaLix {
                 if (args.Lng.HasValue) {
                     lng = args.Lng.GetValueOrDefault();
                 }
-                CASIO_Lib.Native.TZLibInfo lib = mLocationManager.GetTZLibInfo(lat, lng);
+                DORDARIO_Lib.Native.TZLibInfo lib = mLocationManager.GetTZLibInfo(lat, lng);
                 retData.cityNo = MY_POINT_CITY_NO;
                 retData.lat = lat;
                 retData.lng = lng;
@@ -381,21 +381,21 @@ namespace ObvaLix {
         /// Disabled, and any other value means NoSetting. OnRequestHomeTimeInfo applies the reverse
         /// of this mapping.
         /// </summary>
-        private CASIO_Lib.CityConstants.DstSetting ConvertDSTSettingFromSyvoVik(int syvoVikDstSetting) {
+        private DORDARIO_Lib.CityConstants.DstSetting ConvertDSTSettingFromSyvoVik(int syvoVikDstSetting) {
             switch (syvoVikDstSetting) {
                 case 0:
-                    return CASIO_Lib.CityConstants.DstSetting.Enabled;
+                    return DORDARIO_Lib.CityConstants.DstSetting.Enabled;
 
                 case 1:
-                    return CASIO_Lib.CityConstants.DstSetting.Disabled;
+                    return DORDARIO_Lib.CityConstants.DstSetting.Disabled;
 
                 default:
-                    return CASIO_Lib.CityConstants.DstSetting.NoSetting;
+                    return DORDARIO_Lib.CityConstants.DstSetting.NoSetting;
             }
         }
 
         private void OnSendWorldTimeSetting(System.Object sender, SyvoVik.GarreZo.Native.OnSendWorldTimeSettingEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnSendWorldTimeSetting");
+            DORDARIO_Lib.Log.Debug(TAG, "OnSendWorldTimeSetting");
             SendAppDateIfNeeded();
             var connectingWatch = mBLEManager.ConnectingWatch;
             if (connectingWatch == null) {
@@ -411,14 +411,14 @@ namespace ObvaLix {
                 return;
             }
 
-            CASIO_Lib.City setCity = null;
+            DORDARIO_Lib.City setCity = null;
             // Numbers 0 and above are looked up in the city list. Negative numbers, including -1,
             // build a free city from name, lat and lng.
             if (0 <= retData.cityNo) {  // 都市番号が0以上の場合は、世界時計全都市一覧の都市を設定する。
-                setCity = mCasioCityData.GetCity((uint)retData.cityNo);
+                setCity = mDordarioCityData.GetCity((uint)retData.cityNo);
             }
             else {  // 都市番号が「負の値（-1 = My point(現在地)含む）」は自由設定の都市を設定する。
-                setCity = mCasioCityData.CreateCity(retData.name, retData.lat, retData.lng);
+                setCity = mDordarioCityData.CreateCity(retData.name, retData.lat, retData.lng);
             }
             // Both the lookup and the free-city creation can yield null. Null is reported as a
             // failure so no slot is overwritten.
@@ -430,7 +430,7 @@ namespace ObvaLix {
             setCity.DstSetting = ConvertDSTSettingFromSyvoVik(retData.dstSetting);
             // The chosen city is placed in the watch's current five-city set, and the whole set is
             // written back. The other four slots keep their existing values.
-            CASIO_Lib.WT5CityInfo wt5CityInfo = connectingWatch.WT5CityInfo;
+            DORDARIO_Lib.WT5CityInfo wt5CityInfo = connectingWatch.WT5CityInfo;
             switch (retData.wtId) {
                 case 1:
                     wt5CityInfo.WTCity1 = setCity;
@@ -463,7 +463,7 @@ namespace ObvaLix {
         }
 
         private void OnRequestHomeTimeInfo(System.Object sender, SyvoVik.GarreZo.Native.OnRequestHomeTimeInfoEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnRequestHomeTimeInfo");
+            DORDARIO_Lib.Log.Debug(TAG, "OnRequestHomeTimeInfo");
             SendAppDateIfNeeded();
             var retData = new SyvoVik.GarreZo.Native.WTInfo();
 
@@ -473,22 +473,22 @@ namespace ObvaLix {
                 return;
             }
 
-            CASIO_Lib.City utcCity = mCasioCityData.GetCity(0);
+            DORDARIO_Lib.City utcCity = mDordarioCityData.GetCity(0);
             // Works on a clone, so applying the requested DST setting changes only this reply and
             // not the watch's home city.
             var info = connectingWatch.HTCity.Clone;
             if (args.DstSetting != null) {
                 switch (args.DstSetting) {
                     case 0:
-                        info.DstSetting = CASIO_Lib.CityConstants.DstSetting.Enabled;
+                        info.DstSetting = DORDARIO_Lib.CityConstants.DstSetting.Enabled;
                         break;
 
                     case 1:
-                        info.DstSetting = CASIO_Lib.CityConstants.DstSetting.Disabled;
+                        info.DstSetting = DORDARIO_Lib.CityConstants.DstSetting.Disabled;
                         break;
 
                     default:
-                        info.DstSetting = CASIO_Lib.CityConstants.DstSetting.NoSetting;
+                        info.DstSetting = DORDARIO_Lib.CityConstants.DstSetting.NoSetting;
                         break;
                 }
             }
@@ -517,15 +517,15 @@ namespace ObvaLix {
             // setting).
             int apiDstSetting = 2;
             switch (info.DstSetting) {
-                case CASIO_Lib.CityConstants.DstSetting.Disabled:
+                case DORDARIO_Lib.CityConstants.DstSetting.Disabled:
                     apiDstSetting = 1;
                     break;
 
-                case CASIO_Lib.CityConstants.DstSetting.Enabled:
+                case DORDARIO_Lib.CityConstants.DstSetting.Enabled:
                     apiDstSetting = 0;
                     break;
 
-                case CASIO_Lib.CityConstants.DstSetting.NoSetting:
+                case DORDARIO_Lib.CityConstants.DstSetting.NoSetting:
                     apiDstSetting = 2;
                     break;
             }
@@ -539,7 +539,7 @@ namespace ObvaLix {
         }
 
         private void OnSendHomeTimeDSTSetting(System.Object sender, SyvoVik.GarreZo.Native.OnSendHomeTimeDSTSettingEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnSendHomeTimeDSTSetting");
+            DORDARIO_Lib.Log.Debug(TAG, "OnSendHomeTimeDSTSetting");
             SendAppDateIfNeeded();
             var connectingWatch = mBLEManager.ConnectingWatch;
             if (connectingWatch == null) {
@@ -557,9 +557,9 @@ namespace ObvaLix {
         }
 
         private void OnSendGoogleAnalyticsScreenName(System.Object sender, SyvoVik.GarreZo.Native.OnSendGoogleAnalyticsScreenNameEventArgs args) {
-            CASIO_Lib.Log.Debug(TAG, "OnSendGoogleAnalyticsScreenName");
+            DORDARIO_Lib.Log.Debug(TAG, "OnSendGoogleAnalyticsScreenName");
             SendAppDateIfNeeded();
-            CASIO_Lib.Analytics.Instance.SendScreenTracker(args.ScreenName);
+            DORDARIO_Lib.Analytics.Instance.SendScreenTracker(args.ScreenName);
         }
 
         /// <summary>
@@ -567,28 +567,28 @@ namespace ObvaLix {
         /// unsubscribes itself before reporting, so each write answers once. Other GATT targets are
         /// ignored and leave the subscription in place.
         /// </summary>
-        void OnWriteResponse(object sender, CASIO_Lib.WriteResponseEventArgs e) {
+        void OnWriteResponse(object sender, DORDARIO_Lib.WriteResponseEventArgs e) {
             var connectingWatch = mBLEManager.ConnectingWatch;
             switch (e.Target) {
-                case CASIO_Lib.WatchConstants.GattTarget.HT_Setting:
+                case DORDARIO_Lib.WatchConstants.GattTarget.HT_Setting:
                     if (connectingWatch != null) {
                         connectingWatch.OnWriteResponse -= OnWriteResponse;
                     }
-                    var resultHT = e.Result == CASIO_Lib.WatchConstants.GattResult.Success;
+                    var resultHT = e.Result == DORDARIO_Lib.WatchConstants.GattResult.Success;
                     mGSExtLibIF.OnHomeTimeDSTSettingResults(resultHT);
                     break;
 
-                case CASIO_Lib.WatchConstants.GattTarget.WT_Set:
+                case DORDARIO_Lib.WatchConstants.GattTarget.WT_Set:
                     if (connectingWatch != null) {
                         connectingWatch.OnWriteResponse -= OnWriteResponse;
                     }
-                    var resultWT = e.Result == CASIO_Lib.WatchConstants.GattResult.Success;
+                    var resultWT = e.Result == DORDARIO_Lib.WatchConstants.GattResult.Success;
                     mGSExtLibIF.OnWorldTimeSettingResults(resultWT);
                     break;
             }
         }
 
-        void OnConnectionStateUpdated(object sender, CASIO_Lib.Native.ConnectionStateUpdateEventArgs e) {
+        void OnConnectionStateUpdated(object sender, DORDARIO_Lib.Native.ConnectionStateUpdateEventArgs e) {
             SendAppDateIfNeeded();
         }
 
@@ -598,15 +598,15 @@ namespace ObvaLix {
         /// 0. City 0 is the same entry used as the UTC source elsewhere.
         /// </summary>
         private void SendAppDateIfNeeded() {
-            CASIO_Lib.CityTimeInfo cityTimeInfo = null;
+            DORDARIO_Lib.CityTimeInfo cityTimeInfo = null;
             var connectingWatch = mBLEManager.ConnectingWatch;
             // A watch object can exist while the link is down. Its home-time info is used only
             // when the connection state is not Disconnected.
-            if (connectingWatch != null && mBLEManager.ConnectionState != CASIO_Lib.Native.ConnectionState.Disconnected && connectingWatch.HTCityTimeInfo != null) {
+            if (connectingWatch != null && mBLEManager.ConnectionState != DORDARIO_Lib.Native.ConnectionState.Disconnected && connectingWatch.HTCityTimeInfo != null) {
                 cityTimeInfo = connectingWatch.HTCityTimeInfo;
             }
             else {
-                var cityData = CASIO_Lib.CityData.Instance;
+                var cityData = DORDARIO_Lib.CityData.Instance;
                 if (cityData.HTCity != null) {
                     cityTimeInfo = cityData.HTCity.CityTimeInfo;
                 }
@@ -615,7 +615,7 @@ namespace ObvaLix {
             // A DateTime of MinValue counts as "no time known", the same as null, so city 0
             // supplies the time instead.
             if (cityTimeInfo == null || cityTimeInfo.DateTime == System.DateTime.MinValue) {
-                var utcCity = CASIO_Lib.CityData.Instance.GetCity(0);
+                var utcCity = DORDARIO_Lib.CityData.Instance.GetCity(0);
                 cityTimeInfo = utcCity.CityTimeInfo;
             }
 

@@ -6,14 +6,14 @@ namespace ObvaLix
 	/// <summary>
 	/// 時計設定ボタン.
 	/// </summary>
-	class GoToCustomizeButton : CasioCompoundControl
+	class GoToCustomizeButton : DordarioCompoundControl
 	{
 		private readonly Color mEnabledBackground;
 		private readonly Color mDisabledBackground;
 		private readonly double mEnabledOpacity;
 		private readonly double mDisabledOpacity;
-		private CasioLabel mLabel;
-		private CasioShapeView mBoxFrame;
+		private DordarioLabel mLabel;
+		private DordarioShapeView mBoxFrame;
 
 		/// <summary>
 		/// 自動化ツール用ID.
@@ -74,8 +74,8 @@ namespace ObvaLix
 			Margin = new Thickness(15, 0);
 
 			//-- 時計設置背景--
-			this.mBoxFrame = new CasioShapeView();
-			mBoxFrame.Shape = CasioShapeView.ShapeType.RECT;
+			this.mBoxFrame = new DordarioShapeView();
+			mBoxFrame.Shape = DordarioShapeView.ShapeType.RECT;
 			mBoxFrame.BorderWidth = 0;
 			mBoxFrame.CornerRadius = 2.0f;
 			AbsoluteLayout.SetLayoutBounds(mBoxFrame, new Rectangle(0, 0, 1, 1));
@@ -84,7 +84,7 @@ namespace ObvaLix
 			this.Children.Add(mBoxFrame);
 
 			//-- ラベル --
-			mLabel = new CasioLabel();
+			mLabel = new DordarioLabel();
 			mLabel.VerticalOptions = LayoutOptions.Center;
 			mLabel.Margin = new Thickness(15, 0);
 			mLabel.HorizontalTextAlignment = TextAlignment.Center;
@@ -100,7 +100,7 @@ namespace ObvaLix
 			IBraroVex app = Application.Current as IBraroVex;
 			if(app != null)
 			{
-				CasioTheme theme = App.Model.AppTheme();
+				DordarioTheme theme = App.Model.AppTheme();
 				mEnabledBackground = Color.FromHex("#E30B20");
 				mDisabledBackground = Color.FromHex("#44030A");
 				mEnabledOpacity = 1;

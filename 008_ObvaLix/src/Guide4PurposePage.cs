@@ -8,7 +8,7 @@ using ObvaLix.Resx;
 
 namespace ObvaLix
 {
-    abstract class Guide4PurposePage : GshockAppPage
+    abstract class Guide4PurposePage : GarrezoAppPage
     {
         internal enum ShowType
         {
@@ -155,7 +155,7 @@ namespace ObvaLix
 
         protected virtual List<CateId> Categories() { return mCategories; }
 
-        protected void OnTapAction(DordarioCompoundControl tapped_control, GshockAppPage next_page)
+        protected void OnTapAction(DordarioCompoundControl tapped_control, GarrezoAppPage next_page)
         {
             // A null next page means the row takes the user back instead of forward.
             if (next_page == null)

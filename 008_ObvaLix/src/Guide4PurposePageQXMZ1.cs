@@ -36,11 +36,11 @@ namespace ObvaLix
 		/// </summary>
 		protected override void SetLabels()
 		{
-			CasioSettingLineButton line1 = CreateLineButton( "qx_mz1_guide_image01", App.Model.Navigation.ContentsArea.Width, AppResources.guide_record_dive, "ATLabel_TitleLabel1", AppResources.guide_record_the_diving_time_and_duration, "ATLabel_DescriptionLabel1" );
+			DordarioSettingLineButton line1 = CreateLineButton( "qx_mz1_guide_image01", App.Model.Navigation.ContentsArea.Width, AppResources.guide_record_dive, "ATLabel_TitleLabel1", AppResources.guide_record_the_diving_time_and_duration, "ATLabel_DescriptionLabel1" );
 			line1.Clicked += Line1_Clicked;
 			// Throws if mDetailLayouts has no entry for CateId.Top.
 			mDetailLayouts[CateId.Top].Children.Add(line1);
-			CasioSettingLineButton line2 = CreateLineButton("qx_mz1_guide_image02", App.Model.Navigation.ContentsArea.Width, AppResources.guide_use_tide_graph_mode, "ATLabel_TitleLabel2", AppResources.guide_tide_information_of_harbor_is_indicated_by_a_small_hand, "ATLabel_DescriptionLabel2");
+			DordarioSettingLineButton line2 = CreateLineButton("qx_mz1_guide_image02", App.Model.Navigation.ContentsArea.Width, AppResources.guide_use_tide_graph_mode, "ATLabel_TitleLabel2", AppResources.guide_tide_information_of_harbor_is_indicated_by_a_small_hand, "ATLabel_DescriptionLabel2");
 			line2.Clicked += Line2_Clicked;
 			mDetailLayouts[CateId.Top].Children.Add(line2);
 
@@ -61,7 +61,7 @@ namespace ObvaLix
 			double itemHeight;
 
 			// line1
-			CasioSettingLineButton line1 = (CasioSettingLineButton)mDetailLabels.GetValueOrDefault( LabelId.Line1 );
+			DordarioSettingLineButton line1 = (DordarioSettingLineButton)mDetailLabels.GetValueOrDefault( LabelId.Line1 );
 			// Uses HeightRequest, so the button's height must already be set when it is created.
 			itemHeight = line1.HeightRequest;
 			AbsoluteLayout.SetLayoutFlags(line1, AbsoluteLayoutFlags.WidthProportional);
@@ -72,7 +72,7 @@ namespace ObvaLix
 			topLeftPos.Y += itemHeight + 30;
 
 			// line2
-			CasioSettingLineButton line2 = (CasioSettingLineButton)mDetailLabels.GetValueOrDefault(LabelId.Line2);
+			DordarioSettingLineButton line2 = (DordarioSettingLineButton)mDetailLabels.GetValueOrDefault(LabelId.Line2);
 			itemHeight = line2.HeightRequest;
 			AbsoluteLayout.SetLayoutFlags(line2, AbsoluteLayoutFlags.WidthProportional);
 			AbsoluteLayout.SetLayoutBounds(line2, new Rectangle(topLeftPos.X, topLeftPos.Y, 1, itemHeight));
@@ -99,7 +99,7 @@ namespace ObvaLix
 			analytics.TrackState(AdobeTrackState.EvolveQXMZ1_GUIDE_USE_LOG, null);
 
 			// The cast holds because this handler is attached only to line buttons.
-			this.OnTapAction((CasioCompoundControl)aSender, new GuideToLogQXMZ1());
+			this.OnTapAction((DordarioCompoundControl)aSender, new GuideToLogQXMZ1());
 		}
 
 		/// <summary>
@@ -113,7 +113,7 @@ namespace ObvaLix
 			AdobeMobileAnalytics analytics = AdobeMobileAnalytics.Instance;
 			analytics.TrackState(AdobeTrackState.EvolveQXMZ1_GUIDE_USE_TIDE_GRAPH_MODE, null);
 
-			this.OnTapAction((CasioCompoundControl)aSender, new GuideUseTideGraphModeQXMZ1());
+			this.OnTapAction((DordarioCompoundControl)aSender, new GuideUseTideGraphModeQXMZ1());
 
 		}
 	}

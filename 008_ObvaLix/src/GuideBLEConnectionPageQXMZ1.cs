@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 
@@ -125,7 +125,7 @@ namespace ObvaLix
 
 			// A plain label, stored under BlnHold55. LayoutLabels casts it to CasioLabel, so the
 			// type and key must stay in step.
-			CasioLabel line5 = new CasioLabel() {
+			DordarioLabel line5 = new DordarioLabel() {
 				Text = AppResources.guide_to_deliberately_cut_off_the_connection_turn_on_the_airplane_mode_of_the_watch + "\r\n\r\n" + AppResources.guide_this_watch_cannot_be_connected_if_there_is_another_watch_displayed_in_the_app_screen,
                 AutomationId = "ATLabel_DetailView5Detail",
                 FontSize = 11,
@@ -133,7 +133,7 @@ namespace ObvaLix
             };
 			mDetailLayouts[CateId.Detail].Children.Add(line5);
 
-			CasioLabel label1 = new CasioLabel(){ Text = AppResources.guide_cancel, AutomationId = "ATLabel_DetailLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
+			DordarioLabel label1 = new DordarioLabel(){ Text = AppResources.guide_cancel, AutomationId = "ATLabel_DetailLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
 			mDetailLayouts[CateId.Detail].Children.Add(label1);
 			
 			// The keys must match the casts in LayoutLabels, or the casts there fail.
@@ -194,13 +194,13 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutFlags(line35, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(line35, new Rectangle(leftPos, nextStartPosY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			// line4
-			CasioLabel line4 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.BlnHold55);
+			DordarioLabel line4 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.BlnHold55);
 			nextStartPosY += height35 + 20;
 			AbsoluteLayout.SetLayoutFlags(line4, AbsoluteLayoutFlags.None);
 			// The width matches line2, so the note wraps inside the same 15 margins.
 			AbsoluteLayout.SetLayoutBounds(line4, new Rectangle(leftPos, nextStartPosY, App.Model.Navigation.ContentsArea.Width-30, AbsoluteLayout.AutoSize));
 
-			CasioLabel label1 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect);
+			DordarioLabel label1 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect);
 			double width1 = GetWidth(label1);
 			// The label's height is measured at its own width so it can be anchored by its
 			// top-right corner.

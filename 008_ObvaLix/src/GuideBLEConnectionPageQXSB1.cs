@@ -1,18 +1,18 @@
 using BraroVex;
-using GSHOCK_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Analytics;
 using ObvaLix.CellView;
 using ObvaLix.Resx;
 using System.Collections.Generic;
 using Xamarin.Forms;
-using static CASIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 
 namespace ObvaLix
 {
     /// <summary>
     /// BLEコネクト説明ガイド
     /// </summary>
-	internal class GuideBLEConnectionPageQXSB1 : GshockAppPage
+	internal class GuideBLEConnectionPageQXSB1 : GarrezoAppPage
     {
         public enum LabelId
 		{
@@ -32,7 +32,7 @@ namespace ObvaLix
                 // Converts a centre Y on the design canvas into a top Y inside the scroll content.
                 // It subtracts half the height, the navigation bar and, on iOS only, a further 20.
                 // Example: (316, 420) gives 316 - 210 = 106 before the bar and platform offsets.
-                mAbsoluteY = y - height / 2 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform(20, 0, 0);
+                mAbsoluteY = y - height / 2 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform(20, 0, 0);
             }
         }
 
@@ -111,7 +111,7 @@ namespace ObvaLix
 
                 // 背景画像の追加
                 GuideCategoryPage.GuideContent guide_info = mGuideContent.GetValueOrDefault(cat_id);
-                var background = new CasioImage()
+                var background = new DordarioImage()
                 {
                     Source = guide_info.ImageSourceName,
                     IsVisible = false,
@@ -168,13 +168,13 @@ namespace ObvaLix
             mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(ba2);
 
 			// スクリーンショットで表示されないHack
-			var tap_area = new CasioCompoundControl()
+			var tap_area = new DordarioCompoundControl()
 			{
 				AutomationId = "ATControl_Detail1"
 			};
 
 			// Passes null as the next page, so tapping always goes back to the previous screen.
-			tap_area.Clicked += (sender, e) => OnTapAction((CasioCompoundControl)sender, null);
+			tap_area.Clicked += (sender, e) => OnTapAction((DordarioCompoundControl)sender, null);
 			AbsoluteLayout.SetLayoutFlags(tap_area, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(tap_area, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			// The tap area is hidden until LayoutGuideLabels has given it bounds.
@@ -183,7 +183,7 @@ namespace ObvaLix
 			mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(tap_area);
 
 			// 図説明テキストの追加
-			var description = new CasioLabel()
+			var description = new DordarioLabel()
             {
                 Text = AppResources.guide_connected_pointing_at_position_c,
                 AutomationId = "ATLabel_DetailLabel1",
@@ -196,7 +196,7 @@ namespace ObvaLix
             mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(description);
 
             // 「通信中」テキストの追加
-            var connecting = new CasioLabel()
+            var connecting = new DordarioLabel()
             {
                 Text = AppResources.guide_connected,
                 AutomationId = "ATLabel_DetailLabel2",
@@ -223,7 +223,7 @@ namespace ObvaLix
         private void LayoutGuideLabels()
         {
             // ボタンエリアの高さを算出
-            double area_height = 316 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform(20, 0, 0);
+            double area_height = 316 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform(20, 0, 0);
 
             // 詳細ガイド
             {
@@ -250,11 +250,11 @@ namespace ObvaLix
                 var lbl_description = mDetailLabels.GetValueOrDefault(LabelId.Conn_LblDescription);
 
                 // --- --- label2 --- ---
-                var lbl_connecting = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Conn_LblConnecting);
+                var lbl_connecting = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Conn_LblConnecting);
                 // The label is not yet laid out, so its text is measured through the platform
                 // service. The width comes first, and the height is then computed for that width.
-                double measured_width = DependencyService.Get<IDependencyUtils>().GetMeasureText((CasioLabel)lbl_connecting);
-                double measured_height = DependencyService.Get<IDependencyUtils>().GetHeight((CasioLabel)lbl_connecting, measured_width);
+                double measured_width = DependencyService.Get<IDependencyUtils>().GetMeasureText((DordarioLabel)lbl_connecting);
+                double measured_height = DependencyService.Get<IDependencyUtils>().GetHeight((DordarioLabel)lbl_connecting, measured_width);
                 // The top-right corner of the "connected" caption is anchored at (140, 144) using
                 // the measured size.
                 pos = GuideCategoryPage.ToScreenPositonTopRight(area_height, 140, 144, measured_width, measured_height);
@@ -283,7 +283,7 @@ namespace ObvaLix
         /// ※GuideBalloonViewの仕様により、XAMLでCommandを設定できないため
         /// ※TapGesture処理でルーティング処理
         /// </summary>
-        private void OnTapAction(CasioCompoundControl tapped_control, CasioContentPage next_page)
+        private void OnTapAction(DordarioCompoundControl tapped_control, DordarioContentPage next_page)
         {
             // A null next_page means go back. Any other value is pushed as the next page.
             if (next_page == null)

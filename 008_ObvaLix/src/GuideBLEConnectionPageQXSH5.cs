@@ -40,7 +40,7 @@ namespace ObvaLix
             // The subtracted 61.5 is added back by every caller here, so each call site works out
             // to centerY - height/2 - status bar - navigation bar. For example, (316, 432) gives
             // 100 minus both bar heights.
-            return aCenterY - aHeight / 2.0 - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
+            return aCenterY - aHeight / 2.0 - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
         }
 
 
@@ -81,7 +81,7 @@ namespace ObvaLix
             };
             SetGuideContent(dict);
 
-            WatchView watch = WatchView.Create(CASIO_Lib.WatchConstants.WatchModel.QXSH5, WatchView.WatchMode.GuideDetail_TimeRecept);
+            WatchView watch = WatchView.Create(DORDARIO_Lib.WatchConstants.WatchModel.QXSH5, WatchView.WatchMode.GuideDetail_TimeRecept);
             AbsoluteLayout.SetLayoutBounds(watch,
                                            new Rectangle(0.5,
                                            CalcWatchTopYpos(316, 490) + 61.5,
@@ -99,7 +99,7 @@ namespace ObvaLix
 
         protected override void SetLabels()
         {
-            var lbl1 = new CasioLabel
+            var lbl1 = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_connected_pointing_at_position_bluetooth,
                 AutomationId = "ATLabel_DetailLabel",
@@ -119,19 +119,19 @@ namespace ObvaLix
             DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(lbl2);
 
             // 背景タップ
-            var ctrl = new CasioCompoundControl
+            var ctrl = new DordarioCompoundControl
             {
                 AutomationId = "ATControl_Detail1"
             };
             // The handler forwards the tapped control itself and passes null as the second
             // argument.
             ctrl.Clicked += (object sender, System.EventArgs e) => {
-                OnTapAction((CasioCompoundControl)sender, null);
+                OnTapAction((DordarioCompoundControl)sender, null);
             };
             DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(ctrl);
 
             // 接続準備を開始します。
-            var lbl3 = new CasioLabel {
+            var lbl3 = new DordarioLabel {
                 Text = Resx.AppResources.guide_1_connecting,
                 AutomationId = "ATLabel_Label2",
                 Style = GuideStyle.GuideLabelStyle(),
@@ -139,7 +139,7 @@ namespace ObvaLix
             };
             DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(lbl3);
 
-            var lbl4 = new CasioLabel {
+            var lbl4 = new DordarioLabel {
                 Text = Resx.AppResources.guide_2_connected,
                 AutomationId = "ATLabel_Label3",
                 Style = GuideStyle.GuideLabelStyle()
@@ -147,7 +147,7 @@ namespace ObvaLix
             DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(lbl4);
 
             // 接続が完了するまでの時間
-            var lbl5 = new CasioLabel {
+            var lbl5 = new DordarioLabel {
                 Text = Resx.AppResources.guide_2_connected,
                 AutomationId = "ATLabel_Label4",
                 Style = GuideStyle.GuideLabelStyle()
@@ -174,10 +174,10 @@ namespace ObvaLix
             IDependencyUtils utils = DependencyService.Get<IDependencyUtils>();
             // This is the same 316 reference centre, less both bars, that the watch image and
             // watch view use, so the label offsets below line up with the drawn watch.
-            double centerY = 316 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - CasioViewConstants.STATUS_BAR_HEIGHT;
+            double centerY = 316 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - DordarioViewConstants.STATUS_BAR_HEIGHT;
 
             // LABEL
-            var lbl1 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            var lbl1 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
             // WidthProportional with 1.0 spans the full width, while the y of 45 stays absolute.
             AbsoluteLayout.SetLayoutFlags(lbl1, AbsoluteLayoutFlags.WidthProportional);
             AbsoluteLayout.SetLayoutBounds(lbl1,
@@ -213,7 +213,7 @@ namespace ObvaLix
                                            height2));
 
             // BLN PREPARATION
-            var lbl3 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.BlnPreparation);
+            var lbl3 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.BlnPreparation);
             double width3 = 110;
             // The height is measured at the fixed 110 width so the bottom-right anchor can place
             // the text's last line. The bounds still use AutoSize for the height.
@@ -227,7 +227,7 @@ namespace ObvaLix
                                            AbsoluteLayout.AutoSize));
 
             // BLN COMPLETION1
-            var lbl4 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.BlnCompletion1);
+            var lbl4 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.BlnCompletion1);
             double width4 = 110;
             double height4 = utils.GetHeight2(lbl4, width4);
             // This uses the same (120, 145) offsets as lbl3 but anchors at the bottom-left, so the
@@ -241,7 +241,7 @@ namespace ObvaLix
                                            AbsoluteLayout.AutoSize));
 
             // BLN COMPLETION2
-            var lbl5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.BlnCompletion2);
+            var lbl5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.BlnCompletion2);
             // The width is half the content area, minus the 57 horizontal offset used below, minus
             // a 10 margin. For example, a width of 375 gives 187.5 - 67 = 120.5.
             double width5 = App.Model.Navigation.ContentsArea.Width / 2.0 - 57.0 - 10.0;

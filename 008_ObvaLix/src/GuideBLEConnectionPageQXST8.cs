@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
-using CasioEventLogger;
+using DordarioEventLogger;
 using ObvaLix.Resx;
 
 namespace ObvaLix
@@ -85,23 +85,23 @@ namespace ObvaLix
 			DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(hideBalloon);
 			// Transparent tap target laid over the balloon. Its click goes to OnTapAction with no
 			// extra argument.
-			CasioCompoundControl casioCompoundControl = new CasioCompoundControl();
+			DordarioCompoundControl casioCompoundControl = new DordarioCompoundControl();
 			casioCompoundControl.AutomationId = "ATControl_Detail1";
-			CasioCompoundControl item = casioCompoundControl;
+			DordarioCompoundControl item = casioCompoundControl;
 			item.Clicked += delegate(object sender, EventArgs e)
 			{
-				OnTapAction((CasioCompoundControl)sender, null);
+				OnTapAction((DordarioCompoundControl)sender, null);
 			};
 
 			DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(item);
-			CasioLabel casioLabel = new CasioLabel
+			DordarioLabel casioLabel = new DordarioLabel
 			{
 				Text = AppResources.guide_connected_pointing_at_position_c,
 				AutomationId = "ATLabel_DetailLabel1",
 				Style = GuideStyle.GuideDescriptionStyle()
 			};
 			DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(casioLabel);
-			CasioLabel casioLabel2 = new CasioLabel
+			DordarioLabel casioLabel2 = new DordarioLabel
 			{
 				Text = AppResources.guide_connected,
 				AutomationId = "ATLabel_DetailLabel2",
@@ -118,7 +118,7 @@ namespace ObvaLix
 		protected override void LayoutLabels()
 		{
 			IDependencyUtils dependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
-			double num = 316.0 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform(20, 0, 0);
+			double num = 316.0 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform(20, 0, 0);
 			Point screenPositonBottomLeft;
 			GuideBalloonView hideBalloon = (GuideBalloonView)mDetailLabels.GetValueOrDefault(GuideBLEConnectionPageQXST8.LabelId.BlnDisconnect);
 			double width = hideBalloon.GetWidth();
@@ -137,7 +137,7 @@ namespace ObvaLix
 			// WidthProportional with width 1.0 makes the description span the full width, at a
 			// fixed y of 45.
 			AbsoluteLayout.SetLayoutBounds(valueOrDefault2, new Rectangle(0.0, 45.0, 1.0, AbsoluteLayout.AutoSize));
-			CasioLabel casioLabel = (CasioLabel)mDetailLabels.GetValueOrDefault(GuideBLEConnectionPageQXST8.LabelId.LblConnecting);
+			DordarioLabel casioLabel = (DordarioLabel)mDetailLabels.GetValueOrDefault(GuideBLEConnectionPageQXST8.LabelId.LblConnecting);
 			double num2 = dependencyUtils.GetMeasureText(casioLabel);
 			// Measured text width plus one unit is what the height is computed from.
 			num2 += 1.0;
@@ -154,7 +154,7 @@ namespace ObvaLix
 			double mAbsoluteY;
 			public WatchTopYpos(double y, double height)
 			{
-				mAbsoluteY = y - height / 2.0 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - (double)Device.OnPlatform(20, 0, 0);
+				mAbsoluteY = y - height / 2.0 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - (double)Device.OnPlatform(20, 0, 0);
 			}
 
 			public double y

@@ -34,7 +34,7 @@ namespace ObvaLix
 		/// </summary>
 		static double CalcWatchTopYpos(double aCenterY, double aHeight)
 		{
-			return aCenterY - aHeight / 2 - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+			return aCenterY - aHeight / 2 - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
 		}
 
 		public GuideBLEConnectionPageQXSV3() : base()
@@ -71,7 +71,7 @@ namespace ObvaLix
 				}
 			};
 
-			mWatchView = WatchView.Create(CASIO_Lib.WatchConstants.WatchModel.QX_SV3, WatchView.WatchMode.GuideDetail_Connect);
+			mWatchView = WatchView.Create(DORDARIO_Lib.WatchConstants.WatchModel.QX_SV3, WatchView.WatchMode.GuideDetail_Connect);
 			{
 				// The watch is 500 high around the same centre 316, so its top is 66 minus both
 				// bar heights.
@@ -96,14 +96,14 @@ namespace ObvaLix
 			};
 			mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(wBlnDisconnect);
 
-			var wBlnDisconnectTapArea = new CasioCompoundControl
+			var wBlnDisconnectTapArea = new DordarioCompoundControl
 			{
 				AutomationId = "ATControl_Detail1"
 			};
 			wBlnDisconnectTapArea.Clicked += View1TapArea_Clicked;
 			mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(wBlnDisconnectTapArea);
 
-			var wLblDescription = new CasioLabel
+			var wLblDescription = new DordarioLabel
 			{
 				AutomationId = "ATLabel_DetailLabel1",
 				Text = ReplaceLineCode(AppResources.guide_connected_pointing_at_position_bluetooth),
@@ -112,7 +112,7 @@ namespace ObvaLix
 			};
 			mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(wLblDescription);
 
-			var wLblConnecting = new CasioLabel
+			var wLblConnecting = new DordarioLabel
 			{
 				AutomationId = "ATLabel_DetailLabel2",
 				Text = AppResources.guide_connected,
@@ -160,14 +160,14 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(wBlnDisconnectTapArea, new Rectangle(wPoint.X, wPoint.Y, wBlnDisconnectSize.Width, wBlnDisconnectSize.Height));
 
 			//	説明
-			var wLblDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+			var wLblDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
 			AbsoluteLayout.SetLayoutFlags(wLblDescription, AbsoluteLayoutFlags.WidthProportional);
 			// Spans the full width proportionally, at absolute x 0 and y 45, with automatic
 			// height.
 			AbsoluteLayout.SetLayoutBounds(wLblDescription, new Rectangle(0, 45, 1, AbsoluteLayout.AutoSize));
 
 			//	接続中
-			var wLblConnecting = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblConnecting);
+			var wLblConnecting = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblConnecting);
 			// Width and height are measured from the text because the label is placed by its
 			// top-left corner.
 			var wLblConnectingWidth = wUtils.GetMeasureText(wLblConnecting);
@@ -184,7 +184,7 @@ namespace ObvaLix
 		void View1TapArea_Clicked(object aSender, EventArgs aArg)
 		{
 			// The tapped control is passed on as the sender, with no further argument.
-			OnTapAction((CasioCompoundControl)aSender, null);
+			OnTapAction((DordarioCompoundControl)aSender, null);
 		}
 	}
 }

@@ -4,7 +4,7 @@ using Xamarin.Forms;
 
 using BraroVex;
 using ObvaLix.Resx;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
@@ -75,11 +75,11 @@ namespace ObvaLix
 				DetailHorizontalAlignment = TextAlignment.Start
 			};
 			mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(titleLabel);
-			var descLabel = new CasioCompoundControl { AutomationId = "ATControl_Detail1" };
+			var descLabel = new DordarioCompoundControl { AutomationId = "ATControl_Detail1" };
 			// Passes the tapped control itself; the second argument is always null here.
-			descLabel.Clicked += (sender, e) => OnTapAction((CasioCompoundControl)sender, null);
+			descLabel.Clicked += (sender, e) => OnTapAction((DordarioCompoundControl)sender, null);
 			mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(descLabel);
-			var btMarkLabel = new CasioLabel
+			var btMarkLabel = new DordarioLabel
 			{
 				Text = AppResources.the_bluetooth_mark,
 				AutomationId = "ATLabel_DetailLabel1",
@@ -87,7 +87,7 @@ namespace ObvaLix
 				Margin = new Thickness(0.0)
 			};
 			DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(btMarkLabel);
-			var connectingLabel = new CasioLabel
+			var connectingLabel = new DordarioLabel
 			{
 				Text = AppResources.guide_1_connecting + "\n" + AppResources.guide_cnct_display_blinks_at_1second_intervals,
 				AutomationId = "ATLabel_DetailLabel1",
@@ -95,7 +95,7 @@ namespace ObvaLix
 				Margin = new Thickness(0.0)
 			};
 			DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(connectingLabel);
-			var connectedLabel = new CasioLabel
+			var connectedLabel = new DordarioLabel
 			{
 				Text = AppResources.guide_2_connected + "\n" + AppResources.the_display_of_cnct_will_be_fixed,
 				AutomationId = "ATLabel_DetailLabel1",
@@ -137,7 +137,7 @@ namespace ObvaLix
 			// run before w and h are reassigned below.
 			AbsoluteLayout.SetLayoutBounds(descLabel, new Rectangle(pos.X, pos.Y, w, h));
 			// BLUETOOTH LOGO
-			var btLabel = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblBluetoothMark);
+			var btLabel = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblBluetoothMark);
 			// Two is added to the measured width before the height is measured at that width.
 			w = mUtil.GetMeasureText(btLabel) + 2.0;
 			h = mUtil.GetHeight2(btLabel, w);
@@ -145,14 +145,14 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutFlags(btLabel, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(btLabel, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			// CONNECTING
-			var cnctLabel = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblConnecting);
+			var cnctLabel = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblConnecting);
 			w = mUtil.GetMeasureText(cnctLabel) + 2.0;
 			h = mUtil.GetHeight2(cnctLabel, w);
 			pos = GuideCategoryPage.ToScreenPositonBottomLeft(labelTopYpos, 140.0, 155.0, w, h);
 			AbsoluteLayout.SetLayoutFlags(cnctLabel, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(cnctLabel, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			// CONNECTED
-			var cndLabel = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblConnected);
+			var cndLabel = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblConnected);
 			w = mUtil.GetMeasureText(cndLabel) + 2.0;
 			h = mUtil.GetHeight2(cndLabel, w);
 			pos = GuideCategoryPage.ToScreenPositonBottomLeft(labelTopYpos, 140.0, 260.0, w, h);

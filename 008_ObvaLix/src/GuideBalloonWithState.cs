@@ -11,7 +11,7 @@ namespace ObvaLix
     class GuideBalloonWithState : StackLayout
     {
         GuideBalloonView mTitle;
-        readonly CasioLabel[] mDetails;
+        readonly DordarioLabel[] mDetails;
         int mMarked;
         double mMaxWidth = -1;
         internal string TitleAutomationId
@@ -61,14 +61,14 @@ namespace ObvaLix
             Children.Add(mTitle);
             mTitle.Title = aTitle;
             //details
-            mDetails = new CasioLabel[aDetails.Length];
+            mDetails = new DordarioLabel[aDetails.Length];
             for (int i = 0; i < aDetails.Length; i++)
             {
                 // Any index outside the array, such as -1, leaves every line unmarked.
                 if (i != aMarked)
                 {
                     // Normal balloon
-                    var label = new CasioLabel()
+                    var label = new DordarioLabel()
                     {
                         Style = GuideStyle.GuideLabelStyle(),
                         Margin = new Thickness(11, 0, 0, 0),
@@ -81,14 +81,14 @@ namespace ObvaLix
                 else
                 {
                     // Balloon with arrow
-                    var armIcon = new CasioImage
+                    var armIcon = new DordarioImage
                     {
                         VerticalOptions = LayoutOptions.Center,
                         WidthRequest = 6,
                         HeightRequest = 7,
                         Source = "qx_sa8_guide_cate_time_arrow"
                     };
-                    var label = new CasioLabel()
+                    var label = new DordarioLabel()
                     {
                         VerticalOptions = LayoutOptions.Center,
                         Style = GuideStyle.GuideLabelStyle(),
@@ -147,7 +147,7 @@ namespace ObvaLix
         /// <summary>
         /// A method to get control's width that measured as widest design
         /// </summary>
-        double GetDetailWidth(CasioLabel[] aLabels)
+        double GetDetailWidth(DordarioLabel[] aLabels)
         {
     
             double detailW = 0;

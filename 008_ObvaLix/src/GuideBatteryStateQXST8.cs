@@ -1,8 +1,8 @@
 using System;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
-using CasioEventLogger;
+using DordarioEventLogger;
 using ObvaLix.Resx;
 
 namespace ObvaLix
@@ -78,7 +78,7 @@ namespace ObvaLix
 
 		protected override void SetLabels()
 		{
-			CasioLabel casioLabel = new CasioLabel
+			DordarioLabel casioLabel = new DordarioLabel
 			{
 				Text = AppResources.battery_level_displayed_for_approximately,
 				AutomationId = "ATLabel_DetailLabel1",
@@ -86,7 +86,7 @@ namespace ObvaLix
 				Margin = new Thickness(0.0)
 			};
 			DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(casioLabel);
-			CasioImage casioImage = new CasioImage
+			DordarioImage casioImage = new DordarioImage
 			{
 				Source = "qx_st8_guide_figure_detail_bat"
 			};
@@ -100,9 +100,9 @@ namespace ObvaLix
 			IDependencyUtils dependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 			// Device.OnPlatform yields 20 on iOS and 0 elsewhere, removing the iOS status bar
 			// offset along with the navigation bar.
-			double num = 216.0 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform(20, 0, 0);
+			double num = 216.0 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform(20, 0, 0);
 			Point screenPositonBottomLeft;
-			CasioLabel casioLabel = (CasioLabel)mDetailLabels.GetValueOrDefault(GuideBatteryStateQXST8.LabelId.LblBatteryState);
+			DordarioLabel casioLabel = (DordarioLabel)mDetailLabels.GetValueOrDefault(GuideBatteryStateQXST8.LabelId.LblBatteryState);
 			double num2 = dependencyUtils.GetMeasureText(casioLabel);
 			double height = dependencyUtils.GetHeight2(casioLabel, num2);
 			// First pass: place the label at its natural width to find its left edge.
@@ -119,7 +119,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutFlags(casioLabel, AbsoluteLayoutFlags.None);
 			// Height is AutoSize; the measured height is only used to place the label.
 			AbsoluteLayout.SetLayoutBounds(casioLabel, new Rectangle(screenPositonBottomLeft.X, screenPositonBottomLeft.Y, num2, AbsoluteLayout.AutoSize));
-			CasioImage casioImage = (CasioImage)mDetailLabels.GetValueOrDefault(GuideBatteryStateQXST8.LabelId.ImgBatteryState);
+			DordarioImage casioImage = (DordarioImage)mDetailLabels.GetValueOrDefault(GuideBatteryStateQXST8.LabelId.ImgBatteryState);
 			double num4 = 250.0;
 			double num5 = 78.0;
 			// The 250 x 78 figure is anchored using half its width, at 260 relative to the same
@@ -137,7 +137,7 @@ namespace ObvaLix
 			double mAbsoluteY;
 			public WatchTopYpos(double y, double height)
 			{
-				mAbsoluteY = y - height / 2.0 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - (double)Device.OnPlatform(20, 0, 0);
+				mAbsoluteY = y - height / 2.0 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - (double)Device.OnPlatform(20, 0, 0);
 			}
 
 			public double y

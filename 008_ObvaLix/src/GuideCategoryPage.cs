@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -14,7 +14,7 @@ namespace ObvaLix
     /// grid size, sizes and per-category content; mGuideContent must hold an entry for every
     /// category before layout is built.
     /// </summary>
-    internal abstract class GuideCategoryPage : GshockAppPage , IRadioGroupObserver
+    internal abstract class GuideCategoryPage : GarrezoAppPage , IRadioGroupObserver
     {
         /// <summary>
         /// Picks the guide page subclass for a watch model; any model not listed falls through to
@@ -159,8 +159,8 @@ namespace ObvaLix
 
         protected Dictionary<CateId, GuideContent> mGuideContent;
 
-        protected Dictionary<CateId, CasioLabel> mCategoryLabels;
-        protected Dictionary<CateId, CasioCheckboxContainer> mCategoryItems;
+        protected Dictionary<CateId, DordarioLabel> mCategoryLabels;
+        protected Dictionary<CateId, DordarioCheckboxContainer> mCategoryItems;
         protected Dictionary<CateId, AbsoluteLayout> mDetailLayouts;
         protected Dictionary<CateId, View> mDetailBackground;
         protected WatchView mWatchView;
@@ -209,12 +209,12 @@ namespace ObvaLix
 
             Title = AppResources.guide;
 
-            mCategoryLabels = new Dictionary<CateId, CasioLabel>();
-            mCategoryItems = new Dictionary<CateId, CasioCheckboxContainer>();
+            mCategoryLabels = new Dictionary<CateId, DordarioLabel>();
+            mCategoryItems = new Dictionary<CateId, DordarioCheckboxContainer>();
             mDetailLayouts = new Dictionary<CateId, AbsoluteLayout>();
             mDetailBackground = new Dictionary<CateId, View>();
 
-            CasioTheme vTheme = App.Model.AppTheme();
+            DordarioTheme vTheme = App.Model.AppTheme();
             InitializeView();
 
             if (mShowType == ShowType.ModalSlideUp)
@@ -267,7 +267,7 @@ namespace ObvaLix
                 var vGuideContent = mGuideContent.GetValueOrDefault(vCateId);
 
                 //背景画像
-                CasioImage vImage = new CasioImage
+                DordarioImage vImage = new DordarioImage
                 {
                     Source = vGuideContent.ImageSourceName,
                     IsVisible = false,
@@ -329,7 +329,7 @@ namespace ObvaLix
             int vIndex = 0;
             foreach (CateId vCateId in Categories())
             {
-                CasioLabel vCategoryLabel = new CasioLabel
+                DordarioLabel vCategoryLabel = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Cate" + ((int)vCateId).ToString( ) ,
                     Text = mGuideContent[vCateId].CategoryName,
@@ -342,13 +342,13 @@ namespace ObvaLix
                 AbsoluteLayout.SetLayoutBounds(vCategoryLabel, new Rectangle(0, 0, 1, 1));
                 mCategoryLabels.Add(vCateId, vCategoryLabel);
 
-                CasioCheckboxContainer vCasioCheckboxContainer = new CasioCheckboxContainer
+                DordarioCheckboxContainer vDordarioCheckboxContainer = new DordarioCheckboxContainer
                 {
                     AutomationId = "ATCheckbox_Cate" + ((int)vCateId).ToString( ) ,
                     StateMode = CheckBoxMode.RadioButton,
                     RadioGroup = this,
                 };
-                vCasioCheckboxContainer.Children.Add(vCategoryLabel);
+                vDordarioCheckboxContainer.Children.Add(vCategoryLabel);
                 double vPosX = 0;
                 double vPosY = 0;
                 if (vIndex < vCateMax)
@@ -366,12 +366,12 @@ namespace ObvaLix
                 }
                 else
                 {
-                    vCasioCheckboxContainer.IsVisible = false;
+                    vDordarioCheckboxContainer.IsVisible = false;
                 }
-                AbsoluteLayout.SetLayoutFlags(vCasioCheckboxContainer, AbsoluteLayoutFlags.All);
-                AbsoluteLayout.SetLayoutBounds(vCasioCheckboxContainer, new Rectangle(vPosX, vPosY, vCategoryItemWidth, vCategoryItemHeight));
-                mCategoryItems.Add(vCateId, vCasioCheckboxContainer);
-                vCategoryBar.Children.Add(vCasioCheckboxContainer);
+                AbsoluteLayout.SetLayoutFlags(vDordarioCheckboxContainer, AbsoluteLayoutFlags.All);
+                AbsoluteLayout.SetLayoutBounds(vDordarioCheckboxContainer, new Rectangle(vPosX, vPosY, vCategoryItemWidth, vCategoryItemHeight));
+                mCategoryItems.Add(vCateId, vDordarioCheckboxContainer);
+                vCategoryBar.Children.Add(vDordarioCheckboxContainer);
                 vIndex++;
             }
 
@@ -379,7 +379,7 @@ namespace ObvaLix
             // i/cols.
             for (vIndex = 1; vIndex < vColumn; vIndex++)
             {
-                CasioSeparator vVerticalSeparaor = new CasioSeparator();
+                DordarioSeparator vVerticalSeparaor = new DordarioSeparator();
                 double vPosX = vIndex / (double)vColumn;
                 AbsoluteLayout.SetLayoutFlags(vVerticalSeparaor, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.HeightProportional);
                 AbsoluteLayout.SetLayoutBounds(vVerticalSeparaor, new Rectangle(vPosX, 0.0, 0.5, 1.0));
@@ -390,7 +390,7 @@ namespace ObvaLix
             // edge at Y 1.0.
             for (vIndex = 1; vIndex <= vRow; vIndex++)
             {
-                CasioSeparator vHorizontalSeparaor = new CasioSeparator();
+                DordarioSeparator vHorizontalSeparaor = new DordarioSeparator();
                 double vPosY = vIndex / (double)vRow;
                 AbsoluteLayout.SetLayoutFlags(vHorizontalSeparaor, AbsoluteLayoutFlags.YProportional | AbsoluteLayoutFlags.WidthProportional);
                 AbsoluteLayout.SetLayoutBounds(vHorizontalSeparaor, new Rectangle(0.0, vPosY, 1.0, 0.5));
@@ -465,7 +465,7 @@ namespace ObvaLix
             return new Point(vX, vY);
         }
 
-        protected void OnTapAction(CasioCompoundControl tapped_control, GshockAppPage next_page)
+        protected void OnTapAction(DordarioCompoundControl tapped_control, GarrezoAppPage next_page)
         {
             if (next_page == null)
             {
@@ -501,7 +501,7 @@ namespace ObvaLix
 
         protected void SwitchCategorySelector(int aCateSelectIndex)
         {
-            CasioTheme vTheme = App.Model.AppTheme();
+            DordarioTheme vTheme = App.Model.AppTheme();
             Color vOnTextColor = vTheme.GetTextColor(AppTheme.COLOR_GUIDE_CATE_ON);
             Color vOffTextColor = vTheme.GetTextColor(AppTheme.COLOR_GUIDE_CATE_OFF);
             Color vOnBackColor = vTheme.GetBackgroundColor(AppTheme.COLOR_GUIDE_CATE_ON);
@@ -638,7 +638,7 @@ namespace ObvaLix
         /// turn through the label itself, then restores the original text. An explicit WidthRequest
         /// (anything above the default -1) overrides the measured width.
         /// </summary>
-        internal static double GetWidth(CasioLabel aLabel)
+        internal static double GetWidth(DordarioLabel aLabel)
         {
             String vText = aLabel.Text;
             String vSepalatedString = "\n";
@@ -683,7 +683,7 @@ namespace ObvaLix
         {
             internal String CategoryName {get; set;}
 
-            internal CasioLabel.CasioLabelFontFamily NonJapaneseFontFamilyForCategory { get; set; }
+            internal DordarioLabel.DordarioLabelFontFamily NonJapaneseFontFamilyForCategory { get; set; }
 
             internal String ImageSourceName {get; set;}
             internal double ImagePosX{get; set;}

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -105,7 +105,7 @@ namespace ObvaLix
 			foreach (var category in Categories())
 			{
 				// ラベルの作成
-				var label = new CasioLabel
+				var label = new DordarioLabel
 				{
 					AutomationId = $"ATLabel_Cate{(int)category}",
 					Text = mGuideContent[category].CategoryName,
@@ -123,7 +123,7 @@ namespace ObvaLix
 				mCategoryLabels.Add(category, label);
 
 				// カテゴリの入れ物の作成
-				var item = new CasioCheckboxContainer()
+				var item = new DordarioCheckboxContainer()
 				{
 					AutomationId = $"ATCheckbox_Cate{(int)category}",
 					StateMode = CheckBoxMode.RadioButton,
@@ -176,7 +176,7 @@ namespace ObvaLix
 			// 縦 1本線を入れる
 			for (var i = 1; i < columnsInFirstRow; i++)
 			{
-				var sep = new CasioSeparator();
+				var sep = new DordarioSeparator();
 				// The dividers sit at 1/columns of the width. For the 2-item first row that gives
 				// one line at x=0.5.
 				var x = (double)i / columnsInFirstRow;
@@ -188,7 +188,7 @@ namespace ObvaLix
 			}
 			for (var i = 1; i < columnsInSecondRow; i++)
 			{
-				var sep = new CasioSeparator();
+				var sep = new DordarioSeparator();
 				// For the 3-item second row this gives lines at x=1/3 and 2/3.
 				var x = (double)i / columnsInSecondRow;
 				// YProportional y=1 with a proportional height of 0.5 keeps these dividers in the
@@ -201,7 +201,7 @@ namespace ObvaLix
 			// 横 1本線を入れる
 			for (var i = 0; i <= tableRow; i++)
 			{
-				var sep = new CasioSeparator();
+				var sep = new DordarioSeparator();
 				var y = (double)i / tableRow;
 				AbsoluteLayout.SetLayoutFlags(sep, AbsoluteLayoutFlags.WidthProportional | AbsoluteLayoutFlags.YProportional);
 				// The height 0.5 is absolute here because HeightProportional is not set, so each
@@ -224,7 +224,7 @@ namespace ObvaLix
 		{
 			// All category captions use one font family. The balloon views below name their own
 			// families one by one.
-			var useFamily2 = CasioLabel.CasioLabelFontFamily.RobotoLight;
+			var useFamily2 = DordarioLabel.DordarioLabelFontFamily.RobotoLight;
 
 			//ガイド画面のコンテンツ
 			//　・名称
@@ -344,8 +344,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_mode,
 				DetailAutomationId = "ATLabel_WatchModeView1Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.WatchMode].Children.Add(balnMode);
 
@@ -359,15 +359,15 @@ namespace ObvaLix
 				Detail = AppResources.guide_connection,
 				DetailAutomationId = "ATLabel_WatchModeView2Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			AbsoluteLayout.SetLayoutFlags(balnConnect, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(balnConnect, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			mDetailLayouts[CateId.WatchMode].Children.Add(balnConnect);
 
 			// タッチエリア
-			var balnConnectTapArea = new CasioCompoundControl() {AutomationId="ATControl_WatchMode1"};
+			var balnConnectTapArea = new DordarioCompoundControl() {AutomationId="ATControl_WatchMode1"};
 			balnConnectTapArea.Clicked += View2TapArea_Clicked;
 			mDetailLayouts[CateId.WatchMode].Children.Add(balnConnectTapArea);
 
@@ -381,8 +381,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_reminder_display,
 				DetailAutomationId = "ATLabel_WatchModeView3Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.WatchMode].Children.Add(balnReminder);
 
@@ -396,8 +396,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_set,
 				DetailAutomationId = "ATLabel_WatchModeView4Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.WatchMode].Children.Add(balnSet);
 
@@ -411,8 +411,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_illumination,
 				DetailAutomationId = "ATLabel_WatchModeView5Detail",
 				DetailHorizontalOptions = LayoutOptions.End,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.WatchMode].Children.Add(balnLight);
 
@@ -426,8 +426,8 @@ namespace ObvaLix
 				DetailAutomationId = "ATLabel_WatchModeView6Detail",
 				DetailHorizontalOptions = LayoutOptions.End,
 				DetailHorizontalAlignment = TextAlignment.End,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.WatchMode].Children.Add(balnAutoLight);
 
@@ -439,12 +439,12 @@ namespace ObvaLix
 				DetailAutomationId = "ATLabel_WatchModeView7Detail",
 				DetailHorizontalOptions = LayoutOptions.End,
 				DetailHorizontalAlignment = TextAlignment.End,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.WatchMode].Children.Add(balnTimeAdjustment);
 
 			// タッチエリア
-			var balnTimeAdjustmentTapArea = new CasioCompoundControl() { AutomationId = "ATControl_WatchMode2" };
+			var balnTimeAdjustmentTapArea = new DordarioCompoundControl() { AutomationId = "ATControl_WatchMode2" };
 			balnTimeAdjustmentTapArea.Clicked += View7TapArea_Clicked;
 			mDetailLayouts[CateId.WatchMode].Children.Add(balnTimeAdjustmentTapArea);
 
@@ -477,8 +477,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_mode,
 				DetailAutomationId = "ATLabel_WorldTimeView1Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(balnMode);
 
@@ -492,15 +492,15 @@ namespace ObvaLix
 				Detail = AppResources.guide_connection,
 				DetailAutomationId = "ATLabel_WorldTimeView2Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			AbsoluteLayout.SetLayoutFlags(balnConnect, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(balnConnect, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			mDetailLayouts[CateId.WorldTime].Children.Add(balnConnect);
 
 			// タッチエリア
-			var balnConnectTapArea = new CasioCompoundControl() { AutomationId = "ATControl_WorldTimeDetail1" };
+			var balnConnectTapArea = new DordarioCompoundControl() { AutomationId = "ATControl_WorldTimeDetail1" };
 			balnConnectTapArea.Clicked += View2TapArea_Clicked;
 			mDetailLayouts[CateId.WorldTime].Children.Add(balnConnectTapArea);
 
@@ -514,8 +514,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_city_name,
 				DetailAutomationId = "ATLabel_WorldTimeView3Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(balnCityName);
 
@@ -529,19 +529,19 @@ namespace ObvaLix
 				Detail = AppResources.guide_illumination,
 				DetailAutomationId = "ATLabel_WorldTimeView4Detail",
 				DetailHorizontalOptions = LayoutOptions.End,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(balnLight);
 
 			// ボタン回り
-			var lblPagePlus = new CasioLabel
+			var lblPagePlus = new DordarioLabel
 			{
 				Text = AppResources.guide_page,
 				AutomationId = "ATLabel_WorldTimeLabel1",
 				Style = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.End,
-				NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(lblPagePlus);
 
@@ -571,8 +571,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_mode,
 				DetailAutomationId = "ATLabel_AlarmView1Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(balnMode);
 
@@ -586,15 +586,15 @@ namespace ObvaLix
 				Detail = AppResources.guide_connection,
 				DetailAutomationId = "ATLabel_AlarmView2Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			AbsoluteLayout.SetLayoutFlags(balnConnect, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(balnConnect, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			mDetailLayouts[CateId.Alarm].Children.Add(balnConnect);
 
 			// タッチエリア
-			var balnConnectTapArea = new CasioCompoundControl() { AutomationId = "ATControl_AlarmDetail1" };
+			var balnConnectTapArea = new DordarioCompoundControl() { AutomationId = "ATControl_AlarmDetail1" };
 			balnConnectTapArea.Clicked += View2TapArea_Clicked;
 			mDetailLayouts[CateId.Alarm].Children.Add(balnConnectTapArea);
 
@@ -608,8 +608,8 @@ namespace ObvaLix
 				Detail = AppResources.alarm_on_off,
 				DetailAutomationId = "ATLabel_AlarmView3Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(balnOnOff);
 
@@ -623,8 +623,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_page,
 				DetailAutomationId = "ATLabel_AlarmView4Detail",
 				DetailHorizontalOptions = LayoutOptions.End,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(balnPagePlus);
 
@@ -638,8 +638,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_alarm_selection,
 				DetailAutomationId = "ATLabel_AlarmView5Detail",
 				DetailHorizontalOptions = LayoutOptions.End,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(selectAlarm);
 
@@ -668,8 +668,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_mode,
 				DetailAutomationId = "ATLabel_StopWatchView1Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.StopWatch].Children.Add(balnMode);
 
@@ -683,36 +683,36 @@ namespace ObvaLix
 				Detail = AppResources.guide_connection,
 				DetailAutomationId = "ATLabel_StopWatchView2Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			AbsoluteLayout.SetLayoutFlags(balnConnect, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(balnConnect, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			mDetailLayouts[CateId.StopWatch].Children.Add(balnConnect);
 
 			// タッチエリア
-			var balnConnectTapArea = new CasioCompoundControl() { AutomationId = "ATControl_StopWatchDetail1" };
+			var balnConnectTapArea = new DordarioCompoundControl() { AutomationId = "ATControl_StopWatchDetail1" };
 			balnConnectTapArea.Clicked += View2TapArea_Clicked;
 			mDetailLayouts[CateId.StopWatch].Children.Add(balnConnectTapArea);
 
 			// ボタンまわり
-			var lblSplitReset = new CasioLabel
+			var lblSplitReset = new DordarioLabel
 			{
 				Text = AppResources.guide_split_reset,
 				AutomationId = "ATLabel_StopWatchLabel1",
 				Style = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.Start,
-				NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
 			};
 			mDetailLayouts[CateId.StopWatch].Children.Add(lblSplitReset);
 
-			var lblStartStop = new CasioLabel
+			var lblStartStop = new DordarioLabel
 			{
 				Text = AppResources.guide_start_stop_2,
 				AutomationId = "ATLabel_StopWatchLabel3",
 				Style = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.End,
-				NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
 			};
 			mDetailLayouts[CateId.StopWatch].Children.Add(lblStartStop);
 
@@ -741,8 +741,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_mode,
 				DetailAutomationId = "ATLabel_TimerView1Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			mDetailLayouts[CateId.Timer].Children.Add(balnMode);
 
@@ -756,37 +756,37 @@ namespace ObvaLix
 				Detail = AppResources.guide_connection,
 				DetailAutomationId = "ATLabel_TimerView2Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.RobotoLight,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.RobotoLight
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.RobotoLight
 			};
 			AbsoluteLayout.SetLayoutFlags(balnConnect, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(balnConnect, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			mDetailLayouts[CateId.Timer].Children.Add(balnConnect);
 
 			// タッチエリア
-			var balnConnectTapArea = new CasioCompoundControl() { AutomationId = "ATControl_TimerDetail1" };
+			var balnConnectTapArea = new DordarioCompoundControl() { AutomationId = "ATControl_TimerDetail1" };
 			balnConnectTapArea.Clicked += View2TapArea_Clicked;
 			mDetailLayouts[CateId.Timer].Children.Add(balnConnectTapArea);
 
 
 			// ボタンまわり
-			var lblReset = new CasioLabel
+			var lblReset = new DordarioLabel
 			{
 				Text = AppResources.guide_reset,
 				AutomationId = "ATLabel_TimerLabel1",
 				Style = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.Start,
-				NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
 			};
 			mDetailLayouts[CateId.Timer].Children.Add(lblReset);
 
-			var lblStartStop = new CasioLabel
+			var lblStartStop = new DordarioLabel
 			{
 				Text = AppResources.guide_start_stop_2,
 				AutomationId = "ATLabel_TimerLabel3",
 				Style = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.End,
-				NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.RobotoLight,
+				NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.RobotoLight,
 			};
 			mDetailLayouts[CateId.Timer].Children.Add(lblStartStop);
 
@@ -804,7 +804,7 @@ namespace ObvaLix
 		/// </summary>
 		private static double CalcWatchTopYpos(double aCenterY, double aHeight) =>
 			// NOTE: カテゴリバーに被らないように，カテゴリバーの高さ分ずらす
-			aCenterY - (aHeight / 2.0) - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
+			aCenterY - (aHeight / 2.0) - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
 		
 		/// <summary>
 		/// ラベルの画面への表示
@@ -965,7 +965,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(balnLight, new Rectangle(newPosition.X, newPosition.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			
 			// ページ回り
-			var lblPagePlus = (CasioLabel)mDetailLabels[LabelId.WorldTime_LblPagePlus];
+			var lblPagePlus = (DordarioLabel)mDetailLabels[LabelId.WorldTime_LblPagePlus];
 			// One extra unit of width keeps the end-aligned label from wrapping. The height is
 			// then measured at that padded width so the two agree.
 			var lblPagePlusWidth = GetWidth(lblPagePlus) + 1.0; // 余裕を見る
@@ -1082,7 +1082,7 @@ namespace ObvaLix
 
 			// ラベル
 			// ボタン回り以外
-			var lblSplitReset = (CasioLabel)mDetailLabels[LabelId.StopWatch_LblSplitReset];
+			var lblSplitReset = (DordarioLabel)mDetailLabels[LabelId.StopWatch_LblSplitReset];
 			var lblSplitResetWidth = GetWidth(lblSplitReset);
 			// The height is measured at the label's own width, so the label keeps to a single
 			// layout width when placed.
@@ -1094,7 +1094,7 @@ namespace ObvaLix
 			
 
 			// ボタン回り
-			var lblStartStop = (CasioLabel)mDetailLabels[LabelId.StopWatch_LblStartStop];
+			var lblStartStop = (DordarioLabel)mDetailLabels[LabelId.StopWatch_LblStartStop];
 			var lblStartStopWidth = GetWidth(lblStartStop);
 			var lblStartStopHeight = mUtil.GetHeight2(lblStartStop, lblStartStopWidth);
 			
@@ -1142,7 +1142,7 @@ namespace ObvaLix
 
 			// ラベル
 			// ボタン回り以外
-			var lblReset = (CasioLabel)mDetailLabels[LabelId.Timer_LblReset];
+			var lblReset = (DordarioLabel)mDetailLabels[LabelId.Timer_LblReset];
 			var lblResetWidth = GetWidth(lblReset);
 			var lblResetHeight = mUtil.GetHeight2(lblReset, lblResetWidth);
 
@@ -1152,7 +1152,7 @@ namespace ObvaLix
 			
 
 			// ボタン回り
-			var lblStartStop = (CasioLabel)mDetailLabels[LabelId.Timer_LblStartStop];
+			var lblStartStop = (DordarioLabel)mDetailLabels[LabelId.Timer_LblStartStop];
 			var lblStartStopWidth = GetWidth(lblStartStop);
 			var lblStartStopHeight = mUtil.GetHeight2(lblStartStop, lblStartStopWidth);
 			
@@ -1173,7 +1173,7 @@ namespace ObvaLix
 		{
 			// Each tap builds a new connection guide page. All four connection tap areas (one for
 			// each category except the time mode's second area) lead to the same page.
-			OnTapAction((CasioCompoundControl)aSender, new GuideBLEConnectionPageQXGV1());
+			OnTapAction((DordarioCompoundControl)aSender, new GuideBLEConnectionPageQXGV1());
 		}
 
 		/// <summary>
@@ -1183,7 +1183,7 @@ namespace ObvaLix
 		{
 			// Only the time mode category has this second tap area, and it opens the time
 			// reception guide.
-			OnTapAction((CasioCompoundControl)aSender, new GuideTimeReceptionPageQXGV1());
+			OnTapAction((DordarioCompoundControl)aSender, new GuideTimeReceptionPageQXGV1());
 		}
 
 		// GuideCategoryPageで使っているラベルに識別子を振る（Disctionaryのキーに使うため）

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 using BraroVex;
-using static CASIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 
 namespace ObvaLix
 {
@@ -64,8 +64,8 @@ namespace ObvaLix
       // offsets, which the layout methods use as their base.
       return aCenterY
              - (aHeight / 2.0)
-             - CasioViewConstants.STATUS_BAR_HEIGHT
-             - CasioViewConstants.NAVIGATION_BAR_HEIGHT
+             - DordarioViewConstants.STATUS_BAR_HEIGHT
+             - DordarioViewConstants.NAVIGATION_BAR_HEIGHT
              - 61.5;
     }
 
@@ -145,7 +145,7 @@ namespace ObvaLix
       foreach (CateId cate in Categories())
       {
         //ラベル
-        CasioLabel fLabel = new CasioLabel
+        DordarioLabel fLabel = new DordarioLabel
         {
           AutomationId = "ATLabel_Cate" + (int)cate,
           Text = mGuideContent[cate].CategoryName,
@@ -161,7 +161,7 @@ namespace ObvaLix
         mCategoryLabels.Add(cate, fLabel);
 
         //カテゴリー表示と選択肢枠
-        CasioCheckboxContainer fCheckBox = new CasioCheckboxContainer
+        DordarioCheckboxContainer fCheckBox = new DordarioCheckboxContainer
         {
           AutomationId = "ATCheckbox_Cate" + (int)cate,
           StateMode = CheckBoxMode.Selected,
@@ -207,7 +207,7 @@ namespace ObvaLix
       // Vertical dividers for the top row, sitting between its two cells at X = 0.5.
       for (i = 1; i < kCOL_TOP; ++i)
       {
-        CasioSeparator fSep = new CasioSeparator();
+        DordarioSeparator fSep = new DordarioSeparator();
         double fX_Sep = (double)i / kCOL_TOP;
 
         AbsoluteLayout.SetLayoutFlags(fSep, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.HeightProportional);
@@ -218,7 +218,7 @@ namespace ObvaLix
       // Vertical dividers for the bottom row, placed at 1/3 and 2/3 and pinned to the bottom half.
       for (i = 1; i < kCOL_BOTTOM; ++i)
       {
-        CasioSeparator fSep = new CasioSeparator();
+        DordarioSeparator fSep = new DordarioSeparator();
         double fX_Sep = (double)i / kCOL_BOTTOM;
 
         AbsoluteLayout.SetLayoutFlags(fSep, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.YProportional | AbsoluteLayoutFlags.HeightProportional);
@@ -230,7 +230,7 @@ namespace ObvaLix
       // bottom of the bar.
       for (i = 0; i <= kROW; ++i)
       {
-        CasioSeparator fSep = new CasioSeparator();
+        DordarioSeparator fSep = new DordarioSeparator();
         double fY_Sep = (double)i / kROW;
 
         AbsoluteLayout.SetLayoutFlags(fSep, AbsoluteLayoutFlags.YProportional | AbsoluteLayoutFlags.WidthProportional);
@@ -297,15 +297,15 @@ namespace ObvaLix
       // position is absolute.
       mGuideContent = new Dictionary<CateId, GuideContent>
       {
-        { CateId.WatchMode, new GuideContent { CategoryName = ObvaLix.Resx.AppResources.guide_time_mode, NonJapaneseFontFamilyForCategory = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold, ImageSourceName = LIGHT_ON_IMAGE,
+        { CateId.WatchMode, new GuideContent { CategoryName = ObvaLix.Resx.AppResources.guide_time_mode, NonJapaneseFontFamilyForCategory = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold, ImageSourceName = LIGHT_ON_IMAGE,
                                             ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(VIEWER_CENTER_Y, 432.0), ImageWidth = 290.0, ImageHeight = 432.0, LayoutFlags = AbsoluteLayoutFlags.XProportional } },
-        { CateId.WorldTime, new GuideContent { CategoryName = ObvaLix.Resx.AppResources.guide_world_time, NonJapaneseFontFamilyForCategory = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold, ImageSourceName = "qx_gv1_guide_line_cate_wt",
+        { CateId.WorldTime, new GuideContent { CategoryName = ObvaLix.Resx.AppResources.guide_world_time, NonJapaneseFontFamilyForCategory = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold, ImageSourceName = "qx_gv1_guide_line_cate_wt",
                                                ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(VIEWER_CENTER_Y, 432.0), ImageWidth = 290.0, ImageHeight = 432.0, LayoutFlags = AbsoluteLayoutFlags.XProportional } },
-        { CateId.Alarm, new GuideContent { CategoryName = ObvaLix.Resx.AppResources.guide_alarm, NonJapaneseFontFamilyForCategory = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold, ImageSourceName = "qx_gv1_guide_line_cate_al",
+        { CateId.Alarm, new GuideContent { CategoryName = ObvaLix.Resx.AppResources.guide_alarm, NonJapaneseFontFamilyForCategory = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold, ImageSourceName = "qx_gv1_guide_line_cate_al",
                                            ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(VIEWER_CENTER_Y, 432.0), ImageWidth = 290.0, ImageHeight = 432.0, LayoutFlags = AbsoluteLayoutFlags.XProportional } },
-        { CateId.StopWatch, new GuideContent { CategoryName = ObvaLix.Resx.AppResources.guide_stopwatch, NonJapaneseFontFamilyForCategory = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold, ImageSourceName = "qx_gv1_guide_line_cate_sw",
+        { CateId.StopWatch, new GuideContent { CategoryName = ObvaLix.Resx.AppResources.guide_stopwatch, NonJapaneseFontFamilyForCategory = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold, ImageSourceName = "qx_gv1_guide_line_cate_sw",
                                            ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(VIEWER_CENTER_Y, 432.0), ImageWidth = 290.0, ImageHeight = 432.0, LayoutFlags = AbsoluteLayoutFlags.XProportional } },
-        { CateId.Timer, new GuideContent { CategoryName = ObvaLix.Resx.AppResources.guide_timer, NonJapaneseFontFamilyForCategory = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold, ImageSourceName = "qx_gv1_guide_line_cate_tr",
+        { CateId.Timer, new GuideContent { CategoryName = ObvaLix.Resx.AppResources.guide_timer, NonJapaneseFontFamilyForCategory = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold, ImageSourceName = "qx_gv1_guide_line_cate_tr",
                                            ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(VIEWER_CENTER_Y, 432.0), ImageWidth = 290.0, ImageHeight = 432.0, LayoutFlags = AbsoluteLayoutFlags.XProportional } },
       };
 
@@ -362,8 +362,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_mode,
         DetailAutomationId = "ATLabel_WatchModeView1Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.WatchMode].Children.Add(fBlnMode);
 
@@ -376,8 +376,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_connection,
         DetailAutomationId = "ATLabel_WatchModeView2Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
 
       // Placed at 0,0 with absolute flags and auto size until LayoutGuideLabels moves it to its
@@ -387,7 +387,7 @@ namespace ObvaLix
       mDetailLayouts[CateId.WatchMode].Children.Add(fBlnConnect);
 
       //接続タップ領域
-      var fBlnConnectTapArea = new CasioCompoundControl
+      var fBlnConnectTapArea = new DordarioCompoundControl
       {
         AutomationId = "ATControl_WatchMode1",
       };
@@ -405,8 +405,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_reminder_display,
         DetailAutomationId = "ATLabel_WatchModeView3Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.WatchMode].Children.Add(fBlnReminder);
 
@@ -419,8 +419,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_set,
         DetailAutomationId = "ATLabel_WatchModeView4Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.WatchMode].Children.Add(fBlnSet);
 
@@ -433,8 +433,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_illumination,
         DetailAutomationId = "ATLabel_WatchModeView5Detail",
         DetailHorizontalOptions = LayoutOptions.End,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.WatchMode].Children.Add(fBlnLight);
 
@@ -448,8 +448,8 @@ namespace ObvaLix
         DetailAutomationId = "ATLabel_WatchModeView6Detail",
         DetailHorizontalOptions = LayoutOptions.End,
         DetailHorizontalAlignment = TextAlignment.End,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.WatchMode].Children.Add(fBlnAutoLight);
 
@@ -464,13 +464,13 @@ namespace ObvaLix
         DetailAutomationId = "ATLabel_WatchModeView7Detail",
         DetailHorizontalOptions = LayoutOptions.End,
         DetailHorizontalAlignment = TextAlignment.End,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
 
       mDetailLayouts[CateId.WatchMode].Children.Add(fBlnTimeAdjustment);
 
       //時刻合わせタップ領域
-      var fBlnTimeAdjustmentTapArea = new CasioCompoundControl
+      var fBlnTimeAdjustmentTapArea = new DordarioCompoundControl
       {
         AutomationId = "ATControl_WatchMode2",
       };
@@ -500,8 +500,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_mode,
         DetailAutomationId = "ATLabel_WorldTimeView1Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.WorldTime].Children.Add(fBlnMode);
 
@@ -514,8 +514,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_connection,
         DetailAutomationId = "ATLabel_WorldTimeView2Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
 
       AbsoluteLayout.SetLayoutFlags(fBlnConnect, AbsoluteLayoutFlags.None);
@@ -523,7 +523,7 @@ namespace ObvaLix
       mDetailLayouts[CateId.WorldTime].Children.Add(fBlnConnect);
 
       //接続タップ領域
-      var fBlnConnectTapArea = new CasioCompoundControl
+      var fBlnConnectTapArea = new DordarioCompoundControl
       {
         AutomationId = "ATControl_WorldTimeDetail1",
       };
@@ -539,8 +539,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_city_name,
         DetailAutomationId = "ATLabel_WorldTimeView3Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.WorldTime].Children.Add(fBlnCityName);
 
@@ -553,19 +553,19 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_illumination,
         DetailAutomationId = "ATLabel_WorldTimeView4Detail",
         DetailHorizontalOptions = LayoutOptions.End,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.WorldTime].Children.Add(fBlnLight);
 
       //ボタン操作 ＋
-      var fLblPagePlus = new CasioLabel
+      var fLblPagePlus = new DordarioLabel
       {
         Text = ObvaLix.Resx.AppResources.guide_page,
         AutomationId = "ATLabel_WorldTimeLabel1",
         Style = GuideStyle.GuideLabelStyle(),
         HorizontalTextAlignment = TextAlignment.End,
-        NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.WorldTime].Children.Add(fLblPagePlus);
 
@@ -588,8 +588,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_mode,
         DetailAutomationId = "ATLabel_AlarmView1Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.Alarm].Children.Add(fBlnMode);
 
@@ -602,8 +602,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_connection,
         DetailAutomationId = "ATLabel_AlarmView2Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
 
       AbsoluteLayout.SetLayoutFlags(fBlnConnect, AbsoluteLayoutFlags.None);
@@ -611,7 +611,7 @@ namespace ObvaLix
       mDetailLayouts[CateId.Alarm].Children.Add(fBlnConnect);
 
       //接続タップ領域
-      var fBlnConnectTapArea = new CasioCompoundControl
+      var fBlnConnectTapArea = new DordarioCompoundControl
       {
         AutomationId = "ATControl_AlarmDetail1",
       };
@@ -627,8 +627,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.alarm_on_off,
         DetailAutomationId = "ATLabel_AlarmView3Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.Alarm].Children.Add(fBlnOnOff);
 
@@ -641,8 +641,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_page,
         DetailAutomationId = "ATLabel_AlarmView4Detail",
         DetailHorizontalOptions = LayoutOptions.End,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.Alarm].Children.Add(fBlnPagePlus);
 
@@ -655,8 +655,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_alarm_selection,
         DetailAutomationId = "ATLabel_AlarmView5Detail",
         DetailHorizontalOptions = LayoutOptions.End,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.Alarm].Children.Add(fBlnSelectAlarm);
 
@@ -679,8 +679,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_mode,
         DetailAutomationId = "ATLabel_StopWatchView1Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.StopWatch].Children.Add(fBlnMode);
 
@@ -693,8 +693,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_connection,
         DetailAutomationId = "ATLabel_StopWatchView2Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
 
       AbsoluteLayout.SetLayoutFlags(fBlnConnect, AbsoluteLayoutFlags.None);
@@ -702,7 +702,7 @@ namespace ObvaLix
       mDetailLayouts[CateId.StopWatch].Children.Add(fBlnConnect);
 
       //接続タップ領域
-      var fBlnConnectTapArea = new CasioCompoundControl
+      var fBlnConnectTapArea = new DordarioCompoundControl
       {
         AutomationId = "ATControl_StopWatchDetail1",
       };
@@ -710,24 +710,24 @@ namespace ObvaLix
       mDetailLayouts[CateId.StopWatch].Children.Add(fBlnConnectTapArea);
 
       //スプリット/リセットボタン
-      var fLblSplitReset = new CasioLabel
+      var fLblSplitReset = new DordarioLabel
       {
         Text = ObvaLix.Resx.AppResources.guide_split_reset,
         AutomationId = "ATLabel_StopWatchLabel1",
         Style = GuideStyle.GuideLabelStyle(),
         HorizontalTextAlignment = TextAlignment.Start,
-        NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.StopWatch].Children.Add(fLblSplitReset);
 
       //スタート/ストップボタン
-      var fLblStartStop = new CasioLabel
+      var fLblStartStop = new DordarioLabel
       {
         Text = ObvaLix.Resx.AppResources.guide_start_stop_2,
         AutomationId = "ATLabel_StopWatchLabel3",
         Style = GuideStyle.GuideLabelStyle(),
         HorizontalTextAlignment = TextAlignment.End,
-        NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.StopWatch].Children.Add(fLblStartStop);
 
@@ -749,8 +749,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_mode,
         DetailAutomationId = "ATLabel_TimerView1Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.Timer].Children.Add(fBlnMode);
 
@@ -763,8 +763,8 @@ namespace ObvaLix
         Detail = ObvaLix.Resx.AppResources.guide_connection,
         DetailAutomationId = "ATLabel_TimerView2Detail",
         DetailHorizontalOptions = LayoutOptions.Start,
-        NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
-        NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
 
       AbsoluteLayout.SetLayoutFlags(fBlnConnect, AbsoluteLayoutFlags.None);
@@ -772,7 +772,7 @@ namespace ObvaLix
       mDetailLayouts[CateId.Timer].Children.Add(fBlnConnect);
 
       //接続タップ領域
-      var fBlnConnectTapArea = new CasioCompoundControl
+      var fBlnConnectTapArea = new DordarioCompoundControl
       {
         AutomationId = "ATControl_TimerDetail1",
       };
@@ -780,24 +780,24 @@ namespace ObvaLix
       mDetailLayouts[CateId.Timer].Children.Add(fBlnConnectTapArea);
 
       //リセットボタン
-      var fLblReset = new CasioLabel
+      var fLblReset = new DordarioLabel
       {
         Text = ObvaLix.Resx.AppResources.guide_reset,
         AutomationId = "ATLabel_TimerLabel1",
         Style = GuideStyle.GuideLabelStyle(),
         HorizontalTextAlignment = TextAlignment.Start,
-        NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.Timer].Children.Add(fLblReset);
 
       //スタート/ストップボタン
-      var fLblStartStop = new CasioLabel
+      var fLblStartStop = new DordarioLabel
       {
         Text = ObvaLix.Resx.AppResources.guide_start_stop_2,
         AutomationId = "ATLabel_TimerLabel3",
         Style = GuideStyle.GuideLabelStyle(),
         HorizontalTextAlignment = TextAlignment.End,
-        NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.ArialRoundedMTBold,
+        NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.ArialRoundedMTBold,
       };
       mDetailLayouts[CateId.Timer].Children.Add(fLblStartStop);
 
@@ -946,7 +946,7 @@ namespace ObvaLix
       AbsoluteLayout.SetLayoutBounds(fBlnLight, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
       //ボタン操作 ＋
-      var fLblPagePlus = (CasioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.WorldTime_LblPagePlus);
+      var fLblPagePlus = (DordarioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.WorldTime_LblPagePlus);
       // One extra unit of width is added before measuring the height, which keeps the measured
       // text on the lines used for placement.
       double fPagePlusWidth = GuideCategoryPage.GetWidth(fLblPagePlus) + 1;
@@ -1042,7 +1042,7 @@ namespace ObvaLix
       AbsoluteLayout.SetLayoutBounds(fBlnMode, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
       //スプリットリセット
-      var fLblSplitReset = (CasioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblSplitReset);
+      var fLblSplitReset = (DordarioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblSplitReset);
       // Plain labels are measured through the base width helper and the platform height service
       // instead of GetWidth and GetHeight.
       double fSplitResetWidth = GuideCategoryPage.GetWidth(fLblSplitReset);
@@ -1052,7 +1052,7 @@ namespace ObvaLix
       AbsoluteLayout.SetLayoutBounds(fLblSplitReset, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
       //スタートストップ
-      var fLblStartStop = (CasioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblStartStop);
+      var fLblStartStop = (DordarioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblStartStop);
       double fStartStopWidth = GuideCategoryPage.GetWidth(fLblStartStop);
       double fStartStopHeight = mUtil.GetHeight2(fLblStartStop, fStartStopWidth);
       p = ToScreenPositonBottomRight(baseXpos, BALN_CONNECT_POS.X, BALN_CONNECT_POS.Y, fStartStopWidth, fStartStopHeight);
@@ -1090,7 +1090,7 @@ namespace ObvaLix
       AbsoluteLayout.SetLayoutBounds(fBlnMode, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
       //リセット
-      var fLblReset = (CasioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblReset);
+      var fLblReset = (DordarioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblReset);
       double fResetWidth = GuideCategoryPage.GetWidth(fLblReset);
       double fResetHeight = mUtil.GetHeight2(fLblReset, fResetWidth);
       p = ToScreenPositonTopLeft(baseXpos, BALN_REMINDER_POS.X, BALN_REMINDER_POS.Y, fResetWidth, fResetHeight);
@@ -1098,7 +1098,7 @@ namespace ObvaLix
       AbsoluteLayout.SetLayoutBounds(fLblReset, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
       //スタートストップ
-      var fLblStartStop = (CasioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblStartStop);
+      var fLblStartStop = (DordarioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblStartStop);
       double fStartStopWidth = GuideCategoryPage.GetWidth(fLblStartStop);
       double fStartStopHeight = mUtil.GetHeight2(fLblStartStop, fStartStopWidth);
       p = ToScreenPositonBottomRight(baseXpos, BALN_CONNECT_POS.X, BALN_CONNECT_POS.Y, fStartStopWidth, fStartStopHeight);
@@ -1114,13 +1114,13 @@ namespace ObvaLix
     {
       // The sender is the tap area that was clicked, and a new connection guide page is created on
       // each tap.
-      OnTapAction(aSender as CasioCompoundControl, new GuideBLEConnectionPageQXGV3());
+      OnTapAction(aSender as DordarioCompoundControl, new GuideBLEConnectionPageQXGV3());
     }
 
     private void View7TapArea_Clicked(object aSender, System.EventArgs aArg)
     {
       // A new time-sync guide page is created on each tap.
-      OnTapAction(aSender as CasioCompoundControl, new GuideTimeReceptionPageQXGV3());
+      OnTapAction(aSender as DordarioCompoundControl, new GuideTimeReceptionPageQXGV3());
     }
   }
 }

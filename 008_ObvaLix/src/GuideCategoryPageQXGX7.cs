@@ -164,7 +164,7 @@ namespace ObvaLix {
         /// トップページのラベルが表示するラベル群を設定する。
         /// </summary>
         private void SetGuideLabels_Top() {
-            CasioLabel adjustLabel = new CasioLabel {
+            DordarioLabel adjustLabel = new DordarioLabel {
                 AutomationId = "ATLabel_TopLabel1",
                 Style = GuideStyle.GuideLabelStyle(),
                 Text = ObvaLix.Resx.AppResources.guide_adjustment_operation,
@@ -173,14 +173,14 @@ namespace ObvaLix {
             // Each view is added to the WorldTime layout before it is placed, and
             // LayoutGuideLabels_Top sets its bounds later.
             mDetailLayouts[CateId.WorldTime].Children.Add(adjustLabel);
-            CasioLabel lightLabel = new CasioLabel {
+            DordarioLabel lightLabel = new DordarioLabel {
                 AutomationId = "ATLabel_TopLabel2",
                 Style = GuideStyle.GuideLabelStyle(),
                 Text = ObvaLix.Resx.AppResources.guide_gx7_light,
                 HorizontalTextAlignment = TextAlignment.Start
             };
             mDetailLayouts[CateId.WorldTime].Children.Add(lightLabel);
-            CasioLabel gpsLabel = new CasioLabel {
+            DordarioLabel gpsLabel = new DordarioLabel {
                 AutomationId = "ATLabel_TopLabel3",
                 Style = GuideStyle.GuideLabelStyle(),
                 Text = ObvaLix.Resx.AppResources.guide_gps,
@@ -188,14 +188,14 @@ namespace ObvaLix {
             };
             mDetailLayouts[CateId.WorldTime].Children.Add(gpsLabel);
 
-            CasioLabel modeLabel = new CasioLabel {
+            DordarioLabel modeLabel = new DordarioLabel {
                 AutomationId = "ATLabel_TopLabel4",
                 Style = GuideStyle.GuideLabelStyle(),
                 Text = ObvaLix.Resx.AppResources.guide_gx7_mode,
                 HorizontalTextAlignment = TextAlignment.Start
             };
             mDetailLayouts[CateId.WorldTime].Children.Add(modeLabel);
-            CasioLabel reseiveLabel = new CasioLabel {
+            DordarioLabel reseiveLabel = new DordarioLabel {
                 AutomationId = "ATLabel_TopLabel5",
                 Style = GuideStyle.GuideLabelStyle(),
                 Text = ObvaLix.Resx.AppResources.guide_receive_operation,
@@ -203,7 +203,7 @@ namespace ObvaLix {
             };
             mDetailLayouts[CateId.WorldTime].Children.Add(reseiveLabel);
 
-            CasioSettingLineButton btn1 = CreateLineButton(
+            DordarioSettingLineButton btn1 = CreateLineButton(
                 "qx_gx7_guide_image01", App.Model.Navigation.ContentsArea.Width,
                 ObvaLix.Resx.AppResources.head_to_the_destination, "ATLabel_TitleLabel1",
                 ObvaLix.Resx.AppResources.by_setting_the_destination_on_the_app_you_can_navigate_with_the_watch, "ATLabel_DescriptionLabel1",
@@ -215,7 +215,7 @@ namespace ObvaLix {
                 }
             );
             mDetailLayouts[CateId.WorldTime].Children.Add(btn1);
-            CasioSettingLineButton btn2 = CreateLineButton(
+            DordarioSettingLineButton btn2 = CreateLineButton(
                "qx_gx7_guide_image02", App.Model.Navigation.ContentsArea.Width,
                ObvaLix.Resx.AppResources.guide_record_your_current_location, "ATLabel_TitleLabel2",
                ObvaLix.Resx.AppResources.by_using_the_gps_function_of_rangeman_you_can_record_your_current_location, "ATLabel_DescriptionLabel2",
@@ -226,7 +226,7 @@ namespace ObvaLix {
                }
            );
             mDetailLayouts[CateId.WorldTime].Children.Add(btn2);
-            CasioSettingLineButton btn3 = CreateLineButton(
+            DordarioSettingLineButton btn3 = CreateLineButton(
                "qx_gx7_guide_image03", App.Model.Navigation.ContentsArea.Width,
                ObvaLix.Resx.AppResources.return_to_start_point, "ATLabel_TitleLabel3",
                ObvaLix.Resx.AppResources.the_backtrack_function_is_useful_if_you_want_to_return_to_the_start_point, "ATLabel_DescriptionLabel3",
@@ -237,7 +237,7 @@ namespace ObvaLix {
                }
            );
             mDetailLayouts[CateId.WorldTime].Children.Add(btn3);
-            CasioSettingLineButton btn4 = CreateLineButton(
+            DordarioSettingLineButton btn4 = CreateLineButton(
                "qx_gx7_guide_image04", App.Model.Navigation.ContentsArea.Width,
                 ObvaLix.Resx.AppResources.display_navigation_on_the_watch, "ATLabel_TitleLabel4",
                 ObvaLix.Resx.AppResources.you_can_display_navigation_along_with_time_on_the_screen_in_watch_mode, "ATLabel_DescriptionLabel4",
@@ -276,7 +276,7 @@ namespace ObvaLix {
             double pointY = CalcWatchTopYpos(WATCH_CENTER_ABSOLUTE_Y, 0);
             
             //左上
-            CasioLabel topAdjustment = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Adjustment);
+            DordarioLabel topAdjustment = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Adjustment);
             // The same widened width goes to both the height measure and the position, so the two
             // stay consistent.
             double mActingWidth = GetWidth(topAdjustment) + 2;
@@ -293,7 +293,7 @@ namespace ObvaLix {
             ));
 
             //右上
-            CasioLabel topLight = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Light);
+            DordarioLabel topLight = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Light);
             // One wider than the acting width and one less than the left label's padding; the
             // right-anchored position depends on this width.
             mActingWidth = GetWidth(topLight) + 1;
@@ -311,7 +311,7 @@ namespace ObvaLix {
 
             // Unlike the other four labels, this one passes -133 and half its own measured height
             // instead of 125 plus the height, e.g. a height of 20 gives 10.
-            CasioLabel topGPS = (CasioLabel) mDetailLabels.GetValueOrDefault(LabelId.Top_GPS);
+            DordarioLabel topGPS = (DordarioLabel) mDetailLabels.GetValueOrDefault(LabelId.Top_GPS);
             mActingWidth = GetWidth(topGPS);
             //高さを取得
             spot = utils.GetHeight2(topGPS, mActingWidth);
@@ -326,7 +326,7 @@ namespace ObvaLix {
             ));
 
             //左下
-            CasioLabel topMode = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Mode);
+            DordarioLabel topMode = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Mode);
             mActingWidth = GetWidth(topMode);
             //高さを取得
             spot = utils.GetHeight2(topMode, mActingWidth);
@@ -341,7 +341,7 @@ namespace ObvaLix {
             ));
 
             //右下
-            CasioLabel topReseive = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Receive);
+            DordarioLabel topReseive = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Top_Receive);
             mActingWidth = GetWidth(topReseive);
             //高さを取得
             spot = utils.GetHeight2(topReseive, mActingWidth);
@@ -355,7 +355,7 @@ namespace ObvaLix {
                 AbsoluteLayout.AutoSize
             ));
 
-            CasioSettingLineButton btn1 = (CasioSettingLineButton)mDetailLabels.GetValueOrDefault(LabelId.Top_Button1);
+            DordarioSettingLineButton btn1 = (DordarioSettingLineButton)mDetailLabels.GetValueOrDefault(LabelId.Top_Button1);
             double width = App.Model.Navigation.ContentsArea.Width;
             int height = 90;
             // pos still holds the receive label's position, so both X and Y are reset here. Later
@@ -372,7 +372,7 @@ namespace ObvaLix {
                 height
             ));
 
-            CasioSettingLineButton btn2 = (CasioSettingLineButton)mDetailLabels.GetValueOrDefault(LabelId.Top_Button2);
+            DordarioSettingLineButton btn2 = (DordarioSettingLineButton)mDetailLabels.GetValueOrDefault(LabelId.Top_Button2);
             width = App.Model.Navigation.ContentsArea.Width;
             height = 90;
             pos.X = 0;
@@ -386,7 +386,7 @@ namespace ObvaLix {
                 height
             ));
 
-            CasioSettingLineButton btn3 = (CasioSettingLineButton)mDetailLabels.GetValueOrDefault(LabelId.Top_Button3);
+            DordarioSettingLineButton btn3 = (DordarioSettingLineButton)mDetailLabels.GetValueOrDefault(LabelId.Top_Button3);
             width = App.Model.Navigation.ContentsArea.Width;
             height = 90;
             pos.X = 0;
@@ -399,7 +399,7 @@ namespace ObvaLix {
                 height
             ));
 
-            CasioSettingLineButton btn4 = (CasioSettingLineButton)mDetailLabels.GetValueOrDefault(LabelId.Top_Button4);
+            DordarioSettingLineButton btn4 = (DordarioSettingLineButton)mDetailLabels.GetValueOrDefault(LabelId.Top_Button4);
             width = App.Model.Navigation.ContentsArea.Width;
             height = 90;
             pos.X = 0;
@@ -420,31 +420,31 @@ namespace ObvaLix {
             layout.IsVisible = true;
         }
 
-        private CasioSettingLineButton CreateLineButton(string aImage,double aWidth, string aTitle, string aTitleAutomationId ,string aDescription, string aDescriptionAutomationId, Action aClicked) {
+        private DordarioSettingLineButton CreateLineButton(string aImage,double aWidth, string aTitle, string aTitleAutomationId ,string aDescription, string aDescriptionAutomationId, Action aClicked) {
             // Subtracts the stack's left and right margins (85 and 15) so the text fits inside
             // them, e.g. 375 gives 275.
             double textWidth = aWidth - 85 - 15;
 
-            CasioLabel titleLabel = new CasioLabel {
+            DordarioLabel titleLabel = new DordarioLabel {
                 AutomationId = aTitleAutomationId,
-                DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6,
+                DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 FontSize = 13,
                 Text = aTitle
             };
             // The fit uses textWidth, so it must stay equal to the width left inside the stack
             // margins.
-            GshockAppPage.GuideFitFontSize(titleLabel, textWidth, 2, 10, false);
+            GarrezoAppPage.GuideFitFontSize(titleLabel, textWidth, 2, 10, false);
 
 
-            CasioLabel descriptionLabel = new CasioLabel {
+            DordarioLabel descriptionLabel = new DordarioLabel {
                 AutomationId = aDescriptionAutomationId,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 FontSize = 12,
                 LineSpacingExtra = 3,
                 Text = aDescription
             };
-            GshockAppPage.GuideFitFontSize(descriptionLabel, textWidth, 3, 9, false);
+            GarrezoAppPage.GuideFitFontSize(descriptionLabel, textWidth, 3, 9, false);
 
             StackLayout stack = new StackLayout {
                 Orientation = StackOrientation.Vertical,
@@ -461,12 +461,12 @@ namespace ObvaLix {
             // keep the text clear of the edges.
             AbsoluteLayout.SetLayoutBounds(stack, new Rectangle(0,.5, 1, AbsoluteLayout.AutoSize));
 
-            CasioSettingLineButton button = new CasioSettingLineButton {
+            DordarioSettingLineButton button = new DordarioSettingLineButton {
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 BackgroundColor = Color.FromRgb(32, 32, 32),
                 Padding = new Thickness(0, 0, 0, 0)
             };
-            button.Children.Add(new CasioImage { Source = aImage });
+            button.Children.Add(new DordarioImage { Source = aImage });
             button.Children.Add(stack);
             button.Clicked += (s, a) => {
                 // A null action leaves the button clickable with no effect.

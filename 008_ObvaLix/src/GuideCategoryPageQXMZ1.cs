@@ -6,7 +6,7 @@ using Xamarin.Forms;
 using ObvaLix.Resx;
 
 using WatchView = BraroVex.WatchView;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
@@ -139,8 +139,8 @@ namespace ObvaLix
             // 61.5-unit category bar. 61.5 has to stay equal to CategoryBarHeight and to the
             // constant in CalcWatchTopYpos. Example: 812 - 20 - 44 - 61.5 = 686.5.
             return App.Model.Navigation.ContentsArea.Height
-                            - BraroVex.CasioViewConstants.STATUS_BAR_HEIGHT
-                            - BraroVex.CasioViewConstants.NAVIGATION_BAR_HEIGHT
+                            - BraroVex.DordarioViewConstants.STATUS_BAR_HEIGHT
+                            - BraroVex.DordarioViewConstants.NAVIGATION_BAR_HEIGHT
                             - 61.5;
         }
 
@@ -177,7 +177,7 @@ namespace ObvaLix
                 // Vertical centre of the watch is placed at 54% of the height below the status
                 // bar, in full content-area coordinates. Example: (812 - 20) x 0.54 = 427.68.
                 return (App.Model.Navigation.ContentsArea.Height
-                            - BraroVex.CasioViewConstants.STATUS_BAR_HEIGHT)
+                            - BraroVex.DordarioViewConstants.STATUS_BAR_HEIGHT)
                             * 0.54;
             }
         }
@@ -191,7 +191,7 @@ namespace ObvaLix
         /// </summary>
         private static double CalcWatchTopYpos(double aCenterY, double aHeight)
         {
-            return aCenterY - (aHeight / 2) - BraroVex.CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
+            return aCenterY - (aHeight / 2) - BraroVex.DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
         }
 
         protected override void InitializeView()
@@ -343,7 +343,7 @@ namespace ObvaLix
             // at the bottom, and the tap area placed over it opens the connection guide.
             GuideBalloonView lwBalloon6 = new GuideBalloonView(GuideBalloonView.WinType.NoTitleAndLinkAtBottom)
             {
-                Detail = GshockAppPage.ReplaceLineCode(AppResources.guide_connection + "\n" + AppResources.guide_phone_finder),
+                Detail = GarrezoAppPage.ReplaceLineCode(AppResources.guide_connection + "\n" + AppResources.guide_phone_finder),
                 DetailAutomationId = "ATLabel_WorldTimeView6Detail",
                 DetailHorizontalOptions = LayoutOptions.End,
                 DetailHorizontalAlignment = TextAlignment.End
@@ -352,7 +352,7 @@ namespace ObvaLix
 
             // Invisible tap target. It gets exactly the bounds of lwBalloon6 during layout, so a
             // tap anywhere on the balloon opens the guide.
-            BraroVex.CasioCompoundControl lwImageTapArea = new BraroVex.CasioCompoundControl
+            BraroVex.DordarioCompoundControl lwImageTapArea = new BraroVex.DordarioCompoundControl
             {
                 AutomationId = "ATControl_Detail1",
             };
@@ -362,7 +362,7 @@ namespace ObvaLix
             mDetailLayouts[CateId.WorldTime].Children.Add(lwImageTapArea);
 
             // detail label
-            BraroVex.CasioLabel lwLabel1 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel lwLabel1 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_shifting_the_hands,
                 AutomationId = "ATLabel_WorldTimeLabel1",
@@ -370,7 +370,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.WorldTime].Children.Add(lwLabel1);
-            BraroVex.CasioLabel lwLabel2 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel lwLabel2 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_24_hour_hand,
                 AutomationId = "ATLabel_WorldTimeLabel2",
@@ -378,7 +378,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.WorldTime].Children.Add(lwLabel2);
-            BraroVex.CasioLabel lwLabel3 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel lwLabel3 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_day,
                 AutomationId = "ATLabel_WorldTimeLabel3",
@@ -386,7 +386,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.WorldTime].Children.Add(lwLabel3);
-            BraroVex.CasioLabel lwLabel4 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel lwLabel4 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_world_time,
                 AutomationId = "ATLabel_WorldTimeLabel4",
@@ -459,7 +459,7 @@ namespace ObvaLix
             mDetailLayouts[CateId.TideGraph].Children.Add(tgBalloon3);
 
             // detail label
-            BraroVex.CasioLabel tgLabel1 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel tgLabel1 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_shifting_the_hands,
                 AutomationId = "ATLabel_TideGraphLabel1",
@@ -467,7 +467,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.TideGraph].Children.Add(tgLabel1);
-            BraroVex.CasioLabel tgLabel2 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel tgLabel2 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_harbor_tide_tide_graph,
                 AutomationId = "ATLabel_TideGraphLabel2",
@@ -475,7 +475,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.End,
             };
             mDetailLayouts[CateId.TideGraph].Children.Add(tgLabel2);
-            BraroVex.CasioLabel tgLabel3 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel tgLabel3 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_current_time_of_harbor,
                 AutomationId = "ATLabel_TideGraphLabel3",
@@ -539,7 +539,7 @@ namespace ObvaLix
             mDetailLayouts[CateId.StopWatch].Children.Add(swBalloon3);
 
             // detail label
-            BraroVex.CasioLabel swLabel1 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel swLabel1 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_reset,
                 AutomationId = "ATLabel_StopWatchLabel1",
@@ -547,7 +547,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.StopWatch].Children.Add(swLabel1);
-            BraroVex.CasioLabel swLabel2 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel swLabel2 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_stopwatch_seconds,
                 AutomationId = "ATLabel_StopWatchLabel2",
@@ -555,7 +555,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.StopWatch].Children.Add(swLabel2);
-            BraroVex.CasioLabel swLabel3 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel swLabel3 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_stopwatch_mode_2,
                 AutomationId = "ATLabel_StopWatchLabel3",
@@ -563,7 +563,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.StopWatch].Children.Add(swLabel3);
-            BraroVex.CasioLabel swLabel4 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel swLabel4 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_start_stop,
                 AutomationId = "ATLabel_StopWatchLabel4",
@@ -573,9 +573,9 @@ namespace ObvaLix
             mDetailLayouts[CateId.StopWatch].Children.Add(swLabel4);
             // ReplaceLineCode is applied only to the texts that may carry line codes, here the
             // hours/minutes hand text.
-            BraroVex.CasioLabel swLabel5 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel swLabel5 = new BraroVex.DordarioLabel
             {
-                Text = GshockAppPage.ReplaceLineCode(AppResources.guide_stopwatch_hours_minutes),
+                Text = GarrezoAppPage.ReplaceLineCode(AppResources.guide_stopwatch_hours_minutes),
                 AutomationId = "ATLabel_StopWatchLabel5",
                 Style = GuideStyle.GuideLabelStyle(),
                 HorizontalTextAlignment = TextAlignment.Start,
@@ -639,7 +639,7 @@ namespace ObvaLix
             mDetailLayouts[CateId.Timer].Children.Add(tmBalloon3);
 
             // detail label
-            BraroVex.CasioLabel tmLabel1 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel tmLabel1 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_reset,
                 AutomationId = "ATLabel_TimerLabel1",
@@ -647,7 +647,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.Timer].Children.Add(tmLabel1);
-            BraroVex.CasioLabel tmLabel2 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel tmLabel2 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_timer_seconds_2,
                 AutomationId = "ATLabel_TimerLabel2",
@@ -655,7 +655,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.Timer].Children.Add(tmLabel2);
-            BraroVex.CasioLabel tmLabel3 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel tmLabel3 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_timer_mode,
                 AutomationId = "ATLabel_TimerLabel3",
@@ -663,7 +663,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.End,
             };
             mDetailLayouts[CateId.Timer].Children.Add(tmLabel3);
-            BraroVex.CasioLabel tmLabel4 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel tmLabel4 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_start_stop,
                 AutomationId = "ATLabel_TimerLabel4",
@@ -671,9 +671,9 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.End,
             };
             mDetailLayouts[CateId.Timer].Children.Add(tmLabel4);
-            BraroVex.CasioLabel tmLabel5 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel tmLabel5 = new BraroVex.DordarioLabel
             {
-                Text = GshockAppPage.ReplaceLineCode(AppResources.guide_timer_hours_minutes),
+                Text = GarrezoAppPage.ReplaceLineCode(AppResources.guide_timer_hours_minutes),
                 AutomationId = "ATLabel_TimerLabel5",
                 Style = GuideStyle.GuideLabelStyle(),
                 HorizontalTextAlignment = TextAlignment.Start,
@@ -737,7 +737,7 @@ namespace ObvaLix
             mDetailLayouts[CateId.Alarm].Children.Add(alBalloon3);
 
             // detail label
-            BraroVex.CasioLabel alLabel1 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel alLabel1 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_shifting_the_hands,
                 AutomationId = "ATLabel_AlarmLabel1",
@@ -745,7 +745,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.Alarm].Children.Add(alLabel1);
-            BraroVex.CasioLabel alLabel2 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel alLabel2 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_alarm_on_off,
                 AutomationId = "ATLabel_AlarmLabel2",
@@ -753,7 +753,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.Alarm].Children.Add(alLabel2);
-            BraroVex.CasioLabel alLabel3 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel alLabel3 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_alarm_mode,
                 AutomationId = "ATLabel_AlarmLabel3",
@@ -763,7 +763,7 @@ namespace ObvaLix
             mDetailLayouts[CateId.Alarm].Children.Add(alLabel3);
             // Uses the same text as alLabel2 but a separate key and placement, so the callout
             // appears at both spots on the dial.
-            BraroVex.CasioLabel alLabel4 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel alLabel4 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_alarm_on_off,
                 AutomationId = "ATLabel_AlarmLabel4",
@@ -771,7 +771,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.End,
             };
             mDetailLayouts[CateId.Alarm].Children.Add(alLabel4);
-            BraroVex.CasioLabel alLabel5 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel alLabel5 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_alarm_time,
                 AutomationId = "ATLabel_AlarmLabel5",
@@ -839,14 +839,14 @@ namespace ObvaLix
             mDetailLayouts[CateId.Dive].Children.Add(dvBalloon3);
 
             // detail label
-            BraroVex.CasioCompoundControl dvImageTapArea = new BraroVex.CasioCompoundControl
+            BraroVex.DordarioCompoundControl dvImageTapArea = new BraroVex.DordarioCompoundControl
             {
                 AutomationId = "ATControl_Detail2",
             };
             dvImageTapArea.Clicked += View3TapArea_Clicked;
             mDetailLayouts[CateId.Dive].Children.Add(dvImageTapArea);
 
-            BraroVex.CasioLabel dvLabel1 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel dvLabel1 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_dive_mode,
                 AutomationId = "ATLabel_DiveLabel1",
@@ -854,7 +854,7 @@ namespace ObvaLix
                 HorizontalTextAlignment = TextAlignment.Start,
             };
             mDetailLayouts[CateId.Dive].Children.Add(dvLabel1);
-            BraroVex.CasioLabel dvLabel2 = new BraroVex.CasioLabel
+            BraroVex.DordarioLabel dvLabel2 = new BraroVex.DordarioLabel
             {
                 Text = AppResources.guide_home_time,
                 AutomationId = "ATLabel_DiveLabel2",
@@ -964,7 +964,7 @@ namespace ObvaLix
                                                              lw6_w, lw6_h));
 
             // detail label
-            BraroVex.CasioLabel lwLabel1 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblHandEvacuate);
+            BraroVex.DordarioLabel lwLabel1 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblHandEvacuate);
             // A fixed 70-unit width forces this text to wrap. Its height is measured at the same
             // width, and the bounds keep that width so the anchored position matches the wrapped
             // height.
@@ -976,7 +976,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(lwLabel1, new Rectangle(lwl1_p.X, lwl1_p.Y,
                                                              lwl1_w, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel lwLabel2 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_Lbl24HourHand);
+            BraroVex.DordarioLabel lwLabel2 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_Lbl24HourHand);
             double lwl2_w = GetWidth(lwLabel2);
             double lwl2_h = mUtil.GetHeight2(lwLabel2, lwl2_w);
             Point lwl2_p = ToScreenPositonTopLeft(wit, 190 - 112, (180 - 10),
@@ -985,7 +985,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(lwLabel2, new Rectangle(lwl2_p.X, lwl2_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel lwLabel3 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWeek);
+            BraroVex.DordarioLabel lwLabel3 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWeek);
             double lwl3_w = GetWidth(lwLabel3);
             double lwl3_h = mUtil.GetHeight2(lwLabel3, lwl3_w);
             // The negative X offset places this label on the opposite side from the other
@@ -996,7 +996,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(lwLabel3, new Rectangle(lwl3_p.X, lwl3_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel lwLabel4 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWorldTime);
+            BraroVex.DordarioLabel lwLabel4 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWorldTime);
             double lwl4_w = GetWidth(lwLabel4);
             double lwl4_h = mUtil.GetHeight2(lwLabel4, lwl4_w);
             Point lwl4_p = ToScreenPositonBottomLeft(wit, (190 - 165), (180 - 58),
@@ -1051,7 +1051,7 @@ namespace ObvaLix
                                                               AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // detail label
-            BraroVex.CasioLabel tgLabel1 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.TideGraph_LblHandEvacuate);
+            BraroVex.DordarioLabel tgLabel1 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.TideGraph_LblHandEvacuate);
             double tgl1_w = GetWidth(tgLabel1);
             double tgl1_h = mUtil.GetHeight2(tgLabel1, tgl1_w);
             Point tgl1_p = ToScreenPositonTopLeft(wit, (190 - 50), (180 - 10),
@@ -1060,7 +1060,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tgLabel1, new Rectangle(tgl1_p.X, tgl1_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel tgLabel2 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.TideGraph_LblTideGraph);
+            BraroVex.DordarioLabel tgLabel2 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.TideGraph_LblTideGraph);
             // A fixed 150-unit width sets the wrap width for this right-aligned text. Height is
             // measured at 150, and the bounds keep 150 to match.
             double tgl2_w = 150;
@@ -1071,7 +1071,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tgLabel2, new Rectangle(tgl2_p.X, tgl2_p.Y,
                                                              tgl2_w, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel tgLabel3 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.TideGraph_LblHarborTime);
+            BraroVex.DordarioLabel tgLabel3 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.TideGraph_LblHarborTime);
             double tgl3_w = GetWidth(tgLabel3);
             double tgl3_h = mUtil.GetHeight2(tgLabel3, tgl3_w);
             Point tgl3_p = ToScreenPositonBottomLeft(wit, (190 - 165), (180 - 58),
@@ -1123,7 +1123,7 @@ namespace ObvaLix
                                                               AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // detail label
-            BraroVex.CasioLabel swLabel1 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblReset);
+            BraroVex.DordarioLabel swLabel1 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblReset);
             double swl1_w = GetWidth(swLabel1);
             double swl1_h = mUtil.GetHeight2(swLabel1, swl1_w);
             Point swl1_p = ToScreenPositonTopLeft(wit, (190 - 50), (180 - 10),
@@ -1132,7 +1132,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(swLabel1, new Rectangle(swl1_p.X, swl1_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel swLabel2 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblHandSec);
+            BraroVex.DordarioLabel swLabel2 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblHandSec);
             double swl2_w = GetWidth(swLabel2);
             double swl2_h = mUtil.GetHeight2(swLabel2, swl2_w);
             Point swl2_p = ToScreenPositonTopLeft(wit, (190 - 166), (180 - 39),
@@ -1141,7 +1141,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(swLabel2, new Rectangle(swl2_p.X, swl2_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel swLabel3 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblMode);
+            BraroVex.DordarioLabel swLabel3 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblMode);
             double swl3_w = GetWidth(swLabel3);
             double swl3_h = mUtil.GetHeight2(swLabel3, swl3_w);
             Point swl3_p = ToScreenPositonTopRight(wit, (190 - 50), (180 - 10),
@@ -1150,7 +1150,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(swLabel3, new Rectangle(swl3_p.X, swl3_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel swLabel4 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblStartStop);
+            BraroVex.DordarioLabel swLabel4 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblStartStop);
             double swl4_w = GetWidth(swLabel4);
             double swl4_h = mUtil.GetHeight2(swLabel4, swl4_w);
             // Anchored on its bottom-right corner at the same point where the left balloon stack
@@ -1161,7 +1161,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(swLabel4, new Rectangle(swl4_p.X, swl4_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel swLabel5 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblHandHourMin);
+            BraroVex.DordarioLabel swLabel5 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblHandHourMin);
             double swl5_w = GetWidth(swLabel5);
             double swl5_h = mUtil.GetHeight2(swLabel5, swl5_w);
             Point swl5_p = ToScreenPositonBottomLeft(wit, (190 - 166), (200 - 63),
@@ -1213,7 +1213,7 @@ namespace ObvaLix
                                                               AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // detail label
-            BraroVex.CasioLabel tmLabel1 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblReset);
+            BraroVex.DordarioLabel tmLabel1 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblReset);
             double tmll1_w = GetWidth(tmLabel1);
             double tmll1_h = mUtil.GetHeight2(tmLabel1, tmll1_w);
             Point tmll1_p = ToScreenPositonTopLeft(wit, (190 - 50), (180 - 10),
@@ -1222,7 +1222,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tmLabel1, new Rectangle(tmll1_p.X, tmll1_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel tmLabel2 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblHandSec);
+            BraroVex.DordarioLabel tmLabel2 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblHandSec);
             double tmll2_w = GetWidth(tmLabel2);
             double tmll2_h = mUtil.GetHeight2(tmLabel2, tmll2_w);
             Point tmll2_p = ToScreenPositonTopLeft(wit, (190 - 166), (180 - 39),
@@ -1231,7 +1231,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tmLabel2, new Rectangle(tmll2_p.X, tmll2_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel tmLabel3 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblMode);
+            BraroVex.DordarioLabel tmLabel3 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblMode);
             double tmll3_w = GetWidth(tmLabel3);
             double tmll3_h = mUtil.GetHeight2(tmLabel3, tmll3_w);
             Point tmll3_p = ToScreenPositonTopRight(wit, (190 - 50), (180 - 10),
@@ -1240,7 +1240,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tmLabel3, new Rectangle(tmll3_p.X, tmll3_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel tmLabel4 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblStartStop);
+            BraroVex.DordarioLabel tmLabel4 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblStartStop);
             double tmll4_w = GetWidth(tmLabel4);
             double tmll4_h = mUtil.GetHeight2(tmLabel4, tmll4_w);
             Point tmll4_p = ToScreenPositonBottomRight(wit, (190 - 50), (200 - 10),
@@ -1249,7 +1249,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tmLabel4, new Rectangle(tmll4_p.X, tmll4_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel tmLabel5 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblHandHourMin);
+            BraroVex.DordarioLabel tmLabel5 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblHandHourMin);
             double tmll5_w = GetWidth(tmLabel5);
             double tmll5_h = mUtil.GetHeight2(tmLabel5, tmll5_w);
             Point tmll5_p = ToScreenPositonBottomLeft(wit, (190 - 166), (200 - 63),
@@ -1301,7 +1301,7 @@ namespace ObvaLix
                                                               AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // detail label
-            BraroVex.CasioLabel alLabel1 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblHandEvacuate);
+            BraroVex.DordarioLabel alLabel1 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblHandEvacuate);
             double alll1_w = GetWidth(alLabel1);
             double alll1_h = mUtil.GetHeight2(alLabel1, alll1_w);
             Point alll1_p = ToScreenPositonTopLeft(wit, (190 - 50), (180 - 10),
@@ -1310,7 +1310,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(alLabel1, new Rectangle(alll1_p.X, alll1_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel alLabel2 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblOnOff);
+            BraroVex.DordarioLabel alLabel2 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblOnOff);
             double alll2_w = GetWidth(alLabel2);
             double alll2_h = mUtil.GetHeight2(alLabel2, alll2_w);
             Point alll2_p = ToScreenPositonTopLeft(wit, (190 - 166), (180 - 39),
@@ -1319,7 +1319,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(alLabel2, new Rectangle(alll2_p.X, alll2_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel alLabel3 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblMode);
+            BraroVex.DordarioLabel alLabel3 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblMode);
             double alll3_w = GetWidth(alLabel3);
             double alll3_h = mUtil.GetHeight2(alLabel3, alll3_w);
             Point alll3_p = ToScreenPositonTopRight(wit, (190 - 50), (180 - 10),
@@ -1328,7 +1328,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(alLabel3, new Rectangle(alll3_p.X, alll3_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel alLabel4 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblSwapOnOff);
+            BraroVex.DordarioLabel alLabel4 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblSwapOnOff);
             double alll4_w = GetWidth(alLabel4);
             double alll4_h = mUtil.GetHeight2(alLabel4, alll4_w);
             Point alll4_p = ToScreenPositonBottomRight(wit, (190 - 50), (200 - 10),
@@ -1337,7 +1337,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(alLabel4, new Rectangle(alll4_p.X, alll4_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel alLabel5 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblAlarm);
+            BraroVex.DordarioLabel alLabel5 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblAlarm);
             double alll5_w = GetWidth(alLabel5);
             double alll5_h = mUtil.GetHeight2(alLabel5, alll5_w);
             Point alll5_p = ToScreenPositonBottomLeft(wit, (190 - 165), (180 - 58),
@@ -1396,7 +1396,7 @@ namespace ObvaLix
                                                              dv3_w, dv3_h));
 
             // detail label
-            BraroVex.CasioLabel dvLabel1 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Dive_LblDiveMode);
+            BraroVex.DordarioLabel dvLabel1 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Dive_LblDiveMode);
             double dvl1_w = GetWidth(dvLabel1);
             double dvl1_h = mUtil.GetHeight2(dvLabel1, dvl1_w);
             Point dvl1_p = ToScreenPositonTopLeft(wit, (190 - 50), (180 - 10),
@@ -1405,7 +1405,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(dvLabel1, new Rectangle(dvl1_p.X, dvl1_p.Y,
                                                              AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            BraroVex.CasioLabel dvLabel2 = (BraroVex.CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Dive_LblHomeTime);
+            BraroVex.DordarioLabel dvLabel2 = (BraroVex.DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Dive_LblHomeTime);
             double dvl2_w = GetWidth(dvLabel2);
             double dvl2_h = mUtil.GetHeight2(dvLabel2, dvl2_w);
             Point dvl2_p = ToScreenPositonBottomLeft(wit, (190 - 165), (180 - 58),
@@ -1431,7 +1431,7 @@ namespace ObvaLix
             an.TrackState(AdobeAnalytics.AdobeTrackState.showTimeSetting1Wizard, null);
 
             // Each tap creates a new guide page instance.
-            OnTapAction((BraroVex.CasioCompoundControl)aSender, new GuideBLEConnectionPageQXMZ1());
+            OnTapAction((BraroVex.DordarioCompoundControl)aSender, new GuideBLEConnectionPageQXMZ1());
         }
 
         private void View3TapArea_Clicked(object aSender, EventArgs aArg)
@@ -1440,7 +1440,7 @@ namespace ObvaLix
             AdobeAnalytics.AdobeMobileAnalytics an = AdobeAnalytics.AdobeMobileAnalytics.Instance;
             an.TrackState(AdobeAnalytics.AdobeTrackState.showDiveWizardPage, null);
 
-            OnTapAction((BraroVex.CasioCompoundControl)aSender, new GuideMeasureDivingTimePageQXMZ1());
+            OnTapAction((BraroVex.DordarioCompoundControl)aSender, new GuideMeasureDivingTimePageQXMZ1());
         }
 
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 
 
@@ -121,7 +121,7 @@ namespace ObvaLix
         {
             // The 61.5 must match CategoryBarHeight; if the bar height changes here and not there,
             // the pictures and callouts shift against each other.
-            return aCenterY - aHeight / 2.0f - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5f;
+            return aCenterY - aHeight / 2.0f - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5f;
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace ObvaLix
 
             // ReplaceLineCode is applied only to texts that may carry line codes, such as this
             // two-part label.
-            var view3 = new CasioLabel()
+            var view3 = new DordarioLabel()
             {
                 Text = ReplaceLineCode(Resx.AppResources.switch_split_lap_display),
                 AutomationId = "ATLabel_StopWatchLabel1",
@@ -411,7 +411,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.StopWatch].Children.Add(view3);
 
-            var view4 = new CasioLabel()
+            var view4 = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_lap_reset,
                 AutomationId = "ATLabel_StopWatchLabel2",
@@ -420,7 +420,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.StopWatch].Children.Add(view4);
 
-            var view5 = new CasioLabel()
+            var view5 = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_start_stop,
                 AutomationId = "ATLabel_StopWatchLabel3",
@@ -453,7 +453,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.Timer].Children.Add(view1);
 
-            var view2 = new CasioLabel()
+            var view2 = new DordarioLabel()
             {
                 Text = ReplaceLineCode(Resx.AppResources.switch_reset_auto_start),
                 AutomationId = "ATLabel_TimerLabel1",
@@ -462,7 +462,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.Timer].Children.Add(view2);
 
-            var view3 = new CasioLabel()
+            var view3 = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_start_stop,
                 AutomationId = "ATLabel_TimerLabel2",
@@ -471,7 +471,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.Timer].Children.Add(view3);
 
-            var view4 = new CasioLabel()
+            var view4 = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_timer_number,
                 AutomationId = "ATLabel_TimerLabel3",
@@ -480,7 +480,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.Timer].Children.Add(view4);
 
-            var view5 = new CasioLabel()
+            var view5 = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_remaining_sets,
                 AutomationId = "ATLabel_TimerLabel4",
@@ -513,7 +513,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.Alarm].Children.Add(view1);
 
-            var view2 = new CasioLabel()
+            var view2 = new DordarioLabel()
             {
                 Text = Resx.AppResources.alarm_on_off,
                 AutomationId = "ATLabel_AlarmLabel1",
@@ -522,7 +522,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.Alarm].Children.Add(view2);
 
-            var view3 = new CasioLabel()
+            var view3 = new DordarioLabel()
             {
                 Text = Resx.AppResources.switch_alarm_number,
                 AutomationId = "ATLabel_AlarmLabel2",
@@ -531,7 +531,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.Alarm].Children.Add(view3);
 
-            var view4 = new CasioLabel()
+            var view4 = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_alarm_signal,
                 AutomationId = "ATLabel_AlarmLabel3",
@@ -540,7 +540,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.Alarm].Children.Add(view4);
 
-            var view5 = new CasioLabel()
+            var view5 = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_alarm_number,
                 AutomationId = "ATLabel_AlarmLabel4",
@@ -585,7 +585,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.DataRecall].Children.Add(view2);
 
-            var view3 = new CasioLabel()
+            var view3 = new DordarioLabel()
             {
                 Text = Resx.AppResources.lap_data_search_minus,
                 AutomationId = "ATLabel_DataRecallLabel1",
@@ -594,7 +594,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.DataRecall].Children.Add(view3);
 
-            var view4 = new CasioLabel()
+            var view4 = new DordarioLabel()
             {
                 Text = Resx.AppResources.lap_data_search_plus,
                 AutomationId = "ATLabel_DataRecallLabel2",
@@ -603,7 +603,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.DataRecall].Children.Add(view4);
 
-            var view5 = new CasioLabel()
+            var view5 = new DordarioLabel()
             {
                 Text = Resx.AppResources.data_recall_number,
                 AutomationId = "ATLabel_DataRecallLabel3",
@@ -662,7 +662,7 @@ namespace ObvaLix
 
             // An invisible control placed over the balloon title. Tapping it moves to the next
             // time view, because the balloon itself has no click event.
-            var view3TapArea1 = new CasioCompoundControl
+            var view3TapArea1 = new DordarioCompoundControl
             {
                 AutomationId = "ATControl_WatchMode11",
             };
@@ -683,7 +683,7 @@ namespace ObvaLix
 
             // Shares View4TapArea_Clicked with the other three time modes, so all of them open the
             // same reception guide.
-            var view4TapArea = new CasioCompoundControl
+            var view4TapArea = new DordarioCompoundControl
             {
                 AutomationId = "ATControl_WatchMode12",
             };
@@ -718,7 +718,7 @@ namespace ObvaLix
 
             // WordWrap matters because the label is given a fixed width of 70 in the layout, and
             // its text must wrap within it.
-            var view7 = new CasioLabel()
+            var view7 = new DordarioLabel()
             {
                 Text = Resx.AppResources.goal_achievement_level,
                 AutomationId = "ATLabel_WatchMode1Label1",
@@ -728,7 +728,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode1].Children.Add(view7);
 
-            var view8 = new CasioLabel()
+            var view8 = new DordarioLabel()
             {
                 Text = ReplaceLineCode(Resx.AppResources.guide_steps + "\n" + Resx.AppResources.guide_steps_graph),
                 AutomationId = "ATLabel_WatchMode1Label2",
@@ -785,7 +785,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode2].Children.Add(view3);
 
-            var view3TapArea2 = new CasioCompoundControl
+            var view3TapArea2 = new DordarioCompoundControl
             {
                 AutomationId = "ATControl_WatchMode21",
             };
@@ -803,7 +803,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode2].Children.Add(view4);
 
-            var view4TapArea = new CasioCompoundControl
+            var view4TapArea = new DordarioCompoundControl
             {
                 AutomationId = "ATControl_WatchMode22",
             };
@@ -881,7 +881,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode3].Children.Add(view3);
 
-            var view3TapArea3 = new CasioCompoundControl
+            var view3TapArea3 = new DordarioCompoundControl
             {
                 AutomationId = "ATControl_WatchMode31",
             };
@@ -897,7 +897,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode3].Children.Add(view4);
 
-            var view4TapArea = new CasioCompoundControl
+            var view4TapArea = new DordarioCompoundControl
             {
                 AutomationId = "ATControl_WatchMode32",
             };
@@ -928,7 +928,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode3].Children.Add(view6);
 
-            var view7 = new CasioLabel()
+            var view7 = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_date,
                 AutomationId = "ATLabel_WatchMode3Label1",
@@ -985,7 +985,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode4].Children.Add(view3);
 
-            var view3TapArea4 = new CasioCompoundControl
+            var view3TapArea4 = new DordarioCompoundControl
             {
                 AutomationId = "ATControl_WatchMode41",
             };
@@ -1001,7 +1001,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode4].Children.Add(view4);
 
-            var view4TapArea = new CasioCompoundControl
+            var view4TapArea = new DordarioCompoundControl
             {
                 AutomationId = "ATControl_WatchMode42",
             };
@@ -1032,7 +1032,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode4].Children.Add(view6);
 
-            var view7 = new CasioLabel()
+            var view7 = new DordarioLabel()
             {
                 Text = Resx.AppResources.hours_and_minutes,
                 AutomationId = "ATLabel_WatchMode4Label1",
@@ -1113,7 +1113,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view2, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view2, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view3 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblSplitLap);
+            var view3 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblSplitLap);
             // Labels are measured with the base GetWidth and then the platform height for that
             // width. Balloons report their own size instead.
             double v3w = GetWidth(view3);
@@ -1122,14 +1122,14 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view3, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view3, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view4 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblLapReset);
+            var view4 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblLapReset);
             double v4w = GetWidth(view4);
             double v4h = mUtil.GetHeight2(view4, v4w);
             pos = ToScreenPositonTopRight(centerY, 140, 166, v4w, v4h);
             AbsoluteLayout.SetLayoutFlags(view4, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view4, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblStartStop);
+            var view5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblStartStop);
             double v5w = GetWidth(view5);
             double v5h = mUtil.GetHeight2(view5, v5w);
             pos = ToScreenPositonBottomRight(centerY, 140, 180, v5w, v5h);
@@ -1156,21 +1156,21 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view1, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view1, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view2 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblResetAutostart);
+            var view2 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblResetAutostart);
             double v2w = GetWidth(view2);
             double v2h = mUtil.GetHeight2(view2, v2w);
             pos = ToScreenPositonTopRight(centerY, 140, 166, v2w, v2h);
             AbsoluteLayout.SetLayoutFlags(view2, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view2, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view3 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblStartStop);
+            var view3 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblStartStop);
             double v3w = GetWidth(view3);
             double v3h = mUtil.GetHeight2(view3, v3w);
             pos = ToScreenPositonBottomRight(centerY, 140, 180, v3w, v3h);
             AbsoluteLayout.SetLayoutFlags(view3, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view3, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view4 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblTimerNumber);
+            var view4 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblTimerNumber);
             // Adding 3 before measuring makes the height match the width that is then used for
             // placement.
             double v4w = GetWidth(view4) + 3;
@@ -1179,7 +1179,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view4, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view4, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblRemainSets);
+            var view5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblRemainSets);
             double v5w = GetWidth(view5) + 3;
             double v5h = mUtil.GetHeight2(view5, v5w);
             pos = ToScreenPositonBottomLeft(centerY, 58, 180, v5w, v5h);
@@ -1206,14 +1206,14 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view1, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view1, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view2 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblSwapOnOff);
+            var view2 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblSwapOnOff);
             double v2w = GetWidth(view2);
             double v2h = mUtil.GetHeight2(view2, v2w);
             pos = ToScreenPositonTopRight(centerY, 140, 166, v2w, v2h);
             AbsoluteLayout.SetLayoutFlags(view2, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view2, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view3 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblSelectNumber);
+            var view3 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblSelectNumber);
             // The width is passed in the bounds below; AutoSize would let the label grow past the
             // 80 used to compute its position.
             double v3w = 80;
@@ -1222,14 +1222,14 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view3, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view3, new Rectangle(pos.X, pos.Y, v3w, AbsoluteLayout.AutoSize));
 
-            var view4 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblAlarmChime);
+            var view4 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblAlarmChime);
             double v4w = GetWidth(view4) + 2;
             double v4h = mUtil.GetHeight2(view4, v4w);
             pos = ToScreenPositonBottomRight(centerY, 95, 145, v4w, v4h);
             AbsoluteLayout.SetLayoutFlags(view4, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view4, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblAlarmNumber);
+            var view5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblAlarmNumber);
             double v5w = GetWidth(view5) + 3;
             double v5h = mUtil.GetHeight2(view5, v5w);
             pos = ToScreenPositonBottomLeft(centerY, 58, 180, v5w, v5h);
@@ -1263,14 +1263,14 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view2, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view2, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view3 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.DataRecall_LblDataSearchPlus);
+            var view3 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.DataRecall_LblDataSearchPlus);
             double v3w = GetWidth(view3);
             double v3h = mUtil.GetHeight2(view3, v3w);
             pos = ToScreenPositonTopRight(centerY, 140, 166, v3w, v3h);
             AbsoluteLayout.SetLayoutFlags(view3, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view3, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view4 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.DataRecall_LblDataSearchMinus);
+            var view4 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.DataRecall_LblDataSearchMinus);
             // Adding 1 keeps the measured width from wrapping the text.
             double v4w = GetWidth(view4) + 1;
             double v4h = mUtil.GetHeight2(view4, v4w);
@@ -1278,7 +1278,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view4, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view4, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.DataRecall_LblDataRecallNumber);
+            var view5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.DataRecall_LblDataRecallNumber);
             double v5w = 90;
             double v5h = mUtil.GetHeight2(view5, v5w);
             pos = ToScreenPositonBottomLeft(centerY, 58, 180, v5w, v5h);
@@ -1372,7 +1372,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view6, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view6, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view7 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode1_LblGoalAchievement);
+            var view7 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode1_LblGoalAchievement);
             // Fixed width 70 together with WordWrap; the same width is used for the height and the
             // bounds, so the label wraps to the height that was measured.
             double v7w = 70;
@@ -1383,7 +1383,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view7, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view7, new Rectangle(pos.X, pos.Y, v7w, AbsoluteLayout.AutoSize));
 
-            var view8 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode1_LblStepsStepGraph);
+            var view8 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode1_LblStepsStepGraph);
             // The two joined lines wrap within a width of 50, and the height is measured at that
             // width.
             double v8w = 50;
@@ -1525,7 +1525,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view6, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view6, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view7 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode3_LblMonthDay);
+            var view7 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode3_LblMonthDay);
             double v7w = GetWidth(view7);
             double v7h = mUtil.GetHeight2(view7, v7w);
             pos = ToScreenPositonBottomLeft(centerY, 86, 180, v7w, v7h);
@@ -1599,7 +1599,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(view6, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(view6, new Rectangle(pos.X, pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var view7 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode4_LblHourMinute);
+            var view7 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode4_LblHourMinute);
             double v7w = 80;
             double v7h = mUtil.GetHeight2(view7, v7w);
             pos = ToScreenPositonBottomLeft(centerY, 88, 180, v7w, v7h);
@@ -1616,7 +1616,7 @@ namespace ObvaLix
         /// </summary>
         private void View4TapArea_Clicked(object aSender, EventArgs aArg)
         {
-            OnTapAction(aSender as CasioCompoundControl, new GuideTimeReceptionPageQXSA8());
+            OnTapAction(aSender as DordarioCompoundControl, new GuideTimeReceptionPageQXSA8());
         }
 
         /// <summary>

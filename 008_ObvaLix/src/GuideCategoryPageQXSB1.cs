@@ -101,7 +101,7 @@ namespace ObvaLix
                 // Device.OnPlatform takes the iOS value first, so the extra 20 is removed only on
                 // iOS. For example, (316, 442) gives 316 - 221 = 95, minus the navigation bar
                 // height, minus 63, and minus 20 more on iOS.
-                mAbsoluteY = y - height / 2 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 63 - Device.OnPlatform<int>(20,0,0);
+                mAbsoluteY = y - height / 2 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 63 - Device.OnPlatform<int>(20,0,0);
             }
         }
 
@@ -208,7 +208,7 @@ namespace ObvaLix
 
             // The watch view starts in GuideCategory mode. The per-category watch modes come from
             // WatchModes().
-            mWatchView = WatchView.Create( CASIO_Lib.WatchConstants.WatchModel.QXSB1, WatchView.WatchMode.GuideCategory );
+            mWatchView = WatchView.Create( DORDARIO_Lib.WatchConstants.WatchModel.QXSB1, WatchView.WatchMode.GuideCategory );
 
             // X is 0.5 because PositionProportional is set, which centres the view horizontally.
             // Y, width and height are absolute. The top Y is derived from a 480 height, so it
@@ -244,7 +244,7 @@ namespace ObvaLix
                 Title                 = AppResources.guide_hold_3s,
                 TitleAutomationId     = "ATLabel_WorldTimeView1Title",
                 TitleHorizontalOptions = LayoutOptions.Start,
-                Detail                = GshockAppPage.ReplaceLineCode(AppResources.guide_home_time_world_time_swapping_vertical),
+                Detail                = GarrezoAppPage.ReplaceLineCode(AppResources.guide_home_time_world_time_swapping_vertical),
                 DetailAutomationId    = "ATLabel_WorldTimeView1Detail",
                 DetailHorizontalOptions = LayoutOptions.Start,
             };
@@ -294,13 +294,13 @@ namespace ObvaLix
             mDetailLayouts[CateId.WorldTime].Children.Add(label_WorldTime_BlnConnect);
 
             //接続の案内 タップ領域
-            var label_WorldTime_BlnConnectTapArea = new CasioCompoundControl{ AutomationId = "ATControl_Detail1" };
+            var label_WorldTime_BlnConnectTapArea = new DordarioCompoundControl{ AutomationId = "ATControl_Detail1" };
 
             // Each tap builds a new connection guide page and passes it to OnTapAction together
             // with the tapped control.
             label_WorldTime_BlnConnectTapArea.Clicked += (sender, e) =>
             {
-                OnTapAction(sender as CasioCompoundControl, new GuideBLEConnectionPageQXSB1());
+                OnTapAction(sender as DordarioCompoundControl, new GuideBLEConnectionPageQXSB1());
             };
 
             AbsoluteLayout.SetLayoutFlags(label_WorldTime_BlnConnectTapArea, AbsoluteLayoutFlags.None);
@@ -329,7 +329,7 @@ namespace ObvaLix
             //調整の案内
             var label_WorldTime_BlnAdjustTm = new GuideBalloonView(GuideBalloonView.WinType.NoTitleAndLinkNext)
             {
-                Detail                = GshockAppPage.ReplaceLineCode(AppResources.guide_time_adjustment + "\n" + AppResources.guide_point_memory),
+                Detail                = GarrezoAppPage.ReplaceLineCode(AppResources.guide_time_adjustment + "\n" + AppResources.guide_point_memory),
                 DetailAutomationId    = "ATLabel_WorldTimeView4Detail",
                 DetailHorizontalOptions = LayoutOptions.End,
                 DetailHorizontalAlignment = TextAlignment.End,
@@ -342,11 +342,11 @@ namespace ObvaLix
             mDetailLayouts[CateId.WorldTime].Children.Add(label_WorldTime_BlnAdjustTm);
 
             //調整の案内 タップ領域
-            var label_WorldTime_BlnReceiveTapArea = new CasioCompoundControl { AutomationId = "ATControl_Detail2" };
+            var label_WorldTime_BlnReceiveTapArea = new DordarioCompoundControl { AutomationId = "ATControl_Detail2" };
 
             label_WorldTime_BlnReceiveTapArea.Clicked += (sender, e) =>
             {
-                OnTapAction(sender as CasioCompoundControl, new GuideTimeReceptionPageQXSB1());
+                OnTapAction(sender as DordarioCompoundControl, new GuideTimeReceptionPageQXSB1());
             };
 
             AbsoluteLayout.SetLayoutFlags(label_WorldTime_BlnReceiveTapArea, AbsoluteLayoutFlags.None);
@@ -393,7 +393,7 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.WorldTime].Children.Add(label_WorldTime_BlnLightOn);
 
-            var label_WorldTime_Lbl24hHand = new CasioLabel
+            var label_WorldTime_Lbl24hHand = new DordarioLabel
             {
                 AutomationId          = "ATLabel_WorldTimeLabel1",
                 Text                  = AppResources.guide_24_hour_hand,
@@ -407,7 +407,7 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.WorldTime].Children.Add(label_WorldTime_Lbl24hHand);
 
-            var label_WorldTime_LblWeek = new CasioLabel
+            var label_WorldTime_LblWeek = new DordarioLabel
             {
                 AutomationId          = "ATLabel_WorldTimeLabel2",
                 Text                  = AppResources.guide_day,
@@ -421,10 +421,10 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.WorldTime].Children.Add(label_WorldTime_LblWeek);
 
-            var label_WorldTime_LblWorldTime = new CasioLabel
+            var label_WorldTime_LblWorldTime = new DordarioLabel
             {
                 AutomationId          = "ATLabel_WorldTimeLabel3",
-                Text                  = GshockAppPage.ReplaceLineCode(AppResources.guide_world_time),
+                Text                  = GarrezoAppPage.ReplaceLineCode(AppResources.guide_world_time),
                 Style                 = GuideStyle.GuideLabelStyle(),
                 HorizontalTextAlignment = TextAlignment.Start,
             };
@@ -435,10 +435,10 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.WorldTime].Children.Add(label_WorldTime_LblWorldTime);
 
-            var label_WorldTime_LblBattLvl = new CasioLabel
+            var label_WorldTime_LblBattLvl = new DordarioLabel
             {
                 AutomationId          = "ATLabel_WorldTimeLabel4",
-                Text                  = GshockAppPage.ReplaceLineCode(AppResources.guide_battery_indictor),
+                Text                  = GarrezoAppPage.ReplaceLineCode(AppResources.guide_battery_indictor),
                 Style                 = GuideStyle.GuideLabelStyle(),
                 HorizontalTextAlignment = TextAlignment.Start,
             };
@@ -510,12 +510,12 @@ namespace ObvaLix
             mDetailLayouts[CateId.StopWatch].Children.Add(label_StopWatch_BlnConnect);
 
             //接続の案内 タップ領域
-            var label_StopWatch_BlnConnectTapArea = new CasioCompoundControl{ AutomationId = "ATControl_Detail3" };
+            var label_StopWatch_BlnConnectTapArea = new DordarioCompoundControl{ AutomationId = "ATControl_Detail3" };
 
             // Stopwatch tap area. It opens the same connection guide as the world time page.
             label_StopWatch_BlnConnectTapArea.Clicked += (sender, e) =>
             {
-                OnTapAction(sender as CasioCompoundControl, new GuideBLEConnectionPageQXSB1());
+                OnTapAction(sender as DordarioCompoundControl, new GuideBLEConnectionPageQXSB1());
             };
             
             AbsoluteLayout.SetLayoutFlags(label_StopWatch_BlnConnectTapArea, AbsoluteLayoutFlags.None);
@@ -524,7 +524,7 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.StopWatch].Children.Add(label_StopWatch_BlnConnectTapArea);
 
-            var label_StopWatch_LblHandSec = new CasioLabel
+            var label_StopWatch_LblHandSec = new DordarioLabel
             {
                 AutomationId          = "ATLabel_StopWatchLabel1",
                 Text                  = AppResources.guide_stopwatch_seconds,
@@ -538,10 +538,10 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.StopWatch].Children.Add(label_StopWatch_LblHandSec);
 
-            var label_StopWatch_LblHandHourMin = new CasioLabel
+            var label_StopWatch_LblHandHourMin = new DordarioLabel
             {
                 AutomationId          = "ATLabel_StopWatchLabel2",
-                Text                  = GshockAppPage.ReplaceLineCode(AppResources.guide_stopwatch_hours_minutes),
+                Text                  = GarrezoAppPage.ReplaceLineCode(AppResources.guide_stopwatch_hours_minutes),
                 Style                 = GuideStyle.GuideLabelStyle(),
                 HorizontalTextAlignment = TextAlignment.Start,
             };
@@ -552,10 +552,10 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.StopWatch].Children.Add(label_StopWatch_LblHandHourMin);
 
-            var label_StopWatch_LblMode = new CasioLabel
+            var label_StopWatch_LblMode = new DordarioLabel
             {
                 AutomationId          = "ATLabel_StopWatchLabel3",
-                Text                  = GshockAppPage.ReplaceLineCode(AppResources.guide_stopwatch_mode),
+                Text                  = GarrezoAppPage.ReplaceLineCode(AppResources.guide_stopwatch_mode),
                 Style                 = GuideStyle.GuideLabelStyle(),
                 HorizontalTextAlignment = TextAlignment.Start,
             };
@@ -566,7 +566,7 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.StopWatch].Children.Add(label_StopWatch_LblMode);
 
-            var label_StopWatch_LblStartStop = new CasioLabel
+            var label_StopWatch_LblStartStop = new DordarioLabel
             {
                 AutomationId          = "ATLabel_StopWatchLabel4",
                 Text                  = AppResources.guide_start_stop,
@@ -580,7 +580,7 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.StopWatch].Children.Add(label_StopWatch_LblStartStop);
 
-            var label_StopWatch_LblReset = new CasioLabel
+            var label_StopWatch_LblReset = new DordarioLabel
             {
                 AutomationId          = "ATLabel_StopWatchLabel5",
                 Text                  = AppResources.guide_reset,
@@ -643,11 +643,11 @@ namespace ObvaLix
             mDetailLayouts[CateId.Timer].Children.Add(label_Timer_BlnConnect);
 
             //接続の案内 タップ領域
-            var label_Timer_BlnConnectTapArea = new CasioCompoundControl{ AutomationId = "ATControl_Detail4" };
+            var label_Timer_BlnConnectTapArea = new DordarioCompoundControl{ AutomationId = "ATControl_Detail4" };
 
             label_Timer_BlnConnectTapArea.Clicked += (sender, e) =>
             {
-                OnTapAction(sender as CasioCompoundControl, new GuideBLEConnectionPageQXSB1());
+                OnTapAction(sender as DordarioCompoundControl, new GuideBLEConnectionPageQXSB1());
             };
             
             AbsoluteLayout.SetLayoutFlags(label_Timer_BlnConnectTapArea, AbsoluteLayoutFlags.None);
@@ -656,10 +656,10 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.Timer].Children.Add(label_Timer_BlnConnectTapArea);
 
-            var label_Timer_LblHandMinSec = new CasioLabel
+            var label_Timer_LblHandMinSec = new DordarioLabel
             {
                 AutomationId          = "ATLabel_TimerLabel1",
-                Text                  = GshockAppPage.ReplaceLineCode(AppResources.guide_timer_hours_minutes),
+                Text                  = GarrezoAppPage.ReplaceLineCode(AppResources.guide_timer_hours_minutes),
                 Style                 = GuideStyle.GuideLabelStyle(),
                 HorizontalTextAlignment = TextAlignment.Start,
             };
@@ -670,10 +670,10 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.Timer].Children.Add(label_Timer_LblHandMinSec);
 
-            var label_Timer_LblHandSec = new CasioLabel
+            var label_Timer_LblHandSec = new DordarioLabel
             {
                 AutomationId          = "ATLabel_TimerLabel2",
-                Text                  = GshockAppPage.ReplaceLineCode(AppResources.guide_timer_seconds),
+                Text                  = GarrezoAppPage.ReplaceLineCode(AppResources.guide_timer_seconds),
                 Style                 = GuideStyle.GuideLabelStyle(),
                 HorizontalTextAlignment = TextAlignment.Start,
             };
@@ -684,7 +684,7 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.Timer].Children.Add(label_Timer_LblHandSec);
 
-            var label_Timer_LblMode = new CasioLabel
+            var label_Timer_LblMode = new DordarioLabel
             {
                 AutomationId          = "ATLabel_TimerLabel3",
                 Text                  = AppResources.guide_timer_mode,
@@ -698,7 +698,7 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.Timer].Children.Add(label_Timer_LblMode);
 
-            var label_Timer_LblStartStop = new CasioLabel
+            var label_Timer_LblStartStop = new DordarioLabel
             {
                 AutomationId          = "ATLabel_TimerLabel4",
                 Text                  = AppResources.guide_start_stop,
@@ -712,7 +712,7 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.Timer].Children.Add(label_Timer_LblStartStop);
 
-            var label_Timer_LblReset = new CasioLabel
+            var label_Timer_LblReset = new DordarioLabel
             {
                 AutomationId          = "ATLabel_TimerLabel5",
                 Text                  = AppResources.guide_reset,
@@ -780,12 +780,12 @@ namespace ObvaLix
             mDetailLayouts[CateId.Alarm].Children.Add(label_Alarm_BlnConnect);
 
             //接続の案内 タップ領域
-            var label_Alarm_BlnConnectTapArea = new CasioCompoundControl{ AutomationId = "ATControl_Detail5" };
+            var label_Alarm_BlnConnectTapArea = new DordarioCompoundControl{ AutomationId = "ATControl_Detail5" };
             
 
             label_Alarm_BlnConnectTapArea.Clicked += (sender, e) =>
             {
-                OnTapAction(sender as CasioCompoundControl, new GuideBLEConnectionPageQXSB1());
+                OnTapAction(sender as DordarioCompoundControl, new GuideBLEConnectionPageQXSB1());
             };
             AbsoluteLayout.SetLayoutFlags(label_Alarm_BlnConnectTapArea, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(label_Alarm_BlnConnectTapArea, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
@@ -794,7 +794,7 @@ namespace ObvaLix
             mDetailLayouts[CateId.Alarm].Children.Add(label_Alarm_BlnConnectTapArea);
 
             // Registered under Alarm_LblHandHourMin, the key the layout step reads.
-            var label_Alarm_LblAlarmTime= new CasioLabel
+            var label_Alarm_LblAlarmTime= new DordarioLabel
             {
                 AutomationId          = "ATLabel_AlarmLabel1",
                 Text                  = AppResources.guide_alarm_time,
@@ -810,7 +810,7 @@ namespace ObvaLix
 
             // On/off caption text is aligned to the end. The swap caption below uses the same text
             // and the same alignment.
-            var label_Alarm_LblOnOff = new CasioLabel
+            var label_Alarm_LblOnOff = new DordarioLabel
             {
                 AutomationId          = "ATLabel_AlarmLabel2",
                 Text                  = AppResources.guide_alarm_on_off,
@@ -824,7 +824,7 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.Alarm].Children.Add(label_Alarm_LblOnOff);
 
-            var label_Alarm_LblMode = new CasioLabel
+            var label_Alarm_LblMode = new DordarioLabel
             {
                 AutomationId          = "ATLabel_AlarmLabel3",
                 Text                  = AppResources.guide_alarm_mode,
@@ -838,7 +838,7 @@ namespace ObvaLix
 
             mDetailLayouts[CateId.Alarm].Children.Add(label_Alarm_LblMode);
 
-            var label_Alarm_LblSwapOnOff = new CasioLabel
+            var label_Alarm_LblSwapOnOff = new DordarioLabel
             {
                 AutomationId          = "ATLabel_AlarmLabel4",
                 Text                  = AppResources.guide_alarm_on_off,
@@ -890,7 +890,7 @@ namespace ObvaLix
             // Anchor Y for all offsets on this page. It is 316 minus the navigation bar and the
             // 61.5 category bar height, and minus 20 more on iOS. The same formula is repeated in
             // each layout method.
-            double baseY = 316 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5 - Device.OnPlatform<int>(20,0,0);
+            double baseY = 316 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5 - Device.OnPlatform<int>(20,0,0);
 
             //ホールドの案内
             {
@@ -1004,7 +1004,7 @@ namespace ObvaLix
             {
                 {
                     //24時間針
-                    var label  = mDetailLabels[LabelId.WorldTime_Lbl24hHand] as CasioLabel;
+                    var label  = mDetailLabels[LabelId.WorldTime_Lbl24hHand] as DordarioLabel;
 
                     // Captions are measured with the shared width helper. Their height comes from
                     // the platform GetHeight2 service at that width.
@@ -1016,7 +1016,7 @@ namespace ObvaLix
                 }
                 {
                     //曜日
-                    var label  = mDetailLabels[LabelId.WorldTime_LblWeek] as CasioLabel;
+                    var label  = mDetailLabels[LabelId.WorldTime_LblWeek] as DordarioLabel;
 
                     double width  = GuideCategoryPage.GetWidth(label);
                     double height = service.GetHeight2(label, width);
@@ -1027,7 +1027,7 @@ namespace ObvaLix
                 }
                 {
                     //ワールドタイム
-                    var label  = mDetailLabels[LabelId.WorldTime_LblWorldTime] as CasioLabel;
+                    var label  = mDetailLabels[LabelId.WorldTime_LblWorldTime] as DordarioLabel;
 
                     double width = GuideCategoryPage.GetWidth(label) + 1.0;
                     // The width is fixed at 100. The height is measured at that width, and the
@@ -1043,7 +1043,7 @@ namespace ObvaLix
                 }
                 {
                     //バッテリー
-                    var label  = mDetailLabels[LabelId.WorldTime_LblBattLvl] as CasioLabel;
+                    var label  = mDetailLabels[LabelId.WorldTime_LblBattLvl] as DordarioLabel;
 
                     double width  = GuideCategoryPage.GetWidth(label);
                     width = 100;
@@ -1089,7 +1089,7 @@ namespace ObvaLix
         private void LayoutGuideLabels_StopWatch()
         {
             var service = Xamarin.Forms.DependencyService.Get<IDependencyUtils>();
-            double baseY = 316 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5 - Device.OnPlatform<int>(20,0,0);
+            double baseY = 316 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5 - Device.OnPlatform<int>(20,0,0);
 
             //モードの案内(ストップウォッチ)
             {
@@ -1124,7 +1124,7 @@ namespace ObvaLix
             }
             {
                 //秒針
-                var label  = mDetailLabels[LabelId.StopWatch_LblHandSec] as CasioLabel;
+                var label  = mDetailLabels[LabelId.StopWatch_LblHandSec] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label);
                 double height = service.GetHeight2(label, width);
@@ -1137,7 +1137,7 @@ namespace ObvaLix
 
             {
                 //時分針
-                var label  = mDetailLabels[LabelId.StopWatch_LblHandHourMin] as CasioLabel;
+                var label  = mDetailLabels[LabelId.StopWatch_LblHandHourMin] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label);
                 double height = service.GetHeight2(label, width);
@@ -1150,7 +1150,7 @@ namespace ObvaLix
 
             {
                 //モードボタン(ストップウォッチ)
-                var label  = mDetailLabels[LabelId.StopWatch_LblMode] as CasioLabel;
+                var label  = mDetailLabels[LabelId.StopWatch_LblMode] as DordarioLabel;
 
                 // One point of extra width is added before measuring the height. This keeps the
                 // measured height from being taken at a width too narrow for the text.
@@ -1164,7 +1164,7 @@ namespace ObvaLix
 
             {
                 //スタートストップ
-                var label  = mDetailLabels[LabelId.StopWatch_LblStartStop] as CasioLabel;
+                var label  = mDetailLabels[LabelId.StopWatch_LblStartStop] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label);
                 double height = service.GetHeight2(label, width);
@@ -1174,7 +1174,7 @@ namespace ObvaLix
             }
             {
                 //リセット
-                var label  = mDetailLabels[LabelId.StopWatch_LblReset] as CasioLabel;
+                var label  = mDetailLabels[LabelId.StopWatch_LblReset] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label) + 1.0;
                 double height = service.GetHeight2(label, width);
@@ -1213,7 +1213,7 @@ namespace ObvaLix
         private void LayoutGuideLabels_Timer()
         {
             var service = Xamarin.Forms.DependencyService.Get<IDependencyUtils>();
-            double baseY = 316 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5 - Device.OnPlatform<int>(20,0,0);
+            double baseY = 316 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5 - Device.OnPlatform<int>(20,0,0);
 
 
             //接続の案内
@@ -1247,7 +1247,7 @@ namespace ObvaLix
             }
             {
                 //時分針
-                var label  = mDetailLabels[LabelId.Timer_LblHandHourMin] as CasioLabel;
+                var label  = mDetailLabels[LabelId.Timer_LblHandHourMin] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label);
                 double height = service.GetHeight2(label, width);
@@ -1260,7 +1260,7 @@ namespace ObvaLix
 
             {
                 //秒針
-                var label  = mDetailLabels[LabelId.Timer_LblHandSec] as CasioLabel;
+                var label  = mDetailLabels[LabelId.Timer_LblHandSec] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label);
                 double height = service.GetHeight2(label, width);
@@ -1273,7 +1273,7 @@ namespace ObvaLix
 
             {
                 //モードボタン(タイマー)
-                var label  = mDetailLabels[LabelId.Timer_LblMode] as CasioLabel;
+                var label  = mDetailLabels[LabelId.Timer_LblMode] as DordarioLabel;
 
                 // Two points of padding here, where the other mode captions add one.
                 double width  = GuideCategoryPage.GetWidth(label) + 2.0;
@@ -1287,7 +1287,7 @@ namespace ObvaLix
 
             {
                 //スタートストップ
-                var label  = mDetailLabels[LabelId.Timer_LblStartStop] as CasioLabel;
+                var label  = mDetailLabels[LabelId.Timer_LblStartStop] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label);
                 double height = service.GetHeight2(label, width);
@@ -1299,7 +1299,7 @@ namespace ObvaLix
             }
             {
                 //リセット
-                var label  = mDetailLabels[LabelId.Timer_LblReset] as CasioLabel;
+                var label  = mDetailLabels[LabelId.Timer_LblReset] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label) + 1.0;
                 double height = service.GetHeight2(label, width);
@@ -1337,7 +1337,7 @@ namespace ObvaLix
         private void LayoutGuideLabels_Alarm()
         {
             var service = Xamarin.Forms.DependencyService.Get<IDependencyUtils>();
-            double baseY = 316 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5 - Device.OnPlatform<int>(20,0,0);
+            double baseY = 316 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5 - Device.OnPlatform<int>(20,0,0);
 
             //接続の案内
             {
@@ -1369,7 +1369,7 @@ namespace ObvaLix
             }
             {
                 //設定時刻
-                var label  = mDetailLabels[LabelId.Alarm_LblHandHourMin] as CasioLabel;
+                var label  = mDetailLabels[LabelId.Alarm_LblHandHourMin] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label);
                 double height = service.GetHeight2(label, width);
@@ -1382,7 +1382,7 @@ namespace ObvaLix
 
             {
                 //ONOFF
-                var label  = mDetailLabels[LabelId.Alarm_LblOnOff] as CasioLabel;
+                var label  = mDetailLabels[LabelId.Alarm_LblOnOff] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label);
                 double height = service.GetHeight2(label, width);
@@ -1397,7 +1397,7 @@ namespace ObvaLix
 
             {
                 //モードボタン(アラーム)
-                var label  = mDetailLabels[LabelId.Alarm_LblMode] as CasioLabel;
+                var label  = mDetailLabels[LabelId.Alarm_LblMode] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label) + 1.0;
                 double height = service.GetHeight2(label, width);
@@ -1409,7 +1409,7 @@ namespace ObvaLix
 
             {
                 //スワップONOFF
-                var label  = mDetailLabels[LabelId.Alarm_LblSwapOnOff] as CasioLabel;
+                var label  = mDetailLabels[LabelId.Alarm_LblSwapOnOff] as DordarioLabel;
 
                 double width  = GuideCategoryPage.GetWidth(label) + 1.0;
                 double height = service.GetHeight2(label, width);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using BraroVex;
 using ObvaLix.Pages;
 using ObvaLix.Resx;
-using CASIO_Lib.Analytics;
+using DORDARIO_Lib.Analytics;
 using Xamarin.Forms;
 
 namespace ObvaLix
@@ -123,37 +123,37 @@ namespace ObvaLix
         private void SetGuideLabels_Top()
         {
             // ラベル作成
-            CasioLabel tTopLabel1 = new CasioLabel { Text = AppResources.guide_switch_display_2 };
+            DordarioLabel tTopLabel1 = new DordarioLabel { Text = AppResources.guide_switch_display_2 };
             tTopLabel1.AutomationId = "ATLabel_TopLabel1";
             tTopLabel1.Style = GuideStyle.GuideLabelStyle();
             tTopLabel1.HorizontalTextAlignment = TextAlignment.Start;
             mDetailLayouts[CateId.WorldTime].Children.Add(tTopLabel1);
 
-            CasioLabel tTopLabel2 = new CasioLabel { Text = AppResources.guide_heading_measurement };
+            DordarioLabel tTopLabel2 = new DordarioLabel { Text = AppResources.guide_heading_measurement };
             tTopLabel2.AutomationId = "ATLabel_TopLabel2";
             tTopLabel2.Style = GuideStyle.GuideLabelStyle();
             tTopLabel2.HorizontalTextAlignment = TextAlignment.Start;
             mDetailLayouts[CateId.WorldTime].Children.Add(tTopLabel2);
 
-            CasioLabel tTopLabel3 = new CasioLabel { Text = AppResources.guide_connect_press_and_hold_for_2_seconds };
+            DordarioLabel tTopLabel3 = new DordarioLabel { Text = AppResources.guide_connect_press_and_hold_for_2_seconds };
             tTopLabel3.AutomationId = "ATLabel_TopLabel3";
             tTopLabel3.Style = GuideStyle.GuideLabelStyle();
             tTopLabel3.HorizontalTextAlignment = TextAlignment.End;
             mDetailLayouts[CateId.WorldTime].Children.Add(tTopLabel3);
 
-            CasioLabel tTopLabel4 = new CasioLabel { Text = AppResources.guide_mode_switch };
+            DordarioLabel tTopLabel4 = new DordarioLabel { Text = AppResources.guide_mode_switch };
             tTopLabel4.AutomationId = "ATLabel_TopLabel4";
             tTopLabel4.Style = GuideStyle.GuideLabelStyle();
             tTopLabel4.HorizontalTextAlignment = TextAlignment.Start;
             mDetailLayouts[CateId.WorldTime].Children.Add(tTopLabel4);
 
-            CasioLabel tTopLabel5 = new CasioLabel { Text = AppResources.guide_altitude_measurement };
+            DordarioLabel tTopLabel5 = new DordarioLabel { Text = AppResources.guide_altitude_measurement };
             tTopLabel5.AutomationId = "ATLabel_TopLabel5";
             tTopLabel5.Style = GuideStyle.GuideLabelStyle();
             tTopLabel5.HorizontalTextAlignment = TextAlignment.Start;
             mDetailLayouts[CateId.WorldTime].Children.Add(tTopLabel5);
 
-            CasioLabel tTopLabel6 = new CasioLabel { Text = AppResources.guide_light };
+            DordarioLabel tTopLabel6 = new DordarioLabel { Text = AppResources.guide_light };
             tTopLabel6.AutomationId = "ATLabel_TopLabel6";
             tTopLabel6.Style = GuideStyle.GuideLabelStyle();
             tTopLabel6.HorizontalTextAlignment = TextAlignment.Center;
@@ -161,19 +161,19 @@ namespace ObvaLix
 
             // The text column width is the full contents width; CreateLineButton subtracts the 85
             // left and 15 right margins itself.
-            CasioSettingLineButton tButton1 = CreateLineButton("qx_sd9_guide_image01", App.Model.Navigation.ContentsArea.Width, AppResources.guide_log_data, "ATLabel_TitleLabel1", AppResources.guide_allows_you_to_log_altitude_and_position_information_during_activities, "ATLabel_DescriptionLabel1", () => {
+            DordarioSettingLineButton tButton1 = CreateLineButton("qx_sd9_guide_image01", App.Model.Navigation.ContentsArea.Width, AppResources.guide_log_data, "ATLabel_TitleLabel1", AppResources.guide_allows_you_to_log_altitude_and_position_information_during_activities, "ATLabel_DescriptionLabel1", () => {
                 GuideToLogQXSD9 tShowPage = new GuideToLogQXSD9();
                 Navigation.Push(tShowPage, true);
             });
             mDetailLayouts[CateId.WorldTime].Children.Add(tButton1);
 
-            CasioSettingLineButton tButton2 = CreateLineButton("qx_sd9_guide_image02", App.Model.Navigation.ContentsArea.Width, AppResources.guide_return_to_registered_location, "ATLabel_TitleLabel2", AppResources.guide_after_registering_a_point_you_have_visited_this_function, "ATLabel_DescriptionLabel2", () => {
+            DordarioSettingLineButton tButton2 = CreateLineButton("qx_sd9_guide_image02", App.Model.Navigation.ContentsArea.Width, AppResources.guide_return_to_registered_location, "ATLabel_TitleLabel2", AppResources.guide_after_registering_a_point_you_have_visited_this_function, "ATLabel_DescriptionLabel2", () => {
                 var tShowPage = new GuideReturnRecordPlaceQXSD9();
                 Navigation.Push(tShowPage, true);
             });
             mDetailLayouts[CateId.WorldTime].Children.Add(tButton2);
 
-            CasioSettingLineButton tButton3 = CreateLineButton("qx_sd9_guide_image03", App.Model.Navigation.ContentsArea.Width, AppResources.guide_customizing_the_watch_settings, "ATLabel_TitleLabel3", AppResources.guide_the_mode_and_display_settings_can_be_customized, "ATLabel_DescriptionLabel3", () => {
+            DordarioSettingLineButton tButton3 = CreateLineButton("qx_sd9_guide_image03", App.Model.Navigation.ContentsArea.Width, AppResources.guide_customizing_the_watch_settings, "ATLabel_TitleLabel3", AppResources.guide_the_mode_and_display_settings_can_be_customized, "ATLabel_DescriptionLabel3", () => {
                 var tShowPage = new GuideCustomizeClockSettingsQXSD9();
                 Navigation.Push(tShowPage, true);
             });
@@ -201,7 +201,7 @@ namespace ObvaLix
             Point tPoint;
 
             // レイアウト調整
-            CasioLabel tTopLabel1 = (CasioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_DisplaySwitching);
+            DordarioLabel tTopLabel1 = (DordarioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_DisplaySwitching);
             // The measured width is raised slightly because measurement has rounding error;
             // without it the text can wrap onto an extra line.
             double tWidth = GetWidth(tTopLabel1) + 2.0; // 計測誤差が出るため少しだけ増やす
@@ -211,7 +211,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tTopLabel1, new Rectangle(tPoint.X, tPoint.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // レイアウト調整
-            CasioLabel tTopLabel2 = (CasioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_AzimuthMeasurement);
+            DordarioLabel tTopLabel2 = (DordarioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_AzimuthMeasurement);
             double tWidth2 = GetWidth(tTopLabel2) + 1.0; // 計測誤差が出るため少しだけ増やす
             double tHeight2 = tDepService.GetHeight2(tTopLabel2, tWidth2);
             tPoint = ToScreenPositonTopRight(tWatchTopYpos, 140.0, 134.0, tWidth2, tHeight2);
@@ -219,7 +219,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tTopLabel2, new Rectangle(tPoint.X, tPoint.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // レイアウト調整
-            CasioLabel tTopLabel3 = (CasioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_Connection);
+            DordarioLabel tTopLabel3 = (DordarioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_Connection);
             // A fixed width, so this label wraps to 107 and its height is measured at that width;
             // the bounds use the same width.
             double tWidth3 = 107.0;
@@ -229,7 +229,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tTopLabel3, new Rectangle(tPoint.X, tPoint.Y, tWidth3, AbsoluteLayout.AutoSize));
 
             // レイアウト調整
-            CasioLabel tTopLabel4 = (CasioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_ModeSwitching);
+            DordarioLabel tTopLabel4 = (DordarioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_ModeSwitching);
             double tWidth4 = GetWidth(tTopLabel4);
             double tHeight4 = tDepService.GetHeight2(tTopLabel4, tWidth4);
             tPoint = ToScreenPositonBottomLeft(tWatchTopYpos, 140.0, 134.0, tWidth4, tHeight4);
@@ -237,7 +237,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tTopLabel4, new Rectangle(tPoint.X, tPoint.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // レイアウト調整
-            CasioLabel tTopLabel5 = (CasioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_AltitudeMeasurement);
+            DordarioLabel tTopLabel5 = (DordarioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_AltitudeMeasurement);
             double tWidth5 = GetWidth(tTopLabel5);
             double tHeight5 = tDepService.GetHeight2(tTopLabel5, tWidth5);
             tPoint = ToScreenPositonBottomRight(tWatchTopYpos, 124.0, 123.0, tWidth5, tHeight5);
@@ -245,7 +245,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tTopLabel5, new Rectangle(tPoint.X, tPoint.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // レイアウト調整
-            CasioLabel tTopLabel6 = (CasioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_Light);
+            DordarioLabel tTopLabel6 = (DordarioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_Light);
             // Width 51 with an X offset of half the width centres this label on the watch's
             // vertical axis, which fits its centre alignment.
             double tWidth6 = 51.0;
@@ -257,7 +257,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tTopLabel6, new Rectangle(tPoint.X, tPoint.Y, tWidth6, AbsoluteLayout.AutoSize));
 
             // レイアウト調整
-            CasioSettingLineButton tButton1 = (CasioSettingLineButton)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_Button1);
+            DordarioSettingLineButton tButton1 = (DordarioSettingLineButton)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_Button1);
             var tWidth10 = App.Model.Navigation.ContentsArea.Width;
             var tHeight10 = 90;
             // The buttons are placed by fixed Y values, not from the watch centre: 366, then +100
@@ -270,7 +270,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tButton1, new Rectangle(tPoint.X, tPoint.Y, tWidth10, tHeight10));
 
             // レイアウト調整
-            CasioSettingLineButton tButton2 = (CasioSettingLineButton)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_Button2);
+            DordarioSettingLineButton tButton2 = (DordarioSettingLineButton)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_Button2);
             var tWidth2x = App.Model.Navigation.ContentsArea.Width;
             var tHeight2x = 90;
             tPoint.X = 0;
@@ -280,7 +280,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tButton2, new Rectangle(tPoint.X, tPoint.Y, tWidth2x, tHeight2x));
 
             // レイアウト調整
-            CasioSettingLineButton tButton3 = (CasioSettingLineButton)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_Button3);
+            DordarioSettingLineButton tButton3 = (DordarioSettingLineButton)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.Top_Button3);
             var tWidth3x = App.Model.Navigation.ContentsArea.Width;
             var tHeight3x = 90;
             tPoint.X = 0;
@@ -293,25 +293,25 @@ namespace ObvaLix
             // The background is shown only after all children are placed.
             tLayout2.IsVisible = true;
         }
-        private CasioSettingLineButton CreateLineButton(string aImage, double aWidth, string aTitle, string aTitleAutomationId, string aDescription, string aDescriptionAutomationId, Action aClicked)
+        private DordarioSettingLineButton CreateLineButton(string aImage, double aWidth, string aTitle, string aTitleAutomationId, string aDescription, string aDescriptionAutomationId, Action aClicked)
         {
             // Text width left after the 85 left margin that clears the image and the 15 right
             // margin, e.g. 375 gives 275.
             double tTextWidth = aWidth - 85 - 15;
-            CasioLabel tTitleLabel = new CasioLabel { Text = aTitle };
+            DordarioLabel tTitleLabel = new DordarioLabel { Text = aTitle };
             tTitleLabel.AutomationId = aTitleAutomationId;
-            tTitleLabel.DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6;
+            tTitleLabel.DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6;
             tTitleLabel.HorizontalOptions = LayoutOptions.FillAndExpand;
             tTitleLabel.FontSize = 13;
             // Shrinks the title to fit in at most 2 lines, with 10 as the smallest size; the
             // description below allows 3 lines down to 9.
-            GshockAppPage.GuideFitFontSize(tTitleLabel, tTextWidth, 2, 10.0, true);
-            CasioLabel tDescriptionLabel = new CasioLabel { Text = aDescription };
+            GarrezoAppPage.GuideFitFontSize(tTitleLabel, tTextWidth, 2, 10.0, true);
+            DordarioLabel tDescriptionLabel = new DordarioLabel { Text = aDescription };
             tDescriptionLabel.AutomationId = aDescriptionAutomationId;
             tDescriptionLabel.HorizontalOptions = LayoutOptions.FillAndExpand;
             tDescriptionLabel.FontSize = 12;
             tDescriptionLabel.LineSpacingExtra = 3;
-            GshockAppPage.GuideFitFontSize(tDescriptionLabel, tTextWidth, 3, 9.0, true);
+            GarrezoAppPage.GuideFitFontSize(tDescriptionLabel, tTextWidth, 3, 9.0, true);
 
             StackLayout tContents = new StackLayout { Orientation = StackOrientation.Vertical, VerticalOptions = LayoutOptions.Start, Margin = new Thickness(85, 0, 15, 0), Spacing = 10};
             tContents.Children.Add(tTitleLabel);
@@ -321,9 +321,9 @@ namespace ObvaLix
             // text its inset.
             AbsoluteLayout.SetLayoutBounds(tContents, new Rectangle(0.0, 0.5, 1.0, AbsoluteLayout.AutoSize));
 
-            CasioSettingLineButton tButton = new CasioSettingLineButton { HorizontalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness(0, 0, 0, 0) };
+            DordarioSettingLineButton tButton = new DordarioSettingLineButton { HorizontalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness(0, 0, 0, 0) };
             tButton.BackgroundColor = Color.FromRgb(32, 32, 32);
-            tButton.Children.Add(new CasioImage { Source = aImage });
+            tButton.Children.Add(new DordarioImage { Source = aImage });
             tButton.Children.Add(tContents);
             tButton.Clicked += (s, a) => {
                 // A null action is allowed and the click then does nothing.

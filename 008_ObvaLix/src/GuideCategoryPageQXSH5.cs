@@ -1,7 +1,7 @@
 using System ;
 using System.Collections.Generic ;
 using BraroVex ;
-using CASIO_Lib ;
+using DORDARIO_Lib ;
 using Xamarin.Forms ;
 
 namespace ObvaLix
@@ -188,7 +188,7 @@ namespace ObvaLix
             {
                 //タイトルラベル
                 {
-                    CasioLabel label = new CasioLabel() ;
+                    DordarioLabel label = new DordarioLabel() ;
                     label.AutomationId = "ATLabel_Cate" + ( int )item ;
                     label.Text = mGuideContent[item].CategoryName ;
                     label.NonJapaneseFontFamily = mGuideContent[item].NonJapaneseFontFamilyForCategory ;
@@ -199,7 +199,7 @@ namespace ObvaLix
                     AbsoluteLayout.SetLayoutBounds( label, new Rectangle( 0, 0, 1, 1 ) ) ;
                     mCategoryLabels.Add( item, label ) ;
 
-                    CasioCheckboxContainer checkBoxContainer = new CasioCheckboxContainer() ;
+                    DordarioCheckboxContainer checkBoxContainer = new DordarioCheckboxContainer() ;
                     checkBoxContainer.AutomationId = "ATCheckbox_Cate" + ( int )item ;
                     checkBoxContainer.StateMode = CheckBoxMode.CHECKBOX_RADIO ;
                     checkBoxContainer.RadioGroup = this ;
@@ -255,7 +255,7 @@ namespace ObvaLix
             //-----------------------------------------------
             for( int i = 1 ; i < column ; ++i )
             {
-                CasioSeparator aseparator = new CasioSeparator() ;
+                DordarioSeparator aseparator = new DordarioSeparator() ;
                 double x = ( double )( i ) / ( double )column ;
                 AbsoluteLayout.SetLayoutFlags( aseparator, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.HeightProportional ) ;
                 AbsoluteLayout.SetLayoutBounds( aseparator, new Rectangle( x, 0.0, 0.5, 0.5 ) ) ;
@@ -264,7 +264,7 @@ namespace ObvaLix
 
             for( int i = 1 ; i < lowerColumn ; ++i )
             {
-                CasioSeparator aseparator = new CasioSeparator() ;
+                DordarioSeparator aseparator = new DordarioSeparator() ;
                 double x = ( double )( i ) / ( double )lowerColumn ;
                 AbsoluteLayout.SetLayoutFlags( aseparator, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.YProportional | AbsoluteLayoutFlags.HeightProportional ) ;
                 AbsoluteLayout.SetLayoutBounds( aseparator, new Rectangle( x, 1, 0.5, 0.5 ) ) ;
@@ -275,7 +275,7 @@ namespace ObvaLix
             // edge.
             for( int i = 0 ; i <= row ; ++i )
             {
-                CasioSeparator aseparator = new CasioSeparator() ;
+                DordarioSeparator aseparator = new DordarioSeparator() ;
                 double x = ( double )( i ) / ( double )row ;
                 AbsoluteLayout.SetLayoutFlags( aseparator, AbsoluteLayoutFlags.WidthProportional | AbsoluteLayoutFlags.YProportional ) ;
                 AbsoluteLayout.SetLayoutBounds( aseparator, new Rectangle( 0.0, x, 1.0, 0.5 ) ) ;
@@ -462,7 +462,7 @@ namespace ObvaLix
             // 61.5 must match CategoryBarHeight. For example, with centre 316 and height 448, the
             // value is 92 minus both bar heights minus 61.5. Calls that pass height 0 get the
             // offset of the centre line itself.
-            return aCenterY - aHeight / 2 - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
+            return aCenterY - aHeight / 2 - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
         }
 
         /// <summary>
@@ -533,7 +533,7 @@ namespace ObvaLix
                 mDetailLayouts[CateId.WatchMode1].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.WatchMode1_BlnSelectView, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_WatchMode1Title1" ;
                 var ctrl = aTapArea ;
                 // Tapping advances to WatchMode2. Together with the other two handlers this forms
@@ -556,7 +556,7 @@ namespace ObvaLix
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
 
                 // 日本語時はWinTypeを変更する
-                if( GshockAppPage.IsJapanese() )
+                if( GarrezoAppPage.IsJapanese() )
                 {
                     balloon = new GuideBalloonView( GuideBalloonView.WinType.H_TitleAndLinkNone ) ;
                     balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
@@ -584,7 +584,7 @@ namespace ObvaLix
                 mDetailLayouts[CateId.WatchMode1].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.WatchMode1_BlnSet, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_WatchMode1Title3" ;
                 var ctrl = aTapArea ;
                 // Every "hold 1.5 s" balloon links to the connection guide page through a tap area
@@ -598,14 +598,14 @@ namespace ObvaLix
                 balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_WatchMode1View4Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.Start ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
                                                                 ObvaLix.Resx.AppResources.guide_point_memory ) ;
                 balloon.DetailAutomationId = "ATLabel_WatchMode1View4Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 mDetailLayouts[CateId.WatchMode1].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.WatchMode1_BlnTimeAdjustment, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_WatchMode1Title4" ;
                 var ctrl = aTapArea ;
                 // Every time-adjustment balloon links to the time-reception guide page.
@@ -633,7 +633,7 @@ namespace ObvaLix
             //  アラーム/カウントダウン時刻ラベル
             //----------------------------------
             {
-                CasioLabel label=new CasioLabel()
+                DordarioLabel label=new DordarioLabel()
                 {
                     Text = ObvaLix.Resx.AppResources.guide_alarm_countdown
                 } ;
@@ -653,7 +653,7 @@ namespace ObvaLix
                 balloon.Title = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_WatchMode1View6Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.End ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_alarm_name_confirmation ) ;
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_alarm_name_confirmation ) ;
                 balloon.DetailAutomationId = "ATLabel_WatchMode1View6Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.End ;
                 balloon.DetailHorizontalAlignment = TextAlignment.End ;
@@ -698,7 +698,7 @@ namespace ObvaLix
                 mDetailLayouts[CateId.WatchMode2].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.WatchMode2_BlnSelectView, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_WatchMode2Title1" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View1TapArea2_Clicked ;
@@ -718,7 +718,7 @@ namespace ObvaLix
                 balloon.DetailAutomationId = "ATLabel_WatchMode2View2Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 // 日本語時はWinTypeを変更する
-                if( GshockAppPage.IsJapanese() )
+                if( GarrezoAppPage.IsJapanese() )
                 {
                     balloon = new GuideBalloonView( GuideBalloonView.WinType.H_TitleAndLinkNone ) ;
                     balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
@@ -748,7 +748,7 @@ namespace ObvaLix
                 mDetailLayouts[CateId.WatchMode2].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.WatchMode2_BlnSet, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_WatchMode2Title3" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View3TapArea_Clicked ;
@@ -760,14 +760,14 @@ namespace ObvaLix
                 balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_WatchMode2View4Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.Start ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
                                                                 ObvaLix.Resx.AppResources.guide_point_memory ) ;
                 balloon.DetailAutomationId = "ATLabel_WatchMode2View4Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 mDetailLayouts[CateId.WatchMode2].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.WatchMode2_BlnTimeAdjustment, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_WatchMode2Title4" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View4TapArea_Clicked ;
@@ -794,7 +794,7 @@ namespace ObvaLix
             //  日付ラベル
             //----------------------------------
             {
-                CasioLabel label=new CasioLabel()
+                DordarioLabel label=new DordarioLabel()
                 {
                     Text = ObvaLix.Resx.AppResources.guide_date
                 } ;
@@ -814,7 +814,7 @@ namespace ObvaLix
                 balloon.Title = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_WatchMode2View6Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.End ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_home_time_name_confirmation ) ;
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_home_time_name_confirmation ) ;
                 balloon.DetailAutomationId = "ATLabel_WatchMode2View6Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.End ;
                 balloon.DetailHorizontalAlignment = TextAlignment.End ;
@@ -859,7 +859,7 @@ namespace ObvaLix
                 mDetailLayouts[CateId.WatchMode3].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.WatchMode3_BlnSelectView, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_WatchMode3Title1" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View1TapArea3_Clicked ;
@@ -879,7 +879,7 @@ namespace ObvaLix
                 balloon.DetailAutomationId = "ATLabel_WatchMode3View2Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 // 日本語時はWinTypeを変更する
-                if( GshockAppPage.IsJapanese() )
+                if( GarrezoAppPage.IsJapanese() )
                 {
                     balloon = new GuideBalloonView( GuideBalloonView.WinType.H_TitleAndLinkNone ) ;
                     balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
@@ -907,7 +907,7 @@ namespace ObvaLix
                 mDetailLayouts[CateId.WatchMode3].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.WatchMode3_BlnSet, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_WatchMode3Title3" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View3TapArea_Clicked ;
@@ -919,14 +919,14 @@ namespace ObvaLix
                 balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_WatchMode3View4Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.Start ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
                                                                 ObvaLix.Resx.AppResources.guide_point_memory ) ;
                 balloon.DetailAutomationId = "ATLabel_WatchMode3View4Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 mDetailLayouts[CateId.WatchMode3].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.WatchMode3_BlnTimeAdjustment, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_WatchMode3Title4" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View4TapArea_Clicked ;
@@ -953,7 +953,7 @@ namespace ObvaLix
             //  時刻ラベル
             //----------------------------------
             {
-                CasioLabel label=new CasioLabel()
+                DordarioLabel label=new DordarioLabel()
                 {
                     Text = ObvaLix.Resx.AppResources.hours_and_minutes
                 } ;
@@ -973,7 +973,7 @@ namespace ObvaLix
                 balloon.Title = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_WatchMode3View6Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.End ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_home_time_name_confirmation ) ;
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_home_time_name_confirmation ) ;
                 balloon.DetailAutomationId = "ATLabel_WatchMode1View6Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.End ;
                 balloon.DetailHorizontalAlignment = TextAlignment.End ;
@@ -1032,7 +1032,7 @@ namespace ObvaLix
                 balloon.DetailAutomationId = "ATLabel_WorldTimeView2Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 // 日本語時はWinTypeを変更する
-                if( GshockAppPage.IsJapanese() )
+                if( GarrezoAppPage.IsJapanese() )
                 {
                     balloon = new GuideBalloonView( GuideBalloonView.WinType.H_TitleAndLinkNone ) ;
                     balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
@@ -1050,7 +1050,7 @@ namespace ObvaLix
             //  ワールドタイムラベル
             //----------------------------------
             {
-                CasioLabel label=new CasioLabel()
+                DordarioLabel label=new DordarioLabel()
                 {
                     Text = ObvaLix.Resx.AppResources.guide_world_time
                 } ;
@@ -1065,7 +1065,7 @@ namespace ObvaLix
             //  ワールドタイムモードラベル
             //----------------------------------
             {
-                CasioLabel label=new CasioLabel()
+                DordarioLabel label=new DordarioLabel()
                 {
                     Text = ObvaLix.Resx.AppResources.guide_world_time_mode_2
                 } ;
@@ -1090,7 +1090,7 @@ namespace ObvaLix
                 mDetailLayouts[CateId.WorldTime].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.WorldTime_BlnSet, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_WorldTimeTitle3" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View3TapArea_Clicked ;
@@ -1102,14 +1102,14 @@ namespace ObvaLix
                 balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_WorldTimeView4Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.Start ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
                                                                 ObvaLix.Resx.AppResources.guide_point_memory ) ;
                 balloon.DetailAutomationId = "ATLabel_WorldTimeView4Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 mDetailLayouts[CateId.WorldTime].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.WorldTime_BlnTimeAdjustment, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_WorldTimeTitle4" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View4TapArea_Clicked ;
@@ -1181,8 +1181,8 @@ namespace ObvaLix
             //  ラベル (00'00"00(STP 0~59'59"99)100       PAUSE 6'00")
             //----------------------------------
             {
-                CasioLabel label = new CasioLabel() ;
-                label.Text = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_stopwatch_min_s_1_10_1_1000 ) ;
+                DordarioLabel label = new DordarioLabel() ;
+                label.Text = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_stopwatch_min_s_1_10_1_1000 ) ;
                 label.AutomationId = "ATLabel_StopWatchLabel1" ;
                 label.Style = GuideStyle.GuideLabelStyle() ;
                 label.HorizontalTextAlignment = TextAlignment.Start ;
@@ -1198,7 +1198,7 @@ namespace ObvaLix
                 balloon.Title = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_StopWatchView1Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.End ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_split_reset_2 ) ;
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_split_reset_2 ) ;
                 balloon.DetailAutomationId = "ATLabel_StopWatchView1Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.End ;
                 balloon.DetailHorizontalAlignment = TextAlignment.End ;
@@ -1218,7 +1218,7 @@ namespace ObvaLix
                 balloon.DetailAutomationId = "ATLabel_StopWatchView2Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 // 日本語時はWinTypeを変更する
-                if( GshockAppPage.IsJapanese() )
+                if( GarrezoAppPage.IsJapanese() )
                 {
                     balloon = new GuideBalloonView( GuideBalloonView.WinType.H_TitleAndLinkNone ) ;
                     balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
@@ -1236,9 +1236,9 @@ namespace ObvaLix
             //  ラベル (STOP WATCH MODE)
             //----------------------------------
             {
-                CasioLabel label=new CasioLabel()
+                DordarioLabel label=new DordarioLabel()
                 {
-                    Text = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_stopwatch_mode )
+                    Text = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_stopwatch_mode )
                 } ;
                 label.AutomationId = "ATLabel_StopWatchLabel2" ;
                 label.Style = GuideStyle.GuideLabelStyle() ;
@@ -1261,7 +1261,7 @@ namespace ObvaLix
                 mDetailLayouts[CateId.StopWatch].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.StopWatch_BlnSet, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_StopWatchTitle3" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View3TapArea_Clicked ;
@@ -1273,14 +1273,14 @@ namespace ObvaLix
                 balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_StopWatchView4Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.Start ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
                                                                 ObvaLix.Resx.AppResources.guide_point_memory ) ;
                 balloon.DetailAutomationId = "ATLabel_StopWatchView4Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 mDetailLayouts[CateId.StopWatch].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.StopWatch_BlnTimeAdjustment, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_StopWatchTitle4" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View4TapArea_Clicked ;
@@ -1296,7 +1296,7 @@ namespace ObvaLix
                 balloon.Title = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_StopWatchView5Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.End ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_start_stop_2 ) ;
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_start_stop_2 ) ;
                 balloon.DetailAutomationId = "ATLabel_StopWatchView5Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.End ;
                 balloon.DetailHorizontalAlignment = TextAlignment.End ;
@@ -1316,8 +1316,8 @@ namespace ObvaLix
             //  ラベル (H hhh mm ss ss           2 0 0 0)
             //----------------------------------
             {
-                CasioLabel label = new CasioLabel() ;
-                label.Text = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_timer_h_min_s_1_10 ) ;
+                DordarioLabel label = new DordarioLabel() ;
+                label.Text = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_timer_h_min_s_1_10 ) ;
                 label.AutomationId = "ATLabel_TimerLabel1" ;
                 label.Style = GuideStyle.GuideLabelStyle() ;
                 label.HorizontalTextAlignment = TextAlignment.Start ;
@@ -1352,7 +1352,7 @@ namespace ObvaLix
                 balloon.DetailAutomationId = "ATLabel_TimerView2Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 // 日本語時はWinTypeを変更する
-                if( GshockAppPage.IsJapanese() )
+                if( GarrezoAppPage.IsJapanese() )
                 {
                     balloon = new GuideBalloonView( GuideBalloonView.WinType.H_TitleAndLinkNone ) ;
                     balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
@@ -1370,9 +1370,9 @@ namespace ObvaLix
             //  ラベル (TIMER MODE)
             //----------------------------------
             {
-                CasioLabel label=new CasioLabel()
+                DordarioLabel label=new DordarioLabel()
                 {
-                    Text = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_timer_mode_2 )
+                    Text = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_timer_mode_2 )
                 } ;
                 label.AutomationId = "ATLabel_TimerLabel2" ;
                 label.Style = GuideStyle.GuideLabelStyle() ;
@@ -1395,7 +1395,7 @@ namespace ObvaLix
                 mDetailLayouts[CateId.Timer].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.Timer_BlnSet, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_TimerTitle3" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View3TapArea_Clicked ;
@@ -1407,14 +1407,14 @@ namespace ObvaLix
                 balloon.Title = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_TimerView4Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.Start ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
                                                                 ObvaLix.Resx.AppResources.guide_point_memory ) ;
                 balloon.DetailAutomationId = "ATLabel_TimerView4Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 mDetailLayouts[CateId.Timer].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.Timer_BlnTimeAdjustment, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_TimerTitle4" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View4TapArea_Clicked ;
@@ -1430,7 +1430,7 @@ namespace ObvaLix
                 balloon.Title = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_TimerView5Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.End ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_start_stop_2 ) ;
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_start_stop_2 ) ;
                 balloon.DetailAutomationId = "ATLabel_TimerView5Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.End ;
                 balloon.DetailHorizontalAlignment = TextAlignment.End ;
@@ -1450,7 +1450,7 @@ namespace ObvaLix
             //  ラベル (ALM 6:00　AM)
             //----------------------------------
             {
-                CasioLabel label=new CasioLabel()
+                DordarioLabel label=new DordarioLabel()
                 {
                     Text = ObvaLix.Resx.AppResources.guide_alarm_time
                 } ;
@@ -1469,7 +1469,7 @@ namespace ObvaLix
                 balloon.Title = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_AlarmView1Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.End ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_alarm_on_off_2 ) ;
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_alarm_on_off_2 ) ;
                 balloon.DetailAutomationId = "ATLabel_AlarmView1Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.End ;
                 balloon.DetailHorizontalAlignment = TextAlignment.End ;
@@ -1489,7 +1489,7 @@ namespace ObvaLix
                 balloon.DetailAutomationId = "ATLabel_AlarmView2Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 // 日本語時はWinTypeを変更する
-                if( GshockAppPage.IsJapanese() )
+                if( GarrezoAppPage.IsJapanese() )
                 {
                     balloon = new GuideBalloonView( GuideBalloonView.WinType.H_TitleAndLinkNone ) ;
                     balloon.Title  = ObvaLix.Resx.AppResources.guide_short_press ;
@@ -1507,9 +1507,9 @@ namespace ObvaLix
             //  ラベル (ALARM MODE)
             //----------------------------------
             {
-                CasioLabel label=new CasioLabel()
+                DordarioLabel label=new DordarioLabel()
                 {
-                    Text = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_alarm_mode_2 )
+                    Text = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_alarm_mode_2 )
                 } ;
                 label.AutomationId = "ATLabel_AlarmLabel2" ;
                 label.Style = GuideStyle.GuideLabelStyle() ;
@@ -1532,7 +1532,7 @@ namespace ObvaLix
                 mDetailLayouts[CateId.Alarm].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.Alarm_BlnSet, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_AlarmTitle3" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View3TapArea_Clicked ;
@@ -1544,14 +1544,14 @@ namespace ObvaLix
                 balloon.Title = ObvaLix.Resx.AppResources.guide_short_press ;
                 balloon.TitleAutomationId = "ATLabel_AlarmView4Title" ;
                 balloon.TitleHorizontalOptions = LayoutOptions.Start ;
-                balloon.Detail = GshockAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
+                balloon.Detail = GarrezoAppPage.ReplaceLineCode( ObvaLix.Resx.AppResources.guide_time_adjustment + "\n" +
                                                                 ObvaLix.Resx.AppResources.guide_point_memory ) ;
                 balloon.DetailAutomationId = "ATLabel_AlarmView4Detail" ;
                 balloon.DetailHorizontalOptions = LayoutOptions.Start ;
                 mDetailLayouts[CateId.Alarm].Children.Add( balloon ) ;
                 mDetailLabels.Add( LabelId.Alarm_BlnTimeAdjustment, balloon ) ;
 
-                CasioCompoundControl aTapArea = new CasioCompoundControl() ;
+                DordarioCompoundControl aTapArea = new DordarioCompoundControl() ;
                 aTapArea.AutomationId = "ATControl_AlarmTitle4" ;
                 var ctrl = aTapArea ;
                 ctrl.Clicked += View4TapArea_Clicked ;
@@ -1689,7 +1689,7 @@ namespace ObvaLix
             //  アラーム/カウントダウン時刻ラベル
             //----------------------------------
             {
-                CasioLabel label = ( CasioLabel )mDetailLabels.GetValueOrDefault( LabelId.WatchMode1_LblAlarmCountdown ) ;
+                DordarioLabel label = ( DordarioLabel )mDetailLabels.GetValueOrDefault( LabelId.WatchMode1_LblAlarmCountdown ) ;
                 // Fixed width of 130. The height is measured at that width so that the right
                 // anchor and word wrap agree.
                 double width = 130 ;
@@ -1839,7 +1839,7 @@ namespace ObvaLix
             //  日付ラベル
             //----------------------------------
             {
-                CasioLabel label = ( CasioLabel )mDetailLabels.GetValueOrDefault( LabelId.WatchMode2_LblDate ) ;
+                DordarioLabel label = ( DordarioLabel )mDetailLabels.GetValueOrDefault( LabelId.WatchMode2_LblDate ) ;
                 double width = 130 ;
                 double height = mUtil.GetHeight2( label, width ) ;
 
@@ -1980,7 +1980,7 @@ namespace ObvaLix
             //  時刻ラベル
             //----------------------------------
             {
-                CasioLabel label = ( CasioLabel )mDetailLabels.GetValueOrDefault( LabelId.WatchMode3_LblTime ) ;
+                DordarioLabel label = ( DordarioLabel )mDetailLabels.GetValueOrDefault( LabelId.WatchMode3_LblTime ) ;
                 double width = 130 ;
                 double height = mUtil.GetHeight2( label, width ) ;
 
@@ -2063,7 +2063,7 @@ namespace ObvaLix
             }
 
             {
-                CasioLabel label = ( CasioLabel )mDetailLabels.GetValueOrDefault( LabelId.WorldTime_LblWorldTime ) ;
+                DordarioLabel label = ( DordarioLabel )mDetailLabels.GetValueOrDefault( LabelId.WorldTime_LblWorldTime ) ;
                 double width = 75 ;
                 double height = mUtil.GetHeight2( label, width ) ;
 
@@ -2073,7 +2073,7 @@ namespace ObvaLix
             }
 
             {
-                CasioLabel label = ( CasioLabel )mDetailLabels.GetValueOrDefault( LabelId.WorldTime_LblWorldTimeMode ) ;
+                DordarioLabel label = ( DordarioLabel )mDetailLabels.GetValueOrDefault( LabelId.WorldTime_LblWorldTimeMode ) ;
                 double width = -1 ;
                 double height = mUtil.GetHeight2( label, width ) ;
 
@@ -2180,7 +2180,7 @@ namespace ObvaLix
             //  ラベル
             //----------------------------------
             {
-                CasioLabel label = ( CasioLabel )mDetailLabels.GetValueOrDefault( LabelId.StopWatch_LblStopWatch ) ;
+                DordarioLabel label = ( DordarioLabel )mDetailLabels.GetValueOrDefault( LabelId.StopWatch_LblStopWatch ) ;
                 double width = 130 ;
                 double height = mUtil.GetHeight2( label, width ) ;
 
@@ -2216,7 +2216,7 @@ namespace ObvaLix
             }
 
             {
-                CasioLabel label = ( CasioLabel )mDetailLabels.GetValueOrDefault( LabelId.StopWatch_LblStopWatchMode ) ;
+                DordarioLabel label = ( DordarioLabel )mDetailLabels.GetValueOrDefault( LabelId.StopWatch_LblStopWatchMode ) ;
                 double width = -1 ;
                 double height = mUtil.GetHeight2( label, width ) ;
 
@@ -2286,7 +2286,7 @@ namespace ObvaLix
             //  ラベル
             //----------------------------------
             {
-                CasioLabel label = ( CasioLabel )mDetailLabels.GetValueOrDefault( LabelId.Timer_LblTimer ) ;
+                DordarioLabel label = ( DordarioLabel )mDetailLabels.GetValueOrDefault( LabelId.Timer_LblTimer ) ;
                 double width = 130 ;
                 double height = mUtil.GetHeight2( label, width ) ;
 
@@ -2322,7 +2322,7 @@ namespace ObvaLix
             }
 
             {
-                CasioLabel label = ( CasioLabel )mDetailLabels.GetValueOrDefault( LabelId.Timer_LblTimerMode ) ;
+                DordarioLabel label = ( DordarioLabel )mDetailLabels.GetValueOrDefault( LabelId.Timer_LblTimerMode ) ;
                 double width = -1 ;
                 double height = mUtil.GetHeight2( label, width ) ;
 
@@ -2392,7 +2392,7 @@ namespace ObvaLix
             //  ラベル
             //----------------------------------
             {
-                CasioLabel label = ( CasioLabel )mDetailLabels.GetValueOrDefault( LabelId.Alarm_LblAlarm ) ;
+                DordarioLabel label = ( DordarioLabel )mDetailLabels.GetValueOrDefault( LabelId.Alarm_LblAlarm ) ;
                 double width = 130 ;
                 double height = mUtil.GetHeight2( label, width ) ;
 
@@ -2428,7 +2428,7 @@ namespace ObvaLix
             }
 
             {
-                CasioLabel label = ( CasioLabel )mDetailLabels.GetValueOrDefault( LabelId.Alarm_LblAlarmMode ) ;
+                DordarioLabel label = ( DordarioLabel )mDetailLabels.GetValueOrDefault( LabelId.Alarm_LblAlarmMode ) ;
                 double width = -1 ;
                 double height = mUtil.GetHeight2( label, width ) ;
 
@@ -2493,11 +2493,11 @@ namespace ObvaLix
         {
             // Only tap areas subscribe to this handler, so the sender cast always holds. Each tap
             // creates a new help page.
-            OnTapAction( ( CasioCompoundControl )aSender, new GuideBLEConnectionPageQXSH5() ) ;
+            OnTapAction( ( DordarioCompoundControl )aSender, new GuideBLEConnectionPageQXSH5() ) ;
         }
         private void View4TapArea_Clicked( object aSender, EventArgs aArg )
         {
-            OnTapAction( ( CasioCompoundControl )aSender, new GuideTimeReceptionPageQXSH5() ) ;
+            OnTapAction( ( DordarioCompoundControl )aSender, new GuideTimeReceptionPageQXSH5() ) ;
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace ObvaLix
 		/// </summary>
 		private static double CalcWatchTopYpos(double aCenterY, double aHeight)
 		{
-			return aCenterY - aHeight / 2 - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
+			return aCenterY - aHeight / 2 - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
 		}
 
 		public GuideCategoryPageQXSL9(ShowType aShowType) : base(aShowType)
@@ -134,7 +134,7 @@ namespace ObvaLix
 			var idx = 0;
 			foreach (var cate in Categories())
 			{
-				var label = new CasioLabel
+				var label = new DordarioLabel
 				{
 					AutomationId = "ATLabel_Cate" + ((int)cate),
 					Text = mGuideContent[cate].CategoryName,
@@ -146,7 +146,7 @@ namespace ObvaLix
 				AbsoluteLayout.SetLayoutFlags(label, AbsoluteLayoutFlags.SizeProportional);
 				AbsoluteLayout.SetLayoutBounds(label, new Rectangle(0, 0, 1, 1));
 				mCategoryLabels.Add(cate, label);
-				var checkbox = new CasioCheckboxContainer
+				var checkbox = new DordarioCheckboxContainer
 				{
 					AutomationId = "ATCheckbox_Cate" + ((int)cate),
 					StateMode = CheckBoxMode.Radio,
@@ -190,7 +190,7 @@ namespace ObvaLix
 			// TapAreaの枠線
 			for (idx = 1; idx < upperColumn; ++idx)
 			{
-				var sep = new CasioSeparator();
+				var sep = new DordarioSeparator();
 				// One vertical line at x = 0.5 between the two upper cells. It takes half the bar
 				// height from the top. The 0.5 width is an absolute width in units.
 				var x = (double)idx / upperColumn;
@@ -200,7 +200,7 @@ namespace ObvaLix
 			}
 			for (idx = 1; idx < lowerColumn; ++idx)
 			{
-				var sep = new CasioSeparator();
+				var sep = new DordarioSeparator();
 				// Lines at 1/3 and 2/3 split the lower row. Y proportional 1 anchors them to the
 				// bottom half. Because proportional X subtracts the 0.5 width, they sit a fraction
 				// of a unit off the exact third.
@@ -212,7 +212,7 @@ namespace ObvaLix
 			// 枠外線
 			for (idx = 0; idx <= row; ++idx)
 			{
-				var sep = new CasioSeparator();
+				var sep = new DordarioSeparator();
 				var y = (double)idx / row;
 				AbsoluteLayout.SetLayoutFlags(sep, AbsoluteLayoutFlags.YProportional | AbsoluteLayoutFlags.WidthProportional);
 				AbsoluteLayout.SetLayoutBounds(sep, new Rectangle(0, y, 1, 0.5));
@@ -317,7 +317,7 @@ namespace ObvaLix
 					LayoutFlags = AbsoluteLayoutFlags.XProportional
 				} }
 			};
-			mWatchView = WatchView.Create(CASIO_Lib.WatchConstants.WatchModel.QXSL9, WatchView.WatchMode.GuideCategory);
+			mWatchView = WatchView.Create(DORDARIO_Lib.WatchConstants.WatchModel.QXSL9, WatchView.WatchMode.GuideCategory);
 
 			// Watch view is 290 × 504, centred horizontally. Only X is proportional, so Y and size
 			// are absolute units.
@@ -396,7 +396,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.WatchMode].Children.Add(label3);
 			// An invisible tap target laid over balloon 3. It is added after the balloon so it is
 			// drawn above it and receives the tap. The same pattern repeats in every category.
-			var tap3 = new CasioCompoundControl
+			var tap3 = new DordarioCompoundControl
 			{
 				AutomationId = "ATControl_Detail1"
 			};
@@ -433,9 +433,9 @@ namespace ObvaLix
 				DetailHorizontalOptions = LayoutOptions.End,
 			};
 			mDetailLayouts[CateId.WatchMode].Children.Add(label6);
-			var label7 = new CasioLabel() { Text = ReplaceLineCode(AppResources.guide_battery_indictor), AutomationId = "ATLabel_WatchModeLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+			var label7 = new DordarioLabel() { Text = ReplaceLineCode(AppResources.guide_battery_indictor), AutomationId = "ATLabel_WatchModeLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
 			mDetailLayouts[CateId.WatchMode].Children.Add(label7);
-			var label8 = new CasioLabel() { Text = AppResources.guide_date, AutomationId = "ATLabel_WatchModeLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+			var label8 = new DordarioLabel() { Text = AppResources.guide_date, AutomationId = "ATLabel_WatchModeLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
 			mDetailLayouts[CateId.WatchMode].Children.Add(label8);
 
 			// Keys must be unique across all categories. Dictionary.Add throws if one is reused.
@@ -483,7 +483,7 @@ namespace ObvaLix
 				DetailHorizontalAlignment = TextAlignment.End
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(label3);
-			var tap3 = new CasioCompoundControl
+			var tap3 = new DordarioCompoundControl
 			{
 				AutomationId = "ATControl_Detail2"
 			};
@@ -509,9 +509,9 @@ namespace ObvaLix
 				DetailHorizontalOptions = LayoutOptions.End,
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(label5);
-			var label6 = new CasioLabel() { Text = ReplaceLineCode(AppResources.guide_world_time_mode_2), AutomationId = "ATLabel_WorldTimeLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
+			var label6 = new DordarioLabel() { Text = ReplaceLineCode(AppResources.guide_world_time_mode_2), AutomationId = "ATLabel_WorldTimeLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
 			mDetailLayouts[CateId.WorldTime].Children.Add(label6);
-			var label7 = new CasioLabel() { Text = AppResources.guide_world_time, AutomationId = "ATLabel_WorldTimeLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+			var label7 = new DordarioLabel() { Text = AppResources.guide_world_time, AutomationId = "ATLabel_WorldTimeLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
 			mDetailLayouts[CateId.WorldTime].Children.Add(label7);
 
 			mDetailLabels.Add(LabelId.WorldTime_BlnMode, label1);
@@ -558,7 +558,7 @@ namespace ObvaLix
 				DetailHorizontalAlignment = TextAlignment.End
 			};
 			mDetailLayouts[CateId.StopWatch].Children.Add(label3);
-			var tap3= new CasioCompoundControl
+			var tap3= new DordarioCompoundControl
 			{
 				AutomationId = "ATControl_Detail3"
 			};
@@ -574,9 +574,9 @@ namespace ObvaLix
 				DetailHorizontalOptions = LayoutOptions.End,
 			};
 			mDetailLayouts[CateId.StopWatch].Children.Add(label4);
-			var label5 = new CasioLabel() { Text = ReplaceLineCode(AppResources.guide_stopwatch_mode), AutomationId = "ATLabel_StopWatchLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
+			var label5 = new DordarioLabel() { Text = ReplaceLineCode(AppResources.guide_stopwatch_mode), AutomationId = "ATLabel_StopWatchLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
 			mDetailLayouts[CateId.StopWatch].Children.Add(label5);
-			var label6 = new CasioLabel() { Text = ReplaceLineCode(AppResources.guide_stopwatch_min_s_1_10_1_1000), AutomationId = "ATLabel_StopWatchLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+			var label6 = new DordarioLabel() { Text = ReplaceLineCode(AppResources.guide_stopwatch_min_s_1_10_1_1000), AutomationId = "ATLabel_StopWatchLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
 			mDetailLayouts[CateId.StopWatch].Children.Add(label6);
 
 			mDetailLabels.Add(LabelId.StopWatch_BlnMode, label1);
@@ -621,7 +621,7 @@ namespace ObvaLix
 				DetailHorizontalAlignment = TextAlignment.End
 			};
 			mDetailLayouts[CateId.Timer].Children.Add(label3);
-			var tap3 = new CasioCompoundControl
+			var tap3 = new DordarioCompoundControl
 			{
 				AutomationId = "ATControl_Detail4"
 			};
@@ -637,9 +637,9 @@ namespace ObvaLix
 				DetailHorizontalOptions = LayoutOptions.End,
 			};
 			mDetailLayouts[CateId.Timer].Children.Add(label4);
-			var label5 = new CasioLabel() { Text = AppResources.guide_timer_mode, AutomationId = "ATLabel_TimerLabel1", Style = GuideStyle.GuideLabelStyle() };
+			var label5 = new DordarioLabel() { Text = AppResources.guide_timer_mode, AutomationId = "ATLabel_TimerLabel1", Style = GuideStyle.GuideLabelStyle() };
 			mDetailLayouts[CateId.Timer].Children.Add(label5);
-			var label6 = new CasioLabel() { Text = ReplaceLineCode(AppResources.guide_timer_h_min_s_1_10), AutomationId = "ATLabel_TimerLabel2", Style = GuideStyle.GuideLabelStyle() , HorizontalTextAlignment = TextAlignment.Start };
+			var label6 = new DordarioLabel() { Text = ReplaceLineCode(AppResources.guide_timer_h_min_s_1_10), AutomationId = "ATLabel_TimerLabel2", Style = GuideStyle.GuideLabelStyle() , HorizontalTextAlignment = TextAlignment.Start };
 			mDetailLayouts[CateId.Timer].Children.Add(label6);
 
 			mDetailLabels.Add(LabelId.Timer_BlnMode, label1);
@@ -685,7 +685,7 @@ namespace ObvaLix
 				DetailHorizontalAlignment = TextAlignment.End
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(label3);
-			var tap3 = new CasioCompoundControl
+			var tap3 = new DordarioCompoundControl
 			{
 				AutomationId = "ATControl_Detail5"
 			};
@@ -701,9 +701,9 @@ namespace ObvaLix
 				DetailHorizontalOptions = LayoutOptions.End,
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(label4);
-			var label5 = new CasioLabel() { Text = AppResources.guide_alarm_mode, AutomationId = "ATLabel_AlarmLabel1", Style = GuideStyle.GuideLabelStyle() };
+			var label5 = new DordarioLabel() { Text = AppResources.guide_alarm_mode, AutomationId = "ATLabel_AlarmLabel1", Style = GuideStyle.GuideLabelStyle() };
 			mDetailLayouts[CateId.Alarm].Children.Add(label5);
-			var label6 = new CasioLabel() { Text = AppResources.guide_alarm_time, AutomationId = "ATLabel_AlarmLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+			var label6 = new DordarioLabel() { Text = AppResources.guide_alarm_time, AutomationId = "ATLabel_AlarmLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
 			mDetailLayouts[CateId.Alarm].Children.Add(label6);
 
 			mDetailLabels.Add(LabelId.Alarm_BlnMode, label1);
@@ -773,7 +773,7 @@ namespace ObvaLix
 			var l6Pos = ToScreenPositonTopRight(baseTop, 93, 100, l6Width, l6Height);
 			AbsoluteLayout.SetLayoutFlags(label6, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(label6, new Rectangle(l6Pos.X, l6Pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-			var label7 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode_LblBatteryIndicator);
+			var label7 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode_LblBatteryIndicator);
 			// Measured width plus 2, and the height is measured at that same width so wrapping
 			// matches the space given.
 			var l7Width = GetWidth(label7) + 2;
@@ -781,7 +781,7 @@ namespace ObvaLix
 			var l7Pos = ToScreenPositonBottomLeft(baseTop, 27, 124, l7Width, l7Height);
 			AbsoluteLayout.SetLayoutFlags(label7, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(label7, new Rectangle(l7Pos.X, l7Pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-			var label8 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode_LblDate);
+			var label8 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WatchMode_LblDate);
 			var l8Width = GetWidth(label8);
 			var l8Height = mUtil.GetHeight2(label8, l8Width);
 			var l8Pos = ToScreenPositonTopLeft(baseTop, 46, 100, l8Width, l8Height);
@@ -833,14 +833,14 @@ namespace ObvaLix
 			var l5Pos = ToScreenPositonBottomRight(baseTop, 137, 190 - l4Height - 5, l5Width, l5Height);
 			AbsoluteLayout.SetLayoutFlags(label5, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(label5, new Rectangle(l5Pos.X, l5Pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-			var label6 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWorldTimeMode);
+			var label6 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWorldTimeMode);
 			var l6Width = GetWidth(label6) + 1;
 			var l6Height = mUtil.GetHeight2(label6, l6Width);
 			// Right-anchored at x = 24, mirroring the left label's position in the time tab.
 			var l6Pos = ToScreenPositonBottomRight(baseTop, 24, 124, l6Width, l6Height);
 			AbsoluteLayout.SetLayoutFlags(label6, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(label6, new Rectangle(l6Pos.X, l6Pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-			var label7 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWorldTime);
+			var label7 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWorldTime);
 			var l7Width = GetWidth(label7);
 			var l7Height = mUtil.GetHeight2(label7, l7Width);
 			var l7Pos = ToScreenPositonTopLeft(baseTop, 46, 100, l7Width, l7Height);
@@ -884,14 +884,14 @@ namespace ObvaLix
 			var l4Pos = ToScreenPositonBottomRight(baseTop, 137, 190, l4Width, l4Height);
 			AbsoluteLayout.SetLayoutFlags(label4, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(label4, new Rectangle(l4Pos.X, l4Pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-			var label5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblMode);
+			var label5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblMode);
 			var l5Width = GetWidth(label5);
 			var l5Height = mUtil.GetHeight2(label5, l5Width);
 			// Right-anchored at x = 30.
 			var l5Pos = ToScreenPositonBottomRight(baseTop, 30, 124, l5Width, l5Height);
 			AbsoluteLayout.SetLayoutFlags(label5, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(label5, new Rectangle(l5Pos.X, l5Pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-			var label6 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblStopWatch);
+			var label6 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblStopWatch);
 			var l6Width = GetWidth(label6);
 			var l6Height = mUtil.GetHeight2(label6, l6Width);
 			var l6Pos = ToScreenPositonTopLeft(baseTop, 46, 100, l6Width, l6Height);
@@ -935,14 +935,14 @@ namespace ObvaLix
 			var l4Pos = ToScreenPositonBottomRight(baseTop, 137, 190, l4Width, l4Height);
 			AbsoluteLayout.SetLayoutFlags(label4, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(label4, new Rectangle(l4Pos.X, l4Pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-			var label5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblTimerMode);
+			var label5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblTimerMode);
 			// Two extra units of width, with the height measured at that width.
 			var l5Width = GetWidth(label5) + 2;
 			var l5Height = mUtil.GetHeight2(label5, l5Width);
 			var l5Pos = ToScreenPositonBottomRight(baseTop, 30, 124, l5Width, l5Height);
 			AbsoluteLayout.SetLayoutFlags(label5, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(label5, new Rectangle(l5Pos.X, l5Pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-			var label6 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblTimer);
+			var label6 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblTimer);
 			var l6Width = GetWidth(label6);
 			var l6Height = mUtil.GetHeight2(label6, l6Width);
 			var l6Pos = ToScreenPositonTopLeft(baseTop, 46, 100, l6Width, l6Height);
@@ -986,14 +986,14 @@ namespace ObvaLix
 			var l4Pos = ToScreenPositonBottomRight(baseTop, 137, 190, l4Width, l4Height);
 			AbsoluteLayout.SetLayoutFlags(label4, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(label4, new Rectangle(l4Pos.X, l4Pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-			var label5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblAlarmMode);
+			var label5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblAlarmMode);
 			// One extra unit of width, with the height measured at that width.
 			var l5Width = GetWidth(label5) + 1;
 			var l5Height = mUtil.GetHeight2(label5, l5Width);
 			var l5Pos = ToScreenPositonBottomRight(baseTop, 30, 124, l5Width, l5Height);
 			AbsoluteLayout.SetLayoutFlags(label5, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(label5, new Rectangle(l5Pos.X, l5Pos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-			var label6 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblAlarm);
+			var label6 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblAlarm);
 			var l6Width = GetWidth(label6);
 			var l6Height = mUtil.GetHeight2(label6, l6Width);
 			var l6Pos = ToScreenPositonTopLeft(baseTop, 46, 100, l6Width, l6Height);
@@ -1009,7 +1009,7 @@ namespace ObvaLix
 		/// </summary>
 		private void View3TapArea_Clicked(object aSender, EventArgs aArg)
 		{
-			OnTapAction((CasioCompoundControl)aSender, new GuideTimeReceptionPageQXSL9());
+			OnTapAction((DordarioCompoundControl)aSender, new GuideTimeReceptionPageQXSL9());
 		}
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -149,8 +149,8 @@ namespace ObvaLix
         {
             return aCenterY
                     - (aHeight / 2)
-                    - CasioViewConstants.STATUS_BAR_HEIGHT
-                    - CasioViewConstants.NAVIGATION_BAR_HEIGHT
+                    - DordarioViewConstants.STATUS_BAR_HEIGHT
+                    - DordarioViewConstants.NAVIGATION_BAR_HEIGHT
                     - 61.5;
         }
 
@@ -211,7 +211,7 @@ namespace ObvaLix
             };
             mDetailLayouts[category].Children.Add(labelBlnTimeAdjustment);
 
-            var labelBlnTimeAdjustmentTapArea = new CasioCompoundControl {
+            var labelBlnTimeAdjustmentTapArea = new DordarioCompoundControl {
                 AutomationId = "ATControl_Detail2"
             };
             // The tap area is a separate control laid over the time-adjustment balloon. The
@@ -220,11 +220,11 @@ namespace ObvaLix
             labelBlnTimeAdjustmentTapArea.Clicked += View4TapArea_Clicked;
             mDetailLayouts[category].Children.Add(labelBlnTimeAdjustmentTapArea);
 
-            var labelWorldTime = new CasioLabel { Text = ObvaLix.Resx.AppResources.guide_world_time, AutomationId = "ATLabel_WorldTimeLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+            var labelWorldTime = new DordarioLabel { Text = ObvaLix.Resx.AppResources.guide_world_time, AutomationId = "ATLabel_WorldTimeLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
             mDetailLayouts[category].Children.Add(labelWorldTime);
-            var labelLight     = new CasioLabel { Text = ObvaLix.Resx.AppResources.guide_illumination,         AutomationId = "ATLabel_WorldTimeLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
+            var labelLight     = new DordarioLabel { Text = ObvaLix.Resx.AppResources.guide_illumination,         AutomationId = "ATLabel_WorldTimeLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
             mDetailLayouts[category].Children.Add(labelLight);
-            var labelWeek      = new CasioLabel { Text = ObvaLix.Resx.AppResources.guide_day,                   AutomationId = "ATLabel_WorldTimeLabel3", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+            var labelWeek      = new DordarioLabel { Text = ObvaLix.Resx.AppResources.guide_day,                   AutomationId = "ATLabel_WorldTimeLabel3", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
             mDetailLayouts[category].Children.Add(labelWeek);
 
             // Dictionary.Add throws on a duplicate key. Each LabelId must be added exactly once,
@@ -256,15 +256,15 @@ namespace ObvaLix
             };
             mDetailLayouts[category].Children.Add(labelBlnMode);
 
-            var labelLblHandSec   = new CasioLabel        { Text = ReplaceLineCode(ObvaLix.Resx.AppResources.guide_stopwatch_seconds), AutomationId = "ATLabel_StopWatchLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+            var labelLblHandSec   = new DordarioLabel        { Text = ReplaceLineCode(ObvaLix.Resx.AppResources.guide_stopwatch_seconds), AutomationId = "ATLabel_StopWatchLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
             mDetailLayouts[category].Children.Add(labelLblHandSec);
-            var labelLblMode      = new CasioLabel        { Text = ReplaceLineCode(ObvaLix.Resx.AppResources.guide_stopwatch_mode),    AutomationId = "ATLabel_StopWatchLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+            var labelLblMode      = new DordarioLabel        { Text = ReplaceLineCode(ObvaLix.Resx.AppResources.guide_stopwatch_mode),    AutomationId = "ATLabel_StopWatchLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
             mDetailLayouts[category].Children.Add(labelLblMode);
-            var labelLblStartStop = new CasioLabel        { Text = ObvaLix.Resx.AppResources.guide_start_stop,                               AutomationId = "ATLabel_StopWatchLabel3", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
+            var labelLblStartStop = new DordarioLabel        { Text = ObvaLix.Resx.AppResources.guide_start_stop,                               AutomationId = "ATLabel_StopWatchLabel3", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
             mDetailLayouts[category].Children.Add(labelLblStartStop);
-            var labelLblResetFlyback = new CasioLabel     { Text = ObvaLix.Resx.AppResources.guide_reset_fly_back,                           AutomationId = "ATLabel_StopWatchLabel4", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
+            var labelLblResetFlyback = new DordarioLabel     { Text = ObvaLix.Resx.AppResources.guide_reset_fly_back,                           AutomationId = "ATLabel_StopWatchLabel4", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
             mDetailLayouts[category].Children.Add(labelLblResetFlyback);
-            var labelLblHandHourMin = new CasioLabel   { Text = ReplaceLineCode(ObvaLix.Resx.AppResources.guide_stopwatch_hours_minutes), AutomationId = "ATLabel_StopWatchLabel5", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+            var labelLblHandHourMin = new DordarioLabel   { Text = ReplaceLineCode(ObvaLix.Resx.AppResources.guide_stopwatch_hours_minutes), AutomationId = "ATLabel_StopWatchLabel5", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
             mDetailLayouts[category].Children.Add(labelLblHandHourMin);
 
 
@@ -292,15 +292,15 @@ namespace ObvaLix
             };
             mDetailLayouts[category].Children.Add(labelBlnMode);
 
-            var labelLblHandSec   = new CasioLabel        { Text = ReplaceLineCode(ObvaLix.Resx.AppResources.guide_timer_seconds),  AutomationId = "ATLabel_TimerLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+            var labelLblHandSec   = new DordarioLabel        { Text = ReplaceLineCode(ObvaLix.Resx.AppResources.guide_timer_seconds),  AutomationId = "ATLabel_TimerLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
             mDetailLayouts[category].Children.Add(labelLblHandSec);
-            var labelLblMode      = new CasioLabel        { Text = ObvaLix.Resx.AppResources.guide_timer_mode, AutomationId = "ATLabel_TimerLabel2", Style = GuideStyle.GuideLabelStyle(),  HorizontalTextAlignment = TextAlignment.Start };
+            var labelLblMode      = new DordarioLabel        { Text = ObvaLix.Resx.AppResources.guide_timer_mode, AutomationId = "ATLabel_TimerLabel2", Style = GuideStyle.GuideLabelStyle(),  HorizontalTextAlignment = TextAlignment.Start };
             mDetailLayouts[category].Children.Add(labelLblMode);
-            var labelLblStartStop = new CasioLabel        { Text = ObvaLix.Resx.AppResources.guide_start_stop,                      AutomationId = "ATLabel_TimerLabel3", Style = GuideStyle.GuideLabelStyle(),  HorizontalTextAlignment = TextAlignment.End };
+            var labelLblStartStop = new DordarioLabel        { Text = ObvaLix.Resx.AppResources.guide_start_stop,                      AutomationId = "ATLabel_TimerLabel3", Style = GuideStyle.GuideLabelStyle(),  HorizontalTextAlignment = TextAlignment.End };
             mDetailLayouts[category].Children.Add(labelLblStartStop);
-            var labelLblReset     = new CasioLabel        { Text = ObvaLix.Resx.AppResources.guide_reset,                           AutomationId = "ATLabel_TimerLabel4", Style = GuideStyle.GuideLabelStyle(),  HorizontalTextAlignment = TextAlignment.End };
+            var labelLblReset     = new DordarioLabel        { Text = ObvaLix.Resx.AppResources.guide_reset,                           AutomationId = "ATLabel_TimerLabel4", Style = GuideStyle.GuideLabelStyle(),  HorizontalTextAlignment = TextAlignment.End };
             mDetailLayouts[category].Children.Add(labelLblReset);
-            var labelLblHandHourMin = new CasioLabel   { Text = ReplaceLineCode(ObvaLix.Resx.AppResources.guide_timer_hours_minutes), AutomationId = "ATLabel_TimerLabel5", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+            var labelLblHandHourMin = new DordarioLabel   { Text = ReplaceLineCode(ObvaLix.Resx.AppResources.guide_timer_hours_minutes), AutomationId = "ATLabel_TimerLabel5", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
             mDetailLayouts[category].Children.Add(labelLblHandHourMin);
 
 
@@ -328,15 +328,15 @@ namespace ObvaLix
             };
             mDetailLayouts[category].Children.Add(labelBlnMode);
 
-            var labelLblOnOff    = new CasioLabel { Text = ObvaLix.Resx.AppResources.guide_alarm_on_off, AutomationId = "ATLabel_AlarmLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+            var labelLblOnOff    = new DordarioLabel { Text = ObvaLix.Resx.AppResources.guide_alarm_on_off, AutomationId = "ATLabel_AlarmLabel1", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
             mDetailLayouts[category].Children.Add(labelLblOnOff);
-            var labelLblMode     = new CasioLabel { Text = ObvaLix.Resx.AppResources.guide_alarm_mode,    AutomationId = "ATLabel_AlarmLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+            var labelLblMode     = new DordarioLabel { Text = ObvaLix.Resx.AppResources.guide_alarm_mode,    AutomationId = "ATLabel_AlarmLabel2", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
             mDetailLayouts[category].Children.Add(labelLblMode);
             // The same on/off caption appears a second time on the other side of the watch, for a
             // different button.
-            var labelLblSwapOnOff= new CasioLabel { Text = ObvaLix.Resx.AppResources.guide_alarm_on_off, AutomationId = "ATLabel_AlarmLabel3", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
+            var labelLblSwapOnOff= new DordarioLabel { Text = ObvaLix.Resx.AppResources.guide_alarm_on_off, AutomationId = "ATLabel_AlarmLabel3", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.End };
             mDetailLayouts[category].Children.Add(labelLblSwapOnOff);
-            var labelLblAlarm    = new CasioLabel { Text = ObvaLix.Resx.AppResources.guide_alarm_time,   AutomationId = "ATLabel_AlarmLabel4", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
+            var labelLblAlarm    = new DordarioLabel { Text = ObvaLix.Resx.AppResources.guide_alarm_time,   AutomationId = "ATLabel_AlarmLabel4", Style = GuideStyle.GuideLabelStyle(), HorizontalTextAlignment = TextAlignment.Start };
             mDetailLayouts[category].Children.Add(labelLblAlarm);
 
 
@@ -409,7 +409,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tapArea, new Rectangle(point.X, point.Y, width, height));
 
             // Lbl-WorldTime
-            var label2 = (CasioLabel)mDetailLabels[LabelId.WorldTime_LblWorldTime];
+            var label2 = (DordarioLabel)mDetailLabels[LabelId.WorldTime_LblWorldTime];
             width = GetWidth(label2) + 1;
             // The label height is measured at the chosen width. A wrapped label is therefore
             // positioned by its real multi-line height.
@@ -419,7 +419,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label2,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Lbl-Light
-            var label6 = (CasioLabel)mDetailLabels[LabelId.WorldTime_LblLight];
+            var label6 = (DordarioLabel)mDetailLabels[LabelId.WorldTime_LblLight];
             width = GetWidth(label6) + 1;
             height= mUtil.GetHeight2(label6, width);
             // A negative x offset places this label on the opposite side of the watch centre from
@@ -429,7 +429,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label6,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Lbl-Week
-            var label7 = (CasioLabel)mDetailLabels[LabelId.WorldTime_LblWeek];
+            var label7 = (DordarioLabel)mDetailLabels[LabelId.WorldTime_LblWeek];
             width = GetWidth(label7) + 1;
             height= mUtil.GetHeight2(label7, width);
             point = ToScreenPositonTopLeft(y0, 140, 166, width, height);
@@ -456,7 +456,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // label2
-            var label2 = (CasioLabel)mDetailLabels[LabelId.StopWatch_LblHandSec];
+            var label2 = (DordarioLabel)mDetailLabels[LabelId.StopWatch_LblHandSec];
             width = GetWidth(label2);
             height= mUtil.GetHeight2(label2, width);
             point = ToScreenPositonTopLeft(y0, 140, 166, width, height);
@@ -464,7 +464,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label2,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // label
-            var label3 = (CasioLabel)mDetailLabels[LabelId.StopWatch_LblMode];
+            var label3 = (DordarioLabel)mDetailLabels[LabelId.StopWatch_LblMode];
             width = GetWidth(label3);
             height= mUtil.GetHeight2(label3, width);
             // The Mode label sits at x -31 here but at -36 in Timer and Alarm. These per-mode
@@ -474,7 +474,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label3,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // label
-            var label4 = (CasioLabel)mDetailLabels[LabelId.StopWatch_LblStartStop];
+            var label4 = (DordarioLabel)mDetailLabels[LabelId.StopWatch_LblStartStop];
             width = GetWidth(label4);
             height= mUtil.GetHeight2(label4, width);
             point = ToScreenPositonTopRight(y0, 140, 166, width, height);
@@ -482,7 +482,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label4,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // label
-            var label5 = (CasioLabel)mDetailLabels[LabelId.StopWatch_LblResetFlyback];
+            var label5 = (DordarioLabel)mDetailLabels[LabelId.StopWatch_LblResetFlyback];
             // A 1-unit margin is added only for this right-side label; the others in this mode use
             // the measured width as is.
             width = GetWidth(label5) + 1;
@@ -492,7 +492,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label5,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // label
-            var label6 = (CasioLabel)mDetailLabels[LabelId.StopWatch_LblHandHourMin];
+            var label6 = (DordarioLabel)mDetailLabels[LabelId.StopWatch_LblHandHourMin];
             width = GetWidth(label6);
             height= mUtil.GetHeight2(label6, width);
             // The hour/minute label is placed at 8, 139. Timer and Alarm use the same offsets,
@@ -520,7 +520,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Label
-            var label2 = (CasioLabel)mDetailLabels[LabelId.Timer_LblHandSec];
+            var label2 = (DordarioLabel)mDetailLabels[LabelId.Timer_LblHandSec];
             width = GetWidth(label2);
             height= mUtil.GetHeight2(label2, width);
             point = ToScreenPositonTopLeft(y0, 140, 166, width, height);
@@ -528,7 +528,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label2,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Label
-            var label3 = (CasioLabel)mDetailLabels[LabelId.Timer_LblMode];
+            var label3 = (DordarioLabel)mDetailLabels[LabelId.Timer_LblMode];
             width = GetWidth(label3);
             height= mUtil.GetHeight2(label3, width);
             point = ToScreenPositonTopLeft(y0, -36, 130, width, height);
@@ -536,7 +536,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label3,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Label
-            var label4 = (CasioLabel)mDetailLabels[LabelId.Timer_LblStartStop];
+            var label4 = (DordarioLabel)mDetailLabels[LabelId.Timer_LblStartStop];
             width = GetWidth(label4);
             height= mUtil.GetHeight2(label4, width);
             point = ToScreenPositonTopRight(y0, 140, 166, width, height);
@@ -544,7 +544,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label4,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Label
-            var label5 = (CasioLabel)mDetailLabels[LabelId.Timer_LblReset];
+            var label5 = (DordarioLabel)mDetailLabels[LabelId.Timer_LblReset];
             width = GetWidth(label5) + 1;
             height= mUtil.GetHeight2(label5, width);
             point = ToScreenPositonBottomRight(y0, 140, 190, width, height);
@@ -552,7 +552,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label5,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Label
-            var label6 = (CasioLabel)mDetailLabels[LabelId.Timer_LblHandHourMin];
+            var label6 = (DordarioLabel)mDetailLabels[LabelId.Timer_LblHandHourMin];
             width = GetWidth(label6);
             height= mUtil.GetHeight2(label6, width);
             point = ToScreenPositonBottomLeft(y0, 8, 139, width, height);
@@ -578,7 +578,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Label OnOff
-            var label2 = (CasioLabel)mDetailLabels[LabelId.Alarm_LblOnOff];
+            var label2 = (DordarioLabel)mDetailLabels[LabelId.Alarm_LblOnOff];
             width = GetWidth(label2) + 1;
             height= mUtil.GetHeight2(label2, width);
             point = ToScreenPositonTopLeft(y0, 140, 166, width, height);
@@ -586,7 +586,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label2,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Label Mode
-            var label3 = (CasioLabel)mDetailLabels[LabelId.Alarm_LblMode];
+            var label3 = (DordarioLabel)mDetailLabels[LabelId.Alarm_LblMode];
             width = GetWidth(label3);
             height= mUtil.GetHeight2(label3, width);
             point = ToScreenPositonTopLeft(y0, -36, 130, width, height);
@@ -594,7 +594,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label3,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Label Swap OnOff
-            var label4 = (CasioLabel)mDetailLabels[LabelId.Alarm_LblSwapOnOff];
+            var label4 = (DordarioLabel)mDetailLabels[LabelId.Alarm_LblSwapOnOff];
             width = GetWidth(label4) + 1;
             height= mUtil.GetHeight2(label4, width);
             point = ToScreenPositonBottomRight(y0, 140, 190, width, height);
@@ -602,7 +602,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label4,  new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // Label Alarm
-            var label5 = (CasioLabel)mDetailLabels[LabelId.Alarm_LblAlarm];
+            var label5 = (DordarioLabel)mDetailLabels[LabelId.Alarm_LblAlarm];
             // A 2-unit width margin is added before measuring the height. A slightly wider
             // measurement can reduce wrapping and so change the computed height.
             width = GetWidth(label5) + 2;
@@ -624,7 +624,7 @@ namespace ObvaLix
         /// </summary>
         void View4TapArea_Clicked(object aSender, EventArgs aArg)
         {
-            OnTapAction((CasioCompoundControl)aSender, new GuideTimeReceptionPageQXSQ9());
+            OnTapAction((DordarioCompoundControl)aSender, new GuideTimeReceptionPageQXSQ9());
         }
 
 

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
@@ -120,7 +120,7 @@ namespace ObvaLix
                 // order). For y 316 and height 442 on Android this gives 316 - 221 - 63 = 32 minus
                 // the navigation bar height; on iOS it is 20 lower.
                 this.mAbsoluteY = y - height / 2 -
-                    CasioViewConstants.NAVIGATION_BAR_HEIGHT - 63f - Device.OnPlatform<float>(20f, 0f, 0f);
+                    DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 63f - Device.OnPlatform<float>(20f, 0f, 0f);
             }
 
         }
@@ -429,13 +429,13 @@ namespace ObvaLix
 
             // Invisible control placed exactly over the connection balloon by the layout method,
             // giving the balloon a tap target that opens the connection guide.
-            CasioCompoundControl i_quickGuide_BlnConnect = new CasioCompoundControl()
+            DordarioCompoundControl i_quickGuide_BlnConnect = new DordarioCompoundControl()
             {
                 AutomationId = "ATControl_Detail1"
             };
             // The target page is created only when the tap happens, not while the guide is built.
             i_quickGuide_BlnConnect.Clicked += (sender, e) => OnTapAction(
-                (CasioCompoundControl)sender, new GuideBLEConnectionPageQXST8());
+                (DordarioCompoundControl)sender, new GuideBLEConnectionPageQXST8());
             this.mDetailLayouts[CateId.WorldTime].Children.Add(i_quickGuide_BlnConnect);
 
             GuideBalloonView guide_wt_view7 = new GuideBalloonView(GuideBalloonView.WinType.TitleAndLinkNone)
@@ -462,12 +462,12 @@ namespace ObvaLix
 
             // Tap area later given the same bounds as the battery balloon; opens the battery state
             // guide.
-            CasioCompoundControl i_quickGuide_BlnBatteryState = new CasioCompoundControl()
+            DordarioCompoundControl i_quickGuide_BlnBatteryState = new DordarioCompoundControl()
             {
                 AutomationId = "ATControl_Detail2"
             };
             i_quickGuide_BlnBatteryState.Clicked += (sender, e) => OnTapAction(
-                (CasioCompoundControl)sender, new GuideBatteryStateQXST8());
+                (DordarioCompoundControl)sender, new GuideBatteryStateQXST8());
             this.mDetailLayouts[CateId.WorldTime].Children.Add(i_quickGuide_BlnBatteryState);
 
             GuideBalloonView guide_wt_view5 = new GuideBalloonView(GuideBalloonView.WinType.TitleAndLinkNext)
@@ -483,12 +483,12 @@ namespace ObvaLix
 
             // Tap area later given the same bounds as the time reception balloon; opens the time
             // reception guide.
-            CasioCompoundControl i_quickGuide_BlnTimeReception = new CasioCompoundControl()
+            DordarioCompoundControl i_quickGuide_BlnTimeReception = new DordarioCompoundControl()
             {
                 AutomationId = "ATControl_Detail3"
             };
             i_quickGuide_BlnTimeReception.Clicked += (sender, e) => OnTapAction(
-                (CasioCompoundControl)sender, new GuideTimeReceptionPageQXST8());
+                (DordarioCompoundControl)sender, new GuideTimeReceptionPageQXST8());
             this.mDetailLayouts[CateId.WorldTime].Children.Add(i_quickGuide_BlnTimeReception);
 
             GuideBalloonView guide_wt_view6 = new GuideBalloonView(GuideBalloonView.WinType.H_TitleAndLinkNone)
@@ -502,7 +502,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.WorldTime].Children.Add(guide_wt_view6);
 
-            CasioLabel i_quickGuide_LblWeek = new CasioLabel
+            DordarioLabel i_quickGuide_LblWeek = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_day,
                 AutomationId = "ATLabel_WorldTimeLabel2",
@@ -511,7 +511,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.WorldTime].Children.Add(i_quickGuide_LblWeek);
 
-            CasioLabel i_quickGuide_LblWorldTime = new CasioLabel
+            DordarioLabel i_quickGuide_LblWorldTime = new DordarioLabel
             {
                 Text = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_world_time),
                 AutomationId = "ATLabel_WorldTimeLabel3",
@@ -520,7 +520,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.WorldTime].Children.Add(i_quickGuide_LblWorldTime);
 
-            CasioLabel i_quickGuide_LblMinuteSynchronization = new CasioLabel
+            DordarioLabel i_quickGuide_LblMinuteSynchronization = new DordarioLabel
             {
                 Text = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.world_time_synchronization),
                 AutomationId = "ATLabel_WorldTimeLabel4",
@@ -581,12 +581,12 @@ namespace ObvaLix
 
             // The automation IDs on tap areas are numbered across the whole page rather than per
             // category, so the same ID can appear in two categories.
-            CasioCompoundControl i_quickGuide_BlnConnect = new CasioCompoundControl()
+            DordarioCompoundControl i_quickGuide_BlnConnect = new DordarioCompoundControl()
             {
                 AutomationId = "ATControl_Detail3"
             };
             i_quickGuide_BlnConnect.Clicked += (sender, e) => OnTapAction(
-                (CasioCompoundControl)sender, new GuideBLEConnectionPageQXST8());
+                (DordarioCompoundControl)sender, new GuideBLEConnectionPageQXST8());
             this.mDetailLayouts[CateId.StopWatch].Children.Add(i_quickGuide_BlnConnect);
 
             GuideBalloonView guide_sw_view3 = new GuideBalloonView(GuideBalloonView.WinType.TitleAndLinkNext)
@@ -600,15 +600,15 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.StopWatch].Children.Add(guide_sw_view3);
 
-            CasioCompoundControl i_quickGuide_BlnTimeReception = new CasioCompoundControl()
+            DordarioCompoundControl i_quickGuide_BlnTimeReception = new DordarioCompoundControl()
             {
                 AutomationId = "ATControl_Detail4"
             };
             i_quickGuide_BlnTimeReception.Clicked += (sender, e) => OnTapAction(
-                (CasioCompoundControl)sender, new GuideTimeReceptionPageQXST8());
+                (DordarioCompoundControl)sender, new GuideTimeReceptionPageQXST8());
             this.mDetailLayouts[CateId.StopWatch].Children.Add(i_quickGuide_BlnTimeReception);
 
-            CasioLabel i_quickGuide_LblHandSec = new CasioLabel
+            DordarioLabel i_quickGuide_LblHandSec = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_stopwatch_seconds,
                 AutomationId = "ATLabel_StopWatchLabel1",
@@ -617,7 +617,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.StopWatch].Children.Add(i_quickGuide_LblHandSec);
 
-            CasioLabel i_quickGuide_LblHandHourMin = new CasioLabel
+            DordarioLabel i_quickGuide_LblHandHourMin = new DordarioLabel
             {
                 Text = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_stopwatch_hours_minutes),
                 AutomationId = "ATLabel_StopWatchLabel2",
@@ -626,7 +626,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.StopWatch].Children.Add(i_quickGuide_LblHandHourMin);
 
-            CasioLabel i_quickGuide_LblMode = new CasioLabel
+            DordarioLabel i_quickGuide_LblMode = new DordarioLabel
             {
                 Text = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_stopwatch_mode),
                 AutomationId = "ATLabel_StopWatchLabel3",
@@ -635,7 +635,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.StopWatch].Children.Add(i_quickGuide_LblMode);
 
-            CasioLabel i_quickGuide_LblStartStop = new CasioLabel
+            DordarioLabel i_quickGuide_LblStartStop = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_start_stop,
                 AutomationId = "ATLabel_StopWatchLabel4",
@@ -644,7 +644,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.StopWatch].Children.Add(i_quickGuide_LblStartStop);
 
-            CasioLabel i_quickGuide_LblReset = new CasioLabel
+            DordarioLabel i_quickGuide_LblReset = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_split_reset,
                 AutomationId = "ATLabel_StopWatchLabel5",
@@ -653,7 +653,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.StopWatch].Children.Add(i_quickGuide_LblReset);
 
-            CasioLabel i_quickGuide_LblMinuteSynchronization = new CasioLabel
+            DordarioLabel i_quickGuide_LblMinuteSynchronization = new DordarioLabel
             {
                 Text = Resx.AppResources.stopwatch_synchronization,
                 AutomationId = "ATLabel_StopWatchLabel6",
@@ -709,12 +709,12 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Timer].Children.Add(guide_timr_view2);
 
-            CasioCompoundControl i_quickGuide_BlnConnect = new CasioCompoundControl()
+            DordarioCompoundControl i_quickGuide_BlnConnect = new DordarioCompoundControl()
             {
                 AutomationId = "ATControl_Detail4"
             };
             i_quickGuide_BlnConnect.Clicked += (sender, e) => OnTapAction(
-                (CasioCompoundControl)sender, new GuideBLEConnectionPageQXST8());
+                (DordarioCompoundControl)sender, new GuideBLEConnectionPageQXST8());
             this.mDetailLayouts[CateId.Timer].Children.Add(i_quickGuide_BlnConnect);
 
             GuideBalloonView guide_timr_view3 = new GuideBalloonView(GuideBalloonView.WinType.TitleAndLinkNext)
@@ -728,15 +728,15 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Timer].Children.Add(guide_timr_view3);
 
-            CasioCompoundControl i_quickGuide_BlnTimeReception = new CasioCompoundControl()
+            DordarioCompoundControl i_quickGuide_BlnTimeReception = new DordarioCompoundControl()
             {
                 AutomationId = "ATControl_Detail5"
             };
             i_quickGuide_BlnTimeReception.Clicked += (sender, e) => OnTapAction(
-                (CasioCompoundControl)sender, new GuideTimeReceptionPageQXST8());
+                (DordarioCompoundControl)sender, new GuideTimeReceptionPageQXST8());
             this.mDetailLayouts[CateId.Timer].Children.Add(i_quickGuide_BlnTimeReception);
 
-            CasioLabel i_quickGuide_LblHandHourMin = new CasioLabel
+            DordarioLabel i_quickGuide_LblHandHourMin = new DordarioLabel
             {
                 Text = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_timer_hours_minutes),
                 AutomationId = "ATLabel_TimerLabel1",
@@ -745,7 +745,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Timer].Children.Add(i_quickGuide_LblHandHourMin);
 
-            CasioLabel i_quickGuide_LblHandSec = new CasioLabel
+            DordarioLabel i_quickGuide_LblHandSec = new DordarioLabel
             {
                 Text = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_timer_seconds),
                 AutomationId = "ATLabel_TimerLabel2",
@@ -754,7 +754,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Timer].Children.Add(i_quickGuide_LblHandSec);
 
-            CasioLabel i_quickGuide_LblMode = new CasioLabel
+            DordarioLabel i_quickGuide_LblMode = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_timer_mode,
                 AutomationId = "ATLabel_TimerLabel3",
@@ -763,7 +763,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Timer].Children.Add(i_quickGuide_LblMode);
 
-            CasioLabel i_quickGuide_LblStartStop = new CasioLabel
+            DordarioLabel i_quickGuide_LblStartStop = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_start_stop,
                 AutomationId = "ATLabel_TimerLabel4",
@@ -772,7 +772,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Timer].Children.Add(i_quickGuide_LblStartStop);
 
-            CasioLabel i_quickGuide_LblReset = new CasioLabel
+            DordarioLabel i_quickGuide_LblReset = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_reset,
                 AutomationId = "ATLabel_TimerLabel5",
@@ -781,7 +781,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Timer].Children.Add(i_quickGuide_LblReset);
 
-            CasioLabel i_quickGuide_LblMinuteSynchronization = new CasioLabel
+            DordarioLabel i_quickGuide_LblMinuteSynchronization = new DordarioLabel
             {
                 Text = Resx.AppResources.timer_synchronization,
                 AutomationId = "ATLabel_TimerLabel6",
@@ -835,12 +835,12 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Alarm].Children.Add(guide_al_view2);
 
-            CasioCompoundControl i_quickGuide_BlnConnect = new CasioCompoundControl()
+            DordarioCompoundControl i_quickGuide_BlnConnect = new DordarioCompoundControl()
             {
                 AutomationId = "ATControl_Detail5"
             };
             i_quickGuide_BlnConnect.Clicked += (sender, e) => OnTapAction(
-                (CasioCompoundControl)sender, new GuideBLEConnectionPageQXST8());
+                (DordarioCompoundControl)sender, new GuideBLEConnectionPageQXST8());
             this.mDetailLayouts[CateId.Alarm].Children.Add(i_quickGuide_BlnConnect);
 
             GuideBalloonView guide_al_view3 = new GuideBalloonView(GuideBalloonView.WinType.TitleAndLinkNext)
@@ -854,15 +854,15 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Alarm].Children.Add(guide_al_view3);
 
-            CasioCompoundControl i_quickGuide_BlnTimeReception = new CasioCompoundControl()
+            DordarioCompoundControl i_quickGuide_BlnTimeReception = new DordarioCompoundControl()
             {
                 AutomationId = "ATControl_Detail6"
             };
             i_quickGuide_BlnTimeReception.Clicked += (sender, e) => OnTapAction(
-                (CasioCompoundControl)sender, new GuideTimeReceptionPageQXST8());
+                (DordarioCompoundControl)sender, new GuideTimeReceptionPageQXST8());
             this.mDetailLayouts[CateId.Alarm].Children.Add(i_quickGuide_BlnTimeReception);
 
-            CasioLabel i_quickGuide_LblHandHourMin = new CasioLabel
+            DordarioLabel i_quickGuide_LblHandHourMin = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_alarm_time,
                 AutomationId = "ATLabel_AlarmLabel1",
@@ -871,7 +871,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Alarm].Children.Add(i_quickGuide_LblHandHourMin);
 
-            CasioLabel i_quickGuide_LblSwapOnOff = new CasioLabel
+            DordarioLabel i_quickGuide_LblSwapOnOff = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_alarm_on_off,
                 AutomationId = "ATLabel_AlarmLabel2",
@@ -880,7 +880,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Alarm].Children.Add(i_quickGuide_LblSwapOnOff);
 
-            CasioLabel i_quickGuide_LblMode = new CasioLabel
+            DordarioLabel i_quickGuide_LblMode = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_alarm_mode,
                 AutomationId = "ATLabel_AlarmLabel3",
@@ -889,7 +889,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Alarm].Children.Add(i_quickGuide_LblMode);
 
-            CasioLabel i_quickGuide_LblMinuteSynchronization1 = new CasioLabel
+            DordarioLabel i_quickGuide_LblMinuteSynchronization1 = new DordarioLabel
             {
                 Text = Resx.AppResources.alarm_synchronization,
                 AutomationId = "ATLabel_AlarmLabel4",
@@ -898,7 +898,7 @@ namespace ObvaLix
             };
             this.mDetailLayouts[CateId.Alarm].Children.Add(i_quickGuide_LblMinuteSynchronization1);
 
-            CasioLabel i_quickGuide_LblMinuteSynchronization2 = new CasioLabel
+            DordarioLabel i_quickGuide_LblMinuteSynchronization2 = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_alarm_on_off,
                 AutomationId = "ATLabel_AlarmLabel5",
@@ -936,7 +936,7 @@ namespace ObvaLix
             // CategoryBarHeight, and 20 more on iOS. The other three layout methods repeat this
             // formula, so a change to the bar height or the 316 centre must be made in all four
             // places and in InitializeView.
-            double h = 316d - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5
+            double h = 316d - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5
                 - Device.OnPlatform<float>(20f, 0f, 0f);
 
             //
@@ -1120,7 +1120,7 @@ namespace ObvaLix
 
 
                 // 曜日 //
-                CasioLabel view_8 = (CasioLabel)
+                DordarioLabel view_8 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWeek);
                 // Plain labels are measured differently from balloons: the width comes from the
                 // base class and the platform service returns the wrapped height for that width.
@@ -1138,7 +1138,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // 国際時刻 //
-                CasioLabel view_9 = (CasioLabel)
+                DordarioLabel view_9 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWorldTime);
                 // One point added before measuring so the text is not wrapped earlier than the
                 // width used for placement; the height is computed for that same padded width.
@@ -1156,7 +1156,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // 分合わせ //
-                CasioLabel view_10 = (CasioLabel)
+                DordarioLabel view_10 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblMinuteSynchronization);
                 double w10 = GetWidth(view_10);
                 double h10 = depen_.GetHeight2(view_10, w10);
@@ -1189,7 +1189,7 @@ namespace ObvaLix
         {
             IDependencyUtils depen_ = DependencyService.Get<IDependencyUtils>();
 
-            double h = 316d - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5
+            double h = 316d - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5
                 - Device.OnPlatform<float>(20f, 0f, 0f);
 
             //
@@ -1283,7 +1283,7 @@ namespace ObvaLix
 
 
                 // 秒針 //
-                CasioLabel view_0 = (CasioLabel)
+                DordarioLabel view_0 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblHandSec);
                 double w0 = GetWidth(view_0);
                 double h0 = depen_.GetHeight2(view_0, w0);
@@ -1299,7 +1299,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // 時分針 //
-                CasioLabel view_1 = (CasioLabel)
+                DordarioLabel view_1 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblHandHourMin);
                 double w1 = GetWidth(view_1);
                 double h1 = depen_.GetHeight2(view_1, w1);
@@ -1315,7 +1315,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // モード //
-                CasioLabel view_5 = (CasioLabel)
+                DordarioLabel view_5 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblMode);
                 double w5 = GetWidth(view_5);
                 double h5 = depen_.GetHeight2(view_5, w5);
@@ -1331,7 +1331,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // スタート／ストップ //
-                CasioLabel view_6 = (CasioLabel)
+                DordarioLabel view_6 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblStartStop);
                 double w6 = GetWidth(view_6);
                 double h6 = depen_.GetHeight2(view_6, w6);
@@ -1347,7 +1347,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // スプリット／リセット //
-                CasioLabel view_7 = (CasioLabel)
+                DordarioLabel view_7 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblReset);
                 // One extra point keeps the measured height and the placement consistent with the
                 // width actually given to the label.
@@ -1365,7 +1365,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // 分合わせ //
-                CasioLabel view_8 = (CasioLabel)
+                DordarioLabel view_8 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblMinuteSynchronization);
                 double w8 = GetWidth(view_8);
                 double h8 = depen_.GetHeight2(view_8, w8);
@@ -1399,7 +1399,7 @@ namespace ObvaLix
         {
             IDependencyUtils depen_ = DependencyService.Get<IDependencyUtils>();
 
-            double h = 316d - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5
+            double h = 316d - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5
                 - Device.OnPlatform<float>(20f, 0f, 0f);
 
             //
@@ -1490,7 +1490,7 @@ namespace ObvaLix
 
 
                 // 時分針 //
-                CasioLabel view_1 = (CasioLabel)
+                DordarioLabel view_1 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.Timer_LblHandHourMin);
                 double w1 = GetWidth(view_1);
                 double h1 = depen_.GetHeight2(view_1, w1);
@@ -1506,7 +1506,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // 秒針 //
-                CasioLabel view_0 = (CasioLabel)
+                DordarioLabel view_0 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.Timer_LblHandSec);
                 double w0 = GetWidth(view_0);
                 double h0 = depen_.GetHeight2(view_0, w0);
@@ -1522,7 +1522,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // モード //
-                CasioLabel view_5 = (CasioLabel)
+                DordarioLabel view_5 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.Timer_LblMode);
                 double w5 = GetWidth(view_5);
                 double h5 = depen_.GetHeight2(view_5, w5);
@@ -1538,7 +1538,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // スタート／ストップ //
-                CasioLabel view_6 = (CasioLabel)
+                DordarioLabel view_6 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.Timer_LblStartStop);
                 double w6 = GetWidth(view_6);
                 double h6 = depen_.GetHeight2(view_6, w6);
@@ -1554,7 +1554,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // リセット //
-                CasioLabel view_7 = (CasioLabel)
+                DordarioLabel view_7 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.Timer_LblReset);
                 // Padded by one point before measuring, as for the stopwatch reset label.
                 double w7 = GetWidth(view_7) + 1;
@@ -1571,7 +1571,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // 分合わせ //
-                CasioLabel view_8 = (CasioLabel)
+                DordarioLabel view_8 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.Timer_LblMinuteSynchronization);
                 double w8 = GetWidth(view_8);
                 double h8 = depen_.GetHeight2(view_8, w8);
@@ -1606,7 +1606,7 @@ namespace ObvaLix
         {
             IDependencyUtils depen_ = DependencyService.Get<IDependencyUtils>();
 
-            double h = 316d - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5
+            double h = 316d - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5
                 - Device.OnPlatform<float>(20f, 0f, 0f);
 
             //
@@ -1700,7 +1700,7 @@ namespace ObvaLix
 
 
                 // 時分針 //
-                CasioLabel view_1 = (CasioLabel)
+                DordarioLabel view_1 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblHandHourMin);
                 // Two points of padding here, one more than the other padded labels, before the
                 // wrapped height is measured.
@@ -1718,7 +1718,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // ススワップ点灯／時報点灯  //
-                CasioLabel view_21 = (CasioLabel)
+                DordarioLabel view_21 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblSwapOnOff);
                 // One point of padding, then anchored at the bottom right 140, 190.
                 double w21 = GetWidth(view_21) + 1;
@@ -1736,7 +1736,7 @@ namespace ObvaLix
 
 
                 // モード //
-                CasioLabel view_5 = (CasioLabel)
+                DordarioLabel view_5 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblMode);
                 double w5 = GetWidth(view_5);
                 double h5 = depen_.GetHeight2(view_5, w5);
@@ -1752,7 +1752,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // 時分合わせ //
-                CasioLabel view_8 = (CasioLabel)
+                DordarioLabel view_8 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblMinuteSynchronization1);
                 double w8 = GetWidth(view_8);
                 double h8 = depen_.GetHeight2(view_8, w8);
@@ -1768,7 +1768,7 @@ namespace ObvaLix
                     AbsoluteLayout.AutoSize));
 
                 // スワップ点灯／時報点灯 //
-                CasioLabel view_9 = (CasioLabel)
+                DordarioLabel view_9 = (DordarioLabel)
                     this.mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblMinuteSynchronization2);
                 double w9 = GetWidth(view_9);
                 double h9 = depen_.GetHeight2(view_9, w9);

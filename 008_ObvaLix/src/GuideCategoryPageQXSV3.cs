@@ -100,8 +100,8 @@ namespace ObvaLix
 			return (
 			    aCenterY
 			  - aHeight / 2.0
-			  - CasioViewConstants.STATUS_BAR_HEIGHT
-			  - CasioViewConstants.NAVIGATION_BAR_HEIGHT
+			  - DordarioViewConstants.STATUS_BAR_HEIGHT
+			  - DordarioViewConstants.NAVIGATION_BAR_HEIGHT
 			  - 61.5
 			);
 		}
@@ -196,7 +196,7 @@ namespace ObvaLix
 			// The watch view is 500 high, not 380, but it is still centred at 316. The images and
 			// the watch therefore share a centre, and all offsets in the Layout methods are
 			// measured from that centre.
-			mWatchView = WatchView.Create(CASIO_Lib.WatchConstants.WatchModel.Model_QXSV3, WatchView.WatchMode.GuideCategory);
+			mWatchView = WatchView.Create(DORDARIO_Lib.WatchConstants.WatchModel.Model_QXSV3, WatchView.WatchMode.GuideCategory);
 			AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(0.5, CalcWatchTopYpos(316, 500), 266, 500));
 			AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.XProportional);
 
@@ -251,7 +251,7 @@ namespace ObvaLix
 				// The tap area is added right after its balloon, so it lies above the balloon in
 				// the AbsoluteLayout, where later children are drawn on top, and receives the
 				// taps. Layout gives it the balloon's bounds.
-				var tapArea = new CasioCompoundControl() { AutomationId = "ATControl_Detail1", };    // Tap Area
+				var tapArea = new DordarioCompoundControl() { AutomationId = "ATControl_Detail1", };    // Tap Area
 				tapArea.Clicked += View1TapArea_Clicked;
 				mDetailLayouts[CateId.WorldTime].Children.Add(tapArea);
 			}
@@ -271,7 +271,7 @@ namespace ObvaLix
 					Title = Resx.AppResources.guide_hold_3s,
 					TitleAutomationId = "ATLabel_WorldTimeView3Title",
 					TitleHorizontalOptions = LayoutOptions.Start,
-					Detail = GshockAppPage.ReplaceLineCode( Resx.AppResources.guide_home_time_world_time_swapping_vertical ),
+					Detail = GarrezoAppPage.ReplaceLineCode( Resx.AppResources.guide_home_time_world_time_swapping_vertical ),
 					DetailAutomationId = "ATLabel_WorldTimeView3Detail",
 					DetailHorizontalOptions = LayoutOptions.Start,
 				};
@@ -299,21 +299,21 @@ namespace ObvaLix
 			{
 				// This tap area covers balloon #5 and opens the time-reception guide, not the
 				// connection guide.
-				var tapArea = new CasioCompoundControl() { AutomationId = "ATControl_Detail2", };    // Tap Area
+				var tapArea = new DordarioCompoundControl() { AutomationId = "ATControl_Detail2", };    // Tap Area
 				tapArea.Clicked += View5TapArea_Clicked;
 				mDetailLayouts[CateId.WorldTime].Children.Add(tapArea);
 			}
 			{ // #6
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_WorldTimeLabel1",
-					Text = GshockAppPage.ReplaceLineCode( Resx.AppResources.guide_world_time ),
+					Text = GarrezoAppPage.ReplaceLineCode( Resx.AppResources.guide_world_time ),
 					Style = GuideStyle.GuideLabelStyle(),
 					HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Start,
 				};
 				mDetailLayouts[CateId.WorldTime].Children.Add(title);
 			}
 			{ // #7
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_WorldTimeLabel2",
 					Text = Resx.AppResources.guide_day,
 					Style = GuideStyle.GuideLabelStyle(),
@@ -322,9 +322,9 @@ namespace ObvaLix
 				mDetailLayouts[CateId.WorldTime].Children.Add(title);
 			}
 			{ // #8
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_WorldTimeLabel3",
-					Text = GshockAppPage.ReplaceLineCode( Resx.AppResources.guide_24_hour_hand ),
+					Text = GarrezoAppPage.ReplaceLineCode( Resx.AppResources.guide_24_hour_hand ),
 					Style = GuideStyle.GuideLabelStyle(),
 					HorizontalTextAlignment = TextAlignment.End,
 				};
@@ -363,7 +363,7 @@ namespace ObvaLix
 				mDetailLayouts[CateId.StopWatch].Children.Add(balloon);
 			}
 			{
-				var tapArea = new CasioCompoundControl() { AutomationId = "ATControl_Detail3", };    // Tap Area
+				var tapArea = new DordarioCompoundControl() { AutomationId = "ATControl_Detail3", };    // Tap Area
 				tapArea.Clicked += View1TapArea_Clicked;
 				mDetailLayouts[CateId.StopWatch].Children.Add(tapArea);
 			}
@@ -379,16 +379,16 @@ namespace ObvaLix
 				mDetailLayouts[CateId.StopWatch].Children.Add(balloon);
 			}
 			{ // #3
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_StopWatchLabel1",
-					Text = GshockAppPage.ReplaceLineCode( Resx.AppResources.guide_stopwatch_mode ),
+					Text = GarrezoAppPage.ReplaceLineCode( Resx.AppResources.guide_stopwatch_mode ),
 					Style = GuideStyle.GuideLabelStyle(),
 					HorizontalTextAlignment = TextAlignment.Start,
 				};
 				mDetailLayouts[CateId.StopWatch].Children.Add(title);
 			}
 			{ // #4
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_StopWatchLabel2",
 					Text = Resx.AppResources.guide_start_stop,
 					Style = GuideStyle.GuideLabelStyle(),
@@ -397,7 +397,7 @@ namespace ObvaLix
 				mDetailLayouts[CateId.StopWatch].Children.Add(title);
 			}
 			{ // #5
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_StopWatchLabel3",
 					Text = Resx.AppResources.guide_stopwatch_seconds,
 					Style = GuideStyle.GuideLabelStyle(),
@@ -406,7 +406,7 @@ namespace ObvaLix
 				mDetailLayouts[CateId.StopWatch].Children.Add(title);
 			}
 			{ // #6
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_StopWatchLabel4",
 					Text = Resx.AppResources.guide_reset,
 					Style = GuideStyle.GuideLabelStyle(),
@@ -415,9 +415,9 @@ namespace ObvaLix
 				mDetailLayouts[CateId.StopWatch].Children.Add(title);
 			}
 			{ // #7
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_StopWatchLabel5",
-					Text = GshockAppPage.ReplaceLineCode( Resx.AppResources.guide_stopwatch_hours_minutes ),
+					Text = GarrezoAppPage.ReplaceLineCode( Resx.AppResources.guide_stopwatch_hours_minutes ),
 					Style = GuideStyle.GuideLabelStyle(),
 					HorizontalTextAlignment = TextAlignment.Start,
 				};
@@ -453,7 +453,7 @@ namespace ObvaLix
 				mDetailLayouts[CateId.Timer].Children.Add(balloon);
 			}
 			{
-				var tapArea = new CasioCompoundControl() { AutomationId = "ATControl_Detail4", };    // Tap Area
+				var tapArea = new DordarioCompoundControl() { AutomationId = "ATControl_Detail4", };    // Tap Area
 				tapArea.Clicked += View1TapArea_Clicked;
 				mDetailLayouts[CateId.Timer].Children.Add(tapArea);
 			}
@@ -469,7 +469,7 @@ namespace ObvaLix
 				mDetailLayouts[CateId.Timer].Children.Add(balloon);
 			}
 			{ // #3
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_TimerLabel1",
 					Text = Resx.AppResources.guide_timer_mode,
 					Style = GuideStyle.GuideLabelStyle(),
@@ -478,7 +478,7 @@ namespace ObvaLix
 				mDetailLayouts[CateId.Timer].Children.Add(title);
 			}
 			{ // #4
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_TimerLabel2",
 					Text = Resx.AppResources.guide_start_stop,
 					Style = GuideStyle.GuideLabelStyle(),
@@ -487,16 +487,16 @@ namespace ObvaLix
 				mDetailLayouts[CateId.Timer].Children.Add(title);
 			}
 			{ // #5
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_TimerLabel3",
-					Text = GshockAppPage.ReplaceLineCode( Resx.AppResources.guide_timer_seconds ),
+					Text = GarrezoAppPage.ReplaceLineCode( Resx.AppResources.guide_timer_seconds ),
 					Style = GuideStyle.GuideLabelStyle(),
 					HorizontalTextAlignment = Xamarin.Forms.TextAlignment.End,
 				};
 				mDetailLayouts[CateId.Timer].Children.Add(title);
 			}
 			{ // #6
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_TimerLabel4",
 					Text = Resx.AppResources.guide_reset,
 					Style = GuideStyle.GuideLabelStyle(),
@@ -505,9 +505,9 @@ namespace ObvaLix
 				mDetailLayouts[CateId.Timer].Children.Add(title);
 			}
 			{ // #7
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_TimerLabel5",
-					Text = GshockAppPage.ReplaceLineCode( Resx.AppResources.guide_timer_hours_minutes ),
+					Text = GarrezoAppPage.ReplaceLineCode( Resx.AppResources.guide_timer_hours_minutes ),
 					Style = GuideStyle.GuideLabelStyle(),
 					HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Start,
 				};
@@ -544,7 +544,7 @@ namespace ObvaLix
 				mDetailLayouts[CateId.Alarm].Children.Add(balloon);
 			}
 			{
-				var tapArea = new CasioCompoundControl() { AutomationId = "ATControl_Detail5", };    // Tap Area
+				var tapArea = new DordarioCompoundControl() { AutomationId = "ATControl_Detail5", };    // Tap Area
 				tapArea.Clicked += View1TapArea_Clicked;
 				mDetailLayouts[CateId.Alarm].Children.Add(tapArea);
 			}
@@ -561,7 +561,7 @@ namespace ObvaLix
 				mDetailLayouts[CateId.Alarm].Children.Add(balloon);
 			}
 			{ // #3
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_AlarmLabel1",
 					Text = Resx.AppResources.guide_alarm_mode,
 					Style = GuideStyle.GuideLabelStyle(),
@@ -570,7 +570,7 @@ namespace ObvaLix
 				mDetailLayouts[CateId.Alarm].Children.Add(title);
 			}
 			{ // #4
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_AlarmLabel2",
 					Text = Resx.AppResources.guide_alarm_on_off,
 					Style = GuideStyle.GuideLabelStyle(),
@@ -579,7 +579,7 @@ namespace ObvaLix
 				mDetailLayouts[CateId.Alarm].Children.Add(title);
 			}
 			{ // #5
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_AlarmLabel3",
 					Text = Resx.AppResources.guide_alarm_on_off,
 					Style = GuideStyle.GuideLabelStyle(),
@@ -588,7 +588,7 @@ namespace ObvaLix
 				mDetailLayouts[CateId.Alarm].Children.Add(title);
 			}
 			{ // #6
-				var title = new CasioLabel() {
+				var title = new DordarioLabel() {
 					AutomationId = "ATLabel_AlarmLabel4",
 					Text = Resx.AppResources.guide_alarm_time,
 					Style = GuideStyle.GuideLabelStyle(),
@@ -741,7 +741,7 @@ namespace ObvaLix
 					height));
 				
 				// #6
-				var title = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.WorldTime_LblWorldTime);
+				var title = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.WorldTime_LblWorldTime);
 				// The height is measured at the widened width, so the wrap used for positioning
 				// matches the width the label is given.
 				width = GetWidth(title) + 1;
@@ -761,7 +761,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 
 				// #7
-				title = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.WorldTime_LblWeek);
+				title = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.WorldTime_LblWeek);
 				width = GetWidth(title) + 1;
 				height = mUtil.GetHeight2( title, width );
 				
@@ -779,7 +779,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 
 				// #8
-				title = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.WorldTime_LblHand24hour);
+				title = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.WorldTime_LblHand24hour);
 				// No padding is added here, unlike the other two labels in this category.
 				width = GetWidth(title);
 				height = mUtil.GetHeight2( title, width );
@@ -865,7 +865,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 				
 				// #3
-				var label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblMode);
+				var label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblMode);
 				width = GetWidth(label);
 				height = mUtil.GetHeight2( label, width );
 				
@@ -883,7 +883,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 				
 				// #4
-				label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblStartStop);
+				label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblStartStop);
 				width = GetWidth(label);
 				height = mUtil.GetHeight2( label, width );
 				
@@ -901,7 +901,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 				
 				// #5
-				label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblHandSec);
+				label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblHandSec);
 				width = GetWidth(label);
 				height = mUtil.GetHeight2( label, width );
 				
@@ -919,7 +919,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 				
 				// #6
-				label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblReset);
+				label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblReset);
 				// The extra 1 widens the measuring width for both the height and the corner
 				// position.
 				width = GetWidth(label) + 1;
@@ -939,7 +939,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 
 				// #7
-				label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblHandHourMin);
+				label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.StopWatch_LblHandHourMin);
 				width = GetWidth(label);
 				height = mUtil.GetHeight2( label, width );
 				
@@ -1024,7 +1024,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 				
 				// #3
-				var label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblMode);
+				var label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblMode);
 				width = GetWidth(label);
 				height = mUtil.GetHeight2( label, width );
 				
@@ -1042,7 +1042,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 				
 				// #4
-				label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblStartStop);
+				label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblStartStop);
 				width = GetWidth(label);
 				height = mUtil.GetHeight2( label, width );
 				
@@ -1060,7 +1060,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 				
 				// #5
-				label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblHandSec);
+				label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblHandSec);
 				width = GetWidth(label);
 				height = mUtil.GetHeight2( label, width );
 				
@@ -1078,7 +1078,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 				
 				// #6
-				label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblReset);
+				label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblReset);
 				width = GetWidth(label) + 1;
 				height = mUtil.GetHeight2( label, width );
 				
@@ -1096,7 +1096,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 
 				// #7
-				label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblHandHourMin);
+				label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Timer_LblHandHourMin);
 				width = GetWidth(label);
 				height = mUtil.GetHeight2( label, width );
 				
@@ -1181,7 +1181,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 				
 				// #3
-				var label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Alarm_LblMode);
+				var label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Alarm_LblMode);
 				width = GetWidth(label);
 				height = mUtil.GetHeight2( label, width );
 				
@@ -1199,7 +1199,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 				
 				// #4
-				label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Alarm_LblSwapOn);
+				label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Alarm_LblSwapOn);
 				width = GetWidth(label)+1;
 				height = mUtil.GetHeight2( label, width );
 				
@@ -1217,7 +1217,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 				
 				// #5
-				label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Alarm_LblSwapOnOff);
+				label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Alarm_LblSwapOnOff);
 				width = GetWidth(label) + 1;
 				height = mUtil.GetHeight2( label, width );
 				
@@ -1235,7 +1235,7 @@ namespace ObvaLix
 					AbsoluteLayout.AutoSize));
 
 				// #6
-				label = (CasioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Alarm_LblTime);
+				label = (DordarioLabel) DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.Alarm_LblTime);
 				// The extra 2 widens the measuring width, which changes both the wrapped height
 				// and the corner position.
 				width = GetWidth(label) + 2;
@@ -1269,7 +1269,7 @@ namespace ObvaLix
 		/// </summary>
 		private void View1TapArea_Clicked(object aSender, EventArgs aArg)
 		{
-			OnTapAction((CasioCompoundControl) aSender, new GuideBLEConnectionPageQXSV3());
+			OnTapAction((DordarioCompoundControl) aSender, new GuideBLEConnectionPageQXSV3());
 		}
 		
 		/// <summary>
@@ -1278,7 +1278,7 @@ namespace ObvaLix
 		/// </summary>
 		private void View5TapArea_Clicked(object aSender, EventArgs aArg)
 		{
-			OnTapAction((CasioCompoundControl) aSender, new GuideTimeReceptionPageQXSV3());
+			OnTapAction((DordarioCompoundControl) aSender, new GuideTimeReceptionPageQXSV3());
 		}
 	}
 }

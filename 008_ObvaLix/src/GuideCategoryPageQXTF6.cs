@@ -1,5 +1,5 @@
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using SyvoVik;
 using ObvaLix.Resx;
 using ObvaLix.Common;
@@ -126,7 +126,7 @@ namespace ObvaLix
 			// the navigation bar and the 61.5 category bar height are all subtracted. With aHeight
 			// 0 the result is the centre itself in content coordinates. With aHeight 504 it is the
 			// top of the 504-high watch view: the centre minus 252 minus the same offsets.
-			return aCenterY - (aHeight / 2) - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
+			return aCenterY - (aHeight / 2) - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
 		}
 
 
@@ -174,7 +174,7 @@ namespace ObvaLix
             var workCardNum = 0;
             foreach (var cateId in Categories())
             {
-                var workCateLabel = new CasioLabel()
+                var workCateLabel = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_Cate" + (int)cateId,
                     Text = mGuideContent[cateId].CategoryName,
@@ -190,7 +190,7 @@ namespace ObvaLix
                 // a CateId twice, and the layout must be built only once per page.
                 mCategoryLabels.Add(cateId, workCateLabel);
 
-				var workCategory = new CasioCheckboxContainer()
+				var workCategory = new DordarioCheckboxContainer()
 				{
 					AutomationId = "ATCheckbox_Cate" + (int)cateId,
 					StateMode = CheckBoxMode.Radio,
@@ -242,7 +242,7 @@ namespace ObvaLix
             // at x = 0.5.
             for (var i = 1; i < workRow; i++)
             {
-                var workSeparator = new CasioSeparator();
+                var workSeparator = new DordarioSeparator();
                 var workPosX = i / (double)workRow;
                 AbsoluteLayout.SetLayoutFlags(workSeparator, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.HeightProportional);
                 AbsoluteLayout.SetLayoutBounds(workSeparator, new Rectangle(workPosX, 0, 0.5, 0.5));
@@ -253,7 +253,7 @@ namespace ObvaLix
             // and y = 1 pins them to the lower half.
             for (var i = 1; i < workColumn; i++)
             {
-                var workSeparator = new CasioSeparator();
+                var workSeparator = new DordarioSeparator();
                 var workPosY = i / (double)workColumn;
                 AbsoluteLayout.SetLayoutFlags(workSeparator, AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.HeightProportional);
                 AbsoluteLayout.SetLayoutBounds(workSeparator, new Rectangle(workPosY, 1, 0.5, 0.5));
@@ -264,7 +264,7 @@ namespace ObvaLix
             // 0.5 and 1, giving a top edge, a middle line and a bottom edge.
             for (var i = 0; i <= workLineRow; i++)
             {
-                var workSeparator = new CasioSeparator();
+                var workSeparator = new DordarioSeparator();
                 var workPosX = i / (double)workLineRow;
                 AbsoluteLayout.SetLayoutFlags(workSeparator, AbsoluteLayoutFlags.YProportional | AbsoluteLayoutFlags.WidthProportional);
                 AbsoluteLayout.SetLayoutBounds(workSeparator, new Rectangle(0, workPosX, 1, 0.5));
@@ -475,7 +475,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.WatchMode].Children.Add(workDetailCapTimeAdjustment);
 
 			// 時刻修正窓タップ/接続
-			var workDetailCapTimeAdjustmentTapArea = new CasioCompoundControl()
+			var workDetailCapTimeAdjustmentTapArea = new DordarioCompoundControl()
 			{
                 AutomationId = "ATControl_Detail1"
 			};
@@ -532,7 +532,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.WatchMode].Children.Add(workDetailCapBatteryIndicator);
 
 			// バッテリータップ確認
-			var workDetailCapBatteryIndicatorTapArea = new CasioCompoundControl()
+			var workDetailCapBatteryIndicatorTapArea = new DordarioCompoundControl()
 			{
                 AutomationId = "ATControl_Detail7"
 			};
@@ -540,7 +540,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.WatchMode].Children.Add(workDetailCapBatteryIndicatorTapArea);
 
             // 日付
-			var workDetailCapDate = new CasioLabel()
+			var workDetailCapDate = new DordarioLabel()
 			{
                 AutomationId = "ATLabel_WatchModeLabel2",
 				Text = AppResources.guide_date,
@@ -615,7 +615,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.WorldTime].Children.Add(workDetailCapTimeAdjustment);
 
 			// 時刻修正窓タップ/接続
-			var workDetailCapTimeAdjustmentTapArea = new CasioCompoundControl()
+			var workDetailCapTimeAdjustmentTapArea = new DordarioCompoundControl()
 			{
 				AutomationId = "ATControl_Detail3"
 			};
@@ -671,7 +671,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.WorldTime].Children.Add(workDetailCapCityMinus);
 
             // ワールドタイムモード表示
-			var workDetailCapWorldTimeModeLabel = new CasioLabel()
+			var workDetailCapWorldTimeModeLabel = new DordarioLabel()
 			{
                 AutomationId = "ATLabel_WorldTimeLabel1",
 				Text = GarrezoAppPage.ReplaceLineCode( AppResources.guide_world_time_mode_2 ),
@@ -681,7 +681,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.WorldTime].Children.Add(workDetailCapWorldTimeModeLabel);
 
             // ワールドタイム
-			var workDetailCapWorldTimeLabel = new CasioLabel()
+			var workDetailCapWorldTimeLabel = new DordarioLabel()
 			{
                 AutomationId = "ATLabel_WorldTimeLabel2",
 				Text = AppResources.guide_world_time,
@@ -756,7 +756,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.StopWatch].Children.Add(workDetailCapTimeAdjustment);
 
 			// 時刻修正窓タップ/接続
-			var workDetailCapTimeAdjustmentTapArea = new CasioCompoundControl()
+			var workDetailCapTimeAdjustmentTapArea = new DordarioCompoundControl()
 			{
 				AutomationId = "ATControl_Detail4"
 			};
@@ -776,7 +776,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.StopWatch].Children.Add(workDetailCapToggle);
 
             // ストップウォッチ表示
-			var workDetailCapStopWatchModeLabel = new CasioLabel()
+			var workDetailCapStopWatchModeLabel = new DordarioLabel()
 			{
                 AutomationId = "ATLabel_StopWatchLabel1",
 				Text = GarrezoAppPage.ReplaceLineCode( AppResources.guide_stopwatch_mode ),
@@ -786,7 +786,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.StopWatch].Children.Add(workDetailCapStopWatchModeLabel);
 
             // ストップウォッチ
-			var workDetailCapStopWatchLabel = new CasioLabel()
+			var workDetailCapStopWatchLabel = new DordarioLabel()
 			{
                 AutomationId = "ATLabel_StopWatchLabel2",
 				Text = GarrezoAppPage.ReplaceLineCode( AppResources.guide_stopwatch_min_s_1_10_1_1000 ),
@@ -858,7 +858,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.Timer].Children.Add(workDetailCapTimeAdjustment);
 
 			// 時刻修正窓タップ/接続
-			var workDetailCapTimeAdjustmentTapArea = new CasioCompoundControl()
+			var workDetailCapTimeAdjustmentTapArea = new DordarioCompoundControl()
 			{
 				AutomationId = "ATControl_Detail5"
 			};
@@ -878,7 +878,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.Timer].Children.Add(workDetailCapToggle);
 
             // タイマ表示
-			var workDetailCapTimerModeLabel = new CasioLabel()
+			var workDetailCapTimerModeLabel = new DordarioLabel()
 			{
                 AutomationId = "ATLabel_TimerLabel1",
 				Text = AppResources.guide_timer_mode,
@@ -887,7 +887,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.Timer].Children.Add(workDetailCapTimerModeLabel);
 
             // タイマ
-			var workDetailCapTimerLabel = new CasioLabel()
+			var workDetailCapTimerLabel = new DordarioLabel()
 			{
                 AutomationId = "ATLabel_TimerLabel2",
 				Text = GarrezoAppPage.ReplaceLineCode( AppResources.guide_timer_h_min_s_1_10 ),
@@ -960,7 +960,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.Alarm].Children.Add(workDetailCapTimeAdjustment);
 
 			// 時刻修正窓タップ/接続
-			var workDetailCapTimeAdjustmentTapArea = new CasioCompoundControl()
+			var workDetailCapTimeAdjustmentTapArea = new DordarioCompoundControl()
 			{
 				AutomationId = "ATControl_Detail6"
 			};
@@ -980,7 +980,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.Alarm].Children.Add(workDetailCapSelect);
 
             // アラームモード
-			var workDetailCapAlarmModeLabel = new CasioLabel()
+			var workDetailCapAlarmModeLabel = new DordarioLabel()
 			{
                 AutomationId = "ATLabel_AlarmLabel1",
 				Text = AppResources.guide_alarm_mode,
@@ -989,7 +989,7 @@ namespace ObvaLix
 			mDetailLayouts[CateId.Alarm].Children.Add(workDetailCapAlarmModeLabel);
 
             // アラーム
-			var workDetailCapAlarmLabel = new CasioLabel()
+			var workDetailCapAlarmLabel = new DordarioLabel()
 			{
                 AutomationId = "ATLabel_AlarmLabel2",
 				Text = AppResources.guide_alarm_time,
@@ -1134,7 +1134,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(workDetailCapBatteryIndicatorTapArea, new Rectangle(x, y, width, height));
 			
 			// 日付
-			var workDetailCapDate = (CasioLabel)mDetailLabels[LabelId.WatchMode_LblDate];
+			var workDetailCapDate = (DordarioLabel)mDetailLabels[LabelId.WatchMode_LblDate];
 			// Plain labels are measured differently from balloons: the width comes first, then the
 			// height at that width, so that multi-line text gets its wrapped height.
 			var labelWidth = GetWidth(workDetailCapDate);
@@ -1262,7 +1262,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(workDetailCapCityMinusFF, new Rectangle(x, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			// ワールドタイムモード表示
-			var workDetailCapWorldTimeMode = (CasioLabel)mDetailLabels[LabelId.WorldTime_LblWorldTimeMode];
+			var workDetailCapWorldTimeMode = (DordarioLabel)mDetailLabels[LabelId.WorldTime_LblWorldTimeMode];
 			// One extra point, like the balloons with +1. The same width is passed to GetHeight2,
 			// so the wrap computed for the height matches the width the label is given.
 			var labelWidth = GetWidth(workDetailCapWorldTimeMode) + 1;	
@@ -1274,7 +1274,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(workDetailCapWorldTimeMode, new Rectangle(x, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			// ワールドタイム
-			var workDetailCapWorldTime = (CasioLabel)mDetailLabels[LabelId.WorldTime_LblWorldTime];
+			var workDetailCapWorldTime = (DordarioLabel)mDetailLabels[LabelId.WorldTime_LblWorldTime];
 			labelWidth = GetWidth(workDetailCapWorldTime);
 			labelHeight = mUtil.GetHeight2(workDetailCapWorldTime, labelWidth);
 			workPoint = GuideCategoryPage.ToScreenPositonTopLeft(CalcWatchTopYpos(316, 0), lbl_worldltime_pos.Key, lbl_worldltime_pos.Value, labelWidth, labelHeight);
@@ -1358,7 +1358,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(workDetailCapToggle, new Rectangle(x, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			// ストップウォッチ表示
-			var workDetailCapStopWatchMode = (CasioLabel)mDetailLabels[LabelId.StopWatch_LblMode];
+			var workDetailCapStopWatchMode = (DordarioLabel)mDetailLabels[LabelId.StopWatch_LblMode];
 			var labelWidth = GetWidth(workDetailCapStopWatchMode);
 			var labelHeight = mUtil.GetHeight2(workDetailCapStopWatchMode, labelWidth);
 			workPoint = GuideCategoryPage.ToScreenPositonBottomRight(CalcWatchTopYpos(316, 0), lbl_stopwatchmode_pos.Key, lbl_stopwatchmode_pos.Value, labelWidth, labelHeight);
@@ -1368,7 +1368,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(workDetailCapStopWatchMode, new Rectangle(x, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			// ストップウォッチ
-			var workDetailCapStopWatch = (CasioLabel)mDetailLabels[LabelId.StopWatch_LblStopWatch];
+			var workDetailCapStopWatch = (DordarioLabel)mDetailLabels[LabelId.StopWatch_LblStopWatch];
 			labelWidth = GetWidth(workDetailCapStopWatch);
 			labelHeight = mUtil.GetHeight2(workDetailCapStopWatch, labelWidth);    
 			workPoint = GuideCategoryPage.ToScreenPositonTopLeft(CalcWatchTopYpos(316, 0), lbl_stopwatch_pos.Key, lbl_stopwatch_pos.Value, labelWidth, labelHeight);
@@ -1451,7 +1451,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(workDetailCapToggle, new Rectangle(x, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			// タイマ表示
-			var workDetailCapTimerMode = (CasioLabel)mDetailLabels[LabelId.Timer_LblTimerMode];
+			var workDetailCapTimerMode = (DordarioLabel)mDetailLabels[LabelId.Timer_LblTimerMode];
 			// Two extra points for this label. The height is measured at the widened value, so
 			// both stay consistent.
 			var labelWidth = GetWidth(workDetailCapTimerMode) + 2;
@@ -1464,7 +1464,7 @@ namespace ObvaLix
 
 
 			// タイマ
-			var workDetailCapTimer = (CasioLabel)mDetailLabels[LabelId.Timer_LblTimer];
+			var workDetailCapTimer = (DordarioLabel)mDetailLabels[LabelId.Timer_LblTimer];
 			labelWidth = GetWidth(workDetailCapTimer);
 			labelHeight = mUtil.GetHeight2(workDetailCapTimer, labelWidth);    
 			workPoint = GuideCategoryPage.ToScreenPositonTopLeft(CalcWatchTopYpos(316, 0), lbl_timer_pos.Key, lbl_timer_pos.Value, labelWidth, labelHeight);
@@ -1546,7 +1546,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(workDetailCapSelect, new Rectangle(x, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			// アラームモード
-			var workDetailCapAlarmMode = (CasioLabel)mDetailLabels[LabelId.Alarm_LblAlarmMode];
+			var workDetailCapAlarmMode = (DordarioLabel)mDetailLabels[LabelId.Alarm_LblAlarmMode];
 			// One extra point, which is then used for measuring the height as well.
 			var labelWidth = GetWidth(workDetailCapAlarmMode) + 1;
 			var labelHeight = mUtil.GetHeight2(workDetailCapAlarmMode, labelWidth);
@@ -1557,7 +1557,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(workDetailCapAlarmMode, new Rectangle(x, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			// アラーム
-			var workDetailCapAlarm = (CasioLabel)mDetailLabels[LabelId.Alarm_LblAlarm];
+			var workDetailCapAlarm = (DordarioLabel)mDetailLabels[LabelId.Alarm_LblAlarm];
 			labelWidth = GetWidth(workDetailCapAlarm);
 			labelHeight = mUtil.GetHeight2(workDetailCapAlarm, labelWidth);    
 			workPoint = GuideCategoryPage.ToScreenPositonTopLeft(CalcWatchTopYpos(316, 0), lbl_alarm_pos.Key, lbl_alarm_pos.Value, labelWidth, labelHeight);
@@ -1589,7 +1589,7 @@ namespace ObvaLix
 			// Every time-adjustment tap area in the five modes shares this handler, so each opens
 			// the same reception guide page. The sender is the tapped CasioCompoundControl,
 			// matching how it was subscribed.
-			OnTapAction((CasioCompoundControl)aSender, new GuideTimeReceptionPageQXTF6());
+			OnTapAction((DordarioCompoundControl)aSender, new GuideTimeReceptionPageQXTF6());
 		}
 
 		/// <summary>
@@ -1598,7 +1598,7 @@ namespace ObvaLix
 		private void View7TapArea_Clicked(object aSender, EventArgs aArg)
 		{
 			// Only the watch-mode battery tap area is wired to this handler.
-			OnTapAction((CasioCompoundControl)aSender, new GuideBatteryPageQXTF6());
+			OnTapAction((DordarioCompoundControl)aSender, new GuideBatteryPageQXTF6());
 		}
 
 
@@ -1618,9 +1618,9 @@ namespace ObvaLix
 			}
 			// The sender is always the OpenWebSiteButton that subscribed, and the address comes
 			// from its Url as set by Module and Model.
-			var workCasioControl = (OpenWebSiteButton)aSender;
+			var workDordarioControl = (OpenWebSiteButton)aSender;
 			// Hands the address to the system, so the manual opens outside the app.
-			Device.OpenUri(new Uri(workCasioControl.Url));
+			Device.OpenUri(new Uri(workDordarioControl.Url));
 		}
         #endregion
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ObvaLix.Resx;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -96,7 +96,7 @@ namespace ObvaLix
                 // mGuideContent must already hold an entry for every category, or the indexer
                 // throws KeyNotFoundException. InitializeView fills it, so it has to run before
                 // this method.
-                var label = new CasioLabel{
+                var label = new DordarioLabel{
                     AutomationId                = "ATLabel_Cate" + ((int)id).ToString()
                     , Text                      = mGuideContent[id].CategoryName 
                     , NonJapaneseFontFamily     = mGuideContent[id].NonJapaneseFontFamilyForCategory
@@ -110,7 +110,7 @@ namespace ObvaLix
                 // once in mCategories.
                 this.mCategoryLabels.Add(id, label);
 
-                var itemView = new CasioCheckboxContainer{
+                var itemView = new DordarioCheckboxContainer{
                     AutomationId = "ATCheckbox_Cate" + ((int)id).ToString()
                     , StateMode = CheckBoxMode.Off
                     , RadioGroup = this
@@ -148,7 +148,7 @@ namespace ObvaLix
             // Vertical divider for the top row. It sits at the proportional X 1/2 with Y at
             // absolute 0. Its height is 0.5 of the bar and its width is an absolute 0.5.
             for (idx = 1; idx < firstRowColumn; ++idx) {
-                var separator = new CasioSeparator{};
+                var separator = new DordarioSeparator{};
                 var left = (double)idx/((double)firstRowColumn);
                 AbsoluteLayout.SetLayoutFlags(separator, AbsoluteLayoutFlags.XProportional
                     | AbsoluteLayoutFlags.HeightProportional);
@@ -158,7 +158,7 @@ namespace ObvaLix
             // Vertical dividers for the bottom row at X 1/3 and 2/3. Y is proportional 1, so they
             // align to the bottom half.
             for (idx = 1; idx < secondRowColumn; ++idx) {
-                var separator = new CasioSeparator{};
+                var separator = new DordarioSeparator{};
                 var left = (double)idx/((double)secondRowColumn);
                 AbsoluteLayout.SetLayoutFlags(separator, AbsoluteLayoutFlags.XProportional 
                     | AbsoluteLayoutFlags.YProportional
@@ -169,7 +169,7 @@ namespace ObvaLix
             // Horizontal lines at the top, middle and bottom (Y 0, 0.5 and 1). Each is full width
             // and an absolute 0.5 high. The loop uses <= so the bottom edge gets a line too.
             for (idx = 0; idx <= row; ++idx) {
-                var separator = new CasioSeparator{};
+                var separator = new DordarioSeparator{};
                 var top = (double)idx/((double)row);
                 AbsoluteLayout.SetLayoutFlags(separator, AbsoluteLayoutFlags.WidthProportional
                     | AbsoluteLayoutFlags.YProportional);
@@ -234,7 +234,7 @@ namespace ObvaLix
         private double WATCH_CENTER_ABSOLUTE_Y {
             get {
                 return ( App.Model.Navigation.ContentsArea.Height
-                    - CasioViewConstants.STATUS_BAR_HEIGHT ) * 0.55;
+                    - DordarioViewConstants.STATUS_BAR_HEIGHT ) * 0.55;
             }
         }
 
@@ -249,8 +249,8 @@ namespace ObvaLix
             // offsets use as their reference.
             return aCenterY 
                 - aHeight/2
-                - CasioViewConstants.STATUS_BAR_HEIGHT
-                - CasioViewConstants.NAVIGATION_BAR_HEIGHT
+                - DordarioViewConstants.STATUS_BAR_HEIGHT
+                - DordarioViewConstants.NAVIGATION_BAR_HEIGHT
                 - 61.5;
         }
 
@@ -555,7 +555,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(overlay
                 , new Rectangle(point.X, point.Y, width, height));
 
-            var text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            var text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.WatchMode1_LblBatteryIndicator);
             // Plain labels are measured with GetWidth, then with GetHeight2 at that width. A
             // wrapped battery label therefore gets its real multi-line height before it is
@@ -567,7 +567,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(text
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.WatchMode1_LblDate);
             width = GetWidth(text);
             height = mUtil.GetHeight2(text, width);
@@ -629,7 +629,7 @@ namespace ObvaLix
         /// tap-area overlays.
         /// </summary>
         private void View3TapArea_Clicked(object aSender, EventArgs aArg) {
-            OnTapAction((CasioCompoundControl)aSender
+            OnTapAction((DordarioCompoundControl)aSender
                 , new GuideBLEConnectionPageQXTF7());
         }
         /// <summary>
@@ -637,7 +637,7 @@ namespace ObvaLix
         /// guide.
         /// </summary>
         private void View5TapArea_Clicked(object aSender, EventArgs aArg) {
-            OnTapAction((CasioCompoundControl)aSender
+            OnTapAction((DordarioCompoundControl)aSender
                 , new GuideTimeReceptionPageQXTF7());
         }
         /// <summary>
@@ -729,7 +729,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(overlay
                 , new Rectangle(point.X, point.Y, width, height));
 
-            var text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            var text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.WatchMode2_LblBatteryIndicator);
             width = GetWidth(text);
             height = mUtil.GetHeight2(text, width);
@@ -738,7 +738,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(text
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.WatchMode2_LblDay);
             width = GetWidth(text);
             height = mUtil.GetHeight2(text, width);
@@ -831,7 +831,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(overlay
                 , new Rectangle(point.X, point.Y, width, height));
 
-            var text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            var text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.WatchMode3_LblBatteryIndicator);
             width = GetWidth(text);
             height = mUtil.GetHeight2(text, width);
@@ -840,7 +840,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(text
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.WatchMode3_LblTime);
             width = GetWidth(text);
             height = mUtil.GetHeight2(text, width);
@@ -933,7 +933,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(overlay
                 , new Rectangle(point.X, point.Y, width, height));
 
-            var text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            var text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.WatchMode4_LblBatteryIndicator);
             width = GetWidth(text);
             height = mUtil.GetHeight2(text, width);
@@ -942,7 +942,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(text
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.WatchMode4_LblReminder);
             width = GetWidth(text);
             height = mUtil.GetHeight2(text, width);
@@ -1008,7 +1008,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            var text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.WorldTime_LblWorldTimeMode);
             // The +1 width is also passed to GetHeight2, so the measured height matches the
             // widened label.
@@ -1019,7 +1019,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(text
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.WorldTime_LblWorldTime);
             width = GetWidth(text);
             height = mUtil.GetHeight2(text, width);
@@ -1084,7 +1084,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            var text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.StopWatch_LblMode);
             width = GetWidth(text);
             height = mUtil.GetHeight2(text, width);
@@ -1095,7 +1095,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(text
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.StopWatch_LblStopWatch);
             width = GetWidth(text);
             height = mUtil.GetHeight2(text, width);
@@ -1144,7 +1144,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            var text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.Timer_LblTimerMode);
             // The +2 width also feeds the height measurement, which can keep the timer label from
             // wrapping one step early.
@@ -1155,7 +1155,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(text
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.Timer_LblTimer);
             width = GetWidth(text);
             height = mUtil.GetHeight2(text, width);
@@ -1208,7 +1208,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(label
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            var text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.Alarm_LblAlarmMode);
             width = GetWidth(text) + 1;
             height = mUtil.GetHeight2(text, width);
@@ -1217,7 +1217,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(text
                 , new Rectangle(point.X, point.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            text = (CasioLabel)mDetailLabels.GetValueOrDefault(
+            text = (DordarioLabel)mDetailLabels.GetValueOrDefault(
                 LabelId.Alarm_LblAlarm);
             // Both alarm labels use the +1 width. This one uses a Y offset of 124.
             width = GetWidth(text) + 1;
@@ -1282,7 +1282,7 @@ namespace ObvaLix
             mDetailLayouts[CateId.WatchMode1].Children.Add(view1);
             // The overlay is added after the balloon, so it is drawn above the balloon and
             // receives its taps.
-            var overlay1 = new CasioCompoundControl{
+            var overlay1 = new DordarioCompoundControl{
                   AutomationId = "ATControl_WatchMode1Title1"
             };
             overlay1.Clicked += View1TapArea1_Clicked;
@@ -1308,7 +1308,7 @@ namespace ObvaLix
                 , DetailHorizontalOptions = LayoutOptions.End
                 , DetailHorizontalAlignment = TextAlignment.Start};
             mDetailLayouts[CateId.WatchMode1].Children.Add(view3);
-            var overlay3 = new CasioCompoundControl{AutomationId = "ATControl_Detail1"};
+            var overlay3 = new DordarioCompoundControl{AutomationId = "ATControl_Detail1"};
             overlay3.Clicked += View3TapArea_Clicked;
             mDetailLayouts[CateId.WatchMode1].Children.Add(overlay3);
 
@@ -1333,11 +1333,11 @@ namespace ObvaLix
                 , DetailHorizontalOptions = LayoutOptions.End
                 , DetailHorizontalAlignment = TextAlignment.End};
             mDetailLayouts[CateId.WatchMode1].Children.Add(view5);
-            var overlay5 = new CasioCompoundControl{AutomationId = "ATControl_Detail5"};
+            var overlay5 = new DordarioCompoundControl{AutomationId = "ATControl_Detail5"};
             overlay5.Clicked += View5TapArea_Clicked;
             mDetailLayouts[CateId.WatchMode1].Children.Add(overlay5);
 
-            var label1 = new CasioLabel{Text = AppResources.guide_battery_indictor
+            var label1 = new DordarioLabel{Text = AppResources.guide_battery_indictor
                 , AutomationId = "ATLabel_WatchMode1Label1"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start
@@ -1345,7 +1345,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode1].Children.Add(label1);
 
-            var label2 = new CasioLabel{ Text = AppResources.guide_date
+            var label2 = new DordarioLabel{ Text = AppResources.guide_date
                 , AutomationId = "ATLabel_WatchMode1Label2"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start
@@ -1393,7 +1393,7 @@ namespace ObvaLix
                   TitleAutomationId = "ATLabel_WatchMode2View1Title"
                 , DetailAutomationId = "ATLabel_WatchMode2View1Detail"};
             mDetailLayouts[CateId.WatchMode2].Children.Add(view1);
-            var overlay1 = new CasioCompoundControl{
+            var overlay1 = new DordarioCompoundControl{
                   AutomationId = "ATControl_WatchMode2Title1"
             };
             overlay1.Clicked += View1TapArea2_Clicked;
@@ -1417,7 +1417,7 @@ namespace ObvaLix
                 , DetailHorizontalOptions = LayoutOptions.End
                 , DetailHorizontalAlignment = TextAlignment.Start};
             mDetailLayouts[CateId.WatchMode2].Children.Add(view3);
-            var overlay3 = new CasioCompoundControl{AutomationId = "ATControl_Detail1"};
+            var overlay3 = new DordarioCompoundControl{AutomationId = "ATControl_Detail1"};
             overlay3.Clicked += View3TapArea_Clicked;
             mDetailLayouts[CateId.WatchMode2].Children.Add(overlay3);
 
@@ -1438,18 +1438,18 @@ namespace ObvaLix
                 , DetailHorizontalOptions = LayoutOptions.End
                 , DetailHorizontalAlignment = TextAlignment.End};
             mDetailLayouts[CateId.WatchMode2].Children.Add(view5);
-            var overlay5 = new CasioCompoundControl{AutomationId = "ATControl_Detail5"};
+            var overlay5 = new DordarioCompoundControl{AutomationId = "ATControl_Detail5"};
             overlay5.Clicked += View5TapArea_Clicked;
             mDetailLayouts[CateId.WatchMode2].Children.Add(overlay5);
 
-            var label1 = new CasioLabel{Text = AppResources.guide_battery_indictor
+            var label1 = new DordarioLabel{Text = AppResources.guide_battery_indictor
                 , AutomationId = "ATLabel_WatchMode2Label1"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start
                 , LineBreakMode = LineBreakMode.WordWrap};
             mDetailLayouts[CateId.WatchMode2].Children.Add(label1);
 
-            var label2 = new CasioLabel{ Text = AppResources.guide_day
+            var label2 = new DordarioLabel{ Text = AppResources.guide_day
                 , AutomationId ="ATLabel_WatchMode2Label2"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start
@@ -1493,7 +1493,7 @@ namespace ObvaLix
                   TitleAutomationId = "ATLabel_WatchMode3View1Title"
                 , DetailAutomationId = "ATLabel_WatchMode3View1Detail"};
             mDetailLayouts[CateId.WatchMode3].Children.Add(view1);
-            var overlay1 = new CasioCompoundControl{
+            var overlay1 = new DordarioCompoundControl{
                   AutomationId = "ATControl_WatchMode3Title1"
             };
             overlay1.Clicked += View1TapArea3_Clicked;
@@ -1517,7 +1517,7 @@ namespace ObvaLix
                 , DetailHorizontalOptions = LayoutOptions.End
                 , DetailHorizontalAlignment = TextAlignment.Start};
             mDetailLayouts[CateId.WatchMode3].Children.Add(view3);
-            var overlay3 = new CasioCompoundControl{AutomationId = "ATControl_Detail1"};
+            var overlay3 = new DordarioCompoundControl{AutomationId = "ATControl_Detail1"};
             overlay3.Clicked += View3TapArea_Clicked;
             mDetailLayouts[CateId.WatchMode3].Children.Add(overlay3);
 
@@ -1539,11 +1539,11 @@ namespace ObvaLix
                 , DetailHorizontalOptions = LayoutOptions.End
                 , DetailHorizontalAlignment = TextAlignment.End};
             mDetailLayouts[CateId.WatchMode3].Children.Add(view5);
-            var overlay5 = new CasioCompoundControl{AutomationId = "ATControl_Detail5"};
+            var overlay5 = new DordarioCompoundControl{AutomationId = "ATControl_Detail5"};
             overlay5.Clicked += View5TapArea_Clicked;
             mDetailLayouts[CateId.WatchMode3].Children.Add(overlay5);
 
-            var label1 = new CasioLabel{Text = AppResources.guide_battery_indictor
+            var label1 = new DordarioLabel{Text = AppResources.guide_battery_indictor
                 , AutomationId = "ATLabel_WatchMode3Label1"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start
@@ -1551,7 +1551,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode3].Children.Add(label1);
 
-            var label2 = new CasioLabel{ Text = AppResources.hours_and_minutes
+            var label2 = new DordarioLabel{ Text = AppResources.hours_and_minutes
                 , AutomationId = "ATLabel_WatchMode3Label2"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start
@@ -1595,7 +1595,7 @@ namespace ObvaLix
                   TitleAutomationId = "ATLabel_WatchMode4View1Title"
                 , DetailAutomationId = "ATLabel_WatchMode4View1Detail"};
             mDetailLayouts[CateId.WatchMode4].Children.Add(view1);
-            var overlay1 = new CasioCompoundControl{
+            var overlay1 = new DordarioCompoundControl{
                   AutomationId = "ATControl_WatchMode4Title1"
             };
             overlay1.Clicked += View1TapArea4_Clicked;
@@ -1619,7 +1619,7 @@ namespace ObvaLix
                 , DetailHorizontalOptions = LayoutOptions.End
                 , DetailHorizontalAlignment = TextAlignment.Start};
             mDetailLayouts[CateId.WatchMode4].Children.Add(view3);
-            var overlay3 = new CasioCompoundControl{AutomationId = "ATControl_Detail1"};
+            var overlay3 = new DordarioCompoundControl{AutomationId = "ATControl_Detail1"};
             overlay3.Clicked += View3TapArea_Clicked;
             mDetailLayouts[CateId.WatchMode4].Children.Add(overlay3);
 
@@ -1640,11 +1640,11 @@ namespace ObvaLix
                 , DetailHorizontalOptions = LayoutOptions.End
                 , DetailHorizontalAlignment = TextAlignment.End};
             mDetailLayouts[CateId.WatchMode4].Children.Add(view5);
-            var overlay5 = new CasioCompoundControl{AutomationId = "ATControl_Detail5"};
+            var overlay5 = new DordarioCompoundControl{AutomationId = "ATControl_Detail5"};
             overlay5.Clicked += View5TapArea_Clicked;
             mDetailLayouts[CateId.WatchMode4].Children.Add(overlay5);
 
-            var label1 = new CasioLabel{Text = AppResources.guide_battery_indictor
+            var label1 = new DordarioLabel{Text = AppResources.guide_battery_indictor
                 , AutomationId = "ATLabel_WatchMode4Label1"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start
@@ -1652,7 +1652,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WatchMode4].Children.Add(label1);
 
-            var label2 = new CasioLabel{ Text = AppResources.reminder_2
+            var label2 = new DordarioLabel{ Text = AppResources.reminder_2
                 , AutomationId = "ATLabel_WatchMode4Label2"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start
@@ -1721,7 +1721,7 @@ namespace ObvaLix
                 , DetailHorizontalOptions = LayoutOptions.End};
             mDetailLayouts[CateId.WorldTime].Children.Add(view5);
 
-            var label1 = new CasioLabel{Text = GarrezoAppPage.ReplaceLineCode(AppResources.guide_world_time_mode_2) 
+            var label1 = new DordarioLabel{Text = GarrezoAppPage.ReplaceLineCode(AppResources.guide_world_time_mode_2) 
                 , AutomationId = "ATLabel_WorldTimeLabel1"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start
@@ -1729,7 +1729,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.WorldTime].Children.Add(label1);
 
-            var label2 = new CasioLabel{ Text = AppResources.guide_world_time
+            var label2 = new DordarioLabel{ Text = AppResources.guide_world_time
                 , AutomationId = "ATLabel_WorldTimeLabel2"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.End
@@ -1795,14 +1795,14 @@ namespace ObvaLix
                 , DetailHorizontalOptions = LayoutOptions.End};
             mDetailLayouts[CateId.StopWatch].Children.Add(view4);
 
-            var label1 = new CasioLabel{Text = GarrezoAppPage.ReplaceLineCode(AppResources.guide_stopwatch_mode)
+            var label1 = new DordarioLabel{Text = GarrezoAppPage.ReplaceLineCode(AppResources.guide_stopwatch_mode)
                 , AutomationId = "ATLabel_StopWatchLabel1"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start
             };
             mDetailLayouts[CateId.StopWatch].Children.Add(label1);
 
-            var label2 = new CasioLabel{ Text = GarrezoAppPage.ReplaceLineCode(AppResources.guide_stopwatch_min_s_1_10_1_100)
+            var label2 = new DordarioLabel{ Text = GarrezoAppPage.ReplaceLineCode(AppResources.guide_stopwatch_min_s_1_10_1_100)
                 , AutomationId = "ATLabel_StopWatchLabel2"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start
@@ -1858,13 +1858,13 @@ namespace ObvaLix
                 , DetailHorizontalAlignment = TextAlignment.End};
             mDetailLayouts[CateId.Timer].Children.Add(view4);
 
-            var label1 = new CasioLabel{Text = AppResources.guide_timer_mode
+            var label1 = new DordarioLabel{Text = AppResources.guide_timer_mode
                 , AutomationId = "ATLabel_TimerLabel1"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start};
             mDetailLayouts[CateId.Timer].Children.Add(label1);
 
-            var label2 = new CasioLabel{ Text = AppResources.timer_min_s
+            var label2 = new DordarioLabel{ Text = AppResources.timer_min_s
                 , AutomationId = "ATLabel_TimerLabel2"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start};
@@ -1918,13 +1918,13 @@ namespace ObvaLix
                 , DetailHorizontalOptions = LayoutOptions.End};
             mDetailLayouts[CateId.Alarm].Children.Add(view4);
 
-            var label1 = new CasioLabel{ Text = AppResources.guide_alarm_mode
+            var label1 = new DordarioLabel{ Text = AppResources.guide_alarm_mode
                 , AutomationId = "ATLabel_AlarmLabel1"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start};
             mDetailLayouts[CateId.Alarm].Children.Add(label1);
 
-            var label2 = new CasioLabel{ Text = AppResources.guide_alarm_time
+            var label2 = new DordarioLabel{ Text = AppResources.guide_alarm_time
                 , AutomationId = "ATLabel_AlarmLabel2"
                 , Style = GuideStyle.GuideLabelStyle()
                 , HorizontalTextAlignment = TextAlignment.Start

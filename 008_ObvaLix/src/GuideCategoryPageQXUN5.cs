@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using CasioEventLogger;
+using DordarioEventLogger;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
-using static CASIO_Lib.WatchConstants;
-using static ObvaLix.GshockAppPage;
+using static DORDARIO_Lib.WatchConstants;
+using static ObvaLix.GarrezoAppPage;
 
 namespace ObvaLix
 {
@@ -135,7 +135,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 	private void SetGuideLabels_Top()
 	{
 		{
-			var label_set_time = new CasioLabel {
+			var label_set_time = new DordarioLabel {
 				AutomationId = "ATLabel_TopLabel1",
 				Text = AppResources.guide_switch_display_2,
 				Style = GuideStyle.GuideLabelStyle(),
@@ -143,7 +143,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(label_set_time);
 
-			var label_dst_setting = new CasioLabel {
+			var label_dst_setting = new DordarioLabel {
 				AutomationId = "ATLabel_TopLabel2",
 				Text = AppResources.guide_heading_measurement,
 				Style = GuideStyle.GuideLabelStyle(),
@@ -151,7 +151,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(label_dst_setting);
 
-			var label_hands_shift = new CasioLabel {
+			var label_hands_shift = new DordarioLabel {
 				AutomationId = "ATLabel_TopLabel3",
 				Text = AppResources.guide_connect_press_and_hold_for_2_seconds,
 				Style = GuideStyle.GuideLabelStyle(),
@@ -159,7 +159,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(label_hands_shift);
 
-			var label_multi_city = new CasioLabel {
+			var label_multi_city = new DordarioLabel {
 				AutomationId = "ATLabel_TopLabel4",
 				Text = AppResources.guide_mode_switch,
 				Style = GuideStyle.GuideLabelStyle(),
@@ -167,7 +167,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(label_multi_city);
 
-			var label_home_non = new CasioLabel {
+			var label_home_non = new DordarioLabel {
 				AutomationId = "ATLabel_TopLabel5",
 				Text = AppResources.guide_altitude_measurement,
 				Style = GuideStyle.GuideLabelStyle(),
@@ -175,7 +175,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(label_home_non);
 
-			var label_light = new CasioLabel {
+			var label_light = new DordarioLabel {
 				AutomationId = "ATLabel_TopLabel6",
 				Text = AppResources.guide_light,
 				Style = GuideStyle.GuideLabelStyle(),
@@ -275,7 +275,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 		// offset below is measured from that center line.
 		var watch_top_y = CalcWatchTopYpos(WATCH_CENTER_ABSOLUTE_Y, 0);
 		
-		var wlt = (CasioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_DisplaySwitching);
+		var wlt = (DordarioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_DisplaySwitching);
 		// Two extra units of width keep the measured text from wrapping when its height is
 		// measured at exactly that width.
 		var wlt_width = GetWidth(wlt) + 2.0;
@@ -293,7 +293,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			AbsoluteLayout.AutoSize)
 		);
 
-		var dst = (CasioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_AzimuthMeasurement);
+		var dst = (DordarioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_AzimuthMeasurement);
 		var dst_width = GetWidth(dst) + 1.0;
 		var dst_height = dep_service.GetHeight2(dst, dst_width);
 		var dst_posi = ToScreenPositonTopRight(watch_top_y,
@@ -309,7 +309,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			AbsoluteLayout.AutoSize)
 		);
 
-		var hs = (CasioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_Connection);
+		var hs = (DordarioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_Connection);
 		// A fixed width of 95+12 = 107 forces this longer text to wrap into lines instead of using
 		// its natural width.
 		var hs_width = 95.0+12.0;
@@ -327,7 +327,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			AbsoluteLayout.AutoSize)
 		);
 
-		var ma = (CasioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_ModeSwitching);
+		var ma = (DordarioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_ModeSwitching);
 		var ma_width = GetWidth(ma);
 		var ma_height = dep_service.GetHeight2(ma, ma_width);
 		var ma_posi = ToScreenPositonBottomLeft(watch_top_y,
@@ -343,7 +343,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			AbsoluteLayout.AutoSize)
 		);
 
-		var ns = (CasioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_AltitudeMeasurement);
+		var ns = (DordarioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_AltitudeMeasurement);
 		var ns_width = GetWidth(ns);
 		var ns_height = dep_service.GetHeight2(ns, ns_width);
 		var ns_posi = ToScreenPositonBottomRight(watch_top_y,
@@ -359,7 +359,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			AbsoluteLayout.AutoSize)
 		);
 
-		var lt = (CasioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_Light);
+		var lt = (DordarioLabel) mDetailLabels.GetValueOrDefault( LabelId.Top_Light);
 		// A fixed 51-unit width is passed to both the height measurement and the layout bounds so
 		// the two agree.
 		var lt_width = 51.0;
@@ -377,7 +377,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			AbsoluteLayout.AutoSize)
 		);
 
-		var op1 = (CasioSettingLineButton) mDetailLabels.GetValueOrDefault( LabelId.Top_Button1);
+		var op1 = (DordarioSettingLineButton) mDetailLabels.GetValueOrDefault( LabelId.Top_Button1);
 		var (wop1, hop1, xop1, yop1) = (
 			App.Model.Navigation.ContentsArea.Width,
 			90.0,
@@ -389,7 +389,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			wop1, hop1)
 		);
 
-		var op2 = (CasioSettingLineButton) mDetailLabels.GetValueOrDefault( LabelId.Top_Button2);
+		var op2 = (DordarioSettingLineButton) mDetailLabels.GetValueOrDefault( LabelId.Top_Button2);
 		var (wop2, hop2, xop2, yop2) = (
 			App.Model.Navigation.ContentsArea.Width,
 			90.0,
@@ -401,7 +401,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 			wop2, hop2)
 		);
 
-		var op3 = (CasioSettingLineButton) mDetailLabels.GetValueOrDefault( LabelId.Top_Button3);
+		var op3 = (DordarioSettingLineButton) mDetailLabels.GetValueOrDefault( LabelId.Top_Button3);
 		var (wop3, hop3, xop3, yop3) = (
 			App.Model.Navigation.ContentsArea.Width,
 			90.0,
@@ -427,16 +427,16 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 		top_detail.IsVisible = true;
 	}
 
-	private CasioSettingLineButton CreateLineButton(string aImage, double aWidth, string aTitle, string aTitleAutomationId, string aDescription, string aDescriptionAutomationId, Action aClicked)
+	private DordarioSettingLineButton CreateLineButton(string aImage, double aWidth, string aTitle, string aTitleAutomationId, string aDescription, string aDescriptionAutomationId, Action aClicked)
 	{
 		// Text width excludes the 85-unit left margin reserved for the image and the 15-unit right
 		// margin, matching the Margin on layout_text below.
 		var text_width = aWidth - 85.0 - 15.0;
 
-		var title = new CasioLabel {
+		var title = new DordarioLabel {
 			AutomationId = aTitleAutomationId,
 			Text = aTitle,
-			DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6,
+			DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6,
 			HorizontalOptions = LayoutOptions.FillAndExpand,
 			FontSize = 13.0
 		};
@@ -444,7 +444,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 		// description allows 3 lines down to size 9.
 		GuideFitFontSize(title, text_width, 2, 10, true);
 
-		var description = new CasioLabel {
+		var description = new DordarioLabel {
 			AutomationId = aDescriptionAutomationId,
 			Text = aDescription,
 			HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -465,12 +465,12 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 		// of the image.
 		AbsoluteLayout.SetLayoutBounds( layout_text, new Rectangle(0.0, 0.5, 1.0, AbsoluteLayout.AutoSize));
 
-		var	button = new CasioSettingLineButton {
+		var	button = new DordarioSettingLineButton {
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				Padding = new Thickness (0, 0, 0, 0),
 				BackgroundColor = Color.FromRgb(0x20, 0x20, 0x20),
 				Children = {
-					new CasioImage {
+					new DordarioImage {
 						Source = aImage,
 					},
 					layout_text

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 // ReSharper disable once CheckNamespace
 namespace ObvaLix
@@ -115,7 +115,7 @@ namespace ObvaLix
 			// (the same value CategoryBarHeight returns). Leaving the bar heights out,
 			// CalcWatchTopYpos(316, 382) is 316 - 191 - 61.5 = 63.5. With aHeight left at 0, the
 			// result is the shifted centre line instead of a top edge.
-			return aCenterY - aHeight / 2.0 - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
+			return aCenterY - aHeight / 2.0 - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - 61.5;
 		}
 
 		/// <inheritdoc />
@@ -276,7 +276,7 @@ namespace ObvaLix
 				Title                    = Resx.AppResources.guide_hold_3s,
 				TitleAutomationId        = "ATLabel_WorldTimeView3Title",
 				TitleHorizontalOptions   = LayoutOptions.End,
-				Detail                   = GshockAppPage.ReplaceLineCode(Resx.AppResources.guide_home_time_world_time_swapping_vertical),
+				Detail                   = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_home_time_world_time_swapping_vertical),
 				DetailAutomationId       = "ATLabel_WorldTimeView3Detail",
 				DetailHorizontalOptions  = LayoutOptions.End,
 				DetailHorizontalAlignment= TextAlignment.End
@@ -298,7 +298,7 @@ namespace ObvaLix
 			// so both texts show in one balloon.
 			GuideBalloonView wvDetail5 = new GuideBalloonView(GuideBalloonView.WinType.NoTitleAndLinkAtBottom)
 			{
-				Detail                   = GshockAppPage.ReplaceLineCode(Resx.AppResources.guide_connection + "\n" + Resx.AppResources.guide_phone_finder),
+				Detail                   = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_connection + "\n" + Resx.AppResources.guide_phone_finder),
 				DetailAutomationId       = "ATLabel_WorldTimeView5Detail",
 				DetailHorizontalOptions  = LayoutOptions.End,
 				DetailHorizontalAlignment= TextAlignment.End
@@ -307,20 +307,20 @@ namespace ObvaLix
 
 			// This transparent control is what the user actually taps on balloon 5. It must be
 			// added after wvDetail5 so that it lies on top of the balloon and receives the click.
-			CasioCompoundControl wvDetail5TapArea = new CasioCompoundControl {AutomationId = "ATControl_Detail2"};
+			DordarioCompoundControl wvDetail5TapArea = new DordarioCompoundControl {AutomationId = "ATControl_Detail2"};
 			wvDetail5TapArea.Clicked += View5TapArea_Clicked;
 			mDetailLayouts[CateId.WorldTime].Children.Add(wvDetail5TapArea);
 
- 			CasioLabel lblWorldTime= new CasioLabel
+ 			DordarioLabel lblWorldTime= new DordarioLabel
 			{
 				AutomationId         = "ATLabel_WorldTimeLabel1",
 				Style                = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.Start,
-				Text                 = GshockAppPage.ReplaceLineCode(Resx.AppResources.guide_world_time)
+				Text                 = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_world_time)
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(lblWorldTime);
 
-			CasioLabel lblWeek = new CasioLabel
+			DordarioLabel lblWeek = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_WorldTimeLabel2",
 				Style                = GuideStyle.GuideLabelStyle(),
@@ -329,21 +329,21 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(lblWeek);
 
-			CasioLabel lblHand24hr = new CasioLabel
+			DordarioLabel lblHand24hr = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_WorldTimeLabel3",
 				Style                = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.End,
-				Text                 = GshockAppPage.ReplaceLineCode(Resx.AppResources.guide_24_hour_hand)
+				Text                 = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_24_hour_hand)
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(lblHand24hr);
 
-			CasioLabel lblShiftHand = new CasioLabel
+			DordarioLabel lblShiftHand = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_WorldTimeLabel4",
 				Style                = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.End,
-				Text                 = GshockAppPage.ReplaceLineCode(Resx.AppResources.guide_shifting_the_hands)
+				Text                 = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_shifting_the_hands)
 			};
 			mDetailLayouts[CateId.WorldTime].Children.Add(lblShiftHand);
 
@@ -401,16 +401,16 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.StopWatch].Children.Add(wvDetail2);
 
-			CasioLabel lblMode = new CasioLabel
+			DordarioLabel lblMode = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_StopWatchLabel1",
 				Style                = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.Start,
-				Text                 = GshockAppPage.ReplaceLineCode(Resx.AppResources.guide_stopwatch_mode_2)
+				Text                 = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_stopwatch_mode_2)
 			};
 			mDetailLayouts[CateId.StopWatch].Children.Add(lblMode);
 
-			CasioLabel lblStartStop = new CasioLabel
+			DordarioLabel lblStartStop = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_StopWatchLabel2",
 				Style                = GuideStyle.GuideLabelStyle(),
@@ -419,7 +419,7 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.StopWatch].Children.Add(lblStartStop);
 
-			CasioLabel lblHandSec = new CasioLabel
+			DordarioLabel lblHandSec = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_StopWatchLabel3",
 				Style                = GuideStyle.GuideLabelStyle(),
@@ -428,7 +428,7 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.StopWatch].Children.Add(lblHandSec);
 
-			CasioLabel lblReset = new CasioLabel
+			DordarioLabel lblReset = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_StopWatchLabel4",
 				Style                = GuideStyle.GuideLabelStyle(),
@@ -437,12 +437,12 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.StopWatch].Children.Add(lblReset);
 
-			CasioLabel lblHandHHMM = new CasioLabel
+			DordarioLabel lblHandHHMM = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_StopWatchLabel5",
 				Style                = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.Start,
-				Text                 = GshockAppPage.ReplaceLineCode(Resx.AppResources.guide_stopwatch_hours_minutes)
+				Text                 = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_stopwatch_hours_minutes)
 			};
 			mDetailLayouts[CateId.StopWatch].Children.Add(lblHandHHMM);
 
@@ -493,7 +493,7 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.Timer].Children.Add(wvDetail2);
 
-			CasioLabel lblMode = new CasioLabel
+			DordarioLabel lblMode = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_TimerLabel1",
 				Style                = GuideStyle.GuideLabelStyle(),
@@ -502,7 +502,7 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.Timer].Children.Add(lblMode);
 
-			CasioLabel lblStartStop = new CasioLabel
+			DordarioLabel lblStartStop = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_TimerLabel2",
 				Style                = GuideStyle.GuideLabelStyle(),
@@ -511,16 +511,16 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.Timer].Children.Add(lblStartStop);
 
-			CasioLabel lblHandSec = new CasioLabel
+			DordarioLabel lblHandSec = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_TimerLabel3",
 				Style                = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.End,
-				Text                 = GshockAppPage.ReplaceLineCode(Resx.AppResources.guide_timer_seconds_2)
+				Text                 = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_timer_seconds_2)
 			};
 			mDetailLayouts[CateId.Timer].Children.Add(lblHandSec);
 
-			CasioLabel lblReset = new CasioLabel
+			DordarioLabel lblReset = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_TimerLabel4",
 				Style                = GuideStyle.GuideLabelStyle(),
@@ -529,12 +529,12 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.Timer].Children.Add(lblReset);
 
-			CasioLabel lblHandHHMM = new CasioLabel
+			DordarioLabel lblHandHHMM = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_TimerLabel5",
 				Style                = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.Start,
-				Text                 = GshockAppPage.ReplaceLineCode(Resx.AppResources.guide_timer_hours_minutes)
+				Text                 = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_timer_hours_minutes)
 			};
 			mDetailLayouts[CateId.Timer].Children.Add(lblHandHHMM);
 
@@ -585,7 +585,7 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(wvDetail2);
 
-			CasioLabel lblMode = new CasioLabel
+			DordarioLabel lblMode = new DordarioLabel
 			{
 				AutomationId         = "ATLabel_AlarmLabel1",
 				Style                = GuideStyle.GuideLabelStyle(),
@@ -594,7 +594,7 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(lblMode);
 
-			CasioLabel lblSwapOn= new CasioLabel
+			DordarioLabel lblSwapOn= new DordarioLabel
 			{
 				AutomationId         = "ATLabel_AlarmLabel2",
 				Style                = GuideStyle.GuideLabelStyle(),
@@ -603,7 +603,7 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(lblSwapOn);
 
-			CasioLabel lblSwapOnOff= new CasioLabel
+			DordarioLabel lblSwapOnOff= new DordarioLabel
 			{
 				AutomationId         = "ATLabel_AlarmLabel3",
 				Style                = GuideStyle.GuideLabelStyle(),
@@ -612,7 +612,7 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(lblSwapOnOff);
 
-			CasioLabel lblTime= new CasioLabel
+			DordarioLabel lblTime= new DordarioLabel
 			{
 				AutomationId         = "ATLabel_AlarmLabel4",
 				Style                = GuideStyle.GuideLabelStyle(),
@@ -621,12 +621,12 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(lblTime);
 
-			CasioLabel lblShiftHand= new CasioLabel
+			DordarioLabel lblShiftHand= new DordarioLabel
 			{
 				AutomationId         = "ATLabel_WorldTimeLabel5",
 				Style                = GuideStyle.GuideLabelStyle(),
 				HorizontalTextAlignment = TextAlignment.End,
-				Text                 = GshockAppPage.ReplaceLineCode(Resx.AppResources.guide_shifting_the_hands)
+				Text                 = GarrezoAppPage.ReplaceLineCode(Resx.AppResources.guide_shifting_the_hands)
 			};
 			mDetailLayouts[CateId.Alarm].Children.Add(lblShiftHand);
 
@@ -722,7 +722,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(wvDetail5TapArea, new Rectangle(p.X, p.Y, tmpWidth, tmpHeight));
 
 			//World Time のラベル
-			var lblWorldTime    = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWorldTime);
+			var lblWorldTime    = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWorldTime);
 			// The measured width gets 1 extra unit, and that same padded width is passed to
 			// GetHeight2, so the height is computed for the width actually used.
 			tmpWidth            = GetWidth(lblWorldTime) + 1;
@@ -734,7 +734,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblWorldTime, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//Week のラベル
-			var lblWeek = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWeek);
+			var lblWeek = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblWeek);
 			tmpWidth    = GetWidth(lblWeek) + 1;
 			tmpHeight   = mUtil!.GetHeight2(lblWeek, tmpWidth);
 			p           = ToScreenPositonTopRight(watchTop, 120, 5, tmpWidth, tmpHeight);
@@ -742,7 +742,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblWeek, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//指針は24h表記のラベル
-			var lblHand24hr = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblHand24hour);
+			var lblHand24hr = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblHand24hour);
 			tmpWidth        = GetWidth(lblHand24hr);
 			tmpHeight       = mUtil!.GetHeight2(lblHand24hr, tmpWidth);
 			p               = ToScreenPositonTopLeft(watchTop, 54, 137, tmpWidth, tmpHeight);
@@ -750,7 +750,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblHand24hr, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//針退避のラベル
-			var lblShiftHand = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblShiftingHands);
+			var lblShiftHand = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.WorldTime_LblShiftingHands);
 			tmpWidth         = GetWidth(lblShiftHand);
 			tmpHeight        = mUtil!.GetHeight2(lblShiftHand, tmpWidth);
 			p                = ToScreenPositonTopLeft(watchTop, 140, 166, tmpWidth, tmpHeight);
@@ -797,7 +797,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(wvDetail2, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//モードのラベル
-			var lblMode = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblMode);
+			var lblMode = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblMode);
 			tmpWidth    = GetWidth(lblMode);
 			tmpHeight   = mUtil!.GetHeight2(lblMode, tmpWidth);
 			p           = ToScreenPositonTopRight(watchTop, 140, 166, tmpWidth, tmpHeight);
@@ -805,7 +805,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblMode, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//スタート／ストップのラベル
-			var lblStartStop = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblStartStop);
+			var lblStartStop = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblStartStop);
 			tmpWidth         = GetWidth(lblStartStop);
 			tmpHeight        = mUtil!.GetHeight2(lblStartStop, tmpWidth);
 			// The start/stop label takes the bottom-right slot that balloon 5 uses on the World
@@ -815,7 +815,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblStartStop, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//秒針のラベル
-			var lblSec = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblHandSec);
+			var lblSec = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblHandSec);
 			tmpWidth   = GetWidth(lblSec);
 			tmpHeight  = mUtil!.GetHeight2(lblSec, tmpWidth);
 			p          = ToScreenPositonTopRight(watchTop, 23, 138, tmpWidth, tmpHeight);
@@ -823,7 +823,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblSec, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//リセットのラベル
-			var lblReset = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblReset);
+			var lblReset = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblReset);
 			// Like the other +1 widths, this pads the measured width before the height is derived
 			// from it.
 			tmpWidth     = GetWidth(lblReset) + 1;
@@ -833,7 +833,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblReset, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//時・分のラベル
-			var lblHMS = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblHandHourMin);
+			var lblHMS = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.StopWatch_LblHandHourMin);
 			tmpWidth   = GetWidth(lblHMS);
 			tmpHeight  = mUtil!.GetHeight2(lblHMS, tmpWidth);
 			p          = ToScreenPositonBottomLeft(watchTop, 37, 134, tmpWidth, tmpHeight);
@@ -877,7 +877,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(wvDetail2, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//モードのラベル
-			var lblMode = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblMode);
+			var lblMode = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblMode);
 			tmpWidth    = GetWidth(lblMode);
 			tmpHeight   = mUtil!.GetHeight2(lblMode, tmpWidth);
 			p           = ToScreenPositonTopRight(watchTop, 140, 166, tmpWidth, tmpHeight);
@@ -885,7 +885,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblMode, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//スタート／ストップのラベル
-			var lblStartStop = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblStartStop);
+			var lblStartStop = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblStartStop);
 			tmpWidth         = GetWidth(lblStartStop);
 			tmpHeight        = mUtil!.GetHeight2(lblStartStop, tmpWidth);
 			p                = ToScreenPositonBottomRight(watchTop, 140, 190, tmpWidth, tmpHeight);
@@ -893,7 +893,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblStartStop, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//秒針のラベル
-			var lblSec = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblHandSec);
+			var lblSec = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblHandSec);
 			tmpWidth   = GetWidth(lblSec);
 			tmpHeight  = mUtil!.GetHeight2(lblSec, tmpWidth);
 			p          = ToScreenPositonTopRight(watchTop, 23, 138, tmpWidth, tmpHeight);
@@ -901,7 +901,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblSec, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//リセットのラベル
-			var lblReset = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblReset);
+			var lblReset = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblReset);
 			tmpWidth     = GetWidth(lblReset) + 1;
 			tmpHeight    = mUtil!.GetHeight2(lblReset, tmpWidth);
 			p            = ToScreenPositonTopLeft(watchTop, 140, 166, tmpWidth, tmpHeight);
@@ -909,7 +909,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblReset, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//6時に分・時間のラベル
-			var lblHMS = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblHandHourMin);
+			var lblHMS = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Timer_LblHandHourMin);
 			tmpWidth   = GetWidth(lblHMS);
 			tmpHeight  = mUtil!.GetHeight2(lblHMS, tmpWidth);
 			p          = ToScreenPositonBottomLeft(watchTop, 37, 134, tmpWidth, tmpHeight);
@@ -952,7 +952,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(wvDetail2, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//モードのラベル
-			var lblMode = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblMode);
+			var lblMode = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblMode);
 			tmpWidth    = GetWidth(lblMode);
 			tmpHeight   = mUtil!.GetHeight2(lblMode, tmpWidth);
 			p           = ToScreenPositonTopRight(watchTop, 140, 166, tmpWidth, tmpHeight);
@@ -960,7 +960,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblMode, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//アラームON/OFFのラベル
-			var lblStartStop = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblSwapOn);
+			var lblStartStop = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblSwapOn);
 			tmpWidth         = GetWidth(lblStartStop) + 1;
 			tmpHeight        = mUtil!.GetHeight2(lblStartStop, tmpWidth);
 			p                = ToScreenPositonBottomRight(watchTop, 140, 190, tmpWidth, tmpHeight);
@@ -968,7 +968,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblStartStop, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//アラームON/OFF切替のラベル
-			var lblSec = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblSwapOnOff);
+			var lblSec = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblSwapOnOff);
 			tmpWidth   = GetWidth(lblSec) + 1;
 			tmpHeight  = mUtil!.GetHeight2(lblSec, tmpWidth);
 			p          = ToScreenPositonTopLeft(watchTop, 47, 138, tmpWidth, tmpHeight);
@@ -976,7 +976,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblSec, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//アラームのラベル
-			var lblMinus = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblTime);
+			var lblMinus = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblTime);
 			// The width is padded by 2 here, not 1, and the height is computed at that padded
 			// width.
 			tmpWidth     = GetWidth(lblMinus)+2;
@@ -986,7 +986,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(lblMinus, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 			//針退避のラベル
-			var lblShiftHand = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblShiftingHands);
+			var lblShiftHand = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.Alarm_LblShiftingHands);
 			tmpWidth         = GetWidth(lblShiftHand);
 			tmpHeight        = mUtil!.GetHeight2(lblShiftHand, tmpWidth);
 			p                = ToScreenPositonTopLeft(watchTop, 140, 166, tmpWidth, tmpHeight);
@@ -1009,7 +1009,7 @@ namespace ObvaLix
 		/// </summary>
 		/// <param name="aSender"></param>
 		/// <param name="aArg">イベントパラメータ。</param>
-		private void View5TapArea_Clicked(object aSender, EventArgs aArg) => OnTapAction((CasioCompoundControl)aSender, new GuideTimeReceptionPageQXUS9());
+		private void View5TapArea_Clicked(object aSender, EventArgs aArg) => OnTapAction((DordarioCompoundControl)aSender, new GuideTimeReceptionPageQXUS9());
 
 		/// <summary>
 		/// G-SHOCK公式サイトを開くボタンを押下

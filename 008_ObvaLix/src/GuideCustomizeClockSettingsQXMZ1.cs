@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using static ObvaLix.GuideCategoryPage;
@@ -54,7 +54,7 @@ namespace ObvaLix
 		protected override void SetLabels()
 		{
 			// ラベル表示
-			CasioLabel lblAppSetting = new CasioLabel
+			DordarioLabel lblAppSetting = new DordarioLabel
 			{
 				AutomationId = "ATLabel_AppSetting",
 				Margin = new Thickness(15, 30, 15, 15),
@@ -104,7 +104,7 @@ namespace ObvaLix
 			double height;
 
 			// ALT_BT_11056 Mod Strat
-			CasioLabel		label0 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblAppSetting);
+			DordarioLabel		label0 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblAppSetting);
 			height = utils.GetHeight2(label0, width);
 			AbsoluteLayout.SetLayoutFlags(label0, AbsoluteLayoutFlags.WidthProportional);
 			AbsoluteLayout.SetLayoutBounds(label0, new Rectangle(pos.X, pos.Y, 1, AbsoluteLayout.AutoSize));

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib.Analytics;
+using DORDARIO_Lib.Analytics;
 using BraroVex;
 using ObvaLix.Pages;
 using ObvaLix.Resx;
@@ -61,7 +61,7 @@ namespace ObvaLix
         protected override void SetLabels()
         {
             // 各ラベル作成
-            CasioLabel tLblAppSetting = new CasioLabel();
+            DordarioLabel tLblAppSetting = new DordarioLabel();
             tLblAppSetting.AutomationId = "ATLabel_AppSetting";
             tLblAppSetting.Text = AppResources.guide_you_can_configure_it_so_only_the_functions_and_displays_you_want_to_use_are_available;
             tLblAppSetting.FontSize = 12;
@@ -98,7 +98,7 @@ namespace ObvaLix
             double tHeight;
 
             // レイアウト調整
-            CasioLabel tBtnAppSetting = (CasioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.LblAppSetting);
+            DordarioLabel tBtnAppSetting = (DordarioLabel)DictionaryExtensions.GetValueOrDefault<LabelId, View>(mDetailLabels, LabelId.LblAppSetting);
             double tWidth = App.Model.Navigation.ContentsArea.Width;
             // The height is measured at the full contents width, while the label's 15 side margins
             // are not subtracted.

@@ -88,7 +88,7 @@ namespace ObvaLix
         protected override void SetLabels()
         {
             //詳細ページ 1行目:モード設定の変更についてのガイド
-            var lblAppSetting = new CasioLabel
+            var lblAppSetting = new DordarioLabel
             {
                 AutomationId = "ATLabel_AppSetting",
                 Text = AppResources.guide_you_can_configure_it_so_only_the_functions_and_displays_you_want_to_use_are_available,
@@ -144,7 +144,7 @@ namespace ObvaLix
             // ●詳細ページ
             //
             // 1行目:モード設定についてのガイド
-            var lblSetting = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblAppSetting);
+            var lblSetting = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblAppSetting);
             // The label is measured against the full content-area width so its wrapped height is
             // known before the button below it is placed.
             dy = depUtils.GetHeight2(lblSetting, areaWid);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using SyvoVik;
 using ObvaLix.Resx;
 
@@ -124,13 +124,13 @@ namespace ObvaLix
         protected override void SetLabels()
         {
             // 詳細 1
-            var imgGuide = new CasioImage
+            var imgGuide = new DordarioImage
             {
                 Source = "qx_gx7_guide_bg01",
             };
             DetailLayouts()[CateId.Detail].Children.Add(imgGuide);
 
-            var lblDescription = new CasioLabel
+            var lblDescription = new DordarioLabel
             {
                 AutomationId = "ATLabel_DescriptionLabel1",
                 Text = AppResources.by_setting_the_destination_on_the_app_you_can_navigate_with_the_watch_position,
@@ -155,7 +155,7 @@ namespace ObvaLix
             var line4 = CreateLineDescription("qx_gx7_guide01_img03", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_3, "ATImage_Line3", AppResources.navigation_starts, "ATLabel_Line3", needsNumber: true);
             DetailLayouts()[CateId.Detail].Children.Add(line4);
 
-            var lblOr = new CasioLabel
+            var lblOr = new DordarioLabel
             {
                 AutomationId = "ATLabel_OrLabel1",
                 Text = AppResources.guide_or,
@@ -173,7 +173,7 @@ namespace ObvaLix
             var lblNavigation2 = CreateLineGroup(App.Model.Navigation.ContentsArea.Width, AppResources.display_and_operation_during_navigation, "ATLabel_NavigationLabel2");
             DetailLayouts()[CateId.Detail].Children.Add(lblNavigation2);
 
-            var lblWatch1 = new CasioLabel
+            var lblWatch1 = new DordarioLabel
             {
                 AutomationId = "ATLabel_WatchLabel1",
                 Text = AppResources.switch_information_display,
@@ -182,7 +182,7 @@ namespace ObvaLix
             };
             DetailLayouts()[CateId.Detail].Children.Add(lblWatch1);
 
-            var lblWatch2 = new CasioLabel
+            var lblWatch2 = new DordarioLabel
             {
                 AutomationId = "ATLabel_WatchLabel2",
                 Text = AppResources.return_to_the_watch_screen,
@@ -213,7 +213,7 @@ namespace ObvaLix
             };
             DetailLayouts()[CateId.Detail].Children.Add(viewWatch4);
 
-            var lblWatch5 = new CasioLabel
+            var lblWatch5 = new DordarioLabel
             {
                 AutomationId = "ATLabel_WatchLabel5",
                 Text = AppResources.open_the_menu,
@@ -235,7 +235,7 @@ namespace ObvaLix
             var lblNavigation3 = CreateLineGroup(App.Model.Navigation.ContentsArea.Width, AppResources.guide_goal_settings, "ATLabel_NavigationLabel3");
             DetailLayouts()[CateId.Detail].Children.Add(lblNavigation3);
 
-            var lblRouteSetting = new CasioLabel
+            var lblRouteSetting = new DordarioLabel
             {
                 AutomationId = "ATLabel_RouteSetting",
                 Text = AppResources.set_using_the_app,
@@ -274,7 +274,7 @@ namespace ObvaLix
             btnRouteSetting.IsEnabled = App.Model.IsConnected;
             DetailLayouts()[CateId.Detail].Children.Add(btnRouteSetting);
 
-            var lblPointMemorySetting = new CasioLabel
+            var lblPointMemorySetting = new DordarioLabel
             {
                 AutomationId = "ATLabel_PointMemorySetting",
                 Text = AppResources.set_from_point_memory_with_watch,
@@ -342,7 +342,7 @@ namespace ObvaLix
             double height = 0;
 
             // 背景
-            var imgGuide = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+            var imgGuide = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
             // 320 × 115 is the base size passed to CalcImageSize. The result is also reused as the
             // description's bounds.
             var imgSize = CalcImageSize(320, 115);
@@ -351,7 +351,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(imgGuide, new Rectangle(xy.X, xy.Y, width, height));
 
             // ガイド手順
-            var lblDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            var lblDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
             AbsoluteLayout.SetLayoutFlags(lblDescription, AbsoluteLayoutFlags.None);
             // The description gets the same bounds as the background image and is added after it,
             // so it sits on top of the image. xy.Y advances only once for the pair.
@@ -387,7 +387,7 @@ namespace ObvaLix
             xy.Y += height;
 
             // 線 4
-            var lblOr = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblOr);
+            var lblOr = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblOr);
             // The label is auto-sized, but the cursor advances a fixed 60 to cover its 30 top and
             // 15 bottom margins plus the text.
             height = 60;
@@ -417,14 +417,14 @@ namespace ObvaLix
             // 316 size must stay in step with ImageWidth and ImageHeight in InitializeView.
             AbsoluteLayout.SetLayoutBounds(imgWatch, new Rectangle(0.5, xy.Y + height, 320, 316));
 
-            var lblWatch1 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblWatch1);
+            var lblWatch1 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblWatch1);
             double wtWatch1 = 130;
             double ctrlMargin1 = 10;
             var posWatch1 = ToScreenPositonTopLeft(imageCenterY, 140, 125 + ctrlMargin1, wtWatch1, ctrlMargin1);
             AbsoluteLayout.SetLayoutFlags(lblWatch1, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(lblWatch1, new Rectangle(posWatch1.X, posWatch1.Y, wtWatch1, AbsoluteLayout.AutoSize));
 
-            var lblWatch2 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblWatch2);
+            var lblWatch2 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblWatch2);
             double wtWatch2 = 130;
             // The measured height is reduced by 10 before it is used to anchor this label by its
             // bottom edge.
@@ -459,7 +459,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(lblWatch4, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(lblWatch4, new Rectangle(posWatch4.X, posWatch4.Y, wtWatch4, AbsoluteLayout.AutoSize));
 
-            var lblWatch5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblWatch5);
+            var lblWatch5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblWatch5);
             // Measured width, capped at the 130 used for lblWatch1.
             double wtWatch5 = Math.Min(GetWidth(lblWatch5), wtWatch1);
             double ctrlMargin2 = 10;
@@ -495,7 +495,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(lblNavigation3, new Rectangle(xy.X, xy.Y, 1, height));
             xy.Y += height;
 
-            var lblRouteSetting = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblRouteSetting);
+            var lblRouteSetting = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblRouteSetting);
             // Fixed advance of 45 for a one-line label with margins of 15 above and below.
             height = 45;
             AbsoluteLayout.SetLayoutFlags(lblRouteSetting, AbsoluteLayoutFlags.WidthProportional);
@@ -508,7 +508,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(btnRouteSetting, new Rectangle(xy.X, xy.Y, 1, height));
             xy.Y += height;
 
-            var lblPointMemorySetting = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblPointMemorySetting);
+            var lblPointMemorySetting = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblPointMemorySetting);
             // Fixed advance of 60, matching the 30/15 margins set in SetLabels plus one line of
             // text.
             height = 60;
@@ -567,20 +567,20 @@ namespace ObvaLix
             var screenUtils = DependencyService.Get<IDependencyUtils>();
 
             // 番号＿開始
-            var svNumber = new CasioShapeView
+            var svNumber = new DordarioShapeView
             {
-                Shape = CasioShapeView.ShapeType.Oval,
+                Shape = DordarioShapeView.ShapeType.Oval,
                 BackgroundColor = Color.FromRgb(227, 11, 32),
             };
             AbsoluteLayout.SetLayoutFlags(svNumber, AbsoluteLayoutFlags.None);
             // Fixed 24 × 24 circle, matching the 24 × 24 bounds given to layNumber.
             AbsoluteLayout.SetLayoutBounds(svNumber, new Rectangle(0, 0, 24, 24));
 
-            var lblNumber1 = new CasioLabel
+            var lblNumber1 = new DordarioLabel
             {
                 AutomationId = aNumberAutomationId,
                 Text = aNumber,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 15,
             };
             AbsoluteLayout.SetLayoutFlags(lblNumber1, AbsoluteLayoutFlags.PositionProportional);
@@ -594,11 +594,11 @@ namespace ObvaLix
             // 番号＿終了
 
             // 見出し説明＿開始
-            var lblMidashi = new CasioLabel
+            var lblMidashi = new DordarioLabel
             {
                 AutomationId = aTitleAutomationId,
                 Text = aTitle,
-                DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6,
+                DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6,
                 FontSize = 12,
             };
 
@@ -607,7 +607,7 @@ namespace ObvaLix
             double lblMidWidth = aLineWidth - 49 - 15;
             double htLblMidashi = screenUtils.GetHeight2(lblMidashi, lblMidWidth);
 
-            var lblSetsumei = new CasioLabel
+            var lblSetsumei = new DordarioLabel
             {
                 AutomationId = aDescriptionAutomationId,
                 Text = aDescription,

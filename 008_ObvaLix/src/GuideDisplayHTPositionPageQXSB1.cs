@@ -1,7 +1,7 @@
 using Xamarin.Forms;
 using System.Collections.Generic;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 
 namespace ObvaLix
@@ -9,7 +9,7 @@ namespace ObvaLix
 	/// <summary>
 	/// QXSB1にてディスプレイの表示が切り替わる時のポジションについて説明する為のガイドページ
 	/// </summary>
-	public class GuideDisplayHTPositionPageQXSB1 : GshockAppPage
+	public class GuideDisplayHTPositionPageQXSB1 : GarrezoAppPage
 	{
 		// 画像位置
 		private class WatchTopYpos
@@ -22,7 +22,7 @@ namespace ObvaLix
 				// Turns a centre Y into a top Y under the navigation bar, with 20 more taken off
 				// on iOS only. For example, y 316 and height 420 give 106 minus the bar height, or
 				// 86 minus it on iOS.
-				mAbsoluteY = y - height / 2 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform<int>(20, 0, 0);
+				mAbsoluteY = y - height / 2 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform<int>(20, 0, 0);
 			}
 		}
 		
@@ -120,7 +120,7 @@ namespace ObvaLix
 				var content = mGuideContent.GetValueOrDefault(cate);
 
 				// 背景画像を追加
-				var img = new CasioImage()
+				var img = new DordarioImage()
 				{
 					Source = content.ImageSourceName,
 					IsVisible = false,
@@ -160,7 +160,7 @@ namespace ObvaLix
 		/// </summary>
 		private void SetGuideLabels()
 		{
-			var description = new CasioLabel()
+			var description = new DordarioLabel()
 			{
 				Text = AppResources.guide_display_the_timezone_of_the_home_time_and_latitude_longitude,
 				AutomationId = "ATLabel_DetailLabel1",
@@ -176,7 +176,7 @@ namespace ObvaLix
 			description.IsVisible = false;
 			mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(description);
 
-			var lat = new CasioLabel()
+			var lat = new DordarioLabel()
 			{
 				Text = AppResources.guide_latitude,
 				AutomationId = "ATLabel_DetailLabel2",
@@ -188,7 +188,7 @@ namespace ObvaLix
 			lat.IsVisible = false;
 			mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(lat);
 
-			var lng = new CasioLabel()
+			var lng = new DordarioLabel()
 			{
 				Text = AppResources.guide_longitude,
 				AutomationId = "ATLabel_DetailLabel3",
@@ -200,7 +200,7 @@ namespace ObvaLix
 			lng.IsVisible = false;
 			mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(lng);
 
-			var tz = new CasioLabel()
+			var tz = new DordarioLabel()
 			{
 				Text = AppResources.guide_timezone,
 				AutomationId = "ATLabel_DetailLabel4",
@@ -226,12 +226,12 @@ namespace ObvaLix
 			var depsUtil = DependencyService.Get<IDependencyUtils>();
 			// Uses the same offset as WatchTopYpos with the centre 316, so the label positions
 			// share the watch image's frame of reference.
-			var displayHeight = 316 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform<int>(20, 0, 0);
+			var displayHeight = 316 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - Device.OnPlatform<int>(20, 0, 0);
 
 
 			// The cast needs the stored View to be a CasioLabel, which SetGuideLabels always adds
 			// under this key.
-			var latitude = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.HtPs_LblLatitude);
+			var latitude = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.HtPs_LblLatitude);
 			// The label's position depends on its measured width and height, so the size is
 			// measured on the platform before the label is placed.
 			double latWidth = depsUtil.GetMeasureText(latitude);
@@ -244,7 +244,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(latitude, new Rectangle(latPos.X, latPos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 
-			var longitude = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.HtPs_LblLongitude);
+			var longitude = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.HtPs_LblLongitude);
 			double logWidth = depsUtil.GetMeasureText(longitude);
 			double logHeight = depsUtil.GetHeight(longitude, logWidth);
 
@@ -253,7 +253,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(longitude, new Rectangle(logPos.X, logPos.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
 
-			var timezone = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.HtPs_LblTimeZone);
+			var timezone = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.HtPs_LblTimeZone);
 			double tzWidth = depsUtil.GetMeasureText(timezone);
 			double tzHeight = depsUtil.GetHeight(timezone, tzWidth);
 

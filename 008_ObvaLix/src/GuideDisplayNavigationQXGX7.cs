@@ -78,13 +78,13 @@ namespace ObvaLix
             var dependencyUtils = DependencyService.Get<IDependencyUtils>();
 
             double posX, actW;
-            var imgBackGround = new CasioImage()
+            var imgBackGround = new DordarioImage()
             {
                 Source = "qx_gx7_guide_bg04"
             };
             DetailLayouts()[CateId.Detail].Children.Add(imgBackGround);
 
-            var lblDescription = new CasioLabel()
+            var lblDescription = new DordarioLabel()
             {
                 AutomationId = "ATLabel_DescriptionLabel1",
                 Text = Resx.AppResources.you_can_display_navigation_along_with_time_on_the_screen_in_watch_mode_in,
@@ -100,7 +100,7 @@ namespace ObvaLix
             var lineGroup1 = CreateLineGroup(App.Model.Navigation.ContentsArea.Width, Resx.AppResources.information_that_can_be_displayed, "ATLabel_NavigationTitle1");
             DetailLayouts()[CateId.Detail].Children.Add(lineGroup1);
 
-            var imgNavi = new CasioImage()
+            var imgNavi = new DordarioImage()
             {
                 AutomationId = "ATImage_Navi",
                 Source = "qx_gx7_guide04_img01",
@@ -112,7 +112,7 @@ namespace ObvaLix
             posX = App.Model.Navigation.ContentsArea.Width / 4 - 50;
             AbsoluteLayout.SetLayoutBounds(imgNavi, new Rectangle(posX, 15, 100, 100));
 
-            var labelNavi = new CasioLabel()
+            var labelNavi = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Navi",
                 Text = Resx.AppResources.guide_navigation,
@@ -129,7 +129,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(labelNavi, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(labelNavi, new Rectangle(posX, 125, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var imgBarometer = new CasioImage()
+            var imgBarometer = new DordarioImage()
             {
                 AutomationId = "ATImage_Barometer",
                 Source = "qx_gx7_guide04_img02",
@@ -138,7 +138,7 @@ namespace ObvaLix
             posX = App.Model.Navigation.ContentsArea.Width * 3 / 4 - 50;
             AbsoluteLayout.SetLayoutBounds(imgBarometer, new Rectangle(posX, 15, 100, 100));
 
-            var labelBarometer = new CasioLabel()
+            var labelBarometer = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Barometer",
                 Text = Resx.AppResources.guide_barometer,
@@ -150,7 +150,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(labelBarometer, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(labelBarometer, new Rectangle(posX, 125, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var imgSunRise = new CasioImage()
+            var imgSunRise = new DordarioImage()
             {
                 AutomationId = "ATImage_SunRise",
                 Source = "qx_gx7_guide04_img03",
@@ -161,7 +161,7 @@ namespace ObvaLix
             // labels are at y = 270, which is 110 below the row top, matching the first row.
             AbsoluteLayout.SetLayoutBounds(imgSunRise, new Rectangle(posX, 160, 100, 100));
 
-            var labelSunRise = new CasioLabel()
+            var labelSunRise = new DordarioLabel()
             {
                 AutomationId = "ATLabel_SunRise",
                 Text = Resx.AppResources.guide_sunrise_sunset,
@@ -173,7 +173,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(labelSunRise, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(labelSunRise, new Rectangle(posX, 270, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var imgWorldTime = new CasioImage()
+            var imgWorldTime = new DordarioImage()
             {
                 AutomationId = "ATImage_WorldTime",
                 Source = "qx_gx7_guide04_img04",
@@ -182,7 +182,7 @@ namespace ObvaLix
             posX = App.Model.Navigation.ContentsArea.Width * 3 / 4 - 50;
             AbsoluteLayout.SetLayoutBounds(imgWorldTime, new Rectangle(posX, 160, 100, 100));
 
-            var labelWorldTime = new CasioLabel()
+            var labelWorldTime = new DordarioLabel()
             {
                 AutomationId = "ATLabel_WorldTime",
                 Text = Resx.AppResources.guide_gx7_world_time,
@@ -212,7 +212,7 @@ namespace ObvaLix
             var lineGroup2 = CreateLineGroup(App.Model.Navigation.ContentsArea.Width, Resx.AppResources.guide_setting_method, "ATLabel_NavigationTitle2");
             DetailLayouts()[CateId.Detail].Children.Add(lineGroup2);
 
-            var lblAppSetting = new CasioLabel()
+            var lblAppSetting = new DordarioLabel()
             {
                 AutomationId = "ATLabel_AppSetting",
                 Text = Resx.AppResources.set_using_the_application,
@@ -239,7 +239,7 @@ namespace ObvaLix
             btnAppSetting.IsEnabled = App.Model.IsConnected;
             DetailLayouts()[CateId.Detail].Children.Add(btnAppSetting);
 
-            var lblSubTitle1 = new CasioLabel()
+            var lblSubTitle1 = new DordarioLabel()
             {
                 AutomationId = "ATLabel_LineTitle5",
                 Text = Resx.AppResources.set_by_watch_b,
@@ -314,7 +314,7 @@ namespace ObvaLix
             double pos_x = 0, pos_y = 0, height;
             double width;
 
-            var backGround = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+            var backGround = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
             // The 320x115 banner is scaled by CalcImageSize, and the scaled height sets where
             // everything below it starts.
             var size320x115 = CalcImageSize(320, 115);
@@ -323,7 +323,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(backGround, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(backGround, new Rectangle(pos_x, pos_y, width, height));
 
-            var labelDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            var labelDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
             AbsoluteLayout.SetLayoutFlags(labelDescription, AbsoluteLayoutFlags.None);
             // The description takes the same bounds as the background, so its text is drawn on top
             // of the banner image; pos_y advances only once for the two of them.
@@ -355,7 +355,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(lineGroup2, new Rectangle(pos_x, pos_y, 1, height));
             pos_y += height;
 
-            var lblAppSetting = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblAppSetting);
+            var lblAppSetting = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblAppSetting);
             height = 45;
             AbsoluteLayout.SetLayoutFlags(lblAppSetting, AbsoluteLayoutFlags.WidthProportional);
             // The label's height is AutoSize, but pos_y advances by a fixed 45, so its text must
@@ -370,7 +370,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(btnAppSetting, new Rectangle(pos_x, pos_y, 1, height));
             pos_y += height;
 
-            var lblSubTitle1 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle1);
+            var lblSubTitle1 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle1);
             height = 45;
             AbsoluteLayout.SetLayoutFlags(lblSubTitle1, AbsoluteLayoutFlags.WidthProportional);
             // As with the app-setting label, the real height is AutoSize while the cursor advances

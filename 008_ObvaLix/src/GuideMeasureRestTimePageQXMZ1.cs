@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AdobeAnalytics;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using SkiaSharp;
 using Xamarin.Forms;
@@ -28,7 +28,7 @@ protected override void InitializeView()
 ImagePosX=0.5, ImagePosY=CalcWatchTopYpos(WatchCenterY, 470), ImageWidth=290, ImageHeight=470, LayoutFlags=AbsoluteLayoutFlags.XProportional }
 }
 };
-    mWatchView = WatchView.Create(CASIO_Lib.WatchConstants.WatchModel.QXMZ1, WatchView.WatchMode.GuideDetail);
+    mWatchView = WatchView.Create(DORDARIO_Lib.WatchConstants.WatchModel.QXMZ1, WatchView.WatchMode.GuideDetail);
     // BODY_WIDTH and BODY_HEIGHT are read here, and the same height centres the view on
     // WatchCenterY.
     var width = mWatchView.BODY_WIDTH; //Historyのブラシ追加の関係でここでのみBODY_WIDTHを使うことで適切な位置になる
@@ -41,7 +41,7 @@ ImagePosX=0.5, ImagePosY=CalcWatchTopYpos(WatchCenterY, 470), ImageWidth=290, Im
 protected override void SetLabels()
 {
     //解説
-    var lblDescription = new CasioLabel
+    var lblDescription = new DordarioLabel
     {
         Text = AppResources.guide_when_measuring_the_surface_rest_time,
         AutomationId = "ATLabel_DetailLabel",
@@ -62,7 +62,7 @@ protected override void SetLabels()
         DetailHorizontalOptions = LayoutOptions.Start
     };
     mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(lblWorldTimeMode);
-    var lblWorldTimeModeTapArea = new CasioCompoundControl
+    var lblWorldTimeModeTapArea = new DordarioCompoundControl
     {
         AutomationId = "ATControl_Detail1"
     };
@@ -81,7 +81,7 @@ protected override void SetLabels()
         DetailHorizontalOptions = LayoutOptions.End
     };
     mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(lblStartMeasure);
-    var lblStartMeasureTapArea = new CasioCompoundControl
+    var lblStartMeasureTapArea = new DordarioCompoundControl
     {
         AutomationId = "ATControl_Detail2"
     };
@@ -89,7 +89,7 @@ protected override void SetLabels()
     mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(lblStartMeasureTapArea);
 
     //ハンドを退避中
-    var lblHandEvacuate = new CasioLabel
+    var lblHandEvacuate = new DordarioLabel
     {
         Text = AppResources.guide_shifting_the_hands,
         AutomationId = "ATLabel_DetailLabel1",
@@ -99,7 +99,7 @@ protected override void SetLabels()
     mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(lblHandEvacuate);
 
     //計測した静止時間
-    var lblRestTimeSecond = new CasioLabel
+    var lblRestTimeSecond = new DordarioLabel
     {
         Text = AppResources.guide_measured_surface_rest_time_sec,
         AutomationId = "ATLabel_DetailLabel2",
@@ -108,7 +108,7 @@ protected override void SetLabels()
     };
     mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(lblRestTimeSecond);
 
-    var lblRestTimeHour = new CasioLabel
+    var lblRestTimeHour = new DordarioLabel
     {
         Text = AppResources.guide_measured_surface_rest_time_hr,
         AutomationId = "ATLabel_DetailLabel3",
@@ -117,7 +117,7 @@ protected override void SetLabels()
     };
     mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(lblRestTimeHour);
 
-    var lblRestTimeMinute = new CasioLabel
+    var lblRestTimeMinute = new DordarioLabel
     {
         Text = AppResources.guide_measured_surface_rest_time_min,
         AutomationId = "ATLabel_DetailLabel4",
@@ -151,7 +151,7 @@ protected override System.Collections.Generic.List<GuideCategoryPage.CateId> Cat
 /// </summary>
 protected override double DetailViewHeight()
 {
-    return App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+    return App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
 }
 
 protected override void LayoutLabels()
@@ -163,7 +163,7 @@ protected override void LayoutLabels()
     Point p;
 
     //解説文
-    var lblDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+    var lblDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
     AbsoluteLayout.SetLayoutFlags(lblDescription, AbsoluteLayoutFlags.WidthProportional);
     AbsoluteLayout.SetLayoutBounds(lblDescription, new Rectangle(0, 20, 1.0, AbsoluteLayout.AutoSize));
 
@@ -196,7 +196,7 @@ protected override void LayoutLabels()
     AbsoluteLayout.SetLayoutBounds(lblStartMeasureTapArea, new Rectangle(p.X, p.Y, w2, h2));
 
     //ハンドを退避中
-    var lblHandEvacuate = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblHandEvacuate);
+    var lblHandEvacuate = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblHandEvacuate);
     var w3 = GuideCategoryPage.GetWidth(lblHandEvacuate);
     // The height is measured at the label's computed width so that wrapped text gives the correct
     // corner offset.
@@ -206,21 +206,21 @@ protected override void LayoutLabels()
     AbsoluteLayout.SetLayoutBounds(lblHandEvacuate, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
     //計測した静止時間
-    var lblRestTimeSecond = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblRestTimeSecond);
+    var lblRestTimeSecond = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblRestTimeSecond);
     var w4 = GuideCategoryPage.GetWidth(lblRestTimeSecond);
     var h4 = ulili.GetHeight2(lblRestTimeSecond, w4);
     p = GuideCategoryPage.ToScreenPositonTopLeft(watchTop, 64, 132, w4, h4);
     AbsoluteLayout.SetLayoutFlags(lblRestTimeSecond, AbsoluteLayoutFlags.None);
     AbsoluteLayout.SetLayoutBounds(lblRestTimeSecond, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-    var lblRestTimeHour = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblRestTimeHour);
+    var lblRestTimeHour = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblRestTimeHour);
     var w5 = GuideCategoryPage.GetWidth(lblRestTimeHour);
     var h5 = ulili.GetHeight2(lblRestTimeHour, w5);
     p = GuideCategoryPage.ToScreenPositonTopRight(watchTop, 140, 170, w5, h5);
     AbsoluteLayout.SetLayoutFlags(lblRestTimeHour, AbsoluteLayoutFlags.None);
     AbsoluteLayout.SetLayoutBounds(lblRestTimeHour, new Rectangle(p.X, p.Y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-    var lblRestTimeMinute = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblRestTimeMinute);
+    var lblRestTimeMinute = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblRestTimeMinute);
     var w6 = GuideCategoryPage.GetWidth(lblRestTimeMinute);
     var h6 = ulili.GetHeight2(lblRestTimeMinute, w6);
     // This helper takes only one offset, so the label is centred horizontally below the watch.
@@ -249,7 +249,7 @@ void View1TapArea_Clicked(object aSender, EventArgs aArg)
 
 void View2TapArea_Clicked(object aSender, EventArgs aArg)
 {
-    OnTapAction((CasioCompoundControl)aSender);
+    OnTapAction((DordarioCompoundControl)aSender);
 }
 
 protected override string ScreenNameForAnalytics => ScreenNameResources.guide_measuring_surface_rest_time;
@@ -271,13 +271,13 @@ enum LabelId
     /// The watch centre sits at 54% of the height below the status bar. Example: with a contents
     /// height of 800 and a status bar of 20, the centre is 780 * 0.54 = 421.2.
     /// </summary>
-    double WatchCenterY => (App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT) * 0.54;
+    double WatchCenterY => (App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT) * 0.54;
     /// <summary>
     /// Converts a centre Y into the top edge of an item of the given height, less the navigation
     /// bar. Example: a centre of 421.2, an image height of 470 and a bar of 44 give 421.2 - 235 -
     /// 44 = 142.2.
     /// </summary>
-    static double CalcWatchTopYpos(double aCenterY, double aHeight) => aCenterY - aHeight / 2 - CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+    static double CalcWatchTopYpos(double aCenterY, double aHeight) => aCenterY - aHeight / 2 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
 
     Dictionary<LabelId, View> mDetailLabels;
     }

@@ -86,14 +86,14 @@ namespace ObvaLix
 
         protected override void SetLabels()
         {
-            var imgBackground = new CasioImage
+            var imgBackground = new DordarioImage
             {
                 Source = "qx_gx7_guide_bg02"
             };
 
             DetailLayouts()[CateId.Detail].Children.Add(imgBackground);
 
-            var lblDescription = new CasioLabel
+            var lblDescription = new DordarioLabel
             {
                 AutomationId = "ATLabel_DescriptionLabel1",
                 Text = AppResources.by_using_the_gps_function_of_rangeman_you_can_record_your_current_location_depending,
@@ -109,7 +109,7 @@ namespace ObvaLix
                 AppResources.record_your_current_location_with_pinpoint, "ATLabel_NavigationDescription1");
             DetailLayouts()[CateId.Detail].Children.Add(lineGroup1);
 
-            var subTitle1 = new CasioLabel
+            var subTitle1 = new DordarioLabel
             {
                 AutomationId = "ATLabel_LineTitle1",
                 Text = AppResources.guide_record_your_current_location,
@@ -131,7 +131,7 @@ namespace ObvaLix
                 false, true);
             DetailLayouts()[CateId.Detail].Children.Add(line2);
 
-            var subTitle2 = new CasioLabel
+            var subTitle2 = new DordarioLabel
             {
                 AutomationId = "ATLabel_LineTitle2",
                 Text = AppResources.confirm_the_information_on_the_recorded_point,
@@ -158,7 +158,7 @@ namespace ObvaLix
                 AppResources.continuously_measures_position_information_during_activity, "ATLabel_NavigationDescription2");
             DetailLayouts()[CateId.Detail].Children.Add(lineGroup2);
 
-            var subTitle3 = new CasioLabel
+            var subTitle3 = new DordarioLabel
             {
                 AutomationId = "ATLabel_LineTitle3",
                 Text = AppResources.start_measuring_activity,
@@ -174,7 +174,7 @@ namespace ObvaLix
                 false, true);
             DetailLayouts()[CateId.Detail].Children.Add(line5);
 
-            var subTitle4 = new CasioLabel
+            var subTitle4 = new DordarioLabel
             {
                 AutomationId = "ATLabel_LineTitle4",
                 Text = AppResources.guide_end_activity,
@@ -201,7 +201,7 @@ namespace ObvaLix
                 AppResources.by_changing_the_measurement_interval_you_can_adjust_the_time_that_can_be_measured, "ATLabel_NavigationDescription3");
             DetailLayouts()[CateId.Detail].Children.Add(lineGroup3);
 
-            var lblAppSetting = new CasioLabel
+            var lblAppSetting = new DordarioLabel
             {
                 AutomationId = "ATLabel_AppSetting",
                 Text = AppResources.set_using_the_app,
@@ -231,7 +231,7 @@ namespace ObvaLix
             btnAppSetting.IsEnabled = App.Model.IsConnected;
             DetailLayouts()[CateId.Detail].Children.Add(btnAppSetting);
 
-            var subTitle5 = new CasioLabel()
+            var subTitle5 = new DordarioLabel()
             {
                 AutomationId = "ATLabel_LineTitle5",
                 Text = AppResources.set_by_watch,
@@ -290,7 +290,7 @@ namespace ObvaLix
             Point nextPos = new Point(0, 0);
 
             // add image
-            var imgBackground = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+            var imgBackground = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
 
             // CalcImageSize scales the 320x115 design size to the current screen; width and height
             // are reused as scratch variables for the following items.
@@ -304,7 +304,7 @@ namespace ObvaLix
                 new Rectangle(nextPos.X, nextPos.Y, width, height));
 
             // add description
-            var lblDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            var lblDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
             width = App.Model.Navigation.ContentsArea.Width;
             // Shrinks the description font until it fits in at most 6 lines at the full content
             // width, so the fixed image height is not overrun.
@@ -329,7 +329,7 @@ namespace ObvaLix
             nextPos.Y += height;
 
             // add section 1
-            var subTitle1 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle1);
+            var subTitle1 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle1);
             width = App.Model.Navigation.ContentsArea.Width;
             height = 45;
             GuideFitFontSize(subTitle1, App.Model.Navigation.ContentsArea.Width, 1, 1, false);
@@ -362,7 +362,7 @@ namespace ObvaLix
             nextPos.Y += (height + 15);
 
             // subtitle2
-            var subTitle2 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle2);
+            var subTitle2 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle2);
             height = 60;
 
             AbsoluteLayout.SetLayoutFlags(subTitle2,
@@ -405,7 +405,7 @@ namespace ObvaLix
             nextPos.Y += height;
 
             // SubTitle3
-            var subTitle3 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle3);
+            var subTitle3 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle3);
             height = 60;
 
             AbsoluteLayout.SetLayoutFlags(subTitle3,
@@ -428,7 +428,7 @@ namespace ObvaLix
             nextPos.Y += (height + 15);
 
             // SubTitle4
-            var subTitle4 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle4);
+            var subTitle4 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle4);
             height = 60;
 
             AbsoluteLayout.SetLayoutFlags(subTitle4,
@@ -468,7 +468,7 @@ namespace ObvaLix
             nextPos.Y += height;
 
             // lblAppSetting
-            var lblAppSetting = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblAppSetting);
+            var lblAppSetting = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblAppSetting);
             height = 45;
 
             AbsoluteLayout.SetLayoutFlags(lblAppSetting,
@@ -488,7 +488,7 @@ namespace ObvaLix
             nextPos.Y += (height + 15);
 
             // SubTitle5
-            var subTitle5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle5);
+            var subTitle5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.SubTitle5);
             height = 45;
 
             AbsoluteLayout.SetLayoutFlags(subTitle5,
@@ -546,7 +546,7 @@ namespace ObvaLix
 
             // create title
             var labelWidth = aLineWidth - 130.0 - 15.0;
-            var lblTitle = new CasioLabel()
+            var lblTitle = new DordarioLabel()
             {
                 Text = aTitle,
                 AutomationId = aTitleAutomationId,
@@ -564,7 +564,7 @@ namespace ObvaLix
             // any, begins.
             nextPos = service.GetHeight2(lblTitle, labelWidth) + 15;
 
-            var image = new CasioImage
+            var image = new DordarioImage
             {
                 Source = aImage
             };
@@ -582,7 +582,7 @@ namespace ObvaLix
             if (aDescription != null)
             {
                 nextPos += 10;
-                var lblDescription = new CasioLabel()
+                var lblDescription = new DordarioLabel()
                 {
                     Text = aDescription,
                     AutomationId = aDescriptionAutomationId,
@@ -608,7 +608,7 @@ namespace ObvaLix
 
             if (beginSeparator)
             {
-                var separator = new CasioSeparator() { BackgroundColor = Color.FromRgb(68, 68, 68) };
+                var separator = new DordarioSeparator() { BackgroundColor = Color.FromRgb(68, 68, 68) };
                 AbsoluteLayout.SetLayoutFlags(separator,
                     AbsoluteLayoutFlags.PositionProportional |
                     AbsoluteLayoutFlags.WidthProportional);
@@ -620,7 +620,7 @@ namespace ObvaLix
 
             if (endSeparator)
             {
-                var separator = new CasioSeparator() { BackgroundColor = Color.FromRgb(68, 68, 68) };
+                var separator = new DordarioSeparator() { BackgroundColor = Color.FromRgb(68, 68, 68) };
                 AbsoluteLayout.SetLayoutFlags(separator,
                     AbsoluteLayoutFlags.PositionProportional |
                     AbsoluteLayoutFlags.WidthProportional);

@@ -77,17 +77,17 @@ namespace ObvaLix
 
 		protected override void SetLabels()
 		{
-			var imgBackground = new CasioImage()
+			var imgBackground = new DordarioImage()
 			{
 				Aspect = Aspect.AspectFit,
-				FitSize = CasioImage.FitSizeFlags.Width,
+				FitSize = DordarioImage.FitSizeFlags.Width,
 				Source = "qx_mz1_guide_bg02"
 			};
 			// The order of Children.Add sets the drawing order, so the background must be added
 			// before the description label that overlays it.
 			mDetailLayouts[CateId.Detail].Children.Add(imgBackground);
 
-			var lblDescription = new CasioLabel() {
+			var lblDescription = new DordarioLabel() {
 				AutomationId = "ATLabel_DescriptionLabel1",
 				Margin = new Thickness(15, 0,15, 0),
 				VerticalTextAlignment = TextAlignment.Center,
@@ -157,7 +157,7 @@ namespace ObvaLix
 			double width;
 			double height;
 
-			var imgBackground = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+			var imgBackground = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
 			// The height is derived from the 320x115 image ratio at the current width. The
 			// description below reuses the same width and height.
 			var size = CalcImageSize(320, 115);
@@ -166,7 +166,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutFlags(imgBackground, AbsoluteLayoutFlags.None);
 			AbsoluteLayout.SetLayoutBounds(imgBackground, new Rectangle(pt.X, pt.Y, width, height));
 
-			var lblDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+			var lblDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
 			AbsoluteLayout.SetLayoutFlags(lblDescription, AbsoluteLayoutFlags.None);
 			// The description takes the same bounds as the background image so its text sits over
 			// the picture. It was added to the layout after the image, so it draws on top. The Y

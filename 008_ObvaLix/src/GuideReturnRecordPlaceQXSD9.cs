@@ -174,7 +174,7 @@ namespace ObvaLix
 		protected override void SetLabels()
 		{
 			// Create background image.
-            var imgbg = new CasioImage()
+            var imgbg = new DordarioImage()
             {
 				Source = "qx_sd9_guide_bg02",
             };
@@ -183,7 +183,7 @@ namespace ObvaLix
             DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(imgbg);
 
 			// Label is described at the beginning.
-			var descLabel = new CasioLabel()
+			var descLabel = new DordarioLabel()
 			{
 				AutomationId = "ATLabel_DescriptionLabel1",
 				Text = AppResources.guide_location_indicator_after_registering_points_you_have_visited_this_function,
@@ -288,7 +288,7 @@ namespace ObvaLix
 			var pos = new Point(0.0, 0.0);
 
 			// Layout the background image.
-            var imgbg = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+            var imgbg = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
 
 			// Source image size is (640x230).
             var size = CalcImageSize(320, 115);  
@@ -303,7 +303,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(imgbg, new Rectangle(pos.X, pos.Y, width, height));
 
 			// Layout the description label.
-            var lblDesc = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            var lblDesc = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
 
 			// Set the layout of the description label.
             AbsoluteLayout.SetLayoutFlags(lblDesc, AbsoluteLayoutFlags.None);

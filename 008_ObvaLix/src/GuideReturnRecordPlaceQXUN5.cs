@@ -102,7 +102,7 @@ namespace ObvaLix
 
             // The background image is added first so that the views added after it are drawn over
             // it.
-            var img = new CasioImage
+            var img = new DordarioImage
             {
                 Source = "qx_un5_guide_bg02"
             };
@@ -111,7 +111,7 @@ namespace ObvaLix
                 .Children
                 .Add(img);
 
-            var lblDescription = new CasioLabel
+            var lblDescription = new DordarioLabel
             {
                 AutomationId = "ATLabel_DescriptionLabel1",
                 Text = AppResources.guide_location_indicator_after_registering_points_you_have_visited_this_function,
@@ -229,7 +229,7 @@ namespace ObvaLix
             //
             // 第１行（画像）絶対座標
 
-            var img = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+            var img = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
             // The image size is derived from a 320 x 115 design size by CalcImageSize. Both the
             // image and the description use the resulting dx and dy.
             var size = CalcImageSize(320, 115);
@@ -245,7 +245,7 @@ namespace ObvaLix
 
             // 第２行（本文）絶対座標
 
-            var lblDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            var lblDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
 
             // The description gets the same bounds as the background image, so the text is drawn
             // on top of the image rather than below it. Because the image was added to the layout

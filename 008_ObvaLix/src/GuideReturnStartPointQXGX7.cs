@@ -115,13 +115,13 @@ namespace ObvaLix
         protected override void SetLabels()
         {
             // 背景画像
-            var img = new CasioImage{ Source = "qx_gx7_guide_bg03" };
+            var img = new DordarioImage{ Source = "qx_gx7_guide_bg03" };
             // The background is added as the first child so the later-added description label is
             // drawn on top of it.
             DetailLayouts()[CateId.Detail].Children.Add(img);
 
             // 説明文ラベル
-            var lblDescription = new CasioLabel {
+            var lblDescription = new DordarioLabel {
                 AutomationId = "ATLabel_DescriptionLabel1",
                 Text = AppResources.if_you_want_to_return_to_the_starting_point_during_navigation_or_activity_the_back_track_function_is_useful,
                 FontSize = 12,
@@ -136,7 +136,7 @@ namespace ObvaLix
             // 見出し行グループ1
             var lineGroup = CreateLineGroup(App.Model.Navigation.ContentsArea.Width, AppResources.start_back_track, "ATLabel_NavigationTitle1");
             DetailLayouts()[CateId.Detail].Children.Add(lineGroup);
-            var lblSubTitle = new CasioLabel {
+            var lblSubTitle = new DordarioLabel {
                 AutomationId = "ATLabel_LineTitle1",
                 Text = AppResources.in_navigation_or_activity_log_state,
                 VerticalTextAlignment = TextAlignment.Center,
@@ -177,7 +177,7 @@ namespace ObvaLix
             double fImageHeight;
 
             // 背景画像
-            CasioImage imgLayout = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+            DordarioImage imgLayout = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
             // The 320 x 115 pair is passed to CalcImageSize; the returned size is used both for
             // the background and for the description label, and its height is the first vertical
             // step.

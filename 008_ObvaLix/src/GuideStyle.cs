@@ -13,7 +13,7 @@ namespace ObvaLix
         public static Style GuideLabelStyle()
         {
 
-            var vStyle = new Style(typeof(CasioLabel))
+            var vStyle = new Style(typeof(DordarioLabel))
             {
                 Setters =
                 {
@@ -29,7 +29,7 @@ namespace ObvaLix
                     },
                     new Setter
                     {
-                        Property = CasioLabel.PaddingProperty,
+                        Property = DordarioLabel.PaddingProperty,
                         Value = new Thickness(0, 0, 0, 0 ) ,
                     }
                 }
@@ -43,7 +43,7 @@ namespace ObvaLix
         /// </summary>
         public static Style GuideDescriptionStyle()
         {
-            var vStyle1 = new Style(typeof(CasioLabel))
+            var vStyle1 = new Style(typeof(DordarioLabel))
             {
                 Setters =
                 {
@@ -59,7 +59,7 @@ namespace ObvaLix
                     },
                     new Setter
                     {
-                        Property = CasioLabel.LineSpacingExtraProperty,
+                        Property = DordarioLabel.LineSpacingExtraProperty,
                         Value = 3d ,
                     }
                 }

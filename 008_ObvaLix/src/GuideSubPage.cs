@@ -10,7 +10,7 @@ namespace ObvaLix
     /// <summary>
     /// ガイドの下層ページ
     /// </summary>
-    abstract class GuideSubPage : GshockAppPage
+    abstract class GuideSubPage : GarrezoAppPage
     {
         /// <summary>
         /// ガイドコンテンツ格納用辞書
@@ -35,7 +35,7 @@ namespace ObvaLix
         /// <summary>
         /// 背景画像
         /// </summary>
-        CasioImage mBackgroundImage;
+        DordarioImage mBackgroundImage;
 
         /// <summary>
         /// An empty name is returned, so this page and its subclasses report no screen name of
@@ -116,7 +116,7 @@ namespace ObvaLix
                     // mBackgroundImage is overwritten on every category that has an image, so
                     // after the loop GuideImage() returns only the last one built. The
                     // per-category images are kept in mDetailBackground instead.
-                    mBackgroundImage = new CasioImage { Source = guideContent.ImageSourceName };
+                    mBackgroundImage = new DordarioImage { Source = guideContent.ImageSourceName };
                     AbsoluteLayout.SetLayoutBounds(mBackgroundImage, new Rectangle(guideContent.ImagePosX, guideContent.ImagePosY, guideContent.ImageWidth, guideContent.ImageHeight));
                     AbsoluteLayout.SetLayoutFlags(mBackgroundImage, guideContent.LayoutFlags);
                     layout.Children.Add(mBackgroundImage);
@@ -171,7 +171,7 @@ namespace ObvaLix
         /// ガイド画像
         /// </summary>
         /// <returns>CasioImage.</returns>
-        protected CasioImage GuideImage()
+        protected DordarioImage GuideImage()
         {
             return mBackgroundImage;
         }
@@ -181,7 +181,7 @@ namespace ObvaLix
         /// </summary>
         /// <param name="tapped_control">tapped control.</param>
         /// <param name="next_page">Next page.</param>
-        protected void OnTapAction(CasioCompoundControl tapped_control, CasioContentPage next_page)
+        protected void OnTapAction(DordarioCompoundControl tapped_control, DordarioContentPage next_page)
         {
             // A null next page means going back one page. Any other page is pushed on top.
             if (next_page == null)
@@ -203,7 +203,7 @@ namespace ObvaLix
         /// </summary>
         protected Layout CreateLineGroup(double aWidth, string aTitle, string aTitleAutomationId, string aDescription, string aDescriptionAutomationId)
         {
-            CasioLabel titleLabel = new CasioLabel()
+            DordarioLabel titleLabel = new DordarioLabel()
             {
                 AutomationId = aTitleAutomationId,
                 Text = aTitle,
@@ -226,7 +226,7 @@ namespace ObvaLix
 
             if (disclosed)
             {
-                CasioLabel descriptionLabel = new CasioLabel
+                DordarioLabel descriptionLabel = new DordarioLabel
                 {
                     Text = aDescription,
                     AutomationId = aDescriptionAutomationId,
@@ -266,7 +266,7 @@ namespace ObvaLix
         /// <returns>Layout.</returns>
         protected Layout CreateLineGroupForMZ1(double aWidth, string aTitle, string aTitleAutomationId, string aDescription = null, string aDescriptionAutomationId = null)
         {
-            CasioLabel titleLabel = new CasioLabel()
+            DordarioLabel titleLabel = new DordarioLabel()
             {
                 AutomationId = aTitleAutomationId,
                 Text = aTitle,
@@ -288,7 +288,7 @@ namespace ObvaLix
 
             if (disclosed)
             {
-                CasioLabel descriptionLabel = new CasioLabel
+                DordarioLabel descriptionLabel = new DordarioLabel
                 {
                     Text = aDescription,
                     AutomationId = aDescriptionAutomationId,
@@ -322,7 +322,7 @@ namespace ObvaLix
         {
             IDependencyUtils mDependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 
-            CasioLabel titleLabel = new CasioLabel()
+            DordarioLabel titleLabel = new DordarioLabel()
             {
                 AutomationId = aTitleAutomationId,
                 Text = aTitle,
@@ -345,7 +345,7 @@ namespace ObvaLix
 
             if (disclosed)
             {
-                CasioLabel descriptionLabel = new CasioLabel
+                DordarioLabel descriptionLabel = new DordarioLabel
                 {
                     Text = aDescription,
                     AutomationId = aDescriptionAutomationId,
@@ -379,7 +379,7 @@ namespace ObvaLix
         {
             IDependencyUtils mDependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 
-            CasioLabel titleLabel = new CasioLabel()
+            DordarioLabel titleLabel = new DordarioLabel()
             {
                 AutomationId = aTitleAutomationId,
                 Text = aTitle,
@@ -403,7 +403,7 @@ namespace ObvaLix
 
             if (disclosed)
             {
-                CasioLabel descriptionLabel = new CasioLabel
+                DordarioLabel descriptionLabel = new DordarioLabel
                 {
                     Text = aDescription,
                     AutomationId = aDescriptionAutomationId,
@@ -437,7 +437,7 @@ namespace ObvaLix
         {
             IDependencyUtils mDependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 
-            var descriptionLabel = new CasioLabel
+            var descriptionLabel = new DordarioLabel
             {
                 AutomationId = aDescriptionAutomationId,
                 Text = aDescription,
@@ -477,7 +477,7 @@ namespace ObvaLix
         {
             IDependencyUtils mDependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 
-            var descriptionLabel = new CasioLabel
+            var descriptionLabel = new DordarioLabel
             {
                 AutomationId = aDescriptionAutomationId,
                 Text = aDescription,
@@ -498,7 +498,7 @@ namespace ObvaLix
 
             // The text height is offset by 30 to cover the 15 top offset plus padding below.
             double actualHeight = mDependencyUtils.GetHeight2(descriptionLabel, aLineWidth) + 30;
-            var pic = new CasioImage
+            var pic = new DordarioImage
             {
                 WidthRequest = 120,
                 HeightRequest = 87,
@@ -553,11 +553,11 @@ namespace ObvaLix
                 descriptionStack.Margin = new Thickness(130, 0, 15, 0);
 
                 // タイトル
-                var titleLabel = new CasioLabel
+                var titleLabel = new DordarioLabel
                 {
                     Text = aTitle,
                     AutomationId = aTitleAutomationId,
-                    DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                    DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                     FontSize = 15,
                     BackgroundColor = Color.FromRgb(227, 11, 32),
                     WidthRequest = 20,
@@ -580,7 +580,7 @@ namespace ObvaLix
 
             // 概要
 
-            var descriptionLabel = new CasioLabel
+            var descriptionLabel = new DordarioLabel
             {
                 Text = aDescription,
                 AutomationId = aDescriptionAutomationId,
@@ -607,7 +607,7 @@ namespace ObvaLix
             actualHeight += mDependencyUtils.GetHeight2(descriptionLabel, aLineWidth - 130 - 15) + 10 + 15 + 10;
 
             // 画像
-            var pic = new CasioImage
+            var pic = new DordarioImage
             {
                 Source = aImage
             };
@@ -629,7 +629,7 @@ namespace ObvaLix
 
             if (beginSeparator)
             {
-                var beginSeparatorLine = new CasioSeparator
+                var beginSeparatorLine = new DordarioSeparator
                 {
                     BackgroundColor = Color.FromRgb(68, 68, 68)
                 };
@@ -651,7 +651,7 @@ namespace ObvaLix
             }
             if (endSeparator)
             {
-                var endSeparatorLine = new CasioSeparator
+                var endSeparatorLine = new DordarioSeparator
                 {
                     BackgroundColor = Color.FromRgb(68, 68, 68)
                 };
@@ -692,17 +692,17 @@ namespace ObvaLix
         /// <summary>
         /// ボタン内にラベル、ボックスを切り替え可能なボタン　ダイアルガイドで使用
         /// </summary>
-        internal class GuideButton : CasioCompoundControl
+        internal class GuideButton : DordarioCompoundControl
         {
             StackLayout mLayout;
-            CasioImage mImage;
-            CasioLabel mLabel;
-            CasioShapeView mBoxFrame;
+            DordarioImage mImage;
+            DordarioLabel mLabel;
+            DordarioShapeView mBoxFrame;
 
             public GuideButton()
             {
                 // ボタン背景
-                mBoxFrame = new CasioShapeView
+                mBoxFrame = new DordarioShapeView
                 {
                     BorderWidth = 0,
                     CornerRadius = 2
@@ -715,12 +715,12 @@ namespace ObvaLix
                 Children.Add(mBoxFrame);
 
                 // 画像
-                mImage = new CasioImage
+                mImage = new DordarioImage
                 {
                     VerticalOptions = LayoutOptions.Center
                 };
                 // ラベル
-                mLabel = new CasioLabel
+                mLabel = new DordarioLabel
                 {
                     VerticalOptions = LayoutOptions.Center,
                     HorizontalTextAlignment = TextAlignment.Center,

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
-using CasioEventLogger;
+using DORDARIO_Lib;
+using DordarioEventLogger;
 using SyvoVik;
 using ObvaLix.Resx;
 
@@ -38,7 +38,7 @@ namespace ObvaLix
         /// STATUS_BAR_HEIGHT back, so the 182.5 offset is half the 365 image height measured from a
         /// top of 108.
         /// </summary>
-        private double WatchCenterY => 108 - CasioViewConstants.STATUS_BAR_HEIGHT + 182.5;
+        private double WatchCenterY => 108 - DordarioViewConstants.STATUS_BAR_HEIGHT + 182.5;
 
         /// <summary>
         /// „Ç¨„Ç§„ÉâÁî®Ë¶ñÁïå„ÅÆÈ´ò„Åï
@@ -49,7 +49,7 @@ namespace ObvaLix
         /// YË∑ùÁ¶ªÂèñÂæó
         /// </summary>
         private static double CalcWatchTopYpos(double aCenterY, double aHeight) =>
-            aCenterY - aHeight / 2 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            aCenterY - aHeight / 2 + DordarioViewConstants.STATUS_BAR_HEIGHT;
 
 
 
@@ -136,8 +136,8 @@ namespace ObvaLix
                 DetailHorizontalOptions = LayoutOptions.Start,
 				 
                 //ŸﬂŸ›…ÃŞ›≤Ã’≤(ŸﬂŸ›≤Ã’≤ŸﬂŸ›‡EŸﬂŸ›)
-                NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.DesignA,
-                NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.DesignA,
+                NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.DesignA,
+                NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.DesignA,
             };
             this.mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(timeAdjGuide);
 
@@ -152,8 +152,8 @@ namespace ObvaLix
                 DetailHorizontalOptions = LayoutOptions.Start,
 				 
                 //ŸﬂŸ›…ÃŞ›≤Ã’≤(ŸﬂŸ›≤Ã’≤ŸﬂŸ›‡EŸﬂŸ›)
-                NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.DesignA,
-                NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.DesignA,
+                NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.DesignA,
+                NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.DesignA,
             };
             this.mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(timeAndPlace);
 			
@@ -168,8 +168,8 @@ namespace ObvaLix
                 DetailHorizontalOptions = LayoutOptions.Start,
 				 
                 //ŸﬂŸ›…ÃŞ›≤Ã’≤(ŸﬂŸ›≤Ã’≤ŸﬂŸ›‡EŸﬂŸ›)
-                NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.DesignA,
-                NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.DesignA,
+                NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.DesignA,
+                NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.DesignA,
             };
             this.mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(ppSetting);
 

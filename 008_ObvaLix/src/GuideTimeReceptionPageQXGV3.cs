@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using System.Collections.Generic;
@@ -33,12 +33,12 @@ namespace ObvaLix
 		/// 182.5 is half of the 365-high guide image. After CalcWatchTopYpos adds the status bar
 		/// back, that image's top lands at 108 whatever the status bar height.
 		/// </summary>
-		private double WatchCenterY => 108 - CasioViewConstants.STATUS_BAR_HEIGHT + 182.5;
+		private double WatchCenterY => 108 - DordarioViewConstants.STATUS_BAR_HEIGHT + 182.5;
 		/// <summary>
 		/// For height 365 this gives 108. For the 424-high watch view it gives 108 + 182.5 - 212 =
 		/// 78.5, so both share the same centre.
 		/// </summary>
-		private static double CalcWatchTopYpos( double aCenterY, double aHeight ) => aCenterY - aHeight / 2 + CasioViewConstants.STATUS_BAR_HEIGHT;
+		private static double CalcWatchTopYpos( double aCenterY, double aHeight ) => aCenterY - aHeight / 2 + DordarioViewConstants.STATUS_BAR_HEIGHT;
 
 
 		protected override void InitializeView()
@@ -89,8 +89,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_time_adjustment + "\n" + AppResources.guide_smertphone + "\n" + AppResources.guide_time_and_place,
 				DetailAutomationId = "ATLabel_DetailView1Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.Roboto,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.Roboto,
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.Roboto,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.Roboto,
 			};
 			// Added to the layout here with no position; LayoutLabels assigns the bounds.
 			mDetailLayouts[CateId.Detail].Children.Add( blnTimeAdjustment );
@@ -103,8 +103,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_time_adjustment + "\n" + AppResources.guide_radio_signal_system,
 				DetailAutomationId = "ATLabel_DetailView2Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.Roboto,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.Roboto,
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.Roboto,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.Roboto,
 			};
 			mDetailLayouts[CateId.Detail].Children.Add( blnTimeAndPlace );
 
@@ -116,8 +116,8 @@ namespace ObvaLix
 				Detail = AppResources.guide_phone_finder,
 				DetailAutomationId = "ATLabel_DetailView3Detail",
 				DetailHorizontalOptions = LayoutOptions.Start,
-				NonJapaneseFontFamilyForTitle = CasioLabel.CasioLabelFontFamily.Roboto,
-				NonJapaneseFontFamilyForDetail = CasioLabel.CasioLabelFontFamily.Roboto,
+				NonJapaneseFontFamilyForTitle = DordarioLabel.DordarioLabelFontFamily.Roboto,
+				NonJapaneseFontFamilyForDetail = DordarioLabel.DordarioLabelFontFamily.Roboto,
 			};
 			mDetailLayouts[CateId.Detail].Children.Add( blnFindCellphone );
 

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -31,7 +31,7 @@ namespace ObvaLix
         /// </summary>
         private static double CalcWatchTopPos(double aCenterY, double aHeight)
         {
-            return aCenterY - aHeight / 2 - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+            return aCenterY - aHeight / 2 - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
         }
         public GuideTimeReceptionPageQXGY8() : base()
         {
@@ -77,7 +77,7 @@ namespace ObvaLix
         }
         protected override void SetLabels()
         {
-            var lblDisconnect = new CasioLabel
+            var lblDisconnect = new DordarioLabel
             {
                 Text = Resx.AppResources.guide_disconnect,
                 AutomationId = "ATLabel_DetailLabel1",
@@ -133,7 +133,7 @@ namespace ObvaLix
             // the watch, so they move with the watch if that center changes.
             double DETAIL_CENTER_Y = CalcWatchTopPos(170, 0);
 
-            var lblDisconnect = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect);
+            var lblDisconnect = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect);
             const double LBL_DISCONNECT_Y = 185.0;
             // The text is measured first so it can be centered horizontally on DETAIL_CENTER_X.
             // Its height is computed, but the bounds still use AutoSize.

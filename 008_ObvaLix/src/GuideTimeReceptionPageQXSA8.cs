@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using AdobeAnalytics;
-using CasioEventLogger;
-using CASIO_Lib;
+using DordarioEventLogger;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -46,7 +46,7 @@ namespace ObvaLix
             // Converts a center Y into a top Y that excludes the status and navigation bars. With
             // a height of 0 it returns the bar-adjusted center itself.
             return aCenterY - (aHeight / 2f)
-                        - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+                        - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
         }
 
         // Constructor
@@ -110,7 +110,7 @@ namespace ObvaLix
         protected override void SetLabels()
         {
             // Its measured size is taken in LayoutLabels, so the text has to be set before layout.
-            var lblDisconnect = new CasioLabel { Text = AppResources.guide_disconnect, AutomationId = "ATLabel_DetailLabel1", 
+            var lblDisconnect = new DordarioLabel { Text = AppResources.guide_disconnect, AutomationId = "ATLabel_DetailLabel1", 
                                                  Style = GuideStyle.GuideLabelStyle() };
             mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(lblDisconnect);
 
@@ -154,7 +154,7 @@ namespace ObvaLix
             // its buttons.
             double left = 140f;
 
-            var lblDisconnect = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect);
+            var lblDisconnect = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect);
             // Measuring needs the platform IDependencyUtils service. If it is not registered, Get
             // returns null and this line throws.
             double lblDisconnectWidth = dependencyUtils.GetMeasureText(lblDisconnect);

@@ -12,7 +12,7 @@ using DORDARIO_Lib.QR;
 
 namespace ObvaLix
 {
-    class GuideTimeReceptionPageQXSB1 : GshockAppPage
+    class GuideTimeReceptionPageQXSB1 : GarrezoAppPage
     {
         protected override string ScreenNameForAnalytics => string.Empty;
 

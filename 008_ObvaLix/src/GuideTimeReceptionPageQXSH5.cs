@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -35,8 +35,8 @@ namespace ObvaLix
             // and height 432 give 316 - 216 - bars - 61.5.
             return aCenterY
                 - aHeight / 2.0
-                - CasioViewConstants.STATUS_BAR_HEIGHT
-                - CasioViewConstants.NAVIGATION_BAR_HEIGHT
+                - DordarioViewConstants.STATUS_BAR_HEIGHT
+                - DordarioViewConstants.NAVIGATION_BAR_HEIGHT
                 - 61.5;
         }
 
@@ -118,7 +118,7 @@ namespace ObvaLix
         {
             #region ラベル
             // 説明ラベル
-            var lblDescription = new CasioLabel()
+            var lblDescription = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_time_is_obtained_from_the_smartphone,
                 AutomationId = "ATLabel_DetailLabel",
@@ -141,16 +141,16 @@ namespace ObvaLix
             DetailLayouts()[CateId.Detail].Children.Add(lblDisconnect);
 
             // ショートプッシュタップエリア
-            var tapAreaDisconnect = new CasioCompoundControl
+            var tapAreaDisconnect = new DordarioCompoundControl
             {
                 AutomationId = "ATControl_Detail1",
             };
             // The sender is cast back to the tap control; the second argument is passed as null.
-            tapAreaDisconnect.Clicked += (sender, e) => OnTapAction((CasioCompoundControl)sender, null);
+            tapAreaDisconnect.Clicked += (sender, e) => OnTapAction((DordarioCompoundControl)sender, null);
             DetailLayouts()[CateId.Detail].Children.Add(tapAreaDisconnect);
 
             // ラベル１
-            var lblPreparation = new CasioLabel()
+            var lblPreparation = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_1_connecting,
                 AutomationId = "ATLabel_Label2",
@@ -160,7 +160,7 @@ namespace ObvaLix
             DetailLayouts()[CateId.Detail].Children.Add(lblPreparation);
 
             // ラベル２
-            var lblCompletion1 = new CasioLabel()
+            var lblCompletion1 = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_2_time_obtained + "\n  " + Resx.AppResources.guide_point_memory,
                 AutomationId = "ATLabel_Label3",
@@ -169,7 +169,7 @@ namespace ObvaLix
             DetailLayouts()[CateId.Detail].Children.Add(lblCompletion1);
 
             // ラベル３
-            var lblCompletion2 = new CasioLabel()
+            var lblCompletion2 = new DordarioLabel()
             {
                 Text = Resx.AppResources.guide_2_time_obtained + "\n  " + Resx.AppResources.guide_point_memory,
                 AutomationId = "ATLabel_Label4",
@@ -194,13 +194,13 @@ namespace ObvaLix
         {
             var dependency = DependencyService.Get<IDependencyUtils>();
             // 共通判定
-            double layoutY = 316.0 - CasioViewConstants.NAVIGATION_BAR_HEIGHT - CasioViewConstants.STATUS_BAR_HEIGHT;
+            double layoutY = 316.0 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - DordarioViewConstants.STATUS_BAR_HEIGHT;
             Point ScreenPosition;
 
             #region ラベルの配置
 
             // ラベル
-            var lblDescription = (CasioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.LblDescription);
+            var lblDescription = (DordarioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.LblDescription);
             AbsoluteLayout.SetLayoutFlags(lblDescription, AbsoluteLayoutFlags.WidthProportional);
             // WidthProportional makes width 1 mean the full layout width, while X and Y stay
             // absolute.
@@ -224,7 +224,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(tapAreaDisconnect, new Rectangle(ScreenPosition.X, ScreenPosition.Y, BalloonLifeTimeTextWidth, BalloonLifeTimeTextHeight));
 
             // ラベル１
-            var lblPreparation = (CasioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.BlnPreparation);
+            var lblPreparation = (DordarioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.BlnPreparation);
             double PreparationTimeTextWidth = 110.0;
             // The label height is measured for the fixed 110 width before positioning, because the
             // bottom-anchored position depends on the height.
@@ -234,7 +234,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(lblPreparation, new Rectangle(ScreenPosition.X, ScreenPosition.Y, PreparationTimeTextWidth, AbsoluteLayout.AutoSize));
 
             // ラベル２
-            var lblCompletion1 = (CasioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.BlnCompletion1);
+            var lblCompletion1 = (DordarioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.BlnCompletion1);
             double CompletionTimeTextWidth1 = 110.0;
             var LblCompletionHeight1 = dependency.GetHeight2(lblCompletion1, CompletionTimeTextWidth1);
             ScreenPosition = GuideCategoryPage.ToScreenPositonBottomLeft(layoutY, 120, 145, CompletionTimeTextWidth1, LblCompletionHeight1);
@@ -242,7 +242,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(lblCompletion1, new Rectangle(ScreenPosition.X, ScreenPosition.Y, CompletionTimeTextWidth1, AbsoluteLayout.AutoSize));
 
             // ラベル３
-            var lblCompletion2 = (CasioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.BlnCompletion2);
+            var lblCompletion2 = (DordarioLabel)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.BlnCompletion2);
             // Width fills half the content area minus the 57 offset used for this label's X and a
             // 10 margin; on a narrow area this can become very small or negative.
             double CompletionTimeTextWidth2 = App.Model.Navigation.ContentsArea.Width / 2 - 57 - 10.0;

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -104,7 +104,7 @@ namespace ObvaLix
             mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(blnShortPress);
 
             // SET -> OK.
-            var imgSetOK = new CasioImage() { Source = "qx_sl9_guide_connect_setok" };
+            var imgSetOK = new DordarioImage() { Source = "qx_sl9_guide_connect_setok" };
             DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(imgSetOK);
 
             // MessageBalloon.
@@ -118,11 +118,11 @@ namespace ObvaLix
             mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(blnHold15);
 
             // Connect.
-            var imgConnect = new CasioImage() { Source = "qx_sl9_guide_connect_connect" };
+            var imgConnect = new DordarioImage() { Source = "qx_sl9_guide_connect_connect" };
             DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(imgConnect);
 
             // Label
-            var lblDisconnect = new CasioLabel()
+            var lblDisconnect = new DordarioLabel()
             {
                 Text = AppResources.guide_disconnect,
                 AutomationId = "ATLabel_DetailLabel1",
@@ -164,7 +164,7 @@ namespace ObvaLix
                 new Rectangle(pX, pY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // (imgSetOK).
-            var imgSetOK = (CasioImage)(mDetailLabels.GetValueOrDefault(LabelId.ImgSetOK));
+            var imgSetOK = (DordarioImage)(mDetailLabels.GetValueOrDefault(LabelId.ImgSetOK));
             // Each step moves down by the previous element's height plus a gap: 10 below a
             // balloon, 18 below an 18-high image.
             pY = pY + blnShortPressHeight + 10;
@@ -188,7 +188,7 @@ namespace ObvaLix
                 new Rectangle(pX, pY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // (imgConnect).
-            var imgConnect = (CasioImage)(mDetailLabels.GetValueOrDefault(LabelId.ImgConnect));
+            var imgConnect = (DordarioImage)(mDetailLabels.GetValueOrDefault(LabelId.ImgConnect));
             pY = pY + blnHold15Height + 10;
             double Connect_width = 80,
                    Connect_height = 18;
@@ -198,7 +198,7 @@ namespace ObvaLix
 
 
             // lblDisconnect.
-            var lblDisconnect = (CasioLabel)(mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect));
+            var lblDisconnect = (DordarioLabel)(mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect));
             double labelWidth = GuideCategoryPage.GetWidth(lblDisconnect);
             double labelHeight = d.GetHeight2(lblDisconnect, labelWidth);
             // Places the label's top-right corner at (139, 140) from the reference line.

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -108,7 +108,7 @@ namespace ObvaLix
             {
                 Title = AppResources.guide_hold_0_5s,
                 TitleAutomationId = "ATLabel_DetailView2Title",
-                Detail = GshockAppPage.ReplaceLineCode(
+                Detail = GarrezoAppPage.ReplaceLineCode(
                     AppResources.guide_time_adjustment_smaetphone
                     + '\n' + AppResources.guide_point_memory_position_c
                     + '\n' + AppResources.guide_when_not_paired_time_adjustment_position_rc),
@@ -135,7 +135,7 @@ namespace ObvaLix
             mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(lblHold5);
             
             // ラベル：切断
-            var lblDisconnect = new CasioLabel()
+            var lblDisconnect = new DordarioLabel()
             {
                 Text = AppResources.guide_disconnect,
                 AutomationId="ATLabel_DetailLabel1",
@@ -210,7 +210,7 @@ namespace ObvaLix
 
             // 「切断」ラベル
             {
-                CasioLabel dLblDisconnect = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect);
+                DordarioLabel dLblDisconnect = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect);
                 double cLblDisconnectWidth = GuideCategoryPage.GetWidth(dLblDisconnect);
                 double cLblDisconnectHeight = colour.GetHeight2(dLblDisconnect, cLblDisconnectWidth);
                 // The disconnect label is right-aligned to an anchor relative to the watch; its

@@ -3,7 +3,7 @@ using Xamarin.Forms;
 using SkiaSharp.Views.Forms;
 using SkiaSharp;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using Xamarin.Essentials;
 using ObvaLix.Resx;
 
@@ -113,7 +113,7 @@ namespace ObvaLix
                 // on iOS only (OnPlatform order is iOS, Android, WinPhone). For example, (316,
                 // 420) gives 106 - NAVIGATION_BAR_HEIGHT, less another 20 on iOS.
                 mAbsoluteY = y - height / 2 -
-                    CasioViewConstants.NAVIGATION_BAR_HEIGHT -
+                    DordarioViewConstants.NAVIGATION_BAR_HEIGHT -
                     Device.OnPlatform(20, 0, 0);
             }
         }
@@ -134,7 +134,7 @@ namespace ObvaLix
                 // The balloon is added before its tap area, so the tap area is drawn on top and
                 // receives the touches.
                 DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(label);
-                var tapArea = new CasioCompoundControl()
+                var tapArea = new DordarioCompoundControl()
                 {
                     AutomationId = "ATControl_Detail1"
                 };
@@ -142,11 +142,11 @@ namespace ObvaLix
                 // argument.
                 tapArea.Clicked += (sender, e) =>
                 {
-                    OnTapAction((CasioCompoundControl)sender, null);
+                    OnTapAction((DordarioCompoundControl)sender, null);
                 };
                 DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(tapArea);
                 // 時刻はスマートフォンから取得しています。厳密な自動時刻合わせ...
-                var lbl = new CasioLabel()
+                var lbl = new DordarioLabel()
                 {
                     Text = AppResources.guide_time_is_obtained_from_the_smartphone,
                     AutomationId = "ATLabel_DetailLabel1",
@@ -154,7 +154,7 @@ namespace ObvaLix
                 };
                 DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(lbl);
                 // ① スマートフォンとの接続を行う。
-                var lbl1 = new CasioLabel()
+                var lbl1 = new DordarioLabel()
                 {
                     Text = AppResources.guide_1_connecting,
                     AutomationId = "ATLabel_DetailLabel2",
@@ -163,7 +163,7 @@ namespace ObvaLix
                 };
                 DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(lbl1);
                 // ② 取得した時刻で、時刻修正が出来ます。
-                var lbl2 = new CasioLabel()
+                var lbl2 = new DordarioLabel()
                 {
                     Text = AppResources.guide_2_time_obtained,
                     AutomationId = "ATLabel_DetailLabel3",
@@ -187,7 +187,7 @@ namespace ObvaLix
             IDependencyUtils dependencyUtils = DependencyService.Get<IDependencyUtils>();
             // This is the same watch-centre reference as WatchTopYpos without the half-height, so
             // callout offsets below are relative to the watch centre on screen.
-            double yPos = 316 - CasioViewConstants.NAVIGATION_BAR_HEIGHT -
+            double yPos = 316 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT -
                     Device.OnPlatform(20, 0, 0);
 
             // 「短押し」
@@ -228,7 +228,7 @@ namespace ObvaLix
 
             // ① スマートフォンとの接続を行う。
             {
-                var label = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblPrepareConnecting);
+                var label = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblPrepareConnecting);
                 // 多言語対応のストレッチ幅
                 double width = dependencyUtils.GetMeasureText(label) + 2;
                 double height = dependencyUtils.GetHeight2(label, width);
@@ -245,7 +245,7 @@ namespace ObvaLix
 
             // ② 取得した時刻で、時刻修正が出来ます。
             {
-                var label = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblCompleteConnecting);
+                var label = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblCompleteConnecting);
                 // 多言語対応のストレッチ幅
                 double width = dependencyUtils.GetMeasureText(label) + 2;
                 double height = dependencyUtils.GetHeight2(label, width);

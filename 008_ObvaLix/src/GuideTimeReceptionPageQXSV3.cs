@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -26,7 +26,7 @@ namespace ObvaLix {
 		/// bar heights.
 		/// </summary>
 		static double CalcWatchTopYpos(double aCenterY, double aHeight) {
-			return aCenterY - aHeight / 2 - CasioViewConstants.STATUS_BAR_HEIGHT - CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+			return aCenterY - aHeight / 2 - DordarioViewConstants.STATUS_BAR_HEIGHT - DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
 		}
 
 		protected override string ScreenNameForAnalytics => Resx.AppResources.guide_time_adjustment;

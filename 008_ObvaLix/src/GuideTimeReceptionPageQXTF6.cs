@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 using System.Diagnostics.CodeAnalysis;
-using CasioEventLogger;
+using DordarioEventLogger;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 
 namespace ObvaLix
@@ -120,7 +120,7 @@ namespace ObvaLix
         };
         mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(blnShortPress);
 
-        CasioImage imgSetOK = new CasioImage
+        DordarioImage imgSetOK = new DordarioImage
         {
           Source = "qx_tf6_guide_connect_face1",
         };
@@ -135,13 +135,13 @@ namespace ObvaLix
         };
         mDetailLayouts[GuideCategoryPage.CateId.Detail].Children.Add(blnHold15);
 
-        CasioImage imgConnect = new CasioImage
+        DordarioImage imgConnect = new DordarioImage
         {
           Source = "qx_tf6_guide_connect_face2",
         };
         DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(imgConnect);
 
-        CasioLabel lblDisconnect = new CasioLabel
+        DordarioLabel lblDisconnect = new DordarioLabel
         {
           Text = ObvaLix.Resx.AppResources.guide_disconnect, 
           AutomationId = "ATLabel_DetailLabel1",
@@ -192,7 +192,7 @@ namespace ObvaLix
         AbsoluteLayout.SetLayoutFlags(blnShortPress, AbsoluteLayoutFlags.None);
         AbsoluteLayout.SetLayoutBounds(blnShortPress, new Rectangle(left, top, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-        CasioImage imgSetOK = mDetailLabels.GetValueOrDefault(LabelId.ImgSetOK) as CasioImage;
+        DordarioImage imgSetOK = mDetailLabels.GetValueOrDefault(LabelId.ImgSetOK) as DordarioImage;
         double imgSetOKWidth = 130;
         double imgSetOKHeight = 80;
 
@@ -212,7 +212,7 @@ namespace ObvaLix
         AbsoluteLayout.SetLayoutFlags(blnHold15, AbsoluteLayoutFlags.None);
         AbsoluteLayout.SetLayoutBounds(blnHold15, new Rectangle(left, top, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-        CasioImage imgConnect = mDetailLabels.GetValueOrDefault(LabelId.ImgConnect) as CasioImage;
+        DordarioImage imgConnect = mDetailLabels.GetValueOrDefault(LabelId.ImgConnect) as DordarioImage;
         double imgConnectWidth = 130;
         double imgConnectHeight = 80;
         // Like the first picture, this one starts 27 above its balloon, at Y 412.
@@ -220,7 +220,7 @@ namespace ObvaLix
         AbsoluteLayout.SetLayoutFlags(imgConnect, AbsoluteLayoutFlags.None);
         AbsoluteLayout.SetLayoutBounds(imgConnect, new Rectangle(iccircleleft, top, imgConnectWidth, imgConnectHeight));
         // ３行目
-        CasioLabel labelDisconnect = mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect) as CasioLabel;
+        DordarioLabel labelDisconnect = mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect) as DordarioLabel;
         double wlabelDisconnect = GuideCategoryPage.GetWidth(labelDisconnect);
         double hlabelDisconnect = dependencyUtils.GetHeight2(labelDisconnect, wlabelDisconnect);
 

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using System.Collections.Generic;
@@ -106,7 +106,7 @@ namespace ObvaLix
             };
             mDetailLayouts[CateId.Detail].Children.Add(blnFindPhone);
 
-            var lblDescription = new CasioLabel
+            var lblDescription = new DordarioLabel
             {
                 Text = AppResources.guide_time_is_obtained_from_the_smartphone,
                 AutomationId = "ATLabel_DetailLabel1",
@@ -117,7 +117,7 @@ namespace ObvaLix
             // four children land in the Detail layout either way.
             DetailLayouts()[CateId.Detail].Children.Add(lblDescription);
 
-            CasioLabel lblBtMark = new CasioLabel
+            DordarioLabel lblBtMark = new DordarioLabel
             {
                 Text = AppResources.the_bluetooth_mark,
                 AutomationId = "ATLabel_DetailLabel1",
@@ -163,7 +163,7 @@ namespace ObvaLix
                 new Rectangle(blnFindPhonePos.X, blnFindPhonePos.Y,
                     AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-			var lblDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+			var lblDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
             var lblDescriptionWidth = (double)290;
             // The width is fixed at 290, so the text wraps. The height is measured at that width,
             // and MaxLines caps it at 2 lines.
@@ -174,7 +174,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(lblDescription, new Rectangle(lblDescriptionPos.X, lblDescriptionPos.Y,
                 lblDescriptionWidth, AbsoluteLayout.AutoSize));
 
-			var lblBtMark = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblBluetoothMark);
+			var lblBtMark = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblBluetoothMark);
 
             // One unit of padding on each side keeps the measured text from wrapping or clipping
             // at its exact width.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 
@@ -72,7 +72,7 @@ namespace ObvaLix
 		/// </summary>
 		private static double CalcWatchTopYpos(double aCenterY, double aHeight)
 		{
-			return aCenterY - aHeight / 2 - CasioViewConstants.NAVIGATION_BAR_HEIGHT;
+			return aCenterY - aHeight / 2 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT;
 		}
 
 
@@ -166,7 +166,7 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.Detail].Children.Add(label4);
 			// 「接続断」
-			var label5 = new CasioLabel
+			var label5 = new DordarioLabel
 			{
 				Text = AppResources.guide_cancel,
 				AutomationId = "ATLabel_DetailViewDisconnect",
@@ -240,7 +240,7 @@ namespace ObvaLix
 
 
 			// 右上
-			var label5 = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect);
+			var label5 = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDisconnect);
 			// One extra unit of width is added to the measured text width before the height is
 			// measured at that width.
 			double templabel5Width = GetWidth(label5) + 1;

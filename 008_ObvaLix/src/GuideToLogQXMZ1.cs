@@ -92,16 +92,16 @@ namespace ObvaLix
             double currentWidth = App.Model.Navigation.ContentsArea.Width;
             var theme = App.Model.AppTheme();
 
-            CasioImage ctlImgBackground = new CasioImage
+            DordarioImage ctlImgBackground = new DordarioImage
             {
                 Aspect = Aspect.AspectFit,
-                FitSize = CasioImage.FitSizeFlags.Fit,
+                FitSize = DordarioImage.FitSizeFlags.Fit,
                 Source = "qx_mz1_guide_bg01",
             };
             // The image is added before the description label, so the label is drawn on top of it.
             mDetailLayouts[CateId.Detail].Children.Add(ctlImgBackground);
 
-            CasioLabel ctlLblDescription = new CasioLabel
+            DordarioLabel ctlLblDescription = new DordarioLabel
             {
                 AutomationId = "ATLabel_DescriptionLabel1",
                 Margin = new Thickness(15, 0),
@@ -187,7 +187,7 @@ namespace ObvaLix
             Point point = new Point(0, 0);
             double height = 0;
             // Image
-            var ctlImgBackGround = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+            var ctlImgBackGround = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
             // The image is sized from a 320x190 design. Its scaled height becomes the first step
             // of the vertical cursor.
             Size size = CalcImageSize(320, 190);
@@ -196,7 +196,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(ctlImgBackGround, new Rectangle(point.X, point.Y, size.Width, size.Height));
 
             // Label
-            var ctlLblDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            var ctlLblDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
             AbsoluteLayout.SetLayoutFlags(ctlLblDescription, AbsoluteLayoutFlags.WidthProportional);
             // Same origin and same height as the image, so the intro text overlays the background.
             // It is centred vertically in that band because of VerticalTextAlignment.Center.

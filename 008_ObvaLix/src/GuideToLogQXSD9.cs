@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using Xamarin.Forms;
 using BraroVex;
 using ObvaLix.Resx;
@@ -68,7 +68,7 @@ namespace ObvaLix
         protected override void SetLabels()
         {
             // 背景画像
-            var imgBackground = new CasioImage() {
+            var imgBackground = new DordarioImage() {
                 Source = "qx_sd9_guide_bg01"
             };
             // Children draw in insertion order, so adding the background first keeps it under the
@@ -76,7 +76,7 @@ namespace ObvaLix
             DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(imgBackground);
 
             // このページの説明
-            var lblDescription = new CasioLabel {
+            var lblDescription = new DordarioLabel {
                 AutomationId = "ATLabel_DescriptionLabel1",
                 Text = AppResources.guide_mission_log_an_activity_log_can_be_created_with_altitude_information,
                 FontSize = 12,
@@ -209,7 +209,7 @@ namespace ObvaLix
             var dependencyUtils = DependencyService.Get<IDependencyUtils>();
 
             var layout = new AbsoluteLayout();
-            var lblDescription = new CasioLabel {
+            var lblDescription = new DordarioLabel {
                 AutomationId = aDescriptionAutomationId,
                 Text = aDescription,
                 FontSize = 12,
@@ -242,7 +242,7 @@ namespace ObvaLix
             double elementHeight;
 
             // 背景画像
-            var imgBackground = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+            var imgBackground = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
             // 320 x 115 is passed as the image's base size. The result sets both the background
             // and the description bounds.
             var imgBackgroundSize = CalcImageSize(320, 115);
@@ -253,7 +253,7 @@ namespace ObvaLix
                 new Rectangle(pos.X, pos.Y, elementWidth, elementHeight));
             
             // このページの説明
-            var lblDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            var lblDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
             AbsoluteLayout.SetLayoutFlags(lblDescription, AbsoluteLayoutFlags.None);
             // pos has not moved since the background, so the description gets the same rectangle
             // as the image and sits on top of it, vertically centred in the image's area.

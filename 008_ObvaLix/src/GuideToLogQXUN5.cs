@@ -1,5 +1,5 @@
-using CASIO_Lib;
-using CASIO_Lib.Worldtime;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Worldtime;
 using BraroVex;
 using SyvoVik.Lib;
 using ObvaLix.Resx;
@@ -93,7 +93,7 @@ namespace ObvaLix
         protected override void SetLabels()
         {
             // 背景画像
-            var image = new CasioImage
+            var image = new DordarioImage
             {
                 Source = (ImageSource)"qx_un5_guide_bg01"
             };
@@ -101,7 +101,7 @@ namespace ObvaLix
             // description therefore sits on top of the background image it overlaps.
             DetailLayouts()[GuideCategoryPage.CateId.Detail].Children.Add(image);
 
-            var labelDescription = new CasioLabel
+            var labelDescription = new DordarioLabel
             {
                 AutomationId = "ATLabel_DescriptionLabel1",
                 Text = AppResources.guide_mission_log_an_activity_log_can_be_created_with_altitude_information,
@@ -246,7 +246,7 @@ namespace ObvaLix
             double height;
 
             // 背景画像
-            var image = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+            var image = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
             // The image size is derived from a 320 by 115 base through CalcImageSize. The returned
             // width and height are reused for the description label below, so changing this ratio
             // moves both.
@@ -256,7 +256,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(image, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(image, new Rectangle(pos.X, pos.Y, width, height));
 
-            var labelDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+            var labelDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
             AbsoluteLayout.SetLayoutFlags(labelDescription, AbsoluteLayoutFlags.None);
             // The description shares the background image's bounds exactly, so the text is drawn
             // over the picture. Only then does the cursor move down by the image height. The
@@ -380,7 +380,7 @@ namespace ObvaLix
             var labelLayout = new AbsoluteLayout();
 
             //文言を追加する。
-            var label = new CasioLabel
+            var label = new DordarioLabel
             {
                 Text = aDescription,
                 AutomationId = aDescriptionAutomationId,

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 
 namespace ObvaLix {
@@ -75,15 +75,15 @@ internal class GuideUseTideGraphModeQXMZ1 : GuideSubPage
         var width = (double)App.Model.Navigation.ContentsArea.Width;
         var theme = App.Model.AppTheme();
 
-        var bgImg = new CasioImage() {
+        var bgImg = new DordarioImage() {
             Aspect = Aspect.AspectFit,
-            FitSize = CasioImage.FitSizeFlags.Width,
+            FitSize = DordarioImage.FitSizeFlags.Width,
             Source = "qx_mz1_guide_bg02"
         };
         // The background image goes in first so the description label added next draws over it.
         mDetailLayouts[CateId.Detail].Children.Add(bgImg);
 
-        var lblDescription = new CasioLabel {
+        var lblDescription = new DordarioLabel {
             AutomationId = "ATLabel_DescriptionLabel1",
             Margin = new Thickness(15,0),
             VerticalTextAlignment = TextAlignment.Center,
@@ -139,7 +139,7 @@ internal class GuideUseTideGraphModeQXMZ1 : GuideSubPage
         var offset = new Point(0, 0);
         double height;
 
-        var bgImg = (CasioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
+        var bgImg = (DordarioImage)mDetailLabels.GetValueOrDefault(LabelId.ImgBackground);
         // The background is sized from a 320 by 116 reference image; the description label below
         // gets the same height so its text is centred over the image.
         var size = CalcImageSize(320, 116);
@@ -147,7 +147,7 @@ internal class GuideUseTideGraphModeQXMZ1 : GuideSubPage
         AbsoluteLayout.SetLayoutFlags(bgImg, AbsoluteLayoutFlags.None);
         AbsoluteLayout.SetLayoutBounds(bgImg, new Rectangle(offset.X, offset.Y, size.Width, size.Height));
 
-        var lblDescription = (CasioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
+        var lblDescription = (DordarioLabel)mDetailLabels.GetValueOrDefault(LabelId.LblDescription);
         AbsoluteLayout.SetLayoutFlags(lblDescription, AbsoluteLayoutFlags.WidthProportional);
         AbsoluteLayout.SetLayoutBounds(lblDescription,
                                        new Rectangle(offset.X, offset.Y, 1.0, size.Height));

@@ -1,7 +1,7 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 
 namespace ObvaLix

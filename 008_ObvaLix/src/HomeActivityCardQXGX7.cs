@@ -4,8 +4,8 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Threading.Tasks;
 using AdobeAnalytics;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 using BraroVex;
 using SyvoVik.Rangeman;
 using SyvoVik.Rangeman.Native;
@@ -24,13 +24,13 @@ namespace ObvaLix
         /// <summary>
         /// "ルート設定" かんたんボタン
         /// </summary>
-        private class SimpleButton : CasioCompoundControl
+        private class SimpleButton : DordarioCompoundControl
         {
             /// <summary>
             /// Label holding the button text. LayoutContent sizes it to its measured height.
             /// </summary>
-            private CasioLabel Caption;
-            private CasioImage ArrowImage;
+            private DordarioLabel Caption;
+            private DordarioImage ArrowImage;
 
             //-------------------------------------------------------------------
             /// <summary>
@@ -40,15 +40,15 @@ namespace ObvaLix
             public SimpleButton(string aText, string aAutoID)
             {
                 // Resolve the theme once so the caption colour matches the other guide popups.
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
 
                 this.BackgroundColor = Color.Transparent;
                 this.AutomationId = "ATButton_" + aAutoID;
 
-                Caption = new CasioLabel()
+                Caption = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_" + aAutoID,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 19,
                     LineSpacingExtra = 6,
                     TextColor = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT),
@@ -56,7 +56,7 @@ namespace ObvaLix
                 };
                 this.Children.Add(Caption);
 
-                ArrowImage = new CasioImage()
+                ArrowImage = new DordarioImage()
                 {
                     Source = "qx_gx7_red_arrow"
                 };
@@ -93,9 +93,9 @@ namespace ObvaLix
         /// </summary>
         private class GPSNaviView : AbsoluteLayout
         {
-            private CasioLabel Navi;        // ナビゲーション開始:
-            private CasioImage ArrowImage;  // 右三角
-            private CasioLabel Guide;       // 2.0秒長押し
+            private DordarioLabel Navi;        // ナビゲーション開始:
+            private DordarioImage ArrowImage;  // 右三角
+            private DordarioLabel Guide;       // 2.0秒長押し
 
             //-------------------------------------------------------------------
             /// <summary>
@@ -106,26 +106,26 @@ namespace ObvaLix
             {
                 this.BackgroundColor = Color.Transparent;
 
-                Navi = new CasioLabel()
+                Navi = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_Navigation",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 11,
                     LineSpacingExtra = 3,
                     Text = AppResources.navigation_start
                 };
                 this.Children.Add(Navi);
 
-                ArrowImage = new CasioImage()
+                ArrowImage = new DordarioImage()
                 {
                     Source = "qx_gx7_white_arrow"
                 };
                 this.Children.Add(ArrowImage);
 
-                Guide = new CasioLabel()
+                Guide = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_Hold",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 13,
                     Text = AppResources.hold_2_0_s
                 };
@@ -157,11 +157,11 @@ namespace ObvaLix
         /// <summary>
         /// "GPSモード" かんたんボタン
         /// </summary>
-        private class GPSModeButton : CasioCompoundControl
+        private class GPSModeButton : DordarioCompoundControl
         {
-            private CasioLabel Caption;
-            private CasioImage ModeImage;
-            private CasioImage ArrowImage;
+            private DordarioLabel Caption;
+            private DordarioImage ModeImage;
+            private DordarioImage ArrowImage;
 
             private bool mIsConnected;
 
@@ -207,28 +207,28 @@ namespace ObvaLix
             //-------------------------------------------------------------------
             public GPSModeButton()
             {
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
 
                 this.AutomationId = "ATButton_GPSMode";
                 this.BackgroundColor = Color.Transparent;
 
-                Caption = new CasioLabel()
+                Caption = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_GPSMode",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     TextColor = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT),
                     FontSize = 13,
                     Text = AppResources.gps_mode
                 };
                 this.Children.Add(Caption);
 
-                ModeImage = new CasioImage()
+                ModeImage = new DordarioImage()
                 {
                     Source = mIsHighRate ? "qx_gx7_gps_high" : "qx_gx7_gps_normal"
                 };
                 this.Children.Add(ModeImage);
 
-                ArrowImage = new CasioImage()
+                ArrowImage = new DordarioImage()
                 {
                     Source = "qx_gx7_red_arrow"
                 };
@@ -261,7 +261,7 @@ namespace ObvaLix
         /// <summary>
         /// "ログインポート" かんたんボタン
         /// </summary>
-        private class LogImportButton : CasioCompoundControl
+        private class LogImportButton : DordarioCompoundControl
         {
             /// <summary>
             /// The last-import stamp is always formatted with en-US month names, whatever the
@@ -269,10 +269,10 @@ namespace ObvaLix
             /// </summary>
             private readonly System.Globalization.CultureInfo CULTUREINFO_US = new System.Globalization.CultureInfo("en-US");
 
-            private CasioImage ImportImage;
-            private CasioLabel Caption;
-            private CasioLabel NoLogCaption;
-            private CasioLabel LogInfo;
+            private DordarioImage ImportImage;
+            private DordarioLabel Caption;
+            private DordarioLabel NoLogCaption;
+            private DordarioLabel LogInfo;
 
             private readonly string LAST_IMPORT = AppResources.last_import;
             private System.DateTime mImportTime = System.DateTime.MinValue;
@@ -336,41 +336,41 @@ namespace ObvaLix
             //-------------------------------------------------------------------
             public LogImportButton()
             {
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
 
                 this.AutomationId = "ATButton_LogImport";
                 this.BackgroundColor = Color.Transparent;
 
-                ImportImage = new CasioImage()
+                ImportImage = new DordarioImage()
                 {
                     Source = "qx_gx7_icon_logimport"
                 };
                 this.Children.Add(ImportImage);
 
-                Caption = new CasioLabel()
+                Caption = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_LogImportCaption",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     TextColor = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT),
                     FontSize = 13,
                     Text = AppResources.gx7_log_import
                 };
                 this.Children.Add(Caption);
 
-                LogInfo = new CasioLabel()
+                LogInfo = new DordarioLabel()
                 {
                     AutomationId = "ATLable_LogImportText",
-                    DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                    DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                     FontSize = 9,
                     LineSpacingExtra = 2,
                     Text = LAST_IMPORT
                 };
                 this.Children.Add(LogInfo);
 
-                NoLogCaption = new CasioLabel()
+                NoLogCaption = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_NoLogCaption",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     TextColor = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT),
                     FontSize = 13,
                     Text = AppResources.gx7_log_import
@@ -449,19 +449,19 @@ namespace ObvaLix
         readonly IWatchProvider mWatchProvider;
 
         // Route設定
-        CasioImage mRouteSettingBg;
+        DordarioImage mRouteSettingBg;
         SimpleButton mRouteSettingButton;
         // 全アクティビティ
-        CasioImage mAllActivityBg;
+        DordarioImage mAllActivityBg;
         SimpleButton mAllActivityButton;
         // GPSモード
-        CasioImage mGPSModeBg;
+        DordarioImage mGPSModeBg;
         BoxView mGPSModeBgSub;
         GPSNaviView mGPSModeNaviView;
         GPSModeButton mGPSModeButton;
 
         // ログインポート
-        CasioShapeView mLogImportBg;
+        DordarioShapeView mLogImportBg;
         LogImportButton mLogImportButton;
 
         /// <summary>
@@ -471,8 +471,8 @@ namespace ObvaLix
         LogImportingOverlay mLoadingOverlay;
 
         // China 非サポートのInfo.
-        CasioShapeView mInfoChinaBg;
-        CasioLabel mInfoChina;
+        DordarioShapeView mInfoChinaBg;
+        DordarioLabel mInfoChina;
 
         /// <summary>
         /// Set by the overlay's cancel button. Read by the transmit-ask handler and by each demo
@@ -603,12 +603,12 @@ namespace ObvaLix
         void InitContent()
         {
             Log.Debug("", "HomeActivityCardQXGX7.InitContent()");
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             //
             // ルート設定
             //
-            mRouteSettingBg = new CasioImage()
+            mRouteSettingBg = new DordarioImage()
             {
                 Source = "qx_gx7_routesetting_base"
             };
@@ -623,7 +623,7 @@ namespace ObvaLix
             //
             // 全アクティビティ
             //
-            mAllActivityBg = new CasioImage()
+            mAllActivityBg = new DordarioImage()
             {
                 Source = "qx_gx7_allactivity_base"
             };
@@ -636,7 +636,7 @@ namespace ObvaLix
             //
             // GPSモード
             //
-            mGPSModeBg = new CasioImage()
+            mGPSModeBg = new DordarioImage()
             {
                 Source = "qx_gx7_gpsmode_base"
             };
@@ -662,7 +662,7 @@ namespace ObvaLix
             //
             // ログインポート
             //
-            mLogImportBg = new CasioShapeView()
+            mLogImportBg = new DordarioShapeView()
             {
                 BackgroundColor = Color.FromRgba(0, 0, 0, 127),
                 Color = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT),
@@ -715,7 +715,7 @@ namespace ObvaLix
             //
             // China 非サポートのInfo.
             //
-            mInfoChinaBg = new CasioShapeView()
+            mInfoChinaBg = new DordarioShapeView()
             {
                 BackgroundColor = Color.FromRgba(0, 0, 0, 127),
                 Color = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT),
@@ -727,7 +727,7 @@ namespace ObvaLix
                 View = mInfoChinaBg,
                 IsBehindWatch = false
             });
-            mInfoChina = new CasioLabel()
+            mInfoChina = new DordarioLabel()
             {
                 AutomationId = "ATLabel_ChinaDescription",
                 TextColor = Color.White,
@@ -802,7 +802,7 @@ namespace ObvaLix
         //-------------------------------------------------------------------
         private async void MLogImportButtonn_Clicked(object sender, EventArgs e)
         {
-            CASIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.MLogImportButtonn_Clicked()");
+            DORDARIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.MLogImportButtonn_Clicked()");
 
             if (!mIsChina)
             {
@@ -820,7 +820,7 @@ namespace ObvaLix
                 if (watch is RegisteredWatch && !useTestData)
                 {
                     BtOnGuidancePage page = BtOnGuidancePage.Create(watch.WatchModel, BtOnGuidancePage.ShowType.ModalSlideUp, watch);
-                    CardNavigation.Owner.Navigation.Push(page, true, GshockAppPage.SlideUpAnimation);
+                    CardNavigation.Owner.Navigation.Push(page, true, GarrezoAppPage.SlideUpAnimation);
                 }
                 else if (watch is ConnectingWatch || useTestData)
                 {
@@ -1111,7 +1111,7 @@ namespace ObvaLix
         //-------------------------------------------------------------------
         public override void OnAppearingStarted(bool isPageTransition = false)
         {
-            CASIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.OnAppearingStarted({0})", isPageTransition);
+            DORDARIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.OnAppearingStarted({0})", isPageTransition);
 
             base.OnAppearingStarted(isPageTransition);
 
@@ -1134,7 +1134,7 @@ namespace ObvaLix
                     SyvoVik.Rangeman.Rangeman.Instance.SendLatestActivityData(Watch.Identifier);              
                 }
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_ActivityTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_ActivityTop);
             }
 
             UpdataLastImportTime();
@@ -1353,7 +1353,7 @@ namespace ObvaLix
         //-------------------------------------------------------------------
         private void Rangeman_OnWatchDataTransmitAsked(object sender, OnWatchDataTransmitAskedEventArgs args)
         {
-            CASIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.Rangeman_OnWatchDataTransmitAsked()");
+            DORDARIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.Rangeman_OnWatchDataTransmitAsked()");
 
             var value = true;
 
@@ -1374,7 +1374,7 @@ namespace ObvaLix
         //-------------------------------------------------------------------
         private void Rangeman_OnWatchDataTransmitCompleted(object sender, OnWatchDataTransmitCompletedEventArgs args)
         {
-            CASIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.Rangeman_OnWatchDataTransmitCompleted() : ShowPopup={0}, Success={1}, Reason={2}", args.ShowPopup, args.Success, args.Reason);
+            DORDARIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.Rangeman_OnWatchDataTransmitCompleted() : ShowPopup={0}, Success={1}, Reason={2}", args.ShowPopup, args.Success, args.Reason);
             if (mLoadingOverlay != null)
             {
                 if (args.Success)
@@ -1409,7 +1409,7 @@ namespace ObvaLix
 
         private void Rangeman_OnWatchDataTransmitNoData(object sender, OnWatchDataTransmitNoDataEventArgs args)
         {
-            CASIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.Rangeman_OnWatchDataTransmitNoData()");
+            DORDARIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.Rangeman_OnWatchDataTransmitNoData()");
         }
 
         //-------------------------------------------------------------------
@@ -1439,7 +1439,7 @@ namespace ObvaLix
         {
             // Each call runs one phase and returns false. The next phase schedules a new one-shot
             // timer.
-            CASIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.OnTimerElapsed4Demo()");
+            DORDARIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.OnTimerElapsed4Demo()");
             switch (mPhase4Demo)
             {
                 case Phse4Demo.Query:
@@ -1513,7 +1513,7 @@ namespace ObvaLix
         //-------------------------------------------------------------------
         private void LoadingOverlay_OnCancelClicked(object sender, EventArgs e)
         {
-           CASIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.LoadingOverlay_OnCancelClicked()");
+           DORDARIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.LoadingOverlay_OnCancelClicked()");
           
            // In demo mode the flag alone stops the simulation at its next tick.
            mIsCanceledLogImport = true;
@@ -1526,7 +1526,7 @@ namespace ObvaLix
 
         private void LoadingOverlay_OnFinished(object sender, EventArgs e)
         {
-            CASIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.LoadingOverlay_OnFinished()");
+            DORDARIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.LoadingOverlay_OnFinished()");
 
             // Closes an import confirmation that may still be open, for example after a
             // disconnect.
@@ -1766,7 +1766,7 @@ namespace ObvaLix
         //-------------------------------------------------------------------
         public override void OnDisappearingFinished()
         {
-            CASIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.OnDisappearingFinished()");
+            DORDARIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.OnDisappearingFinished()");
             base.OnDisappearingFinished();
 
             // Log import and GPS taps are not unhooked here. GPS is unhooked on the next
@@ -1852,7 +1852,7 @@ namespace ObvaLix
 
         public override void InitTransitionAnimations(bool willAppear, bool bAnimate)
         {
-            CASIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.InitTransitionAnimations({0}, {1}",  willAppear, bAnimate);
+            DORDARIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.InitTransitionAnimations({0}, {1}",  willAppear, bAnimate);
             base.InitTransitionAnimations(willAppear, bAnimate);
 
             double chinaOpacity = mIsChina ? 0.3 : 1;
@@ -1895,13 +1895,13 @@ namespace ObvaLix
                 CardAnimation cardAnimation0 = new CardAnimation(0 / duration, 800 / duration,
                 (double progress) =>
                 {
-                    mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_ActivityTop, progress);
+                    mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_ActivityTop, progress);
                 },
                 0, 1,
                 Xamarin.Forms.Easing.Linear,
                 () =>
                 {
-                    mCardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_ActivityTop);
+                    mCardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_ActivityTop);
                 },
                         null);
                 AddPageCardAnimation(cardAnimation0);
@@ -2025,13 +2025,13 @@ namespace ObvaLix
                 mAllActivityBg.TranslationX = 0;
 
                 // The final watch mode is set here because the fade only prepared the transition.
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_ActivityTop);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_ActivityTop);
             }
         }
 
         public override void OnAnimationAborted(string name)
         {
-            CASIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.OnAnimationAborted({0})", name);
+            DORDARIO_Lib.Log.Debug("", "HomeActivityCardQXGX7.OnAnimationAborted({0})", name);
             base.OnAnimationAborted(name);
 
             // 不可視状態にしていたフェードインするビューたちをすべて不可視状態にする

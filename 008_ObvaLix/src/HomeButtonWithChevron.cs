@@ -1,14 +1,14 @@
 using BraroVex;
-using CasioEventLogger;
+using DordarioEventLogger;
 using Xamarin.Forms;
 
 namespace ObvaLix {
 	// チェブロンをもったボタン
-	class HomeButtonWithChevron : CasioCompoundControl {
+	class HomeButtonWithChevron : DordarioCompoundControl {
 		private readonly Color mFontColor;
 		private readonly string mFontDesign;
 
-		private CasioLabel mLabel;
+		private DordarioLabel mLabel;
 
 		/// <summary>テキストの高さを取得する</summary>
 		/// <value>テキストの高さ</value>
@@ -39,7 +39,7 @@ namespace ObvaLix {
 			mFontDesign = theme.GetDesignFont(AppTheme.FONT_CO2_REGULAR);
 			mFontColor = theme.GetTextColor(AppTheme.COLOR_STATUS_CHEVRON_BUTTON);
 
-			mLabel = new CasioLabel {
+			mLabel = new DordarioLabel {
 				DesignFont = mFontDesign,
 				TextColor = mFontColor,
 				FontSize = 14,
@@ -51,7 +51,7 @@ namespace ObvaLix {
 			var labelHeight = (44.0 - (TextHeight - TextDecent)) / 2;
 			AbsoluteLayout.SetLayoutBounds(mLabel, new Rectangle(15, labelHeight, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-			var img = new CasioImage {
+			var img = new DordarioImage {
 				VerticalOptions = LayoutOptions.Center,
 				Margin = new Thickness(0, 0, 15, 0),
 				WidthRequest = 8,

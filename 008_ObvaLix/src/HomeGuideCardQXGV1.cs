@@ -1,6 +1,6 @@
 using System;
-using CASIO_Lib;
-using CasioEventLogger;
+using DORDARIO_Lib;
+using DordarioEventLogger;
 using SyvoVik;
 using BraroVex;
 using ObvaLix.Resx;
@@ -22,7 +22,7 @@ namespace ObvaLix
         /// <summary>
         /// È®éèÊÆΩøêµ¥øê
         /// </summary>
-        private readonly GshockAppPage Owner;
+        private readonly GarrezoAppPage Owner;
         /// <summary>
         /// Can be null; Watch then returns null and the card treats it as not connecting.
         /// </summary>
@@ -31,12 +31,12 @@ namespace ObvaLix
         /// <summary>
         /// ¬¡ÀŸÙã‚ù⁄Ÿ€›°All Patter È®éèÊÆΩøêµ¥ÄÀ»≈ºÆÃµ∑˜º
         /// </summary>
-        private CasioLabel mWatchNameLabel;
+        private DordarioLabel mWatchNameLabel;
         private HomeGuideUsageButton mShowGuideButton;
-        private CasioBalloonView mBalloonView;
-        private CasioImage mPopConnectPointer;
-        private CasioImage mPopDisconnectPointer;
-        private CasioAnimatableImage mPopLine;
+        private DordarioBalloonView mBalloonView;
+        private DordarioImage mPopConnectPointer;
+        private DordarioImage mPopDisconnectPointer;
+        private DordarioAnimatableImage mPopLine;
 
         private IWatch Watch
         {
@@ -54,18 +54,18 @@ namespace ObvaLix
                 // watch or null uses the pre-connect one.
                 if (Watch is ConnectingWatch)
                 {
-                    return WatchView.WatchMode.CasioMenu_GuideTop_Postconnect;
+                    return WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect;
                 }
                 else
                 {
-                    return WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+                    return WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
                 }
             }
         }
         /// <summary>
         /// CreateElements()
         /// </summary>
-        public HomeGuideCardQXGV1(GshockAppPage owner, IWatchProvider watchProvider)
+        public HomeGuideCardQXGV1(GarrezoAppPage owner, IWatchProvider watchProvider)
         {
             this.Owner = owner;
             this.mWatchProvider = watchProvider;
@@ -83,10 +83,10 @@ namespace ObvaLix
             PageShowAnimDuration = 900;
             PageHideAnimDuration = 300;
 
-            mWatchNameLabel = new CasioLabel
+            mWatchNameLabel = new DordarioLabel
             {
 				AutomationId = "ATLabel_Nickname",
-				DesignFont=CasioLabel.ROBOTO_REGULAR,
+				DesignFont=DordarioLabel.ROBOTO_REGULAR,
                 Text = "",
                 TextColor = WATCH_NAME_TEXT_COLOR,
                 FontSize = 14,
@@ -100,23 +100,23 @@ namespace ObvaLix
             mShowGuideButton = new HomeGuideUsageButton(AppResources.view_guide)
             {
 				AutomationId = "ATButton_Guide",
-				NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.DesignA,
+				NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.DesignA,
             };
             mShowGuideButton.Clicked += MShowGuideButton_Clicked;
 
             Elements.Add(new CardItemElement() { View = mShowGuideButton });
 
-            mBalloonView = new CasioBalloonView();
+            mBalloonView = new DordarioBalloonView();
 
             Elements.Add(new CardItemElement() { View = mBalloonView });
 
-            mPopConnectPointer = new CasioImage()
+            mPopConnectPointer = new DordarioImage()
             {
                 Source = (ImageSource)"cmn_st_figure_attention_connect"
             };
 
             Elements.Add(new CardItemElement() { View = mPopConnectPointer });
-            mPopDisconnectPointer = new CasioImage()
+            mPopDisconnectPointer = new DordarioImage()
             {
                 Source = (ImageSource)"cmn_st_figure_attention_disconnect"
             };
@@ -125,7 +125,7 @@ namespace ObvaLix
 
             // A 1-wide, 74-high line joins the pointer image to the balloon; its height is clipped
             // to grow it in.
-            mPopLine = new CasioAnimatableImage(1, 74)
+            mPopLine = new DordarioAnimatableImage(1, 74)
             {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE),
             };
@@ -146,7 +146,7 @@ namespace ObvaLix
             // OnTransitionAnimationFinished instead.
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
 
             if (CardNavigation is CardNavigationControlQXGV1 cardNavigation)
@@ -216,7 +216,7 @@ namespace ObvaLix
             this.WatchBounds = new Rectangle(centerX - bodyWidth / 2, centerY - bodyHeight / 2, bodyWidth, bodyHeight);
 
             FindElement(mWatchNameLabel).Bounds = new Rectangle(
-                0, 72 + CasioViewConstants.STATUS_BAR_HEIGHT, parentWidth, mWatchNameLabel.FontSize + 10);
+                0, 72 + DordarioViewConstants.STATUS_BAR_HEIGHT, parentWidth, mWatchNameLabel.FontSize + 10);
 
             // A 260-wide balloon centred on centerX, its top 116 below the watch centre.
             var balloonRect = new Rectangle(centerX - 130, centerY + 116, 260, 78);
@@ -286,9 +286,9 @@ namespace ObvaLix
                 // Casts directly; the card's WatchView must be a WatchViewQXGV1 or this throws
                 // InvalidCastException.
                 var canvas = (WatchViewQXGV1)CardNavigation.WatchView;
-                canvas.FadeCasioMenuMode4SwapCity(0);
+                canvas.FadeDordarioMenuMode4SwapCity(0);
                 canvas.Prepare4Transition(CurrentWatchMode);
-                canvas.FadeCasioMenuMode(CurrentWatchMode, 1);
+                canvas.FadeDordarioMenuMode(CurrentWatchMode, 1);
                 canvas.Opacity = 1;
 
                 mWatchNameLabel.IsVisible = true;
@@ -438,7 +438,7 @@ namespace ObvaLix
 
                 // Runs after the show animation so the watch drawing ends up in the mode that
                 // matches the connection state.
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {

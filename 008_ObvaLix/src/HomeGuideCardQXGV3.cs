@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System;
 using Xamarin.Forms;
@@ -15,7 +15,7 @@ namespace ObvaLix
 		/// Builds every element once; later lifecycle methods reach them through these fields, so
 		/// they stay non-null until DisposeItem.
 		/// </summary>
-		public HomeGuideCardQXGV3( GshockAppPage owner, IWatchProvider watchProvider )
+		public HomeGuideCardQXGV3( GarrezoAppPage owner, IWatchProvider watchProvider )
 		{
 			Owner = owner;
 			mWatchProvider = watchProvider;
@@ -34,10 +34,10 @@ namespace ObvaLix
 
 			//ウォッチのニックネーム（又はウォッチのモデル名）
 			{
-				var label = new CasioLabel()
+				var label = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_Nickname",
-					DesignFont = CasioLabel.ROBOTO_REGULAR,
+					DesignFont = DordarioLabel.ROBOTO_REGULAR,
 					Text = "",
 					TextColor = WATCH_NAME_TEXT_COLOR,
 					FontSize = 14,
@@ -55,7 +55,7 @@ namespace ObvaLix
 				mShowGuideButton = new HomeGuideUsageButton( AppResources.view_guide )
 				{
 					AutomationId = "ATButton_Guide",
-					NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.Roboto
+					NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.Roboto
 				};
 				mShowGuideButton.Clicked += MShowGuideButton_Clicked;
 				Elements.Add( new CardItemElement()
@@ -66,7 +66,7 @@ namespace ObvaLix
 
 			// 初めての接続準備案内のバルーン
 			{
-				mBalloonView = new CasioBalloonView();
+				mBalloonView = new DordarioBalloonView();
 				Elements.Add( new CardItemElement()
 				{
 					View = mBalloonView,
@@ -75,7 +75,7 @@ namespace ObvaLix
 			{
 				// The connect and disconnect pointers are stacked at the same bounds; the
 				// transition code decides which one becomes visible by opacity.
-				mPopConnectPointer = new CasioImage()
+				mPopConnectPointer = new DordarioImage()
 				{
 					Source = "cmn_st_figure_attention_connect",
 				};
@@ -85,7 +85,7 @@ namespace ObvaLix
 				} );
 			}
 			{
-				mPopDisconnectPointer = new CasioImage()
+				mPopDisconnectPointer = new DordarioImage()
 				{
 					Source = "cmn_st_figure_attention_disconnect",
 				};
@@ -95,7 +95,7 @@ namespace ObvaLix
 				} );
 			}
 			{
-				mPopLine = new CasioAnimatableImage( 1, 74 )
+				mPopLine = new DordarioAnimatableImage( 1, 74 )
 				{
 					BackgroundColor = theme.GetBackgroundColor( AppTheme.COLOR_GUIDE_BALLOON_TITLE ),
 				};
@@ -115,7 +115,7 @@ namespace ObvaLix
 			// OnTransitionAnimationFinished sets it when the appearing animation ends.
 			if( isPageTransition )
 			{
-				CardNavigation.WatchView.ChangeCasioMenuMode( CurrentWatchMode );
+				CardNavigation.WatchView.ChangeDordarioMenuMode( CurrentWatchMode );
 			}
 
 			if( CardNavigation is CardNavigationControlQXGV3 navigation )
@@ -191,7 +191,7 @@ namespace ObvaLix
 			//ウォッチニックネーム
 			{
 				FindElement( mWatchNameLabel ).Bounds = new Rectangle(
-					0, 72 + CasioViewConstants.STATUS_BAR_HEIGHT,
+					0, 72 + DordarioViewConstants.STATUS_BAR_HEIGHT,
 					parentWidth, mWatchNameLabel.FontSize + 10 );
 			}
 
@@ -274,9 +274,9 @@ namespace ObvaLix
 				}
 
 				var casioGuideView = (WatchViewQXGV3)CardNavigation.WatchView;
-				casioGuideView.FadeCasioMenuMode4SwapCity( 0.0 );
+				casioGuideView.FadeDordarioMenuMode4SwapCity( 0.0 );
 				casioGuideView.Prepare4Transition( CurrentWatchMode );
-				casioGuideView.FadeCasioMenuMode( CurrentWatchMode, 1.0 );
+				casioGuideView.FadeDordarioMenuMode( CurrentWatchMode, 1.0 );
 				casioGuideView.Opacity = 1;
 
 				// ウォッチニックネーム、「使いかた」ボタン
@@ -435,7 +435,7 @@ namespace ObvaLix
 				mPopLine.ClippingRect = new Rectangle(
 					0, 0, mPopLine.Width, mPopLine.Height );
 
-				CardNavigation.WatchView.ChangeCasioMenuMode( CurrentWatchMode );
+				CardNavigation.WatchView.ChangeDordarioMenuMode( CurrentWatchMode );
 			}
 			else
 			{
@@ -457,11 +457,11 @@ namespace ObvaLix
 				// otherwise.
 				if( Watch is ConnectingWatch )
 				{
-					return WatchView.WatchMode.CasioMenu_GuideTop_Postconnect;
+					return WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect;
 				}
 				else
 				{
-					return WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+					return WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
 				}
 			}
 		}
@@ -473,7 +473,7 @@ namespace ObvaLix
 		}
 
 
-		private readonly GshockAppPage Owner;
+		private readonly GarrezoAppPage Owner;
 
 		private readonly IWatchProvider mWatchProvider;
 
@@ -486,14 +486,14 @@ namespace ObvaLix
 			}
 		}
 
-		private CasioLabel mWatchNameLabel;
+		private DordarioLabel mWatchNameLabel;
 		private static readonly Color WATCH_NAME_TEXT_COLOR = Color.FromRgb( 26, 26, 26 );
 
 		private HomeGuideUsageButton mShowGuideButton;
 
-		private CasioBalloonView mBalloonView;
-		private CasioImage mPopConnectPointer;
-		private CasioImage mPopDisconnectPointer;
-		private CasioAnimatableImage mPopLine;
+		private DordarioBalloonView mBalloonView;
+		private DordarioImage mPopConnectPointer;
+		private DordarioImage mPopDisconnectPointer;
+		private DordarioAnimatableImage mPopLine;
 	}
 }

@@ -14,7 +14,7 @@ namespace ObvaLix
     {
         private static readonly Color WATCH_NAME_TEXT_COLOR    = Color.White;//この画面固有の色指定
 
-        private readonly GshockAppPage Owner;
+        private readonly GarrezoAppPage Owner;
 
         private readonly IWatchProvider mWatchProvider;
         /// <summary>
@@ -28,7 +28,7 @@ namespace ObvaLix
         private DordarioImage mPopPointer;
         private DordarioAnimatableImage mPopLine;
 
-        public HomeGuideCardQXGX7(GshockAppPage owner, IWatchProvider watchProvider)
+        public HomeGuideCardQXGX7(GarrezoAppPage owner, IWatchProvider watchProvider)
         {
             Owner = owner;
             mWatchProvider = watchProvider;

@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -11,15 +11,15 @@ namespace ObvaLix
     /// </summary>
     internal class HomeGuideCardQXGY8 : CardItem
     {
-        readonly GshockAppPage Owner;
+        readonly GarrezoAppPage Owner;
         readonly IWatchProvider mWatchProvider;
         private static readonly Color WATCH_NAME_TEXT_COLOR = Color.FromRgb(26, 26, 26);
-        private CasioLabel mWatchNameLabel;
+        private DordarioLabel mWatchNameLabel;
         private HomeGuideUsageButton mShowGuideButton;
-        private CasioBalloonView mBalloonView;
-        private CasioImage mPopConnectPointer;
-        private CasioImage mPopDisconnectPointer;
-        private CasioAnimatableImage mPopLine;
+        private DordarioBalloonView mBalloonView;
+        private DordarioImage mPopConnectPointer;
+        private DordarioImage mPopDisconnectPointer;
+        private DordarioAnimatableImage mPopLine;
         private bool mAnimate;
 
         private IWatch Watch { get => mWatchProvider?.GetWatch(); }
@@ -27,9 +27,9 @@ namespace ObvaLix
         /// Only a ConnectingWatch counts as connected. A RegisteredWatch, another IWatch or a null
         /// watch all use the preconnect mode.
         /// </summary>
-        private WatchView.WatchMode CurrentWatchMode => (Watch is ConnectingWatch) ? WatchView.WatchMode.CasioMenu_GuideTop_Postconnect : WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+        private WatchView.WatchMode CurrentWatchMode => (Watch is ConnectingWatch) ? WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect : WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
 
-        public HomeGuideCardQXGY8(GshockAppPage owner, IWatchProvider watchProvider)
+        public HomeGuideCardQXGY8(GarrezoAppPage owner, IWatchProvider watchProvider)
         {
             Owner = owner;
             mWatchProvider = watchProvider;
@@ -42,13 +42,13 @@ namespace ObvaLix
             PageShowAnimDuration = 1200;
             PageHideAnimDuration = 300;
 
-            CasioTheme lOldTheme = App.Model.AppTheme();
+            DordarioTheme lOldTheme = App.Model.AppTheme();
 
-            mWatchNameLabel = new CasioLabel
+            mWatchNameLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Nickname",
                 HorizontalTextAlignment = TextAlignment.Center,
-                DesignFont = CasioLabel.ROBOTO_REGULAR,
+                DesignFont = DordarioLabel.ROBOTO_REGULAR,
                 TextColor = WATCH_NAME_TEXT_COLOR,
                 FontSize = 14,
                 Text = "",
@@ -62,24 +62,24 @@ namespace ObvaLix
             mShowGuideButton.Clicked += MShowGuideButton_Clicked;
             Elements.Add(new CardItemElement { View = mShowGuideButton });
 
-            mBalloonView = new CasioBalloonView()
+            mBalloonView = new DordarioBalloonView()
             {
                 TitleAutomationID = "ATLabel_PopText1",
                 MessageAutomationID = "ATLabel_PopDescription1",
             };
             Elements.Add(new CardItemElement { View = mBalloonView });
 
-            mPopConnectPointer = new CasioImage
+            mPopConnectPointer = new DordarioImage
             {
                 Source = ImageSource.FromFile("cmn_st_figure_attention_connect"),
             };
             Elements.Add(new CardItemElement { View = mPopConnectPointer });
-            mPopDisconnectPointer = new CasioImage
+            mPopDisconnectPointer = new DordarioImage
             {
                 Source = ImageSource.FromFile("cmn_st_figure_attention_disconnect"),
             };
             Elements.Add(new CardItemElement { View = mPopDisconnectPointer });
-            mPopLine = new CasioAnimatableImage(1, 70)
+            mPopLine = new DordarioAnimatableImage(1, 70)
             {
                 BackgroundColor = lOldTheme.GetBackgroundColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE)
             };
@@ -95,7 +95,7 @@ namespace ObvaLix
             if (isPageTransition)
             {
                 mBalloonView.StartAnimationIfNecessary();
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             var lNavi = CardNavigation as CardNavigationControlQXGY8;
             if (lNavi != null)
@@ -158,7 +158,7 @@ namespace ObvaLix
             WatchBounds = new Rectangle(WATCH_CENTER_X - WATCH_W / 2, WATCH_CENTER_Y - WATCH_H / 2, WATCH_W, WATCH_H);
 
             FindElement(mWatchNameLabel).Bounds = new Rectangle(
-                0, CasioViewConstants.STATUS_BAR_HEIGHT + 72, parentWidth, mWatchNameLabel.FontSize + 10);
+                0, DordarioViewConstants.STATUS_BAR_HEIGHT + 72, parentWidth, mWatchNameLabel.FontSize + 10);
             Rectangle lblBalloonBounds = new Rectangle(WATCH_CENTER_X - 130, WATCH_CENTER_Y + 120, 260, 78);
             FindElement(mBalloonView).Bounds = lblBalloonBounds;
             // The line sits 26.5 in from the balloon's right edge. That is half the 53-wide
@@ -194,7 +194,7 @@ namespace ObvaLix
             Double buttonWidth = mShowGuideButton.WidthRequest;
             Double buttonHeight = mShowGuideButton.HeightRequest;
             Double buttonX = (parentWidth - buttonWidth) / 2;
-            Double bottomMargin = 0.08 * (App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT);
+            Double bottomMargin = 0.08 * (App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT);
             Double buttonBottomY = 
                 parentHeight 
                 - CardNavigationControl.TAB_HEIGHT 
@@ -241,7 +241,7 @@ namespace ObvaLix
 
                 WatchView lWatchView = CardNavigation.WatchView;
                 lWatchView.Prepare4Transition(CurrentWatchMode);
-                lWatchView.FadeCasioMenuMode(CurrentWatchMode, 1.0);
+                lWatchView.FadeDordarioMenuMode(CurrentWatchMode, 1.0);
                 lWatchView.Opacity = 1;
 
                 // Without animation the views stay at opacity 0 here. Note that
@@ -331,7 +331,7 @@ namespace ObvaLix
                     mPopLine.ClippingRect = new Rectangle(0, 0, mPopLine.DisplayingWidth, mPopLine.DisplayingHeight);
 
                     mBalloonView.StartAnimationIfNecessary();
-                    CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                    CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
                 }
             }
             else

@@ -1,6 +1,6 @@
 using System;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System.Collections.Generic;
 using AdobeAnalytics;
@@ -19,10 +19,10 @@ namespace ObvaLix
         private readonly GarrezoAppPage Owner;
         private readonly IWatchProvider mWatchProvider;
 
-        private CasioLabel mWatchNameLabel;
-        private CasioBalloonView mBalloonView;
-        private CasioImage mPopPointer;
-        private CasioAnimatableImage mPopAnimateLine;
+        private DordarioLabel mWatchNameLabel;
+        private DordarioBalloonView mBalloonView;
+        private DordarioImage mPopPointer;
+        private DordarioAnimatableImage mPopAnimateLine;
 
         private HomeGuideUsageButton mShowGuideButton;
         private HomeGuideUsageButton mPurposeGuideButton;
@@ -40,7 +40,7 @@ namespace ObvaLix
 
             var theme = App.Model.AppTheme();
 
-            mWatchNameLabel = new CasioLabel {
+            mWatchNameLabel = new DordarioLabel {
                 AutomationId = "ATLabel_Nickname",
                 HorizontalTextAlignment = TextAlignment.Center,
                 TextColor = WATCH_NAME_TEXT_COLOR,
@@ -49,18 +49,18 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement { View = mWatchNameLabel });
 
-            mBalloonView = new CasioBalloonView {
+            mBalloonView = new DordarioBalloonView {
                 TitleAutomationID = "ATLabel_PopText1",
                 MessageAutomationID = "ATLabel_PopDescription1"
             };
             Elements.Add(new CardItemElement { View = mBalloonView });
 
-            mPopPointer = new CasioImage {
+            mPopPointer = new DordarioImage {
                 Source = "cmn_figure_attention_connect_animetarget"
             };
             Elements.Add(new CardItemElement { View = mPopPointer });
 
-            mPopAnimateLine = new CasioAnimatableImage(1, 53){
+            mPopAnimateLine = new DordarioAnimatableImage(1, 53){
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE)
             };
             Elements.Add(new CardItemElement { View = mPopAnimateLine });
@@ -88,7 +88,7 @@ namespace ObvaLix
             // On a page transition the watch menu mode is set at once; otherwise every element
             // starts hidden and is faded in later by the transition animations.
             if (isPageTransition) {
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else {
                 mWatchNameLabel.Opacity = 0;
@@ -148,7 +148,7 @@ namespace ObvaLix
             var centerY = parentHeight * 0.44;
             WatchBounds = new Rectangle(centerX - width / 2, centerY - height / 2, width, height);
 
-            var TabHeight = CasioNavigationPage.ContentsAreaMargin.Top + CasioViewConstants.STATUS_BAR_HEIGHT + 72;
+            var TabHeight = DordarioNavigationPage.ContentsAreaMargin.Top + DordarioViewConstants.STATUS_BAR_HEIGHT + 72;
             FindElement(mWatchNameLabel).Bounds = new Rectangle(0, TabHeight, parentWidth, mWatchNameLabel.FontSize + 10);
 
             // The balloon is 260 wide, centred, with its top 116 below the watch centre; the
@@ -233,7 +233,7 @@ namespace ObvaLix
                                                     (Progress) => { watchView.Opacity = Progress; },
                                                     0, 1, Easing.Linear,
                                                     () => {
-                                                        CardNavigation.WatchView.FadeCasioMenuMode(CurrentWatchMode, 1);
+                                                        CardNavigation.WatchView.FadeDordarioMenuMode(CurrentWatchMode, 1);
                                                     });
                 AddPageCardAnimation(watchAppear);
 
@@ -291,7 +291,7 @@ namespace ObvaLix
                     // once the transition ends.
                     mPopAnimateLine.ClippingRect = new Rectangle(0, 0, mPopAnimateLine.DisplayingWidth, mPopAnimateLine.DisplayingHeight);
                 }
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {
@@ -341,9 +341,9 @@ namespace ObvaLix
                 // A connecting watch selects the post-connect menu mode; every other case,
                 // including no watch, selects the pre-connect mode.
                 if (Watch is ConnectingWatch)
-                    return WatchView.WatchMode.CasioMenu_GuideTop_Postconnect;
+                    return WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect;
                 else
-                    return WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+                    return WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
             }
         }
 //END NAMESPACE

@@ -6,7 +6,7 @@ using AppResources = ObvaLix.Resx.AppResources;
 using System.Collections.Generic;
 using System.IO;
 using AdobeAnalytics;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
@@ -20,15 +20,15 @@ namespace ObvaLix
         /// </summary>
         private static readonly Color WATCH_NAME_TEXT_COLOR = Color.FromRgb(0x1a, 0x1a, 0x1a);
 
-        private readonly GshockAppPage Owner;
+        private readonly GarrezoAppPage Owner;
         private readonly IWatchProvider mWatchProvider;
 
-        private CasioLabel mWatchNameLabel;
+        private DordarioLabel mWatchNameLabel;
         private HomeGuideUsageButton mShowGuideButton;
-        private CasioBalloonView mBalloonView;
-        private CasioImage mPopConnectPointer;
-        private CasioImage mPopDisconnectPointer;
-        private CasioAnimatableImage mPopLine;
+        private DordarioBalloonView mBalloonView;
+        private DordarioImage mPopConnectPointer;
+        private DordarioImage mPopDisconnectPointer;
+        private DordarioAnimatableImage mPopLine;
         bool mAnimate;
 
         // 対象のウォッチ
@@ -36,10 +36,10 @@ namespace ObvaLix
 
         //つながるかつながないと（にする）か
         private WatchView.WatchMode CurrentWatchMode { get { return (Watch is ConnectingWatch) ?
-                                                            WatchView.WatchMode.CasioMenu_GuideTop_Postconnect :
-                                                            WatchView.WatchMode.CasioMenu_GuideTop_Preconnect; } }
+                                                            WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect :
+                                                            WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect; } }
 
-        public HomeGuideCardQXSA8(GshockAppPage owner, IWatchProvider watchProvider)
+        public HomeGuideCardQXSA8(GarrezoAppPage owner, IWatchProvider watchProvider)
         {
             Owner = owner;
             mWatchProvider = watchProvider;
@@ -54,14 +54,14 @@ namespace ObvaLix
             PageShowAnimDuration = 1200U;
             PageHideAnimDuration = 300U;
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             // ウォッチ名ラベル
-            mWatchNameLabel = new CasioLabel
+            mWatchNameLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Nickname",
                 HorizontalTextAlignment = TextAlignment.Center,
-                DesignFont = CasioLabel.ROBOTO_REGULAR,
+                DesignFont = DordarioLabel.ROBOTO_REGULAR,
                 TextColor = WATCH_NAME_TEXT_COLOR,
                 FontSize = 14f,
                 Text = ""
@@ -75,7 +75,7 @@ namespace ObvaLix
             Elements.Add(new CardItemElement { View = mShowGuideButton });
 
             // 解説ビュー
-            mBalloonView = new CasioBalloonView
+            mBalloonView = new DordarioBalloonView
             {
                 TitleAutomationID = "ATLabel_PopText1",
                 MessageAutomationID = "ATLabel_PopDescription1",
@@ -83,21 +83,21 @@ namespace ObvaLix
             Elements.Add(new CardItemElement { View = mBalloonView });
 
             // 接続ポインタ
-            mPopConnectPointer = new CasioImage
+            mPopConnectPointer = new DordarioImage
             {
                 Source = "cmn_st_figure_attention_connect"
             };
             Elements.Add(new CardItemElement { View = mPopConnectPointer });
 
             // 切断ポインタ
-            mPopDisconnectPointer = new CasioImage
+            mPopDisconnectPointer = new DordarioImage
             {
                 Source = "cmn_st_figure_attention_disconnect"
             };
             Elements.Add(new CardItemElement { View = mPopDisconnectPointer });
 
             // 線
-            mPopLine = new CasioAnimatableImage(1, 70)
+            mPopLine = new DordarioAnimatableImage(1, 70)
             {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE),
             };
@@ -116,7 +116,7 @@ namespace ObvaLix
             if (isPageTransition)
             {
                 mBalloonView.StartAnimationIfNecessary();
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
 
             CardNavigationControlQXSA8 control = CardNavigation as CardNavigationControlQXSA8;
@@ -203,7 +203,7 @@ namespace ObvaLix
             WatchBounds = new Rectangle(centerX - (watchWidth / 2), centerY - (watchHeight / 2), watchWidth, watchHeight);
 
             // ウォッチ名ラベル
-            double watchNameY = CasioViewConstants.STATUS_BAR_HEIGHT + 72;
+            double watchNameY = DordarioViewConstants.STATUS_BAR_HEIGHT + 72;
             FindElement(mWatchNameLabel).Bounds = new Rectangle(0, watchNameY, parentWidth, mWatchNameLabel.FontSize + 10);
 
             // 解説ビュー
@@ -229,7 +229,7 @@ namespace ObvaLix
             double buttonWidth = mShowGuideButton.WidthRequest;
             double buttonHeight = mShowGuideButton.HeightRequest;
             double buttonX = (parentWidth - buttonWidth) / 2;
-            double margin = 0.08 * (App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT);
+            double margin = 0.08 * (App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT);
             double buttonY = parentHeight - CardNavigationControl.TAB_HEIGHT - (onIPhone ? margin : 10) - mShowGuideButton.OffsetBottom;
             FindElement(mShowGuideButton).Bounds = new Rectangle(buttonX, buttonY, buttonWidth, buttonHeight);
         }
@@ -268,7 +268,7 @@ namespace ObvaLix
 
                 WatchView watch = CardNavigation.WatchView;
                 watch.Prepare4Transition(CurrentWatchMode);
-                watch.FadeCasioMenuMode(CurrentWatchMode, 1.0);
+                watch.FadeDordarioMenuMode(CurrentWatchMode, 1.0);
                 watch.Opacity = 1;
                 if (aAnimate)
                 {
@@ -351,7 +351,7 @@ namespace ObvaLix
                     // not reach the full height.
                     mPopLine.ClippingRect = new Rectangle(0, 0, mPopLine.DisplayingWidth, mPopLine.DisplayingHeight);
                     mBalloonView.StartAnimationIfNecessary();
-                    CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                    CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
                 }
             }
             else

@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -11,16 +11,16 @@ namespace ObvaLix
 	/// </summary>
 	class HomeGuideCardQXSB1 : CardItem
 	{
-		readonly GshockAppPage Owner;
+		readonly GarrezoAppPage Owner;
 		readonly IWatchProvider mWatchProvider;
 
 		static readonly Color WATCH_NAME_TEXT_COLOR = Color.White;
 
-		CasioLabel mWatchNameLabel;
+		DordarioLabel mWatchNameLabel;
 		HomeGuideUsageButton mShowGuideButton;
-		CasioBalloonView mBalloonView;
-		CasioImage mPopPointer;
-		CasioAnimatableImage mPopLine;
+		DordarioBalloonView mBalloonView;
+		DordarioImage mPopPointer;
+		DordarioAnimatableImage mPopLine;
 
 		IWatch Watch
             => mWatchProvider?.GetWatch();
@@ -30,10 +30,10 @@ namespace ObvaLix
         /// selects the pre-connect mode.
         /// </summary>
         WatchView.WatchMode CurrentWatchMode
-            => Watch is ConnectingWatch ? WatchView.WatchMode.CasioMenu_GuideTop_Postconnect
-                                        : WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+            => Watch is ConnectingWatch ? WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect
+                                        : WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
 
-		public HomeGuideCardQXSB1(GshockAppPage owner, IWatchProvider watchProvider)
+		public HomeGuideCardQXSB1(GarrezoAppPage owner, IWatchProvider watchProvider)
 		{
 			Owner = owner;
 
@@ -44,9 +44,9 @@ namespace ObvaLix
 			PageShowAnimDuration = 1200;
 			PageHideAnimDuration = 300;
 
-			CasioTheme theme = App.Model.AppTheme();
+			DordarioTheme theme = App.Model.AppTheme();
 
-			mWatchNameLabel = new CasioLabel
+			mWatchNameLabel = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Nickname",
 				HorizontalTextAlignment = TextAlignment.Center,
@@ -67,7 +67,7 @@ namespace ObvaLix
 				View = mShowGuideButton,
 			});
 
-			mBalloonView = new CasioBalloonView()
+			mBalloonView = new DordarioBalloonView()
 			{
 				TitleAutomationID = "ATLabel_PopText1",
 				MessageAutomationID = "ATLabel_PopDescription1",
@@ -76,7 +76,7 @@ namespace ObvaLix
 			{
 				View = mBalloonView,
 			});
-			mPopPointer = new CasioImage
+			mPopPointer = new DordarioImage
 			{
 				Source = "cmn_figure_attention_connect_animetarget",
 			};
@@ -84,7 +84,7 @@ namespace ObvaLix
 			{
 				View = mPopPointer,
 			});
-			mPopLine = new CasioAnimatableImage(60, 75)
+			mPopLine = new DordarioAnimatableImage(60, 75)
 			{
 				Source = "cmn_figure_attention_disconnect",
 			};
@@ -103,7 +103,7 @@ namespace ObvaLix
 			if (isPageTransition)
 			{
 				mBalloonView.StartAnimationIfNecessary();
-				CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
 			}
 			else
 			{
@@ -174,7 +174,7 @@ namespace ObvaLix
 			// watch nickname
 			FindElement(mWatchNameLabel).Bounds = new Rectangle(
 				0,
-				CasioViewConstants.STATUS_BAR_HEIGHT + 72,
+				DordarioViewConstants.STATUS_BAR_HEIGHT + 72,
 				parentWidth,
 				mWatchNameLabel.FontSize + 10);
 
@@ -214,7 +214,7 @@ namespace ObvaLix
 			var btnX = (parentWidth - BTN_WIDTH) / 2;
             // Height left after the status bar and tab bar; on 9:16 screens the button is lifted
             // by 8% of it, while 4:3 screens use a fixed 10.
-            var availableArea = App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT;
+            var availableArea = App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT;
             var adjustH = 0.08 * availableArea;
 			var btnY = parentHeight - CardNavigationControl.TAB_HEIGHT - (is9_16 ? adjustH : 10) - mShowGuideButton.OffsetBottom;
 			FindElement(mShowGuideButton).Bounds = new Rectangle(btnX, btnY, BTN_WIDTH, BTN_HEIGHT);
@@ -247,7 +247,7 @@ namespace ObvaLix
 				// watch
 				var watchView = CardNavigation.WatchView;
 				var animWatch = new CardAnimation(T_01, T_02, (double obj) => {
-					watchView.FadeCasioMenuMode(CurrentWatchMode, obj);
+					watchView.FadeDordarioMenuMode(CurrentWatchMode, obj);
 				}, 0, 1, Easing.Linear);
 				AddPageCardAnimation(animWatch);
 
@@ -319,7 +319,7 @@ namespace ObvaLix
 				// if the animation was cut short.
 				mPopLine.ClippingRect = new Rectangle(0, 0, mPopLine.DisplayingWidth, mPopLine.DisplayingHeight);
 				mBalloonView.StartAnimationIfNecessary();
-				CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
 			}
 			else
 			{

@@ -1,8 +1,8 @@
 using System;
 using Xamarin.Forms;
-using Casio;
+using Dordario;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 
 namespace ObvaLix
@@ -11,20 +11,20 @@ namespace ObvaLix
     {
         private static readonly Xamarin.Forms.Color WATCH_NAME_TEXT_COLOR = Xamarin.Forms.Color.White;
 
-        private readonly GshockAppPage Owner;
+        private readonly GarrezoAppPage Owner;
         private readonly IWatchProvider mWatchProvider;
-        private CasioLabel mWatchNameLabel;
+        private DordarioLabel mWatchNameLabel;
         private HomeGuideUsageButton mShowGuideButton;
-        private CasioBalloonView mBalloonView;
-        private CasioImage mPopConnectPointer;
-        private CasioImage mPopDisconnectPointer;
+        private DordarioBalloonView mBalloonView;
+        private DordarioImage mPopConnectPointer;
+        private DordarioImage mPopDisconnectPointer;
         private BoxView mPopLine;
 
         /// <summary>
         /// The watch is fetched from the provider on every access, so checks in one method can see
         /// different watches. It is null when there is no provider.
         /// </summary>
-        private CASIO_Lib.IWatch Watch
+        private DORDARIO_Lib.IWatch Watch
         {
             get { return mWatchProvider != null ? mWatchProvider.GetWatch() : null; }
         }
@@ -35,10 +35,10 @@ namespace ObvaLix
         /// </summary>
         private WatchView.WatchMode CurrentWatchMode
         {
-            get { return Watch is ConnectingWatch ? WatchView.WatchMode.CasioMenu_GuideTop_Postconnect : WatchView.WatchMode.CasioMenu_GuideTop_Preconnect; }
+            get { return Watch is ConnectingWatch ? WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect : WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect; }
         }
 
-        public HomeGuideCardQXSD9(GshockAppPage owner, IWatchProvider watchProvider)
+        public HomeGuideCardQXSD9(GarrezoAppPage owner, IWatchProvider watchProvider)
         {
             Owner = owner;
             mWatchProvider = watchProvider;
@@ -53,7 +53,7 @@ namespace ObvaLix
 
             var theme = App.Model.AppTheme();
 
-            mWatchNameLabel = new CasioLabel
+            mWatchNameLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Nickname",
                 HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Center,
@@ -70,17 +70,17 @@ namespace ObvaLix
             mShowGuideButton.Clicked += MShowGuideButton_Clicked;
             Elements.Add(new CardItemElement() { View = mShowGuideButton });
 
-            mBalloonView = new CasioBalloonView();
+            mBalloonView = new DordarioBalloonView();
             Elements.Add(new CardItemElement() { View = mBalloonView });
 
             // トップ図のアニメポインター
-            mPopConnectPointer = new CasioImage()
+            mPopConnectPointer = new DordarioImage()
             {
                 Source = "cmn_figure_attention_connect_animetarget"
             };
             Elements.Add(new CardItemElement { View = mPopConnectPointer });
 
-            mPopDisconnectPointer = new CasioImage()
+            mPopDisconnectPointer = new DordarioImage()
             {
                 Source = "cmn_figure_attention_dot_disconnect"
             };
@@ -103,7 +103,7 @@ namespace ObvaLix
 
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {
@@ -164,7 +164,7 @@ namespace ObvaLix
             double by = parentHeight * 0.44;
             WatchBounds = new Rectangle(bx - watchWidth / 2, by - watchHeight / 2, watchWidth, watchHeight);
 
-            FindElement(mWatchNameLabel).Bounds = new Rectangle(0, CasioViewConstants.STATUS_BAR_HEIGHT + 82, parentWidth, mWatchNameLabel.FontSize + 10);
+            FindElement(mWatchNameLabel).Bounds = new Rectangle(0, DordarioViewConstants.STATUS_BAR_HEIGHT + 82, parentWidth, mWatchNameLabel.FontSize + 10);
 
             double balloonWidth = 260;
             double balloonHeight = 78;
@@ -245,7 +245,7 @@ namespace ObvaLix
                     });
                 AddPageCardAnimation(showAnim);
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
 
                 if (Watch is ConnectingWatch)
                 {
@@ -303,7 +303,7 @@ namespace ObvaLix
                 // clears any partial scale left by an interrupted animation.
                 mPopConnectPointer.Scale = 1;
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 
 namespace ObvaLix
@@ -13,7 +13,7 @@ namespace ObvaLix
     /// </summary>
     internal class HomeGuideCardQXSH5 : CardItem
     {
-        private readonly GshockAppPage Owner;
+        private readonly GarrezoAppPage Owner;
         private readonly IWatchProvider mWatchProvider;
 
         /// <summary>
@@ -22,11 +22,11 @@ namespace ObvaLix
         /// </summary>
         private IWatch Watch { get { return mWatchProvider?.GetWatch();  } }
 
-        private CasioLabel mWatchNameLabel = null;
-        private CasioBalloonView mBalloonView = null;
-        private CasioImage mPopConnectPointer = null;// popup pointer when connected
-        private CasioImage mPopDisconnectPointer = null;// popup pointer when not connected
-        private CasioAnimatableImage mPopAnimateLine = null;
+        private DordarioLabel mWatchNameLabel = null;
+        private DordarioBalloonView mBalloonView = null;
+        private DordarioImage mPopConnectPointer = null;// popup pointer when connected
+        private DordarioImage mPopDisconnectPointer = null;// popup pointer when not connected
+        private DordarioAnimatableImage mPopAnimateLine = null;
         private HomeGuideUsageButton mShowGuideButton = null;
         private static readonly Color WATCH_NAME_TEXT_COLOR = Color.White;
 
@@ -38,12 +38,12 @@ namespace ObvaLix
         {
             get {
                 return (Watch is ConnectingWatch) ? 
-                    WatchView.WatchMode.CasioMenu_GuideTop_Postconnect :
-                    WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+                    WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect :
+                    WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
             }
         }
 
-        public HomeGuideCardQXSH5(GshockAppPage owner, IWatchProvider watchProvider)
+        public HomeGuideCardQXSH5(GarrezoAppPage owner, IWatchProvider watchProvider)
         {
             this.Owner = owner;
             mWatchProvider = watchProvider;
@@ -59,7 +59,7 @@ namespace ObvaLix
             var theme = App.Model.AppTheme();
 
             // Watch name
-            mWatchNameLabel = new CasioLabel()
+            mWatchNameLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Nickname",
                 HorizontalTextAlignment = TextAlignment.Center,
@@ -78,7 +78,7 @@ namespace ObvaLix
             Elements.Add(new CardItemElement { View = mShowGuideButton  });
 
             // Balloon view
-            mBalloonView = new CasioBalloonView()
+            mBalloonView = new DordarioBalloonView()
             {
                 TitleAutomationID = "ATLabel_PopText1",
                 MessageAutomationID = "ATLabel_PopDescription1",
@@ -86,14 +86,14 @@ namespace ObvaLix
             Elements.Add(new CardItemElement { View = mBalloonView });
 
             // Connect pointer
-            mPopConnectPointer = new CasioImage() { Source = "cmn_figure_attention_connect_animetarget" };
+            mPopConnectPointer = new DordarioImage() { Source = "cmn_figure_attention_connect_animetarget" };
             Elements.Add(new CardItemElement { View = mPopConnectPointer });
 
             // Disconnect pointer
-            mPopDisconnectPointer = new CasioImage() { Source = "cmn_figure_attention_dot_disconnect" };
+            mPopDisconnectPointer = new DordarioImage() { Source = "cmn_figure_attention_dot_disconnect" };
             Elements.Add(new CardItemElement { View = mPopDisconnectPointer });
 
-            mPopAnimateLine = new CasioAnimatableImage(1, 116)
+            mPopAnimateLine = new DordarioAnimatableImage(1, 116)
             {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE)
             };
@@ -108,7 +108,7 @@ namespace ObvaLix
             // and becomes visible in OnTransitionAnimationFinished.
             if(isPageTransition) {
                 mBalloonView.StartAnimationIfNecessary();
-                CardNavigation.WatchView.ChangeCasioMenuMode( this.CurrentWatchMode );
+                CardNavigation.WatchView.ChangeDordarioMenuMode( this.CurrentWatchMode );
             } else {
                 mWatchNameLabel.Opacity = 0;
                 mShowGuideButton.Opacity = 0;
@@ -181,7 +181,7 @@ namespace ObvaLix
 
             // Watch name View
             FindElement(mWatchNameLabel).Bounds = new Rectangle(
-                0, BraroVex.CasioViewConstants.STATUS_BAR_HEIGHT + 72,
+                0, BraroVex.DordarioViewConstants.STATUS_BAR_HEIGHT + 72,
                 parentWidth, mWatchNameLabel.FontSize + 10);
 
             double balloonWidth = 260;
@@ -215,7 +215,7 @@ namespace ObvaLix
             double buttonX = (parentWidth - buttonWidth) / 2.0;
             // 8% of the content height left after the status bar and tabs, used as the button's
             // gap above the tabs on every screen except 4:3, where a fixed 10 is used.
-            double adjust = 0.08 * ( App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT );
+            double adjust = 0.08 * ( App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT );
             double buttonY = parentHeight - CardNavigationControl.TAB_HEIGHT - (not43 ? adjust : 10) - showGuideButtonMetric.OffsetBottom;
 
             FindElement(mShowGuideButton).Bounds = new Rectangle(buttonX, buttonY, buttonWidth, buttonHeight);
@@ -249,7 +249,7 @@ namespace ObvaLix
                     // The watch image fades over the first third of the show animation (0 to 400
                     // ms of 1200).
                     CardAnimation animation = new CardAnimation(0, 400.0 / PageShowAnimDuration, (double progress) => {
-                        watchView.FadeCasioMenuMode(this.CurrentWatchMode, progress);// Fade in
+                        watchView.FadeDordarioMenuMode(this.CurrentWatchMode, progress);// Fade in
                     }, 0, 1, Easing.Linear);
                     AddPageCardAnimation(animation);
                 }
@@ -350,7 +350,7 @@ namespace ObvaLix
                 mPopAnimateLine.ClippingRect = new Rectangle(0, 0, mPopAnimateLine.DisplayingWidth, mPopAnimateLine.DisplayingHeight);
                 mBalloonView.StartAnimationIfNecessary();
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(this.CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(this.CurrentWatchMode);
             }
             else
             {

@@ -1,10 +1,10 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
-using static CASIO_Lib.WatchConstants;
-using static BraroVex.CasioViewConstants;
+using static DORDARIO_Lib.WatchConstants;
+using static BraroVex.DordarioViewConstants;
 
 namespace ObvaLix
 {
@@ -16,14 +16,14 @@ namespace ObvaLix
     {
         private static readonly Color WATCH_NAME_TEXT_COLOR = Color.White;
 
-        private readonly GshockAppPage Owner;
+        private readonly GarrezoAppPage Owner;
         private readonly IWatchProvider mWatchProvider;
 
-        private CasioLabel mWatchNameLabel;
+        private DordarioLabel mWatchNameLabel;
         private HomeGuideUsageButton mShowGuideButton;
-        private CasioBalloonView mBalloonView;
-        private CasioImage mPopConnectPointer, mPopDisconnectPointer;
-        private CasioAnimatableImage mPopLine;
+        private DordarioBalloonView mBalloonView;
+        private DordarioImage mPopConnectPointer, mPopDisconnectPointer;
+        private DordarioAnimatableImage mPopLine;
 
 
         /// <summary>
@@ -36,10 +36,10 @@ namespace ObvaLix
         /// pre-connect.
         /// </summary>
         private WatchView.WatchMode CurrentWatchMode =>
-            (Watch is ConnectingWatch) ? WatchView.WatchMode.CasioMenu_GuideTop_Postconnect
-                                       : WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+            (Watch is ConnectingWatch) ? WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect
+                                       : WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
 
-        public HomeGuideCardQXSL9(GshockAppPage owner, IWatchProvider watchProvider)
+        public HomeGuideCardQXSL9(GarrezoAppPage owner, IWatchProvider watchProvider)
         {
             Owner = owner;
             mWatchProvider = watchProvider;
@@ -52,9 +52,9 @@ namespace ObvaLix
             PageShowAnimDuration = 1200;
             PageHideAnimDuration = 300;
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
-            mWatchNameLabel = new CasioLabel(){
+            mWatchNameLabel = new DordarioLabel(){
                  AutomationId = "ATLabel_Nickname", 
                  HorizontalTextAlignment = TextAlignment.Center,
                  TextColor = WATCH_NAME_TEXT_COLOR,
@@ -70,20 +70,20 @@ namespace ObvaLix
             mShowGuideButton.Clicked += MShowGuideButton_Clicked;
             Elements.Add(new CardItemElement() { View = mShowGuideButton });
 
-            mBalloonView = new CasioBalloonView()
+            mBalloonView = new DordarioBalloonView()
             {
                 TitleAutomationID = "ATLabel_PopText1",
                 MessageAutomationID = "ATLabel_PopDescription1",
             };
             Elements.Add(new CardItemElement() { View = mBalloonView });
 
-            mPopConnectPointer = new CasioImage()
+            mPopConnectPointer = new DordarioImage()
             {
                 Source = "cmn_figure_attention_connect_animetarget"
             };
             Elements.Add(new CardItemElement() { View = mPopConnectPointer });
             
-            mPopDisconnectPointer = new CasioImage()
+            mPopDisconnectPointer = new DordarioImage()
             {
                 Source = "cmn_st_figure_attention_disconnect"
             };
@@ -91,7 +91,7 @@ namespace ObvaLix
 
             // 1 wide by 116 tall, the length of the line that is drawn from the watch down to the
             // balloon.
-            mPopLine = new CasioAnimatableImage(1, 116)
+            mPopLine = new DordarioAnimatableImage(1, 116)
             {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE)
             };
@@ -108,7 +108,7 @@ namespace ObvaLix
 
                 // Only a page transition switches the shared watch view's mode. Other appearances
                 // keep the mode set in OnTransitionAnimationFinished.
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
 
             //
@@ -218,7 +218,7 @@ namespace ObvaLix
             var buttonHeight = mShowGuideButton.HeightRequest;
             var buttonPosX = (parentWidth - buttonWidth) / 2;
 
-            var setupButtonOffsetY = 0.08 * (App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT);
+            var setupButtonOffsetY = 0.08 * (App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT);
             var buttonPosY = parentHeight - CardNavigationControl.TAB_HEIGHT - (displaySetupButton ? setupButtonOffsetY : 10) - mShowGuideButton.OffsetBottom;
             
             FindElement(mShowGuideButton).Bounds = new Rectangle(buttonPosX, buttonPosY, buttonWidth, buttonHeight);
@@ -262,7 +262,7 @@ namespace ObvaLix
                 // The watch mode cross-fades over the first 400 of 1200 ms, a fraction of 0 to
                 // 0.33.
                 CardAnimation ca = new CardAnimation(0.0 / PageShowAnimDuration, 400.0 / PageShowAnimDuration,
-                        (double v) => watchView.FadeCasioMenuMode(CurrentWatchMode, v),
+                        (double v) => watchView.FadeDordarioMenuMode(CurrentWatchMode, v),
                         0, 1
                 );
                 AddPageCardAnimation(ca);
@@ -364,7 +364,7 @@ namespace ObvaLix
 
                 mBalloonView.StartAnimationIfNecessary();
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {

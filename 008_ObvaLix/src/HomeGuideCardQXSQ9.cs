@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -12,14 +12,14 @@ namespace ObvaLix
     /// </summary>
     class HomeGuideCardQXSQ9 : CardItem
     {
-        private readonly GshockAppPage Owner;
+        private readonly GarrezoAppPage Owner;
         private readonly IWatchProvider mWatchProvider;
 
-        private CasioLabel mWatchNameLabel;
+        private DordarioLabel mWatchNameLabel;
         private HomeGuideUsageButton mShowGuideButton;
-        private CasioBalloonView mBalloonView;
-        private CasioImage mPopConnectPointer; // 「つなぐ」を長押し
-        private CasioImage mPopDisconnectPointer; // 「つなげない」切断中の表示
+        private DordarioBalloonView mBalloonView;
+        private DordarioImage mPopConnectPointer; // 「つなぐ」を長押し
+        private DordarioImage mPopDisconnectPointer; // 「つなげない」切断中の表示
         private BoxView mPopLine;
 
 
@@ -39,11 +39,11 @@ namespace ObvaLix
             {
                 // Only a watch that is connecting selects the post-connect menu; registered, other
                 // or missing watches all get the pre-connect mode.
-                return (Watch is ConnectingWatch) ? WatchView.WatchMode.CasioMenu_GuideTop_Postconnect : WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+                return (Watch is ConnectingWatch) ? WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect : WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
             }
         }
 
-        public HomeGuideCardQXSQ9(GshockAppPage owner, IWatchProvider watchProvider)
+        public HomeGuideCardQXSQ9(GarrezoAppPage owner, IWatchProvider watchProvider)
         {
             Owner = owner;
             mWatchProvider = watchProvider;
@@ -58,7 +58,7 @@ namespace ObvaLix
             var theme = App.Model.AppTheme();
 
             // ニックネーム
-            mWatchNameLabel = new CasioLabel
+            mWatchNameLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Nickname",
                 HorizontalTextAlignment = TextAlignment.Center,
@@ -84,13 +84,13 @@ namespace ObvaLix
 
 
             // 「つないでみよう」吹き出し
-            mBalloonView = new CasioBalloonView();
+            mBalloonView = new DordarioBalloonView();
             Elements.Add(new CardItemElement()
             {
                 View = mBalloonView,
             });
 
-            mPopConnectPointer = new CasioImage()
+            mPopConnectPointer = new DordarioImage()
             {
                 Source = "cmn_figure_attention_connect_animetarget", // 「つなぐ」の矢印
             };
@@ -99,7 +99,7 @@ namespace ObvaLix
                 View = mPopConnectPointer,                
             });
 
-            mPopDisconnectPointer = new CasioImage()
+            mPopDisconnectPointer = new DordarioImage()
             {
                 Source = "cmn_figure_attention_dot_disconnect", // 「つなげない」の矢印
             };
@@ -128,7 +128,7 @@ namespace ObvaLix
             // starts fully transparent so the show animations can fade it in from 0.
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {
@@ -198,7 +198,7 @@ namespace ObvaLix
 
             FindElement(mWatchNameLabel).Bounds = new Rectangle(
                 0,
-                CasioViewConstants.STATUS_BAR_HEIGHT + 72,
+                DordarioViewConstants.STATUS_BAR_HEIGHT + 72,
                 parentWidth,
                 mWatchNameLabel.FontSize + 10);
 
@@ -278,7 +278,7 @@ namespace ObvaLix
                 // show animation.
                 var animWatch = new CardAnimation(0, 400.0 / PageShowAnimDuration, (o) =>
                 {
-                    watchView.FadeCasioMenuMode(CurrentWatchMode, o);
+                    watchView.FadeDordarioMenuMode(CurrentWatchMode, o);
                 });
                 AddPageCardAnimation(animWatch);
 
@@ -396,7 +396,7 @@ namespace ObvaLix
                     mPopLine.WidthRequest, mPopLine.HeightRequest));
 
                 var watchView = CardNavigation.WatchView;
-                watchView.ChangeCasioMenuMode(CurrentWatchMode);
+                watchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {

@@ -4,8 +4,8 @@ using Xamarin.Forms;
 using SkiaSharp.Views.Forms;
 using SkiaSharp;
 using BraroVex;
-using CASIO_Lib;
-using static ObvaLix.GshockAppPage;
+using DORDARIO_Lib;
+using static ObvaLix.GarrezoAppPage;
 using Xamarin.Essentials;
 using ObvaLix.Resx;
 
@@ -21,9 +21,9 @@ namespace ObvaLix
         /// </summary>
         static readonly Color WATCH_NAME_TEXT_COLOR = Color.White;
 
-        private readonly GshockAppPage Owner;
+        private readonly GarrezoAppPage Owner;
         private readonly IWatchProvider mWatchProvider;
-        private CASIO_Lib.IWatch Watch
+        private DORDARIO_Lib.IWatch Watch
         {
             get
             {
@@ -39,19 +39,19 @@ namespace ObvaLix
             {
                 // Only a connecting watch selects the post-connect menu mode; any other watch, or
                 // null, gets the pre-connect mode.
-                return (Watch is CASIO_Lib.ConnectingWatch)
-                    ? WatchView.WatchMode.CasioMenu_GuideTop_Postconnect
-                    : WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+                return (Watch is DORDARIO_Lib.ConnectingWatch)
+                    ? WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect
+                    : WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
             }
         }
 
-        private CasioLabel mWatchNameLabel;
+        private DordarioLabel mWatchNameLabel;
         private HomeGuideUsageButton mShowGuideButton;
-        private CasioBalloonView mBalloonView;
-        private CasioImage mPopPointer;
-        private CasioAnimatableImage mPopLine;
+        private DordarioBalloonView mBalloonView;
+        private DordarioImage mPopPointer;
+        private DordarioAnimatableImage mPopLine;
 
-        public HomeGuideCardQXST8(GshockAppPage owner, IWatchProvider watchProvider)
+        public HomeGuideCardQXST8(GarrezoAppPage owner, IWatchProvider watchProvider)
         {
             Owner = owner;
             mWatchProvider = watchProvider;
@@ -63,9 +63,9 @@ namespace ObvaLix
             SwipeAnimDuration = 600;
             PageShowAnimDuration = 1200;
             PageHideAnimDuration = 300;
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
-            mWatchNameLabel = new CasioLabel()
+            mWatchNameLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Nickname",
                 HorizontalTextAlignment = TextAlignment.Center,
@@ -84,20 +84,20 @@ namespace ObvaLix
 
             Elements.Add(new CardItemElement{View = mShowGuideButton});
 
-            mBalloonView = new CasioBalloonView
+            mBalloonView = new DordarioBalloonView
             {
                 TitleAutomationID = "ATLabel_PopText1",
                 MessageAutomationID = "ATLabel_PopDescription1",
             };
             Elements.Add(new CardItemElement{View = mBalloonView});
 
-            mPopPointer = new CasioImage()
+            mPopPointer = new DordarioImage()
             {
                 Source = "cmn_figure_attention_connect_animetarget",
             };
             Elements.Add(new CardItemElement{View = mPopPointer});
 
-            mPopLine = new CasioAnimatableImage(60, 75)
+            mPopLine = new DordarioAnimatableImage(60, 75)
             {
                 Source = "cmn_figure_attention_disconnect"
             };
@@ -114,7 +114,7 @@ namespace ObvaLix
             if (isPageTransition)
             {
                 mBalloonView.StartAnimationIfNecessary();
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             } else
             {
                 mWatchNameLabel.Opacity = 0;
@@ -130,19 +130,19 @@ namespace ObvaLix
             // nickname, and any other watch shows the short model name.
             if (Watch != null)
             {
-                if (Watch is CASIO_Lib.RegisteredWatch)
+                if (Watch is DORDARIO_Lib.RegisteredWatch)
                 {
                     // ペアリング後はニックネームで表示
-                    title = ((CASIO_Lib.RegisteredWatch)Watch).NickName;
+                    title = ((DORDARIO_Lib.RegisteredWatch)Watch).NickName;
                 }
-                else if (Watch is CASIO_Lib.ConnectingWatch)
+                else if (Watch is DORDARIO_Lib.ConnectingWatch)
                 {
                     // ペアリング中はニックネームで表示
-                    title = ((CASIO_Lib.ConnectingWatch)Watch).NickName;
+                    title = ((DORDARIO_Lib.ConnectingWatch)Watch).NickName;
                 }
                 else
                 {
-                    title = CASIO_Lib.WatchUtils.GetShortModelName(Watch.WatchModel);
+                    title = DORDARIO_Lib.WatchUtils.GetShortModelName(Watch.WatchModel);
                 }
             }
             mWatchNameLabel.Text = title;
@@ -155,7 +155,7 @@ namespace ObvaLix
             // While connecting, the balloon explains a short press to disconnect and has no
             // alternative message. Otherwise it explains the two-second hold, plus a note about
             // the stopwatch and timer.
-            if (Watch is CASIO_Lib.ConnectingWatch)
+            if (Watch is DORDARIO_Lib.ConnectingWatch)
             {
                 title1 = AppResources.shortpress;
                 mesg1 = AppResources.to_cancel_the_connection_please_press_connect_button;
@@ -197,7 +197,7 @@ namespace ObvaLix
             WatchBounds = new Rectangle(WatchBaseX - WatchMaxWidth / 2, WatchBaseY - WatchMaxHeight / 2, WatchMaxWidth, WatchMaxHeight);
             // The name label spans the full width, 72 below the status bar, and is the font size
             // plus 10 tall (14 + 10 = 24).
-            FindElement(mWatchNameLabel).Bounds = new Rectangle(0, CasioViewConstants.STATUS_BAR_HEIGHT + 72, parentWidth, mWatchNameLabel.FontSize + 10);
+            FindElement(mWatchNameLabel).Bounds = new Rectangle(0, DordarioViewConstants.STATUS_BAR_HEIGHT + 72, parentWidth, mWatchNameLabel.FontSize + 10);
 
             // ペアリング説明表示
             var balloonWidth = 260;
@@ -227,7 +227,7 @@ namespace ObvaLix
 
             // On screens other than 4:3, the bottom margin is 8% of the content area minus the
             // status bar and tabs. On 4:3 it is a fixed 10.
-            double specialScreenBottomMargin = 0.08 * (App.Model.Navigation.ContentsArea.Height - CasioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT);
+            double specialScreenBottomMargin = 0.08 * (App.Model.Navigation.ContentsArea.Height - DordarioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT);
             double ButtonY = parentHeight - CardNavigationControl.TAB_HEIGHT - (isSpecialScreen ? specialScreenBottomMargin : 10) - mShowGuideButton.OffsetBottom;
             FindElement(mShowGuideButton).Bounds = new Rectangle(ButtonX, ButtonY, ButtonWidth, ButtonHeight);
         }
@@ -258,7 +258,7 @@ namespace ObvaLix
                 CardAnimation ani0 = new CardAnimation(0, 400d / PageShowAnimDuration,
                     (double o) =>
                     {
-                        watchView.FadeCasioMenuMode(CurrentWatchMode, o);
+                        watchView.FadeDordarioMenuMode(CurrentWatchMode, o);
                     }, 0, 1, Easing.Linear);
                 AddPageCardAnimation(ani0);
 
@@ -347,7 +347,7 @@ namespace ObvaLix
                 mPopLine.ClippingRect = new Rectangle(0, 0, mPopLine.DisplayingWidth, mPopLine.DisplayingHeight);
 
                 mBalloonView.StartAnimationIfNecessary();
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {

@@ -1,9 +1,9 @@
 using BraroVex;
 using System;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using SkiaSharp;
-using CasioEventLogger;
+using DordarioEventLogger;
 
 namespace ObvaLix {
 	/// <summary>
@@ -15,11 +15,11 @@ namespace ObvaLix {
 		readonly GarrezoAppPage Owner;
 		readonly IWatchProvider mWatchProvider;
 
-		CasioLabel mWatchNameLabel;
+		DordarioLabel mWatchNameLabel;
 		HomeGuideUsageButton mShowGuideButton;
-		CasioBalloonView mBalloonView;
-		CasioImage mPopPointer;
-		CasioAnimatableImage mPopLine;
+		DordarioBalloonView mBalloonView;
+		DordarioImage mPopPointer;
+		DordarioAnimatableImage mPopLine;
 
 		IWatch Watch {
 			get {
@@ -36,9 +36,9 @@ namespace ObvaLix {
 				// Any watch that is not ConnectingWatch, null included, counts as not yet
 				// connected.
 				if (Watch is ConnectingWatch) {
-					return WatchView.WatchMode.CasioMenu_GuideTop_Postconnect;
+					return WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect;
 				} else {
-					return WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+					return WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
 				}
 			}
 		}
@@ -60,7 +60,7 @@ namespace ObvaLix {
 			PageHideAnimDuration = 300;	// ページ消去アニメーション時間（Millis）
 
 			// 要素の初期化
-			mWatchNameLabel = new CasioLabel {
+			mWatchNameLabel = new DordarioLabel {
 				AutomationId = "ATLabel_Nickname",
 				Text = "",
 				TextColor = WATCH_NAME_TEXT_COLOR,
@@ -75,13 +75,13 @@ namespace ObvaLix {
 			mShowGuideButton.Clicked += MShowGuideButton_Clicked;
 			Elements.Add(new CardItemElement { View = mShowGuideButton });
 
-			mBalloonView = new CasioBalloonView();
+			mBalloonView = new DordarioBalloonView();
 			Elements.Add(new CardItemElement { View = mBalloonView });
 
-			mPopPointer = new CasioImage { Source = "cmn_figure_attention_connect_animetarget" };
+			mPopPointer = new DordarioImage { Source = "cmn_figure_attention_connect_animetarget" };
 			Elements.Add(new CardItemElement { View = mPopPointer });
 
-			mPopLine = new CasioAnimatableImage(60, 75) { Source = "cmn_figure_attention_disconnect" };
+			mPopLine = new DordarioAnimatableImage(60, 75) { Source = "cmn_figure_attention_disconnect" };
 			Elements.Add(new CardItemElement { View = mPopLine });
 		}
 
@@ -98,7 +98,7 @@ namespace ObvaLix {
 			// アニメーション制御ではないので、表示状態を個別に設定
 			if (isPageTransition) {
 				// ページ遷移しているので、時計は現在のカードで設定するモードで前表示
-				CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
 			} else {
 				// 時計の自動接続トライ中は時計や矢印オブジェクトを最初から表示しない
 				mBalloonView.Opacity = 0;
@@ -169,7 +169,7 @@ namespace ObvaLix {
 			var watchNameHeight = mWatchNameLabel.FontSize + 10;
 			FindElement(mWatchNameLabel).Bounds = new Rectangle(
 				0,
-				72 + CasioViewConstants.STATUS_BAR_HEIGHT,
+				72 + DordarioViewConstants.STATUS_BAR_HEIGHT,
 				parentWidth,
 				watchNameHeight
 			);
@@ -238,7 +238,7 @@ namespace ObvaLix {
 				// Times are divided by PageShowAnimDuration because progress runs 0 to 1; for
 				// example, 400 / 1700 is about 0.235.
 				AddPageCardAnimation(new CardAnimation(0, 400.0 / PageShowAnimDuration,
-					(progress) => { watchView.FadeCasioMenuMode(CurrentWatchMode, progress); }, 0.0, 1.0));
+					(progress) => { watchView.FadeDordarioMenuMode(CurrentWatchMode, progress); }, 0.0, 1.0));
 
 				// 対象時計Connecting以前アニメーション
 				if (!(Watch is ConnectingWatch)) {
@@ -313,7 +313,7 @@ namespace ObvaLix {
 				mPopLine.ClippingRect = new Rectangle(0, 0, mPopLine.Width, mPopLine.Height);
 
 				// 念のためモードを再度初期値にする
-				CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
 			} else {
 				mShowGuideButton.Opacity = 0.0;
 				mWatchNameLabel.Opacity = 0.0;

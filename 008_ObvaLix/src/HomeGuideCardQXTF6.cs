@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -18,12 +18,12 @@ namespace ObvaLix
       static readonly Xamarin.Forms.Color WATCH_NAME_TEXT_COLOR = Xamarin.Forms.Color.White;
 
 
-      CasioLabel mWatchNameLabel;
+      DordarioLabel mWatchNameLabel;
       HomeGuideUsageButton mShowGuideButton;
-      CasioBalloonView mBalloonView;
-      CasioImage mPopConnectPointer;
-      CasioImage mPopDisconnectPointer;
-      CasioAnimatableImage mPopLine;
+      DordarioBalloonView mBalloonView;
+      DordarioImage mPopConnectPointer;
+      DordarioImage mPopDisconnectPointer;
+      DordarioAnimatableImage mPopLine;
 
 
       /// <summary>
@@ -37,7 +37,7 @@ namespace ObvaLix
       /// gets the pre-connect mode.
       /// </summary>
       WatchView.WatchMode CurrentWatchMode => (Watch is ConnectingWatch) ?
-        WatchView.WatchMode.CasioMenu_GuideTop_Postconnect : WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+        WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect : WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
 
 
       /// <summary>
@@ -50,7 +50,7 @@ namespace ObvaLix
 
         TabTitle = Resx.AppResources.guide_a;
 
-        CasioTheme appTheme = App.Model.AppTheme();
+        DordarioTheme appTheme = App.Model.AppTheme();
 
         // The in-page animations below divide their millisecond marks by PageShowAnimDuration, so
         // changing 1200 rescales their timing.
@@ -59,7 +59,7 @@ namespace ObvaLix
         PageHideAnimDuration = 300; // 消失時にページ内アニメーションで要する時間
 
         // watch name for top page
-        mWatchNameLabel = new CasioLabel
+        mWatchNameLabel = new DordarioLabel
         {
           AutomationId = "ATLabel_Nickname",
           Text = "",
@@ -80,19 +80,19 @@ namespace ObvaLix
         Elements.Add(new CardItemElement { View = mShowGuideButton });
 
         // ポップバルーン
-        mBalloonView = new CasioBalloonView();
+        mBalloonView = new DordarioBalloonView();
 
         Elements.Add(new CardItemElement { View = mBalloonView });
 
         // ポップ矢印(接続済みの場合は「CONNECT」部分、そうでない場合は「LIGHT」部分)
-        mPopConnectPointer = new CasioImage
+        mPopConnectPointer = new DordarioImage
         {
           Source = "cmn_figure_attention_connect_animetarget", //滑らかなアニメーションのため、このガイドでは付録の「cmn_s_figure_attention_connect」を使用しない
         };
 
         Elements.Add(new CardItemElement { View = mPopConnectPointer });
 
-        mPopDisconnectPointer = new CasioImage
+        mPopDisconnectPointer = new DordarioImage
         {
           Source = "cmn_st_figure_attention_disconnect", 
         };
@@ -100,7 +100,7 @@ namespace ObvaLix
         Elements.Add(new CardItemElement { View = mPopDisconnectPointer });
 
         // ポップ矢印のライン
-        mPopLine = new CasioAnimatableImage(1, 116)
+        mPopLine = new DordarioAnimatableImage(1, 116)
         {
           BackgroundColor = appTheme.GetBackgroundColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE), 
         };
@@ -118,7 +118,7 @@ namespace ObvaLix
         if(isPageTransition)
         {
           // 事前接続しているときと事前接続していない時とでウォッチの表示モードを切り替える
-          CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+          CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
         }
 
         // ウォッチ名を変更する
@@ -195,7 +195,7 @@ namespace ObvaLix
 
         // ウォッチ名テキスト
         FindElement(mWatchNameLabel).Bounds = new Rectangle(
-          0, 72 + CasioViewConstants.STATUS_BAR_HEIGHT, parentWidth, mWatchNameLabel.FontSize + 10);
+          0, 72 + DordarioViewConstants.STATUS_BAR_HEIGHT, parentWidth, mWatchNameLabel.FontSize + 10);
 
         // ポップババルーン
         Rectangle popBalloonBounds = new Rectangle(bodyCenterX - 130, bodyCenterY + 116, 260, 78);
@@ -279,7 +279,7 @@ namespace ObvaLix
             CardAnimation anim = new CardAnimation(0, 400.0 / PageShowAnimDuration, 
               (double aLinearValue)=>
               {
-                watchView.FadeCasioMenuMode(CurrentWatchMode, aLinearValue);
+                watchView.FadeDordarioMenuMode(CurrentWatchMode, aLinearValue);
               },
               0, 1, Easing.Linear);
 
@@ -415,7 +415,7 @@ namespace ObvaLix
         };
         // Only the pointer for the current state is shown or hidden; the other pointer's opacity
         // is not touched here.
-        CasioImage visibleConnectionPointer = ((Watch is ConnectingWatch) ? mPopDisconnectPointer : mPopConnectPointer);
+        DordarioImage visibleConnectionPointer = ((Watch is ConnectingWatch) ? mPopDisconnectPointer : mPopConnectPointer);
 
         if(willAppear)
         {
@@ -431,7 +431,7 @@ namespace ObvaLix
           // OnDisappearingStarted stops it again.
           mBalloonView.StartAnimationIfNecessary();
 
-          CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+          CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
         }
         else
         {

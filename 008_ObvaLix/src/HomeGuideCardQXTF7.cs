@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -15,12 +15,12 @@ namespace ObvaLix
         private readonly GarrezoAppPage Owner;
         private readonly IWatchProvider mWatchProvider;
 
-        private CasioLabel mWatchNameLabel;
+        private DordarioLabel mWatchNameLabel;
         private HomeGuideUsageButton mShowGuideButton;
-        private CasioBalloonView mBalloonView;
-        private CasioImage mPopConnectPointer;
-        private CasioImage mPopDisconnectPointer;
-        private CasioAnimatableImage mPopLine;
+        private DordarioBalloonView mBalloonView;
+        private DordarioImage mPopConnectPointer;
+        private DordarioImage mPopDisconnectPointer;
+        private DordarioAnimatableImage mPopLine;
 
         /// <summary>
         /// Returns null when there is no provider. Callers use `is` checks, which are false for
@@ -42,7 +42,7 @@ namespace ObvaLix
         {
             // Only a ConnectingWatch counts as post-connect. A RegisteredWatch or any other watch
             // shows the pre-connect mode.
-            get { return Watch is ConnectingWatch ? WatchView.WatchMode.CasioMenu_GuideTop_Postconnect : WatchView.WatchMode.CasioMenu_GuideTop_Preconnect; }
+            get { return Watch is ConnectingWatch ? WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect : WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect; }
         }
 
         private static readonly Color WATCH_NAME_TEXT_COLOR = Color.White;
@@ -52,14 +52,14 @@ namespace ObvaLix
             Owner = owner;
             mWatchProvider = watchProvider;
             TabTitle = AppResources.guide_a;
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             SwipeAnimDuration = 600;
             // Animation start and end values below are divided by this 1200. For example, 400 /
             // 1200 gives about 0.33 of the show animation.
             PageShowAnimDuration = 1200;
             PageHideAnimDuration = 300;
 
-            mWatchNameLabel = new CasioLabel
+            mWatchNameLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Nickname",
                 Text = "",
@@ -73,16 +73,16 @@ namespace ObvaLix
             mShowGuideButton.Clicked += MShowGuideButton_Clicked;
             Elements.Add(new CardItemElement { View = mShowGuideButton });
 
-            mBalloonView = new CasioBalloonView();
+            mBalloonView = new DordarioBalloonView();
             Elements.Add(new CardItemElement { View = mBalloonView });
 
-            mPopConnectPointer = new CasioImage { Source = "cmn_figure_attention_connect_animetarget" };
+            mPopConnectPointer = new DordarioImage { Source = "cmn_figure_attention_connect_animetarget" };
             Elements.Add(new CardItemElement { View = mPopConnectPointer });
 
-            mPopDisconnectPointer = new CasioImage { Source = "cmn_st_figure_attention_disconnect" };
+            mPopDisconnectPointer = new DordarioImage { Source = "cmn_st_figure_attention_disconnect" };
             Elements.Add(new CardItemElement { View = mPopDisconnectPointer });
 
-            mPopLine = new CasioAnimatableImage(1, 116)
+            mPopLine = new DordarioAnimatableImage(1, 116)
             {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE)
             };
@@ -94,7 +94,7 @@ namespace ObvaLix
             base.OnAppearingStarted(isPageTransition);
             // A page transition switches the mode directly. Otherwise the mode is set in
             // OnTransitionAnimationFinished, after the fade.
-            if (isPageTransition) { CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode); }
+            if (isPageTransition) { CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode); }
             string name = "";
             if (Watch != null)
             {
@@ -152,7 +152,7 @@ namespace ObvaLix
                 watchWidth, watchHeight);
             // Placed below the status bar. The height is the font size plus 10 so the single line
             // is not clipped.
-            FindElement(mWatchNameLabel).Bounds = new Rectangle(0, 72 + CasioViewConstants.STATUS_BAR_HEIGHT, parentWidth, mWatchNameLabel.FontSize + 10);
+            FindElement(mWatchNameLabel).Bounds = new Rectangle(0, 72 + DordarioViewConstants.STATUS_BAR_HEIGHT, parentWidth, mWatchNameLabel.FontSize + 10);
 
             // The balloon starts 116 below the body centre. That is where the 66-high line
             // starting at +50 ends, so the line meets the balloon's top edge.
@@ -225,7 +225,7 @@ namespace ObvaLix
 
                 WatchView watchView = CardNavigation.WatchView;
                 watchView.Prepare4Transition(CurrentWatchMode);
-                var watchFadeAnim = new CardAnimation(0, 400.0 / PageShowAnimDuration, (o) => { watchView.FadeCasioMenuMode(CurrentWatchMode, o); }, 0, 1);
+                var watchFadeAnim = new CardAnimation(0, 400.0 / PageShowAnimDuration, (o) => { watchView.FadeDordarioMenuMode(CurrentWatchMode, o); }, 0, 1);
                 AddPageCardAnimation(watchFadeAnim);
 
                 //PointerAnim
@@ -294,7 +294,7 @@ namespace ObvaLix
                 // OnDisappearingStarted stops it.
                 mBalloonView.StartAnimationIfNecessary();
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {

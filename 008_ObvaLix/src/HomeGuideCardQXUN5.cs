@@ -11,16 +11,16 @@ namespace ObvaLix
     {
         private static readonly Color WATCH_NAME_TEXT_COLOR = Color.White;
 
-        private readonly GshockAppPage Owner;
+        private readonly GarrezoAppPage Owner;
         private readonly IWatchProvider mWatchProvider;
-        private BraroVex.CasioLabel mWatchNameLabel;
+        private BraroVex.DordarioLabel mWatchNameLabel;
         private HomeGuideUsageButton mShowGuideButton;
-        private CasioBalloonView mBalloonView;
-        private BraroVex.CasioImage mPopConnectPointer;
-        private BraroVex.CasioImage mPopDisconnectPointer;
+        private DordarioBalloonView mBalloonView;
+        private BraroVex.DordarioImage mPopConnectPointer;
+        private BraroVex.DordarioImage mPopDisconnectPointer;
         private BoxView mPopLine;
 
-        private CASIO_Lib.IWatch Watch { get { return mWatchProvider?.GetWatch(); } }
+        private DORDARIO_Lib.IWatch Watch { get { return mWatchProvider?.GetWatch(); } }
 
         private WatchView.WatchMode CurrentWatchMode
         {
@@ -28,13 +28,13 @@ namespace ObvaLix
             {
                 // Only a ConnectingWatch selects the post-connect menu. A registered watch, any
                 // other watch, or no watch at all gives pre-connect.
-                return Watch is CASIO_Lib.ConnectingWatch
-                     ? WatchView.WatchMode.CasioMenu_GuideTop_Postconnect
-                     : WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+                return Watch is DORDARIO_Lib.ConnectingWatch
+                     ? WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect
+                     : WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
             }
         }
 
-        public HomeGuideCardQXUN5(GshockAppPage owner, IWatchProvider watchProvider)
+        public HomeGuideCardQXUN5(GarrezoAppPage owner, IWatchProvider watchProvider)
         {
             Owner = owner;
             mWatchProvider = watchProvider;
@@ -44,10 +44,10 @@ namespace ObvaLix
             PageShowAnimDuration = 300;
             PageHideAnimDuration = 0;
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             // Watch名ラベル
-            mWatchNameLabel = new BraroVex.CasioLabel
+            mWatchNameLabel = new BraroVex.DordarioLabel
             {
                 AutomationId = "ATLabel_Nickname",
                 HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Center,
@@ -64,16 +64,16 @@ namespace ObvaLix
             Elements.Add(new CardItemElement { View = mShowGuideButton });
 
             // 吹き出し型説明テキスト
-            mBalloonView = new CasioBalloonView();
+            mBalloonView = new DordarioBalloonView();
             Elements.Add(new CardItemElement { View = mBalloonView });
 
             // 接続ポインター（未接続時）
-            mPopConnectPointer = new BraroVex.CasioImage
+            mPopConnectPointer = new BraroVex.DordarioImage
                 { Source = "cmn_figure_attention_connect_animetarget" };
             Elements.Add(new CardItemElement { View = mPopConnectPointer });
 
             // 切断ポインター（接続中）
-            mPopDisconnectPointer = new BraroVex.CasioImage
+            mPopDisconnectPointer = new BraroVex.DordarioImage
                 { Source = "cmn_figure_attention_dot_disconnect" };
             Elements.Add(new CardItemElement { View = mPopDisconnectPointer });
 
@@ -93,7 +93,7 @@ namespace ObvaLix
             // 通常表示（初回・再開時）は全要素を非表示にしてアニメーション再生に備える
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {
@@ -112,12 +112,12 @@ namespace ObvaLix
             // other watch shows its short model name, and no watch gives an empty label.
             if (Watch != null)
             {
-                if (Watch is CASIO_Lib.RegisteredWatch)
-                    nickName = (Watch as CASIO_Lib.RegisteredWatch).NickName;
-                else if (Watch is CASIO_Lib.ConnectingWatch)
-                    nickName = (Watch as CASIO_Lib.ConnectingWatch).NickName;
+                if (Watch is DORDARIO_Lib.RegisteredWatch)
+                    nickName = (Watch as DORDARIO_Lib.RegisteredWatch).NickName;
+                else if (Watch is DORDARIO_Lib.ConnectingWatch)
+                    nickName = (Watch as DORDARIO_Lib.ConnectingWatch).NickName;
                 else
-                    nickName = CASIO_Lib.WatchUtils.GetShortModelName(Watch.WatchModel);
+                    nickName = DORDARIO_Lib.WatchUtils.GetShortModelName(Watch.WatchModel);
             }
             mWatchNameLabel.Text = nickName;
 
@@ -127,7 +127,7 @@ namespace ObvaLix
             // The balloon text follows the same connecting versus not-connected split as the
             // pointers. The text is set before UpdateLayout so the balloon is drawn with the new
             // strings.
-            if (Watch is CASIO_Lib.ConnectingWatch)
+            if (Watch is DORDARIO_Lib.ConnectingWatch)
             {
                 balloonTitle = ObvaLix.Resx.AppResources.shortpress;
                 balloonMessage = ObvaLix.Resx.AppResources.to_cancel_the_connection_please_press_connect_button;
@@ -162,7 +162,7 @@ namespace ObvaLix
             // Watch名
             FindElement(mWatchNameLabel).Bounds = new Rectangle(
                 0,
-                BraroVex.CasioViewConstants.STATUS_BAR_HEIGHT + 82.0,
+                BraroVex.DordarioViewConstants.STATUS_BAR_HEIGHT + 82.0,
                 parentWidth,
                 mWatchNameLabel.FontSize + 10);
 
@@ -250,10 +250,10 @@ namespace ObvaLix
                 }, 0, 1, Easing.Linear);
                 AddPageCardAnimation(allFadeIn);
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
 
                 // 未接続: ScaleIn / 接続中: フェードイン
-                if (Watch is CASIO_Lib.ConnectingWatch)
+                if (Watch is DORDARIO_Lib.ConnectingWatch)
                 {
                     CardAnimation fadeIn = new CardAnimation(0, 300.0 / PageShowAnimDuration, (o) =>
                     {
@@ -288,13 +288,13 @@ namespace ObvaLix
             // The pointer is chosen again from the current watch state, so a state change during
             // the transition shows the pointer for the new state. The scale is reset to 1 in both
             // branches, so a cut-short scale-in does not leave the connect pointer smaller.
-            var targetPointer = (Watch is CASIO_Lib.ConnectingWatch) ? mPopDisconnectPointer : mPopConnectPointer;
+            var targetPointer = (Watch is DORDARIO_Lib.ConnectingWatch) ? mPopDisconnectPointer : mPopConnectPointer;
             if (willAppear)
             {
                 foreach (View view in views) view.Opacity = 1;
                 targetPointer.Opacity = 1;
                 mPopConnectPointer.Scale = 1;
-                CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {

@@ -1,7 +1,7 @@
 using System;
 using Xamarin.Forms;
 using ObvaLix.Resx;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 
 
@@ -21,16 +21,16 @@ namespace ObvaLix
 		static readonly Color WATCH_NAME_TEXT_COLOR = Color.White;
 
 		// ウォッチ名
-		CasioLabel mWatchNameLabel;
+		DordarioLabel mWatchNameLabel;
 
 		HomeGuideUsageButton mShowGuideButton;
 
 		// テキスト下部の吹き出し
-		CasioBalloonView mBalloonView;
+		DordarioBalloonView mBalloonView;
 		// 吹き出しの矢印
-		CasioImage mPopPointer;
+		DordarioImage mPopPointer;
 		// 吹き出しの線
-		CasioAnimatableImage mPopLine;
+		DordarioAnimatableImage mPopLine;
 
 
 		/// <summary>
@@ -42,7 +42,7 @@ namespace ObvaLix
 		/// <summary>
 		/// Any watch that is not a ConnectingWatch, including null, uses the pre-connect mode.
 		/// </summary>
-		WatchView.WatchMode CurrentWatchMode => (Watch is ConnectingWatch) ? WatchView.WatchMode.CasioMenu_GuideTop_Postconnect : WatchView.WatchMode.CasioMenu_GuideTop_Preconnect;
+		WatchView.WatchMode CurrentWatchMode => (Watch is ConnectingWatch) ? WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect : WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect;
 
 		public HomeGuideCardQXUS9(GarrezoAppPage owner, IWatchProvider watchProvider)
 		{
@@ -50,7 +50,7 @@ namespace ObvaLix
 			mWatchProvider = watchProvider;
 			TabTitle = AppResources.guide_a;
 
-			CasioTheme g_Theme = App.Model.AppTheme();
+			DordarioTheme g_Theme = App.Model.AppTheme();
 
 			// In milliseconds. The fade timings in InitTransitionAnimations are fractions of
 			// PageShowAnimDuration, so changing 1700 rescales them all.
@@ -58,7 +58,7 @@ namespace ObvaLix
 			PageShowAnimDuration = 1700;
 			PageHideAnimDuration = 300;
 
-			mWatchNameLabel = new CasioLabel
+			mWatchNameLabel = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Nickname",
 				Text = "",
@@ -76,17 +76,17 @@ namespace ObvaLix
 			Elements.Add(new CardItemElement { View = mShowGuideButton });
 
 
-			mBalloonView = new CasioBalloonView();
+			mBalloonView = new DordarioBalloonView();
 			Elements.Add(new CardItemElement { View = mBalloonView });
 
-			mPopPointer = new CasioImage
+			mPopPointer = new DordarioImage
 			{
 				Source = "cmn_figure_attention_connect_animetarget",
 			};
 			Elements.Add(new CardItemElement { View = mPopPointer });
 
 			// The 1 by 53 size is the line whose clip height is animated to draw it downward.
-			mPopLine = new CasioAnimatableImage(1, 53)
+			mPopLine = new DordarioAnimatableImage(1, 53)
 			{
 				BackgroundColor = g_Theme.GetBackgroundColor(AppTheme.COLOR_GUIDE_BALLOON_TITLE),
 			};
@@ -95,7 +95,7 @@ namespace ObvaLix
 
 		public override void OnAppearingStarted(bool isPageTransition = false)
 		{
-			CASIO_Lib.Log.Debug("", "HomeGuideCardQXUS9.OnAppearingStarted({0})", isPageTransition);
+			DORDARIO_Lib.Log.Debug("", "HomeGuideCardQXUS9.OnAppearingStarted({0})", isPageTransition);
 
 			base.OnAppearingStarted(isPageTransition);
 
@@ -104,7 +104,7 @@ namespace ObvaLix
 			if (isPageTransition)
 			{
 				// ページ遷移によるアニメーション用に、即時に形態切り替えしておく
-				CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
 			}
 			else
 			{
@@ -178,7 +178,7 @@ namespace ObvaLix
 			double setImgCenterY = parentHeight * 0.44;
 			WatchBounds = new Rectangle(setImgCenterX - setImgWidth / 2, setImgCenterY - setImgHeight / 2, setImgWidth, setImgHeight);
 
-			FindElement(mWatchNameLabel).Bounds = new Rectangle(0, 72 + CasioViewConstants.STATUS_BAR_HEIGHT, parentWidth, mWatchNameLabel.FontSize   + 10);
+			FindElement(mWatchNameLabel).Bounds = new Rectangle(0, 72 + DordarioViewConstants.STATUS_BAR_HEIGHT, parentWidth, mWatchNameLabel.FontSize   + 10);
 
 			//吹き出し表示
 			Rectangle balloonRect = new Rectangle(setImgCenterX - 130, setImgCenterY + 116, 260, 78);
@@ -226,7 +226,7 @@ namespace ObvaLix
 
 		public override void InitTransitionAnimations(bool willAppear, bool aAnimate )
 		{
-			CASIO_Lib.Log.Debug("", "HomeGuideCardQXUS9.InitTransitionAnimations({0}, {1})", willAppear, aAnimate);
+			DORDARIO_Lib.Log.Debug("", "HomeGuideCardQXUS9.InitTransitionAnimations({0}, {1})", willAppear, aAnimate);
 
 			base.InitTransitionAnimations(willAppear, aAnimate);
 
@@ -242,7 +242,7 @@ namespace ObvaLix
 						0.0, 400.0 / PageShowAnimDuration,
 						(o) =>
 						{
-							watchView.FadeCasioMenuMode(CurrentWatchMode, o);
+							watchView.FadeDordarioMenuMode(CurrentWatchMode, o);
 						}, 0.0, 1.0
 					);
 					AddPageCardAnimation(watchViewFadeAnime);
@@ -371,7 +371,7 @@ namespace ObvaLix
 
 		public override void OnTransitionAnimationFinished(bool willAppear)
 		{
-			CASIO_Lib.Log.Debug("", "HomeGuideCardQXUS9.OnTransitionAnimationFinished({0})", willAppear);
+			DORDARIO_Lib.Log.Debug("", "HomeGuideCardQXUS9.OnTransitionAnimationFinished({0})", willAppear);
 
 			base.OnTransitionAnimationFinished(willAppear);
 
@@ -391,7 +391,7 @@ namespace ObvaLix
 				mPopLine.ClippingRect = new Rectangle(0, 0, mPopLine.Width, mPopLine.Height);
 
 				// ここでフェード幕を開けて、ガイド中に中央クルクルがフェードアウトで消えれるようにしておく
-				CardNavigation.WatchView.ChangeCasioMenuMode(CurrentWatchMode);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
 			}
 			else
 			{

@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -9,16 +9,16 @@ namespace ObvaLix
     /// <summary>
     /// 要確認ボタン.
     /// </summary>
-    internal class HomeGuideUsageButton : CasioCompoundControl
+    internal class HomeGuideUsageButton : DordarioCompoundControl
     {
         // ------------------------------------------
         // UI部品. - UI Component -
         // ------------------------------------------
         /// <summary> ラベル. </summary>
-        private CasioLabel mLabel = null;
+        private DordarioLabel mLabel = null;
 
         /// <summary> アイコン. </summary>
-        private CasioImage mIcon = null;
+        private DordarioImage mIcon = null;
 
         /// <summary> レイアウト: ラベル+アイコン. </summary>
         private StackLayout mLayout = null;
@@ -29,7 +29,7 @@ namespace ObvaLix
         /// <summary>
         /// 他言語フォント.
         /// </summary>
-        internal CasioLabel.CasioLabelFontFamily NonJapaneseFontFamily
+        internal DordarioLabel.DordarioLabelFontFamily NonJapaneseFontFamily
         {
             // Setter only; forwards straight to the label, so it must not be called before the
             // constructor has created mLabel.
@@ -80,7 +80,7 @@ namespace ObvaLix
         }
 
         // ラベルのフォント.
-        private static readonly String FONT_DESIGN = CasioLabel.HELVETICA_NEUE_REGULAR;
+        private static readonly String FONT_DESIGN = DordarioLabel.HELVETICA_NEUE_REGULAR;
 
         // ==================================
         //      コンストラクタ
@@ -91,12 +91,12 @@ namespace ObvaLix
         /// <param name="aText">ラベルの文言</param>
         public HomeGuideUsageButton(String aText)
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             //--------------------------------------
             // ラベル - Label -
             //--------------------------------------
-            mLabel = new CasioLabel()
+            mLabel = new DordarioLabel()
             {
                 HorizontalOptions = LayoutOptions.End,
                 VerticalOptions = LayoutOptions.Center,
@@ -112,7 +112,7 @@ namespace ObvaLix
             var halfDecent = mDecent / 2;
             // The icon is made taller by half the descent and lifted by the same bottom margin, so
             // its centre lines up with the text baseline rather than the descender area.
-            mIcon = new CasioImage()
+            mIcon = new DordarioImage()
             {
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Center,
@@ -151,7 +151,7 @@ namespace ObvaLix
             IBraroVex uiKit = Application.Current as IBraroVex;
             if (uiKit != null)
             {
-                ICasioTheme theme2 = uiKit.GetTheme();
+                IDordarioTheme theme2 = uiKit.GetTheme();
             }
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using AdobeAnalytics;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using SyvoVik.StepTracker.Native;
@@ -16,23 +16,23 @@ namespace ObvaLix
 		private IntervalData mIntervalDisplayData;
 		private readonly IWatchProvider mWatchProvider;
 
-		private CasioImage mBackground;
+		private DordarioImage mBackground;
 		private IntervalGraphViewQXSA8 mGraphView;
 		private List<IntervalGraphViewQXSA8.GraphItem> mGraphItem;
 
-		private CasioCompoundControl mShareLogButton;
+		private DordarioCompoundControl mShareLogButton;
 
 		private IntervalNameView mIntervalLabel;
 		private TotalTimeView mTotalTimeView;
 		private IntervalInfoView mIntervalInfoView;
 
-		private CasioAnimatableImage mIntervalInfoImage;
+		private DordarioAnimatableImage mIntervalInfoImage;
 
-		private CasioCompoundControl mDetailButton;
-		private CasioCompoundControl mAllIntervalButton;
-		private CasioCompoundControl mWatchDataDiffButton;
+		private DordarioCompoundControl mDetailButton;
+		private DordarioCompoundControl mAllIntervalButton;
+		private DordarioCompoundControl mWatchDataDiffButton;
 
-		private CasioCompoundControl mInnerGraphButton;
+		private DordarioCompoundControl mInnerGraphButton;
 		
 		private bool IsNoData { get; set; }
 
@@ -77,9 +77,9 @@ namespace ObvaLix
 		private void InitContent()
 		{
 			Log.Debug("", "HomeIntervalCardQXGY8.InitContent()");
-			CasioTheme theme = App.Model.AppTheme();
+			DordarioTheme theme = App.Model.AppTheme();
 
-			mBackground = new CasioImage()
+			mBackground = new DordarioImage()
 			{
 				Source = "qx_sa8_intervalbg"
 			};
@@ -92,10 +92,10 @@ namespace ObvaLix
 			};
 			Elements.Add(new CardItemElement() { View = mGraphView });
 
-			mShareLogButton = new CasioCompoundControl()
+			mShareLogButton = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_ShareLog",
-				Children = { new CasioImage() { Source = "qx_sa8_btn_sharelog" }, },
+				Children = { new DordarioImage() { Source = "qx_sa8_btn_sharelog" }, },
 			};
 			mShareLogButton.Clicked += MShareLogButton_Clicked;
 			Elements.Add(new CardItemElement() { View = mShareLogButton, IsBehindWatch = false });
@@ -109,29 +109,29 @@ namespace ObvaLix
 			mTotalTimeView = new TotalTimeView();
 			Elements.Add(new CardItemElement() { View = mTotalTimeView, IsBehindWatch = true });
 
-			mIntervalInfoImage = new CasioAnimatableImage(72, 82)
+			mIntervalInfoImage = new DordarioAnimatableImage(72, 82)
 			{
 				Source = "qx_sa8_interval_info",
 			};
 			Elements.Add(new CardItemElement() { View = mIntervalInfoImage, });
 
-			mDetailButton = new CasioCompoundControl()
+			mDetailButton = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_Detail",
-				Children = { new CasioImage() { Source = "qx_sa8_btn_detail" }, },
+				Children = { new DordarioImage() { Source = "qx_sa8_btn_detail" }, },
 			};
 			mDetailButton.Clicked += MDetailButton_Clicked;
 			Elements.Add(new CardItemElement() { View = mDetailButton, IsBehindWatch = false });
 
-			mAllIntervalButton = new CasioCompoundControl()
+			mAllIntervalButton = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_AllInterval",
-				Children = { new CasioImage() { Source = "qx_sa8_btn_all_interval" }, },
+				Children = { new DordarioImage() { Source = "qx_sa8_btn_all_interval" }, },
 			};
 			mAllIntervalButton.Clicked += MAllIntervalButton_Clicked;
 			Elements.Add(new CardItemElement() { View = mAllIntervalButton, IsBehindWatch = false });
 
-			mInnerGraphButton = new CasioCompoundControl()
+			mInnerGraphButton = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_InnerGraph",
 			};
@@ -179,7 +179,7 @@ namespace ObvaLix
 
 			// The offset is relative to a 20-unit status bar, so taller status bars push the
 			// content down.
-			var statusBarHeightDiff = CasioViewConstants.STATUS_BAR_HEIGHT - 20;
+			var statusBarHeightDiff = DordarioViewConstants.STATUS_BAR_HEIGHT - 20;
 
 			WatchBounds = new Rectangle((parentWidth - CardNavigation.WATCH_WIDTH) / 2, 200 - CardNavigation.WATCH_HEIGHT / 2, CardNavigation.WATCH_WIDTH, CardNavigation.WATCH_HEIGHT);
 
@@ -271,7 +271,7 @@ namespace ObvaLix
 			if (owner != null)
 			{
 				var watch = mWatchProvider.GetWatch();
-				bool isConnectingWatch = watch is CASIO_Lib.ConnectingWatch;
+				bool isConnectingWatch = watch is DORDARIO_Lib.ConnectingWatch;
 				// The bar background follows the same condition as the difference notice shown in
 				// OnAppearingFinished.
 				owner.IsVisibleNavigationBarBackground = mIntervalDisplayData != null && (mIntervalDisplayData.IsWatchDataDiff & isConnectingWatch);
@@ -299,11 +299,11 @@ namespace ObvaLix
 			}
 
 			var watch = mWatchProvider.GetWatch();
-			bool isConnectingWatch = watch is CASIO_Lib.ConnectingWatch;
+			bool isConnectingWatch = watch is DORDARIO_Lib.ConnectingWatch;
 			// The notice appears only when the data differ and the watch is currently connecting.
 			if (mIntervalDisplayData != null && mIntervalDisplayData.IsWatchDataDiff && isConnectingWatch)
 			{
-				var label = new CasioLabel()
+				var label = new DordarioLabel()
 				{
 					Text = AppResources.watch_edit_data_available,
 					FontSize = 12,
@@ -316,7 +316,7 @@ namespace ObvaLix
 				// Centred proportionally in the title area, with 15 of padding on each side of the
 				// measured text.
 				AbsoluteLayout.SetLayoutBounds(label, new Rectangle(0.5, 0.5, measureWidth + 30.0, 42));
-				mWatchDataDiffButton = new CasioCompoundControl()
+				mWatchDataDiffButton = new DordarioCompoundControl()
 				{
 					AutomationId = "ATButton_WatchDataDiff",
 					Children = { label },
@@ -783,19 +783,19 @@ namespace ObvaLix
 				}
 			}
 
-			private CasioLabel mIntervalNameLabel;
+			private DordarioLabel mIntervalNameLabel;
 			private string mName;
 
 			public IntervalNameView()
 			{
-				mIntervalNameLabel = new CasioLabel()
+				mIntervalNameLabel = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_Interval",
 					FontSize = 14,
-					DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6,
+					DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6,
 					TextColor = Color.FromRgb(81, 81, 84),
 					MaxLines = 1,
-					Ellipsize = CasioLabel.CasioLabelTruncate.End,
+					Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
 				};
 				Children.Add(mIntervalNameLabel);
 			}
@@ -873,11 +873,11 @@ namespace ObvaLix
 
 			private AbsoluteLayout mIntervalTimeView = new AbsoluteLayout();
 
-			private CasioSeparator mSeparator = new CasioSeparator();
+			private DordarioSeparator mSeparator = new DordarioSeparator();
 
 			private AbsoluteLayout mSetTimesView = new AbsoluteLayout();
 
-			private CasioLabel mSetLabel = new CasioLabel();
+			private DordarioLabel mSetLabel = new DordarioLabel();
 
 			public IntervalInfoView()
 			{
@@ -895,7 +895,7 @@ namespace ObvaLix
 				mIntervalTimeView = CreateNumberView(intervalNumList, true);
 				Children.Add(mIntervalTimeView);
 
-				mSeparator = new CasioSeparator()
+				mSeparator = new DordarioSeparator()
 				{
 					Color = Color.FromRgb(81, 81, 84),
 				};
@@ -905,13 +905,13 @@ namespace ObvaLix
 				mSetTimesView = CreateNumberView(setTimesNumList, false);
 				Children.Add(mSetTimesView);
 
-				mSetLabel = new CasioLabel()
+				mSetLabel = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_Set",
 					Text = AppResources.set,
 					FontSize = 24,
 					TextColor = Color.FromRgb(81, 81, 84),
-					DesignFont = CasioLabel.OSWALD_MEDIUM,
+					DesignFont = DordarioLabel.OSWALD_MEDIUM,
 				};
 				Children.Add(mSetLabel);
 			}
@@ -1025,7 +1025,7 @@ namespace ObvaLix
 					{
 						case "0":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_00"
 								};
@@ -1037,7 +1037,7 @@ namespace ObvaLix
 
 						case "1":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_01"
 								};
@@ -1049,7 +1049,7 @@ namespace ObvaLix
 
 						case "2":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_02"
 								};
@@ -1061,7 +1061,7 @@ namespace ObvaLix
 
 						case "3":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_03"
 								};
@@ -1073,7 +1073,7 @@ namespace ObvaLix
 
 						case "4":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_04"
 								};
@@ -1085,7 +1085,7 @@ namespace ObvaLix
 
 						case "5":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_05"
 								};
@@ -1097,7 +1097,7 @@ namespace ObvaLix
 
 						case "6":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_06"
 								};
@@ -1109,7 +1109,7 @@ namespace ObvaLix
 
 						case "7":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_07"
 								};
@@ -1121,7 +1121,7 @@ namespace ObvaLix
 
 						case "8":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_08"
 								};
@@ -1133,7 +1133,7 @@ namespace ObvaLix
 
 						case "9":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_09"
 								};
@@ -1145,7 +1145,7 @@ namespace ObvaLix
 
 						case ":":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_colon"
 								};
@@ -1157,7 +1157,7 @@ namespace ObvaLix
 
 						case "'":
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_quart"
 								};
@@ -1171,7 +1171,7 @@ namespace ObvaLix
 						// as the double-quote glyph.
 						default:
 							{
-								var item = new CasioImage()
+								var item = new DordarioImage()
 								{
 									Source = "qx_sa8_number_doublequart"
 								};
@@ -1233,18 +1233,18 @@ namespace ObvaLix
 			/// </summary>
 			private int mTotalTime = -1;
 
-			private CasioLabel mTotalTimeLabel;
+			private DordarioLabel mTotalTimeLabel;
 
 			public TotalTimeView()
 			{
 				var text = CreateTotalString(-1);
 
-				mTotalTimeLabel = new CasioLabel()
+				mTotalTimeLabel = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_TotalTime",
 					Text = text,
 					FontSize = 18.0,
-					DesignFont = CasioLabel.OSWALD_DEMIBOLD,
+					DesignFont = DordarioLabel.OSWALD_DEMIBOLD,
 				};
 				Children.Add(mTotalTimeLabel);
 			}

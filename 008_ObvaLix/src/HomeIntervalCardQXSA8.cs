@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using SyvoVik.StepTracker.Native;
 using AdobeAnalytics;
 using ObvaLix.Resx;
@@ -28,18 +28,18 @@ namespace ObvaLix
 
         private bool IsNoData { get; set; }
 
-        private CasioImage mBackground;
+        private DordarioImage mBackground;
         private IntervalGraphViewQXSA8 mGraphView;
         private List<IntervalGraphViewQXSA8.GraphItem> mGraphItem;
-        private CasioCompoundControl mShareLogButton;
+        private DordarioCompoundControl mShareLogButton;
         private IntervalNameView mIntervalLabel;
         private TotalTimeView mTotalTimeView;
         private IntervalInfoView mIntervalInfoView;
-        private CasioAnimatableImage mIntervalInfoImage;
-        private CasioCompoundControl mDetailButton;
-        private CasioCompoundControl mAllIntervalButton;
-        private CasioCompoundControl mWatchDataDiffButton;
-        private CasioCompoundControl mInnerGraphButton;
+        private DordarioAnimatableImage mIntervalInfoImage;
+        private DordarioCompoundControl mDetailButton;
+        private DordarioCompoundControl mAllIntervalButton;
+        private DordarioCompoundControl mWatchDataDiffButton;
+        private DordarioCompoundControl mInnerGraphButton;
 
         private bool mIsAnimation;
         private bool mIsDisplayed;
@@ -82,9 +82,9 @@ namespace ObvaLix
         {
             Log.Debug("", "HomeIntervalCardQXSA8.InitContent()");
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
-            mBackground = new CasioImage()
+            mBackground = new DordarioImage()
             {
                 Source = "qx_sa8_intervalbg"
             };
@@ -105,12 +105,12 @@ namespace ObvaLix
                 View = mGraphView
             });
 
-            mShareLogButton = new CasioCompoundControl
+            mShareLogButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_ShareLog",
                 Children =
                 {
-                    new CasioImage()
+                    new DordarioImage()
                     {
                         Source = "qx_sa8_btn_sharelog"
                     }
@@ -144,7 +144,7 @@ namespace ObvaLix
                 IsBehindWatch = true
             });
 
-            mIntervalInfoImage = new CasioAnimatableImage(72, 82) 
+            mIntervalInfoImage = new DordarioAnimatableImage(72, 82) 
             {
                 Source = "qx_sa8_interval_info"
             };
@@ -153,12 +153,12 @@ namespace ObvaLix
                 View = mIntervalInfoImage
             });
 
-            mDetailButton = new CasioCompoundControl
+            mDetailButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Detail",
                 Children =
                 {
-                    new CasioImage()
+                    new DordarioImage()
                     {
                         Source = "qx_sa8_btn_detail"
                     }
@@ -171,12 +171,12 @@ namespace ObvaLix
                 IsBehindWatch = false
             });
 
-            mAllIntervalButton = new CasioCompoundControl
+            mAllIntervalButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_AllInterval",
                 Children =
                 {
-                    new CasioImage()
+                    new DordarioImage()
                     {
                         Source = "qx_sa8_btn_all_interval"
                     }
@@ -189,7 +189,7 @@ namespace ObvaLix
                 IsBehindWatch = false
             });
 
-            mInnerGraphButton = new CasioCompoundControl
+            mInnerGraphButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_InnerGraph"
             };
@@ -254,7 +254,7 @@ namespace ObvaLix
 
             // Offset relative to a 20-point status bar, so every top below shifts with the actual
             // status bar height.
-            double statusBarOffset = CasioViewConstants.STATUS_BAR_HEIGHT - 20.0;
+            double statusBarOffset = DordarioViewConstants.STATUS_BAR_HEIGHT - 20.0;
             // The watch is centered horizontally, with its vertical center at y = 200.
             WatchBounds = new Rectangle(
                 (parentWidth - CardNavigation.WATCH_WIDTH) / 2,
@@ -422,7 +422,7 @@ namespace ObvaLix
             //時間経過があった場合
             if (mIntervalDisplayData != null && mIntervalDisplayData.IsWatchDataDiff && isConnect)
             {
-                CasioLabel watchDataDiffLabel = new CasioLabel()
+                DordarioLabel watchDataDiffLabel = new DordarioLabel()
                 {
                     Text = AppResources.watch_edit_data_available,
                     FontSize = 12,
@@ -438,7 +438,7 @@ namespace ObvaLix
                                               AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.YProportional);
                 AbsoluteLayout.SetLayoutBounds(watchDataDiffLabel, new Rectangle(0.5, 0.5, labelWidth + 30, 42));
 
-                mWatchDataDiffButton = new CasioCompoundControl { AutomationId = "ATButton_WatchDataDiff",
+                mWatchDataDiffButton = new DordarioCompoundControl { AutomationId = "ATButton_WatchDataDiff",
                     Children =
                     {
                         watchDataDiffLabel
@@ -1033,7 +1033,7 @@ namespace ObvaLix
         //////////////////////////////////////////////////////////////////////
         private class IntervalNameView : AbsoluteLayout
         {
-            private CasioLabel mIntervalNameLabel;
+            private DordarioLabel mIntervalNameLabel;
 
             private string mName;
             public string Name
@@ -1048,13 +1048,13 @@ namespace ObvaLix
             public IntervalNameView()
             {
                 //このクラス直下のものを配置
-                CasioLabel intervalNameLabel = new CasioLabel();
+                DordarioLabel intervalNameLabel = new DordarioLabel();
                 intervalNameLabel.AutomationId = "ATLabel_Interval";
                 intervalNameLabel.FontSize = 14;
-                intervalNameLabel.DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6;
+                intervalNameLabel.DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6;
                 intervalNameLabel.TextColor = Color.FromRgb(81, 81, 84);
                 intervalNameLabel.MaxLines = 1;
-                intervalNameLabel.Ellipsize = CasioLabel.CasioLabelTruncate.Tail;
+                intervalNameLabel.Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail;
                 mIntervalNameLabel = intervalNameLabel;
 
                 Children.Add(mIntervalNameLabel);
@@ -1127,9 +1127,9 @@ namespace ObvaLix
             private int mSetTimes = -1;
 
             private AbsoluteLayout mIntervalTimeView = new AbsoluteLayout();
-            private CasioSeparator mSeparator = new CasioSeparator();
+            private DordarioSeparator mSeparator = new DordarioSeparator();
             private AbsoluteLayout mSetTimesView = new AbsoluteLayout();
-            private CasioLabel mSetLabel = new CasioLabel();
+            private DordarioLabel mSetLabel = new DordarioLabel();
 
             public IntervalInfoView()
             {
@@ -1146,7 +1146,7 @@ namespace ObvaLix
                 mIntervalTimeView = CreateNumberView(strIntervalTime, true);
                 Children.Add(mIntervalTimeView);
 
-                mSeparator = new CasioSeparator()
+                mSeparator = new DordarioSeparator()
                 {
                     Color = Color.FromRgb(81, 81, 84)
                 };
@@ -1157,12 +1157,12 @@ namespace ObvaLix
                 Children.Add(mSetTimesView);
                 
                 //このクラス直下のものを配置
-                CasioLabel setLabel = new CasioLabel();
+                DordarioLabel setLabel = new DordarioLabel();
                 setLabel.AutomationId = "ATLabel_Set";
                 setLabel.Text = AppResources.set;
                 setLabel.FontSize = 24;
                 setLabel.TextColor = Color.FromRgb(81, 81, 84);
-                setLabel.DesignFont = CasioLabel.OSWALD_MEDIUM;
+                setLabel.DesignFont = DordarioLabel.OSWALD_MEDIUM;
                 mSetLabel = setLabel;
 
                 Children.Add(mSetLabel);
@@ -1293,11 +1293,11 @@ namespace ObvaLix
                 double pos = 0;
                 foreach (string numString in aNumberList)
                 {
-                    CasioImage img;
+                    DordarioImage img;
                     switch (numString)
                     {
                         case "0":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_00"
                             };
@@ -1310,7 +1310,7 @@ namespace ObvaLix
                             pos += 23;
                             break;
                         case "1":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_01"
                             };
@@ -1323,7 +1323,7 @@ namespace ObvaLix
                             pos += 18;
                             break;
                         case "2":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_02"
                             };
@@ -1336,7 +1336,7 @@ namespace ObvaLix
                             pos += 23;
                             break;
                         case "3":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_03"
                             };
@@ -1349,7 +1349,7 @@ namespace ObvaLix
                             pos += 23;
                             break;
                         case "4":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_04"
                             };
@@ -1362,7 +1362,7 @@ namespace ObvaLix
                             pos += 23;
                             break;
                         case "5":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_05"
                             };
@@ -1375,7 +1375,7 @@ namespace ObvaLix
                             pos += 23;
                             break;
                         case "6":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_06"
                             };
@@ -1388,7 +1388,7 @@ namespace ObvaLix
                             pos += 23;
                             break;
                         case "7":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_07"
                             };
@@ -1401,7 +1401,7 @@ namespace ObvaLix
                             pos += 23;
                             break;
                         case "8":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_08"
                             };
@@ -1414,7 +1414,7 @@ namespace ObvaLix
                             pos += 23;
                             break;
                         case "9":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_09"
                             };
@@ -1427,7 +1427,7 @@ namespace ObvaLix
                             pos += 23;
                             break;
                         case ":":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_colon"
                             };
@@ -1440,7 +1440,7 @@ namespace ObvaLix
                             pos += 16;
                             break;
                         case "\'":
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_quart"
                             };
@@ -1455,7 +1455,7 @@ namespace ObvaLix
                         // Any string not matched above, including the closing double quote, draws
                         // the double-quote glyph.
                         default:
-                            img = new CasioImage()
+                            img = new DordarioImage()
                             {
                                 Source = "qx_sa8_number_doublequart"
                             };
@@ -1531,7 +1531,7 @@ namespace ObvaLix
 
         private class TotalTimeView : AbsoluteLayout
         {
-            private CasioLabel mTotalTimeLabel;
+            private DordarioLabel mTotalTimeLabel;
 
             public int TotalTime
             {
@@ -1562,11 +1562,11 @@ namespace ObvaLix
                 // before any time is set.
                 string total = CreateTotalString(-1);
 
-                CasioLabel totalTimeLabel = new CasioLabel();
+                DordarioLabel totalTimeLabel = new DordarioLabel();
                 totalTimeLabel.AutomationId = "ATLabel_TotalTime";
                 totalTimeLabel.Text = total;
                 totalTimeLabel.FontSize = 18;
-                totalTimeLabel.DesignFont = CasioLabel.OSWALD_DEMIBOLD;
+                totalTimeLabel.DesignFont = DordarioLabel.OSWALD_DEMIBOLD;
                 mTotalTimeLabel = totalTimeLabel;
                 Children.Add(mTotalTimeLabel);
             }

@@ -18,7 +18,7 @@ namespace ObvaLix
         /// <summary>
         /// 地点登録ラベル
         /// </summary>
-        internal CasioLabel Caption
+        internal DordarioLabel Caption
         {
             get; private set;
         }
@@ -26,7 +26,7 @@ namespace ObvaLix
         /// <summary>
         /// 長押し案内メッセージ
         /// </summary>
-        internal CasioLabel Message
+        internal DordarioLabel Message
         {
             get; private set;
         }
@@ -58,18 +58,18 @@ namespace ObvaLix
             }
             {
                 //地点登録
-                this.Caption = new CasioLabel
+                this.Caption = new DordarioLabel
                 {
                     AutomationId = "ATLabel_PointMemory",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 8,
                     TextColor = color,
                 };
                 //0.5秒押して登録してください
-                this.Message = new CasioLabel
+                this.Message = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Hold05s",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 11,
                     TextColor = color,
                     Text = AppResources.hold_0_5s,

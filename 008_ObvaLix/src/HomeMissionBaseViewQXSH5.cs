@@ -1,7 +1,7 @@
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
-using CasioEventLogger;
+using DordarioEventLogger;
 
 namespace ObvaLix
 {
@@ -12,8 +12,8 @@ namespace ObvaLix
     internal class HomeMissionBaseViewQXSH5 : AbsoluteLayout
     {
         internal BoxView BackgroundView { get; private set; }
-        internal CasioLabel Caption { get; private set; }
-        internal CasioLabel Message { get; private set; }
+        internal DordarioLabel Caption { get; private set; }
+        internal DordarioLabel Message { get; private set; }
 
         /// <summary>
         /// Write-only; fades both labels but leaves the background as it is, unlike
@@ -45,19 +45,19 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(BackgroundView, Rectangle.Zero);
 
             // キャプション
-            Caption = new CasioLabel()
+            Caption = new DordarioLabel()
             {
                 AutomationId = "ATLabel_PointMemory",
-                DesignFont = CasioLabel.CO2_REGULAR,
+                DesignFont = DordarioLabel.CO2_REGULAR,
                 FontSize = 8,
                 TextColor = color_font_t1
             };
 
             // メッセージ
-            Message = new CasioLabel()
+            Message = new DordarioLabel()
             {
                 AutomationId = "ATLabel_ShortPress",
-                DesignFont = CasioLabel.CO2_REGULAR,
+                DesignFont = DordarioLabel.CO2_REGULAR,
                 FontSize = 10,
                 TextColor = color_font_t1,
                 Text = AppResources.short_press

@@ -7,8 +7,8 @@ namespace ObvaLix
     internal class HomeMissionBaseViewQXSQ9 : AbsoluteLayout
     {
         internal BoxView BackgroundView { get; private set; }
-        internal CasioLabel Caption { get; private set; }
-        internal CasioLabel Message { get; private set; }
+        internal DordarioLabel Caption { get; private set; }
+        internal DordarioLabel Message { get; private set; }
         internal double LabelOpacity
         {
             set
@@ -29,17 +29,17 @@ namespace ObvaLix
             // Zero bounds until the owner sizes the dim background; it is input-transparent so
             // touches reach the map below.
             AbsoluteLayout.SetLayoutBounds(this.BackgroundView, Rectangle.Zero);
-            this.Caption = new CasioLabel()
+            this.Caption = new DordarioLabel()
             {
                 AutomationId = "ATLabel_PointMemory",
-                DesignFont = CasioLabel.CO2_REGULAR,
+                DesignFont = DordarioLabel.CO2_REGULAR,
                 FontSize = 8,
                 TextColor = uicolor,
             };
-            this.Message = new CasioLabel()
+            this.Message = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Hold05s",
-                DesignFont = CasioLabel.CO2_REGULAR,
+                DesignFont = DordarioLabel.CO2_REGULAR,
                 FontSize = 11,
                 TextColor = uicolor,
                 Text = AppResources.hold_0_5s,
@@ -62,7 +62,7 @@ namespace ObvaLix
             IBraroVex uiKit = Application.Current as IBraroVex;
             if (uiKit != null)
             {
-                ICasioTheme theme = uiKit.GetTheme();
+                IDordarioTheme theme = uiKit.GetTheme();
             }
         }
 

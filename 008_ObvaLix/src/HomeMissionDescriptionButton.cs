@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -10,25 +10,25 @@ namespace ObvaLix
     /// <summary>
     /// ミッション撃破に世界地図上でタップ説明.
     /// </summary>
-    internal class HomeMissionDescriptionButton : CasioCompoundControl
+    internal class HomeMissionDescriptionButton : DordarioCompoundControl
     {
         // ------------------------------------------
         // UI部品. - UI Component -
         // ------------------------------------------
         /// <summary> 日付ラベル. </summary>
-        private CasioLabel mDateLabel = null;
+        private DordarioLabel mDateLabel = null;
 
         /// <summary> 時刻ラベル. </summary>
-        private CasioLabel mTimeLabel = null;
+        private DordarioLabel mTimeLabel = null;
 
         /// <summary> 緯度ラベル. </summary>
-        private CasioLabel mLatitudeLabel = null;
+        private DordarioLabel mLatitudeLabel = null;
 
         /// <summary> 経度ラベル. </summary>
-        private CasioLabel mLongitudeLabel = null;
+        private DordarioLabel mLongitudeLabel = null;
 
         /// <summary> 区切りラベル. </summary>
-        private CasioLabel mSeparator = null;
+        private DordarioLabel mSeparator = null;
 
         // ------------------------------------------
         // パブリックプロパティーの宣言. - Declare public property -
@@ -82,7 +82,7 @@ namespace ObvaLix
             get { return 5; }
         }
         // ラベルのフォント.
-        private static readonly string FONT_DESIGN = CasioLabel.HELVETICA_NEUE_MEDIUM;
+        private static readonly string FONT_DESIGN = DordarioLabel.HELVETICA_NEUE_MEDIUM;
         // ==================================
         //      コンストラクタ
         // ==================================
@@ -97,7 +97,7 @@ namespace ObvaLix
             //--------------------------------------
             // 日付ラベル - Date label -
             //--------------------------------------
-            mDateLabel = new CasioLabel()
+            mDateLabel = new DordarioLabel()
             {
                 AutomationId = aIsSouth ? "ATLabel_DateSouth" : "ATLabel_DateNorth",
 
@@ -117,7 +117,7 @@ namespace ObvaLix
             //--------------------------------------
             // 時刻ラベル - Time label -
             //--------------------------------------
-            mTimeLabel = new CasioLabel()
+            mTimeLabel = new DordarioLabel()
             {
                 AutomationId = aIsSouth ? "ATLabel_TimeSouth" : "ATLabel_TimeNorth",
 
@@ -136,7 +136,7 @@ namespace ObvaLix
             //--------------------------------------
             // 緯度ラベル - Latitude label -
             //--------------------------------------
-            mLatitudeLabel = new CasioLabel()
+            mLatitudeLabel = new DordarioLabel()
             {
                 AutomationId = aIsSouth ? "ATLabel_LatitudeSouth" : "ATLabel_LatitudeNorth",
 
@@ -149,7 +149,7 @@ namespace ObvaLix
             //--------------------------------------
             // 区切りラベル - Delimitor label -
             //--------------------------------------
-            mSeparator = new CasioLabel()
+            mSeparator = new DordarioLabel()
             {
                 AutomationId = aIsSouth ? "ATLabel_SeparatorSouth" : "ATLabel_SeparatorNorth",
 
@@ -162,7 +162,7 @@ namespace ObvaLix
             //--------------------------------------
             // 経度ラベル - Longitude label -
             //--------------------------------------
-            mLongitudeLabel = new CasioLabel()
+            mLongitudeLabel = new DordarioLabel()
             {
                 AutomationId = aIsSouth ? "ATLabel_LongitudeSouth" : "ATLabel_LongitudeNorth",
 
@@ -204,7 +204,7 @@ namespace ObvaLix
             IBraroVex uiKit = Application.Current as IBraroVex;
             if (uiKit != null)
             {
-                ICasioTheme theme = uiKit.GetTheme();
+                IDordarioTheme theme = uiKit.GetTheme();
             }
         }
 

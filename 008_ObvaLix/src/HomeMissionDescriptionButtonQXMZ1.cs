@@ -4,16 +4,16 @@ using System.Globalization;
 
 namespace ObvaLix
 {
-    internal class HomeMissionDescriptionButtonQXMZ1 : CasioCompoundControl
+    internal class HomeMissionDescriptionButtonQXMZ1 : DordarioCompoundControl
     {
-        private static readonly string FONT_DESIGN = CasioLabel.HELVETICA_NEUE_MEDIUM;
+        private static readonly string FONT_DESIGN = DordarioLabel.HELVETICA_NEUE_MEDIUM;
         /// <summary>
         /// Fixed US culture keeps the time and count formats the same whatever the device locale
         /// is.
         /// </summary>
         private static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");
 
-        private CasioLabel mTimeCaption, mDiveCaption, mTotalTime, mTotalDive;
+        private DordarioLabel mTimeCaption, mDiveCaption, mTotalTime, mTotalDive;
 
         private string totalTimeText = "-", totalDiveText = "-";
         /// <summary>
@@ -25,13 +25,13 @@ namespace ObvaLix
 
         public HomeMissionDescriptionButtonQXMZ1(bool aIsSouth)
         {
-            mTimeCaption = new CasioLabel { AutomationId = (aIsSouth ? "ATLabel_TimeCaptionSouth" : "ATLabel_TimeCaptionNorth"), DesignFont = FONT_DESIGN, FontSize = 10, Text = "TOTAL TIME" };
-            mTotalTime = new CasioLabel { AutomationId = (aIsSouth ? "ATLabel_TotalTimeSouth" : "ATLabel_TotalTimeNorth"), DesignFont = FONT_DESIGN, FontSize = 10, Text = totalTimeText };
+            mTimeCaption = new DordarioLabel { AutomationId = (aIsSouth ? "ATLabel_TimeCaptionSouth" : "ATLabel_TimeCaptionNorth"), DesignFont = FONT_DESIGN, FontSize = 10, Text = "TOTAL TIME" };
+            mTotalTime = new DordarioLabel { AutomationId = (aIsSouth ? "ATLabel_TotalTimeSouth" : "ATLabel_TotalTimeNorth"), DesignFont = FONT_DESIGN, FontSize = 10, Text = totalTimeText };
 
             var timeLayout = new AbsoluteLayout { Children = { mTimeCaption, mTotalTime } };
 
-            mDiveCaption = new CasioLabel { AutomationId = (aIsSouth ? "ATLabel_DiveCaptionSouth" : "ATLabel_DiveCaptionNorth"), DesignFont = FONT_DESIGN, FontSize = 10, Text = "TOTAL DIVE" };
-            mTotalDive = new CasioLabel { AutomationId = (aIsSouth ? "ATLabel_TotalDiveSouth" : "ATLabel_TotalDiveNorth"), DesignFont = FONT_DESIGN, FontSize = 10, Text = totalDiveText };
+            mDiveCaption = new DordarioLabel { AutomationId = (aIsSouth ? "ATLabel_DiveCaptionSouth" : "ATLabel_DiveCaptionNorth"), DesignFont = FONT_DESIGN, FontSize = 10, Text = "TOTAL DIVE" };
+            mTotalDive = new DordarioLabel { AutomationId = (aIsSouth ? "ATLabel_TotalDiveSouth" : "ATLabel_TotalDiveNorth"), DesignFont = FONT_DESIGN, FontSize = 10, Text = totalDiveText };
 
             var diveLayout = new AbsoluteLayout { Children = { mDiveCaption, mTotalDive } };
 

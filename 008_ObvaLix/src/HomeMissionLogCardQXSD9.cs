@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using SyvoVik;
 using SyvoVik.MudMaster;
@@ -25,20 +25,20 @@ namespace ObvaLix
 
         AbsoluteLayout mLocationPointLayout;
         SimpleButton mLocationPointButton;
-        CasioImage mLocationPointLine;
-        CasioImage mLocationPointCenter;
-        CasioLabel mLocationPointDateLabel;
-        CasioLabel mLocationPointCoordLabel;
-        CasioShapeView mLocationPointNoDataBg;
-        CasioCompoundControl mLocationPointNoDataButton;
-        CasioImage mLocationPointNoDataArrow;
-        CasioLabel mLocationPointNoData;
+        DordarioImage mLocationPointLine;
+        DordarioImage mLocationPointCenter;
+        DordarioLabel mLocationPointDateLabel;
+        DordarioLabel mLocationPointCoordLabel;
+        DordarioShapeView mLocationPointNoDataBg;
+        DordarioCompoundControl mLocationPointNoDataButton;
+        DordarioImage mLocationPointNoDataArrow;
+        DordarioLabel mLocationPointNoData;
         SimpleButton mAllActivityButton;
-        CasioImage mMissionLogBg;
+        DordarioImage mMissionLogBg;
         BoxView mMissionLogBgSub;
         AltitudeSettingButton mAltitudeSettingButton;
         MissionLogStartView mMissionLogStartView;
-        CasioSeparator mMissionLogSeparator;
+        DordarioSeparator mMissionLogSeparator;
         HomeMapView mMap;
 
         readonly LocationManager mLocationManager = LocationManager.Instance;
@@ -123,7 +123,7 @@ namespace ObvaLix
             mLocationPointButton = new SimpleButton(AppResources.top_location_point, "LocationPoint");
             mLocationPointLayout.Children.Add(mLocationPointButton);
 
-            mLocationPointLine = new CasioImage
+            mLocationPointLine = new DordarioImage
             {
                 WidthRequest = 78,
                 HeightRequest = 86,
@@ -131,7 +131,7 @@ namespace ObvaLix
             };
             mLocationPointLayout.Children.Add(mLocationPointLine);
 
-            mLocationPointCenter = new CasioImage
+            mLocationPointCenter = new DordarioImage
             {
                 WidthRequest = 50.5,
                 HeightRequest = 50.5,
@@ -139,20 +139,20 @@ namespace ObvaLix
             };
             mLocationPointLayout.Children.Add(mLocationPointCenter);
 
-            mLocationPointDateLabel = new CasioLabel
+            mLocationPointDateLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_LocationPointDate",
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = 10,
                 TextColor = Color.White,
                 Text = "Feb.13.2018 0:03"
             }; 
             mLocationPointLayout.Children.Add(mLocationPointDateLabel);
 
-            mLocationPointCoordLabel = new CasioLabel
+            mLocationPointCoordLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_LocationPointCoord",
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = 10,
                 TextColor = Color.White,
                 Text = "N62'0'10.6″/W6'46'38.6"
@@ -161,7 +161,7 @@ namespace ObvaLix
 
             // -- end of Location Point
 
-            mMissionLogBg = new CasioImage
+            mMissionLogBg = new DordarioImage
             {
                 WidthRequest = 60,
                 HeightRequest = 146,
@@ -188,7 +188,7 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement { View = mAltitudeSettingButton, IsBehindWatch = false });
 
-            mMissionLogSeparator = new CasioSeparator
+            mMissionLogSeparator = new DordarioSeparator
             {
                 BackgroundColor = Color.FromHex("#666666")
             };
@@ -196,7 +196,7 @@ namespace ObvaLix
 
             // The "80" alpha prefix makes the fill half-transparent black, which matches
             // mMissionLogBgSub.
-            mLocationPointNoDataBg = new CasioShapeView
+            mLocationPointNoDataBg = new DordarioShapeView
             {
                 BackgroundColor = Color.FromHex("80000000"),
                 Color = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT),
@@ -206,13 +206,13 @@ namespace ObvaLix
 
             Elements.Add(new CardItemElement { View = mLocationPointNoDataBg, IsBehindWatch = false });
 
-            mLocationPointNoDataArrow = new CasioImage
+            mLocationPointNoDataArrow = new DordarioImage
             {
                 Source = theme.GetImageString(AppTheme.IMAGE_SETTING_INDICATOR)
             };
             Elements.Add(new CardItemElement { View = mLocationPointNoDataArrow, IsBehindWatch = false });
 
-            mLocationPointNoData = new CasioLabel
+            mLocationPointNoData = new DordarioLabel
             {
                 AutomationId = "ATLabel_LocationPointNoData",
                 TextColor = Color.White,
@@ -222,7 +222,7 @@ namespace ObvaLix
 
             Elements.Add(new CardItemElement { View = mLocationPointNoData, IsBehindWatch = false });
 
-            mLocationPointNoDataButton = new CasioCompoundControl
+            mLocationPointNoDataButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_LocationPointNoData"
             };
@@ -309,7 +309,7 @@ namespace ObvaLix
 
             var dependencyUtils = DependencyService.Get<IDependencyUtils>();
 
-			var statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT;
+			var statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT;
 
 			double marginTop = 60 + statusBarHeight;
             // This is the content area height minus the tab bar and the top margin. For example,
@@ -515,7 +515,7 @@ namespace ObvaLix
             var watch = mWatchProvider.GetWatch();
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp);
             }
 
             // Skipped for ConnectingWatch. The battery graphic is set to level 0 only for other
@@ -834,7 +834,7 @@ namespace ObvaLix
             if (willAppear)
             {
                 const double animationSpeed = 300;
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp);
 
                 if (LocationPoint.IsValid)
                 {
@@ -875,13 +875,13 @@ namespace ObvaLix
                         0, 800.0 / animationSpeed,
                         (val) =>
                         {
-                            mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp, val);
+                            mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp, val);
                         },
                         0, 1,
                         Easing.Linear, 
                         () => 
                         {
-                            mCardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_MissionStamp);
+                            mCardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_MissionStamp);
                         }
                    );
                 AddPageCardAnimation(cardAnimation0);
@@ -933,7 +933,7 @@ namespace ObvaLix
                     tuple.Item1.Opacity = tuple.Item2;
                 }
                 mFadedInViews.Clear(); 
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp);
             }
         }
 
@@ -982,10 +982,10 @@ namespace ObvaLix
             OnAnimationAborted(null);
         }
 
-        private class SimpleButton : CasioCompoundControl
+        private class SimpleButton : DordarioCompoundControl
         {
-            CasioLabel Caption;
-            CasioImage ArrowImage;
+            DordarioLabel Caption;
+            DordarioImage ArrowImage;
 
             public SimpleButton(string aText, string aAutoID)
             {
@@ -994,10 +994,10 @@ namespace ObvaLix
                 BackgroundColor = Color.Transparent;
                 AutomationId = "ATButton_" + aAutoID;
 
-                Caption = new CasioLabel
+                Caption = new DordarioLabel
                 {
                     AutomationId = "ATLabel_" + aAutoID,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 18,
                     LineSpacingExtra = 4,
                     TextColor = Color.FromHex("#e30b20"),
@@ -1006,7 +1006,7 @@ namespace ObvaLix
                 };
                 Children.Add(Caption);
 
-                ArrowImage = new CasioImage
+                ArrowImage = new DordarioImage
                 {
                     Source = "cmn_button_red_arrow"
                 };
@@ -1035,11 +1035,11 @@ namespace ObvaLix
 
         private class MissionLogStartView : AbsoluteLayout
         {
-            CasioLabel Caption1;
-            CasioLabel Caption2;
-            CasioLabel Caption3;
-            CasioLabel Description;
-            CasioImage ArrowImage;
+            DordarioLabel Caption1;
+            DordarioLabel Caption2;
+            DordarioLabel Caption3;
+            DordarioLabel Description;
+            DordarioImage ArrowImage;
 
             double mTextWidth;
             bool mIsMeasuring;
@@ -1063,47 +1063,47 @@ namespace ObvaLix
                 AutomationId = "ATButton_MissionLog";
                 BackgroundColor = Color.Transparent;
 
-                Caption1 = new CasioLabel
+                Caption1 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Caption1",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     TextColor = Color.White,
                     FontSize = 11,
                     Text = AppResources.top_mission_log,
                 };
                 Children.Add(Caption1);
 
-                Caption2 = new CasioLabel
+                Caption2 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Caption2",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     TextColor = Color.White,
                     FontSize = 11,
                     Text = AppResources.start_en
                 };
                 Children.Add(Caption2);
 
-                Caption3 = new CasioLabel
+                Caption3 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Caption3",
-                    DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6,
+                    DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6,
                     TextColor = Color.White,
                     FontSize = 11,
                     Text = AppResources.measuring
                 };
                 Children.Add(Caption3);
 
-                Description = new CasioLabel
+                Description = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Description",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     TextColor = Color.White,
                     FontSize = 13,
                     Text = AppResources.hold_50s
                 };
                 Children.Add(Description);
 
-                ArrowImage = new CasioImage
+                ArrowImage = new DordarioImage
                 {
                     Source = "qx_gx7_white_arrow",
                     WidthRequest = 6,
@@ -1170,16 +1170,16 @@ namespace ObvaLix
             }
         }
 
-        private class AltitudeSettingButton : CasioCompoundControl
+        private class AltitudeSettingButton : DordarioCompoundControl
         {
-            CasioLabel Caption1;
-            CasioLabel Caption2;
-            CasioImage ArrowImage;
+            DordarioLabel Caption1;
+            DordarioLabel Caption2;
+            DordarioImage ArrowImage;
 
             bool mIsAutomaticAltitudeCorrection;
 
-            CasioShapeView StateBackground;
-            CasioLabel AltitudeSwitch;
+            DordarioShapeView StateBackground;
+            DordarioLabel AltitudeSwitch;
 
             double mWidth;
             double mHeight;
@@ -1201,10 +1201,10 @@ namespace ObvaLix
             {
                 var theme = App.Model.AppTheme();
 
-                Caption1 = new CasioLabel
+                Caption1 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_AltitudeSetting1",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 10,
                     LineSpacingExtra = 2,
                     TextColor = Color.FromRgb(227, 11, 32),
@@ -1212,10 +1212,10 @@ namespace ObvaLix
                 };
                 Children.Add(Caption1);
 
-                Caption2 = new CasioLabel
+                Caption2 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_AltitudeSetting2",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 10,
                     LineSpacingExtra = 2,
                     TextColor = Color.FromRgb(227, 11, 32),
@@ -1223,7 +1223,7 @@ namespace ObvaLix
                 };
                 Children.Add(Caption2);
 
-                ArrowImage = new CasioImage
+                ArrowImage = new DordarioImage
                 {
                     Source = "cmn_button_red_arrow",
                     WidthRequest = 8,
@@ -1231,17 +1231,17 @@ namespace ObvaLix
                 };
                 Children.Add(ArrowImage);
 
-                StateBackground = new CasioShapeView
+                StateBackground = new DordarioShapeView
                 {
                     BackgroundColor = Color.FromRgb(227, 11, 32),
                     CornerRadius = 2    
                 };
                 Children.Add(StateBackground);
 
-                AltitudeSwitch = new CasioLabel
+                AltitudeSwitch = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Switch",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 10,
                     LineSpacingExtra = 3,
                     TextColor = Color.White,

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using SyvoVik.MudMaster;
 using SyvoVik.MudMaster.Native;
@@ -23,21 +23,21 @@ namespace ObvaLix
         /// <summary>
         /// Red caption with a trailing arrow. The owner supplies the caption width and the arrow x.
         /// </summary>
-        class SimpleButton : CasioCompoundControl
+        class SimpleButton : DordarioCompoundControl
         {
-            CasioLabel Caption; // first line of caption
-            CasioImage ArrowImage;
+            DordarioLabel Caption; // first line of caption
+            DordarioImage ArrowImage;
 
             public SimpleButton(string aText, string aAutoID)
             {
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
                 BackgroundColor = Color.Transparent;
                 this.AutomationId = "ATButton_" + aAutoID;
 
-                this.Caption = new CasioLabel
+                this.Caption = new DordarioLabel
                 {
                     AutomationId = "ATLabel_" + aAutoID,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 18,
                     LineSpacingExtra = 4,
                     TextColor = Color.FromHex("#e30b20"),
@@ -46,7 +46,7 @@ namespace ObvaLix
                 Children.Add(Caption);
 
                 // Click navigation arrow
-                ArrowImage = new CasioImage
+                ArrowImage = new DordarioImage
                 {
                     Source = "cmn_button_red_arrow",
                 };
@@ -79,11 +79,11 @@ namespace ObvaLix
         /// </summary>
         class MissionLogStartView : AbsoluteLayout
         {
-            CasioLabel Caption1;  // "MISSION LOG"
-            CasioLabel Caption2;  // "Start EN"
-            CasioLabel Caption3;  // "MEASORING!"
-            CasioLabel Description;   // "Hold dowon for 5s to start/stop."
-            CasioImage ArrowImage;
+            DordarioLabel Caption1;  // "MISSION LOG"
+            DordarioLabel Caption2;  // "Start EN"
+            DordarioLabel Caption3;  // "MEASORING!"
+            DordarioLabel Description;   // "Hold dowon for 5s to start/stop."
+            DordarioImage ArrowImage;
             double mTextWidth;
             bool mIsMeasuring;
 
@@ -107,44 +107,44 @@ namespace ObvaLix
 
             public MissionLogStartView()
             {
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
                 this.AutomationId = "ATButton_MissionLog";
                 BackgroundColor = Color.Transparent;
 
-                this.Caption1 = new CasioLabel
+                this.Caption1 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Caption1",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     TextColor = Color.White,
                     FontSize = 11,
                     Text = AppResources.top_mission_log,
                 };
                 Children.Add(Caption1);
 
-                this.Caption2 = new CasioLabel
+                this.Caption2 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Caption2",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     TextColor = Color.White,
                     FontSize = 11,
                     Text = AppResources.start_en,
                 };
                 Children.Add(Caption2);
 
-                this.Caption3 = new CasioLabel
+                this.Caption3 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Caption3",
-                    DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6,
+                    DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6,
                     TextColor = Color.White,
                     FontSize = 11,
                     Text = AppResources.measuring,
                 };
                 Children.Add(Caption3);
 
-                this.Description = new CasioLabel
+                this.Description = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Description",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     TextColor = Color.White,
                     FontSize = 13,
                     Text = AppResources.hold_50s,
@@ -152,7 +152,7 @@ namespace ObvaLix
                 Children.Add(Description);
 
                 // Click navigation arrow
-                ArrowImage = new CasioImage
+                ArrowImage = new DordarioImage
                 {
                     Source = "qx_gx7_white_arrow",
                     WidthRequest = 6,
@@ -233,14 +233,14 @@ namespace ObvaLix
         /// Two-line red title with an arrow and a red ON/OFF badge for altitude auto-correction.
         /// The value can only be set.
         /// </summary>
-        class AltitudeSettingButton : CasioCompoundControl
+        class AltitudeSettingButton : DordarioCompoundControl
         {
             bool mIsAutomaticAltitudeCorrection;
-            CasioLabel Caption1;        // title
-            CasioLabel Caption2;        // title
-            CasioImage ArrowImage;     // move right
-            CasioShapeView StateBackground;
-            CasioLabel AltitudeSwitch;
+            DordarioLabel Caption1;        // title
+            DordarioLabel Caption2;        // title
+            DordarioImage ArrowImage;     // move right
+            DordarioShapeView StateBackground;
+            DordarioLabel AltitudeSwitch;
             private double mWidth, mHeight, mArrowOffset;
 
             public bool IsAutomaticAltitudeCorrection
@@ -257,12 +257,12 @@ namespace ObvaLix
 
             public AltitudeSettingButton()
             {
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
 
-                this.Caption1 = new CasioLabel
+                this.Caption1 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_AltitudeSetting1",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 10,
                     LineSpacingExtra = 2,
                     TextColor = Color.FromRgb(227, 11, 32),
@@ -270,10 +270,10 @@ namespace ObvaLix
                 };
                 Children.Add(Caption1);
 
-                this.Caption2 = new CasioLabel
+                this.Caption2 = new DordarioLabel
                 {
                     AutomationId = "ATLabel_AltitudeSetting2",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 10,
                     LineSpacingExtra = 2,
                     TextColor = Color.FromRgb(227, 11, 32),
@@ -281,7 +281,7 @@ namespace ObvaLix
                 };
                 Children.Add(Caption2);
 
-                this.ArrowImage = new CasioImage
+                this.ArrowImage = new DordarioImage
                 {
                     Source = "cmn_button_red_arrow",
                     WidthRequest = 8,
@@ -289,17 +289,17 @@ namespace ObvaLix
                 };
                 Children.Add(ArrowImage);
 
-                StateBackground = new CasioShapeView
+                StateBackground = new DordarioShapeView
                 {
                     BackgroundColor = Color.FromRgb(227, 11, 32),
                     CornerRadius = 2,
                 };
                 Children.Add(StateBackground);
 
-                this.AltitudeSwitch = new CasioLabel
+                this.AltitudeSwitch = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Switch",
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 10,
                     LineSpacingExtra = 3,
                     TextColor = Color.White,
@@ -364,23 +364,23 @@ namespace ObvaLix
 
         private AbsoluteLayout mLocationPointLayout;
         private SimpleButton mLocationPointButton;
-        private CasioImage mLocationPointLine;
-        private CasioImage mLocationPointCenter;
-        private CasioLabel mLocationPointDateLabel;
-        private CasioLabel mLocationPointCoordLabel;
+        private DordarioImage mLocationPointLine;
+        private DordarioImage mLocationPointCenter;
+        private DordarioLabel mLocationPointDateLabel;
+        private DordarioLabel mLocationPointCoordLabel;
 
-        private CasioShapeView mLocationPointNoDataBg;
-        private CasioCompoundControl mLocationPointNoDataButton;
-        private CasioImage mLocationPointNoDataArrow;
-        private CasioLabel mLocationPointNoData;
+        private DordarioShapeView mLocationPointNoDataBg;
+        private DordarioCompoundControl mLocationPointNoDataButton;
+        private DordarioImage mLocationPointNoDataArrow;
+        private DordarioLabel mLocationPointNoData;
 
         private SimpleButton mAllActivityButton;
 
-        private CasioImage mMissionLogBg;
+        private DordarioImage mMissionLogBg;
         private BoxView mMissionLogBgSub;
         private AltitudeSettingButton mAltitudeSettingButton;
         private MissionLogStartView mMissionLogStartView;
-        private CasioSeparator mMissionLogSeparator;
+        private DordarioSeparator mMissionLogSeparator;
 
         HomeMapView mMap;
 
@@ -468,7 +468,7 @@ namespace ObvaLix
         {
             Log.Debug("", "HomeActivityCardQXUN5.InitContent()");
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             var navigation = App.Model.Navigation;
 
             // hard key background
@@ -493,7 +493,7 @@ namespace ObvaLix
             mLocationPointButton = new SimpleButton(AppResources.top_location_point, "LocationPoint");
             mLocationPointLayout.Children.Add(mLocationPointButton);
 
-            mLocationPointLine = new CasioImage()
+            mLocationPointLine = new DordarioImage()
             {
                 WidthRequest = 78,
                 HeightRequest = 86,
@@ -501,7 +501,7 @@ namespace ObvaLix
             };
             mLocationPointLayout.Children.Add(mLocationPointLine);
 
-            mLocationPointCenter = new CasioImage()
+            mLocationPointCenter = new DordarioImage()
             {
                 WidthRequest = 50.5,
                 HeightRequest = 50.5,
@@ -509,20 +509,20 @@ namespace ObvaLix
             };
             mLocationPointLayout.Children.Add(mLocationPointCenter);
 
-            mLocationPointDateLabel = new CasioLabel
+            mLocationPointDateLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_LocationPointDate",
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = 10,
                 TextColor = Color.White,
                 Text = "Feb.13.2018 0:03",
             };
             mLocationPointLayout.Children.Add(mLocationPointDateLabel);
 
-            mLocationPointCoordLabel = new CasioLabel
+            mLocationPointCoordLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_LocationPointCoord",
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = 10,
                 TextColor = Color.White,
                 Text = "N62'0'10.6″/W6'46'38.6",
@@ -531,7 +531,7 @@ namespace ObvaLix
 
             // mission log
 
-            mMissionLogBg = new CasioImage()
+            mMissionLogBg = new DordarioImage()
             {
                 WidthRequest = 60,
                 HeightRequest = 146,
@@ -578,7 +578,7 @@ namespace ObvaLix
                 IsBehindWatch = false,
             });
 
-            mMissionLogSeparator = new CasioSeparator
+            mMissionLogSeparator = new DordarioSeparator
             {
                 BackgroundColor = Color.FromHex("#666666")
             };
@@ -589,7 +589,7 @@ namespace ObvaLix
             });
 
             // no location point data
-            mLocationPointNoDataBg = new CasioShapeView()
+            mLocationPointNoDataBg = new DordarioShapeView()
             {
                 BackgroundColor = Color.FromHex("80000000"),
                 Color = theme.GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT),
@@ -602,7 +602,7 @@ namespace ObvaLix
                 IsBehindWatch = false,
             });
 
-            mLocationPointNoDataArrow = new CasioImage()
+            mLocationPointNoDataArrow = new DordarioImage()
             {
                 Source = theme.GetImageString(AppTheme.IMAGE_SETTING_INDICATOR),
             };
@@ -612,7 +612,7 @@ namespace ObvaLix
                 IsBehindWatch = false,
             });
 
-            mLocationPointNoData = new CasioLabel()
+            mLocationPointNoData = new DordarioLabel()
             {
                 AutomationId = "ATLabel_LocationPointNoData",
                 TextColor = Color.White,
@@ -625,7 +625,7 @@ namespace ObvaLix
                 IsBehindWatch = false,
             });
 
-            mLocationPointNoDataButton = new CasioCompoundControl
+            mLocationPointNoDataButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_LocationPointNoData",
             };
@@ -705,7 +705,7 @@ namespace ObvaLix
             var utils = DependencyService.Get<IDependencyUtils>();
 
             // watch bounds
-            double status = CasioViewConstants.STATUS_BAR_HEIGHT;
+            double status = DordarioViewConstants.STATUS_BAR_HEIGHT;
             double tab = 60 + status;
             // Height between the status bar plus the 60 tab band and the bottom tab bar. Watch and
             // mission-log positions are centred on it.
@@ -901,7 +901,7 @@ namespace ObvaLix
         {
             Log.Debug("", "HomeActivityCardQXUN5.OnAppearingStarted({0})", isPageTransition);
             base.OnAppearingStarted(isPageTransition);
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             // The country is checked on every appearance, so the China/Taiwan dimming follows the
             // current location rather than the location when the card was built.
             mIsChina = mLocationManager.GetCountryCode() == CountryCode.China || mLocationManager.GetCountryCode() == CountryCode.Taiwan;
@@ -910,7 +910,7 @@ namespace ObvaLix
 
             if (isPageTransition)
             {
-                this.CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp);
+                this.CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp);
             }
             if (!(watch is ConnectingWatch))
             {
@@ -1223,7 +1223,7 @@ namespace ObvaLix
             if (willAppear)
             {
                 // watch animation
-                this.CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp);
+                this.CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp);
 
                 // Watch
                 if (LocationPoint.IsValid)
@@ -1270,11 +1270,11 @@ namespace ObvaLix
                     (0, 800.0 / duration,
                     delegate (double t)
                     {
-                        mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp, t);
+                        mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp, t);
                     },
                     0.0, 1.0, Easing.Linear, () =>
                     {
-                        mCardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_MissionStamp);
+                        mCardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_MissionStamp);
                     }
                 );
                 AddPageCardAnimation(watchAnimation);
@@ -1327,7 +1327,7 @@ namespace ObvaLix
                     tuple.Item1.Opacity = tuple.Item2;
                 }
                 mFadedInViews.Clear();
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp);
             }
         }
 

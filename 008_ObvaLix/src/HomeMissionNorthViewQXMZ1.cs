@@ -4,7 +4,7 @@ using Xamarin.Forms;
 
 using ObvaLix.Resx;
 
-using CasioEventLogger;
+using DordarioEventLogger;
 using BraroVex;
 
 namespace ObvaLix
@@ -17,7 +17,7 @@ namespace ObvaLix
         /// <summary>
         /// フォントデザイン.
         /// </summary>
-        private static readonly string FONT_DESIGN = CasioLabel.HELVETICA_NEUE_MEDIUM;
+        private static readonly string FONT_DESIGN = DordarioLabel.HELVETICA_NEUE_MEDIUM;
 
         /// <summary>
         /// ポイントボタン.
@@ -32,7 +32,7 @@ namespace ObvaLix
         /// <summary>
         /// ガイド線画像.
         /// </summary>
-        private CasioAnimatableImage GuideImage { get; set; }
+        private DordarioAnimatableImage GuideImage { get; set; }
 
         /// <summary>
         /// 地点マーク.
@@ -166,7 +166,7 @@ namespace ObvaLix
 
             if (GuideImage == null)
             {
-                GuideImage = new CasioAnimatableImage(218.0, 74.0)
+                GuideImage = new DordarioAnimatableImage(218.0, 74.0)
                 {
                     Source = "qx_mz1_dl_northline"
                 };

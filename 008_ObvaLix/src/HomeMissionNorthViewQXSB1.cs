@@ -28,7 +28,7 @@ namespace ObvaLix
         /// <summary>
         /// ガイド線画像
         /// </summary>
-        internal CasioAnimatableImage GuideImage
+        internal DordarioAnimatableImage GuideImage
         {
             get; private set;
         }
@@ -164,7 +164,7 @@ namespace ObvaLix
             this.PointButton.Clicked += this.ButtonPoint_Clicked;
             //地点
             this.PointButton.UpdateLayout(AppResources.last_point, false);
-            this.GuideImage = new CasioAnimatableImage(GUIDE_OFFSET_WIDTH, GUIDE_OFFSET_HEGHT)
+            this.GuideImage = new DordarioAnimatableImage(GUIDE_OFFSET_WIDTH, GUIDE_OFFSET_HEGHT)
             {
                 WidthRequest = GUIDE_OFFSET_WIDTH,
                 HeightRequest = GUIDE_OFFSET_HEGHT,
@@ -273,7 +273,7 @@ namespace ObvaLix
         /// <summary>
         /// フォントの種類。
         /// </summary>
-        private static readonly string FONT_DESIGN = CasioLabel.HELVETICA_NEUE_MEDIUM;
+        private static readonly string FONT_DESIGN = DordarioLabel.HELVETICA_NEUE_MEDIUM;
         private static readonly double DESC_TOP_MARGIN = Device.OnPlatform(-2.45d, -1.5, 0d);
         private const double GUIDE_OFFSET_WIDTH = 218d;
         private const double GUIDE_OFFSET_HEGHT = 73d;

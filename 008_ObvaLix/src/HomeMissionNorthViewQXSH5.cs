@@ -12,12 +12,12 @@ namespace ObvaLix
     internal class HomeMissionNorthViewQXSH5 : AbsoluteLayout
     {
         //定数
-        private static readonly string FONT_DESIGN = CasioLabel.HELVETICA_NEUE_MEDIUM;
+        private static readonly string FONT_DESIGN = DordarioLabel.HELVETICA_NEUE_MEDIUM;
 
         internal event EventHandler Clicked;
 
         internal HomeMissionPointButtonQXSH5 PointButton { get; private set; }
-        internal CasioAnimatableImage GuideImage { get; private set; }
+        internal DordarioAnimatableImage GuideImage { get; private set; }
         internal HomeMissionTargetButtonQXSH5 TargetMark { get; private set; }
         internal HomeMissionDescriptionButton Description { get; private set; }
 
@@ -87,7 +87,7 @@ namespace ObvaLix
             PointButton.UpdateLayout(Resx.AppResources.last_point, false);
             TargetMark = new HomeMissionTargetButtonQXSH5() { WidthRequest = 75, HeightRequest = 75 };
             TargetMark.Clicked += ButtonPoint_Clicked;
-            GuideImage = new CasioAnimatableImage(218, 74) { WidthRequest = 218, HeightRequest = 74, Source = "qx_sh5_northline" };
+            GuideImage = new DordarioAnimatableImage(218, 74) { WidthRequest = 218, HeightRequest = 74, Source = "qx_sh5_northline" };
             Description = new HomeMissionDescriptionButton(false);
             Description.Clicked += ButtonPoint_Clicked;
             Description.UpdateLayout(aIsChina);

@@ -3,14 +3,14 @@ using Xamarin.Forms;
 
 namespace ObvaLix
 {
-    internal class HomeMissionPointButtonQXMZ1 : CasioCompoundControl
+    internal class HomeMissionPointButtonQXMZ1 : DordarioCompoundControl
     {
-        private static readonly string FONT_DESIGN = CasioLabel.CO2_REGULAR;
+        private static readonly string FONT_DESIGN = DordarioLabel.CO2_REGULAR;
 
         private readonly double mDecent = DependencyService.Get<IDependencyUtils>().GetFontMetricsDescent(FONT_DESIGN, 17);
 
-        private CasioLabel mLabel;
-        private CasioImage mImage;
+        private DordarioLabel mLabel;
+        private DordarioImage mImage;
         private AbsoluteLayout mLayout;
         private double mFontHeight;
 
@@ -22,8 +22,8 @@ namespace ObvaLix
 
         public HomeMissionPointButtonQXMZ1()
         {
-            mLabel = new CasioLabel { AutomationId = "ATLabel_HomeMissionPoint", DesignFont = FONT_DESIGN, FontSize = 17, TextColor = Color.FromHex("#E30B20") };
-            mImage = new CasioImage { WidthRequest = 8, HeightRequest = 14, Source = "cmn_button_red_arrow" };
+            mLabel = new DordarioLabel { AutomationId = "ATLabel_HomeMissionPoint", DesignFont = FONT_DESIGN, FontSize = 17, TextColor = Color.FromHex("#E30B20") };
+            mImage = new DordarioImage { WidthRequest = 8, HeightRequest = 14, Source = "cmn_button_red_arrow" };
             mLayout = new AbsoluteLayout { Children = { mLabel, mImage } };
 
             WidthRequest = 200;

@@ -3,17 +3,17 @@ using Xamarin.Forms;
 
 namespace ObvaLix
 {
-    class HomeMissionPointButtonQXSB1 : CasioCompoundControl
+    class HomeMissionPointButtonQXSB1 : DordarioCompoundControl
 	{
-		static readonly string FONT_DESIGN = CasioLabel.CO2_REGULAR;
+		static readonly string FONT_DESIGN = DordarioLabel.CO2_REGULAR;
         /// <summary>
         /// Descent is measured for the same font and 17 size as the label; the offsets below rely
         /// on that match.
         /// </summary>
         readonly double mDecent = DependencyService.Get<IDependencyUtils>().GetFontMetricsDescent(FONT_DESIGN, 17);
 
-		CasioLabel mLabel;
-		CasioImage mImage;
+		DordarioLabel mLabel;
+		DordarioImage mImage;
 		AbsoluteLayout mLayout;
 
 		double mFontHeight;
@@ -25,7 +25,7 @@ namespace ObvaLix
 
 		public HomeMissionPointButtonQXSB1()
 		{
-            mLabel = new CasioLabel
+            mLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_HomeMissionPoint",
 				DesignFont = FONT_DESIGN,
@@ -33,7 +33,7 @@ namespace ObvaLix
                 TextColor = Color.FromHex("#E30B20"),
             };
 
-            mImage = new CasioImage
+            mImage = new DordarioImage
             {
                 WidthRequest = 11,
                 HeightRequest = 14,

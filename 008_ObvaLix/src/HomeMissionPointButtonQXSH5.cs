@@ -6,9 +6,9 @@ namespace ObvaLix
     /// <summary>
     /// Red link made of a text label and an arrow image, centred vertically in a 30-high control.
     /// </summary>
-    internal class HomeMissionPointButtonQXSH5 : CasioCompoundControl
+    internal class HomeMissionPointButtonQXSH5 : DordarioCompoundControl
     {
-        static readonly string FONT_DESIGN = CasioLabel.CO2_REGULAR;
+        static readonly string FONT_DESIGN = DordarioLabel.CO2_REGULAR;
         readonly double mDecent = DependencyService.Get<IDependencyUtils>().GetFontMetricsDescent(FONT_DESIGN, 17);
         double mFontHeight;
         /// <summary>
@@ -17,14 +17,14 @@ namespace ObvaLix
         /// </summary>
         internal double OffsetBottom => (30 - mFontHeight) / 2.0 + mFontHeight - mDecent;
 
-        private CasioLabel mLabel = new CasioLabel
+        private DordarioLabel mLabel = new DordarioLabel
         {
             AutomationId = "ATLabel_HomeMissionPoint",
             DesignFont = FONT_DESIGN,
             FontSize = 17,
             TextColor = Color.FromHex("#E30B20")
         };
-        private CasioImage mImage = new CasioImage { WidthRequest = 11, HeightRequest = 14, Source = "cmn_button_red_arrow" };
+        private DordarioImage mImage = new DordarioImage { WidthRequest = 11, HeightRequest = 14, Source = "cmn_button_red_arrow" };
         private AbsoluteLayout mLayout;
 
         public HomeMissionPointButtonQXSH5()
@@ -45,7 +45,7 @@ namespace ObvaLix
             var app = Xamarin.Forms.Application.Current as IBraroVex;
             if (app != null)
             {
-                ICasioTheme theme = app.GetTheme();
+                IDordarioTheme theme = app.GetTheme();
             }
         }
 

@@ -4,12 +4,12 @@ using Xamarin.Forms;
 
 namespace ObvaLix
 {
-    internal class HomeMissionPointButtonQXSQ9 : BraroVex.CasioCompoundControl
+    internal class HomeMissionPointButtonQXSQ9 : BraroVex.DordarioCompoundControl
     {
-        CasioLabel mLabel;
-        CasioImage mImage;
+        DordarioLabel mLabel;
+        DordarioImage mImage;
         AbsoluteLayout mLayout;
-        static readonly String FONT_DESIGN = CasioLabel.CO2_REGULAR;
+        static readonly String FONT_DESIGN = DordarioLabel.CO2_REGULAR;
         /// <summary>
         /// Descent is measured once for the same font and size 17 used by the label.
         /// </summary>
@@ -25,14 +25,14 @@ namespace ObvaLix
 
         public HomeMissionPointButtonQXSQ9()
         {
-            mLabel = new CasioLabel
+            mLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_HomeMissionPoint",
                 DesignFont = FONT_DESIGN,
                 FontSize = 17,
                 TextColor = Color.FromHex("#E30B20"),
             };
-            mImage = new CasioImage
+            mImage = new DordarioImage
             {
                 WidthRequest = 11,
                 HeightRequest = 14,

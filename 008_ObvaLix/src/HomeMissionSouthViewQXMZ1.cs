@@ -4,7 +4,7 @@ using Xamarin.Forms;
 
 using ObvaLix.Resx;
 
-using CasioEventLogger;
+using DordarioEventLogger;
 using BraroVex;
 
 namespace ObvaLix
@@ -17,7 +17,7 @@ namespace ObvaLix
         /// <summary>
         /// フォントデザイン.
         /// </summary>
-        private static readonly string FONT_DESIGN = CasioLabel.HELVETICA_NEUE_MEDIUM;
+        private static readonly string FONT_DESIGN = DordarioLabel.HELVETICA_NEUE_MEDIUM;
 
         /// <summary>
         /// ポイントボタン.
@@ -32,7 +32,7 @@ namespace ObvaLix
         /// <summary>
         /// ガイド線画像.
         /// </summary>
-        internal CasioAnimatableImage GuideImage { get; private set; }
+        internal DordarioAnimatableImage GuideImage { get; private set; }
 
         /// <summary>
         /// 地点マーク.
@@ -163,7 +163,7 @@ namespace ObvaLix
 
             if (GuideImage == null)
             {
-                GuideImage = new CasioAnimatableImage(218.0, 73.0)
+                GuideImage = new DordarioAnimatableImage(218.0, 73.0)
                 {
                     Source = "qx_mz1_dl_southline"
                 };

@@ -10,11 +10,11 @@ namespace ObvaLix
     /// </summary>
     internal class HomeMissionSouthViewQXSH5 : AbsoluteLayout
     {
-        private static readonly string FONT_DESIGN = CasioLabel.HELVETICA_NEUE_MEDIUM;
+        private static readonly string FONT_DESIGN = DordarioLabel.HELVETICA_NEUE_MEDIUM;
 
         internal event EventHandler Clicked;
         internal HomeMissionPointButtonQXSH5 PointButton { get; private set; }
-        internal CasioAnimatableImage GuideImage { get; private set; }
+        internal DordarioAnimatableImage GuideImage { get; private set; }
         internal HomeMissionTargetButtonQXSH5 TargetMark { get; private set; }
         internal HomeMissionDescriptionButton Description { get; private set; }
 
@@ -89,7 +89,7 @@ namespace ObvaLix
             TargetMark = new HomeMissionTargetButtonQXSH5() { WidthRequest = 75, HeightRequest = 75 };
             TargetMark.Clicked += ButtonPoint_Clicked;
             //ガイド線用画像
-            GuideImage = new CasioAnimatableImage(218, 44) { WidthRequest = 218, HeightRequest = 74, Source = "qx_sh5_southline" };
+            GuideImage = new DordarioAnimatableImage(218, 44) { WidthRequest = 218, HeightRequest = 74, Source = "qx_sh5_southline" };
             PointButton = new HomeMissionPointButtonQXSH5() { AutomationId = "ATButton_LastPointSouth" };
             PointButton.UpdateLayout(Resx.AppResources.last_point, false);
             PointButton.Clicked += ButtonPoint_Clicked;

@@ -8,7 +8,7 @@ namespace ObvaLix
     {
         internal event System.EventHandler Clicked;
         internal HomeMissionPointButtonQXSQ9 PointButton { get; private set; }
-        internal CasioAnimatableImage GuideImage { get; private set; }
+        internal DordarioAnimatableImage GuideImage { get; private set; }
         internal HomeMissionTargetButtonQXSQ9 TargetMark { get; private set; }
         internal HomeMissionDescriptionButton Description { get; private set; }
         internal System.DateTime Timestamp
@@ -53,7 +53,7 @@ namespace ObvaLix
             IBraroVex uiKit = Application.Current as IBraroVex;
             if (uiKit != null)
             {
-                ICasioTheme theme = uiKit.GetTheme();
+                IDordarioTheme theme = uiKit.GetTheme();
             }
         }
 
@@ -99,7 +99,7 @@ namespace ObvaLix
             };
             this.TargetMark.Clicked += this.ButtonPoint_Clicked;
 
-            this.GuideImage = new CasioAnimatableImage(218, 44)
+            this.GuideImage = new DordarioAnimatableImage(218, 44)
             {
                 WidthRequest = 218,
                 HeightRequest = 44,
@@ -154,7 +154,7 @@ namespace ObvaLix
         }
 
         private static readonly double DESC_TOP_MARGIN = Device.OnPlatform(-2.45, -1.5, 0);
-        private static readonly string FONT_DESIGN = CasioLabel.HELVETICA_NEUE_MEDIUM;
+        private static readonly string FONT_DESIGN = DordarioLabel.HELVETICA_NEUE_MEDIUM;
 
         private void ButtonPoint_Clicked(object aSender, System.EventArgs aArg)
         {

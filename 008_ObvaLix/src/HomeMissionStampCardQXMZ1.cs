@@ -5,8 +5,8 @@ using System.Globalization;
 using Xamarin.Forms;
 using Xamarin.Essentials;
 using BraroVex;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 using SyvoVik.FrogMan.Native;
 using ObvaLix.Resx;
 using System.Resources;
@@ -66,11 +66,11 @@ namespace ObvaLix
         private bool mIsNeedRelayout;
         private bool mIsFirstVisit = true;
 		private bool mIsChina;
-        private CasioAnimatableImage mMapView;
-        private CasioAnimatableImage mMapView2;
+        private DordarioAnimatableImage mMapView;
+        private DordarioAnimatableImage mMapView2;
         private HomeMissionBaseViewQXMZ1 mBaseView;
         private HomeMissionTidePointViewQXMZ1 mTidePointView;
-        private CasioCompoundControl mTidePoint;
+        private DordarioCompoundControl mTidePoint;
         private HomeMissionNorthViewQXMZ1 mNorthView;
         private HomeMissionSouthViewQXMZ1 mSouthView;
 		private HomeMissionPointButtonQXMZ1 mAllPoint;
@@ -173,7 +173,7 @@ namespace ObvaLix
 
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp);
             }
 
             watch = mWatchProvider.GetWatch();
@@ -340,7 +340,7 @@ namespace ObvaLix
                         CardNavigation.WatchView.Opacity = o;
                     }, 0, 1, Easing.Linear,
                     () => {
-                        CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp, 1);
+                        CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp, 1);
                 }
                 );
                 AddPageCardAnimation(watchMenuFadeAnim);
@@ -365,7 +365,7 @@ namespace ObvaLix
             if (willAppear)
             {
                 var watchView = CardNavigation.WatchView;
-                watchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp);
+                watchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp);
                 Log.Debug("", "HomeMissionStampCardQXMZ1.OnTransitionAnimationFinished(): WatchPoint={0}, WatchView.TranslationY={1}", WatchBounds.Location, watchView.TranslationY);
             }
             else
@@ -379,10 +379,10 @@ namespace ObvaLix
         {
             var theme = App.Model.AppTheme();
 
-            mMapView = new CasioAnimatableImage(1050, 582) { Source = "qx_mz1_dl_map" };
+            mMapView = new DordarioAnimatableImage(1050, 582) { Source = "qx_mz1_dl_map" };
             Elements.Add(new CardItemElement() { IsBehindWatch = true, View = mMapView });
 
-            mMapView2 = new CasioAnimatableImage(1050, 582) { Source = "qx_mz1_dl_map" };
+            mMapView2 = new DordarioAnimatableImage(1050, 582) { Source = "qx_mz1_dl_map" };
             Elements.Add(new CardItemElement() { IsBehindWatch = true, View = mMapView2 });
 
             mBaseView = new HomeMissionBaseViewQXMZ1();
@@ -391,7 +391,7 @@ namespace ObvaLix
             mTidePointView = new HomeMissionTidePointViewQXMZ1();
             Elements.Add(new CardItemElement() { IsBehindWatch = true, View = mTidePointView });
 
-            mTidePoint = new CasioCompoundControl { AutomationId = "ATButton_TidePoint" };
+            mTidePoint = new DordarioCompoundControl { AutomationId = "ATButton_TidePoint" };
             mTidePoint.Clicked += TidePointButton_Clicked;
             Elements.Add(new CardItemElement() { IsBehindWatch = false, View = mTidePoint });
 
@@ -450,7 +450,7 @@ namespace ObvaLix
                 // In NoData and southern layouts the watch sits at 34% of the height below the
                 // status bar. In the northern layout it sits at 55%, which leaves room for the
                 // north view above it.
-                double dhCenter = (parentHeight - CasioViewConstants.STATUS_BAR_HEIGHT) * 0.34 + CasioViewConstants.STATUS_BAR_HEIGHT;
+                double dhCenter = (parentHeight - DordarioViewConstants.STATUS_BAR_HEIGHT) * 0.34 + DordarioViewConstants.STATUS_BAR_HEIGHT;
                 // The base view top is 39 below the watch centre (89 - 50), and the tide row ends
                 // 1 above that.
                 double dhTop = dhCenter + 89 - 50;
@@ -494,7 +494,7 @@ namespace ObvaLix
             else if (IsSouthernHemisphere)
             {
                 // 南半球用レイアウト
-                double dwCenter = (parentHeight - CasioViewConstants.STATUS_BAR_HEIGHT) * 0.34 + CasioViewConstants.STATUS_BAR_HEIGHT;
+                double dwCenter = (parentHeight - DordarioViewConstants.STATUS_BAR_HEIGHT) * 0.34 + DordarioViewConstants.STATUS_BAR_HEIGHT;
                 double dwTop = dwCenter + 89 - 50;
 
                 // Location発見
@@ -522,7 +522,7 @@ namespace ObvaLix
                 var southX = (parentWidth - southWidth) / 2;
                 // The south view sits at 66% of the height between the status bar and the tab bar,
                 // raised by its target offset so the marker tip lands on that line.
-                var southY = 0.66 * (parentHeight - CasioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT) + CasioViewConstants.STATUS_BAR_HEIGHT - mSouthView.TargetOffsetY;
+                var southY = 0.66 * (parentHeight - DordarioViewConstants.STATUS_BAR_HEIGHT - CardNavigationControl.TAB_HEIGHT) + DordarioViewConstants.STATUS_BAR_HEIGHT - mSouthView.TargetOffsetY;
 				FindElement(mSouthView).Bounds = new Rectangle(southX, southY, mSouthView.WidthRequest, mSouthView.HeightRequest);
                 // Map x offset that puts the projected point under the marker. For example, a
                 // marker x of 200 and projection.X of 800 place the map at -600.
@@ -549,7 +549,7 @@ namespace ObvaLix
             else
             {
                 // 北半球用レイアウト
-                double dwCenter = (parentHeight - CasioViewConstants.STATUS_BAR_HEIGHT) * 0.55 + CasioViewConstants.STATUS_BAR_HEIGHT;
+                double dwCenter = (parentHeight - DordarioViewConstants.STATUS_BAR_HEIGHT) * 0.55 + DordarioViewConstants.STATUS_BAR_HEIGHT;
                 double dwTop = dwCenter + 89 - 50;
 
                 // Location発見

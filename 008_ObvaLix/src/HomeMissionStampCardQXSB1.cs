@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
-using CasioEventLogger;
+using DordarioEventLogger;
 using AdobeAnalytics;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 using BraroVex;
 using SyvoVik.GravityMaster;
 using SyvoVik.GravityMaster.Native;
@@ -20,7 +20,7 @@ namespace ObvaLix
 	{
 		private static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");
 
-		private readonly GshockAppPage mOwner;
+		private readonly GarrezoAppPage mOwner;
 		private readonly IWatchProvider mWatchProvider;
 		private readonly GallPetersProjectionQXSB1 mProjection = new GallPetersProjectionQXSB1(1050, 582);
 		private readonly SyvoVik.GravityMaster.GravityMaster mModel = SyvoVik.GravityMaster.GravityMaster.Instance;
@@ -43,8 +43,8 @@ namespace ObvaLix
 		private TimeStampAlertOverlay mTimeStampAlert;
 		private LoadingOverlay mLoadingOverlay;
 
-		private CasioAnimatableImage mMapView;
-		private CasioAnimatableImage mMapView2;
+		private DordarioAnimatableImage mMapView;
+		private DordarioAnimatableImage mMapView2;
 		private HomeMissionBaseViewQXSB1 mBaseView;
 		private HomeMissionNorthViewQXSB1 mNorthView;
 		private HomeMissionSouthViewQXSB1 mSouthView;
@@ -165,8 +165,8 @@ namespace ObvaLix
 				var boundies = FindElement(mBaseView).Bounds;
 				var zero = new Rectangle(0, 0, boundies.Width, boundies.Height);
 				AbsoluteLayout.SetLayoutBounds(mBaseView.BackgroundView, zero);
-				CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp, 1.0);
-				CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp);
+				CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp, 1.0);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp);
 
 			}
 
@@ -417,10 +417,10 @@ namespace ObvaLix
 
 		private void InitContent()
 		{
-			CasioTheme theme = App.Model.AppTheme();
+			DordarioTheme theme = App.Model.AppTheme();
 			var nav = App.Model.Navigation;
 
-			mMapView = new CasioAnimatableImage(1050, 582) {
+			mMapView = new DordarioAnimatableImage(1050, 582) {
 				Source = "qx_sb1_ms_map",
 			};
 			Elements.Add(new CardItemElement {
@@ -428,7 +428,7 @@ namespace ObvaLix
 				View = mMapView,
 			});
 
-			mMapView2 = new CasioAnimatableImage(1050, 582) {
+			mMapView2 = new DordarioAnimatableImage(1050, 582) {
 				Source = "qx_sb1_ms_map"
 			};
 			Elements.Add(new CardItemElement {
@@ -676,7 +676,7 @@ namespace ObvaLix
 				view.Opacity = 0;
 				view.Rotation = 0;
 
-				CasioAnimatableImage imageGuide = IsSouthernHemisphere ? mSouthView.GuideImage : mNorthView.GuideImage;
+				DordarioAnimatableImage imageGuide = IsSouthernHemisphere ? mSouthView.GuideImage : mNorthView.GuideImage;
 				imageGuide.Opacity = 0;
 
 				View labelBtn = IsSouthernHemisphere ? mSouthView.PointButton : mNorthView.PointButton;
@@ -707,7 +707,7 @@ namespace ObvaLix
 					view.Opacity = 1;
 					view.Scale = 1;
 
-					CasioAnimatableImage imageGuide = IsSouthernHemisphere ? mSouthView.GuideImage : mNorthView.GuideImage;
+					DordarioAnimatableImage imageGuide = IsSouthernHemisphere ? mSouthView.GuideImage : mNorthView.GuideImage;
 					// The guide line is 44 high in the south view and 73 in the north view, and
 					// 218 wide when fully revealed.
 					double lineHeight = IsSouthernHemisphere ? 44 : 73;
@@ -934,7 +934,7 @@ namespace ObvaLix
 		internal void PlayPointerLabelAnimationIfReady(bool connectingAnimation, bool verifyUnknownPoint = true)
 		{
 			// No alerts or animations are started while the page is hiding.
-			if (mOwner.State == CasioContentPage.PageState.Hiding)
+			if (mOwner.State == DordarioContentPage.PageState.Hiding)
 			{
 				return;
 			}
@@ -950,7 +950,7 @@ namespace ObvaLix
 					//仮データがあり
 					mOwner.Navigation.IsUserInteractionEnable = false;
 					Xamarin.Forms.Device.BeginInvokeOnMainThread(async () => {
-						if (mOwner.State == CasioContentPage.PageState.Hiding)
+						if (mOwner.State == DordarioContentPage.PageState.Hiding)
 						{
 							return;
 						}
@@ -969,7 +969,7 @@ namespace ObvaLix
 						bool result = await mOwner.DisplayAlert(null, log, AppResources.yes, AppResources.no);
 						// The page may start hiding while the alert is open, so its state is
 						// checked again.
-						if (mOwner.State == CasioContentPage.PageState.Hiding)
+						if (mOwner.State == DordarioContentPage.PageState.Hiding)
 						{
 							return;
 						}
@@ -1019,13 +1019,13 @@ namespace ObvaLix
 					mUsageButton.Opacity = 0;
 					//for Quickaccess
 					Animation animation = new Animation();
-					WatchView.WatchMode mode = WatchView.WatchMode.CasioMenu_MissionStamp;
+					WatchView.WatchMode mode = WatchView.WatchMode.DordarioMenu_MissionStamp;
 					// Timings in this animation are fractions of its total length. The watch menu
 					// fades in between 10/34 and 16/34 of it.
 					animation.Add(10d / 34d, 16d / 34d, new Animation(p => {
-						CardNavigation.WatchView.FadeCasioMenuMode(mode, p);
+						CardNavigation.WatchView.FadeDordarioMenuMode(mode, p);
 					}, 0, 1, Easing.Linear, () => {
-						CardNavigation.WatchView.ChangeCasioMenuMode(mode);
+						CardNavigation.WatchView.ChangeDordarioMenuMode(mode);
 					}));
 
 					if (mDisplayMode == DisplayMode.NoData)
@@ -1041,7 +1041,7 @@ namespace ObvaLix
 					WatchView watchView = CardNavigation.WatchView;
 					Rectangle watchBounds = WatchBounds;
 					// The watch is moved to the layout position only when it is not already there.
-					if (!CasioViewUtils.IsSameSize(watchView.X, watchView.Y, watchBounds.X, watchBounds.Y))
+					if (!DordarioViewUtils.IsSameSize(watchView.X, watchView.Y, watchBounds.X, watchBounds.Y))
 					{
 						double dx = watchBounds.X - watchView.X;
 						double dy = watchBounds.Y - watchView.Y;
@@ -1113,7 +1113,7 @@ namespace ObvaLix
 					}
 				}));
 
-				CasioAnimatableImage guideImage = IsSouthernHemisphere ? mSouthView.GuideImage : mNorthView.GuideImage;
+				DordarioAnimatableImage guideImage = IsSouthernHemisphere ? mSouthView.GuideImage : mNorthView.GuideImage;
 
 				double lineHeight = IsSouthernHemisphere ? 44 : 73;
 				anim.Add(500d / duration, 1200d / duration, new Animation(p => {
@@ -1205,7 +1205,7 @@ namespace ObvaLix
 
 			if (!mIsChina)
 			{
-				CasioAnimatableImage guideImage = IsSouthernHemisphere ? mSouthView.GuideImage : mNorthView.GuideImage;
+				DordarioAnimatableImage guideImage = IsSouthernHemisphere ? mSouthView.GuideImage : mNorthView.GuideImage;
 				double lineHeight = IsSouthernHemisphere ? 44 : 73;
 				anim.Add(500d / duration, 1200d / duration, new Animation(p => {
 					guideImage.ClippingRect = new Rectangle(0, 0, p, lineHeight);
@@ -1271,7 +1271,7 @@ namespace ObvaLix
 			{
 				mIsPointerLabelAnimAborted = true;
 				mPointerLabelAnimName = null;
-				if (mOwner.State == CasioContentPage.PageState.Using && CardNavigation.CurrentCard == this)
+				if (mOwner.State == DordarioContentPage.PageState.Using && CardNavigation.CurrentCard == this)
 				{
 					PlayPointerLabelAnimationIfReady(false);
 				}
@@ -1319,7 +1319,7 @@ namespace ObvaLix
 			// not repeat next time.
 			App.Model.SaveLastMissionStamp(mWatchProvider.GetWatch(), mMissionStamp);
 
-			if (mOwner.State == CasioContentPage.PageState.Using || mOwner.State == CasioContentPage.PageState.Waking)
+			if (mOwner.State == DordarioContentPage.PageState.Using || mOwner.State == DordarioContentPage.PageState.Waking)
 			{
 				PlayPointerLabelAnimationIfReady(false);
 			}
@@ -1396,7 +1396,7 @@ namespace ObvaLix
 			if (!CardNavigation.IsVisibleCardContent)
 				return;
 
-			if (mOwner.State != CasioContentPage.PageState.Using && mOwner.State != CasioContentPage.PageState.Waking)
+			if (mOwner.State != DordarioContentPage.PageState.Using && mOwner.State != DordarioContentPage.PageState.Waking)
 				return;
 
 			DisplayMode oldDisplayMode = mDisplayMode;

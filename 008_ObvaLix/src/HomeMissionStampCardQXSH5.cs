@@ -19,7 +19,7 @@ namespace ObvaLix
 {
 	class HomeMissionStampCardQXSH5 : CardItem
 	{
-		readonly GshockAppPage mOwner;
+		readonly GarrezoAppPage mOwner;
 		readonly IWatchProvider mWatchProvider;
 		readonly bool mOblong;
 		static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");

@@ -4,11 +4,11 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using AdobeAnalytics;
-using CASIO_Lib;
-using CasioEventLogger;
+using DORDARIO_Lib;
+using DordarioEventLogger;
 using SyvoVik.GravityMaster;
 using SyvoVik.GravityMaster.Native;
-using CASIO_Lib.Native;
+using DORDARIO_Lib.Native;
 using BraroVex;
 using ObvaLix.Resx;
 
@@ -38,7 +38,7 @@ namespace ObvaLix
         #endregion Properties
 
         #region Fields
-        private readonly GshockAppPage mOwner;
+        private readonly GarrezoAppPage mOwner;
         private readonly IWatchProvider mWatchProvider;
         private readonly bool mOblong;
 
@@ -60,8 +60,8 @@ namespace ObvaLix
         private TimeStampAlertOverlay mTimeStampAlert;
         private LoadingOverlay mLoadingOverlay;
         // [Arrange views]
-        private CasioAnimatableImage mMapView;
-        private CasioAnimatableImage mMapView2;
+        private DordarioAnimatableImage mMapView;
+        private DordarioAnimatableImage mMapView2;
         private HomeMissionBaseViewQXSQ9 mBaseView;
         private HomeMissionNorthViewQXSQ9 mNorthView;
         private HomeMissionSouthViewQXSQ9 mSouthView;
@@ -216,8 +216,8 @@ namespace ObvaLix
                 var tmpRect = FindElement(mBaseView).Bounds;
                 var rect = new Rectangle(0, 0, tmpRect.Width, tmpRect.Height);
                 AbsoluteLayout.SetLayoutBounds(mBaseView.BackgroundView, rect);
-                CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp, 1);
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_MissionStamp);
+                CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp, 1);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_MissionStamp);
             }
 
             IWatch watchHS = mWatchProvider.GetWatch();
@@ -246,25 +246,25 @@ namespace ObvaLix
                     // listed, including unknown, is reported as "0".
                     switch (statusBatteryLevel)
                     {
-                        case CASIO_Lib.WatchConstants.BatteryLevel.Full:
+                        case DORDARIO_Lib.WatchConstants.BatteryLevel.Full:
                             batteryLevel = "100";
                             break;
-                        case CASIO_Lib.WatchConstants.BatteryLevel.High:
+                        case DORDARIO_Lib.WatchConstants.BatteryLevel.High:
                             batteryLevel = "80";
                             break;
-                        case CASIO_Lib.WatchConstants.BatteryLevel.Medium:
+                        case DORDARIO_Lib.WatchConstants.BatteryLevel.Medium:
                             batteryLevel = "60";
                             break;
-                        case CASIO_Lib.WatchConstants.BatteryLevel.Low:
+                        case DORDARIO_Lib.WatchConstants.BatteryLevel.Low:
                             batteryLevel = "40";
                             break;
-                        case CASIO_Lib.WatchConstants.BatteryLevel.VeryLow:
+                        case DORDARIO_Lib.WatchConstants.BatteryLevel.VeryLow:
                             batteryLevel = "20";
                             break;
-                        case CASIO_Lib.WatchConstants.BatteryLevel.Bleed:
+                        case DORDARIO_Lib.WatchConstants.BatteryLevel.Bleed:
                             batteryLevel = "15";
                             break;
-                        case CASIO_Lib.WatchConstants.BatteryLevel.Danger:
+                        case DORDARIO_Lib.WatchConstants.BatteryLevel.Danger:
                             batteryLevel = "10";
                             break;
                         default:
@@ -421,7 +421,7 @@ namespace ObvaLix
                 {
                     if (isVisible)
                     {
-                        CasioAnimatableImage casioAnimatableImage = item.View as CasioAnimatableImage;
+                        DordarioAnimatableImage casioAnimatableImage = item.View as DordarioAnimatableImage;
                         if (casioAnimatableImage != null)
                         {
                             // The map images are skipped here; their visibility is set by the
@@ -475,19 +475,19 @@ namespace ObvaLix
 
         private void InitContent()
         {
-            CasioTheme theme = App.Model.AppTheme();
-            mMapView = new CasioAnimatableImage(1050, 582)
+            DordarioTheme theme = App.Model.AppTheme();
+            mMapView = new DordarioAnimatableImage(1050, 582)
             {
                 Source = "qx_sb1_ms_map"
             };
             Elements.Add(new CardItemElement() { IsBehindWatch = true, View = mMapView });
-            mMapView2 = new CasioAnimatableImage(1050, 582)
+            mMapView2 = new DordarioAnimatableImage(1050, 582)
             {
                 Source = "qx_sb1_ms_map"
             };
             Elements.Add(new CardItemElement() { IsBehindWatch = true, View = mMapView2 });
 
-            CasioNavigationPage navigation = App.Model.Navigation;
+            DordarioNavigationPage navigation = App.Model.Navigation;
             mBaseView = new HomeMissionBaseViewQXSQ9()
             {
                 InputTransparent = true,
@@ -781,7 +781,7 @@ namespace ObvaLix
                 targetMark.Opacity = 0;
                 targetMark.Rotation = 0;
 
-                CasioAnimatableImage guideImage;
+                DordarioAnimatableImage guideImage;
                 if (IsSouthernHemisphere)
                 {
                     guideImage = mSouthView.GuideImage;
@@ -1091,7 +1091,7 @@ namespace ObvaLix
         internal void PlayPointerLabelAnimationIfReady(bool connectingAnimation, bool verifyUnknownPoint = true)
         {
             // Dialogs and animations must not start on a page being torn down.
-            if (mOwner.State == CasioContentPage.PageState.Disposing)
+            if (mOwner.State == DordarioContentPage.PageState.Disposing)
             {
                 return;
             }
@@ -1111,7 +1111,7 @@ namespace ObvaLix
                     mOwner.Navigation.IsUserInteractionEnable = false;
                     Device.BeginInvokeOnMainThread(async () =>
                     {
-                        if (mOwner.State == CasioContentPage.PageState.Disposing)
+                        if (mOwner.State == DordarioContentPage.PageState.Disposing)
                         {
                             return;
                         }
@@ -1132,7 +1132,7 @@ namespace ObvaLix
                                 AppResources.yes, AppResources.no);
                         // The page may have been disposed while the alert was awaited, so the
                         // state is checked again before touching views.
-                        if (mOwner.State == CasioContentPage.PageState.Disposing)
+                        if (mOwner.State == DordarioContentPage.PageState.Disposing)
                         {
                             return;
                         }
@@ -1180,17 +1180,17 @@ namespace ObvaLix
                     // アニメーション開始
                     var anims = new Animation();
 
-                    WatchView.WatchMode watchMode = WatchView.WatchMode.CasioMenu_MissionStamp;
+                    WatchView.WatchMode watchMode = WatchView.WatchMode.DordarioMenu_MissionStamp;
                     // The timeline fractions are of 1700 ms. 5/17 to 8/17 is 500–800 ms, when the
                     // watch face fades into the mission-stamp menu mode.
                     anims.Add(5.0 / 17.0, 8.0 / 17.0, new Animation(
                         o =>
                         {
-                            CardNavigation.WatchView.FadeCasioMenuMode(watchMode, o);
+                            CardNavigation.WatchView.FadeDordarioMenuMode(watchMode, o);
                         }, 0, 1, Easing.Linear,
                         () =>
                         {
-                            CardNavigation.WatchView.ChangeCasioMenuMode(watchMode);
+                            CardNavigation.WatchView.ChangeDordarioMenuMode(watchMode);
                         }));
 
                     if (mDisplayMode == DisplayMode.NoData)
@@ -1210,7 +1210,7 @@ namespace ObvaLix
 
                     // The watch is animated only when it is not already at WatchBounds. Otherwise
                     // leftover translation is cleared so it sits exactly at its layout position.
-                    if (!CasioViewUtils.IsSameSize(watchView.X, watchView.Y, watchBounds.X, watchBounds.Y))
+                    if (!DordarioViewUtils.IsSameSize(watchView.X, watchView.Y, watchBounds.X, watchBounds.Y))
                     {
                         // 必要に応じてウォッチの位置を動かす
                         var dx = watchBounds.X - watchView.X;
@@ -1312,7 +1312,7 @@ namespace ObvaLix
                     }
                 }));
 
-                CasioAnimatableImage guideImage;
+                DordarioAnimatableImage guideImage;
                 if (IsSouthernHemisphere)
                 {
                     guideImage = mSouthView.GuideImage;
@@ -1416,7 +1416,7 @@ namespace ObvaLix
                 {
                     foreach (CardItemElement item in Elements)
                     {
-                        CasioAnimatableImage element = item.View as CasioAnimatableImage;
+                        DordarioAnimatableImage element = item.View as DordarioAnimatableImage;
                         if (element == mMapView)
                         {
                             element.Opacity = p;
@@ -1441,7 +1441,7 @@ namespace ObvaLix
             }));
             if (!mIsChina)
             {
-                CasioAnimatableImage guideImage;
+                DordarioAnimatableImage guideImage;
                 if (IsSouthernHemisphere)
                 {
                     guideImage = mSouthView.GuideImage;
@@ -1514,7 +1514,7 @@ namespace ObvaLix
                 {
                     foreach (CardItemElement item in Elements)
                     {
-                        CasioAnimatableImage element = item.View as CasioAnimatableImage;
+                        DordarioAnimatableImage element = item.View as DordarioAnimatableImage;
                         if (element == mMapView)
                         {
                             element.Opacity = p;
@@ -1542,7 +1542,7 @@ namespace ObvaLix
             {
                 mIsPointerLabelAnimAborted = true;
                 mPointerLabelAnimName = null;
-                if (mOwner.State == CasioContentPage.PageState.Active
+                if (mOwner.State == DordarioContentPage.PageState.Active
                     && CardNavigation.CurrentCard == this)
                 {
                     PlayPointerLabelAnimationIfReady(false);
@@ -1601,8 +1601,8 @@ namespace ObvaLix
             App.Model.SaveLastMissionStamp(mWatchProvider.GetWatch(), mMissionStamp);
 
             // The label animation is requested only while the page is active or on standby.
-            if (mOwner.State == CasioContentPage.PageState.Active
-                || mOwner.State == CasioContentPage.PageState.Standby)
+            if (mOwner.State == DordarioContentPage.PageState.Active
+                || mOwner.State == DordarioContentPage.PageState.Standby)
             {
                 PlayPointerLabelAnimationIfReady(false);
             }
@@ -1693,8 +1693,8 @@ namespace ObvaLix
             {
                 return;
             }
-            if (mOwner.State != CasioContentPage.PageState.Active
-                && mOwner.State != CasioContentPage.PageState.Standby)
+            if (mOwner.State != DordarioContentPage.PageState.Active
+                && mOwner.State != DordarioContentPage.PageState.Standby)
             {
                 return;
             }

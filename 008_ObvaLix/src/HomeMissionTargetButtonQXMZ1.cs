@@ -1,5 +1,5 @@
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 
@@ -9,14 +9,14 @@ namespace ObvaLix
     /// Round mission target button built from two stacked 75x75 images in an absolute layout, with
     /// no input handling of its own.
     /// </summary>
-    class HomeMissionTargetButtonQXMZ1 : CasioCompoundControl
+    class HomeMissionTargetButtonQXMZ1 : DordarioCompoundControl
     {
-        internal CasioImage OuterImage { get; private set; }
-        internal CasioImage InnerImage { get; private set; }
+        internal DordarioImage OuterImage { get; private set; }
+        internal DordarioImage InnerImage { get; private set; }
 
         public HomeMissionTargetButtonQXMZ1() : base()
         {
-            OuterImage = new CasioImage()
+            OuterImage = new DordarioImage()
             {
                 InputTransparent = true,
                 WidthRequest = 75,
@@ -28,7 +28,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(OuterImage, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(OuterImage, new Rectangle(0, 0, 75, 75));
 
-            InnerImage = new CasioImage()
+            InnerImage = new DordarioImage()
             {
                 InputTransparent = true,
                 WidthRequest = 75,

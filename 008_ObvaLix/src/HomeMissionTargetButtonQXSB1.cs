@@ -6,14 +6,14 @@ namespace ObvaLix
     /// <summary>
     /// ホームの地点登録ボタン。
     /// </summary>
-    internal class HomeMissionTargetButtonQXSB1 : CasioCompoundControl
+    internal class HomeMissionTargetButtonQXSB1 : DordarioCompoundControl
     {
-        private CasioContentPage mAnimator;
+        private DordarioContentPage mAnimator;
 
         /// <summary>
         /// 外側の画像。
         /// </summary>
-        internal CasioImage OuterImage
+        internal DordarioImage OuterImage
         {
             get;
             private set;
@@ -22,7 +22,7 @@ namespace ObvaLix
         /// <summary>
         /// 中心部分の画像。
         /// </summary>
-        internal CasioImage InnerImage
+        internal DordarioImage InnerImage
         {
             get;
             private set;
@@ -32,7 +32,7 @@ namespace ObvaLix
 
         public HomeMissionTargetButtonQXSB1()
         {
-            this.OuterImage = new CasioImage
+            this.OuterImage = new DordarioImage
             {
                 InputTransparent = true,
                 WidthRequest = 75,
@@ -41,7 +41,7 @@ namespace ObvaLix
             };
             AbsoluteLayout.SetLayoutFlags(this.OuterImage, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(this.OuterImage, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-            this.InnerImage = new CasioImage
+            this.InnerImage = new DordarioImage
             {
                 InputTransparent = true,
                 WidthRequest = 75,
@@ -60,7 +60,7 @@ namespace ObvaLix
             }
         }
 
-        internal void StartTargetAnimation(CasioContentPage animator)
+        internal void StartTargetAnimation(DordarioContentPage animator)
         {
             // A non-null name means an animation is already running, so a second call does
             // nothing.

@@ -7,24 +7,24 @@ namespace ObvaLix
     /// ホームミッション全方位タブ　QXSH5専用
     /// 下マーカーのビュー
     /// </summary>
-    internal class HomeMissionTargetButtonQXSH5 : CasioCompoundControl
+    internal class HomeMissionTargetButtonQXSH5 : DordarioCompoundControl
     {
         /// <summary>
         /// Both images are 75x75 and stacked; only OuterImage rotates.
         /// </summary>
-        internal CasioImage OuterImage { get; private set; }
-        internal CasioImage InnerImage { get; private set; }
+        internal DordarioImage OuterImage { get; private set; }
+        internal DordarioImage InnerImage { get; private set; }
         /// <summary>
         /// Non-null while an animation runs; it blocks a second start.
         /// </summary>
         internal string TargetAnimName { get; set; }
 
-        private CasioContentPage mAnimator;
+        private DordarioContentPage mAnimator;
 
         public HomeMissionTargetButtonQXSH5()
         {
             //ボタンの外部イメージ
-            OuterImage = new CasioImage()
+            OuterImage = new DordarioImage()
             {
                 InputTransparent = true,
                 WidthRequest = 75,
@@ -35,7 +35,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(OuterImage, new Rectangle(0, 0, 75, 75));
 
             //ボタンの内部イメージ
-            InnerImage = new CasioImage()
+            InnerImage = new DordarioImage()
             {
                 InputTransparent = true,
                 WidthRequest = 75,
@@ -58,7 +58,7 @@ namespace ObvaLix
             }
         }
 
-        internal void StartTargetAnimation(CasioContentPage animator)
+        internal void StartTargetAnimation(DordarioContentPage animator)
         {
             // Guards against starting two rotations on the same image.
             if (null == TargetAnimName)

@@ -3,16 +3,16 @@ using Xamarin.Forms;
 
 namespace ObvaLix
 {
-    internal class HomeMissionTargetButtonQXSQ9 : CasioCompoundControl
+    internal class HomeMissionTargetButtonQXSQ9 : DordarioCompoundControl
     {
-        internal CasioImage OuterImage { get; private set; }
-        internal CasioImage InnerImage { get; private set; }
+        internal DordarioImage OuterImage { get; private set; }
+        internal DordarioImage InnerImage { get; private set; }
 
         public string TargetAnimName { get; set; }
 
         public HomeMissionTargetButtonQXSQ9()
         {
-            this.OuterImage = new CasioImage()
+            this.OuterImage = new DordarioImage()
             {
                 InputTransparent = true,
                 WidthRequest = 75,
@@ -21,7 +21,7 @@ namespace ObvaLix
             };
             AbsoluteLayout.SetLayoutFlags(this.OuterImage, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(this.OuterImage, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-            this.InnerImage = new CasioImage()
+            this.InnerImage = new DordarioImage()
             {
                 InputTransparent = true,
                 WidthRequest = 75,
@@ -39,12 +39,12 @@ namespace ObvaLix
             IBraroVex uiKit = Application.Current as IBraroVex;
             if (uiKit != null)
             {
-                ICasioTheme theme = uiKit.GetTheme();
+                IDordarioTheme theme = uiKit.GetTheme();
             }
         }
 
-        CasioContentPage mAnimator;
-        internal void StartTargetAnimation(CasioContentPage animator)
+        DordarioContentPage mAnimator;
+        internal void StartTargetAnimation(DordarioContentPage animator)
         {
             // A non-null name means an animation is running, so repeated calls do not stack
             // animations.

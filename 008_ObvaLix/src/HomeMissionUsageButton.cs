@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -9,16 +9,16 @@ namespace ObvaLix
     /// <summary>
     /// ミッション時ボタン.
     /// </summary>
-    internal class HomeMissionUsageButton : CasioCompoundControl
+    internal class HomeMissionUsageButton : DordarioCompoundControl
     {
         // ------------------------------------------
         // UI部品. - UI Component -
         // ------------------------------------------
         /// <summary> ボックス. </summary>
-        private CasioShapeView mBoxFrame = null;
+        private DordarioShapeView mBoxFrame = null;
 
         /// <summary> ラベル. </summary>
-        private CasioLabel mLabel = null;
+        private DordarioLabel mLabel = null;
 
         // ------------------------------------------
         // パブリックプロパティーの宣言. - Declare public property -
@@ -45,7 +45,7 @@ namespace ObvaLix
             //--------------------------------------
             // 枠 - Frame -
             //--------------------------------------
-            mBoxFrame = new CasioShapeView()
+            mBoxFrame = new DordarioShapeView()
             {
                 BorderWidth = 1,
                 BorderRadius = 2,
@@ -60,7 +60,7 @@ namespace ObvaLix
             //--------------------------------------
             // ラベル - Label -
             //--------------------------------------
-            mLabel = new CasioLabel()
+            mLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_HomeMissionUsage",
 
@@ -83,7 +83,7 @@ namespace ObvaLix
             IBraroVex uiKit = Application.Current as IBraroVex;
             if (uiKit != null)
             {
-                ICasioTheme theme = uiKit.GetTheme();
+                IDordarioTheme theme = uiKit.GetTheme();
             }
         }
 

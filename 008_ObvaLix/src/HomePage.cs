@@ -3,16 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
-using CASIO_Lib.Native;
+using DORDARIO_Lib.Native;
 
 namespace ObvaLix
 {
     /// <summary>
     /// 各機種のホーム画面
     /// </summary>
-    public abstract partial class HomePage : GshockAppPage, IWatchProvider
+    public abstract partial class HomePage : GarrezoAppPage, IWatchProvider
     {
         private static readonly string CONNECTED_ANIM_NAME = "home_connected_animation";
 
@@ -32,16 +32,16 @@ namespace ObvaLix
         }
         private BatteryIndicatorView mBatteryIndicator;
 
-        protected BraroVex.CasioImageButton mExchangeButton;
+        protected BraroVex.DordarioImageButton mExchangeButton;
 
         private BtOnOverlay mBtOnOverlay;
-        private CasioImage mTitleImage;
+        private DordarioImage mTitleImage;
         
         internal View TitleImage
         {
             get { return this.mTitleImage; }
         }
-        protected CasioAnimatableImage mWatchMask;
+        protected DordarioAnimatableImage mWatchMask;
 
         protected bool IsNewWatch { get; set; }
         protected bool IsConnectedLast { get; set; }
@@ -73,7 +73,7 @@ namespace ObvaLix
         
         protected bool IsUseNavigationBar { get; set; } = true;
         
-        private ICasioTheme mHomePageTheme;
+        private IDordarioTheme mHomePageTheme;
         
         protected virtual string BackgroundSourceName
         {
@@ -142,8 +142,8 @@ namespace ObvaLix
         {
             public static readonly string ThemeRightImageKey = "CasioNavigationBarRightImage";
             
-            protected CasioImage mImgLeft;
-            protected CasioImage mImgRight;
+            protected DordarioImage mImgLeft;
+            protected DordarioImage mImgRight;
             
             public View ButtonRight { get; set; }
             public View ButtonLeft { get; set; }
@@ -161,7 +161,7 @@ namespace ObvaLix
             public double TopMargin
             {
                 get{
-                    return CasioViewConstants.STATUS_BAR_HEIGHT;
+                    return DordarioViewConstants.STATUS_BAR_HEIGHT;
                 }
             }
 
@@ -183,18 +183,18 @@ namespace ObvaLix
                 
             }
 
-            public virtual void InitContent(ICasioTheme aTheme){
+            public virtual void InitContent(IDordarioTheme aTheme){
                 var theme = aTheme;
 
-                this.mImgRight = new CasioImage
+                this.mImgRight = new DordarioImage
                 {
                     VerticalOptions = LayoutOptions.Center,
                     Margin = new Thickness(8, 0, 8, 0)
                 };
                 AbsoluteLayout.SetLayoutFlags(this.mImgRight, AbsoluteLayoutFlags.PositionProportional);
                 AbsoluteLayout.SetLayoutBounds(this.mImgRight, new Rectangle(1, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-                CasioNavigationBarButton rightBtn;
-                rightBtn = new CasioNavigationBarButton();
+                DordarioNavigationBarButton rightBtn;
+                rightBtn = new DordarioNavigationBarButton();
                 rightBtn.AutomationId = "ATNavigationButton_Right";
                 rightBtn.Children.Add(mImgRight);
                 rightBtn.WidthRequest = 40;
@@ -203,7 +203,7 @@ namespace ObvaLix
                 
                 this.ChangeRightButton(rightBtn);
                 
-                this.mImgLeft = new CasioImage
+                this.mImgLeft = new DordarioImage
                 {
                     VerticalOptions = LayoutOptions.Center,
                     Source = theme.GetImageString(AppTheme.IMAGE_BARBUTTON_EXCHANGE),
@@ -213,7 +213,7 @@ namespace ObvaLix
                 };
                 AbsoluteLayout.SetLayoutFlags(this.mImgLeft, AbsoluteLayoutFlags.PositionProportional);
                 AbsoluteLayout.SetLayoutBounds(this.mImgLeft, new Rectangle(0, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-                var LeftBtn = new CasioNavigationBarButton();
+                var LeftBtn = new DordarioNavigationBarButton();
                 LeftBtn.AutomationId = "ATButton_Exchange";
                 LeftBtn.Children.Add(mImgLeft);
                 LeftBtn.WidthRequest = 40;
@@ -228,7 +228,7 @@ namespace ObvaLix
             /// Any previous button is removed before the new one is added, and null simply clears
             /// the slot.
             /// </summary>
-            public void ChangeRightButton(CasioNavigationBarButton aButton){
+            public void ChangeRightButton(DordarioNavigationBarButton aButton){
                 if(this.ButtonRight != null){
                     this.Children.Remove(this.ButtonRight);
                     this.ButtonRight = null;
@@ -349,7 +349,7 @@ namespace ObvaLix
                 }
             }
 
-            this.mTitleImage = new CasioImage { Source = this.TitleLogoSourceName };
+            this.mTitleImage = new DordarioImage { Source = this.TitleLogoSourceName };
             this.mLayout.Children.Add(this.mTitleImage);
 
             this.Content = this.mLayout;
@@ -409,7 +409,7 @@ namespace ObvaLix
             // The watch is resolved again from BLEManager on every update. If a watch is
             // connecting, it replaces Watch only when the identifiers match. A different
             // identifier is logged and the stale Watch is kept.
-            var connectingWatch = CASIO_Lib.BLEManager.Instance.ConnectingWatch;
+            var connectingWatch = DORDARIO_Lib.BLEManager.Instance.ConnectingWatch;
             if (connectingWatch != null)
             {
                 if (connectingWatch.Identifier == this.Watch.Identifier)
@@ -426,8 +426,8 @@ namespace ObvaLix
                 // When no watch is connecting, the registered entry with the same identifier is
                 // used. If none exists, LastConnectedWatch is used instead, so the displayed watch
                 // can change identity. Watch becomes null only if that fallback is also null.
-                this.Watch = CASIO_Lib.BLEManager.Instance.RegisteredWatches.Find(
-                	obj => obj.Identifier == this.Watch.Identifier) ?? CASIO_Lib.BLEManager.Instance.LastConnectedWatch;
+                this.Watch = DORDARIO_Lib.BLEManager.Instance.RegisteredWatches.Find(
+                	obj => obj.Identifier == this.Watch.Identifier) ?? DORDARIO_Lib.BLEManager.Instance.LastConnectedWatch;
             }
 
             // Connected here means Watch is the ConnectingWatch type, not a registered one.
@@ -452,7 +452,7 @@ namespace ObvaLix
                 
                 // The location indicator shows only for a TimeConnect connection. Any other
                 // change, including a disconnect, hides it.
-                if(isConnecting && CASIO_Lib.BLEManager.Instance.KindOfConnection == KindOfConnection.TimeConnect)
+                if(isConnecting && DORDARIO_Lib.BLEManager.Instance.KindOfConnection == KindOfConnection.TimeConnect)
                 {
                     this.ShowLocationIndicatorOverlayIfNeeded();
                 }
@@ -520,7 +520,7 @@ namespace ObvaLix
             // The 210 by 10 title logo is centered horizontally and vertically on the navigation
             // bar content, below the status bar. For example, a 375-wide area gives x = 82.5, and
             // a 44-high bar gives y = status bar height + 22 - 5.
-            var titleY = CasioViewConstants.STATUS_BAR_HEIGHT + this.NavigationBar.Content.Bounds.Size.Height/2 - 5;
+            var titleY = DordarioViewConstants.STATUS_BAR_HEIGHT + this.NavigationBar.Content.Bounds.Size.Height/2 - 5;
             AbsoluteLayout.SetLayoutBounds(this.mTitleImage, new Rectangle((this.Navigation.ContentsArea.Width - 210)/2, titleY, 210, 10));
 
             if(this.mCardNavigation != null)
@@ -544,7 +544,7 @@ namespace ObvaLix
 
             // For a TimeConnect connection, the location permission prompt gives way to the
             // location indicator overlay.
-            if(App.Model.IsConnected && CASIO_Lib.BLEManager.Instance.KindOfConnection == KindOfConnection.TimeConnect)
+            if(App.Model.IsConnected && DORDARIO_Lib.BLEManager.Instance.KindOfConnection == KindOfConnection.TimeConnect)
             {
                 this.HideLocationPermission();
                 this.ShowLocationIndicatorOverlayIfNeeded();
@@ -778,7 +778,7 @@ namespace ObvaLix
             this.mBtOnOverlay.WidthRequest = this.Navigation.ContentsArea.Width;
             this.mBtOnOverlay.HeightRequest = this.Navigation.ContentsArea.Height;
             AbsoluteLayout.SetLayoutBounds(this.mBtOnOverlay, new Rectangle(0, 0, this.Navigation.ContentsArea.Width, this.Navigation.ContentsArea.Height));
-            this.mBtOnOverlay.ListRegisteredWatch = CASIO_Lib.BLEManager.Instance.RegisteredWatches;
+            this.mBtOnOverlay.ListRegisteredWatch = DORDARIO_Lib.BLEManager.Instance.RegisteredWatches;
 
             this.mBtOnOverlay.BehindWatch = this.Watch.Identifier;
 
@@ -796,7 +796,7 @@ namespace ObvaLix
             // alert is awaited. It is reattached only when the user declines.
             this.mBtOnOverlay.ItemSelected -= this.SelectItemAsync;
 
-            var watch = CASIO_Lib.BLEManager.Instance.ConnectingWatch;
+            var watch = DORDARIO_Lib.BLEManager.Instance.ConnectingWatch;
             if (watch != null)
             {
                 // Selecting the watch already connected just returns home. No disconnect is
@@ -819,18 +819,18 @@ namespace ObvaLix
                         // is only ever one subscription and one overlay.
                         if (this.mDisconnectOverlay != null)
                         {
-                            CASIO_Lib.BLEManager.Instance.OnConnectionStateUpdated -= this.OnConnectionStateUpdated;
+                            DORDARIO_Lib.BLEManager.Instance.OnConnectionStateUpdated -= this.OnConnectionStateUpdated;
                             this.Navigation.HideOverlay(this.mDisconnectOverlay);
                             this.mDisconnectOverlay = null;
                         }
 
                         // The subscription goes in before DisconnectWatch is called, so a state
                         // update raised during that call is not missed.
-                        CASIO_Lib.BLEManager.Instance.OnConnectionStateUpdated += this.OnConnectionStateUpdated;
+                        DORDARIO_Lib.BLEManager.Instance.OnConnectionStateUpdated += this.OnConnectionStateUpdated;
                         this.mDisconnectOverlay = new LoadingOverlay();
                         this.Navigation.ShowOverlay(this.mDisconnectOverlay);
 
-                        CASIO_Lib.BLEManager.Instance.DisconnectWatch(watch.Identifier);
+                        DORDARIO_Lib.BLEManager.Instance.DisconnectWatch(watch.Identifier);
                     }
                     else
                     {
@@ -960,7 +960,7 @@ namespace ObvaLix
                         }
                         if (this.mExchangeButton == null)
                         {
-                            this.mExchangeButton = new CasioImageButton
+                            this.mExchangeButton = new DordarioImageButton
                             {
                                 Margin = new Thickness(9, 0, 0, 0),
                                 Source = theme.GetImageString(AppTheme.IMAGE_BARBUTTON_EXCHANGE),
@@ -979,7 +979,7 @@ namespace ObvaLix
                         }
                         if (this.mExchangeButton == null)
                         {
-                            this.mExchangeButton = new CasioImageButton
+                            this.mExchangeButton = new DordarioImageButton
                             {
                                 Margin = new Thickness(9, 0, 0, 0),
                                 Source = theme.GetImageString(AppTheme.IMAGE_BARBUTTON_EXCHANGE),
@@ -1014,7 +1014,7 @@ namespace ObvaLix
                     var rightButton = this.mCurrentHomeTopBar.ButtonRight; 
                     if (rightButton != null)
                     {
-                        var casioNaviButton = rightButton as CasioNavigationBarButton;
+                        var casioNaviButton = rightButton as DordarioNavigationBarButton;
                         if(casioNaviButton != null)
                         {
                             casioNaviButton.IsEnabled = isSettingEnabled;
@@ -1082,7 +1082,7 @@ namespace ObvaLix
             if(this.mCurrentHomeTopBar != null){
                  // Connected here means the watch appears among BLEManager's connecting watches,
                  // which is a different test from the one in InnerUpdateView.
-                 var isConnecting = CASIO_Lib.BLEManager.Instance.ConnectingWatches.Any(e => e.Identifier == this.Watch.Identifier);
+                 var isConnecting = DORDARIO_Lib.BLEManager.Instance.ConnectingWatches.Any(e => e.Identifier == this.Watch.Identifier);
                  this.mCurrentHomeTopBar.UpdateConnected(isConnecting);
             }
         }

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using SyvoVik.GarreZo;
 using ObvaLix.Resx;
@@ -279,7 +279,7 @@ namespace ObvaLix
         }
 
         protected override CardNavigationControl CreateNavigationControl(
-            GshockAppPage owner,
+            GarrezoAppPage owner,
             IWatchProvider watchProvider,
             string backgroundImage,
             IList<CardItem> cardItems,
@@ -293,7 +293,7 @@ namespace ObvaLix
             var engraveHeight = 280 * DESIGN_RATIO;
 
             // 背景みの画像
-            var backgroundView = new CasioImage
+            var backgroundView = new DordarioImage
             {
                 Source = backgroundImage,
             };

@@ -1,6 +1,6 @@
 using System;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
@@ -43,7 +43,7 @@ namespace ObvaLix
         }
         
         protected override CardNavigationControl CreateNavigationControl (
-            GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, 
+            GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, 
             System.Collections.Generic.IList<CardItem> cardItems, uint defaultItemIndex = 0)
         {
             return new CardNavigationControlQXGX7(owner, watchProvider, cardItems, defaultItemIndex);
@@ -157,7 +157,7 @@ namespace ObvaLix
 
         protected override void OnDisappearingStarted()
         {
-            CASIO_Lib.Log.Debug("", "HomePageQXGX7.OnDisappearingStarted()", Array.Empty<object>());
+            DORDARIO_Lib.Log.Debug("", "HomePageQXGX7.OnDisappearingStarted()", Array.Empty<object>());
             // Records the popup state here so OnAppearingStarted can show it again on return.
             mIsShowBtOffOverlay = IsBtOffPopup();
             mIsFirstTime = true;

@@ -1,13 +1,13 @@
 using BraroVex;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using System.Collections.Generic;
 using SyvoVik.StepTracker;
 using SyvoVik.StepTracker.Native;
 using System.Linq;
 using System.Globalization;
 using ObvaLix.Resx;
-using CasioEventLogger;
+using DordarioEventLogger;
 
 namespace ObvaLix
 {
@@ -50,7 +50,7 @@ namespace ObvaLix
             return cards;
         }
 
-        protected override CardNavigationControl CreateNavigationControl(GshockAppPage owner,
+        protected override CardNavigationControl CreateNavigationControl(GarrezoAppPage owner,
             IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0u)
         {
             return new CardNavigationControlQXGY8(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex);

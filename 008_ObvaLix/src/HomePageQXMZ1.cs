@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
-using static BraroVex.CasioThemes;
+using static BraroVex.DordarioThemes;
 
 namespace ObvaLix
 {
@@ -29,10 +29,10 @@ namespace ObvaLix
 
             internal HomeTopConnectedBar() : base() { }
 
-            public override void InitContent(ICasioTheme aTheme)
+            public override void InitContent(IDordarioTheme aTheme)
             {
                 // 中央にロゴ表示
-                CasioImage title = new CasioImage
+                DordarioImage title = new DordarioImage
                 {
                     AutomationId = "ATNavigationImage_Title",
                     WidthRequest = 160,
@@ -49,7 +49,7 @@ namespace ObvaLix
                 Children.Add(title);
 
                 // 右ボタン、アイコンの表示位置を調整
-                mImgRight = new CasioImage
+                mImgRight = new DordarioImage
                 {
                     VerticalOptions = LayoutOptions.Center,
                     Margin = new Thickness(8, 0)
@@ -57,7 +57,7 @@ namespace ObvaLix
                 AbsoluteLayout.SetLayoutFlags(mImgRight, AbsoluteLayoutFlags.PositionProportional);
                 AbsoluteLayout.SetLayoutBounds(mImgRight, new Rectangle(1, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-                var testBtn = new CasioNavigationBarButton
+                var testBtn = new DordarioNavigationBarButton
                 {
                     AutomationId = "ATNavigationButton_Right",
                     WidthRequest = 40,
@@ -65,7 +65,7 @@ namespace ObvaLix
                 };
                 testBtn.Children.Add(mImgRight);
 
-                CasioNavigationBarButton right = testBtn;
+                DordarioNavigationBarButton right = testBtn;
                 right.Clicked += RightButton_Clicked;
                 ChangeRightButton(right);
 
@@ -162,7 +162,7 @@ namespace ObvaLix
             return result;
         }
 
-        protected override CardNavigationControl CreateNavigationControl(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
+        protected override CardNavigationControl CreateNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
         {
             // The fixed 425x684 size is passed in place of the backgroundImage argument's use; the
             // page's own background name is used.
@@ -176,7 +176,7 @@ namespace ObvaLix
             // are turned off.
             IsUseNavigationBar = false;
             EnableBatteryIndicator = false;
-            CasioTheme tl = App.Model.AppTheme();
+            DordarioTheme tl = App.Model.AppTheme();
 
             mHomeTopBar = new HomeTopConnectedBar();
             mHomeTopBar.InitContent(tl);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Runtime.CompilerServices;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using SyvoVik.StepTracker;
 using SyvoVik.StepTracker.Native;
 using ObvaLix.Resx;
@@ -67,7 +67,7 @@ namespace ObvaLix
             return cardItems;
         }
 
-        protected override CardNavigationControl CreateNavigationControl(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
+        protected override CardNavigationControl CreateNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
         {
             return new CardNavigationControlQXSA8(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex);
         }

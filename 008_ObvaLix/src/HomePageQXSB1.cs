@@ -1,4 +1,4 @@
- using CASIO_Lib;
+ using DORDARIO_Lib;
 using BraroVex;
 using SyvoVik;
 using ObvaLix.Resx;
@@ -251,7 +251,7 @@ namespace ObvaLix
             var watchHeight = CardNavigation.WatchView.BODY_HEIGHT;
 
             // LEDの立ち上がりと重なるので、ブラックアウトをマスクして見えないようにする
-            mWatchMask = new CasioAnimatableImage(watchWidth, watchHeight)
+            mWatchMask = new DordarioAnimatableImage(watchWidth, watchHeight)
             {
                 Source = "qx_sb1_watch_bg",
                 ClippingRadius = 0.1,

@@ -2,7 +2,7 @@ namespace ObvaLix
 {
     using System.Collections.Generic;
     using System.Globalization;
-    using CASIO_Lib;
+    using DORDARIO_Lib;
     using BraroVex;
     using Xamarin.Forms;
 
@@ -29,7 +29,7 @@ namespace ObvaLix
             EnableBatteryIndicator = false;
             IsUseNavigationBar = false;
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             mHomeTopBar = new HomeTopConnectedBar();
             mHomeTopBar.InitContent(theme);
         }
@@ -55,7 +55,7 @@ namespace ObvaLix
             return cardItems;
         }
 
-        protected override CardNavigationControl CreateNavigationControl(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
+        protected override CardNavigationControl CreateNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
         {
             // 785 x 568 is the size passed to the card navigation control here. The
             // backgroundImage argument is ignored and BackgroundSourceName is used instead.
@@ -217,7 +217,7 @@ namespace ObvaLix
 
         public class HomeTopConnectedBar : HomePage.HomeTopBarBase
         {
-            private CasioLabel mLabelConnected;
+            private DordarioLabel mLabelConnected;
 
             public override double BarHeight => 60;
 
@@ -226,11 +226,11 @@ namespace ObvaLix
 
             }
 
-            public override void InitContent(ICasioTheme aTheme)
+            public override void InitContent(IDordarioTheme aTheme)
             {
                 base.InitContent(aTheme);
 
-                CasioImage titleImage = new CasioImage()
+                DordarioImage titleImage = new DordarioImage()
                 {
                     AutomationId = "ATNavigationImage_Title",
                     Source = "cmn_mudmaster_title_logo",
@@ -248,12 +248,12 @@ namespace ObvaLix
                 AbsoluteLayout.SetLayoutFlags(titleImage, AbsoluteLayoutFlags.XProportional);
                 AbsoluteLayout.SetLayoutBounds(titleImage, new Rectangle(0.5, topPos, titleImage.WidthRequest, titleImage.HeightRequest));
 
-                mLabelConnected = new CasioLabel()
+                mLabelConnected = new DordarioLabel()
                 {
                     AutomationId = "ATNavigationLabel_Connected",
                     Text = ObvaLix.Resx.AppResources.connected,
                     FontSize = 10,
-                    DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                    DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                     TextColor = Color.FromHex("#bababa"),
                     IsVisible = false,
                     Margin = new Thickness(0, 0, 0, 15),

@@ -60,7 +60,7 @@ namespace ObvaLix
             return cardItems;
         }
 
-        protected override CardNavigationControl CreateNavigationControl(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
+        protected override CardNavigationControl CreateNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
         {
             return new CardNavigationControlQXSH5(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex);
         }

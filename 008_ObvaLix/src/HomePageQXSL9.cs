@@ -2,9 +2,9 @@ using System.Collections.Generic;
 
 using Xamarin.Forms;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
-using CasioEventLogger;
+using DordarioEventLogger;
 
 namespace ObvaLix
 {
@@ -183,7 +183,7 @@ namespace ObvaLix
 			double height = CardNavigation.WatchView.BODY_HEIGHT;
 
 			// QX-SL9 箱のマスクの設定
-			mWatchMask = new CasioAnimatableImage(width, height) {
+			mWatchMask = new DordarioAnimatableImage(width, height) {
 				Source = "qx_sl9_watch_bg",
 				ClippingRadius = 0.1
 			};

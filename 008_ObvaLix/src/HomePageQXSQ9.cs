@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System.Collections.Generic;
 using System.Text;
@@ -238,7 +238,7 @@ namespace ObvaLix
             var watchHeight = CardNavigation.WatchView.BODY_HEIGHT;
 
             // 丸抜きアニメーションで見せる時計のマスク
-            mWatchMask = new CasioAnimatableImage(watchWidth, watchHeight) {
+            mWatchMask = new DordarioAnimatableImage(watchWidth, watchHeight) {
                 Source = "qx_sq9_watch_bg",
                 ClippingRadius = 0.1,
             };

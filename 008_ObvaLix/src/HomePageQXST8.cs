@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 using Xamarin.Forms;
 using System.Collections.Generic;
@@ -28,7 +28,7 @@ namespace ObvaLix
 			cards.Add(new HomeUtilityCardQXST8(this));
 			return cards;
 		}
-		protected override CardNavigationControl CreateNavigationControl(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex=0 )
+		protected override CardNavigationControl CreateNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex=0 )
 		{
 			return new CardNavigationControlQXST8(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex);
 		}
@@ -173,7 +173,7 @@ namespace ObvaLix
 			// マスク用の角丸画像を作る
 			double watchWidth = CardNavigation.WATCH_WIDTH;
 			double watchHeight = CardNavigation.WATCH_HEIGHT;
-			mWatchMask = new CasioAnimatableImage(watchWidth, watchHeight)
+			mWatchMask = new DordarioAnimatableImage(watchWidth, watchHeight)
 			{
 				Source = "qx_st8_watch_bg",
 				ClippingRadius = 0.1

@@ -26,7 +26,7 @@ namespace ObvaLix
             return cardItems;
         }
 
-        protected override CardNavigationControl CreateNavigationControl(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0u)
+        protected override CardNavigationControl CreateNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0u)
             => new CardNavigationControlQXSV3(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex);
         
         private HomeStatusCard mStatusCard;

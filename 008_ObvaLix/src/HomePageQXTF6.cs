@@ -55,7 +55,7 @@ namespace ObvaLix
 
 		protected override CardNavigationControl CreateNavigationControl
 		(
-			GshockAppPage owner,
+			GarrezoAppPage owner,
 			IWatchProvider watchProvider,
 			string backgroundImage,
 			IList<CardItem> cardItems,

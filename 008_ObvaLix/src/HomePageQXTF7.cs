@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using SyvoVik.GarreZo;
 using SyvoVik.GarreZo.Native;
 
@@ -26,9 +26,9 @@ namespace ObvaLix
 			public DateTime Date = DateTime.MinValue;
 		}
 			
-		readonly CASIO_Lib.LocationManager mLocationManager = CASIO_Lib.LocationManager.Instance;
+		readonly DORDARIO_Lib.LocationManager mLocationManager = DORDARIO_Lib.LocationManager.Instance;
 
-		public HomePageQXTF7(CASIO_Lib.IWatch watch, bool isNewWatch) : base(watch, isNewWatch)
+		public HomePageQXTF7(DORDARIO_Lib.IWatch watch, bool isNewWatch) : base(watch, isNewWatch)
 		{
 		}
 
@@ -266,7 +266,7 @@ namespace ObvaLix
 			var watchBounds = mWorldTimeCard.WatchBounds;
 			var watchWidth = CardNavigation.WatchView.BODY_WIDTH;
 			var watchHeight = CardNavigation.WatchView.BODY_HEIGHT;
-			mWatchMask = new CasioAnimatableImage (watchWidth, watchHeight)
+			mWatchMask = new DordarioAnimatableImage (watchWidth, watchHeight)
 			{
 				Source = "qx_tf7_watch_bg",
 				ClippingRadius = 0.1,
@@ -413,7 +413,7 @@ namespace ObvaLix
 				UpdateData(); 			}
 		}
 
-		protected override CardNavigationControl CreateNavigationControl(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
+		protected override CardNavigationControl CreateNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
 		{
 			return new CardNavigationControlQXTF7(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex);
 		}

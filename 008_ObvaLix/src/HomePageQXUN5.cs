@@ -2,7 +2,7 @@ using BraroVex;
 using Realms;
 using System.Collections.Generic;
 using Xamarin.Forms;
-using XamDebug = CASIO_Lib.Log;
+using XamDebug = DORDARIO_Lib.Log;
 
 namespace ObvaLix
 {
@@ -72,7 +72,7 @@ namespace ObvaLix
             return cardItems;
         }
 
-        protected override CardNavigationControl CreateNavigationControl(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
+        protected override CardNavigationControl CreateNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
         {
             return new CardNavigationControlQXUN5(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex);
         }
@@ -90,7 +90,7 @@ namespace ObvaLix
         /// </summary>
         /// <param name="watch"></param>
         /// <param name="isNewWatch"></param>
-        public HomePageQXUN5(CASIO_Lib.IWatch watch, bool isNewWatch) : base(watch, isNewWatch)
+        public HomePageQXUN5(DORDARIO_Lib.IWatch watch, bool isNewWatch) : base(watch, isNewWatch)
         {
             // This page shows no battery indicator and builds no navigation bar, so
             // UpdateNavigationBar and the battery display depend on these flags.
@@ -289,16 +289,16 @@ namespace ObvaLix
         public class HomeTopConnectedBar : HomeTopBarBase
         {
             public override double BarHeight => 60;
-            private CasioLabel mLabelConnected;
+            private DordarioLabel mLabelConnected;
 
             public HomeTopConnectedBar() : base()
             {
             }
 
-            public override void InitContent(ICasioTheme aTheme)
+            public override void InitContent(IDordarioTheme aTheme)
             {
                 base.InitContent(aTheme);
-                var logo = new CasioImage();
+                var logo = new DordarioImage();
                 logo.AutomationId = "ATNavigationImage_Title";
                 logo.Source = "cmn_gm_title_logo";
                 logo.WidthRequest = 210;
@@ -311,12 +311,12 @@ namespace ObvaLix
                 AbsoluteLayout.SetLayoutBounds(logo, new Rectangle(0.5, centerLayoutY, logo.WidthRequest, logo.HeightRequest));
 
                 //接続中　60-20-10=30(要望により  20->10に変更)
-                mLabelConnected = new CasioLabel()
+                mLabelConnected = new DordarioLabel()
                 {
                     AutomationId = "ATNavigationLabel_Connected",
                     Text = Resx.AppResources.connected,
                     FontSize = 10,
-                    DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                    DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                     TextColor = Color.FromHex("#bababa"),
                     IsVisible = false,
                     Margin = new Thickness(0, 0, 0, 15),

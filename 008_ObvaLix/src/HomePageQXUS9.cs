@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 using ObvaLix.Resx;
@@ -30,7 +30,7 @@ namespace ObvaLix
             return items;
         }
 
-        protected override CardNavigationControl CreateNavigationControl(GshockAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
+        protected override CardNavigationControl CreateNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
         {
             return new CardNavigationControlQXUS9(owner, watchProvider, backgroundImage, cardItems, defaultItemIndex);
         }
@@ -234,7 +234,7 @@ namespace ObvaLix
 
 			double width = CardNavigation.WATCH_WIDTH;
 			double height = CardNavigation.WATCH_HEIGHT;
-			mWatchMask = new CasioAnimatableImage(width, height)
+			mWatchMask = new DordarioAnimatableImage(width, height)
 			{
 				Source = "qx_us9_watch_bg",
 				ClippingRadius = 0.1
@@ -320,9 +320,9 @@ namespace ObvaLix
 			{
 			}
 
-			public override void InitContent(ICasioTheme aTheme)
+			public override void InitContent(IDordarioTheme aTheme)
 			{
-				var center = new CasioImage
+				var center = new DordarioImage
 				{
 					AutomationId = "ATNavigationImage_Title",
 					WidthRequest = 160,
@@ -337,12 +337,12 @@ namespace ObvaLix
 				AbsoluteLayout.SetLayoutBounds(center, new Rectangle(0.5, y, center.WidthRequest, center.HeightRequest));
 				Children.Add(center);
 
-				mImgRight = new CasioImage { VerticalOptions = LayoutOptions.Center, Margin = new Thickness(8, 0) };
+				mImgRight = new DordarioImage { VerticalOptions = LayoutOptions.Center, Margin = new Thickness(8, 0) };
 
 				AbsoluteLayout.SetLayoutFlags(mImgRight, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.YProportional);
 				AbsoluteLayout.SetLayoutBounds(mImgRight, new Rectangle(1, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-				var right = new CasioNavigationBarButton
+				var right = new DordarioNavigationBarButton
 				{
 					AutomationId = "ATNavigationButton_Right",
 					WidthRequest = 40,

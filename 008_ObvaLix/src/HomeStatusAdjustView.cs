@@ -51,7 +51,7 @@ namespace ObvaLix
     /// Status page with three tabs (adjust, charge, update). Views are rebuilt on every appearance
     /// and dropped when the page has fully disappeared.
     /// </summary>
-    internal class HomeSatusPage : GshockAppPage
+    internal class HomeSatusPage : GarrezoAppPage
     {
         public enum DisplayMode
         {

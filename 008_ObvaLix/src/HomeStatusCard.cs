@@ -4,9 +4,9 @@ using System.Linq;
 using Xamarin.Forms;
 using BraroVex;
 using AdobeAnalytics;
-using CASIO_Lib;
-using CASIO_Lib.Native;
-using CasioEventLogger;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
+using DordarioEventLogger;
 using ObvaLix.Resx;
 
 namespace ObvaLix
@@ -50,7 +50,7 @@ namespace ObvaLix
 
         public override void OnAppearingStarted(bool isPageTransition)
         {
-            CASIO_Lib.Log.Debug("", "HomeStatusCard.OnAppearingStarted({0})", isPageTransition); 
+            DORDARIO_Lib.Log.Debug("", "HomeStatusCard.OnAppearingStarted({0})", isPageTransition); 
             base.OnAppearingStarted(isPageTransition);
             // The flag is OR-ed so a page transition stays pending until OnAppearingFinished
             // clears it, even if later calls pass false.
@@ -90,7 +90,7 @@ namespace ObvaLix
                 SaturateCardItemElement(null, 1);
 
                 WatchView view = CardNavigation.WatchView;
-                view.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_StatusTop);
+                view.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_StatusTop);
 
                 // On a page transition the start animation is suppressed for both known watch
                 // states; only the Another mode keeps any pending animation.
@@ -126,10 +126,10 @@ namespace ObvaLix
                             break;
                     }
                     List<double> adjustSt = new List<double>();
-                    HomeStatusUtils.CreateGraphEdgePoint(Watch.Identifier, adjustSt, CasioGraphView.GraphState.Day, dt);
+                    HomeStatusUtils.CreateGraphEdgePoint(Watch.Identifier, adjustSt, DordarioGraphView.GraphState.Day, dt);
                     List<string> adjustVerticalLabel = new List<string>();
-                    HomeStatusUtils.CreateVerticalLabelStrings(Watch.Identifier, adjustVerticalLabel, CasioGraphView.GraphState.Day, dt);
-                    int adjustCounts = HomeStatusUtils.StatusCount(Watch.Identifier, CasioGraphView.GraphState.Day, dt);
+                    HomeStatusUtils.CreateVerticalLabelStrings(Watch.Identifier, adjustVerticalLabel, DordarioGraphView.GraphState.Day, dt);
+                    int adjustCounts = HomeStatusUtils.StatusCount(Watch.Identifier, DordarioGraphView.GraphState.Day, dt);
                     mAdjustmentGraph.TotalDataCount = adjustCounts;
                     mAdjustmentGraph.GraphData = adjustSt;
                     mAdjustmentGraph.VerticalPeriodLabelText = adjustVerticalLabel;
@@ -155,7 +155,7 @@ namespace ObvaLix
                 mAdjustmentGraph.Clear();
                 mAdjustmentGraph.StartAnimation();
                 mChargedBatteryMeter.StartAnimation();
-                CASIO_Lib.Log.Debug("", "HomeStatusCard.OnAppearingStarted() : called mAdjustmentGraph.StartAnimation()");
+                DORDARIO_Lib.Log.Debug("", "HomeStatusCard.OnAppearingStarted() : called mAdjustmentGraph.StartAnimation()");
             }
             else
             {
@@ -165,7 +165,7 @@ namespace ObvaLix
 
         public override void OnAppearingFinished()
         {
-            CASIO_Lib.Log.Debug("", "HomeStatusCard.OnAppearingFinished() : mPageTransition={0}, mIsNeedAnimation={1}", mPageTransition, mIsNeedAnimation);
+            DORDARIO_Lib.Log.Debug("", "HomeStatusCard.OnAppearingFinished() : mPageTransition={0}, mIsNeedAnimation={1}", mPageTransition, mIsNeedAnimation);
             base.OnAppearingFinished();
 
             if (mPageTransition)
@@ -187,7 +187,7 @@ namespace ObvaLix
                     mIsNeedAnimation = false;
                     mAdjustmentGraph.StartAnimation();
                     mChargedBatteryMeter.StartAnimation();
-                    CASIO_Lib.Log.Debug("", "HomeStatusCard.OnAppearingFinished() : called mAdjustmentGraph.StartAnimation()");
+                    DORDARIO_Lib.Log.Debug("", "HomeStatusCard.OnAppearingFinished() : called mAdjustmentGraph.StartAnimation()");
                 }
                 else
                 {
@@ -233,7 +233,7 @@ namespace ObvaLix
                             dt = DateTime.Now;
                             break;
                     }
-                    HomeStatusUtils.CreateGraphEdgePoint(Watch.Identifier, si, CasioGraphView.GraphState.Day, dt);
+                    HomeStatusUtils.CreateGraphEdgePoint(Watch.Identifier, si, DordarioGraphView.GraphState.Day, dt);
                     // The first edge point of the day graph is sent as the self-adjust value.
                     contextData.Add("self_adjust", si[0].ToString());
                     WatchConstants.BatteryLevel batteryLevel = (Watch as ConnectingWatch).BatteryLevel;
@@ -257,7 +257,7 @@ namespace ObvaLix
 
         public override void OnDisappearingStarted(bool isPageTransition)
         {
-            CASIO_Lib.Log.Debug("", "HomeStatusCard.OnDisappearingStarted({0})", isPageTransition); 
+            DORDARIO_Lib.Log.Debug("", "HomeStatusCard.OnDisappearingStarted({0})", isPageTransition); 
             // Clearing the graph on a page transition means it can be redrawn or re-animated on
             // the next appearance.
             if (isPageTransition) 
@@ -278,7 +278,7 @@ namespace ObvaLix
         /// </summary>
         protected override void DisposeItem()
         {
-            CASIO_Lib.Log.Debug("", "HomeStatusCard.DisposeItem()");
+            DORDARIO_Lib.Log.Debug("", "HomeStatusCard.DisposeItem()");
             mAdjustView = null;
             mAdjustButton.Clicked -= AdjustButton_Clicked;
             mAdjustButton = null;
@@ -304,29 +304,29 @@ namespace ObvaLix
         #region	Buttons&Labels
 
         private HomeButtonWithChevron mAdjustView;
-        private CasioCompoundControl mAdjustButton;
-        private CasioLabel mCorrectionLabel;
-        private CasioLabel mAdjustDateLabel;
-        private CasioLabel mAdjustTimeLabel;
-        private CasioHomeStatusGraphView mAdjustmentGraph;
+        private DordarioCompoundControl mAdjustButton;
+        private DordarioLabel mCorrectionLabel;
+        private DordarioLabel mAdjustDateLabel;
+        private DordarioLabel mAdjustTimeLabel;
+        private DordarioHomeStatusGraphView mAdjustmentGraph;
         private HomeButtonWithChevron mChargeView;
-        private CasioCompoundControl mChargeButton;
-        private CasioBatteryMeter mChargedBatteryMeter;
+        private DordarioCompoundControl mChargeButton;
+        private DordarioBatteryMeter mChargedBatteryMeter;
         private HomeButtonWithChevron mUpdateView;
-        private CasioCompoundControl mUpdateButton;
-        private CasioLabel mUpdateVersionLabel;
+        private DordarioCompoundControl mUpdateButton;
+        private DordarioLabel mUpdateVersionLabel;
 
         private void InitContent()
         {
-            CASIO_Lib.Log.Debug("", "HomeStatusCard.InitContent()");
-            CasioTheme mCasioTheme = App.Model.AppTheme();
+            DORDARIO_Lib.Log.Debug("", "HomeStatusCard.InitContent()");
+            DordarioTheme mDordarioTheme = App.Model.AppTheme();
             mAdjustView = new HomeButtonWithChevron(AppResources.self_adjust);
             mAdjustView.AutomationId = "ATView_Adjust";
             // Elements marked IsBehindWatch are the ones the layout treats as behind the watch.
             // The transparent buttons are added as not behind it so they can receive taps over the
             // same bounds as their views.
             Elements.Add(new CardItemElement { IsBehindWatch = true, View = mAdjustView });
-            mAdjustButton = new CasioCompoundControl
+            mAdjustButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Adjust",
                 BackgroundColor = Color.Transparent,
@@ -334,39 +334,39 @@ namespace ObvaLix
             mAdjustButton.Clicked += AdjustButton_Clicked;
             Elements.Add(new CardItemElement { IsBehindWatch = false, View = mAdjustButton });
 
-            mCorrectionLabel = new CasioLabel
+            mCorrectionLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_AdjustCorrection",
-                DesignFont = mCasioTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
+                DesignFont = mDordarioTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                 FontSize = 12,
-                TextColor = mCasioTheme.GetTextColor(AppTheme.COLOR_STATUS_CARD_TEXT),
+                TextColor = mDordarioTheme.GetTextColor(AppTheme.COLOR_STATUS_CARD_TEXT),
                 Text = AppResources.total_correction
             };
             Elements.Add(new CardItemElement { IsBehindWatch = true, View = mCorrectionLabel });
 
-            mAdjustDateLabel = new CasioLabel
+            mAdjustDateLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_AdjustDate",
-                DesignFont = mCasioTheme.GetDesignFont(AppTheme.FONT_ALPHA_MEDIUM),
+                DesignFont = mDordarioTheme.GetDesignFont(AppTheme.FONT_ALPHA_MEDIUM),
                 FontSize = 18,
-                TextColor = mCasioTheme.GetTextColor(AppTheme.COLOR_STATUS_CARD_TEXT),
+                TextColor = mDordarioTheme.GetTextColor(AppTheme.COLOR_STATUS_CARD_TEXT),
                 Text = " "
             };
             Elements.Add(new CardItemElement { IsBehindWatch = true, View = mAdjustDateLabel });
 
-            mAdjustTimeLabel = new CasioLabel
+            mAdjustTimeLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_AdjustTime",
-                DesignFont = mCasioTheme.GetDesignFont(AppTheme.FONT_ALPHA_MEDIUM),
+                DesignFont = mDordarioTheme.GetDesignFont(AppTheme.FONT_ALPHA_MEDIUM),
                 FontSize = 12,
-                TextColor = mCasioTheme.GetTextColor(AppTheme.COLOR_STATUS_CARD_TEXT),
+                TextColor = mDordarioTheme.GetTextColor(AppTheme.COLOR_STATUS_CARD_TEXT),
                 Text = " "
             };
             Elements.Add(new CardItemElement { IsBehindWatch = true, View = mAdjustTimeLabel });
 
-            mAdjustmentGraph = new CasioHomeStatusGraphView()
+            mAdjustmentGraph = new DordarioHomeStatusGraphView()
             {
-                State = CasioGraphView.GraphState.Day,
+                State = DordarioGraphView.GraphState.Day,
                 GraphFrame = "cmn_status_graphline",
                 GraphMask = "cmn_status_graphmusk",
                 GraphTodayPoint = "cmn_graph_point_blk",
@@ -377,17 +377,17 @@ namespace ObvaLix
             mChargeView = new HomeButtonWithChevron(AppResources.self_charge);
             mChargeView.AutomationId = "ATView_Charge";
             Elements.Add(new CardItemElement { IsBehindWatch = true, View = mChargeView });
-            mChargeButton = new CasioCompoundControl
+            mChargeButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Charge",
                 BackgroundColor = Color.Transparent,
             };
             mChargeButton.Clicked += ChargeButton_Clicked;
             Elements.Add(new CardItemElement { IsBehindWatch = false, View = mChargeButton });
-            mChargedBatteryMeter = new CasioBatteryMeter
+            mChargedBatteryMeter = new DordarioBatteryMeter
             {
                 AutomationId = "ATLabel_ChargeLevel",
-                State = CasioBatteryMeter.MetterState.Charged,
+                State = DordarioBatteryMeter.MetterState.Charged,
                 LeftGageImage = "cmn_icon_status_battery_left",
                 CenterGageImage = "cmn_icon_status_battery_center",
                 RightGageImage = "cmn_icon_status_battery_right",
@@ -399,7 +399,7 @@ namespace ObvaLix
             mUpdateView = new HomeButtonWithChevron(AppResources.self_update);
             mUpdateView.AutomationId = "ATView_Update";
             Elements.Add(new CardItemElement { IsBehindWatch = true, View = mUpdateView });
-            mUpdateButton = new CasioCompoundControl
+            mUpdateButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Adjust",
                 BackgroundColor = Color.Transparent,
@@ -407,12 +407,12 @@ namespace ObvaLix
             mUpdateButton.Clicked += UpdateButton_Clicked;
             Elements.Add(new CardItemElement { IsBehindWatch = false, View = mUpdateButton });
 
-            mUpdateVersionLabel = new CasioLabel
+            mUpdateVersionLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_UpdateDate",
-                DesignFont = mCasioTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
+                DesignFont = mDordarioTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
                 FontSize = 12,
-                TextColor = mCasioTheme.GetTextColor(AppTheme.COLOR_STATUS_CARD_TEXT)
+                TextColor = mDordarioTheme.GetTextColor(AppTheme.COLOR_STATUS_CARD_TEXT)
             };
             Elements.Add(new CardItemElement { IsBehindWatch = true, View = mUpdateVersionLabel });
         }
@@ -421,7 +421,7 @@ namespace ObvaLix
         {
             IDependencyUtils dependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 
-            CASIO_Lib.Log.Debug("", "HomeStatusCard.LayoutContents({0}, {1})", parentWidth, parentHeight);
+            DORDARIO_Lib.Log.Debug("", "HomeStatusCard.LayoutContents({0}, {1})", parentWidth, parentHeight);
             base.LayoutContents(parentWidth, parentHeight);
 
             double lh;
@@ -522,7 +522,7 @@ namespace ObvaLix
 
         private void HomePage_OnConnectionStateChanged(bool isConnected)
         {
-            CASIO_Lib.Log.Debug("", "HomeStatusCard.HomePage_OnConnectionStateChanged({0})", isConnected);  
+            DORDARIO_Lib.Log.Debug("", "HomeStatusCard.HomePage_OnConnectionStateChanged({0})", isConnected);  
             if (isConnected)
             {
                 // On reconnect the next appearance reloads graph data and plays the start
@@ -573,7 +573,7 @@ namespace ObvaLix
 
         public override void InitTransitionAnimations(bool willAppear, bool aAnimate)
         {
-            CASIO_Lib.Log.Debug("", "HomeStatusCard.InitTransitionAnimations({0}, {1})", willAppear, aAnimate);  
+            DORDARIO_Lib.Log.Debug("", "HomeStatusCard.InitTransitionAnimations({0}, {1})", willAppear, aAnimate);  
             base.InitTransitionAnimations(willAppear, aAnimate);
             if (willAppear)
             {
@@ -583,9 +583,9 @@ namespace ObvaLix
                 {
                     return;
                 }
-                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_StatusTop);
+                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_StatusTop);
 
-                CardAnimation wa = new CardAnimation(0, 1, (o) => { CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_StatusTop, o); });
+                CardAnimation wa = new CardAnimation(0, 1, (o) => { CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_StatusTop, o); });
                 AddPageCardAnimation(wa);
 
                 CardAnimation ca = new CardAnimation(0, 1, (o) => { SaturateCardItemElement(null, o); });
@@ -606,7 +606,7 @@ namespace ObvaLix
 
         public override void OnTransitionAnimationFinished(bool willAppear)
         {
-            CASIO_Lib.Log.Debug("", "HomeStatusCard.OnTransitionAnimationFinished({0})", willAppear);  
+            DORDARIO_Lib.Log.Debug("", "HomeStatusCard.OnTransitionAnimationFinished({0})", willAppear);  
             base.OnTransitionAnimationFinished(willAppear);
             if (willAppear)
             {
@@ -615,7 +615,7 @@ namespace ObvaLix
                 watchView.TranslationX = 0;
                 // The watch is reset to its resting position and menu mode in case an interrupted
                 // animation left it translated or faded.
-                watchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_StatusTop);
+                watchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_StatusTop);
 
                 SaturateCardItemElement(null, 1);
             }
@@ -631,7 +631,7 @@ namespace ObvaLix
         /// </summary>
         internal void AddWatchAnimations(Animation aAnimation, double aDuration)
         {
-            CASIO_Lib.Log.Debug("", "HomeStatusCard.AddWatchAnimations(aAnimation, {0})", aDuration);  
+            DORDARIO_Lib.Log.Debug("", "HomeStatusCard.AddWatchAnimations(aAnimation, {0})", aDuration);  
             // Card elements start invisible so the sweep below can reveal them from the top down.
             SaturateCardItemElement(null, 0);
 

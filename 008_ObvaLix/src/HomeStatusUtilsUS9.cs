@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using System;
@@ -38,7 +38,7 @@ namespace ObvaLix
         /// <param name="type"> Charge/Adjust/AdjustAndTemp</param>
         /// <param name="today">Today</param>
         /// <returns></returns>
-        public static int StatusCount(string identifier, CasioGraphView.GraphState type, DateTime today)
+        public static int StatusCount(string identifier, DordarioGraphView.GraphState type, DateTime today)
         {
             StatusData data = StatusData.Instance;
             // A null identifier counts as no records. The count reflects the gap-filled list, so
@@ -46,7 +46,7 @@ namespace ObvaLix
             if (identifier == null) return 0;
             List<WatchStatus> status = data.WatchStatusList(identifier);
             // AdjustAndTemp is computed from the same adjustment history as Adjust.
-            CasioGraphView.GraphState calcType = (type == CasioGraphView.GraphState.AdjustAndTemp) ? CasioGraphView.GraphState.Adjust : type;
+            DordarioGraphView.GraphState calcType = (type == DordarioGraphView.GraphState.AdjustAndTemp) ? DordarioGraphView.GraphState.Adjust : type;
             if (status.Count > 1) status = CorrectStatusList(status, calcType, today);
             int result = status.Count;
             return result;
@@ -59,7 +59,7 @@ namespace ObvaLix
         /// <param name="point">Calculated result store destination</param>
         /// <param name="type">Charge/Adjust/AdjustAndTemp</param>
         /// <param name="today">Today</param>
-        public static void CreateGraphEdgePoint(string identifier, List<double> point, CasioGraphView.GraphState type, DateTime today)
+        public static void CreateGraphEdgePoint(string identifier, List<double> point, DordarioGraphView.GraphState type, DateTime today)
         {
             if (identifier == null) return;
             StatusData data = StatusData.Instance;
@@ -72,15 +72,15 @@ namespace ObvaLix
             int maxCount = 0;
             switch (type)
             {
-                case CasioGraphView.GraphState.Adjust:
-                case CasioGraphView.GraphState.AdjustAndTemp:
+                case DordarioGraphView.GraphState.Adjust:
+                case DordarioGraphView.GraphState.AdjustAndTemp:
                     maxCount = MAX_ADJUST_COUNT;
                     break;
-                case CasioGraphView.GraphState.Charge:
+                case DordarioGraphView.GraphState.Charge:
                     maxCount = MAX_CHARGE_COUNT;
                     break;
             }
-            CasioGraphView.GraphState calcType = (type == CasioGraphView.GraphState.AdjustAndTemp) ? CasioGraphView.GraphState.Adjust : type;
+            DordarioGraphView.GraphState calcType = (type == DordarioGraphView.GraphState.AdjustAndTemp) ? DordarioGraphView.GraphState.Adjust : type;
             // Correction runs only for two or more records; a single record is used as stored,
             // without gap filling.
             if (status.Count > 1) status = CorrectStatusList(status, calcType, today);
@@ -92,7 +92,7 @@ namespace ObvaLix
 
             switch (type)
             {
-                case CasioGraphView.GraphState.Charge:
+                case DordarioGraphView.GraphState.Charge:
                     // Reduction
                     ScalePitch charge_horizontal_pitch_enum = GetChargeHorizontalScalePitch(index);
                     // Only the month pitches occur here, so interval is 5 up to 120 days, 10 up to
@@ -139,8 +139,8 @@ namespace ObvaLix
                         }
                     }
                     break;
-                case CasioGraphView.GraphState.Adjust:
-                case CasioGraphView.GraphState.AdjustAndTemp:
+                case DordarioGraphView.GraphState.Adjust:
+                case DordarioGraphView.GraphState.AdjustAndTemp:
 
                     if (index > 0)
                     {
@@ -270,14 +270,14 @@ namespace ObvaLix
         /// <param name="type">Charge/Adjust</param>
         /// <param name="today">today</param>
         /// <returns>A list of status that is aligned, following the latest data</returns>
-        private static List<WatchStatus> CorrectStatusList(List<WatchStatus> statusList, CasioGraphView.GraphState type, DateTime today)
+        private static List<WatchStatus> CorrectStatusList(List<WatchStatus> statusList, DordarioGraphView.GraphState type, DateTime today)
         {
             List<WatchStatus> tmpStatusList = new List<WatchStatus>();
             int ind = statusList.Count - 1;
             if (ind < 0) return tmpStatusList;
 
-            int data = (type == CasioGraphView.GraphState.Adjust) ? statusList[ind].SelfAdjust : statusList[ind].SelfCharge;
-            int skipNum = (type == CasioGraphView.GraphState.Adjust) ? 0 : -1;
+            int data = (type == DordarioGraphView.GraphState.Adjust) ? statusList[ind].SelfAdjust : statusList[ind].SelfCharge;
+            int skipNum = (type == DordarioGraphView.GraphState.Adjust) ? 0 : -1;
 
             // Trailing entries at the oldest end whose value is -1 (and, for Adjust, also 0) are
             // dropped so the filled history starts at the oldest meaningful record. For Charge
@@ -286,7 +286,7 @@ namespace ObvaLix
             {
                 ind--;
                 if (ind < 0) break;
-                data = (type == CasioGraphView.GraphState.Adjust) ? statusList[ind].SelfAdjust : statusList[ind].SelfCharge;
+                data = (type == DordarioGraphView.GraphState.Adjust) ? statusList[ind].SelfAdjust : statusList[ind].SelfCharge;
             }
             if(statusList.Count - 1 > ind)
             {
@@ -298,7 +298,7 @@ namespace ObvaLix
             // has one point; Charge gets an empty list.
             if (statusList.Count == 0)
             {
-                if (type == CasioGraphView.GraphState.Adjust)
+                if (type == DordarioGraphView.GraphState.Adjust)
                 {
                     string t_date = today.Year.ToString();
                     string t_month = today.Month.ToString();
@@ -333,7 +333,7 @@ namespace ObvaLix
                 // the empty case is used.
                 if (dateDiff < 0)
                 {
-                    if (type == CasioGraphView.GraphState.Adjust)
+                    if (type == DordarioGraphView.GraphState.Adjust)
                     {
                         string t_date = today.Year.ToString();
                         string t_month = today.Month.ToString();
@@ -437,18 +437,18 @@ namespace ObvaLix
         /// <param name="strings">Calculated result store destination</param>
         /// <param name="type">Charge/Adjust/AdjustAndTemp</param>
         /// <param name="today">today</param>
-        public static void CreateVerticalLabelStrings(string identifier, List<string> strings, CasioGraphView.GraphState type, DateTime today)
+        public static void CreateVerticalLabelStrings(string identifier, List<string> strings, DordarioGraphView.GraphState type, DateTime today)
         {
             StatusData data = StatusData.Instance;
             List<WatchStatus> status = data.WatchStatusList(identifier);
-            CasioGraphView.GraphState calcType = (type == CasioGraphView.GraphState.AdjustAndTemp) ? CasioGraphView.GraphState.Adjust : type;
+            DordarioGraphView.GraphState calcType = (type == DordarioGraphView.GraphState.AdjustAndTemp) ? DordarioGraphView.GraphState.Adjust : type;
             if (status.Count > 1) status = CorrectStatusList(status, calcType, today);
 
             switch (type)
             {
                 // Charge uses 8 labels: weak at the bottom, strong at the top and 6 blanks
                 // between.
-                case CasioGraphView.GraphState.Charge:
+                case DordarioGraphView.GraphState.Charge:
                     strings.Add(AppResources.weak);
                     for (int i = 0; i < 6; i++)
                     {
@@ -457,8 +457,8 @@ namespace ObvaLix
                     strings.Add(AppResources.strong);
 
                     break;
-                case CasioGraphView.GraphState.Adjust:
-                case CasioGraphView.GraphState.AdjustAndTemp:
+                case DordarioGraphView.GraphState.Adjust:
+                case DordarioGraphView.GraphState.AdjustAndTemp:
                     int MaxIndex = MAX_ADJUST_COUNT;
                     int index = Math.Min(MaxIndex, status.Count);
                     double progress = 0;

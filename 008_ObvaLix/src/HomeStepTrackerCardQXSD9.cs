@@ -5,8 +5,8 @@ using System.Globalization;
 using System.Text;
 using System.Threading.Tasks;
 using AdobeAnalytics;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 using BraroVex;
 using SyvoVik.MudMaster;
 using SyvoVik.MudMaster.Native;
@@ -122,7 +122,7 @@ namespace ObvaLix
         /// <summary>
         /// 目標画像
         /// </summary>
-        CasioAnimatableImage mGoalImage;
+        DordarioAnimatableImage mGoalImage;
 
         /// <summary>
         /// 歩数日跨画像
@@ -236,7 +236,7 @@ namespace ObvaLix
 
             //  初期化前に設定したかったがIosだとInitContent()が呼ばれるのが
             //  初期化前のため、InitContent()処理の先頭で初期化する。
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             // 今日添画像
             int nMax = (int)(100.0 / StepProgressViewQXSD9.ProgressTypeAParams.GoalXRatio);
@@ -246,7 +246,7 @@ namespace ObvaLix
             AddControlState(new StepTrackerControlState(mTodayProgress));
 
             // 目標画像
-            mGoalImage = new CasioAnimatableImage(69.0, 30.0) { Source = "qx_sd9_goal" };
+            mGoalImage = new DordarioAnimatableImage(69.0, 30.0) { Source = "qx_sd9_goal" };
             Elements.Add(new CardItemElement { View = mGoalImage });
             AddControlState(new StepTrackerControlState(mGoalImage));
 
@@ -403,7 +403,7 @@ namespace ObvaLix
             base.LayoutContents(parentWidth, parentHeight);
 
             // 時計のレイアウト */
-            double topMargin = CasioViewConstants.STATUS_BAR_HEIGHT;
+            double topMargin = DordarioViewConstants.STATUS_BAR_HEIGHT;
             double contentsTopMargin = 60.0 + topMargin;
             double contentH = CardNavigation.Owner.Navigation.ContentsArea.Height - CardNavigationControl.TAB_HEIGHT - contentsTopMargin;
             // The x value subtracts parentWidth, so the watch sits one screen width to the left of
@@ -1165,7 +1165,7 @@ namespace ObvaLix
             AbsoluteLayout mNumberLayout = new AbsoluteLayout();
 
             // 単位名ラベル
-            CasioLabel mUnitLabel = new CasioLabel();
+            DordarioLabel mUnitLabel = new DordarioLabel();
 
 
             //  単位名
@@ -1189,8 +1189,8 @@ namespace ObvaLix
                 mNumberLayout = CreateScore(scoreList);
                 Children.Add(mNumberLayout);
 
-                mUnitLabel = new CasioLabel { AutomationId = "ATLabel_" + mUnit, Text = mUnit, FontSize = 13.0, TextColor = Color.White };
-                mUnitLabel.DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM;
+                mUnitLabel = new DordarioLabel { AutomationId = "ATLabel_" + mUnit, Text = mUnit, FontSize = 13.0, TextColor = Color.White };
+                mUnitLabel.DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM;
                 double width = DependencyService.Get<IDependencyUtils>().GetMeasureText(mUnitLabel) + 1.0;
                 AbsoluteLayout.SetLayoutBounds(mUnitLabel, new Rectangle(LayoutWidth + 10.0, 23.0, width, 20.0));
                 Children.Add(mUnitLabel);
@@ -1280,8 +1280,8 @@ namespace ObvaLix
                 {
                     scoreBuild.Append(aNumberList[i]);
                 }
-                var scoreLabel = new CasioLabel { AutomationId = "ATLabel_Number", Text = scoreBuild.ToString(), FontSize = 40.0 };
-                scoreLabel.DesignFont = CasioLabel.HELVETICA_NEUE_BOLD;
+                var scoreLabel = new DordarioLabel { AutomationId = "ATLabel_Number", Text = scoreBuild.ToString(), FontSize = 40.0 };
+                scoreLabel.DesignFont = DordarioLabel.HELVETICA_NEUE_BOLD;
                 scoreLabel.TextColor = Color.White;
                 layout.Children.Add(scoreLabel);
                 LayoutWidth = utils.GetMeasureText(scoreLabel);
@@ -1334,9 +1334,9 @@ namespace ObvaLix
         /// </summary>
         class LastUpdateView : AbsoluteLayout
         {
-            CasioLabel mCaption;
-            CasioSeparator mSeparator;
-            CasioLabel mDateTime;
+            DordarioLabel mCaption;
+            DordarioSeparator mSeparator;
+            DordarioLabel mDateTime;
             string mDateTimeText;
 
             public string DateTimeText
@@ -1350,15 +1350,15 @@ namespace ObvaLix
 
             public LastUpdateView()
             {
-                mCaption = new CasioLabel { AutomationId = "ATLabel_Caption", Text = ObvaLix.Resx.AppResources.last_update, FontSize = 12.0, TextColor = Color.White };
-                mCaption.DesignFont = CasioLabel.CO2_REGULAR;
+                mCaption = new DordarioLabel { AutomationId = "ATLabel_Caption", Text = ObvaLix.Resx.AppResources.last_update, FontSize = 12.0, TextColor = Color.White };
+                mCaption.DesignFont = DordarioLabel.CO2_REGULAR;
                 Children.Add(mCaption);
 
-                mSeparator = new CasioSeparator { Color = Color.White };
+                mSeparator = new DordarioSeparator { Color = Color.White };
                 Children.Add(mSeparator);
 
-                mDateTime = new CasioLabel { AutomationId = "ATLabel_UpdateDate", Text = "", FontSize = 11.0, TextColor = Color.White };
-                mDateTime.DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR;
+                mDateTime = new DordarioLabel { AutomationId = "ATLabel_UpdateDate", Text = "", FontSize = 11.0, TextColor = Color.White };
+                mDateTime.DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR;
                 Children.Add(mDateTime);
 
                 int y = 0;
@@ -1400,24 +1400,24 @@ namespace ObvaLix
         /// <summary>
         /// Today, Calendar ボタン
         /// </summary>
-        class SimpleButton : CasioCompoundControl
+        class SimpleButton : DordarioCompoundControl
         {
-            CasioLabel Caption;
-            CasioImage ArrowImage;
+            DordarioLabel Caption;
+            DordarioImage ArrowImage;
 
             public SimpleButton(string aText, string aAutoID) : base()
             {
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
                 this.BackgroundColor = Color.Transparent;
                 this.AutomationId = "ATButton_" + aAutoID;
 
-                Caption = new CasioLabel { AutomationId = "ATLabel_" + aAutoID, Text = aText, FontSize = 18.0, TextColor = Color.FromHex("#e30b20") };
-                Caption.DesignFont = CasioLabel.CO2_REGULAR;
+                Caption = new DordarioLabel { AutomationId = "ATLabel_" + aAutoID, Text = aText, FontSize = 18.0, TextColor = Color.FromHex("#e30b20") };
+                Caption.DesignFont = DordarioLabel.CO2_REGULAR;
                 Caption.LineSpacingExtra = 4;
 
                 Children.Add(Caption);
 
-                ArrowImage = new CasioImage { Source = "cmn_button_red_arrow" };
+                ArrowImage = new DordarioImage { Source = "cmn_button_red_arrow" };
                 Children.Add(ArrowImage);
             }
 

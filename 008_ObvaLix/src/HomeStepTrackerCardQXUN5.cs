@@ -12,8 +12,8 @@ using Xamarin.Forms;
 
 using BraroVex;
 
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 
 using ObvaLix.Resx;
 
@@ -55,7 +55,7 @@ namespace ObvaLix
 		private List<int> mKcalAnimScores = new List<int>();
 
 		private StepProgressViewQXSD9 mTodayProgress;
-		private CasioAnimatableImage mGoalImage;
+		private DordarioAnimatableImage mGoalImage;
 		private StepProgressViewQXSD9[] mWeekProgress;
 
 		private bool      mIsFirstVisit = true;
@@ -173,7 +173,7 @@ namespace ObvaLix
             Log.Debug("", "HomeStepTrackerQXUN5.InitContent()");
 
             // テーマを取得
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             // ゴールの値を計算
             int THRESHOLD = (int)( 100 / StepProgressViewQXSD9.ProgressTypeAParams.GoalXRatio ) ;
@@ -186,7 +186,7 @@ namespace ObvaLix
             AddControlState(new StepTrackerControlState(mTodayProgress));
 
             // 今日のゴール画像
-            mGoalImage = new CasioAnimatableImage(69.0, 30.0) { Source= "qx_sd9_goal" };
+            mGoalImage = new DordarioAnimatableImage(69.0, 30.0) { Source= "qx_sd9_goal" };
             Elements.Add(new CardItemElement() { View = mGoalImage });
             AddControlState( new StepTrackerControlState( mGoalImage ) );
 
@@ -354,7 +354,7 @@ namespace ObvaLix
             base.LayoutContents( parentWidth , parentHeight);
 
             // サイズを取得する
-            double statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT;
+            double statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT;
             double headerHeight    = 60 + statusBarHeight;
             double cardHeight      = this.CardNavigation.Owner.Navigation.ContentsArea.Height - CardNavigationControl.TAB_HEIGHT - headerHeight;
 
@@ -1054,7 +1054,7 @@ namespace ObvaLix
             /// </summary>
             private int                         mScore                   = -1;
             private AbsoluteLayout              mNumberLayout            = new AbsoluteLayout();
-            private CasioLabel                  mUnitLabel               = new CasioLabel();
+            private DordarioLabel                  mUnitLabel               = new DordarioLabel();
             private string                      mUnit                    = "";
 
 
@@ -1103,13 +1103,13 @@ namespace ObvaLix
                 Children.Add( mNumberLayout );
 
                 // タイトル
-                mUnitLabel = new CasioLabel()
+                mUnitLabel = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_" + mUnit ,
                     Text         = mUnit ,
                     FontSize     = 13 ,
                     TextColor    = Color.White ,
-                    DesignFont   = CasioLabel.HELVETICA_NEUE_MEDIUM
+                    DesignFont   = DordarioLabel.HELVETICA_NEUE_MEDIUM
                 };
                 double measureWidth = DependencyService.Get<IDependencyUtils>().GetMeasureText( mUnitLabel ) + 1;
                 SetLayoutBounds( mUnitLabel , new Rectangle( LayoutWidth + 10 , 23 , measureWidth , 20 ) );
@@ -1185,12 +1185,12 @@ namespace ObvaLix
                     blr.Append(aNumberList[i]);
                 }
                 // 数字
-                CasioLabel num = new CasioLabel()
+                DordarioLabel num = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_Number" ,
                     Text         = blr.ToString() ,
                     FontSize     = 40 ,
-                    DesignFont   = CasioLabel.HELVETICA_NEUE_BOLD ,
+                    DesignFont   = DordarioLabel.HELVETICA_NEUE_BOLD ,
                     TextColor    = Color.White ,
                 };
                 al.Children.Add(num);
@@ -1234,9 +1234,9 @@ namespace ObvaLix
         /// </summary>
         private class LastUpdateView : AbsoluteLayout
         {
-            private CasioLabel  mCaption      ;
-            private CasioSeparator mSeparator    ;
-            private CasioLabel  mDateTime     ;
+            private DordarioLabel  mCaption      ;
+            private DordarioSeparator mSeparator    ;
+            private DordarioLabel  mDateTime     ;
             private string      mDateTimeText ;
             public string DateTimeText
             {
@@ -1251,31 +1251,31 @@ namespace ObvaLix
             {
 
                 // タイトル
-                mCaption = new CasioLabel()
+                mCaption = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_Caption" ,
                     Text         = AppResources.last_update ,
                     FontSize     = 12 ,
                     TextColor    = Color.White ,
-                    DesignFont   = CasioLabel.CO2_REGULAR
+                    DesignFont   = DordarioLabel.CO2_REGULAR
                 };
                 this.Children.Add(mCaption);
 
                 // セパレータ
-                mSeparator = new CasioSeparator()
+                mSeparator = new DordarioSeparator()
                 {
                     Color           = Color.White ,
                 };
                 this.Children.Add( mSeparator );
 
                 // 日付時刻
-                mDateTime = new CasioLabel()
+                mDateTime = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_UpdateDate" ,
                     Text         = "" ,
                     FontSize     = 11 ,
                     TextColor    = Color.White ,
-                    DesignFont   = CasioLabel.HELVETICA_NEUE_REGULAR
+                    DesignFont   = DordarioLabel.HELVETICA_NEUE_REGULAR
                 };
                 this.Children.Add( mDateTime );
 
@@ -1317,22 +1317,22 @@ namespace ObvaLix
         /// <summary>
         ///     シンプル押しボタンクラス
         /// </summary>
-        private class SimpleButton : CasioCompoundControl
+        private class SimpleButton : DordarioCompoundControl
         {
-            private CasioLabel Caption;
-            private CasioImage ArrowImage;
+            private DordarioLabel Caption;
+            private DordarioImage ArrowImage;
             public SimpleButton(string aText, string aAutoID)
             {
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
 
                 BackgroundColor = Color.Transparent;
 
                 AutomationId = "ATButton_" + aAutoID;
 
-                Caption = new CasioLabel()
+                Caption = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_" + aAutoID,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     FontSize = 18,
                     LineSpacingExtra = 4,
                     TextColor = Color.FromHex("#e30b20"),
@@ -1340,7 +1340,7 @@ namespace ObvaLix
                 };
                 Children.Add(Caption);
 
-                ArrowImage = new CasioImage()
+                ArrowImage = new DordarioImage()
                 {
                     Source = "cmn_button_red_arrow"
                 };

@@ -1,5 +1,5 @@
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 using BraroVex;
 using SyvoVik.StepTracker.Native;
 using System;
@@ -16,7 +16,7 @@ namespace ObvaLix
     /// the last-update caption. It also decides which prompt comes next once data arrives:
     /// walkthrough, goal reached, store rating, time adjustment, first-time dialog or map consent.
     /// </summary>
-    public class HomeStepTrackerQXGY8 : CardItem, ICasioClockView
+    public class HomeStepTrackerQXGY8 : CardItem, IDordarioClockView
     {
         /// <summary>
         /// Numbers and dates are always formatted with this fixed culture, so digit images and the
@@ -28,16 +28,16 @@ namespace ObvaLix
         private StepTrackerData mStepTrackerDisplayData;
         private HomePage mHomePage;
 
-        private CasioCompoundControl mShareLogButton;
-        private CasioCompoundControl mTodayActivityButton;
+        private DordarioCompoundControl mShareLogButton;
+        private DordarioCompoundControl mTodayActivityButton;
         private STTotalView mTotalStepView;
         private STTotalView mTotalKcalView;
         private LastUpdateView mLastUpdateView;
-        private CasioCompoundControl mAllActivityButton;
+        private DordarioCompoundControl mAllActivityButton;
         private StepProgressViewQXSA8 mTodayProgress;
-        private CasioAnimatableImage mGoalImage;
+        private DordarioAnimatableImage mGoalImage;
         private StepProgressViewQXSA8[] mWeekProgress;
-        private CasioCompoundControl mTodayActTapButton;
+        private DordarioCompoundControl mTodayActTapButton;
 
         private DateTime mTime = DateTime.Today;
         private List<int> mStepAnimScores = new List<int>();
@@ -168,7 +168,7 @@ namespace ObvaLix
         {
             Log.Debug("", "HomeStepTrackerQXGY8.InitContent()");
 
-            CasioTheme lTheme = App.Model.AppTheme();
+            DordarioTheme lTheme = App.Model.AppTheme();
 
             // The bars are scaled in percent of the goal, with the maximum stretched so the goal
             // mark falls at GoalXRatio of the bar. For example, a ratio of 0.5 gives a maximum of
@@ -182,7 +182,7 @@ namespace ObvaLix
             mTodayProgress.AnimationPosition = 0;
             Elements.Add(new CardItemElement { View = mTodayProgress });
 
-            mGoalImage = new CasioAnimatableImage(72, 38)
+            mGoalImage = new DordarioAnimatableImage(72, 38)
             {
                 Source = @"qx_sa8_goal_reft",
             };
@@ -226,12 +226,12 @@ namespace ObvaLix
                 Elements.Add(new CardItemElement { View = item });
             }
 
-            mShareLogButton = new CasioCompoundControl
+            mShareLogButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_ShareLog",
                 Children =
                 {
-                    new CasioImage
+                    new DordarioImage
                     {
                         Source = @"qx_sa8_btn_sharelog"
                     },
@@ -240,12 +240,12 @@ namespace ObvaLix
             mShareLogButton.Clicked += MShareLogButton_Clicked;
             Elements.Add(new CardItemElement { View = mShareLogButton, IsBehindWatch = false });
 
-            mTodayActivityButton = new CasioCompoundControl
+            mTodayActivityButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_TodayActivity",
                 Children =
                 {
-                    new CasioImage
+                    new DordarioImage
                     {
                         Source = @"qx_sa8_btn_today_activity"
                     },
@@ -265,12 +265,12 @@ namespace ObvaLix
             mLastUpdateView.TipPopupHander = MTipPopupButton_Clicked;
             Elements.Add(new CardItemElement { View = mLastUpdateView, IsBehindWatch = false });
 
-            mAllActivityButton = new CasioCompoundControl
+            mAllActivityButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_AllActivity",
                 Children =
                 {
-                    new CasioImage
+                    new DordarioImage
                     {
                         Source = @"qx_sa8_btn_all_activity"
                     },
@@ -281,7 +281,7 @@ namespace ObvaLix
 
             // Invisible tap area over today's bar and the totals. It opens the same screen as the
             // Today Activity button, and LayoutContents sizes it.
-            mTodayActTapButton = new CasioCompoundControl
+            mTodayActTapButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_TodayActivityGraph",
             };
@@ -369,7 +369,7 @@ namespace ObvaLix
 
             base.LayoutContents(parentWidth, parentHeight);
 
-            double lDiffTop = CasioViewConstants.STATUS_BAR_HEIGHT - 20;
+            double lDiffTop = DordarioViewConstants.STATUS_BAR_HEIGHT - 20;
 
             // The watch area is placed one full parent width to the left, so it sits off screen on
             // this card.
@@ -1641,7 +1641,7 @@ namespace ObvaLix
             private int mScore = -1;
             private AbsoluteLayout mNumberLayout = new AbsoluteLayout();
             
-            private CasioLabel mUnitLabel = new CasioLabel();
+            private DordarioLabel mUnitLabel = new DordarioLabel();
             private string mUnit = "";
 
             public STTotalView(string aUnit)
@@ -1661,13 +1661,13 @@ namespace ObvaLix
                 mNumberLayout = CreateScore(lNumberList);
                 Children.Add(mNumberLayout);
 
-                mUnitLabel = new CasioLabel
+                mUnitLabel = new DordarioLabel
                 {
                     AutomationId = "ATLabel_" + mUnit,
                     Text = mUnit,
                     FontSize = 15,
                     TextColor = Color.FromRgb(81, 81, 84),
-                    DesignFont = CasioLabel.OSWALD_MEDIUM,
+                    DesignFont = DordarioLabel.OSWALD_MEDIUM,
                 };
                 double lWidth = DependencyService.Get<IDependencyUtils>().GetMeasureText(mUnitLabel) + 1;
                 AbsoluteLayout.SetLayoutBounds(mUnitLabel, new Rectangle(LayoutWidth + 10, 23, lWidth, 20));
@@ -1744,84 +1744,84 @@ namespace ObvaLix
                 int lWidthTotal = 0;
                 foreach (string buf in aNumberList)
                 {
-                    CasioImage lImage;
+                    DordarioImage lImage;
 
                     if (buf != null)
                     {
                         switch (buf)
                         {
                             case @"0":
-                                lImage = new CasioImage { Source = @"qx_sa8_number_00" };
+                                lImage = new DordarioImage { Source = @"qx_sa8_number_00" };
                                 AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lWidthTotal, 0, 23, 40));
                                 lLayout.Children.Add(lImage);
                                 lWidthTotal += 23;
                                 continue;
 
                             case @"1":
-                                lImage = new CasioImage { Source = @"qx_sa8_number_01" };
+                                lImage = new DordarioImage { Source = @"qx_sa8_number_01" };
                                 AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lWidthTotal, 0, 18, 40));
                                 lLayout.Children.Add(lImage);
                                 lWidthTotal += 18;
                                 continue;
 
                             case @"2":
-                                lImage = new CasioImage { Source = @"qx_sa8_number_02" };
+                                lImage = new DordarioImage { Source = @"qx_sa8_number_02" };
                                 AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lWidthTotal, 0, 23, 40));
                                 lLayout.Children.Add(lImage);
                                 lWidthTotal += 23;
                                 continue;
 
                             case @"3":
-                                lImage = new CasioImage { Source = @"qx_sa8_number_03" };
+                                lImage = new DordarioImage { Source = @"qx_sa8_number_03" };
                                 AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lWidthTotal, 0, 23, 40));
                                 lLayout.Children.Add(lImage);
                                 lWidthTotal += 23;
                                 continue;
 
                             case @"4":
-                                lImage = new CasioImage { Source = @"qx_sa8_number_04" };
+                                lImage = new DordarioImage { Source = @"qx_sa8_number_04" };
                                 AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lWidthTotal, 0, 23, 40));
                                 lLayout.Children.Add(lImage);
                                 lWidthTotal += 23;
                                 continue;
 
                             case @"5":
-                                lImage = new CasioImage { Source = @"qx_sa8_number_05" };
+                                lImage = new DordarioImage { Source = @"qx_sa8_number_05" };
                                 AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lWidthTotal, 0, 23, 40));
                                 lLayout.Children.Add(lImage);
                                 lWidthTotal += 23;
                                 continue;
 
                             case @"6":
-                                lImage = new CasioImage { Source = @"qx_sa8_number_06" };
+                                lImage = new DordarioImage { Source = @"qx_sa8_number_06" };
                                 AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lWidthTotal, 0, 23, 40));
                                 lLayout.Children.Add(lImage);
                                 lWidthTotal += 23;
                                 continue;
 
                             case @"7":
-                                lImage = new CasioImage { Source = @"qx_sa8_number_07" };
+                                lImage = new DordarioImage { Source = @"qx_sa8_number_07" };
                                 AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lWidthTotal, 0, 23, 40));
                                 lLayout.Children.Add(lImage);
                                 lWidthTotal += 23;
                                 continue;
 
                             case @"8":
-                                lImage = new CasioImage { Source = @"qx_sa8_number_08" };
+                                lImage = new DordarioImage { Source = @"qx_sa8_number_08" };
                                 AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lWidthTotal, 0, 23, 40));
                                 lLayout.Children.Add(lImage);
                                 lWidthTotal += 23;
                                 continue;
 
                             case @"9":
-                                lImage = new CasioImage { Source = @"qx_sa8_number_09" };
+                                lImage = new DordarioImage { Source = @"qx_sa8_number_09" };
                                 AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lWidthTotal, 0, 23, 40));
                                 lLayout.Children.Add(lImage);
                                 lWidthTotal += 23;
                                 continue;
                         }
                     }
-                    lImage = new CasioImage { Source = @"qx_sa8_number_comma" };
+                    lImage = new DordarioImage { Source = @"qx_sa8_number_comma" };
                     AbsoluteLayout.SetLayoutBounds(lImage, new Rectangle(lWidthTotal, 6, 16, 40));
                     lLayout.Children.Add(lImage);
                     lWidthTotal += 16;
@@ -1868,19 +1868,19 @@ namespace ObvaLix
         /// </summary>
         private class LastUpdateView : AbsoluteLayout
         {
-            private CasioLabel mCaption;
-            private CasioSeparator mSeparator;
-            private CasioLabel mDateTime;
-            private CasioCompoundControl mInfoButton;
-            private CasioLabel mTipsLabel;
-            private CasioImage mTipsArrow;
-            private CasioImage mTipsBgTop;
-            private CasioImage mTipsBgUnder;
+            private DordarioLabel mCaption;
+            private DordarioSeparator mSeparator;
+            private DordarioLabel mDateTime;
+            private DordarioCompoundControl mInfoButton;
+            private DordarioLabel mTipsLabel;
+            private DordarioImage mTipsArrow;
+            private DordarioImage mTipsBgTop;
+            private DordarioImage mTipsBgUnder;
             private BoxView mTipsBgMiddle;
             private BoxView mTipsBgLineLeft;
             private BoxView mTipsBgLineRight;
-            private CasioCompoundControl mInfoTapArea;
-            private CasioCompoundControl mTipTapArea;
+            private DordarioCompoundControl mInfoTapArea;
+            private DordarioCompoundControl mTipTapArea;
             private string mDateTimeText;
             public string DateTimeText {
                 get
@@ -1919,38 +1919,38 @@ namespace ObvaLix
             /// </summary>
             public LastUpdateView()
             {
-                mCaption = new CasioLabel
+                mCaption = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Caption",
                     Text = Resx.AppResources.last_update,
                     FontSize = 13,
                     TextColor = Color.FromRgb(81, 81, 84),
-                    DesignFont = CasioLabel.ROBOTO_BOLD,
+                    DesignFont = DordarioLabel.ROBOTO_BOLD,
                 };
                 Children.Add(mCaption);
 
-                mSeparator = new CasioSeparator
+                mSeparator = new DordarioSeparator
                 {
                     Color = Color.FromRgb(81, 81, 84),
                 };
                 Children.Add(mSeparator);
 
-                mDateTime = new CasioLabel
+                mDateTime = new DordarioLabel
                 {
                     AutomationId = "ATLabel_UpdateDate",
                     Text = "",
                     FontSize = 11,
                     TextColor = Color.FromRgb(81, 81, 84),
-                    DesignFont = CasioLabel.ROBOTO_REGULAR,
+                    DesignFont = DordarioLabel.ROBOTO_REGULAR,
                 };
                 Children.Add(mDateTime);
 
-                mInfoButton = new CasioCompoundControl
+                mInfoButton = new DordarioCompoundControl
                 {
                     AutomationId = "ATButton_IconInfo",
                     Children =
                     {
-                        new CasioImage
+                        new DordarioImage
                         {
                             Source = @"qx_sa8_st_iconinfo",
                             Aspect = Aspect.Fill,
@@ -1959,9 +1959,9 @@ namespace ObvaLix
                 };
                 Children.Add(mInfoButton);
 
-                mTipsBgTop = new CasioImage { Source = @"qx_sa8_st_infobase_top", Aspect = Aspect.Fill };
+                mTipsBgTop = new DordarioImage { Source = @"qx_sa8_st_infobase_top", Aspect = Aspect.Fill };
                 Children.Add(mTipsBgTop);
-                mTipsBgUnder = new CasioImage { Source = @"qx_sa8_st_infobase_under", Aspect = Aspect.Fill };
+                mTipsBgUnder = new DordarioImage { Source = @"qx_sa8_st_infobase_under", Aspect = Aspect.Fill };
                 Children.Add(mTipsBgUnder);
 
                 mTipsBgMiddle = new BoxView { BackgroundColor = Color.FromHex(@"736e6e70") };
@@ -1971,24 +1971,24 @@ namespace ObvaLix
                 mTipsBgLineRight = new BoxView { BackgroundColor = Color.FromHex(@"6e6e70") };
                 Children.Add(mTipsBgLineRight);
 
-                mTipsLabel = new CasioLabel
+                mTipsLabel = new DordarioLabel
                 {
                     Text = Resx.AppResources.aggregation_of_step_count_data,
                     FontSize = 8,
                     TextColor = Color.White,
-                    DesignFont = CasioLabel.ROBOTO_BOLD,
+                    DesignFont = DordarioLabel.ROBOTO_BOLD,
                 };
                 Children.Add(mTipsLabel);
-                mTipsArrow = new CasioImage { Source = @"qx_sa8_st_arwinfo" };
+                mTipsArrow = new DordarioImage { Source = @"qx_sa8_st_arwinfo" };
                 Children.Add(mTipsArrow);
 
-                mInfoTapArea = new CasioCompoundControl
+                mInfoTapArea = new DordarioCompoundControl
                 {
                     AutomationId = "ATInfo_TapArea"
                 };
                 Children.Add(mInfoTapArea);
 
-                mTipTapArea = new CasioCompoundControl
+                mTipTapArea = new DordarioCompoundControl
                 {
                     AutomationId = "ATTip_TapArea"
                 };

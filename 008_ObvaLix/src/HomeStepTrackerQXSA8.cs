@@ -4,8 +4,8 @@ using System.Globalization;
 using System.Threading.Tasks;
 using AdobeAnalytics;
 using SyvoVik.StepTracker.Native;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -15,7 +15,7 @@ using Size = Xamarin.Forms.Size;
 
 namespace ObvaLix
 {
-    public class HomeStepTrackerQXSA8 : CardItem, ICasioClockView
+    public class HomeStepTrackerQXSA8 : CardItem, IDordarioClockView
     {
         private static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");
 
@@ -54,7 +54,7 @@ namespace ObvaLix
 
             AbsoluteLayout mNumberLayout = new AbsoluteLayout();
 
-            CasioLabel mUnitLabel = new CasioLabel()
+            DordarioLabel mUnitLabel = new DordarioLabel()
             {
 
             };
@@ -79,13 +79,13 @@ namespace ObvaLix
                 mNumberLayout = CreateScore(numberList);
                 Children.Add(mNumberLayout);
 
-                mUnitLabel = new CasioLabel()
+                mUnitLabel = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_" + mUnit,
                     Text = mUnit,
                     FontSize = 15,
                     TextColor = Color.FromRgb(81, 81, 84),
-                    DesignFont = CasioLabel.OSWALD_MEDIUM,
+                    DesignFont = DordarioLabel.OSWALD_MEDIUM,
                 };
                 double labelWidth = DependencyService.Get<IDependencyUtils>().GetMeasureText(mUnitLabel) + 1;
                 AbsoluteLayout.SetLayoutBounds(mUnitLabel, new Rectangle(LayoutWidth + 10, 23, labelWidth, 20));
@@ -171,81 +171,81 @@ namespace ObvaLix
 
                 foreach (var number in aNumberList)
                 {
-                    CasioImage img;
+                    DordarioImage img;
 
                     if (number == "0")
                     {
-                        img = new CasioImage() { Source = "qx_sa8_number_00" };
+                        img = new DordarioImage() { Source = "qx_sa8_number_00" };
                         AbsoluteLayout.SetLayoutBounds(img, new Rectangle(pos, 0, 23, 40));
                         numberLayout.Children.Add(img);
                         pos += 23;
                     }
                     else if (number == "1")
                     {
-                        img = new CasioImage() { Source = "qx_sa8_number_01" };
+                        img = new DordarioImage() { Source = "qx_sa8_number_01" };
                         AbsoluteLayout.SetLayoutBounds(img, new Rectangle(pos, 0, 18, 40));
                         numberLayout.Children.Add(img);
                         pos += 18;
                     }
                     else if (number == "2")
                     {
-                        img = new CasioImage() { Source = "qx_sa8_number_02" };
+                        img = new DordarioImage() { Source = "qx_sa8_number_02" };
                         AbsoluteLayout.SetLayoutBounds(img, new Rectangle(pos, 0, 23, 40));
                         numberLayout.Children.Add(img);
                         pos += 23;
                     }
                     else if (number == "3")
                     {
-                        img = new CasioImage() { Source = "qx_sa8_number_03" };
+                        img = new DordarioImage() { Source = "qx_sa8_number_03" };
                         AbsoluteLayout.SetLayoutBounds(img, new Rectangle(pos, 0, 23, 40));
                         numberLayout.Children.Add(img);
                         pos += 23;
                     }
                     else if (number == "4")
                     {
-                        img = new CasioImage() { Source = "qx_sa8_number_04" };
+                        img = new DordarioImage() { Source = "qx_sa8_number_04" };
                         AbsoluteLayout.SetLayoutBounds(img, new Rectangle(pos, 0 , 23, 40));
                         numberLayout.Children.Add(img);
                         pos += 23;
                     }
                     else if (number == "5")
                     {
-                        img = new CasioImage() { Source = "qx_sa8_number_05" };
+                        img = new DordarioImage() { Source = "qx_sa8_number_05" };
                         AbsoluteLayout.SetLayoutBounds(img, new Rectangle(pos, 0, 23, 40));
                         numberLayout.Children.Add(img);
                         pos += 23;
                     }
                     else if (number == "6")
                     {
-                        img = new CasioImage() { Source = "qx_sa8_number_06" };
+                        img = new DordarioImage() { Source = "qx_sa8_number_06" };
                         AbsoluteLayout.SetLayoutBounds(img, new Rectangle(pos, 0, 23, 40));
                         numberLayout.Children.Add(img);
                         pos += 23;
                     }
                     else if (number == "7")
                     {
-                        img = new CasioImage() { Source = "qx_sa8_number_07" };
+                        img = new DordarioImage() { Source = "qx_sa8_number_07" };
                         AbsoluteLayout.SetLayoutBounds(img, new Rectangle(pos, 0, 23, 40));
                         numberLayout.Children.Add(img);
                         pos += 23;
                     }
                     else if (number == "8")
                     {
-                        img = new CasioImage() { Source = "qx_sa8_number_08" };
+                        img = new DordarioImage() { Source = "qx_sa8_number_08" };
                         AbsoluteLayout.SetLayoutBounds(img, new Rectangle(pos, 0, 23, 40));
                         numberLayout.Children.Add(img);
                         pos += 23;
                     }
                     else if (number == "9")
                     {
-                        img = new CasioImage() { Source = "qx_sa8_number_09" };
+                        img = new DordarioImage() { Source = "qx_sa8_number_09" };
                         AbsoluteLayout.SetLayoutBounds(img, new Rectangle(pos, 0, 23, 40));
                         numberLayout.Children.Add(img);
                         pos += 23;
                     }
                     else
                     {
-                        img = new CasioImage() { Source = "qx_sa8_number_comma" };
+                        img = new DordarioImage() { Source = "qx_sa8_number_comma" };
                         AbsoluteLayout.SetLayoutBounds(img, new Rectangle(pos, 6, 16, 40));
                         numberLayout.Children.Add(img);
                         pos += 16;
@@ -278,21 +278,21 @@ namespace ObvaLix
 
         class LastUpdateView : AbsoluteLayout
         {
-            CasioLabel mCaption;
+            DordarioLabel mCaption;
 
-            CasioSeparator mSeparator;
+            DordarioSeparator mSeparator;
 
-            CasioLabel mDateTime;
+            DordarioLabel mDateTime;
 
-            CasioCompoundControl mInfoButton;
+            DordarioCompoundControl mInfoButton;
 
-            CasioLabel mTipsLabel;
+            DordarioLabel mTipsLabel;
 
-            CasioImage mTipsArrow;
+            DordarioImage mTipsArrow;
 
-            CasioImage mTipsBgTop;
+            DordarioImage mTipsBgTop;
 
-            CasioImage mTipsBgUnder;
+            DordarioImage mTipsBgUnder;
 
             BoxView mTipsBgMiddle;
 
@@ -300,9 +300,9 @@ namespace ObvaLix
 
             BoxView mTipsBgLineRight;
 
-            CasioCompoundControl mInfoTapArea;
+            DordarioCompoundControl mInfoTapArea;
 
-            CasioCompoundControl mTipTapArea;
+            DordarioCompoundControl mTipTapArea;
 
             string mDateTimeText;
 
@@ -341,38 +341,38 @@ namespace ObvaLix
 
             public LastUpdateView()
             {
-                mCaption = new CasioLabel()
+                mCaption = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_Caption",
                     Text = AppResources.last_update,
                     FontSize = 13,
                     TextColor = Color.FromRgb(81,81,84),
-                    DesignFont = CasioLabel.ROBOTO_BOLD
+                    DesignFont = DordarioLabel.ROBOTO_BOLD
                 };
                 Children.Add(mCaption);
 
-                mSeparator = new CasioSeparator()
+                mSeparator = new DordarioSeparator()
                 {
                     Color = Color.FromRgb(81, 81, 84)
                 };
                 Children.Add(mSeparator);
 
-                mDateTime = new CasioLabel()
+                mDateTime = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_UpdateDate",
                     Text = "",
                     FontSize = 11,
                     TextColor = Color.FromRgb(81, 81, 84),
-                    DesignFont = CasioLabel.ROBOTO_REGULAR
+                    DesignFont = DordarioLabel.ROBOTO_REGULAR
                 };
                 Children.Add(mDateTime);
 
-                mInfoButton = new CasioCompoundControl()
+                mInfoButton = new DordarioCompoundControl()
                 {
                     AutomationId = "ATButton_IconInfo",
                     Children =
                     {
-                        new CasioImage()
+                        new DordarioImage()
                         {
                             Source = "qx_sa8_st_iconinfo",
                             Aspect = Aspect.AspectFit
@@ -381,14 +381,14 @@ namespace ObvaLix
                 };
                 Children.Add(mInfoButton);
 
-                mTipsBgTop = new CasioImage()
+                mTipsBgTop = new DordarioImage()
                 {
                     Source = "qx_sa8_st_infobase_top",
                     Aspect = Aspect.AspectFit
                 };
                 Children.Add(mTipsBgTop);
 
-                mTipsBgUnder = new CasioImage()
+                mTipsBgUnder = new DordarioImage()
                 {
                     Source = "qx_sa8_st_infobase_under",
                     Aspect = Aspect.AspectFit
@@ -413,28 +413,28 @@ namespace ObvaLix
                 };
                 Children.Add(mTipsBgLineRight);
 
-                mTipsLabel = new CasioLabel()
+                mTipsLabel = new DordarioLabel()
                 {
                     Text = AppResources.aggregation_of_step_count_data,
                     FontSize = 8,
                     TextColor = Color.White,
-                    DesignFont = CasioLabel.ROBOTO_BOLD
+                    DesignFont = DordarioLabel.ROBOTO_BOLD
                 };
                 Children.Add(mTipsLabel);
 
-                mTipsArrow = new CasioImage()
+                mTipsArrow = new DordarioImage()
                 {
                     Source = "qx_sa8_st_arwinfo",
                 };
                 Children.Add(mTipsArrow);
 
-                mInfoTapArea = new CasioCompoundControl()
+                mInfoTapArea = new DordarioCompoundControl()
                 {
                     AutomationId = "ATInfo_TapArea"
                 };
                 Children.Add(mInfoTapArea);
 
-                mTipTapArea = new CasioCompoundControl()
+                mTipTapArea = new DordarioCompoundControl()
                 {
                     AutomationId = "ATTip_TapArea"
                 };
@@ -566,16 +566,16 @@ namespace ObvaLix
 
         StepTrackerData mStepTrackerDisplayData;
         HomePage mHomePage;
-        CasioCompoundControl mShareLogButton;
-        CasioCompoundControl mTodayActivityButton;
+        DordarioCompoundControl mShareLogButton;
+        DordarioCompoundControl mTodayActivityButton;
         STTotalView mTotalStepView;
         STTotalView mTotalKcalView;
         LastUpdateView mLastUpdateView;
-        CasioCompoundControl mAllActivityButton;
+        DordarioCompoundControl mAllActivityButton;
         StepProgressViewQXSA8 mTodayProgress;
-        CasioAnimatableImage mGoalImage;
+        DordarioAnimatableImage mGoalImage;
         StepProgressViewQXSA8[] mWeekProgress;
-        CasioCompoundControl mTodayActTapButton;
+        DordarioCompoundControl mTodayActTapButton;
         bool mIsAnimation;
         string mCountUpAnimName;
         bool mIsDisplayed;
@@ -640,7 +640,7 @@ namespace ObvaLix
         {
             Log.Debug("", "HomeStepTrackerQXSA8.InitContent()");
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             // Progress values are percent of goal. MaxValue is set so that 100 lands at the goal
             // ratio. For example, a ratio of 0.8 gives a maximum of 125.
@@ -659,7 +659,7 @@ namespace ObvaLix
             });
 
             //Goal image
-            mGoalImage = new CasioAnimatableImage(72, 38)
+            mGoalImage = new DordarioAnimatableImage(72, 38)
             {
                 Source = "qx_sa8_goal_reft",
             };
@@ -709,12 +709,12 @@ namespace ObvaLix
             }
 
             // Share Log
-            mShareLogButton = new CasioCompoundControl()
+            mShareLogButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_ShareLog",
                 Children =
                 {
-                    new CasioImage()
+                    new DordarioImage()
                     {
                         Source = "qx_sa8_btn_sharelog",
                     }
@@ -728,12 +728,12 @@ namespace ObvaLix
             });
 
             // Today Activity
-            mTodayActivityButton = new CasioCompoundControl()
+            mTodayActivityButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_TodayActivity",
                 Children =
                 {
-                    new CasioImage()
+                    new DordarioImage()
                     {
                         Source = "qx_sa8_btn_today_activity",
                     }
@@ -773,12 +773,12 @@ namespace ObvaLix
             });
 
             // Activity Calendar
-            mAllActivityButton = new CasioCompoundControl()
+            mAllActivityButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_AllActivity",
                 Children =
                 {
-                    new CasioImage()
+                    new DordarioImage()
                     {
                         Source = "qx_sa8_btn_all_activity",
                     }
@@ -792,7 +792,7 @@ namespace ObvaLix
             });
 
             //Today Activity
-            mTodayActTapButton = new CasioCompoundControl()
+            mTodayActTapButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_TodayActivityGraph",
             };
@@ -868,7 +868,7 @@ namespace ObvaLix
 
             base.LayoutContents(parentWidth, parentHeight);
 
-            double offsetY = CasioViewConstants.STATUS_BAR_HEIGHT - 20;
+            double offsetY = DordarioViewConstants.STATUS_BAR_HEIGHT - 20;
 
             // The watch is placed one full width to the left of its centred position, so it is off
             // this card.

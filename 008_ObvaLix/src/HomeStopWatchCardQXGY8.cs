@@ -1,8 +1,8 @@
 using System;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 
 
 namespace ObvaLix
@@ -16,7 +16,7 @@ namespace ObvaLix
 		/// <summary>
 		/// 目標計測時間ラベル
 		/// </summary>
-		private CasioLabel mTotalLabel;
+		private DordarioLabel mTotalLabel;
 	    /// <summary>
 	    /// 目標計測時間の表示部
 	    /// </summary>
@@ -32,15 +32,15 @@ namespace ObvaLix
 	    /// <summary>
 	    /// 設定するボタン
 	    /// </summary>
-	    private CasioCompoundControl mSetUpButton;
+	    private DordarioCompoundControl mSetUpButton;
 	    /// <summary>
 	    /// ストップウォッチログボタン
 	    /// </summary>
-	    private CasioCompoundControl mSWLogButton;
+	    private DordarioCompoundControl mSWLogButton;
 	    /// <summary>
 	    /// :SW情報画像ボタン
 	    /// </summary>
-	    private CasioCompoundControl mSWInfoButton;
+	    private DordarioCompoundControl mSWInfoButton;
 	    /// <summary>
 	    /// 目標計測時間オフ
 	    /// </summary>
@@ -48,7 +48,7 @@ namespace ObvaLix
         /// <summary>
         /// 配信データ未読み取り(GSS)
         /// </summary>
-        private CasioCompoundControl mWatchDataDiffButton;
+        private DordarioCompoundControl mWatchDataDiffButton;
 
         /// <summary>
         /// 要接続ガイダンスオーバーレイ
@@ -92,7 +92,7 @@ namespace ObvaLix
             mWatchDataManager.OnWatchDataTransmitCompleted += OnWatchDataTransmitCompleted;
         }
 
-        private CASIO_Lib.WatchDataManager mWatchDataManager = WatchDataManager.Instance;
+        private DORDARIO_Lib.WatchDataManager mWatchDataManager = WatchDataManager.Instance;
 
 		void InitContent()
 		{
@@ -100,13 +100,13 @@ namespace ObvaLix
 
 		    var theme = App.Model.AppTheme();
 
-			mTotalLabel = new CasioLabel()
+			mTotalLabel = new DordarioLabel()
 			{
 				AutomationId = "ATLabel_Caption",
 				Text = Resx.AppResources.target_time_total,
 				FontSize = 15,
 				TextColor = Color.FromRgb(81, 81, 84),
-				DesignFont = CasioLabel.OSWALD_MEDIUM,
+				DesignFont = DordarioLabel.OSWALD_MEDIUM,
 			};
 			Elements.Add(new CardItemElement() { View = mTotalLabel, IsBehindWatch = true });
 
@@ -130,7 +130,7 @@ namespace ObvaLix
 				Elements.Add(new CardItemElement() { View = v, IsBehindWatch = true });
 			}
 
-		    mSWInfoButton = new CasioCompoundControl()
+		    mSWInfoButton = new DordarioCompoundControl()
 		    {
                 AutomationId = "ATButton_SWInfo",
             };
@@ -141,22 +141,22 @@ namespace ObvaLix
 			mLogImportButton.Clicked += MLogImportButton_Clicked;
 			Elements.Add(new CardItemElement() { View = mLogImportButton, IsBehindWatch = false });
 
-			mSetUpButton = new CasioCompoundControl()
+			mSetUpButton = new DordarioCompoundControl()
 			{
 				AutomationId = "ATButton_SetUp",
 				Children = {
-					new CasioImage(){Source="qx_sa8_btn_setup"}
+					new DordarioImage(){Source="qx_sa8_btn_setup"}
 				}
 
 			};
 			mSetUpButton.Clicked += MSetUpButtonClicked;
 			Elements.Add(new CardItemElement() { View = mSetUpButton, IsBehindWatch = false });
 
-		    mSWLogButton = new CasioCompoundControl()
+		    mSWLogButton = new DordarioCompoundControl()
 		    {
 		        AutomationId = "ATButton_SWLog",
 		        Children = {
-		            new CasioImage(){Source="qx_sa8_btn_stopwatchlog"}
+		            new DordarioImage(){Source="qx_sa8_btn_stopwatchlog"}
 		        }
 		    };
 			mSWLogButton.Clicked += MSWLogButton_Clicked;
@@ -238,7 +238,7 @@ namespace ObvaLix
 
             base.LayoutContents(parentWidth, parentHeight);
 
-	        var NaviHeight = CasioViewConstants.STATUS_BAR_HEIGHT - 20f;
+	        var NaviHeight = DordarioViewConstants.STATUS_BAR_HEIGHT - 20f;
 
             // Adding parentWidth places the watch one card-width to the right, which centres it
             // over the next card position. The watch centre sits at y = 200.
@@ -359,7 +359,7 @@ namespace ObvaLix
 
             if (mStopWatchDisplayData != null && mStopWatchDisplayData.IsWatchDataDiff && connected)
             {
-                var descriptionLabel = new CasioLabel
+                var descriptionLabel = new DordarioLabel
                 {
                     Text = Resx.AppResources.watch_edit_data_available,
                     FontSize = 12f,
@@ -372,7 +372,7 @@ namespace ObvaLix
                 AbsoluteLayout.SetLayoutBounds(descriptionLabel, new Rectangle(0.5f, 0.5f, width + 30, 42));
 
 
-                mWatchDataDiffButton = new CasioCompoundControl
+                mWatchDataDiffButton = new DordarioCompoundControl
                 {
                     AutomationId = "ATButton_WatchDataDiff",
                     Children = {
@@ -776,11 +776,11 @@ namespace ObvaLix
 		/// <summary>
 		/// ログインポートボタンのビュー定義
 		/// </summary>
-		private class LogImportButton : CasioCompoundControl
+		private class LogImportButton : DordarioCompoundControl
 		{
-			private CasioShapeView mBackground;
-			private CasioImage mImage;
-			private CasioLabel mLabel;
+			private DordarioShapeView mBackground;
+			private DordarioImage mImage;
+			private DordarioLabel mLabel;
 		    private double mLabelWidth;
 
 		    public double LayoutWidth { get; private set; }
@@ -791,17 +791,17 @@ namespace ObvaLix
 
 				AutomationId = "ATButton_LogImport";
 
-				mBackground = new CasioShapeView() { BackgroundColor = Color.Transparent, Color = Color.FromRgb(237, 42, 29), BorderWidth = 1.0f, BorderRadius = 0f };
+				mBackground = new DordarioShapeView() { BackgroundColor = Color.Transparent, Color = Color.FromRgb(237, 42, 29), BorderWidth = 1.0f, BorderRadius = 0f };
 				Children.Add(mBackground);
 
-				mImage = new CasioImage() { Source = "qx_sa8_btn_import" };
+				mImage = new DordarioImage() { Source = "qx_sa8_btn_import" };
 				Children.Add(mImage);
 
-				mLabel = new CasioLabel()
+				mLabel = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_LogImport",
 					Text = Resx.AppResources.sa8_log_import,
-                    DesignFont = CasioLabel.ROBOTO_MEDIUM,
+                    DesignFont = DordarioLabel.ROBOTO_MEDIUM,
                     FontSize = 12,
 					TextColor = Color.FromRgb(237, 42, 29)
 				};
@@ -890,7 +890,7 @@ namespace ObvaLix
 		        int ofx = 0;
 		        foreach (var s in aNumberList)
 		        {
-		            CasioImage img;
+		            DordarioImage img;
 		            // Any key that is not a digit, a colon or an apostrophe falls through to the
 		            // double-quote glyph. That includes the "dq" marker and a null slot. The
 		            // running offset ofx moves by each glyph's own width: 23 for most digits, 18
@@ -898,79 +898,79 @@ namespace ObvaLix
 		            switch (s)
 		            {
                         case "0":
-                            img = new CasioImage() { Source = "qx_sa8_number_00" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_00" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 23f, 40f));
                             nv.Children.Add(img);
                             ofx += 23;
                             break;
                         case "1":
-                            img = new CasioImage() { Source = "qx_sa8_number_01" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_01" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 18f, 40f));
                             nv.Children.Add(img);
                             ofx += 18;
 		                    break;
                         case "2":
-                            img = new CasioImage() { Source = "qx_sa8_number_02" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_02" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 23f, 40f));
                             nv.Children.Add(img);
                             ofx += 23;
 		                    break;
                         case "3":
-                            img = new CasioImage() { Source = "qx_sa8_number_03" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_03" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 23f, 40f));
                             nv.Children.Add(img);
                             ofx += 23;
 		                    break;
                         case "4":
-                            img = new CasioImage() { Source = "qx_sa8_number_04" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_04" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 23f, 40f));
                             nv.Children.Add(img);
                             ofx += 23;
 		                    break;
                         case "5":
-                            img = new CasioImage() { Source = "qx_sa8_number_05" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_05" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 23f, 40f));
                             nv.Children.Add(img);
                             ofx += 23;
 		                    break;
                         case "6":
-                            img = new CasioImage() { Source = "qx_sa8_number_06" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_06" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 23f, 40f));
                             nv.Children.Add(img);
                             ofx += 23;
 		                    break;
                         case "7":
-                            img = new CasioImage() { Source = "qx_sa8_number_07" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_07" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 23f, 40f));
                             nv.Children.Add(img);
                             ofx += 23;
 		                    break;
                         case "8":
-                            img = new CasioImage() { Source = "qx_sa8_number_08" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_08" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 23f, 40f));
                             nv.Children.Add(img);
                             ofx += 23;
 		                    break;
                         case "9":
-                            img = new CasioImage() { Source = "qx_sa8_number_09" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_09" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 23f, 40f));
                             nv.Children.Add(img);
                             ofx += 23;
 		                    break;
                         case ":":
-                            img = new CasioImage() { Source = "qx_sa8_number_colon" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_colon" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 16f, 40f));
                             nv.Children.Add(img);
                             ofx += 16;
 		                    break;
                         case "'":
-                            img = new CasioImage() { Source = "qx_sa8_number_quart" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_quart" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 16f, 40f));
                             nv.Children.Add(img);
                             ofx += 16;
 		                    break;
                         default:
-                            img = new CasioImage() { Source = "qx_sa8_number_doublequart" };
+                            img = new DordarioImage() { Source = "qx_sa8_number_doublequart" };
                             AbsoluteLayout.SetLayoutBounds(img, new Rectangle(ofx, 0f, 18f, 40f));
                             nv.Children.Add(img);
                             ofx += 18;
@@ -1059,9 +1059,9 @@ namespace ObvaLix
             static readonly double Alpha100 = 1.00d;
 
             public BoxView mBackground;
-            public CasioLabel mListNumLabel;
-            public CasioLabel mLapTimeLabel;
-            public CasioLabel mSpritLabel;
+            public DordarioLabel mListNumLabel;
+            public DordarioLabel mLapTimeLabel;
+            public DordarioLabel mSpritLabel;
 
 			public int LapTime
 			{
@@ -1089,35 +1089,35 @@ namespace ObvaLix
                 mBackground = new BoxView();
 				Children.Add(mBackground);
 
-				mListNumLabel = new CasioLabel()
+				mListNumLabel = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_Number" + listnum,
 					Text = listnum,
                     FontSize = 19,
 				    VerticalTextAlignment = TextAlignment.Center,
-                    DesignFont = CasioLabel.OSWALD_MEDIUM,
+                    DesignFont = DordarioLabel.OSWALD_MEDIUM,
                 };
 				Children.Add(mListNumLabel);
 
-				mLapTimeLabel = new CasioLabel()
+				mLapTimeLabel = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_LapTime" + listnum,
 					Text = "",
 					FontSize = 15f,
 					HorizontalTextAlignment = TextAlignment.End,
 					VerticalTextAlignment = TextAlignment.Center,
-					DesignFont = CasioLabel.OSWALD_DEMIBOLD,
+					DesignFont = DordarioLabel.OSWALD_DEMIBOLD,
 				};
 				Children.Add(mLapTimeLabel);
 
-				mSpritLabel = new CasioLabel()
+				mSpritLabel = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_SplitTime" + listnum,
 					Text = "",
 					FontSize = 11,
 					HorizontalTextAlignment = TextAlignment.End,
 					VerticalTextAlignment = TextAlignment.Center,
-					DesignFont = CasioLabel.OSWALD_MEDIUM,
+					DesignFont = DordarioLabel.OSWALD_MEDIUM,
 				};
 				Children.Add(mSpritLabel);
 			}
@@ -1253,10 +1253,10 @@ namespace ObvaLix
         /// <summary>
         /// 目標計測時間オフの表示
         /// </summary>
-        private class TargetTimeOffView : CasioCompoundControl
+        private class TargetTimeOffView : DordarioCompoundControl
         {
-            private CasioShapeView mBackground;
-            private CasioLabel mLabel;
+            private DordarioShapeView mBackground;
+            private DordarioLabel mLabel;
 
             private double mLabelWidth;
 
@@ -1266,14 +1266,14 @@ namespace ObvaLix
 
 				AutomationId = "ATButton_TargetTimeOff";
 
-				mBackground = new CasioShapeView() { BackgroundColor=Color.FromRgba(81, 81, 84, 148), Color = Color.FromRgb(81, 81, 84), BorderWidth = 1.0f, BorderRadius = 0f };
+				mBackground = new DordarioShapeView() { BackgroundColor=Color.FromRgba(81, 81, 84, 148), Color = Color.FromRgb(81, 81, 84), BorderWidth = 1.0f, BorderRadius = 0f };
 				Children.Add(mBackground);
 
-				mLabel = new CasioLabel()
+				mLabel = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_TargetTimeOff",
 					Text = Resx.AppResources.target_time_off,
-					DesignFont = CasioLabel.OSWALD_MEDIUM,
+					DesignFont = DordarioLabel.OSWALD_MEDIUM,
 					FontSize = 17,
 					TextColor = Color.White,
 				};

@@ -1,8 +1,8 @@
 using System;
 using System.Globalization;
 using AdobeAnalytics;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 using BraroVex;
 using SyvoVik.StepTracker.Native;
 using Xamarin.Forms;
@@ -30,15 +30,15 @@ namespace ObvaLix {
 		/// </summary>
 		StopWatchData mStopWatchDisplayData;
 
-		CasioLabel mTotalLabel;
+		DordarioLabel mTotalLabel;
 		TargetTimeTotalView mTargetTimeTotalView;
 		TargetTimeInfoView[] mTargetTimeInfoVieList;
 		LogImportButton mLogImportButton;
-		CasioCompoundControl mSWInfoButton;
-		CasioCompoundControl mSetUpButton;
-		CasioCompoundControl mSWLogButton;
+		DordarioCompoundControl mSWInfoButton;
+		DordarioCompoundControl mSetUpButton;
+		DordarioCompoundControl mSWLogButton;
 		TargetTimeOffView mTargetTimeOffView;
-		CasioCompoundControl mWatchDataDiffButton;
+		DordarioCompoundControl mWatchDataDiffButton;
 
 		BtOnGuidanceOverlay mRequestConnectionOverlay;
 		LoadingOverlay mLoadingOverlay;
@@ -78,12 +78,12 @@ namespace ObvaLix {
 			var theme = App.Model.AppTheme();
 
 			// 合計
-			mTotalLabel = new CasioLabel {
+			mTotalLabel = new DordarioLabel {
 				AutomationId = "ATLabel_Caption",
 				Text = ObvaLix.Resx.AppResources.target_time_total,
 				FontSize = 15,
 				TextColor = Xamarin.Forms.Color.FromRgb(81, 81, 84),
-				DesignFont = CasioLabel.OSWALD_MEDIUM
+				DesignFont = DordarioLabel.OSWALD_MEDIUM
 			};
 			Elements.Add(new CardItemElement { View = mTotalLabel, IsBehindWatch = true });
 
@@ -101,7 +101,7 @@ namespace ObvaLix {
 			}
 
 			// SWInfoボタン
-			mSWInfoButton = new CasioCompoundControl() {
+			mSWInfoButton = new DordarioCompoundControl() {
 				AutomationId = "ATButton_SWInfo",
 			};
 			// The info button, the settings button and the target-off notice all open the
@@ -115,20 +115,20 @@ namespace ObvaLix {
 			Elements.Add(new CardItemElement { View = mLogImportButton, IsBehindWatch = false });
 
 			// 設定ボタン
-			mSetUpButton = new CasioCompoundControl() {
+			mSetUpButton = new DordarioCompoundControl() {
 				AutomationId = "ATButton_SetUp",
 			};
-			mSetUpButton.Children.Add(new CasioImage {
+			mSetUpButton.Children.Add(new DordarioImage {
 				Source = "qx_sa8_btn_setup",
 			});
 			mSetUpButton.Clicked += MSetUpButtonClicked;
 			Elements.Add(new CardItemElement { View = mSetUpButton, IsBehindWatch = false });
 
 			// ストップウォッチログ
-			mSWLogButton = new CasioCompoundControl() {
+			mSWLogButton = new DordarioCompoundControl() {
 				AutomationId = "ATButton_SWLog",
 			};
-			mSWLogButton.Children.Add(new CasioImage {
+			mSWLogButton.Children.Add(new DordarioImage {
 				Source = "qx_sa8_btn_stopwatchlog",
 			});
 			mSWLogButton.Clicked += MSWLogButton_Clicked;
@@ -211,7 +211,7 @@ namespace ObvaLix {
 			base.LayoutContents(parentWidth, parentHeight);
 
 			// safeAreaTop moves every top-anchored element by the status-bar height less 20.
-			var safeAreaTop = CasioViewConstants.STATUS_BAR_HEIGHT - 20;
+			var safeAreaTop = DordarioViewConstants.STATUS_BAR_HEIGHT - 20;
 
 			// ウォッチの位置を更新
 			WatchBounds = new Rectangle((parentWidth - CardNavigation.WATCH_WIDTH) / 2 + parentWidth, (200 - (CardNavigation.WATCH_HEIGHT / 2)), CardNavigation.WATCH_WIDTH, CardNavigation.WATCH_HEIGHT);
@@ -337,7 +337,7 @@ namespace ObvaLix {
 			// set in OnAppearingStarted.
 			if(mStopWatchDisplayData.IsWatchDataDiff && isConnecting) {
 				// HomePageのTitleView表示
-				var titleView = new CasioLabel() {
+				var titleView = new DordarioLabel() {
 					Text = ObvaLix.Resx.AppResources.watch_edit_data_available,
 					FontSize = 12,
 					TextColor = Xamarin.Forms.Color.FromRgb(237, 42, 29),
@@ -352,7 +352,7 @@ namespace ObvaLix {
 				// and a fixed height of 42.
 				AbsoluteLayout.SetLayoutBounds(titleView, new Rectangle(0.5, 0.5, w + 30, 42));
 
-				mWatchDataDiffButton = new CasioCompoundControl() {
+				mWatchDataDiffButton = new DordarioCompoundControl() {
 					AutomationId = "ATButton_WatchDataDiff",
 					Children = {
 						titleView,
@@ -778,10 +778,10 @@ namespace ObvaLix {
 		/// <summary>
 		/// ログ取り込みボタン。
 		/// </summary>
-		class LogImportButton : CasioCompoundControl {
-			private CasioShapeView mBackground;
-			private CasioImage mImage;
-			private CasioLabel mLabel;
+		class LogImportButton : DordarioCompoundControl {
+			private DordarioShapeView mBackground;
+			private DordarioImage mImage;
+			private DordarioLabel mLabel;
 
 			private double mLabelWidth;
 
@@ -792,7 +792,7 @@ namespace ObvaLix {
 
 				AutomationId = "ATButton_LogImport";
 
-				mBackground = new CasioShapeView {
+				mBackground = new DordarioShapeView {
 					BackgroundColor = Xamarin.Forms.Color.Transparent,
 					Color = Xamarin.Forms.Color.FromRgb(237, 42, 29),
 					BorderWidth = 1,
@@ -800,15 +800,15 @@ namespace ObvaLix {
 				};
 				Children.Add(mBackground);
 
-				mImage = new CasioImage {
+				mImage = new DordarioImage {
 					Source = "qx_sa8_btn_import",
 				};
 				Children.Add(mImage);
 
-				mLabel = new CasioLabel {
+				mLabel = new DordarioLabel {
 					AutomationId = "ATLabel_LogImport",
 					Text = Resx.AppResources.sa8_log_import,
-					DesignFont = CasioLabel.ROBOTO_MEDIUM,
+					DesignFont = DordarioLabel.ROBOTO_MEDIUM,
 					FontSize = 12,
 					TextColor = Xamarin.Forms.Color.FromRgb(237, 42, 29),
 				};
@@ -926,82 +926,82 @@ namespace ObvaLix {
 				// 18 = 188 wide, inside the 234-wide frame.
 				int imagePosX = 0;
 				foreach(var number in aNumberList) {
-					CasioImage image;
+					DordarioImage image;
 					switch(number) {
 						case "0":
-							image = new CasioImage() { Source = "qx_sa8_number_00" };
+							image = new DordarioImage() { Source = "qx_sa8_number_00" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 23, 40));
 							view.Children.Add(image);
 							imagePosX += 23;
 							break;
 						case "1":
-							image = new CasioImage() { Source = "qx_sa8_number_01" };
+							image = new DordarioImage() { Source = "qx_sa8_number_01" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 18, 40));
 							view.Children.Add(image);
 							imagePosX += 18;
 							break;
 						case "2":
-							image = new CasioImage() { Source = "qx_sa8_number_02" };
+							image = new DordarioImage() { Source = "qx_sa8_number_02" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 23, 40));
 							view.Children.Add(image);
 							imagePosX += 23;
 							break;
 						case "3":
-							image = new CasioImage() { Source = "qx_sa8_number_03" };
+							image = new DordarioImage() { Source = "qx_sa8_number_03" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 23, 40));
 							view.Children.Add(image);
 							imagePosX += 23;
 							break;
 						case "4":
-							image = new CasioImage() { Source = "qx_sa8_number_04" };
+							image = new DordarioImage() { Source = "qx_sa8_number_04" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 23, 40));
 							view.Children.Add(image);
 							imagePosX += 23;
 							break;
 						case "5":
-							image = new CasioImage() { Source = "qx_sa8_number_05" };
+							image = new DordarioImage() { Source = "qx_sa8_number_05" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 23, 40));
 							view.Children.Add(image);
 							imagePosX += 23;
 							break;
 						case "6":
-							image = new CasioImage() { Source = "qx_sa8_number_06" };
+							image = new DordarioImage() { Source = "qx_sa8_number_06" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 23, 40));
 							view.Children.Add(image);
 							imagePosX += 23;
 							break;
 						case "7":
-							image = new CasioImage() { Source = "qx_sa8_number_07" };
+							image = new DordarioImage() { Source = "qx_sa8_number_07" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 23, 40));
 							view.Children.Add(image);
 							imagePosX += 23;
 							break;
 						case "8":
-							image = new CasioImage() { Source = "qx_sa8_number_08" };
+							image = new DordarioImage() { Source = "qx_sa8_number_08" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 23, 40));
 							view.Children.Add(image);
 							imagePosX += 23;
 							break;
 						case "9":
-							image = new CasioImage() { Source = "qx_sa8_number_09" };
+							image = new DordarioImage() { Source = "qx_sa8_number_09" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 23, 40));
 							view.Children.Add(image);
 							imagePosX += 23;
 							break;
 						case ":":
-							image = new CasioImage() { Source = "qx_sa8_number_colon" };
+							image = new DordarioImage() { Source = "qx_sa8_number_colon" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 16, 40));
 							view.Children.Add(image);
 							imagePosX += 16;
 							break;
 						case "'":
-							image = new CasioImage() { Source = "qx_sa8_number_quart" };
+							image = new DordarioImage() { Source = "qx_sa8_number_quart" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 16, 40));
 							view.Children.Add(image);
 							imagePosX += 16;
 							break;
 						default:
-							image = new CasioImage() { Source = "qx_sa8_number_doublequart" };
+							image = new DordarioImage() { Source = "qx_sa8_number_doublequart" };
 							AbsoluteLayout.SetLayoutBounds(image, new Rectangle(imagePosX, 0, 18, 40));
 							view.Children.Add(image);
 							imagePosX += 18;
@@ -1028,9 +1028,9 @@ namespace ObvaLix {
 
 			public BoxView mBackground;
 
-			public CasioLabel mListNumLabel;
-			public CasioLabel mLapTimeLabel;
-			public CasioLabel mSpritLabel;
+			public DordarioLabel mListNumLabel;
+			public DordarioLabel mLapTimeLabel;
+			public DordarioLabel mSpritLabel;
 
 			double mAnimPosition = 1.0;
 
@@ -1066,32 +1066,32 @@ namespace ObvaLix {
 				mBackground = new BoxView();
 				Children.Add(mBackground);
 
-				mListNumLabel = new CasioLabel {
+				mListNumLabel = new DordarioLabel {
 					AutomationId = "ATLabel_Number" + listNum,
 					Text = listNum,
 					FontSize = 19,
 					VerticalTextAlignment = TextAlignment.Center,
-					DesignFont = CasioLabel.OSWALD_MEDIUM
+					DesignFont = DordarioLabel.OSWALD_MEDIUM
 				};
 				Children.Add(mListNumLabel);
 
-				mLapTimeLabel = new CasioLabel {
+				mLapTimeLabel = new DordarioLabel {
 					AutomationId = "ATLabel_LapTime" + listNum,
 					Text = "",
 					FontSize = 15,
 					HorizontalTextAlignment = TextAlignment.End,
 					VerticalTextAlignment = TextAlignment.Center,
-					DesignFont = CasioLabel.OSWALD_DEMIBOLD
+					DesignFont = DordarioLabel.OSWALD_DEMIBOLD
 				};
 				Children.Add(mLapTimeLabel);
 
-				mSpritLabel = new CasioLabel {
+				mSpritLabel = new DordarioLabel {
 					AutomationId = "ATLabel_SplitTime" + listNum,
 					Text = "",
 					FontSize = 11,
 					HorizontalTextAlignment = TextAlignment.End,
 					VerticalTextAlignment = TextAlignment.Center,
-					DesignFont = CasioLabel.OSWALD_MEDIUM
+					DesignFont = DordarioLabel.OSWALD_MEDIUM
 				};
 				Children.Add(mSpritLabel);
 			}
@@ -1209,9 +1209,9 @@ namespace ObvaLix {
 		/// <summary>
 		/// ターゲットタイムOFF。
 		/// </summary>
-		class TargetTimeOffView : CasioCompoundControl {
-			private CasioShapeView mBackground;
-			private CasioLabel mLabel;
+		class TargetTimeOffView : DordarioCompoundControl {
+			private DordarioShapeView mBackground;
+			private DordarioLabel mLabel;
 
 			private double mLabelWidth;
 
@@ -1221,7 +1221,7 @@ namespace ObvaLix {
 				AutomationId = "ATButton_TargetTimeOff";
 
 				// The background is the label grey with alpha 148 over a solid grey border.
-				mBackground = new CasioShapeView {
+				mBackground = new DordarioShapeView {
 					BackgroundColor = Xamarin.Forms.Color.FromRgba(81, 81, 84, 148),
 					Color = Xamarin.Forms.Color.FromRgb(81, 81, 84),
 					BorderWidth = 1,
@@ -1229,10 +1229,10 @@ namespace ObvaLix {
 				};
 				Children.Add(mBackground);
 
-				mLabel = new CasioLabel {
+				mLabel = new DordarioLabel {
 					AutomationId = "ATLabel_TargetTimeOff",
 					Text = ObvaLix.Resx.AppResources.target_time_off,
-					DesignFont = CasioLabel.OSWALD_MEDIUM,
+					DesignFont = DordarioLabel.OSWALD_MEDIUM,
 					FontSize = 17,
 					TextColor = Xamarin.Forms.Color.White,
 				};

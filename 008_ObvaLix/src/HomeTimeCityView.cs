@@ -1,24 +1,24 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
 
 namespace ObvaLix
 {
-    class HomeTimeCityView : ContentView, ICasioClockView
+    class HomeTimeCityView : ContentView, IDordarioClockView
     {
         readonly IDependencyUtils mUtil = DependencyService.Get<IDependencyUtils>();
         static readonly System.Globalization.CultureInfo CULTUREINFO_US = new System.Globalization.CultureInfo("en-US");
         City mCity = null;
-        CasioImage mBarImage = null;
-        CasioLabel mCityCaption;
-        CasioDateView mDateView;
-        CasioDigitalClockView mClockView;
-        CasioLabel mTimezoneLabel;
-        CasioImage mDstIndicator;
-        CasioLabel mSummertimeCaption;
-        CasioLabel mSummertimeRange;
+        DordarioImage mBarImage = null;
+        DordarioLabel mCityCaption;
+        DordarioDateView mDateView;
+        DordarioDigitalClockView mClockView;
+        DordarioLabel mTimezoneLabel;
+        DordarioImage mDstIndicator;
+        DordarioLabel mSummertimeCaption;
+        DordarioLabel mSummertimeRange;
         WorldTimeDSTButton mSummertimeButton;
         int mOldHourDigits = 0;
 
@@ -43,7 +43,7 @@ namespace ObvaLix
         public HomeTimeCityView(double aWidth, bool isChina)
         {
             Log.Debug(string.Empty, "HomeTimeCityView.HomeTimeCityView({0})", aWidth);
-            CasioTheme casioTheme = App.Model.AppTheme();
+            DordarioTheme casioTheme = App.Model.AppTheme();
             string fontAlpha = casioTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR);
 
             BackgroundColor = casioTheme.GetBackgroundColor(AppTheme.COLOR_WORLD_INFO_BACKGROUND);
@@ -51,7 +51,7 @@ namespace ObvaLix
             string imgName = casioTheme.GetImageString(AppTheme.IMAGE_WORLD_INFO_TOP_BAR);
             if (!string.IsNullOrEmpty(imgName))
             {
-                mBarImage = new CasioImage()
+                mBarImage = new DordarioImage()
                 {
                     Aspect = Aspect.Fill,
                     WidthRequest = 40.0,
@@ -65,7 +65,7 @@ namespace ObvaLix
             }
 
             double cityViewFontSize = casioTheme.GetSize(AppTheme.SIZE_WORLD_INFO_CITY_NAME);
-            mCityCaption = new CasioLabel()
+            mCityCaption = new DordarioLabel()
             {
                 AutomationId = "ATLabel_CityCaption",
                 DesignFont = casioTheme.GetDesignFont(AppTheme.FONT_CITY_VIEW),
@@ -73,14 +73,14 @@ namespace ObvaLix
                 TextColor = casioTheme.GetTextColor(AppTheme.COLOR_WORLD_AREA_TEXT),
                 MinimumFontSize = 20.0,
                 MaxLines = 1,
-                Ellipsize = CasioLabel.CasioLabelTruncate.END
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.END
             };
             Rectangle cityCaptionRecte = new Rectangle(15.0, 16.0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
             AbsoluteLayout.SetLayoutFlags(mCityCaption, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(mCityCaption, cityCaptionRecte);
 
             double dateViewFontSize = casioTheme.GetSize(AppTheme.SIZE_WORLD_INFO_DATE);
-            mDateView = new CasioDateView()
+            mDateView = new DordarioDateView()
             {
                 AutomationId = "ATDate_DateView",
                 DesignFont = casioTheme.GetDesignFont(AppTheme.FONT_CITY_VIEW),
@@ -92,7 +92,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mDateView, dateViewRect);
 
             double clockFontSize = casioTheme.GetSize(AppTheme.SIZE_WORLD_INFO_SELECTED_MODE_CLOCK);
-            mClockView = new CasioDigitalClockView
+            mClockView = new DordarioDigitalClockView
             {
                 AutomationId = "ATClock_ClockView",
                 DesignFont = casioTheme.GetDesignFont(AppTheme.FONT_CITY_VIEW_TIME),
@@ -110,7 +110,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mClockView, clockViewRect);
 
             double utcFontSize = casioTheme.GetSize(AppTheme.SIZE_WORLD_INFO_TIMEZONE);
-            mTimezoneLabel = new CasioLabel
+            mTimezoneLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Timezone",
                 DesignFont = casioTheme.GetDesignFont(AppTheme.FONT_CITY_VIEW_UTC),
@@ -125,7 +125,7 @@ namespace ObvaLix
             // The China variant forces a fixed DST icon and, below, black text regardless of theme
             // colours.
             string iconImgName = (isChina) ? "cmn_st_icon_dst" : casioTheme.GetImageString(AppTheme.IMAGE_DST);
-            mDstIndicator = new CasioImage()
+            mDstIndicator = new DordarioImage()
             {
                 AutomationId = "ATImage_DSTIndicator",
                 Aspect = Aspect.Fill,
@@ -139,7 +139,7 @@ namespace ObvaLix
             mClockView.SetDstImage(mDstIndicator);
 
             double dstCaptionY = clockViewY + clockFontSize + 20;
-            mSummertimeCaption = new CasioLabel
+            mSummertimeCaption = new DordarioLabel
             {
                 AutomationId = "ATLable_SummertimeCaption",
                 DesignFont = fontAlpha,
@@ -151,7 +151,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(mSummertimeCaption, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(mSummertimeCaption, summertimeCaptionRect);
 
-            mSummertimeRange = new CasioLabel
+            mSummertimeRange = new DordarioLabel
             {
                 AutomationId = "ATLabel_SummertimeRange",
                 DesignFont = casioTheme.GetDesignFont(AppTheme.FONT_WORLD_HOME_SUMMERTIME),
@@ -222,7 +222,7 @@ namespace ObvaLix
         /// </summary>
         double GetViewHeight()
         {
-            CasioTheme casioTheme = App.Model.AppTheme();
+            DordarioTheme casioTheme = App.Model.AppTheme();
             string fontAlpha = casioTheme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR);
 
             double imageHeight = 4.0;
@@ -249,7 +249,7 @@ namespace ObvaLix
 
         internal void ApplyLayout()
         {
-            CasioTheme casioTheme = App.Model.AppTheme();
+            DordarioTheme casioTheme = App.Model.AppTheme();
 
             Log.Debug(string.Empty, "HomeTimeCityView.ApplyLayout()");
 
@@ -282,7 +282,7 @@ namespace ObvaLix
             // placing the clock below it; clockHeight is the clock font size.
             double clockFontSize = casioTheme.GetSize(AppTheme.SIZE_WORLD_INFO_DATE);
             double clockHeight = casioTheme.GetSize(AppTheme.SIZE_WORLD_INFO_SELECTED_MODE_CLOCK);
-            CasioLabel hourView = mClockView.HourView;
+            DordarioLabel hourView = mClockView.HourView;
             double labelHeight = mUtil.GetHeight2(hourView, -1.0 );
             double descentGap = mUtil.GetFontMetricsDescent(hourView.DesignFont, hourView.FontSize);
             // topGap is the hour label height above its baseline; subtracting it from clockHeight
@@ -482,7 +482,7 @@ namespace ObvaLix
             DSTButtonClicked?.Invoke(sender, e);
         }
 
-        void LayoutClockView(CasioDigitalClockView aClockView)
+        void LayoutClockView(DordarioDigitalClockView aClockView)
         {
             var hourView = aClockView.HourView;
             var secondView = aClockView.SecondView;
@@ -497,7 +497,7 @@ namespace ObvaLix
             aClockView.ForceLayout();
         }
 
-        double GetMaxWidth(CasioDigitalClockView aClockView)
+        double GetMaxWidth(DordarioDigitalClockView aClockView)
         {
             var hourView = aClockView.HourView;
             var minuteView = aClockView.MinuteView;
@@ -506,16 +506,16 @@ namespace ObvaLix
 
             // The test string is chosen by the current hour text length, so the reserved width
             // follows one or two hour digits.
-            string testHour = (hourView.Text.Length > 1) ? CasioDigitalClockView.TEST_HOUR2 : CasioDigitalClockView.TEST_HOUR1;
+            string testHour = (hourView.Text.Length > 1) ? DordarioDigitalClockView.TEST_HOUR2 : DordarioDigitalClockView.TEST_HOUR1;
             double hourWidth = mUtil.GetMeasureText(testHour, hourView.DesignFont, hourView.FontSize);
-            double coronWidth = mUtil.GetMeasureText(CasioDigitalClockView.TEST_SEPARATOR, separatorView.DesignFont, separatorView.FontSize);
-            double minuteWidth = mUtil.GetMeasureText(CasioDigitalClockView.TEST_MINUTE, minuteView.DesignFont, minuteView.FontSize);
-            double secondWidth = mUtil.GetMeasureText(CasioDigitalClockView.TEST_SECOND, secondView.DesignFont, secondView.FontSize);
+            double coronWidth = mUtil.GetMeasureText(DordarioDigitalClockView.TEST_SEPARATOR, separatorView.DesignFont, separatorView.FontSize);
+            double minuteWidth = mUtil.GetMeasureText(DordarioDigitalClockView.TEST_MINUTE, minuteView.DesignFont, minuteView.FontSize);
+            double secondWidth = mUtil.GetMeasureText(DordarioDigitalClockView.TEST_SECOND, secondView.DesignFont, secondView.FontSize);
             return hourWidth + coronWidth + minuteWidth + secondWidth;
         }
 
 
-        double GetFontMetricDescent(CasioDigitalClockView aClockView)
+        double GetFontMetricDescent(DordarioDigitalClockView aClockView)
         {
             var hourView = aClockView.HourView;
             return mUtil.GetFontMetricsDescent(hourView.DesignFont, hourView.FontSize);

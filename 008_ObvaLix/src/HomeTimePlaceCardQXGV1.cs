@@ -1,7 +1,7 @@
 using System;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 using static ObvaLix.HomeMapView;
 using System.Collections.Generic;
@@ -9,7 +9,7 @@ using System.Globalization;
 
 namespace ObvaLix
 {
-    public class HomeTimePlaceCardQXGV1 : CardItem, ICasioClockView
+    public class HomeTimePlaceCardQXGV1 : CardItem, IDordarioClockView
     {
         private readonly GarrezoAppPage Owner;
         private readonly IWatchProvider mWatchProvider;
@@ -18,15 +18,15 @@ namespace ObvaLix
         private PlaceButton mLastPlaceButton;
         private BoxView mAllPlaceBase;
         private PlaceButton mAllPlaceButton;
-        private CasioAnimatableImage mLastPlacePointerLine;
-        private CasioImage mLastPlacePointer;
-        private CasioLabel mLastPlaceDateLabel;
-        private CasioLabel mLastPlaceCoordLabel;
-        private CasioLabel mPointMemoryCaption;
-        private CasioLabel mShortPressCaption;
-        private CasioImage mShortPressIcon;
+        private DordarioAnimatableImage mLastPlacePointerLine;
+        private DordarioImage mLastPlacePointer;
+        private DordarioLabel mLastPlaceDateLabel;
+        private DordarioLabel mLastPlaceCoordLabel;
+        private DordarioLabel mPointMemoryCaption;
+        private DordarioLabel mShortPressCaption;
+        private DordarioImage mShortPressIcon;
         private HomeMapView mMap;
-        private CasioButton mAboutButton;
+        private DordarioButton mAboutButton;
         private string mViewUpdateAnimAname;
         private bool mIsChina = false;
         private TimeStampAlertOverlay mTimeStampAlert;
@@ -325,7 +325,7 @@ namespace ObvaLix
             // is exiting or another card is current is dropped.
             NeedsUpdateViewVisibilities = false;
 
-            if (Owner.State == CasioContentPage.PageState.Exit
+            if (Owner.State == DordarioContentPage.PageState.Exit
 				|| CardNavigation.CurrentCard != this)
             {
                 return;
@@ -489,8 +489,8 @@ namespace ObvaLix
 
         private void InitContent()
         {
-            CasioTheme theme = App.Model.AppTheme();
-            CasioNavigationPage navigation = App.Model.Navigation;
+            DordarioTheme theme = App.Model.AppTheme();
+            DordarioNavigationPage navigation = App.Model.Navigation;
 
             mMap = new HomeMapView("qx_gv1_tp_map", 1050, 582);
             Elements.Add(new CardItemElement() { View = mMap, IsBehindWatch = true });
@@ -522,57 +522,57 @@ namespace ObvaLix
             mAllPlaceButton.GestureRecognizers.Add(gestureListener);
             Elements.Add(new CardItemElement() { View = mAllPlaceButton });
 
-            mLastPlacePointer = new CasioImage() { Source = "qx_gv1_point_dot" };
+            mLastPlacePointer = new DordarioImage() { Source = "qx_gv1_point_dot" };
             Elements.Add(new CardItemElement() { View = mLastPlacePointer });
 
-            mLastPlacePointerLine = new CasioAnimatableImage(80, 80) { Source = "qx_gv1_point" };
+            mLastPlacePointerLine = new DordarioAnimatableImage(80, 80) { Source = "qx_gv1_point" };
             Elements.Add(new CardItemElement() { View = mLastPlacePointerLine });
 
-            mLastPlaceDateLabel = new CasioLabel
+            mLastPlaceDateLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_LastPlaceDate",
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
-                DesignFont = CasioLabel.ROBOTO_MEDIUM,
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
+                DesignFont = DordarioLabel.ROBOTO_MEDIUM,
                 FontSize = 10,
             };
             Elements.Add(new CardItemElement() { View = mLastPlaceDateLabel });
 
-            mLastPlaceCoordLabel = new CasioLabel
+            mLastPlaceCoordLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_LastPlaceCoord",
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
-                DesignFont = CasioLabel.ROBOTO_MEDIUM,
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
+                DesignFont = DordarioLabel.ROBOTO_MEDIUM,
                 FontSize = 10,
             };
             Elements.Add(new CardItemElement() { View = mLastPlaceCoordLabel });
 
-            mPointMemoryCaption = new CasioLabel
+            mPointMemoryCaption = new DordarioLabel
             {
                 AutomationId = "ATLabel_PointMemory",
                 Text = AppResources.point_memory,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
-                DesignFont = CasioLabel.ROBOTO_BOLD,
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
+                DesignFont = DordarioLabel.ROBOTO_BOLD,
                 FontSize = 14,
             };
             Elements.Add(new CardItemElement() { View = mPointMemoryCaption });
 
-            mShortPressCaption = new CasioLabel
+            mShortPressCaption = new DordarioLabel
             {
                 AutomationId = "ATLabel_ShortPress",
                 Text = AppResources.short_press,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
-                DesignFont = CasioLabel.ROBOTO_BOLD,
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
+                DesignFont = DordarioLabel.ROBOTO_BOLD,
                 FontSize = 14,
             };
             Elements.Add(new CardItemElement() { View = mShortPressCaption });
 
-            mShortPressIcon = new CasioImage()
+            mShortPressIcon = new DordarioImage()
             {
                 Source = "qx_gv1_pointmemory_arrow"
             };
             Elements.Add(new CardItemElement() { View = mShortPressIcon });
 
-            mAboutButton = new CasioButton
+            mAboutButton = new DordarioButton
             {
                 AutomationId = "ATButtonAbout",
                 Text = AppResources.about_time_and_place,
@@ -788,7 +788,7 @@ namespace ObvaLix
                 UpdateViewVisibilities();
 
                 WatchViewQXGV1 watchView = (WatchViewQXGV1)CardNavigation.WatchView;
-                watchView.FadeCasioMenuMode4SwapCity(0);
+                watchView.FadeDordarioMenuMode4SwapCity(0);
 
                 // Card animations use fractions of 1500 ms. For example, 500/1500 ≈ 0.33 and
                 // 1200/1500 = 0.8.
@@ -934,10 +934,10 @@ namespace ObvaLix
 
                 CardAnimation watchRotateTimeIndicatorAnimation = new CardAnimation(1200.0 / animDuration, 1, (double obj) =>
                 {
-                    watchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_TimeAndPlace, obj);
+                    watchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_TimeAndPlace, obj);
                 }, 0, 1, Easing.Linear, () =>
                 {
-                    watchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_TimeAndPlace);
+                    watchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_TimeAndPlace);
                 });
                 AddPageCardAnimation(watchRotateTimeIndicatorAnimation);
             }
@@ -974,7 +974,7 @@ namespace ObvaLix
                 // The flag is set before UpdateViewVisibilities, so animated updates that arrive
                 // later run at once and are no longer deferred.
                 IsTransitionAnimationFinished = true;
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_TimeAndPlace);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_TimeAndPlace);
                 UpdateViewVisibilities();
             }
 
@@ -984,8 +984,8 @@ namespace ObvaLix
 
         class PlaceButton : AbsoluteLayout
         {
-            private CasioLabel mLabel;
-            private CasioImage mIcon;
+            private DordarioLabel mLabel;
+            private DordarioImage mIcon;
 
             public string Text
             {
@@ -999,17 +999,17 @@ namespace ObvaLix
 
             public PlaceButton(string automationId)
             {
-                CasioTheme theme = App.Model.AppTheme();
-                mLabel = new CasioLabel
+                DordarioTheme theme = App.Model.AppTheme();
+                mLabel = new DordarioLabel
                 {
                     AutomationId = automationId,
-                    DesignFont = CasioLabel.ROBOTO_BOLD,
+                    DesignFont = DordarioLabel.ROBOTO_BOLD,
                     TextColor = theme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON),
                     FontSize = TextSize,
                 };
                 base.Children.Add(mLabel);
 
-                mIcon = new CasioImage() { Source = "qx_gv1_arrow" };
+                mIcon = new DordarioImage() { Source = "qx_gv1_arrow" };
                 base.Children.Add(mIcon);
             }
 

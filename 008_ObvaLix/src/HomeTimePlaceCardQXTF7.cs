@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 
 namespace ObvaLix
 {
-    public class HomeTimePlaceCardQXTF7 : CardItem, ICasioClockView
+    public class HomeTimePlaceCardQXTF7 : CardItem, IDordarioClockView
     {
         /// <summary>
         /// This state stays Unresolved until the owner reports the result. While Unresolved, every
@@ -30,20 +30,20 @@ namespace ObvaLix
             NotInChina
         }
 
-        private readonly GshockAppPage Owner;
+        private readonly GarrezoAppPage Owner;
         private readonly IWatchProvider mWatchProvider;
         private BoxView mLastPlaceBase;
         private PlaceButton mLastPlaceButton;
         private BoxView mAllPlaceBase;
         private PlaceButton mAllPlaceButton;
-        private CasioAnimatableImage mLastPlacePointerLine;
-        private CasioLabel mLastPlaceDateLabel;
-        private CasioLabel mLastPlaceCoordLabel;
-        private CasioLabel mPointMemoryCaption;
-        private CasioLabel mShortPressCaption;
-        private CasioImage mShortPressIcon;
+        private DordarioAnimatableImage mLastPlacePointerLine;
+        private DordarioLabel mLastPlaceDateLabel;
+        private DordarioLabel mLastPlaceCoordLabel;
+        private DordarioLabel mPointMemoryCaption;
+        private DordarioLabel mShortPressCaption;
+        private DordarioImage mShortPressIcon;
         private HomeMapView mMap;
-        private CasioButton mAboutButton;
+        private DordarioButton mAboutButton;
         private string mViewUpdateAnimAname;
         private bool mIsChina;
         private DateTime mLastUpdated = DateTime.MinValue;
@@ -63,7 +63,7 @@ namespace ObvaLix
         private double mParentHeight;
         private ChinaDetectionStates ChinaDetectionState;
 
-        public HomeTimePlaceCardQXTF7(GshockAppPage owner, IWatchProvider watchProvider)
+        public HomeTimePlaceCardQXTF7(GarrezoAppPage owner, IWatchProvider watchProvider)
         {
             Owner = owner;
             mWatchProvider = watchProvider;
@@ -293,7 +293,7 @@ namespace ObvaLix
             // page is hidden or another card is current is dropped, not deferred.
             NeedsUpdateViewVisibilities = false;
 
-            if (Owner.State == CasioContentPage.PageState.PageHidden
+            if (Owner.State == DordarioContentPage.PageState.PageHidden
                 || CardNavigation.CurrentCard != this)
             {
                 return;
@@ -437,8 +437,8 @@ namespace ObvaLix
 
         private void InitContent()
         {
-            CasioTheme theme = App.Model.AppTheme();
-            CasioNavigationPage navi = App.Model.Navigation;
+            DordarioTheme theme = App.Model.AppTheme();
+            DordarioNavigationPage navi = App.Model.Navigation;
 
             mMap = new HomeMapView("qx_gv1_tp_map", 1050, 582);
             Elements.Add(new CardItemElement()
@@ -493,7 +493,7 @@ namespace ObvaLix
                 View = mAllPlaceButton
             });
 
-            mLastPlacePointerLine = new CasioAnimatableImage(82, 80)
+            mLastPlacePointerLine = new DordarioAnimatableImage(82, 80)
             {
                 Source = "qx_tf7_point"
             };
@@ -502,22 +502,22 @@ namespace ObvaLix
                 View = mLastPlacePointerLine
             });
 
-            mLastPlaceDateLabel = new CasioLabel
+            mLastPlaceDateLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_LastPlaceDate",
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = 10
             };
             Elements.Add(new CardItemElement()
             {
                 View = mLastPlaceDateLabel
             });
-            mLastPlaceCoordLabel = new CasioLabel
+            mLastPlaceCoordLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_LastPlaceCoord",
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = 10
             };
             Elements.Add(new CardItemElement()
@@ -525,31 +525,31 @@ namespace ObvaLix
                 View = mLastPlaceCoordLabel
             });
 
-            mPointMemoryCaption = new CasioLabel
+            mPointMemoryCaption = new DordarioLabel
             {
                 AutomationId = "ATLabel_PointMemory",
                 Text = AppResources.point_memory,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
-                DesignFont = CasioLabel.CO2_REGULAR,
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
+                DesignFont = DordarioLabel.CO2_REGULAR,
                 FontSize = 12
             };
             Elements.Add(new CardItemElement()
             {
                 View = mPointMemoryCaption
             });
-            mShortPressCaption = new CasioLabel
+            mShortPressCaption = new DordarioLabel
             {
                 AutomationId = "ATLabel_ShortPress",
                 Text = AppResources.short_press,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
-                DesignFont = CasioLabel.CO2_REGULAR,
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
+                DesignFont = DordarioLabel.CO2_REGULAR,
                 FontSize = 12
             };
             Elements.Add(new CardItemElement()
             {
                 View = mShortPressCaption
             });
-            mShortPressIcon = new CasioImage
+            mShortPressIcon = new DordarioImage
             {
                 Source = "qx_tf7_pointmemory_arrow"
             };
@@ -558,7 +558,7 @@ namespace ObvaLix
                 View = mShortPressIcon
             });
 
-            mAboutButton = new CasioButton
+            mAboutButton = new DordarioButton
             {
                 AutomationId = "ATButtonAbout",
                 Text = AppResources.about_time_and_place,
@@ -1048,7 +1048,7 @@ namespace ObvaLix
                     1200.0 / totalDuration, 1,
                     o =>
                     {
-                        watchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_TimeAndPlace, o);
+                        watchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_TimeAndPlace, o);
                     },
                     0, 1,
                     Easing.Linear,
@@ -1056,7 +1056,7 @@ namespace ObvaLix
                     {
                         // Prepare4Transition is passed as the extra callback of this phase,
                         // alongside the fade of the watch menu mode.
-                        watchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_TimeAndPlace);
+                        watchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_TimeAndPlace);
                     }
                 );
                 AddPageCardAnimation(anim5);
@@ -1099,7 +1099,7 @@ namespace ObvaLix
             if (willAppear)
             {
                 IsTransitionAnimationFinished = true;
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_TimeAndPlace);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_TimeAndPlace);
 
                 UpdateViewVisibilities(false);
                 CardNavigation.BackgroundView.Opacity = 0.3f;
@@ -1123,8 +1123,8 @@ namespace ObvaLix
             public static readonly double TapMargin = 10;
             public static readonly double TextSize = 16;
             public static readonly double IconSize = 12;
-            private CasioLabel mLabel;
-            private CasioImage mIcon;
+            private DordarioLabel mLabel;
+            private DordarioImage mIcon;
 
             /// <summary>
             /// Both setters are write-only and do not remeasure. Call RefreshLayoutContents after
@@ -1147,18 +1147,18 @@ namespace ObvaLix
 
             public PlaceButton(string automationId)
             {
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
 
-                mLabel = new CasioLabel()
+                mLabel = new DordarioLabel()
                 {
                     AutomationId = automationId,
-                    DesignFont = CasioLabel.CO2_REGULAR,
+                    DesignFont = DordarioLabel.CO2_REGULAR,
                     TextColor = theme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON),
                     FontSize = TextSize
                 };
                 Children.Add(mLabel);
 
-                mIcon = new CasioImage
+                mIcon = new DordarioImage
                 {
                     Source = "cmn_button_red_arrow"
                 };

@@ -1,8 +1,8 @@
 using System;
 using System.Globalization;
-using CasioEventLogger;
+using DordarioEventLogger;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using AdobeAnalytics;
 using Xamarin.Forms;
 using App = ObvaLix.App;
@@ -19,11 +19,11 @@ namespace ObvaLix
         readonly IWatchProvider mWatchProvider;
 
         CaptionView mAlarmCaptionView;
-        CasioCompoundControl mAlarmButton;
+        DordarioCompoundControl mAlarmButton;
 		CaptionView mTimerCaptionView;
-		CasioCompoundControl mTimerButton;
+		DordarioCompoundControl mTimerButton;
 		CaptionView mReminderCaptionView;
-        CasioCompoundControl mReminderButton;
+        DordarioCompoundControl mReminderButton;
 
         public HomeUtilityCardQXGV1(IWatchProvider watchProvider)
         {
@@ -46,7 +46,7 @@ namespace ObvaLix
             mAlarmCaptionView.Caption.Text = AppResources.alarm_b;
             Elements.Add(new CardItemElement(){View = mAlarmCaptionView, IsBehindWatch = true});
 
-            mAlarmButton = new CasioCompoundControl()
+            mAlarmButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm",
                 BackgroundColor = Color.Transparent
@@ -60,7 +60,7 @@ namespace ObvaLix
             mTimerCaptionView.Caption.Text = AppResources.timer_b;
             Elements.Add(new CardItemElement() { View = mTimerCaptionView, IsBehindWatch = true });
 
-            mTimerButton = new CasioCompoundControl()
+            mTimerButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Timer",
                 BackgroundColor = Color.Transparent
@@ -74,7 +74,7 @@ namespace ObvaLix
             mReminderCaptionView.Caption.Text = AppResources.reminder;
             Elements.Add(new CardItemElement() { View = mReminderCaptionView, IsBehindWatch = true });
 
-            mReminderButton = new CasioCompoundControl()
+            mReminderButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Reminder",
                 BackgroundColor = Color.Transparent
@@ -121,7 +121,7 @@ namespace ObvaLix
             var watchTop = totalHeight - CardNavigation.WATCH_HEIGHT / 2;
             var watchWidth = CardNavigation.WATCH_WIDTH;
             var watchHeight = CardNavigation.WATCH_HEIGHT;
-            var statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT - 20;
+            var statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT - 20;
 
             // The watch image is centred on x = 60, and its vertical centre lines up with the
             // centre of the row block.
@@ -172,7 +172,7 @@ namespace ObvaLix
             // The watch mode is set directly only for page transitions. Otherwise the transition
             // animation fades it in.
             if (isPageTransition) {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
 
             // Must be set before LayoutContent runs. It decides whether the background starts in
@@ -289,14 +289,14 @@ namespace ObvaLix
                    0, 400 / duration,
                     move: delegate (double value)
                     {
-                        CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, value); 
+                        CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, value); 
                     },
                     fromValue: 0,
                     toValue: 1,
                     easing: Easing.Linear,
                     beginCallback: delegate ()
                     {
-                        CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_Utility);
+                        CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_Utility);
                     },
                         endCallback: null,                     
                     loop: false
@@ -348,7 +348,7 @@ namespace ObvaLix
                     v.SetBackgroundAnimationPosition(1.0);
                     v.SetFadeAnimationPosition(1);
                 }
-				CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
         }
 
@@ -359,8 +359,8 @@ namespace ObvaLix
 		class CaptionView : AbsoluteLayout
 		{
 			public BoxView BackgroundView { get; private set; }
-			public CasioLabel Caption { get; private set; }
-			public CasioImage DisclosureIcon { get; private set; }
+			public DordarioLabel Caption { get; private set; }
+			public DordarioImage DisclosureIcon { get; private set; }
 
 			private bool mIsPageTransition;
 
@@ -401,16 +401,16 @@ namespace ObvaLix
 				Children.Add(BackgroundView);
 				BackgroundView.IsVisible = false;
 
-				Caption = new CasioLabel()
+				Caption = new DordarioLabel()
 				{
 					TextColor = Color.FromRgb(237, 42, 29),
-                    DesignFont = CasioLabel.ROBOTO_BOLD,
+                    DesignFont = DordarioLabel.ROBOTO_BOLD,
 					FontSize = 19,
 					HorizontalTextAlignment = TextAlignment.End
 				};
 				Children.Add(Caption);
 
-				DisclosureIcon = new CasioImage()
+				DisclosureIcon = new DordarioImage()
 				{
 					WidthRequest = 12,
 					HeightRequest = 12,

@@ -13,15 +13,15 @@ namespace ObvaLix
 
         CaptionView mAlarmCaptionView;
 
-        CasioCompoundControl mAlarmButton;
+        DordarioCompoundControl mAlarmButton;
 
         CaptionView mTimerCaptionView;
 
-        CasioCompoundControl mTimerButton;
+        DordarioCompoundControl mTimerButton;
 
         CaptionView mReminderCaptionView;
 
-        CasioCompoundControl mReminderButton;
+        DordarioCompoundControl mReminderButton;
 
         public HomeUtilityCardQXGV3(IWatchProvider watchProvider)
         {
@@ -49,7 +49,7 @@ namespace ObvaLix
                 IsBehindWatch = true,
             });
             
-            mAlarmButton = new CasioCompoundControl()
+            mAlarmButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm",
                 BackgroundColor = Color.Transparent
@@ -73,7 +73,7 @@ namespace ObvaLix
                 IsBehindWatch = true,
             });
             
-            mTimerButton = new CasioCompoundControl()
+            mTimerButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Timer",
                 BackgroundColor = Color.Transparent
@@ -96,7 +96,7 @@ namespace ObvaLix
                 IsBehindWatch = true,
             });
 
-            mReminderButton = new CasioCompoundControl()
+            mReminderButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Reminder",
                 BackgroundColor = Color.Transparent
@@ -142,7 +142,7 @@ namespace ObvaLix
             double posX = CardNavigation.WATCH_WIDTH;
             double height = CardNavigation.WATCH_HEIGHT;
 
-            double OFFSET_Y = -(20 - CasioViewConstants.STATUS_BAR_HEIGHT);
+            double OFFSET_Y = -(20 - DordarioViewConstants.STATUS_BAR_HEIGHT);
             
             // The watch is centred on x = 60, so on narrow screens part of it can extend past the
             // left edge.
@@ -222,7 +222,7 @@ namespace ObvaLix
             // WatchView
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
 
             // Captions
@@ -234,7 +234,7 @@ namespace ObvaLix
                 
             // Only a ConnectingWatch counts as connected. Any other result, including null,
             // disables the three entries.
-            if (connection is CASIO_Lib.ConnectingWatch)
+            if (connection is DORDARIO_Lib.ConnectingWatch)
             {
                 mAlarmCaptionView.IsDisclosureIconVisible = true;
                 mTimerCaptionView.IsDisclosureIconVisible = true;
@@ -370,13 +370,13 @@ namespace ObvaLix
                     0, 400/duration,
                     (position) =>
                     {
-                        CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, position);
+                        CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, position);
                     },
                     0, 1,
                     Easing.Linear,
                     () =>
                     {
-                        CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_Utility);
+                        CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_Utility);
                     },
                     null,
                     false
@@ -441,7 +441,7 @@ namespace ObvaLix
                     captionView.SetFadeAnimationPosition(1);
                 }
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
         }
     }

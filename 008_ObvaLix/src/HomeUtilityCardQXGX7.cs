@@ -1,10 +1,10 @@
 using System;
 using System.Globalization;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
-using static BraroVex.CasioLabel;
+using static BraroVex.DordarioLabel;
 namespace ObvaLix
 {
 	/// <summary>Alarm&Timer情報が表示されているカードの定義です。</summary>
@@ -25,11 +25,11 @@ namespace ObvaLix
 		private class InfoView : AbsoluteLayout
 		{
 			public BoxView BackgroundView { get; private set; }
-			public CasioLabel Caption { get; private set; }
-			public CasioImage DisclosureIcon { get; private set; }
-			public CasioLabel Description { get; private set; }
+			public DordarioLabel Caption { get; private set; }
+			public DordarioImage DisclosureIcon { get; private set; }
+			public DordarioLabel Description { get; private set; }
 			/// <summary>データなし画像(白いアイコン)</summary>
-			private CasioImage NoDataIcon { get; set; }
+			private DordarioImage NoDataIcon { get; set; }
 
 			private double mWidth;
 
@@ -42,19 +42,19 @@ namespace ObvaLix
 				BackgroundView.IsVisible = false;
 
 				// カテゴリ名
-				Caption = new CasioLabel { TextColor = theme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON), DesignFont = theme.GetDesignFont(AppTheme.FONT_CO2_REGULAR), FontSize = 13, HorizontalTextAlignment = TextAlignment.End };
+				Caption = new DordarioLabel { TextColor = theme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON), DesignFont = theme.GetDesignFont(AppTheme.FONT_CO2_REGULAR), FontSize = 13, HorizontalTextAlignment = TextAlignment.End };
 				Children.Add(Caption);
 
 				// 有効設定なしの印
-				DisclosureIcon = new CasioImage { WidthRequest = 8, HeightRequest = 14, Source = "qx_gx7_red_arrow" };
+				DisclosureIcon = new DordarioImage { WidthRequest = 8, HeightRequest = 14, Source = "qx_gx7_red_arrow" };
 				Children.Add(DisclosureIcon);
 
 				// 有効設定の設定時間
-				Description = new CasioLabel { TextColor = Color.White, DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM, HorizontalTextAlignment = TextAlignment.End, FontSize = 17 };
+				Description = new DordarioLabel { TextColor = Color.White, DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM, HorizontalTextAlignment = TextAlignment.End, FontSize = 17 };
 				Children.Add(Description);
 
 				// 設定がない場合の表示
-				NoDataIcon = new CasioImage { WidthRequest = 20, HeightRequest = 3, Source = "cmn_icon_utility_nodata" };
+				NoDataIcon = new DordarioImage { WidthRequest = 20, HeightRequest = 3, Source = "cmn_icon_utility_nodata" };
 				Children.Add(NoDataIcon);
 
 				IsNoData = true;
@@ -151,15 +151,15 @@ namespace ObvaLix
 		}
 
 		private InfoView mAlarmInfoView1 = null;
-		private CasioCompoundControl mAlarmButton1 = null;
+		private DordarioCompoundControl mAlarmButton1 = null;
 		private InfoView mAlarmInfoView2 = null;
-		private CasioCompoundControl mAlarmButton2 = null;
+		private DordarioCompoundControl mAlarmButton2 = null;
 		private InfoView mAlarmInfoView3 = null;
-		private CasioCompoundControl mAlarmButton3 = null;
+		private DordarioCompoundControl mAlarmButton3 = null;
 		private InfoView mAlarmInfoView4 = null;
-		private CasioCompoundControl mAlarmButton4 = null;
+		private DordarioCompoundControl mAlarmButton4 = null;
 		private InfoView mTimerInfoView = null;
-		private CasioCompoundControl mTimerButton = null;
+		private DordarioCompoundControl mTimerButton = null;
 
 		// データ取得状態。
 		private enum DataRetrievalState
@@ -203,7 +203,7 @@ namespace ObvaLix
 			mAlarmInfoView1.Caption.Text = AppResources.alarm_1;
 			Elements.Add(new CardItemElement { View = mAlarmInfoView1, IsBehindWatch = true });
 
-			mAlarmButton1 = new CasioCompoundControl { AutomationId = "ATButton_Alarm1", BackgroundColor = Color.Transparent };
+			mAlarmButton1 = new DordarioCompoundControl { AutomationId = "ATButton_Alarm1", BackgroundColor = Color.Transparent };
 			mAlarmButton1.Clicked += MAlarmInfoView_Clicked1;
 
 			Elements.Add(new CardItemElement { View = mAlarmButton1, });
@@ -216,7 +216,7 @@ namespace ObvaLix
 			mAlarmInfoView2.Caption.Text = AppResources.alarm_2;
 			Elements.Add(new CardItemElement { View = mAlarmInfoView2, IsBehindWatch = true });
 
-			mAlarmButton2 = new CasioCompoundControl { AutomationId = "ATButton_Alarm2", BackgroundColor = Color.Transparent };
+			mAlarmButton2 = new DordarioCompoundControl { AutomationId = "ATButton_Alarm2", BackgroundColor = Color.Transparent };
 			mAlarmButton2.Clicked += MAlarmInfoView_Clicked2;
 
 			Elements.Add(new CardItemElement { View = mAlarmButton2, });
@@ -229,7 +229,7 @@ namespace ObvaLix
 			mAlarmInfoView3.Caption.Text = AppResources.alarm_3;
 			Elements.Add(new CardItemElement { View = mAlarmInfoView3, IsBehindWatch = true });
 
-			mAlarmButton3 = new CasioCompoundControl { AutomationId = "ATButton_Alarm3", BackgroundColor = Color.Transparent };
+			mAlarmButton3 = new DordarioCompoundControl { AutomationId = "ATButton_Alarm3", BackgroundColor = Color.Transparent };
 			mAlarmButton3.Clicked += MAlarmInfoView_Clicked3;
 
 			Elements.Add(new CardItemElement { View = mAlarmButton3, });
@@ -242,7 +242,7 @@ namespace ObvaLix
 			mAlarmInfoView4.Caption.Text = AppResources.alarm_4;
 			Elements.Add(new CardItemElement { View = mAlarmInfoView4, IsBehindWatch = true });
 
-			mAlarmButton4 = new CasioCompoundControl { AutomationId = "ATButton_Alarm4", BackgroundColor = Color.Transparent };
+			mAlarmButton4 = new DordarioCompoundControl { AutomationId = "ATButton_Alarm4", BackgroundColor = Color.Transparent };
 			mAlarmButton4.Clicked += MAlarmInfoView_Clicked4;
 
 			Elements.Add(new CardItemElement { View = mAlarmButton4, });
@@ -255,7 +255,7 @@ namespace ObvaLix
 			mTimerInfoView.Caption.Text = AppResources.timer_b;
 			Elements.Add(new CardItemElement { View = mTimerInfoView, IsBehindWatch = true });
 
-			mTimerButton = new CasioCompoundControl { AutomationId = "ATButton_Timer", BackgroundColor = Color.Transparent };
+			mTimerButton = new DordarioCompoundControl { AutomationId = "ATButton_Timer", BackgroundColor = Color.Transparent };
 			mTimerButton.Clicked += MTimerInfoView_Clicked;
 
 			Elements.Add(new CardItemElement { View = mTimerButton, });
@@ -299,7 +299,7 @@ namespace ObvaLix
 
 			// A status bar height of 20 is taken off, so the row block centres a little higher on
 			// screen.
-			double statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT - 20;
+			double statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT - 20;
 
 			var watchWidth = CardNavigation.WATCH_WIDTH;
 			var watchHeight = CardNavigation.WATCH_HEIGHT;
@@ -371,7 +371,7 @@ namespace ObvaLix
 
 			if (isPageTransition == true)
 			{
-				CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
 			}
 
 			IWatch watch = mWatchProvider.GetWatch();
@@ -664,12 +664,12 @@ namespace ObvaLix
 
 				CardAnimation watchAnim = new CardAnimation(0, 1, position =>
 				{
-					CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, position);
-					CardNavigation.WatchView.ZoomCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, position);
+					CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, position);
+					CardNavigation.WatchView.ZoomDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, position);
 				}, 0, 1, Easing.Linear,
 				() =>
 				{
-					CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_Utility);
+					CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_Utility);
 				});
 				AddPageCardAnimation(watchAnim);
 			}
@@ -702,7 +702,7 @@ namespace ObvaLix
 					infoView.SetFadeAnimationPosition(1);
 					infoView.SetBackgroundAnimationPosition(1);
 				}
-				CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
 			}
 		}
 	}

@@ -1,10 +1,10 @@
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using System.Diagnostics;
 using ObvaLix.Resx;
 
-using Debug = CASIO_Lib.Log;
+using Debug = DORDARIO_Lib.Log;
 using System.Globalization;
 using System;
 
@@ -33,10 +33,10 @@ namespace ObvaLix
         private class InfoView : AbsoluteLayout
         {
             public BoxView BackgroundView { get; private set; }
-            public CasioLabel Caption { get; private set; }
-            public CasioImage DisclosureIcon { get; private set; }
-            public CasioLabel Description { get; private set; }
-            private CasioImage NoDataIcon { get; set; }
+            public DordarioLabel Caption { get; private set; }
+            public DordarioImage DisclosureIcon { get; private set; }
+            public DordarioLabel Description { get; private set; }
+            private DordarioImage NoDataIcon { get; set; }
 
             private double mWidth = 0;
 
@@ -53,16 +53,16 @@ namespace ObvaLix
                 Children.Add(BackgroundView);
                 BackgroundView.IsVisible = false;
 
-                Caption = new CasioLabel()
+                Caption = new DordarioLabel()
                 {
                     TextColor = Color.FromRgb(236, 42, 29),
-                    DesignFont = CasioLabel.ROBOTO_BOLD,
+                    DesignFont = DordarioLabel.ROBOTO_BOLD,
                     FontSize = 15,
                     HorizontalTextAlignment = TextAlignment.End,
                 };
                 Children.Add(Caption);
 
-                DisclosureIcon = new CasioImage()
+                DisclosureIcon = new DordarioImage()
                 {
                     WidthRequest = 10,
                     HeightRequest = 8,
@@ -70,15 +70,15 @@ namespace ObvaLix
                 };
                 Children.Add(DisclosureIcon);
 
-                Description = new CasioLabel()
+                Description = new DordarioLabel()
                 {
                     TextColor = Color.FromRgb(26, 26, 26),
-                    DesignFont = CasioLabel.OSWALD_DEMIBOLD,
+                    DesignFont = DordarioLabel.OSWALD_DEMIBOLD,
                     HorizontalTextAlignment = TextAlignment.End,
                 };
                 Children.Add(Description);
 
-                NoDataIcon = new CasioImage()
+                NoDataIcon = new DordarioImage()
                 {
                     WidthRequest = 20,
                     HeightRequest = 3,
@@ -201,17 +201,17 @@ namespace ObvaLix
         private readonly IWatchProvider mWatchProvider;
 
         private InfoView mAlarmInfoView1;
-        private CasioCompoundControl mAlarmButton1;
+        private DordarioCompoundControl mAlarmButton1;
         private InfoView mAlarmInfoView2;
-        private CasioCompoundControl mAlarmButton2;
+        private DordarioCompoundControl mAlarmButton2;
         private InfoView mAlarmInfoView3;
-        private CasioCompoundControl mAlarmButton3;
+        private DordarioCompoundControl mAlarmButton3;
         private InfoView mAlarmInfoView4;
-        private CasioCompoundControl mAlarmButton4;
+        private DordarioCompoundControl mAlarmButton4;
         private InfoView mAlarmInfoView5;
-        private CasioCompoundControl mAlarmButton5;
+        private DordarioCompoundControl mAlarmButton5;
         private InfoView mTimeSignalInfoView;
-        private CasioCompoundControl mTimeSignalButton;
+        private DordarioCompoundControl mTimeSignalButton;
 
         /// <summary>
         /// The durations set here are in milliseconds. InitTransitionAnimations turns them into
@@ -246,7 +246,7 @@ namespace ObvaLix
                 IsBehindWatch = true,
             });
 
-            mAlarmButton1 = new CasioCompoundControl()
+            mAlarmButton1 = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm1",
                 BackgroundColor = Color.Transparent,
@@ -271,7 +271,7 @@ namespace ObvaLix
                 IsBehindWatch = true,
             });
 
-            mAlarmButton2 = new CasioCompoundControl()
+            mAlarmButton2 = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm2",
                 BackgroundColor = Color.Transparent,
@@ -296,7 +296,7 @@ namespace ObvaLix
                 IsBehindWatch = true,
             });
 
-            mAlarmButton3 = new CasioCompoundControl()
+            mAlarmButton3 = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm3",
                 BackgroundColor = Color.Transparent,
@@ -321,7 +321,7 @@ namespace ObvaLix
                 IsBehindWatch = true,
             });
 
-            mAlarmButton4 = new CasioCompoundControl()
+            mAlarmButton4 = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm4",
                 BackgroundColor = Color.Transparent,
@@ -346,7 +346,7 @@ namespace ObvaLix
                 IsBehindWatch = true,
             });
 
-            mAlarmButton5 = new CasioCompoundControl()
+            mAlarmButton5 = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm5",
                 BackgroundColor = Color.Transparent,
@@ -371,7 +371,7 @@ namespace ObvaLix
                 IsBehindWatch = true,
             });
 
-            mTimeSignalButton = new CasioCompoundControl()
+            mTimeSignalButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_TimeSignal",
                 BackgroundColor = Color.Transparent,
@@ -428,7 +428,7 @@ namespace ObvaLix
 
             var watchWidth = CardNavigation.WATCH_WIDTH;
             var watchHeight = CardNavigation.WATCH_HEIGHT;
-            var watchCenter = CasioViewConstants.STATUS_BAR_HEIGHT - 20;
+            var watchCenter = DordarioViewConstants.STATUS_BAR_HEIGHT - 20;
 
             // Centres the watch horizontally on x = 37, so part of it falls off the left edge. It
             // is centred vertically in the same band as the list.
@@ -499,7 +499,7 @@ namespace ObvaLix
 
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
 
             // Only a ConnectingWatch makes the rows tappable and shows values. Any other watch, or
@@ -819,14 +819,14 @@ namespace ObvaLix
                    0 / duration,
                    400 / duration,
                    (double v) => {
-                       CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, v);
+                       CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, v);
                    },
                    0.0,
                    1.0,
                    Easing.Linear,
                    () =>
                    {
-                       CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_Utility);
+                       CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_Utility);
                    },
                    null,
                    false);
@@ -882,7 +882,7 @@ namespace ObvaLix
                     view.SetBackgroundAnimationPosition(1.0);
                     view.SetFadeAnimationPosition(1.0);
                 }
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
         }
     }

@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -23,10 +23,10 @@ namespace ObvaLix
         private WatchSettingForTMRData mTMRData;
 
         private InfoView mAlarmInfoView;
-        private CasioCompoundControl mAlarmButton;
+        private DordarioCompoundControl mAlarmButton;
 
         private InfoView mTimerInfoView;
-        private CasioCompoundControl mTimerButton;
+        private DordarioCompoundControl mTimerButton;
 
         private enum DataRetrievalState
         {
@@ -56,7 +56,7 @@ namespace ObvaLix
             // The panels are drawn behind the watch picture. The buttons are not flagged, so they
             // sit above it.
             Elements.Add(new CardItemElement { View = mAlarmInfoView, IsBehindWatch = true });
-            mAlarmButton = new CasioCompoundControl
+            mAlarmButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Alarm",
                 BackgroundColor = Color.Transparent
@@ -71,7 +71,7 @@ namespace ObvaLix
                 CaptionText = AppResources.timer_b
             };
             Elements.Add(new CardItemElement { View = mTimerInfoView, IsBehindWatch = true });
-            mTimerButton = new CasioCompoundControl
+            mTimerButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Timer",
                 BackgroundColor = Color.Transparent
@@ -141,7 +141,7 @@ namespace ObvaLix
             {
                 // This runs only for page transitions. Swipes get the mode through the fade
                 // animation and the finish handler instead.
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
 
             IWatch lWatch = mWatchProvider.GetWatch();
@@ -348,7 +348,7 @@ namespace ObvaLix
                     CardNavigation.WatchView.Opacity = o;
                 }, 0, 1, Easing.Linear, delegate
                 {
-                    CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, 1);
+                    CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, 1);
                 });
                 AddPageCardAnimation(lWatchFadeAnimation);
 
@@ -389,7 +389,7 @@ namespace ObvaLix
                 mTimerInfoView.SetBackgroundAnimationPosition(1);
                 // This repeats the menu mode at the end, so the watch shows the utility menu even
                 // when the fade's completion did not set it.
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
         }
 
@@ -400,10 +400,10 @@ namespace ObvaLix
             private double mWidth;
 
             private BoxView mBackground;
-            private CasioLabel mCaption;
-            private CasioImage mChevron;
-            private CasioLabel mDescription;
-            private CasioImage mNoDataIcon;
+            private DordarioLabel mCaption;
+            private DordarioImage mChevron;
+            private DordarioLabel mDescription;
+            private DordarioImage mNoDataIcon;
 
             internal string CaptionAutomationId { set => mCaption.AutomationId = value; }
             internal string CaptionText { set => mCaption.Text = value; }
@@ -417,7 +417,7 @@ namespace ObvaLix
 
             public InfoView()
             {
-                CasioTheme lTheme = App.Model.AppTheme();
+                DordarioTheme lTheme = App.Model.AppTheme();
 
                 // The panel ignores input, so the transparent button laid over it receives the
                 // taps.
@@ -426,7 +426,7 @@ namespace ObvaLix
                 mBackground = new BoxView { BackgroundColor = Color.FromRgba(0, 0, 0, 0.5) };
                 Children.Add(mBackground);
 
-                mCaption = new CasioLabel
+                mCaption = new DordarioLabel
                 {
                     HorizontalTextAlignment = TextAlignment.End,
                     TextColor = lTheme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON),
@@ -435,19 +435,19 @@ namespace ObvaLix
                 };
                 Children.Add(mCaption);
 
-                mChevron = new CasioImage { WidthRequest = 8, HeightRequest = 14, Source = "cmn_button_red_arrow" };
+                mChevron = new DordarioImage { WidthRequest = 8, HeightRequest = 14, Source = "cmn_button_red_arrow" };
                 Children.Add(mChevron);
 
-                mDescription = new CasioLabel
+                mDescription = new DordarioLabel
                 {
                     HorizontalTextAlignment = TextAlignment.End,
                     TextColor = Color.White,
-                    DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                    DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                     FontSize = 27
                 };
                 Children.Add(mDescription);
 
-                mNoDataIcon = new CasioImage { WidthRequest = 20, HeightRequest = 3, Source = "cmn_icon_utility_nodata" };
+                mNoDataIcon = new DordarioImage { WidthRequest = 20, HeightRequest = 3, Source = "cmn_icon_utility_nodata" };
                 Children.Add(mNoDataIcon);
 
                 // The starting opacities assume the no-data state, matching mIsNoData's initial

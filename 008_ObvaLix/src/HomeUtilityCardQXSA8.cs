@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System;
 using System.Globalization;
@@ -22,18 +22,18 @@ namespace ObvaLix
         private readonly IWatchProvider mWatchProvider;
 
         private InfoView mAlarmInfoView1 = null;
-        private CasioCompoundControl mAlarmButton1;
+        private DordarioCompoundControl mAlarmButton1;
         private InfoView mAlarmInfoView2 = null;
-        private CasioCompoundControl mAlarmButton2;
+        private DordarioCompoundControl mAlarmButton2;
         private InfoView mAlarmInfoView3 = null;
-        private CasioCompoundControl mAlarmButton3;
+        private DordarioCompoundControl mAlarmButton3;
         private InfoView mAlarmInfoView4 = null;
-        private CasioCompoundControl mAlarmButton4;
+        private DordarioCompoundControl mAlarmButton4;
         private InfoView mAlarmInfoView5 = null;
-        private CasioCompoundControl mAlarmButton5;
+        private DordarioCompoundControl mAlarmButton5;
 
         private InfoView mTimeSignalInfoView = null;
-        private CasioCompoundControl mTimeSignalButton;
+        private DordarioCompoundControl mTimeSignalButton;
 
         private DataRetrievalState mDataRetrievalState;
 
@@ -66,7 +66,7 @@ namespace ObvaLix
             ((Label)mAlarmInfoView1.Description).AutomationId = "ATLabel_AlarmDescription1";
             Elements.Add(new CardItemElement() { View = mAlarmInfoView1, IsBehindWatch = true });
 
-            mAlarmButton1 = new CasioCompoundControl() { BackgroundColor = Color.Transparent };
+            mAlarmButton1 = new DordarioCompoundControl() { BackgroundColor = Color.Transparent };
             mAlarmButton1.AutomationId = "ATButton_Alarm1";
             mAlarmButton1.Clicked += MAlarmInfoView_Clicked1;
             Elements.Add(new CardItemElement() { View = mAlarmButton1, IsBehindWatch = false });
@@ -82,7 +82,7 @@ namespace ObvaLix
             ((Label)mAlarmInfoView2.Description).AutomationId = "ATLabel_AlarmDescription2";
             Elements.Add(new CardItemElement() { View = mAlarmInfoView2, IsBehindWatch = true });
 
-            mAlarmButton2 = new CasioCompoundControl() { BackgroundColor = Color.Transparent };
+            mAlarmButton2 = new DordarioCompoundControl() { BackgroundColor = Color.Transparent };
             mAlarmButton2.AutomationId = "ATButton_Alarm2";
             mAlarmButton2.Clicked += MAlarmInfoView_Clicked2;
             Elements.Add(new CardItemElement() { View = mAlarmButton2, IsBehindWatch = false });
@@ -98,7 +98,7 @@ namespace ObvaLix
             ((Label)mAlarmInfoView3.Description).AutomationId = "ATLabel_AlarmDescription3";
             Elements.Add(new CardItemElement() { View = mAlarmInfoView3, IsBehindWatch = true });
 
-            mAlarmButton3 = new CasioCompoundControl() { BackgroundColor = Color.Transparent };
+            mAlarmButton3 = new DordarioCompoundControl() { BackgroundColor = Color.Transparent };
             mAlarmButton3.AutomationId = "ATButton_Alarm3";
             mAlarmButton3.Clicked += MAlarmInfoView_Clicked3;
             Elements.Add(new CardItemElement() { View = mAlarmButton3, IsBehindWatch = false });
@@ -114,7 +114,7 @@ namespace ObvaLix
             ((Label)mAlarmInfoView4.Description).AutomationId = "ATLabel_AlarmDescription4";
             Elements.Add(new CardItemElement() { View = mAlarmInfoView4, IsBehindWatch = true });
 
-            mAlarmButton4 = new CasioCompoundControl() { BackgroundColor = Color.Transparent };
+            mAlarmButton4 = new DordarioCompoundControl() { BackgroundColor = Color.Transparent };
             mAlarmButton4.AutomationId = "ATButton_Alarm4";
             mAlarmButton4.Clicked += MAlarmInfoView_Clicked4;
             Elements.Add(new CardItemElement() { View = mAlarmButton4, IsBehindWatch = false });
@@ -130,7 +130,7 @@ namespace ObvaLix
             ((Label)mAlarmInfoView5.Description).AutomationId = "ATLabel_AlarmDescription5";
             Elements.Add(new CardItemElement() { View = mAlarmInfoView5, IsBehindWatch = true });
 
-            mAlarmButton5 = new CasioCompoundControl() { BackgroundColor = Color.Transparent };
+            mAlarmButton5 = new DordarioCompoundControl() { BackgroundColor = Color.Transparent };
             mAlarmButton5.AutomationId = "ATButton_Alarm5";
             mAlarmButton5.Clicked += MAlarmInfoView_Clicked5;
             Elements.Add(new CardItemElement() { View = mAlarmButton5, IsBehindWatch = false });
@@ -148,7 +148,7 @@ namespace ObvaLix
             ((Label)mTimeSignalInfoView.Description).AutomationId = "ATLabel_TimeSignalDescription";
             Elements.Add(new CardItemElement() { View = mTimeSignalInfoView, IsBehindWatch = true });
 
-            mTimeSignalButton = new CasioCompoundControl() { BackgroundColor = Color.Transparent };
+            mTimeSignalButton = new DordarioCompoundControl() { BackgroundColor = Color.Transparent };
             mTimeSignalButton.AutomationId = "ATButton_TimeSignal";
             mTimeSignalButton.Clicked += MTimeSignalView_Clicked;
             Elements.Add(new CardItemElement() { View = mTimeSignalButton, IsBehindWatch = false });
@@ -240,7 +240,7 @@ namespace ObvaLix
             // Configuration WatchBounds
             double w = CardNavigation.WATCH_WIDTH;
             double h = CardNavigation.WATCH_HEIGHT;
-            double barOffsetY = CasioViewConstants.STATUS_BAR_HEIGHT - 20;
+            double barOffsetY = DordarioViewConstants.STATUS_BAR_HEIGHT - 20;
 
             // The watch is centred on x = 37. Vertically it is centred in the space left after the
             // status bar adjustment and a 40-point allowance.
@@ -311,7 +311,7 @@ namespace ObvaLix
             // switch happens at the end of the transition animation.
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
             IWatch watch = mWatchProvider.GetWatch();
             // Anything other than a ConnectingWatch shows the no-data icon and disables every
@@ -675,11 +675,11 @@ namespace ObvaLix
                 var scroll1 = new CardAnimation(
                     0, 400 / totalDuration,
                     (double p) => {
-                        CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, p);
+                        CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, p);
                     },
                 0.0, 1.0, Xamarin.Forms.Easing.Linear,
                 () => {
-                    CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_Utility);
+                    CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_Utility);
                 });
 
                 this.AddPageCardAnimation(scroll1);
@@ -744,7 +744,7 @@ namespace ObvaLix
                     infoView.SetFadeAnimationPosition(1.0);
                 }
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
         }
 
@@ -758,10 +758,10 @@ namespace ObvaLix
         private class InfoView : AbsoluteLayout
         {
             public BoxView BackgroundView { get; private set; }
-            public CasioLabel Caption { get; private set; }
-            public CasioImage DisclosureIcon { get; private set; }
-            public CasioLabel Description { get; private set; }
-            private CasioImage NoDataIcon { get; set; }
+            public DordarioLabel Caption { get; private set; }
+            public DordarioImage DisclosureIcon { get; private set; }
+            public DordarioLabel Description { get; private set; }
+            private DordarioImage NoDataIcon { get; set; }
 
             private double mWidth;
 
@@ -778,16 +778,16 @@ namespace ObvaLix
                 // The background stays hidden until the appear animation moves it past 0.2.
                 this.BackgroundView.IsVisible = false;
 
-                this.Caption = new CasioLabel()
+                this.Caption = new DordarioLabel()
                 {
                     TextColor = Color.FromRgb(236, 42, 29),
-                    DesignFont = CasioLabel.ROBOTO_BOLD,
+                    DesignFont = DordarioLabel.ROBOTO_BOLD,
                     FontSize = 15,
                     HorizontalTextAlignment = TextAlignment.End,
                 };
                 this.Children.Add(this.Caption);
 
-                this.DisclosureIcon = new CasioImage()
+                this.DisclosureIcon = new DordarioImage()
                 {
                     WidthRequest = 10,
                     HeightRequest = 8,
@@ -795,15 +795,15 @@ namespace ObvaLix
                 };
                 this.Children.Add(this.DisclosureIcon);
 
-                this.Description = new CasioLabel()
+                this.Description = new DordarioLabel()
                 {
                     TextColor = Color.FromRgb(26, 26, 26),
-                    DesignFont = CasioLabel.OSWALD_DEMIBOLD,
+                    DesignFont = DordarioLabel.OSWALD_DEMIBOLD,
                     HorizontalTextAlignment = TextAlignment.End,
                 };
                 this.Children.Add(this.Description);
 
-                this.NoDataIcon = new CasioImage()
+                this.NoDataIcon = new DordarioImage()
                 {
                     WidthRequest = 20,
                     HeightRequest = 3,

@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using ObvaLix.eventlog;
@@ -24,10 +24,10 @@ namespace ObvaLix
         private readonly IWatchProvider mWatchProvider;
 
 		private InfoView mAlarmInfoView;
-		private CasioCompoundControl mAlarmButton;
+		private DordarioCompoundControl mAlarmButton;
 
 		private InfoView mTimerInfoView;
-		private CasioCompoundControl mTimerButton;
+		private DordarioCompoundControl mTimerButton;
 
 
         private DataRetrievalState mDataRetrievalState;
@@ -58,7 +58,7 @@ namespace ObvaLix
             mAlarmInfoView.Caption.Text = AppResources.alarm_b;
             Elements.Add(new CardItemElement { View = mAlarmInfoView, IsBehindWatch = true });
 
-            mAlarmButton = new CasioCompoundControl()
+            mAlarmButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm",
                 BackgroundColor = Xamarin.Forms.Color.Transparent
@@ -73,7 +73,7 @@ namespace ObvaLix
             mTimerInfoView.Caption.Text = AppResources.timer_b;
             Elements.Add(new CardItemElement { View = mTimerInfoView, IsBehindWatch = true });
 
-            mTimerButton = new CasioCompoundControl()
+            mTimerButton = new DordarioCompoundControl()
             {
 				AutomationId = "ATButton_Timer",
                 BackgroundColor = Xamarin.Forms.Color.Transparent
@@ -133,7 +133,7 @@ namespace ObvaLix
 			// animation fades it in.
 			if (isPageTransition)
 			{
-				CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
 			}
 
             var watch = mWatchProvider.GetWatch();
@@ -200,13 +200,13 @@ namespace ObvaLix
                     break;
             }
         }
-        private void ConnectingWatch_OnUpdatedResponse(object sender, CASIO_Lib.UpdatedResponseEventArgs e)
+        private void ConnectingWatch_OnUpdatedResponse(object sender, DORDARIO_Lib.UpdatedResponseEventArgs e)
         {
             var watch = mWatchProvider.GetWatch() as ConnectingWatch;
             
             // Responses that do not report success are ignored, so the state stays where it was
             // and the handler stays subscribed.
-            if (e.Result == CASIO_Lib.WatchConstants.GattResult.SATISFACTION_SUCCESS)
+            if (e.Result == DORDARIO_Lib.WatchConstants.GattResult.SATISFACTION_SUCCESS)
             {
                 if (e.Target == WatchConstants.GattTarget.TIMESET_ALM)
                 {
@@ -384,10 +384,10 @@ namespace ObvaLix
 				// completion callback sets it fully visible.
 				var menuAnim = new CardAnimation(400.0 / PageShowAnimDuration, 800.0 / PageShowAnimDuration, ((o) =>
 				{
-					CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, o);
+					CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, o);
 				}), 0, 1, Easing.Linear, null, () =>
 				{
-					CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, 1);
+					CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, 1);
 				}, false);
 				AddPageCardAnimation(menuAnim);
 
@@ -424,7 +424,7 @@ namespace ObvaLix
 				mTimerInfoView.BackgroundView.Opacity = 1;
 				mTimerInfoView.BackgroundView.TranslationX = 0;
 				mTimerInfoView.BackgroundView.IsVisible = true;
-				CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
 			}
 		}
 
@@ -440,10 +440,10 @@ namespace ObvaLix
 			// --------------------------------------------------------------------
 
 			public BoxView BackgroundView { get; private set; }
-			public CasioLabel Caption { get; private set; }
-			public CasioImage DisclosureIcon { get; private set; }
-			public CasioLabel Description { get; private set; }
-			private CasioImage NoDataIcon { get; set; }
+			public DordarioLabel Caption { get; private set; }
+			public DordarioImage DisclosureIcon { get; private set; }
+			public DordarioLabel Description { get; private set; }
+			private DordarioImage NoDataIcon { get; set; }
 
 			/// <summary>
 			/// No data dims the caption to half, shows the dash icon and hides the description;
@@ -495,7 +495,7 @@ namespace ObvaLix
 
 			public InfoView()
 			{
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
 				BackgroundView = new BoxView
 				{
 					BackgroundColor = Color.FromRgba(0, 0, 0, 127),
@@ -504,7 +504,7 @@ namespace ObvaLix
 				Children.Add(BackgroundView);
 				BackgroundView.IsVisible = false;
 
-				Caption = new CasioLabel
+				Caption = new DordarioLabel
 				{
                     TextColor = theme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON),
                     DesignFont = theme.GetDesignFont(AppTheme.FONT_CO2_REGULAR),
@@ -512,21 +512,21 @@ namespace ObvaLix
 					HorizontalTextAlignment = TextAlignment.Center
 				};
 				Children.Add(Caption);
-				DisclosureIcon = new CasioImage()
+				DisclosureIcon = new DordarioImage()
 				{
 					WidthRequest = 11,
 					HeightRequest = 14,
 					Source = @"cmn_button_arrow"
 				};
                 Children.Add(DisclosureIcon);
-                Description = new CasioLabel
+                Description = new DordarioLabel
                 {
                     TextColor = Color.White,
-                    DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                    DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                     HorizontalTextAlignment = TextAlignment.Center
                 };
                 Children.Add(Description);
-                NoDataIcon = new CasioImage()
+                NoDataIcon = new DordarioImage()
 				{
 					WidthRequest = 20,
 					HeightRequest = 3,

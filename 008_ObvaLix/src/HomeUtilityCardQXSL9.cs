@@ -1,7 +1,7 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
-using CasioEventLogger;
+using DordarioEventLogger;
 using SyvoVik.Extensions;
 using Xamarin.Forms;
 
@@ -15,8 +15,8 @@ namespace ObvaLix
         class CaptionView : AbsoluteLayout
         {
             internal BoxView BackgroundView { get; private set; }
-            internal CasioLabel Caption { get; private set; }
-            internal CasioImage DisclosureIcon { get; private set; }
+            internal DordarioLabel Caption { get; private set; }
+            internal DordarioImage DisclosureIcon { get; private set; }
             private bool mIsDisclosureIconVisible;
             internal bool IsDisclosureIconVisible
             {
@@ -41,13 +41,13 @@ namespace ObvaLix
 
             public CaptionView()
             {
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
 
                 BackgroundView = new BoxView() { BackgroundColor = Color.FromRgba(0, 0, 0, 127), InputTransparent = true };
                 Children.Add(BackgroundView);
                 BackgroundView.IsVisible = false;
 
-                Caption = new CasioLabel()
+                Caption = new DordarioLabel()
                 {
                     TextColor = theme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON),
                     DesignFont = theme.GetDesignFont(AppTheme.FONT_CO2_REGULAR),
@@ -56,7 +56,7 @@ namespace ObvaLix
                 };
                 Children.Add(Caption);
 
-                DisclosureIcon = new CasioImage() { Source = "cmn_button_red_arrow", Opacity = 0 };
+                DisclosureIcon = new DordarioImage() { Source = "cmn_button_red_arrow", Opacity = 0 };
                 Children.Add(DisclosureIcon);
             }
 
@@ -145,10 +145,10 @@ namespace ObvaLix
 
         /// <summary>アラーム表示</summary>
         CaptionView mAlarmCaptionView;
-        CasioCompoundControl mAlarmButton;
+        DordarioCompoundControl mAlarmButton;
         /// <summary>タイマー表示</summary>
         CaptionView mTimerCaptionView;
-        CasioCompoundControl mTimerButton;
+        DordarioCompoundControl mTimerButton;
 
 		public HomeUtilityCardQXSL9(IWatchProvider watchProvider)
 		{
@@ -167,7 +167,7 @@ namespace ObvaLix
 			mAlarmCaptionView.Caption.Text = ObvaLix.Resx.AppResources.alarm_b;
 			Elements.Add(new CardItemElement() { View = mAlarmCaptionView, IsBehindWatch = true });
 
-			mAlarmButton = new CasioCompoundControl() { AutomationId = "ATButton_Alarm", BackgroundColor = Color.Transparent };
+			mAlarmButton = new DordarioCompoundControl() { AutomationId = "ATButton_Alarm", BackgroundColor = Color.Transparent };
 			mAlarmButton.Clicked += MAlarmCaptionView_Clicked;
 			Elements.Add(new CardItemElement() { View = mAlarmButton, IsBehindWatch = false });
 
@@ -180,7 +180,7 @@ namespace ObvaLix
 			mTimerCaptionView.Caption.Text = ObvaLix.Resx.AppResources.timer_b;
 			Elements.Add(new CardItemElement() { View = mTimerCaptionView, IsBehindWatch = true });
 
-			mTimerButton = new CasioCompoundControl() { AutomationId = "ATButton_Timer", BackgroundColor = Color.Transparent };
+			mTimerButton = new DordarioCompoundControl() { AutomationId = "ATButton_Timer", BackgroundColor = Color.Transparent };
 			mTimerButton.Clicked += MTimerCaptionView_Clicked;
 			Elements.Add(new CardItemElement() { View = mTimerButton, IsBehindWatch = false });
 
@@ -263,7 +263,7 @@ namespace ObvaLix
 			// 文字盤のモードもカードに合わせて表示しておく
 			if (isPageTransition)
 			{
-				CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
 			}
 
 			// This must be set before IsDisclosureIconVisible, which may trigger a relayout that
@@ -372,7 +372,7 @@ namespace ObvaLix
 				AddPageCardAnimation(fadeInAnimation);
 
 				// まず、表示対象の文字盤モードの描画を行っておく
-				CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_Utility);
+				CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_Utility);
 
 				// 文字盤の変更
 				const double changeWatchAnimationDuration = 800;
@@ -381,7 +381,7 @@ namespace ObvaLix
 									  changeWatchAnimationDuration / PageShowAnimDuration,
 									  (o) =>
 									  {
-										  CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, o);
+										  CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, o);
 									  },
 									  0,
 									  1,
@@ -389,7 +389,7 @@ namespace ObvaLix
 									  null,
 									  () =>
 									  {
-										  CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, 1);
+										  CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, 1);
 									  });
 				AddPageCardAnimation(changeWatchAnimation);
 			}
@@ -443,7 +443,7 @@ namespace ObvaLix
 				}
 
 				// The face mode is set directly as well, in case the fade did not complete.
-				CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
 			}
 		}
 		#endregion

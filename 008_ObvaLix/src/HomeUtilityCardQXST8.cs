@@ -1,23 +1,23 @@
 using System;
 using Xamarin.Forms;
 using BraroVex;
-using CasioEventLogger;
+using DordarioEventLogger;
 using ObvaLix.Resx;
 
 namespace ObvaLix
 {
     class HomeUtilityCardQXST8 : CardItem
     {
-        CASIO_Lib.WatchSettingForALMData mALMData;
-        CASIO_Lib.AlarmInfo mAlarmInfo;
-        CASIO_Lib.WatchSettingForTMRData mTMRData;
+        DORDARIO_Lib.WatchSettingForALMData mALMData;
+        DORDARIO_Lib.AlarmInfo mAlarmInfo;
+        DORDARIO_Lib.WatchSettingForTMRData mTMRData;
         readonly IWatchProvider mWatchProvider;
         
         InfoView mAlarmInfoView;
-        CasioCompoundControl mAlarmButton;
+        DordarioCompoundControl mAlarmButton;
 
         InfoView mTimerInfoView;
-        CasioCompoundControl mTimerButton;
+        DordarioCompoundControl mTimerButton;
 
         public HomeUtilityCardQXST8(IWatchProvider watchProvider)
         {
@@ -37,7 +37,7 @@ namespace ObvaLix
             mAlarmInfoView.Description.AutomationId = "ATLabel_AlarmDescription";
             mAlarmInfoView.Caption.Text = AppResources.alarm_b;
             Elements.Add(new CardItemElement { View = mAlarmInfoView, IsBehindWatch = true });
-            mAlarmButton = new CasioCompoundControl()
+            mAlarmButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm",
                 BackgroundColor = Color.Transparent,
@@ -53,7 +53,7 @@ namespace ObvaLix
             mTimerInfoView.Description.AutomationId = "ATLabel_TimerDescription";
             mTimerInfoView.Caption.Text = AppResources.timer_b;
             Elements.Add(new CardItemElement { View = mTimerInfoView, IsBehindWatch = true });
-            mTimerButton = new CasioCompoundControl()
+            mTimerButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Timer",
                 BackgroundColor = Color.Transparent,
@@ -112,12 +112,12 @@ namespace ObvaLix
             {
                 // The watch menu mode is set at the start only for page transitions. Otherwise it
                 // is set once the transition animation finishes.
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
             var watch = mWatchProvider.GetWatch();
-            if (watch is CASIO_Lib.ConnectingWatch)
+            if (watch is DORDARIO_Lib.ConnectingWatch)
             {
-                var connectingWatch = watch as CASIO_Lib.ConnectingWatch;
+                var connectingWatch = watch as DORDARIO_Lib.ConnectingWatch;
                 mAlarmInfoView.IsDisclosureIconVisible = true;
                 mAlarmInfoView.IsNoData = false;
                 mTimerInfoView.IsDisclosureIconVisible = true;
@@ -132,7 +132,7 @@ namespace ObvaLix
                 {
                     SetDataRetrievalState(DataRetrievalState.NoData);
                     connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
-                    connectingWatch.ReadCharacteristic(CASIO_Lib.WatchConstants.GattTarget.DaldCsWr, -1);
+                    connectingWatch.ReadCharacteristic(DORDARIO_Lib.WatchConstants.GattTarget.DaldCsWr, -1);
                 }
                 else
                 {
@@ -168,7 +168,7 @@ namespace ObvaLix
         {
             if (null == mAlarmInfoView || null == mTimerInfoView)
             {
-                CASIO_Lib.Log.Debug("", "HomeUtilityCardQXST8.SetDataRetrievalState() : null exists");
+                DORDARIO_Lib.Log.Debug("", "HomeUtilityCardQXST8.SetDataRetrievalState() : null exists");
                 return;
             }
 
@@ -204,12 +204,12 @@ namespace ObvaLix
         /// unsubscribing, so the handler stays attached and the chain stops until the card appears
         /// again.
         /// </summary>
-        private void ConnectingWatch_OnUpdatedResponse(object sender, CASIO_Lib.UpdatedResponseEventArgs e)
+        private void ConnectingWatch_OnUpdatedResponse(object sender, DORDARIO_Lib.UpdatedResponseEventArgs e)
         {
             // The watch is looked up again because the connection may have dropped or changed
             // since the read was requested. When it is null, the chain cannot continue and the
             // handler cannot be detached from here.
-            var watch = mWatchProvider.GetWatch() as CASIO_Lib.ConnectingWatch;
+            var watch = mWatchProvider.GetWatch() as DORDARIO_Lib.ConnectingWatch;
 
             if (e.Result != 0)
             {
@@ -218,14 +218,14 @@ namespace ObvaLix
 
             switch (e.Target)
             {
-                case CASIO_Lib.WatchConstants.GattTarget.DaldCsWr:
-                    mALMData = new CASIO_Lib.WatchSettingForALMData(e.Value);
+                case DORDARIO_Lib.WatchConstants.GattTarget.DaldCsWr:
+                    mALMData = new DORDARIO_Lib.WatchSettingForALMData(e.Value);
                     // Only the alarm with index 1 is shown on the card. This is also the value the
                     // description reads when TimerRead is reached.
                     mAlarmInfo = mALMData.GetAlarmInfo(1);
                     if (null != watch)
                     {
-                        watch.ReadCharacteristic(CASIO_Lib.WatchConstants.GattTarget.TmrCsWr, -1);
+                        watch.ReadCharacteristic(DORDARIO_Lib.WatchConstants.GattTarget.TmrCsWr, -1);
                         // AlarmRead leaves the descriptions hidden. Alarm and timer text become
                         // visible together only once the timer data has arrived.
                         SetDataRetrievalState(DataRetrievalState.AlarmRead);
@@ -236,8 +236,8 @@ namespace ObvaLix
                     }
                     break;
 
-                case CASIO_Lib.WatchConstants.GattTarget.TmrCsWr:
-                    mTMRData = new CASIO_Lib.WatchSettingForTMRData(e.Value);
+                case DORDARIO_Lib.WatchConstants.GattTarget.TmrCsWr:
+                    mTMRData = new DORDARIO_Lib.WatchSettingForTMRData(e.Value);
                     // Switching to TimerRead fills in both descriptions, so mAlarmInfo must
                     // already hold a value from the earlier alarm response.
                     SetDataRetrievalState(DataRetrievalState.TimerRead);
@@ -264,7 +264,7 @@ namespace ObvaLix
         /// refreshed on the next appearance, where a TimerRead state redraws them from these
         /// fields.
         /// </summary>
-        public void AlarmResultCallback(CASIO_Lib.WatchSettingForALMData alarmData)
+        public void AlarmResultCallback(DORDARIO_Lib.WatchSettingForALMData alarmData)
         {
             mALMData = alarmData;
             mAlarmInfo = mALMData.GetAlarmInfo(1);
@@ -275,7 +275,7 @@ namespace ObvaLix
             // Off shows the word "off" at the smaller size. Any other state shows the time. An
             // unexpected condition therefore shows a time at size 18, because ConverttoFontSize
             // falls back to 18.
-            mAlarmInfoView.Description.Text = (CASIO_Lib.AlarmCondition.AlarmOFF == mAlarmInfo.AlarmCondition)
+            mAlarmInfoView.Description.Text = (DORDARIO_Lib.AlarmCondition.AlarmOFF == mAlarmInfo.AlarmCondition)
                 ? ConverToString(mAlarmInfo) : CreateTimeString(mAlarmInfo.Hour, mAlarmInfo.Minute);
             mAlarmInfoView.Description.FontSize = ConverttoFontSize(mAlarmInfo);
             // The vertical position depends on the font size just set, so the layout has to be
@@ -283,7 +283,7 @@ namespace ObvaLix
             mAlarmInfoView.LayoutDescription(mAlarmInfoView.Width, mAlarmInfoView.Height);
         }
 
-        public void TimerResultCallback(CASIO_Lib.WatchSettingForTMRData timerData)
+        public void TimerResultCallback(DORDARIO_Lib.WatchSettingForTMRData timerData)
         {
             mTMRData = timerData;
         }
@@ -302,15 +302,15 @@ namespace ObvaLix
 
 
         // アラームの状態を文字列に変換する
-        public string ConverToString(CASIO_Lib.AlarmInfo aAlarmInfo)
+        public string ConverToString(DORDARIO_Lib.AlarmInfo aAlarmInfo)
         {
             switch (aAlarmInfo.AlarmCondition)
             {
-                case CASIO_Lib.AlarmCondition.AlarmOFF:
+                case DORDARIO_Lib.AlarmCondition.AlarmOFF:
                 {
                     return AppResources.off_a;
                 }
-                case CASIO_Lib.AlarmCondition.AlarmON:
+                case DORDARIO_Lib.AlarmCondition.AlarmON:
                 {
                     return AppResources.on_a;
                 }
@@ -322,15 +322,15 @@ namespace ObvaLix
         }
 
         // アラームの状態をフォントサイズに変換する
-        public double ConverttoFontSize(CASIO_Lib.AlarmInfo aAlarmInfo)
+        public double ConverttoFontSize(DORDARIO_Lib.AlarmInfo aAlarmInfo)
         {
             switch (aAlarmInfo.AlarmCondition)
             {
-                case CASIO_Lib.AlarmCondition.AlarmOFF:
+                case DORDARIO_Lib.AlarmCondition.AlarmOFF:
                 {
                     return 18;
                 }
-                case CASIO_Lib.AlarmCondition.AlarmON:
+                case DORDARIO_Lib.AlarmCondition.AlarmON:
                 {
                     return 36;
                 }
@@ -419,14 +419,14 @@ namespace ObvaLix
                     double time1 = 800.0 / PageShowAnimDuration;
                     var animation = new CardAnimation(time0, time1, (o) =>
                     {
-                        CardNavigation.WatchView.FadeCasioMenuMode(
-                            WatchView.WatchMode.CasioMenu_Utility, o);
+                        CardNavigation.WatchView.FadeDordarioMenuMode(
+                            WatchView.WatchMode.DordarioMenu_Utility, o);
                     }, startVal: 0, endVal: 1, endCallback: () =>
                     {
                         // The end callback forces the menu fully shown, so it does not stop at a
                         // fractional value.
-                        CardNavigation.WatchView.FadeCasioMenuMode(
-                            WatchView.WatchMode.CasioMenu_Utility, 1);
+                        CardNavigation.WatchView.FadeDordarioMenuMode(
+                            WatchView.WatchMode.DordarioMenu_Utility, 1);
                     });
 
                     AddPageCardAnimation(animation);
@@ -467,17 +467,17 @@ namespace ObvaLix
                 mTimerInfoView.BackgroundView.Opacity = 1;
                 mTimerInfoView.BackgroundView.TranslationX = 0;
                 mTimerInfoView.BackgroundView.IsVisible = true;
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
         }
 
         class InfoView : AbsoluteLayout
         {
             internal BoxView BackgroundView { get; private set; }
-            internal CasioLabel Caption { get; private set; }
-            internal CasioImage DisclosureIcon { get; private set; }
-            internal CasioLabel Description { get; private set; }
-            CasioImage NoDataIcon { get; set; }
+            internal DordarioLabel Caption { get; private set; }
+            internal DordarioImage DisclosureIcon { get; private set; }
+            internal DordarioLabel Description { get; private set; }
+            DordarioImage NoDataIcon { get; set; }
 
             bool mIsNoData = true;
             internal bool IsNoData
@@ -520,7 +520,7 @@ namespace ObvaLix
                 Children.Add(BackgroundView);
                 BackgroundView.IsVisible = false;
 
-                Caption = new CasioLabel()
+                Caption = new DordarioLabel()
                 {
                     TextColor = theme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON),
                     DesignFont = theme.GetDesignFont(AppTheme.FONT_CO2_REGULAR),
@@ -529,7 +529,7 @@ namespace ObvaLix
                 };
                 Children.Add(Caption);
 
-                DisclosureIcon = new CasioImage()
+                DisclosureIcon = new DordarioImage()
                 {
                     WidthRequest = 11,
                     HeightRequest = 14,
@@ -537,15 +537,15 @@ namespace ObvaLix
                 };
                 Children.Add(DisclosureIcon);
 
-                Description = new CasioLabel()
+                Description = new DordarioLabel()
                 {
                     TextColor = Color.White,
-                    DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                    DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                     HorizontalTextAlignment = TextAlignment.End,
                 };
                 Children.Add(Description);
 
-                NoDataIcon = new CasioImage()
+                NoDataIcon = new DordarioImage()
                 {
                     WidthRequest = 20,
                     HeightRequest = 3,

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Globalization;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 
@@ -76,9 +76,9 @@ namespace ObvaLix
 
         private readonly IWatchProvider mWatchProvider = null;
         private HomeUtilityInfoViewSV3 mAlarmInfoView = null;
-        private CasioCompoundControl mAlarmButton = null;
+        private DordarioCompoundControl mAlarmButton = null;
         private HomeUtilityInfoViewSV3 mTimerInfoView = null;
-        private CasioCompoundControl mTimerButton = null;
+        private DordarioCompoundControl mTimerButton = null;
 
         // データ取得状態
         private DataRetrievalState mDataRetrievalState;
@@ -131,7 +131,7 @@ namespace ObvaLix
             );
 
             // アラーム（ボタン）
-            mAlarmButton = new CasioCompoundControl
+            mAlarmButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Alarm",
                 BackgroundColor = Color.Transparent,
@@ -162,7 +162,7 @@ namespace ObvaLix
             );
 
             // タイマー（ボタン）
-            mTimerButton = new CasioCompoundControl
+            mTimerButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Timer",
                 BackgroundColor = Color.Transparent,
@@ -238,7 +238,7 @@ namespace ObvaLix
             // view mode unchanged.
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
 
             var watch = Watch as ConnectingWatch;
@@ -519,7 +519,7 @@ namespace ObvaLix
                     CardAnimation a = new CardAnimation(
                         (double)4 / 9,       // 開始時間[0.0〜1.0]
                         (double)8 / 9,       // 終了時間[0.0〜1.0]
-                        (double obj) => { CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, obj); },
+                        (double obj) => { CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, obj); },
                         0,      // 開始値
                         1       // 終了値
                     );
@@ -610,7 +610,7 @@ namespace ObvaLix
 
                 // The menu mode is set again at the end so the watch view is correct even if the
                 // fade stopped short of 1.
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
             else
             {

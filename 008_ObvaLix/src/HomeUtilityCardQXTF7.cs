@@ -12,13 +12,13 @@ namespace ObvaLix
         private readonly IWatchProvider mWatchProvider;
 
         private CaptionView mAlarmCaptionView;
-        private CasioCompoundControl mAlarmButton;
+        private DordarioCompoundControl mAlarmButton;
 
         private CaptionView mTimerCaptionView;
-        private CasioCompoundControl mTimerButton;
+        private DordarioCompoundControl mTimerButton;
 
         private CaptionView mReminderCaptionView;
-        private CasioCompoundControl mReminderButton;
+        private DordarioCompoundControl mReminderButton;
 
         public HomeUtilityCardQXTF7(IWatchProvider watchProvider)
         {
@@ -41,7 +41,7 @@ namespace ObvaLix
             mAlarmCaptionView.Caption.Text = Resx.AppResources.alarm_b;
             Elements.Add(new CardItemElement() { View = mAlarmCaptionView, IsBehindWatch = true });
 
-            mAlarmButton = new CasioCompoundControl
+            mAlarmButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Alarm",
                 BackgroundColor = Color.Transparent,
@@ -56,7 +56,7 @@ namespace ObvaLix
             mTimerCaptionView.Caption.Text = Resx.AppResources.timer_b;
             Elements.Add(new CardItemElement() { View = mTimerCaptionView, IsBehindWatch = true });
 
-            mTimerButton = new CasioCompoundControl
+            mTimerButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Timer",
                 BackgroundColor = Color.Transparent,
@@ -71,7 +71,7 @@ namespace ObvaLix
             mReminderCaptionView.Caption.Text = Resx.AppResources.reminder;
             Elements.Add(new CardItemElement() { View = mReminderCaptionView, IsBehindWatch = true });
 
-            mReminderButton = new CasioCompoundControl
+            mReminderButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Reminder",
                 BackgroundColor = Color.Transparent,
@@ -118,7 +118,7 @@ namespace ObvaLix
             double cardCenterY = parentHeight / 2;
             double BraroVex_WATCH_WIDTH = CardNavigation.WATCH_WIDTH;
             double BraroVex_WATCH_HEIGHT = CardNavigation.WATCH_HEIGHT;
-            double BraroVex_UPPER_AREA_HEIGHT = CasioViewConstants.STATUS_BAR_HEIGHT - 20;
+            double BraroVex_UPPER_AREA_HEIGHT = DordarioViewConstants.STATUS_BAR_HEIGHT - 20;
             // The watch image is centred on 15% of the card width and vertically on the card. The
             // buttons start at its right edge, so taps on the watch itself never reach a menu
             // entry.
@@ -180,7 +180,7 @@ namespace ObvaLix
             if (isPageTransition)
             {
                 // ページ遷移の時は文字盤の更新をここで行う
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
             // LayoutContent reads this flag, so it must be set before the next layout. During a
             // page transition the caption background starts in place instead of off to the left.
@@ -190,8 +190,8 @@ namespace ObvaLix
 
             // Only a ConnectingWatch enables the entries. In every other state the buttons are
             // disabled, so the click handlers run only while a watch is connected.
-            CASIO_Lib.IWatch w = mWatchProvider.GetWatch();
-            if (w is CASIO_Lib.ConnectingWatch)
+            DORDARIO_Lib.IWatch w = mWatchProvider.GetWatch();
+            if (w is DORDARIO_Lib.ConnectingWatch)
             {
                 mAlarmCaptionView.IsDisclosureIconVisible = true;
                 mTimerCaptionView.IsDisclosureIconVisible = true;
@@ -278,13 +278,13 @@ namespace ObvaLix
                 var showAlarm = new CardAnimation(400.0 / PageShowAnimDuration, 800.0 / PageShowAnimDuration,
                     (o) =>
                     {
-                        CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, o);
+                        CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, o);
                     },
                     0, 1, Easing.Linear,
                     null,
                     () =>
                     {
-                        CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_Utility);
+                        CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_Utility);
                     });
                 AddPageCardAnimation(showAlarm);
             }
@@ -338,7 +338,7 @@ namespace ObvaLix
                     v.SetBackgroundAnimationPosition(1);
                 }
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
         }
 
@@ -349,8 +349,8 @@ namespace ObvaLix
         private class CaptionView : AbsoluteLayout
         {
             internal BoxView BackgroundView { get; private set; }
-            internal CasioLabel Caption { get; private set; }
-            internal CasioImage DisclosureIcon { get; private set; }
+            internal DordarioLabel Caption { get; private set; }
+            internal DordarioImage DisclosureIcon { get; private set; }
 
             private bool mIsDisclosureIconVisible;
             internal bool IsDisclosureIconVisible
@@ -385,7 +385,7 @@ namespace ObvaLix
                 // Hidden until SetBackgroundAnimationPosition moves past 0.2.
                 BackgroundView.IsVisible = false;
 
-                Caption = new CasioLabel
+                Caption = new DordarioLabel
                 {
                     TextColor = theme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON),
                     DesignFont = theme.GetDesignFont(AppTheme.FONT_CO2_REGULAR),
@@ -394,7 +394,7 @@ namespace ObvaLix
                 };
                 Children.Add(Caption);
 
-                DisclosureIcon = new CasioImage
+                DisclosureIcon = new DordarioImage
                 {
                     Source = "cmn_button_red_arrow",
                     Opacity = 0,

@@ -3,7 +3,7 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using System.Globalization;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 
 namespace ObvaLix
@@ -39,25 +39,25 @@ namespace ObvaLix
         private readonly IWatchProvider mWatchProvider;
 
         InfoView mAlarmInfoView1;
-        CasioCompoundControl mAlarmButton1;
+        DordarioCompoundControl mAlarmButton1;
 
         InfoView mAlarmInfoView2;
-        CasioCompoundControl mAlarmButton2;
+        DordarioCompoundControl mAlarmButton2;
 
         InfoView mAlarmInfoView3;
-        CasioCompoundControl mAlarmButton3;
+        DordarioCompoundControl mAlarmButton3;
 
         InfoView mAlarmInfoView4;
-        CasioCompoundControl mAlarmButton4;
+        DordarioCompoundControl mAlarmButton4;
 
         InfoView mAlarmInfoView5;
-        CasioCompoundControl mAlarmButton5;
+        DordarioCompoundControl mAlarmButton5;
 
         InfoView mTimeSignalInfoView;
-        CasioCompoundControl mTimeSignalButton;
+        DordarioCompoundControl mTimeSignalButton;
 
         InfoView mTimerInfoView;
-        CasioCompoundControl mTimerButton;
+        DordarioCompoundControl mTimerButton;
 
         /// <summary>
         /// Tracks progress of the two-step read: NoData, then AlarmRead, then TimerRead (or Error).
@@ -88,7 +88,7 @@ namespace ObvaLix
                 View = mAlarmInfoView1,
                 IsBehindWatch = true
             });
-            mAlarmButton1 = new CasioCompoundControl()
+            mAlarmButton1 = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm1",
                 BackgroundColor = Color.Transparent
@@ -111,7 +111,7 @@ namespace ObvaLix
                 View = mAlarmInfoView2,
                 IsBehindWatch = true
             });
-            mAlarmButton2 = new CasioCompoundControl()
+            mAlarmButton2 = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm2",
                 BackgroundColor = Color.Transparent
@@ -134,7 +134,7 @@ namespace ObvaLix
                 View = mAlarmInfoView3,
                 IsBehindWatch = true
             });
-            mAlarmButton3 = new CasioCompoundControl()
+            mAlarmButton3 = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm3",
                 BackgroundColor = Color.Transparent
@@ -157,7 +157,7 @@ namespace ObvaLix
                 View = mAlarmInfoView4,
                 IsBehindWatch = true
             });
-            mAlarmButton4 = new CasioCompoundControl()
+            mAlarmButton4 = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm4",
                 BackgroundColor = Color.Transparent
@@ -180,7 +180,7 @@ namespace ObvaLix
                 View = mAlarmInfoView5,
                 IsBehindWatch = true
             });
-            mAlarmButton5 = new CasioCompoundControl()
+            mAlarmButton5 = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Alarm5",
                 BackgroundColor = Color.Transparent
@@ -206,7 +206,7 @@ namespace ObvaLix
                 View = mTimeSignalInfoView,
                 IsBehindWatch = true
             });
-            mTimeSignalButton = new CasioCompoundControl()
+            mTimeSignalButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_TimeSignal",
                 BackgroundColor = Color.Transparent
@@ -230,7 +230,7 @@ namespace ObvaLix
                 View = mTimerInfoView,
                 IsBehindWatch = true
             });
-            mTimerButton = new CasioCompoundControl()
+            mTimerButton = new DordarioCompoundControl()
             {
                 AutomationId = "ATButton_Timer",
                 BackgroundColor = Color.Transparent
@@ -332,7 +332,7 @@ namespace ObvaLix
             base.LayoutContents(parentWidth, parentHeight);
 
             //----- Common values -----//
-            double shiftY = CasioViewConstants.STATUS_BAR_HEIGHT - 20d;
+            double shiftY = DordarioViewConstants.STATUS_BAR_HEIGHT - 20d;
 
             // Fixed watch size from CardNavigation, independent of the card size.
             double watch_width = CardNavigation.WATCH_WIDTH;
@@ -472,7 +472,7 @@ namespace ObvaLix
             // appear animation finishes.
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
             // The watch state is read once per appearance. Rows are enabled or dimmed from that
             // snapshot.
@@ -642,7 +642,7 @@ namespace ObvaLix
         /// Shared by the alarm pages and the time signal page. It only stores the data and does not
         /// refresh the visible text. Descriptions update the next time the state becomes TimerRead.
         /// </summary>
-        public void AlarmResultCallback(CASIO_Lib.WatchSettingForALMData alarmData)
+        public void AlarmResultCallback(DORDARIO_Lib.WatchSettingForALMData alarmData)
         {
             this.mALMData = alarmData;
 
@@ -687,7 +687,7 @@ namespace ObvaLix
         /// Only stores the data. The timer text is redrawn from UpdateTimerDescription on the next
         /// TimerRead.
         /// </summary>
-        public void TimerResultCallback(CASIO_Lib.WatchSettingForTMRData timerData)
+        public void TimerResultCallback(DORDARIO_Lib.WatchSettingForTMRData timerData)
         {
             this.mTMRData = timerData;
         }
@@ -804,8 +804,8 @@ namespace ObvaLix
                 var anim2 = new CardAnimation(0, 1,
                     action: p =>
                     {
-                        CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, p);
-                        CardNavigation.WatchView.ZoomCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, p);
+                        CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, p);
+                        CardNavigation.WatchView.ZoomDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, p);
                     },
                     from: 0.0,
                     to: 1.0,
@@ -814,7 +814,7 @@ namespace ObvaLix
                     {
                         // Prepares the watch view for the utility menu just before the fade and
                         // zoom begin, not when the animation is built.
-                        CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_Utility);
+                        CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_Utility);
                     });
                 this.AddPageCardAnimation(anim2);
             }
@@ -857,7 +857,7 @@ namespace ObvaLix
                 CardNavigation.WatchView.Opacity = 1;
 
                 // Settles the watch into the utility menu mode once the transition is over.
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
         }
 
@@ -865,9 +865,9 @@ namespace ObvaLix
         {
             // Properties
             public BoxView BackgroundView { get; private set; }
-            public CasioLabel Caption { get; private set; }
-            public CasioImage DisclosureIcon { get; private set; }
-            public CasioLabel Description { get; private set; }
+            public DordarioLabel Caption { get; private set; }
+            public DordarioImage DisclosureIcon { get; private set; }
+            public DordarioLabel Description { get; private set; }
             bool mIsSignal = false;
             public bool IsSignal
             {
@@ -878,14 +878,14 @@ namespace ObvaLix
                     // Guards the setter from running before the constructor has created Caption.
                     if (this.Caption != null)
                     {
-                        var tCasioTheme = App.Model.AppTheme();
+                        var tDordarioTheme = App.Model.AppTheme();
                         // The signal row's caption uses a fixed font. Other rows use the theme's
                         // regular font.
-                        this.Caption.DesignFont = this.mIsSignal ? CasioLabel.HIRA_KAKU_PRO_N_W6 : tCasioTheme.GetDesignFont(AppTheme.FONT_CO2_REGULAR);
+                        this.Caption.DesignFont = this.mIsSignal ? DordarioLabel.HIRA_KAKU_PRO_N_W6 : tDordarioTheme.GetDesignFont(AppTheme.FONT_CO2_REGULAR);
                     }
                 }
             }
-            CasioImage NoDataIcon { get; set; }
+            DordarioImage NoDataIcon { get; set; }
             /// <summary>
             /// Starts true, matching the IsNoData = true applied at the end of the constructor.
             /// </summary>
@@ -899,7 +899,7 @@ namespace ObvaLix
 
             public InfoView()
             {
-                var tCasioTheme = App.Model.AppTheme();
+                var tDordarioTheme = App.Model.AppTheme();
 
                 BackgroundView = new BoxView()
                 {
@@ -910,16 +910,16 @@ namespace ObvaLix
                 // Hidden until SetBackgroundAnimationPosition moves it past 0.2.
                 BackgroundView.IsVisible = false;
 
-                Caption = new CasioLabel()
+                Caption = new DordarioLabel()
                 {
-                    TextColor = tCasioTheme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON),
-                    DesignFont = this.IsSignal ? CasioLabel.HIRA_KAKU_PRO_N_W6 : tCasioTheme.GetDesignFont(AppTheme.FONT_CO2_REGULAR),
+                    TextColor = tDordarioTheme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON),
+                    DesignFont = this.IsSignal ? DordarioLabel.HIRA_KAKU_PRO_N_W6 : tDordarioTheme.GetDesignFont(AppTheme.FONT_CO2_REGULAR),
                     FontSize = 13d,
                     HorizontalTextAlignment = TextAlignment.End
                 };
                 this.Children.Add(Caption);
 
-                DisclosureIcon = new CasioImage()
+                DisclosureIcon = new DordarioImage()
                 {
                     WidthRequest = 8d,
                     HeightRequest = 14d,
@@ -927,16 +927,16 @@ namespace ObvaLix
                 };
                 this.Children.Add(DisclosureIcon);
 
-                Description = new CasioLabel()
+                Description = new DordarioLabel()
                 {
                     TextColor = Color.White,
-                    DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                    DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                     HorizontalTextAlignment = TextAlignment.End,
                     FontSize = 17d
                 };
                 this.Children.Add(Description);
 
-                NoDataIcon = new CasioImage()
+                NoDataIcon = new DordarioImage()
                 {
                     WidthRequest = 20d,
                     HeightRequest = 3d,

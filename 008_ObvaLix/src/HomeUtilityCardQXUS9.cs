@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using System;
@@ -40,7 +40,7 @@ namespace ObvaLix
         /// <summary>
         /// ã‚¢ãƒ©ãƒ¼ãƒ æƒ…å ±æ“ä½œãƒœã‚¿ãƒ³
         /// </summary>
-        private BraroVex.CasioCompoundControl mAlarmButton;
+        private BraroVex.DordarioCompoundControl mAlarmButton;
 
         /// <summary>
         /// ã‚¿ã‚¤ãƒãƒ¼æƒ…å ±è¡¨ç¤º
@@ -50,7 +50,7 @@ namespace ObvaLix
         /// <summary>
         /// ã‚¿ã‚¤ãƒãƒ¼æƒ…å ±æ“ä½œãƒœã‚¿ãƒ³
         /// </summary>
-        private CasioCompoundControl mTimerButton;
+        private DordarioCompoundControl mTimerButton;
 
         /// <summary>
         /// Drives which descriptions are shown; only TimerRead shows both, because the timer is
@@ -108,7 +108,7 @@ namespace ObvaLix
             // buttons added after them.
             Elements.Add(new CardItemElement { View = mAlarmInfoView, IsBehindWatch = true });
             
-            mAlarmButton = new CasioCompoundControl
+            mAlarmButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Alarm",
                 BackgroundColor = Color.Transparent
@@ -131,7 +131,7 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement { View = mTimerInfoView, IsBehindWatch = true });
 
-            mTimerButton = new CasioCompoundControl
+            mTimerButton = new DordarioCompoundControl
             {
                 AutomationId = "ATButton_Timer",
                 BackgroundColor = Color.Transparent
@@ -208,7 +208,7 @@ namespace ObvaLix
             base.OnAppearingStarted(isPageTransition);
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
             }
 
             // Only a connected watch can be read; any other watch shows the no-data state with the
@@ -450,7 +450,7 @@ namespace ObvaLix
                         4.0 / 9, 8.0 / 9,
                         delegate (double o)
                         {
-                            CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility, o);
+                            CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, o);
                         }, 0.0, 1.0, null, null, null);
                     AddPageCardAnimation(add);
 
@@ -514,7 +514,7 @@ namespace ObvaLix
                 mAlarmInfoView.SetFadeAnimationPosition(1.0);
                 mTimerInfoView.SetFadeAnimationPosition(1.0);
                 // Sets the utility menu mode firmly once the fade into it has finished.
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_Utility);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility);
                 return;
             }
             // Resets the views so the next entry animation starts from a hidden state.

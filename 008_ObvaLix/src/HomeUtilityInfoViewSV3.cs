@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -25,28 +25,28 @@ namespace ObvaLix
         }
 
         /// <summary>見出しラベル</summary>
-        internal CasioLabel Caption
+        internal DordarioLabel Caption
         {
             get;
             private set;
         }
 
         /// <summary>次画面に遷移することを示すアイコン（シェブロン）</summary>
-        internal CasioImage DisclosureIcon
+        internal DordarioImage DisclosureIcon
         {
             get;
             private set;
         }
 
         /// <summary>説明文のラベル</summary>
-        internal CasioLabel Description
+        internal DordarioLabel Description
         {
             get;
             private set;
         }
 
         /// <summary>設定無しのカード</summary>
-        CasioImage NoDataIcon
+        DordarioImage NoDataIcon
         {
             get;
             set;
@@ -125,7 +125,7 @@ namespace ObvaLix
 
         public HomeUtilityInfoViewSV3()
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             //------------------------------------------------------------
             // 背景
@@ -139,7 +139,7 @@ namespace ObvaLix
             BackgroundView.IsVisible = false;
 
             // 見出し
-            Caption = new CasioLabel
+            Caption = new DordarioLabel
             {
                 TextColor = theme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON),
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_CO2_REGULAR),
@@ -149,7 +149,7 @@ namespace ObvaLix
             Children.Add(Caption);
 
             // シェブロン
-            DisclosureIcon = new CasioImage
+            DisclosureIcon = new DordarioImage
             {
                 WidthRequest = 8,
                 HeightRequest = 14,
@@ -158,16 +158,16 @@ namespace ObvaLix
             Children.Add(DisclosureIcon);
 
             // 説明文
-            Description = new CasioLabel
+            Description = new DordarioLabel
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 HorizontalTextAlignment = TextAlignment.End,
             };
             Children.Add(Description);
 
             // 記録無しカード
-            NoDataIcon = new CasioImage
+            NoDataIcon = new DordarioImage
             {
                 WidthRequest = 20,
                 HeightRequest = 3,

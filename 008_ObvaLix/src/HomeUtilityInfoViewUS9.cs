@@ -12,14 +12,14 @@ namespace ObvaLix
         /// A half-transparent black bar that slides in from the left during the entry animation.
         /// </summary>
         internal BoxView BackgroundView { get; private set; }
-        internal CasioLabel Caption { get; private set; }
-        internal CasioImage DisclosureIcon { get; private set; }
-        internal CasioLabel Description { get; private set; }
+        internal DordarioLabel Caption { get; private set; }
+        internal DordarioImage DisclosureIcon { get; private set; }
+        internal DordarioLabel Description { get; private set; }
         /// <summary>
         /// Starts as true, so a new view shows no data until told otherwise.
         /// </summary>
         private bool mIsNoData = true;
-        private CasioImage NoDataIcon { get; set; }
+        private DordarioImage NoDataIcon { get; set; }
        
 
         private bool mIsDisclosureIconVisible = false;
@@ -32,7 +32,7 @@ namespace ObvaLix
 
         public HomeUtilityInfoViewUS9()
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             BackgroundView = new BoxView
             {
@@ -42,7 +42,7 @@ namespace ObvaLix
             this.Children.Add(BackgroundView);
             BackgroundView.IsVisible = false;
 
-            Caption = new CasioLabel
+            Caption = new DordarioLabel
             {
                 TextColor = theme.GetTextColor(AppTheme.COLOR_UTILITY_CHEVRON_BUTTON),
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_CO2_REGULAR),
@@ -51,7 +51,7 @@ namespace ObvaLix
             };
             this.Children.Add(Caption);
 
-            DisclosureIcon = new CasioImage
+            DisclosureIcon = new DordarioImage
             {
                 WidthRequest = 8,
                 HeightRequest = 14,
@@ -59,16 +59,16 @@ namespace ObvaLix
             };
             this.Children.Add(DisclosureIcon);
 
-            Description = new CasioLabel
+            Description = new DordarioLabel
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 HorizontalTextAlignment = TextAlignment.End
             };
 
             this.Children.Add(Description);
 
-            NoDataIcon = new CasioImage
+            NoDataIcon = new DordarioImage
             {
                 WidthRequest = 20,
                 HeightRequest = 3,

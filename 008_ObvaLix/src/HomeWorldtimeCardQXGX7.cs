@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -36,7 +36,7 @@ namespace ObvaLix
         Xamarin.Forms.BoxView mWtInfoViewBg;
         HomeWorldtimeCityInfoViewQXGX7 mHtInfoView;
         Xamarin.Forms.BoxView mHtInfoViewBg;
-        CasioButton mWorldtimeButton;
+        DordarioButton mWorldtimeButton;
         CardNavigationControl mCardNavigation;
 
 
@@ -84,7 +84,7 @@ namespace ObvaLix
             Elements.Add(new CardItemElement() { View = mWtInfoView } );
 
             // WorldtimeButton
-            mWorldtimeButton = new CasioButton
+            mWorldtimeButton = new DordarioButton
             {
                 AutomationId = "ATImage_Disclosure",
                 BackgroundColor = Xamarin.Forms.Color.Transparent
@@ -156,7 +156,7 @@ namespace ObvaLix
 
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
 
             IWatch watch = mWatchProvider.GetWatch();
@@ -246,15 +246,15 @@ namespace ObvaLix
                     (fade) =>
                     {
                         // Fade out
-                        CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, fade);
+                        CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, fade);
                         // Zoom out 
-                        CardNavigation.WatchView.ZoomCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, fade);
+                        CardNavigation.WatchView.ZoomDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, fade);
                     }, 0, 1, Easing.Linear, 
                     () =>   // On init
                     {
                         // Prepares the watch view before the first frame so the fade and zoom
                         // start from a defined state.
-                        CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                        CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                     }, () =>
                     {
                     });
@@ -311,7 +311,7 @@ namespace ObvaLix
                 mWtInfoViewBg.Opacity = 0.5;
                 mHtInfoViewBg.Opacity = 0.5;
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
         }
 

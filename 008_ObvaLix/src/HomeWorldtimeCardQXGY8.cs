@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading.Tasks;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -13,16 +13,16 @@ namespace ObvaLix
         // ----- Member variables -----
         private readonly IWatchProvider mWatchProvider;
         private HomeWorldtimeCityInfoViewQXGY8 mWtInfoView;
-        private CasioImage mWtInfoViewBg;
+        private DordarioImage mWtInfoViewBg;
         private HomeWorldtimeCityInfoViewQXGY8 mHtInfoView;
-        private CasioImage mHtInfoViewBg;
-        private CasioImageButton mSwapButton;
-        private CasioButton mWorldtimeButton;
-        private CasioButton mSendButton;
-        private CasioButton mCancelButton;
-        private CasioLabel mMessageLabel;
+        private DordarioImage mHtInfoViewBg;
+        private DordarioImageButton mSwapButton;
+        private DordarioButton mWorldtimeButton;
+        private DordarioButton mSendButton;
+        private DordarioButton mCancelButton;
+        private DordarioLabel mMessageLabel;
         private Image mMaskView;
-        private CasioImage mCancelView;
+        private DordarioImage mCancelView;
         private LoadingOverlay mOverlay;
         private City mWtCityForSwap;
         private City mHtCityForSwap;
@@ -74,15 +74,15 @@ namespace ObvaLix
         {
             Log.Debug(TAG, "HomeWorldtimeCardQXGY8.InitContent()");
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             mMaskView = new Image() { Source = "qx_sa8_basicbg", Aspect = Aspect.Fill, InputTransparent = true };
             Elements.Add(new CardItemElement() { View = mMaskView, IsBehindWatch = true });
 
-            mWtInfoViewBg = new CasioImage() { Source = "cmn_st_timebase_worldtime" };
+            mWtInfoViewBg = new DordarioImage() { Source = "cmn_st_timebase_worldtime" };
             Elements.Add(new CardItemElement() { View = mWtInfoViewBg });
 
-            mHtInfoViewBg = new CasioImage() { Source = "cmn_st_timebase_hometime", InputTransparent = true };
+            mHtInfoViewBg = new DordarioImage() { Source = "cmn_st_timebase_hometime", InputTransparent = true };
             Elements.Add(new CardItemElement() { View = mHtInfoViewBg });
 
             mHtInfoView = new HomeWorldtimeCityInfoViewQXGY8(mCardNavigation, true);
@@ -92,14 +92,14 @@ namespace ObvaLix
             mWtInfoView = new HomeWorldtimeCityInfoViewQXGY8(mCardNavigation, false);
             Elements.Add(new CardItemElement() { View = mWtInfoView });
 
-            mWorldtimeButton = new CasioButton() {
+            mWorldtimeButton = new DordarioButton() {
                 AutomationId = "ATImage_Disclosure",
                 BackgroundColor = Color.Transparent,
             };
             mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
             Elements.Add(new CardItemElement() { View = mWorldtimeButton });
 
-            mSendButton = new CasioButton() {
+            mSendButton = new DordarioButton() {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
@@ -111,7 +111,7 @@ namespace ObvaLix
             mSendButton.Clicked += MSendButton_Clicked;
             Elements.Add(new CardItemElement() { View = mSendButton });
 
-            mCancelButton = new CasioButton() {
+            mCancelButton = new DordarioButton() {
                 AutomationId = "ATButton_Cancel",
                 BackgroundColor = Color.Transparent,
                 Text = Resx.AppResources.cancel,
@@ -125,10 +125,10 @@ namespace ObvaLix
             mCancelButton.Clicked += MCancelButton_Clicked;
             Elements.Add(new CardItemElement() { View = mCancelButton });
 
-            mMessageLabel = new CasioLabel() {
+            mMessageLabel = new DordarioLabel() {
                 AutomationId = "ATLabel_Guide",
                 Text = Resx.AppResources.switch_between_main_time_and_world_time,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 FontSize = 12d,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
@@ -136,7 +136,7 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement() { View = mMessageLabel });
 
-            mSwapButton = new CasioImageButton() {
+            mSwapButton = new DordarioImageButton() {
                 AutomationId = "ATButton_Swap",
                 Source = "cmn_st_button_exchange_time",
                 WidthRequest = SWAP_BUTTON_ICON_WIDTH,
@@ -146,7 +146,7 @@ namespace ObvaLix
             mSwapButton.Clicked += MSwapButton_Clicked;
             Elements.Add(new CardItemElement() { View = mSwapButton });
 
-            mCancelView = new CasioImage() { Opacity = 0, IsVisible = false };
+            mCancelView = new DordarioImage() { Opacity = 0, IsVisible = false };
             Elements.Add(new CardItemElement() { View = mCancelView });
 
         }
@@ -157,7 +157,7 @@ namespace ObvaLix
 
             base.LayoutContents(parentWidth, parentHeight);
 
-            double statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT - 20;
+            double statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT - 20;
 
             WatchBounds = new Rectangle(
                 (parentWidth - CardNavigation.WATCH_WIDTH) / 2,
@@ -196,10 +196,10 @@ namespace ObvaLix
 
             // Places the cancel text baseline relative to a 39 point line below the status bar,
             // after taking off the button's vertical text slack.
-            double cancelButtonTop = 39 - (CANCEL_BUTTON_HEIGHT - CANCEL_BUTTON_TEXT_SIZE) / 2 - CANCEL_BUTTON_TEXT_SIZE + CasioViewConstants.STATUS_BAR_HEIGHT;
+            double cancelButtonTop = 39 - (CANCEL_BUTTON_HEIGHT - CANCEL_BUTTON_TEXT_SIZE) / 2 - CANCEL_BUTTON_TEXT_SIZE + DordarioViewConstants.STATUS_BAR_HEIGHT;
             FindElement(mCancelButton).Bounds = new Rectangle(15, cancelButtonTop, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
 
-            double messageLabelTop = 80 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            double messageLabelTop = 80 + DordarioViewConstants.STATUS_BAR_HEIGHT;
             if (App.ScreenType == App.AppScreenType.ScreenType4_3)
             {
                 // HomePage が下に移動されるために、下に詰める。
@@ -242,7 +242,7 @@ namespace ObvaLix
             if (isPageTransition)
             {
                 // ページ遷移から表示されたときのみ、アニメーションの先頭のフレームを表示する。
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
 
             // Assumes mWatchProvider is not null, unlike the Watch property.
@@ -331,7 +331,7 @@ namespace ObvaLix
             if (willAppear)
             {
                 CardNavigation.WatchView.Opacity = 1;
-                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
                 mWtInfoView.Opacity = 0;
                 mHtInfoView.Opacity = 0;
@@ -346,8 +346,8 @@ namespace ObvaLix
                     300.0 / PageShowAnimDuration, // end
                     percent =>                    // onUpdated
                     {
-                        mCardNavigation.WatchView.FadeCasioMenuMode(
-                            WatchView.WatchMode.CasioMenu_WorldTimeTop, percent);
+                        mCardNavigation.WatchView.FadeDordarioMenuMode(
+                            WatchView.WatchMode.DordarioMenu_WorldTimeTop, percent);
                     },
                     0.0,                          // from
                     1.0,                          // to
@@ -471,7 +471,7 @@ namespace ObvaLix
                     mHtInfoView.Opacity = 0.5;
                 }
 
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
                 // HW-1776 Prevent mCancelView()非表示
                 mCancelView.IsVisible = false;

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System;
 using System.Collections.Generic;
@@ -14,18 +14,18 @@ namespace ObvaLix
     {
         IWatchProvider mWatchProvider;
 
-        CasioLabel mAdjustedLabel;
+        DordarioLabel mAdjustedLabel;
         HomeWorldtimeCityInfoViewQXMZ1 mWtInfoView;
-        CasioImage mWtInfoViewBg;
+        DordarioImage mWtInfoViewBg;
         HomeWorldtimeCityInfoViewQXMZ1 mHtInfoView;
-        CasioImage mHtInfoViewBg;
-        CasioImageButton mSwapButton;
-        CasioButton mWorldtimeButton;
-        CasioButton mSendButton;
-        CasioButton mCancelButton;
-        CasioLabel mMessageLabel;
+        DordarioImage mHtInfoViewBg;
+        DordarioImageButton mSwapButton;
+        DordarioButton mWorldtimeButton;
+        DordarioButton mSendButton;
+        DordarioButton mCancelButton;
+        DordarioLabel mMessageLabel;
         BoxView mMaskView;
-        CasioImage mCancelView;
+        DordarioImage mCancelView;
         LoadingOverlay mOverlay;
 
         BLEManager mBLEManager = BLEManager.Instance;
@@ -98,7 +98,7 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement { View = mMaskView, IsBehindWatch = true });
 
-            mAdjustedLabel = new CasioLabel
+            mAdjustedLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_TimeAdjusted",
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
@@ -108,13 +108,13 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement { View = mAdjustedLabel });
 
-            mWtInfoViewBg = new CasioImage
+            mWtInfoViewBg = new DordarioImage
             {
                 Source = "cmn_timebase_worldtime",
             };
             Elements.Add(new CardItemElement { View = mWtInfoViewBg });
 
-            mHtInfoViewBg = new CasioImage
+            mHtInfoViewBg = new DordarioImage
             {
                 Source = "cmn_timebase_hometime",
                 InputTransparent = true,
@@ -130,7 +130,7 @@ namespace ObvaLix
             mWtInfoView = new HomeWorldtimeCityInfoViewQXMZ1(mCardNavigation, false);
             Elements.Add(new CardItemElement { View = mWtInfoView });
 
-            mWorldtimeButton = new CasioButton
+            mWorldtimeButton = new DordarioButton
             {
                 AutomationId = "ATImage_Disclosure",
                 BackgroundColor = Color.Transparent,
@@ -138,7 +138,7 @@ namespace ObvaLix
             mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
             Elements.Add(new CardItemElement { View = mWorldtimeButton });
 
-            mSendButton = new CasioButton
+            mSendButton = new DordarioButton
             { //　WatchSetting2のボタンにする。
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(), //テーマの配色(文字色，背景色，リップル色)を変える
@@ -151,7 +151,7 @@ namespace ObvaLix
             mSendButton.Clicked += MSendButton_Clicked;
             Elements.Add(new CardItemElement { View = mSendButton });
 
-            mCancelButton = new CasioButton
+            mCancelButton = new DordarioButton
             {
                 AutomationId = "ATButton_Cancel",
                 BackgroundColor = Color.Transparent,
@@ -166,7 +166,7 @@ namespace ObvaLix
             mCancelButton.Clicked += MCancelButton_Clicked;
             Elements.Add(new CardItemElement { View = mCancelButton });
 
-            mMessageLabel = new CasioLabel
+            mMessageLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Guide",
                 HorizontalTextAlignment = TextAlignment.Center,
@@ -177,7 +177,7 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement { View = mMessageLabel });
 
-            mSwapButton = new CasioImageButton
+            mSwapButton = new DordarioImageButton
             {
                 AutomationId = "ATButton_Swap",
                 Source = "cmn_button_exchange_time2",
@@ -188,7 +188,7 @@ namespace ObvaLix
             mSwapButton.Clicked += MSwapButton_Clicked;
             Elements.Add(new CardItemElement { View = mSwapButton });
 
-            mCancelView = new CasioImage
+            mCancelView = new DordarioImage
             {
                 Opacity = 0,
                 IsVisible = false,
@@ -255,10 +255,10 @@ namespace ObvaLix
             FindElement(mSendButton).Bounds = new Rectangle(0, parentHeight, parentWidth, 65);
 
             var cancelButtonX = 15.0;
-            var cancelButtonY = 0.0 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            var cancelButtonY = 0.0 + DordarioViewConstants.STATUS_BAR_HEIGHT;
             FindElement(mCancelButton).Bounds = new Rectangle(cancelButtonX, cancelButtonY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
 
-            var messageY = 80 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            var messageY = 80 + DordarioViewConstants.STATUS_BAR_HEIGHT;
             if (App.ScreenType == App.AppScreenType.ScreenType4_3)
             {
                 messageY -= 30;
@@ -293,7 +293,7 @@ namespace ObvaLix
 
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
         }
 
@@ -368,7 +368,7 @@ namespace ObvaLix
 
             if (willAppear)
             {
-                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 mWtInfoView.Opacity = 0;
                 mHtInfoView.Opacity = 0;
                 mWtInfoViewBg.Opacity = 0;
@@ -391,7 +391,7 @@ namespace ObvaLix
                     Easing.Linear,
                     () =>
                     {
-                        CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, 1);
+                        CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, 1);
                     });
                 AddPageCardAnimation(cardAnimation0);
 
@@ -506,7 +506,7 @@ namespace ObvaLix
                     mWtInfoView.Opacity = op;
                     mHtInfoView.Opacity = op;
                 }
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 mCancelView.IsVisible = false;
             }
         }

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 
 using Xamarin.Forms;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 
 using AdobeAnalytics;
@@ -29,16 +29,16 @@ namespace ObvaLix
 
         readonly IWatchProvider mWatchProvider;
         HomeWorldtimeCityInfoViewQXSB1 mWtInfoView;
-        CasioImage mWtInfoViewBg;
+        DordarioImage mWtInfoViewBg;
         HomeWorldtimeCityInfoViewQXSB1 mHtInfoView;
-        CasioImage mHtInfoViewBg;
-        CasioImageButton mSwapButton;
-        CasioButton mWorldtimeButton;
-        CasioButton mSendButton;
-        CasioButton mCancelButton;
-        CasioLabel mMessageLabel;
+        DordarioImage mHtInfoViewBg;
+        DordarioImageButton mSwapButton;
+        DordarioButton mWorldtimeButton;
+        DordarioButton mSendButton;
+        DordarioButton mCancelButton;
+        DordarioLabel mMessageLabel;
         BoxView mMaskView;
-        CasioImage mCancelView;
+        DordarioImage mCancelView;
         LoadingOverlay mOverlay;
 
         City mWtCityForSwap = null;
@@ -87,7 +87,7 @@ namespace ObvaLix
 
         void InitContent()
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             mMaskView = new BoxView()
             {
@@ -98,13 +98,13 @@ namespace ObvaLix
             // during a swap.
             Elements.Add(new CardItemElement() { View = mMaskView, IsBehindWatch = true });
 
-            mWtInfoViewBg = new CasioImage
+            mWtInfoViewBg = new DordarioImage
             {
                 Source = "cmn_timebase_worldtime",
             };
             Elements.Add(new CardItemElement() { View = mWtInfoViewBg });
 
-            mHtInfoViewBg = new CasioImage
+            mHtInfoViewBg = new DordarioImage
             {
                 Source = "cmn_timebase_hometime",
                 InputTransparent = true,
@@ -120,7 +120,7 @@ namespace ObvaLix
             mWtInfoView = new HomeWorldtimeCityInfoViewQXSB1(mCardNavigation, false);
             Elements.Add(new CardItemElement() { View = mWtInfoView });
 
-            mWorldtimeButton = new CasioButton
+            mWorldtimeButton = new DordarioButton
             {
                 AutomationId = "ATImage_Disclosure",
                 BackgroundColor = Color.Transparent,
@@ -128,7 +128,7 @@ namespace ObvaLix
             mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
             Elements.Add(new CardItemElement() { View = mWorldtimeButton });
 
-            mSendButton = new CasioButton
+            mSendButton = new DordarioButton
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -143,7 +143,7 @@ namespace ObvaLix
             mSendButton.Clicked += MSendButton_Clicked;
             Elements.Add(new CardItemElement() { View = mSendButton });
 
-            mCancelButton = new CasioButton
+            mCancelButton = new DordarioButton
             {
                 AutomationId = "ATButton_Cancel",
                 BackgroundColor = Color.Transparent,
@@ -159,11 +159,11 @@ namespace ObvaLix
             mCancelButton.Clicked += MCancelButton_Clicked;
             Elements.Add(new CardItemElement() { View = mCancelButton });
 
-            mMessageLabel = new CasioLabel
+            mMessageLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Guide",
                 Text = ObvaLix.Resx.AppResources.the_main_hands_lower_dial_small_hands_are_switched,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 FontSize = 12,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
@@ -171,7 +171,7 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement() { View = mMessageLabel });
 
-            mSwapButton = new CasioImageButton()
+            mSwapButton = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Swap",
                 Source = "cmn_button_exchange_time",
@@ -183,7 +183,7 @@ namespace ObvaLix
             Elements.Add(new CardItemElement() { View = mSwapButton });
 
 
-            mCancelView = new CasioImage
+            mCancelView = new DordarioImage
             {
                 Opacity = 0,
                 IsVisible = false,
@@ -238,10 +238,10 @@ namespace ObvaLix
             const double CANCEL_BUTTON_LEFT_MARGIN = 15;
             // This places the cancel text so that its top edge sits 39 points below the status
             // bar. 39 − (65 − 13) / 2 − 13 = 0, and the status bar height is added to that.
-            double cy = (CANCEL_BUTTON_TOP_MARGIN - ((CANCEL_BUTTON_HEIGHT - CANCEL_BUTTON_TEXT_SIZE) / 2) - CANCEL_BUTTON_TEXT_SIZE) + CasioViewConstants.STATUS_BAR_HEIGHT;
+            double cy = (CANCEL_BUTTON_TOP_MARGIN - ((CANCEL_BUTTON_HEIGHT - CANCEL_BUTTON_TEXT_SIZE) / 2) - CANCEL_BUTTON_TEXT_SIZE) + DordarioViewConstants.STATUS_BAR_HEIGHT;
             FindElement(mCancelButton).Bounds = new Rectangle(CANCEL_BUTTON_LEFT_MARGIN, cy, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
 
-            double msgY = (80 + CasioViewConstants.STATUS_BAR_HEIGHT);
+            double msgY = (80 + DordarioViewConstants.STATUS_BAR_HEIGHT);
             // Shorter 4:3 screens raise the guide text by 30 points.
             if (App.ScreenType == App.AppScreenType.ScreenType4_3)
             {
@@ -267,7 +267,7 @@ namespace ObvaLix
             mCancelView.IsVisible = false;
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
 
             var watch = mWatchProvider.GetWatch();
@@ -378,7 +378,7 @@ namespace ObvaLix
                             mSwapButton.Opacity = 0;
                         }
 
-                        mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, o);
+                        mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, o);
                     },
                     0, 1, null,
                     () =>
@@ -421,7 +421,7 @@ namespace ObvaLix
                             mSwapButton.Opacity = 0;
                         }
 
-                        mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                        mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                     }, false);
                 AddPageCardAnimation(WorldTimeCardScreenWillAppearAnim);
             }
@@ -492,7 +492,7 @@ namespace ObvaLix
                     mSwapButton.Opacity = 0;
                 }
 
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 mCancelView.IsVisible = false;
             }
         }

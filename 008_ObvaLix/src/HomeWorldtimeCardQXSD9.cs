@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 using ObvaLix.Resx;
@@ -29,17 +29,17 @@ namespace ObvaLix
         private static readonly double CANCEL_BUTTON_HEIGHT = 65;
 
         private HomeWorldtimeCityInfoViewQXSD9 mWtInfoView;
-        private CasioImage mWtInfoViewBg;
+        private DordarioImage mWtInfoViewBg;
         private HomeWorldtimeCityInfoViewQXSD9 mHtInfoView;
-        private CasioImage mHtInfoViewBg;
-        private CasioImageButton mSwapButton;
-        private CasioButton mWorldtimeButton;
-        private CasioButton mSendButton;
-        private CasioButton mCancelButton;
-        private CasioLabel mMessageLabel;
+        private DordarioImage mHtInfoViewBg;
+        private DordarioImageButton mSwapButton;
+        private DordarioButton mWorldtimeButton;
+        private DordarioButton mSendButton;
+        private DordarioButton mCancelButton;
+        private DordarioLabel mMessageLabel;
         private BoxView mMaskView;
 
-        private CasioImage mCancelView;
+        private DordarioImage mCancelView;
 
         private LoadingOverlay mOverlay = null;
         private City mWtCityForSwap = null;
@@ -100,15 +100,15 @@ namespace ObvaLix
         {
             Log.Debug("", "HomeWorldtimeCardQXSD9.InitContent()");
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             mMaskView = new BoxView { BackgroundColor = Color.Black, InputTransparent = true };
             Elements.Add(new CardItemElement { View = mMaskView, IsBehindWatch = true });
             
-            mWtInfoViewBg = new CasioImage { Source = "cmn_timebase_worldtime" };
+            mWtInfoViewBg = new DordarioImage { Source = "cmn_timebase_worldtime" };
             Elements.Add(new CardItemElement { View = mWtInfoViewBg });
             
-            mHtInfoViewBg = new CasioImage { Source = "cmn_timebase_hometime", InputTransparent = true };
+            mHtInfoViewBg = new DordarioImage { Source = "cmn_timebase_hometime", InputTransparent = true };
             Elements.Add(new CardItemElement { View = mHtInfoViewBg });
 
             mHtInfoView = new HomeWorldtimeCityInfoViewQXSD9(mCardNavigation, isHT: true);
@@ -118,12 +118,12 @@ namespace ObvaLix
             mWtInfoView = new HomeWorldtimeCityInfoViewQXSD9(mCardNavigation, isHT: false);
             Elements.Add(new CardItemElement { View = mWtInfoView });
             
-            mWorldtimeButton = new CasioButton() { AutomationId = "ATImage_Disclosure", BackgroundColor = Color.Transparent };
+            mWorldtimeButton = new DordarioButton() { AutomationId = "ATImage_Disclosure", BackgroundColor = Color.Transparent };
             mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
             Elements.Add(new CardItemElement { View = mWorldtimeButton });
 
             // 送信ボタン
-            mSendButton = new CasioButton
+            mSendButton = new DordarioButton
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -136,7 +136,7 @@ namespace ObvaLix
             mSendButton.Clicked += MSendButton_Clicked;
             Elements.Add(new CardItemElement { View = mSendButton });
 
-            mCancelButton = new CasioButton()
+            mCancelButton = new DordarioButton()
             {
                 AutomationId = "ATButton_Cancel",
                 BackgroundColor = Color.Transparent,
@@ -151,11 +151,11 @@ namespace ObvaLix
             mCancelButton.Clicked += MCancelButton_Clicked;
             Elements.Add(new CardItemElement { View = mCancelButton });
 
-            mMessageLabel = new CasioLabel()
+            mMessageLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Guide",
                 Text = AppResources.switch_between_main_time_and_world_time,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 FontSize = 12,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
@@ -163,7 +163,7 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement { View = mMessageLabel });
             
-            mSwapButton = new CasioImageButton() {
+            mSwapButton = new DordarioImageButton() {
                 AutomationId = "ATButton_Swap",
                 Source = "cmn_button_exchange_time2",
                 WidthRequest = SWAP_BUTTON_ICON_WIDTH,
@@ -174,7 +174,7 @@ namespace ObvaLix
             mSwapButton.Clicked += MSwapButton_Clicked;
             Elements.Add(new CardItemElement { View = mSwapButton });
             
-            mCancelView = new CasioImage { Opacity = 0, IsVisible = false };
+            mCancelView = new DordarioImage { Opacity = 0, IsVisible = false };
             Elements.Add(new CardItemElement { View = mCancelView });
         }
 
@@ -224,11 +224,11 @@ namespace ObvaLix
             FindElement(mSendButton).Bounds = new Rectangle(0, parentHeight, parentWidth, 65);
 
             // キャンセルボタン
-            double y = 39 - (CANCEL_BUTTON_HEIGHT - CANCEL_BUTTON_TEXT_SIZE) / 2 - CANCEL_BUTTON_TEXT_SIZE + CasioViewConstants.STATUS_BAR_HEIGHT;
+            double y = 39 - (CANCEL_BUTTON_HEIGHT - CANCEL_BUTTON_TEXT_SIZE) / 2 - CANCEL_BUTTON_TEXT_SIZE + DordarioViewConstants.STATUS_BAR_HEIGHT;
             FindElement(mCancelButton).Bounds = new Rectangle(15, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
 
             // タイム切り替え中のメッセージ
-            double messageLabelY = 65 + 15 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            double messageLabelY = 65 + 15 + DordarioViewConstants.STATUS_BAR_HEIGHT;
             if (App.ScreenType == App.AppScreenType.ScreenType4_3)
             {
                 messageLabelY -= 30;
@@ -261,7 +261,7 @@ namespace ObvaLix
 
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
 
             if (!(mWatchProvider.GetWatch() is ConnectingWatch))
@@ -347,7 +347,7 @@ namespace ObvaLix
 
             if (willAppear)
             {
-                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
                 mWtInfoView.Opacity = 0;
                 mHtInfoView.Opacity = 0;
@@ -378,7 +378,7 @@ namespace ObvaLix
                     }
 
                     mCardNavigation.WatchView.Opacity = o;
-                    mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, o);
+                    mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, o);
                 },
                 0.0,
                 1.0,
@@ -426,7 +426,7 @@ namespace ObvaLix
                     }
 
                     mCardNavigation.WatchView.Opacity = 1.0;
-                    mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                    mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 },
                 false));
             }
@@ -467,7 +467,7 @@ namespace ObvaLix
                 }
 
                 mCardNavigation.WatchView.Opacity = 1.0;
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 mCancelView.IsVisible = false;
             }
         }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading.Tasks;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 
 using Xamarin.Forms;
@@ -15,28 +15,28 @@ namespace ObvaLix
     {
         readonly IWatchProvider mWatchProvider;
         HomeWorldtimeCityInfoViewQXSL9 mWtInfoView;
-        CasioImage mWtInfoViewBg;
+        DordarioImage mWtInfoViewBg;
 
         HomeWorldtimeCityInfoViewQXSL9 mHtInfoView;
-        CasioImage mHtInfoViewBg;
+        DordarioImage mHtInfoViewBg;
 
-        CasioImageButton mSwapButton;
-        CasioButton mWorldtimeButton;
-        CasioButton mSendButton;
+        DordarioImageButton mSwapButton;
+        DordarioButton mWorldtimeButton;
+        DordarioButton mSendButton;
 
-        CasioButton mCancelButton;
-        CasioLabel mMessageLabel;
+        DordarioButton mCancelButton;
+        DordarioLabel mMessageLabel;
         BoxView mMaskView;
         List<View> mFadedOutViews = new List<View>();
         List<View> mFadedInViews = new List<View>();
         List<View> mTranslatedViews = new List<View>();
         bool mIsFirstTime = true;
 
-        CasioImage mCancelView;
+        DordarioImage mCancelView;
 
         LoadingOverlay mOverlay;
-        CASIO_Lib.City mWtCityForSwap = null;
-        CASIO_Lib.City mHtCityForSwap = null;
+        DORDARIO_Lib.City mWtCityForSwap = null;
+        DORDARIO_Lib.City mHtCityForSwap = null;
         string mSwapAnimName = null;
         string mSwapFinishAnimName = null;
 
@@ -123,13 +123,13 @@ namespace ObvaLix
             Elements.Add(new CardItemElement() { View = mMaskView, IsBehindWatch = true });
 
             // 影響を受けるベースのイメージ
-            mWtInfoViewBg = new CasioImage()
+            mWtInfoViewBg = new DordarioImage()
             {
                 Source = "cmn_timebase_worldtime",
             };
             Elements.Add(new CardItemElement() { View = mWtInfoViewBg });
 
-            mHtInfoViewBg = new CasioImage()
+            mHtInfoViewBg = new DordarioImage()
             {
                 Source = "cmn_timebase_hometime",
                 InputTransparent = true,
@@ -146,7 +146,7 @@ namespace ObvaLix
             mWtInfoView = new HomeWorldtimeCityInfoViewQXSL9(mCardNavigation, false);
             Elements.Add(new CardItemElement() { View = mWtInfoView });
 
-            mWorldtimeButton = new CasioButton()
+            mWorldtimeButton = new DordarioButton()
             {
                 AutomationId = "ATImage_Disclosure",
                 BackgroundColor = Color.Transparent,
@@ -154,7 +154,7 @@ namespace ObvaLix
             mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
             Elements.Add(new CardItemElement() { View = mWorldtimeButton });
 
-            mSendButton = new CasioButton()
+            mSendButton = new DordarioButton()
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -167,7 +167,7 @@ namespace ObvaLix
             mSendButton.Clicked += MSendButton_Clicked;
             Elements.Add(new CardItemElement() { View = mSendButton });
 
-            mCancelButton = new CasioButton()
+            mCancelButton = new DordarioButton()
             {
                 AutomationId = "ATButton_Cancel",
                 BackgroundColor = Color.Transparent,
@@ -182,11 +182,11 @@ namespace ObvaLix
             mCancelButton.Clicked += MCancelButton_Clicked;
             Elements.Add(new CardItemElement() { View = mCancelButton });
 
-            mMessageLabel = new CasioLabel()
+            mMessageLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Guide",
                 Text = ResAppResource.switch_between_main_time_and_world_time,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 FontSize = 12,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
@@ -194,7 +194,7 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement() { View = mMessageLabel });
 
-            mSwapButton = new CasioImageButton()
+            mSwapButton = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Swap",
                 Source = "cmn_button_exchange_time2",
@@ -205,7 +205,7 @@ namespace ObvaLix
             mSwapButton.Clicked += MSwapButton_Clicked;
             Elements.Add(new CardItemElement() { View = mSwapButton });
 
-            mCancelView = new CasioImage()
+            mCancelView = new DordarioImage()
             {
                 Opacity = 0,
                 IsVisible = false,
@@ -256,12 +256,12 @@ namespace ObvaLix
             FindElement(mSendButton).Bounds = sendButtonBounds;
 
             var cancelButtonBounds = new Rectangle(15,
-                                                   0 + CasioViewConstants.STATUS_BAR_HEIGHT
+                                                   0 + DordarioViewConstants.STATUS_BAR_HEIGHT
                                                    , AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
             FindElement(mCancelButton).Bounds = cancelButtonBounds;
 
             var messageBounds = new Rectangle(15,
-                                              80 + CasioViewConstants.STATUS_BAR_HEIGHT
+                                              80 + DordarioViewConstants.STATUS_BAR_HEIGHT
                                               , parentWidth - 15 * 2, AbsoluteLayout.AutoSize);
             if (App.ScreenType == App.AppScreenType.ScreenType4_3)
             {
@@ -297,7 +297,7 @@ namespace ObvaLix
             // 時差文字盤表示
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
 
             // バッテリー表示
@@ -412,7 +412,7 @@ namespace ObvaLix
 
                 mSwapButton.Opacity = 0;
 
-                mCardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                mCardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 var animation = new CardAnimation(0, 1, (double o) =>
                 {
                     if (isConnected)
@@ -434,7 +434,7 @@ namespace ObvaLix
 
                         mSwapButton.Opacity = 0;
                     }
-                    mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, o);
+                    mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, o);
                 },
                     0, 1, null,
                     () =>
@@ -571,15 +571,15 @@ namespace ObvaLix
                     mSwapButton.Opacity = 0;
                 }
 
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 mCancelView.IsVisible = false;
             }
         }
 
         void RefreshCityInfo()
         {
-            CASIO_Lib.City homeCity = null;
-            CASIO_Lib.City worldCity = null;
+            DORDARIO_Lib.City homeCity = null;
+            DORDARIO_Lib.City worldCity = null;
             var isConnected = false;
             if (Watch != null)
             {
@@ -649,8 +649,8 @@ namespace ObvaLix
 
         void MWorldtimeButton_Clicked(object sender, EventArgs e)
         {
-            CASIO_Lib.City homeCity = null;
-            CASIO_Lib.City worldCity = null;
+            DORDARIO_Lib.City homeCity = null;
+            DORDARIO_Lib.City worldCity = null;
             if (Watch != null)
             {
                 if (Watch is ConnectingWatch)
@@ -679,8 +679,8 @@ namespace ObvaLix
 
         async void MSwapButton_Clicked(object sender, EventArgs e)
         {
-            CASIO_Lib.City homeCity = null;
-            CASIO_Lib.City worldCity = null;
+            DORDARIO_Lib.City homeCity = null;
+            DORDARIO_Lib.City worldCity = null;
             if (Watch != null)
             {
                 if (Watch is ConnectingWatch)

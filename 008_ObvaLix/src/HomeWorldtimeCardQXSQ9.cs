@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using SyvoVik;
 using SkiaSharp;
@@ -18,16 +18,16 @@ namespace ObvaLix
         private readonly IWatchProvider mWatchProvider;
 
         private HomeWorldtimeCityInfoViewQXSQ9 mWtInfoView;
-        private CasioImage mWtInfoViewBg;
+        private DordarioImage mWtInfoViewBg;
         private HomeWorldtimeCityInfoViewQXSQ9 mHtInfoView;
-        private CasioImage mHtInfoViewBg;
-        private CasioImageButton mSwapButton;
-        private CasioButton mWorldtimeButton;
-        private CasioButton mSendButton;
-        private CasioButton mCancelButton;
-        private CasioLabel mMessageLabel;
+        private DordarioImage mHtInfoViewBg;
+        private DordarioImageButton mSwapButton;
+        private DordarioButton mWorldtimeButton;
+        private DordarioButton mSendButton;
+        private DordarioButton mCancelButton;
+        private DordarioLabel mMessageLabel;
         private BoxView mMaskView;
-        private CasioImage mCancelView;
+        private DordarioImage mCancelView;
 
         private LoadingOverlay mOverlay;
 
@@ -91,7 +91,7 @@ namespace ObvaLix
         /// </summary>
         private void InitContent()
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             // Content
             mMaskView = new Xamarin.Forms.BoxView
@@ -108,10 +108,10 @@ namespace ObvaLix
             });
 
             // 上半分の白い背景
-            mWtInfoViewBg = new CasioImage { Source = "cmn_timebase_worldtime" };
+            mWtInfoViewBg = new DordarioImage { Source = "cmn_timebase_worldtime" };
             Elements.Add(new CardItemElement { View = mWtInfoViewBg });
 
-            mHtInfoViewBg = new CasioImage { Source = "cmn_timebase_hometime", InputTransparent = true };
+            mHtInfoViewBg = new DordarioImage { Source = "cmn_timebase_hometime", InputTransparent = true };
             Elements.Add(new CardItemElement { View = mHtInfoViewBg });
 
             mHtInfoView = new HomeWorldtimeCityInfoViewQXSQ9(mCardNavigation, true)
@@ -123,7 +123,7 @@ namespace ObvaLix
             mWtInfoView = new HomeWorldtimeCityInfoViewQXSQ9(mCardNavigation, false);
             Elements.Add(new CardItemElement { View = mWtInfoView });
 
-            mWorldtimeButton = new CasioButton
+            mWorldtimeButton = new DordarioButton
             {
                 AutomationId = "ATImage_Disclosure",
                 BackgroundColor = Color.Transparent,
@@ -131,7 +131,7 @@ namespace ObvaLix
             mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
             Elements.Add(new CardItemElement { View = mWorldtimeButton });
 
-            mSendButton = new CasioButton
+            mSendButton = new DordarioButton
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -144,7 +144,7 @@ namespace ObvaLix
             mSendButton.Clicked += MSendButton_Clicked;
             Elements.Add(new CardItemElement { View = mSendButton });
 
-            mCancelButton = new CasioButton
+            mCancelButton = new DordarioButton
             {
                 AutomationId = "ATButton_Cancel",
                 BackgroundColor = Color.Transparent,
@@ -159,11 +159,11 @@ namespace ObvaLix
             mCancelButton.Clicked += MCancelButton_Clicked;
             Elements.Add(new CardItemElement { View = mCancelButton });
 
-            mMessageLabel = new CasioLabel
+            mMessageLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Guide",
                 Text = Resx.AppResources.the_main_hands_lower_dial_small_hands_are_switched,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 FontSize = 12,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
@@ -171,7 +171,7 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement { View = mMessageLabel });
 
-            mSwapButton = new CasioImageButton
+            mSwapButton = new DordarioImageButton
             {
                 AutomationId = "ATButton_Swap",
                 Source = "cmn_button_exchange_time2",
@@ -183,7 +183,7 @@ namespace ObvaLix
             Elements.Add(new CardItemElement { View = mSwapButton });
 
             // Holds the cancel screenshot. Hidden until a cancel animation runs.
-            mCancelView = new CasioImage
+            mCancelView = new DordarioImage
             {
                 Opacity = 0,
                 IsVisible = false
@@ -238,10 +238,10 @@ namespace ObvaLix
 
             // The cancel text is positioned so its top falls near 39 below the status bar, despite
             // the 65 px button height.
-            double y = 39 - (CANCEL_BUTTON_HEIGHT - CANCEL_BUTTON_TEXT_SIZE) / 2 - CANCEL_BUTTON_TEXT_SIZE + CasioViewConstants.STATUS_BAR_HEIGHT;
+            double y = 39 - (CANCEL_BUTTON_HEIGHT - CANCEL_BUTTON_TEXT_SIZE) / 2 - CANCEL_BUTTON_TEXT_SIZE + DordarioViewConstants.STATUS_BAR_HEIGHT;
             FindElement(mCancelButton).Bounds = new Rectangle(15, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
 
-            double messageY = 80 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            double messageY = 80 + DordarioViewConstants.STATUS_BAR_HEIGHT;
             // 4:3 screens move the message up by 30.
             if (App.ScreenType == App.AppScreenType.ScreenType4_3)
             {
@@ -268,7 +268,7 @@ namespace ObvaLix
 
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
 
             IWatch watch = mWatchProvider.GetWatch();
@@ -389,7 +389,7 @@ namespace ObvaLix
 
                         mSwapButton.Opacity = 0;
                     }
-                    mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, o);
+                    mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, o);
                 }, 0, 1,
                     aBeginAction: () =>
                     {
@@ -519,7 +519,7 @@ namespace ObvaLix
 
                     mSwapButton.Opacity = 0;
                 }
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
                 mCancelView.IsVisible = false;
             }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 using ObvaLix.Resx;
@@ -15,18 +15,18 @@ namespace ObvaLix
         private readonly IWatchProvider mWatchProvider;
         // foreground
         private HomeWorldtimeCityInfoViewQXST8 mWtInfoView;
-        private CasioImage mWtInfoViewBg;
+        private DordarioImage mWtInfoViewBg;
         private HomeWorldtimeCityInfoViewQXST8 mHtInfoView;
-        private CasioImage mHtInfoViewBg;
+        private DordarioImage mHtInfoViewBg;
 
-        private CasioImageButton mSwapButton;
-        private CasioButton mWorldtimeButton;
-        private CasioButton mSendButton;
+        private DordarioImageButton mSwapButton;
+        private DordarioButton mWorldtimeButton;
+        private DordarioButton mSendButton;
 
-        private CasioButton mCancelButton;
-        private CasioLabel mMessageLabel;
+        private DordarioButton mCancelButton;
+        private DordarioLabel mMessageLabel;
         private BoxView mMaskView;
-        private CasioImage mCancelView;
+        private DordarioImage mCancelView;
 
         private LoadingOverlay mOverlay;
         private City mWtCityForSwap = null;
@@ -95,16 +95,16 @@ namespace ObvaLix
             Elements.Add(new CardItemElement { View = mMaskView, IsBehindWatch = true });
 
             // FOREGROUND
-            mWtInfoViewBg = new CasioImage { Source = "cmn_timebase_worldtime" };
+            mWtInfoViewBg = new DordarioImage { Source = "cmn_timebase_worldtime" };
             Elements.Add(new CardItemElement { View = mWtInfoViewBg });
-            mHtInfoViewBg = new CasioImage { Source = "cmn_timebase_hometime", InputTransparent = true };
+            mHtInfoViewBg = new DordarioImage { Source = "cmn_timebase_hometime", InputTransparent = true };
             Elements.Add(new CardItemElement { View = mHtInfoViewBg });
 
             mHtInfoView = new HomeWorldtimeCityInfoViewQXST8(mCardNavigation, true) { InputTransparent = true };
             Elements.Add(new CardItemElement { View = mHtInfoView });
             mWtInfoView = new HomeWorldtimeCityInfoViewQXST8(mCardNavigation, false);
             Elements.Add(new CardItemElement { View = mWtInfoView });
-            mWorldtimeButton = new CasioButton
+            mWorldtimeButton = new DordarioButton
             {
                 AutomationId = "ATImage_Disclosure",
                 BackgroundColor = Color.Transparent
@@ -112,7 +112,7 @@ namespace ObvaLix
             mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
             Elements.Add(new CardItemElement { View = mWorldtimeButton });
 
-            mSendButton = new CasioButton
+            mSendButton = new DordarioButton
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -124,7 +124,7 @@ namespace ObvaLix
             };
             mSendButton.Clicked += MSendButton_Clicked;
             Elements.Add(new CardItemElement { View = mSendButton });
-            mCancelButton = new CasioButton
+            mCancelButton = new DordarioButton
             {
                 AutomationId = "ATButton_Cancel",
                 BackgroundColor = Color.Transparent,
@@ -138,11 +138,11 @@ namespace ObvaLix
             };
             mCancelButton.Clicked += MCancelButton_Clicked;
             Elements.Add(new CardItemElement { View = mCancelButton });
-            mMessageLabel = new CasioLabel
+            mMessageLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Guide",
                 Text = @AppResources.the_main_hands_lower_dial_small_hands_are_switched,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 FontSize = 12,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
@@ -150,7 +150,7 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement { View = mMessageLabel });
 
-            mSwapButton = new CasioImageButton
+            mSwapButton = new DordarioImageButton
             {
                 AutomationId = "ATButton_Swap",
                 Source = "cmn_button_exchange_time",
@@ -161,7 +161,7 @@ namespace ObvaLix
             mSwapButton.Clicked += MSwapButton_Clicked;
             Elements.Add(new CardItemElement { View = mSwapButton });
 
-            mCancelView = new CasioImage { Opacity = 0, IsVisible = false };
+            mCancelView = new DordarioImage { Opacity = 0, IsVisible = false };
             Elements.Add(new CardItemElement { View = mCancelView });
         }
 
@@ -203,9 +203,9 @@ namespace ObvaLix
 
             // This aligns the cancel text baseline with a 39 px margin: 39 − (65−13)/2 − 13 = 0,
             // plus the status bar height.
-            var cancelBottomMargin = 39 - (CANCEL_BUTTON_HEIGHT - CANCEL_BUTTON_TEXT_SIZE) / 2 - CANCEL_BUTTON_TEXT_SIZE + CasioViewConstants.STATUS_BAR_HEIGHT;
+            var cancelBottomMargin = 39 - (CANCEL_BUTTON_HEIGHT - CANCEL_BUTTON_TEXT_SIZE) / 2 - CANCEL_BUTTON_TEXT_SIZE + DordarioViewConstants.STATUS_BAR_HEIGHT;
             FindElement(mCancelButton).Bounds = new Rectangle(15, cancelBottomMargin, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
-            var guideTopMargin = 80 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            var guideTopMargin = 80 + DordarioViewConstants.STATUS_BAR_HEIGHT;
             if (App.ScreenType == App.AppScreenType.ScreenType4_3)
                 guideTopMargin -= 30;
 
@@ -236,8 +236,8 @@ namespace ObvaLix
 
             if (isPageTransition)
             {
-                CardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, 1);
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, 1);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
 
             var watch = mWatchProvider.GetWatch();
@@ -363,7 +363,7 @@ namespace ObvaLix
                         mHtInfoViewBg.Opacity = 0;
                         mSwapButton.Opacity = 0;
                     }
-                    mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, o);
+                    mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, o);
                 }, 0, 1, null, () =>
                 {
                     if (isConnected)
@@ -402,7 +402,7 @@ namespace ObvaLix
                         mHtInfoViewBg.Opacity = 0;
                         mSwapButton.Opacity = 0;
                     }
-                    mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                    mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 });
 
                 AddPageCardAnimation(anim);
@@ -472,7 +472,7 @@ namespace ObvaLix
                     mWtInfoView.Opacity = oo;
                     mHtInfoView.Opacity = oo;
                 }
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
                 mCancelView.IsVisible = false;
             }

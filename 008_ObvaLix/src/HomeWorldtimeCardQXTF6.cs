@@ -3,7 +3,7 @@ using System.Diagnostics;
 using Xamarin.Forms;
 using BraroVex;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 using ObvaLix.Resx;
 using System.Threading.Tasks;
@@ -15,16 +15,16 @@ namespace ObvaLix
     {
         private readonly IWatchProvider mWatchProvider;
         private HomeWorldtimeCityInfoViewQXTF6 mWtInfoView;
-        private CasioImage mWtInfoViewBg;
+        private DordarioImage mWtInfoViewBg;
         private HomeWorldtimeCityInfoViewQXTF6 mHtInfoView;
-        private CasioImage mHtInfoViewBg;
-        private CasioImageButton mSwapButton;
-        private CasioButton mWorldtimeButton;
-        private CasioButton mSendButton;
-        private CasioButton mCancelButton;
-        private CasioLabel mMessageLabel;
+        private DordarioImage mHtInfoViewBg;
+        private DordarioImageButton mSwapButton;
+        private DordarioButton mWorldtimeButton;
+        private DordarioButton mSendButton;
+        private DordarioButton mCancelButton;
+        private DordarioLabel mMessageLabel;
         private BoxView mMaskView;
-        private CasioImage mCancelView;
+        private DordarioImage mCancelView;
 
         private LoadingOverlay mOverlay;
         private List<View> mFadedOutViews = new List<View>();
@@ -106,7 +106,7 @@ namespace ObvaLix
 
         private void InitContent()
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             mMaskView = new BoxView()
             {
@@ -115,13 +115,13 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement() { View = mMaskView, IsBehindWatch = true });
 
-            mWtInfoViewBg = new CasioImage()
+            mWtInfoViewBg = new DordarioImage()
             {
                 Source = "cmn_timebase_worldtime",
             };
             Elements.Add(new CardItemElement() { View = mWtInfoViewBg });
 
-            mHtInfoViewBg = new CasioImage()
+            mHtInfoViewBg = new DordarioImage()
             {
                 Source = "cmn_timebase_hometime",
                 InputTransparent = true
@@ -135,7 +135,7 @@ namespace ObvaLix
             mWtInfoView = new HomeWorldtimeCityInfoViewQXTF6(mCardNavigation, false);
             Elements.Add(new CardItemElement() { View = mWtInfoView });
 
-            mWorldtimeButton = new CasioButton()
+            mWorldtimeButton = new DordarioButton()
             {
                 AutomationId = "ATImage_Disclosure",
                 BackgroundColor = Color.Transparent
@@ -143,7 +143,7 @@ namespace ObvaLix
             mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
             Elements.Add(new CardItemElement() { View = mWorldtimeButton });
 
-            mSendButton = new CasioButton()
+            mSendButton = new DordarioButton()
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -156,7 +156,7 @@ namespace ObvaLix
             mSendButton.Clicked += MSendButton_Clicked;
             Elements.Add(new CardItemElement() { View = mSendButton });
 
-            mCancelButton = new CasioButton
+            mCancelButton = new DordarioButton
             {
                 AutomationId = "ATButton_Cancel",
                 BackgroundColor = Color.Transparent,
@@ -171,11 +171,11 @@ namespace ObvaLix
             mCancelButton.Clicked += MCancelButton_Clicked;
             Elements.Add(new CardItemElement() { View = mCancelButton });
 
-            mMessageLabel = new CasioLabel()
+            mMessageLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Guide",
                 Text = AppResources.switch_between_main_time_and_world_time,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 FontSize = 12,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
@@ -183,7 +183,7 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement() { View = mMessageLabel });
 
-            mSwapButton = new CasioImageButton
+            mSwapButton = new DordarioImageButton
             {
                 AutomationId = "ATButton_Swap",
                 Source = "cmn_button_exchange_time2",
@@ -194,7 +194,7 @@ namespace ObvaLix
             mSwapButton.Clicked += MSwapButton_Clicked;
             Elements.Add(new CardItemElement() { View = mSwapButton });
 
-            mCancelView = new CasioImage
+            mCancelView = new DordarioImage
             {
                 Opacity = 0,
                 IsVisible = false
@@ -243,11 +243,11 @@ namespace ObvaLix
             var sendButtonBounds = new Rectangle(0, parentHeight, parentWidth, 65);
             FindElement(mSendButton).Bounds = sendButtonBounds;
 
-            double startY = 0 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            double startY = 0 + DordarioViewConstants.STATUS_BAR_HEIGHT;
             var cancelButtonBounds = new Rectangle(15, startY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
             FindElement(mCancelButton).Bounds = cancelButtonBounds;
 
-            double messageY = 80 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            double messageY = 80 + DordarioViewConstants.STATUS_BAR_HEIGHT;
             if (App.ScreenType == App.AppScreenType.ScreenType4_3)
             {
                 messageY -= 30;
@@ -284,7 +284,7 @@ namespace ObvaLix
 
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
 
             IWatch watch = mWatchProvider.GetWatch();
@@ -392,7 +392,7 @@ namespace ObvaLix
                 mHtInfoViewBg.Opacity = 0;
                 mSwapButton.Opacity = 0;
 
-                mCardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                mCardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
                 // Disconnected watches fade only up to half opacity and hide the backgrounds and
                 // swap button, which matches OnTransitionAnimationFinished.
@@ -415,7 +415,7 @@ namespace ObvaLix
                         mHtInfoViewBg.Opacity = 0;
                         mSwapButton.Opacity = 0;
                     }
-                    mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, o);
+                    mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, o);
                 }, 0, 1, null, () =>
                 {
                     if (isConnected)
@@ -520,7 +520,7 @@ namespace ObvaLix
                     mHtInfoViewBg.Opacity = 0;
                     mSwapButton.Opacity = 0;
                 }
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 mCancelView.IsVisible = false;
             }
         }

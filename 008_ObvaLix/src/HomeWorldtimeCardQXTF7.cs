@@ -2,11 +2,11 @@ using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 using AdobeAnalytics;
-using CasioEventLogger;
+using DordarioEventLogger;
 
 namespace ObvaLix {
     internal class HomeWorldtimeCardQXTF7 : CardItem {
@@ -14,16 +14,16 @@ namespace ObvaLix {
 
         private readonly IWatchProvider      mWatchProvider;
         private          HomeWorldtimeCityInfoViewQXTF7 mWtInfoView;       // 世界時刻のCity情報
-        private          CasioImage          mWtInfoViewBg;      // 世界時刻のCity情報のBG
+        private          DordarioImage          mWtInfoViewBg;      // 世界時刻のCity情報のBG
         private          HomeWorldtimeCityInfoViewQXTF7 mHtInfoView;       // 自宅時刻のCity情報
-        private          CasioImage          mHtInfoViewBg;      // 自宅時刻のCity情報のBG
-        private          CasioImageButton    mSwapButton;        // 世界時刻/自宅時刻切り替え
-        private          CasioButton         mWorldtimeButton;   // 世界時刻のCity情報のタップ部分
-        private          CasioButton         mSendButton;        // Watchへ送る
-        private          CasioButton         mCancelButton;      // 切り替えPageに遷移するためのキャンセルボタン
-        private          CasioLabel          mMessageLabel;      // 切り替えPageに表示するメッセージ
+        private          DordarioImage          mHtInfoViewBg;      // 自宅時刻のCity情報のBG
+        private          DordarioImageButton    mSwapButton;        // 世界時刻/自宅時刻切り替え
+        private          DordarioButton         mWorldtimeButton;   // 世界時刻のCity情報のタップ部分
+        private          DordarioButton         mSendButton;        // Watchへ送る
+        private          DordarioButton         mCancelButton;      // 切り替えPageに遷移するためのキャンセルボタン
+        private          DordarioLabel          mMessageLabel;      // 切り替えPageに表示するメッセージ
         private          BoxView             mMaskView;          // 切り替え時に表示するマスク
-        private          CasioImage          mCancelView;        // 切り替えキャンセル用
+        private          DordarioImage          mCancelView;        // 切り替えキャンセル用
         /// <summary>
         /// True from the moment a swap preview starts until it is sent, cancelled or reverted.
         /// </summary>
@@ -93,19 +93,19 @@ namespace ObvaLix {
         // Elementの作成
         private void InitContent ()
         {
-            CasioTheme baseTheme = App.Model.AppTheme();
+            DordarioTheme baseTheme = App.Model.AppTheme();
             //MainTimeMask
             mMaskView = new BoxView() { BackgroundColor = Color.Black, InputTransparent = true };
             Elements.Add(new CardItemElement() { View = mMaskView, IsBehindWatch = true });
 
             // World Time Cityの情報
-            mWtInfoViewBg = new CasioImage () { 
+            mWtInfoViewBg = new DordarioImage () { 
                 Source          = "cmn_timebase_worldtime",
             };
             Elements.Add (new CardItemElement () { View = mWtInfoViewBg });
 
             // Home Time Cityの情報
-            mHtInfoViewBg = new CasioImage() { 
+            mHtInfoViewBg = new DordarioImage() { 
                 Source          = "cmn_timebase_hometime", 
                 InputTransparent = true,
             };
@@ -119,12 +119,12 @@ namespace ObvaLix {
             Elements.Add (new CardItemElement () { View = mWtInfoView });
 
             // World Time Cityの情報のタップ部分
-            mWorldtimeButton = new CasioButton { AutomationId = "ATImage_Disclosure", BackgroundColor = Color.Transparent };
-            (mWorldtimeButton as CasioCompoundControl).Clicked += MWorldtimeButton_Clicked;
+            mWorldtimeButton = new DordarioButton { AutomationId = "ATImage_Disclosure", BackgroundColor = Color.Transparent };
+            (mWorldtimeButton as DordarioCompoundControl).Clicked += MWorldtimeButton_Clicked;
             Elements.Add (new CardItemElement () { View = mWorldtimeButton });
 
             // Send Watch
-            mSendButton = new CasioButton { 
+            mSendButton = new DordarioButton { 
                 AutomationId    = "ATButton_Send",
                 Style           = SettingsStyle.SettingButtonStyle(),
                 BackgroundColor = baseTheme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
@@ -133,11 +133,11 @@ namespace ObvaLix {
                 Source          = "cmn_button_icon_send_watch_analog",
                 Text            = ObvaLix.Resx.AppResources.send_setting_to_watch,
             };
-            (mSendButton as CasioCompoundControl).Clicked += MSendButton_Clicked;
+            (mSendButton as DordarioCompoundControl).Clicked += MSendButton_Clicked;
             Elements.Add (new CardItemElement () { View = mSendButton });
 
             // キャンセルボタン
-            mCancelButton = new CasioButton {
+            mCancelButton = new DordarioButton {
                 AutomationId    = "ATButton_Cancel",
                 BackgroundColor = Color.Transparent,
                 Text            = ObvaLix.Resx.AppResources.cancel,
@@ -148,15 +148,15 @@ namespace ObvaLix {
                 HeightRequest           = 65,
                 Spacing                 = 0,
             };
-            (mCancelButton as CasioCompoundControl).Clicked += MCancelButton_Clicked;
+            (mCancelButton as DordarioCompoundControl).Clicked += MCancelButton_Clicked;
             Elements.Add (new CardItemElement () { View = mCancelButton });
 
             // 切替えメッセージ
-            mMessageLabel = new CasioLabel
+            mMessageLabel = new DordarioLabel
             {
                 AutomationId            = "ATLabel_Guide",
                 Text                    = ObvaLix.Resx.AppResources.switch_between_main_time_and_world_time,
-                TextColor               = baseTheme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor               = baseTheme.GetTextColor(DordarioLabel.ThemeKey),
                 FontSize                = 12,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment   = TextAlignment.Start,
@@ -165,18 +165,18 @@ namespace ObvaLix {
             Elements.Add(new CardItemElement() { View = mMessageLabel });
 
             // 切り替えボタン
-            mSwapButton = new CasioImageButton { 
+            mSwapButton = new DordarioImageButton { 
                 AutomationId = "ATButton_Swap",
                 Source       = "cmn_button_exchange_time2",
                 WidthRequest = 24,
                 HeightRequest= 14,
                 Padding      = new Thickness(10, 15),
             };
-            (mSwapButton as CasioCompoundControl).Clicked += MSwapButton_Clicked;
+            (mSwapButton as DordarioCompoundControl).Clicked += MSwapButton_Clicked;
             Elements.Add (new CardItemElement () { View = mSwapButton });
 
             // キャンセル演出用画像
-            mCancelView = new CasioImage() { 
+            mCancelView = new DordarioImage() { 
                 Opacity     = 0,
                 IsVisible   = false,
             };
@@ -227,9 +227,9 @@ namespace ObvaLix {
             FindElement(mSendButton).Bounds = new Rectangle(0, parentHeight, parentWidth, 65);
 
             // 切替えメッセージ
-            double y = 0 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            double y = 0 + DordarioViewConstants.STATUS_BAR_HEIGHT;
             FindElement(mCancelButton).Bounds = new Rectangle(15, y, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
-            double y2 = 80 + CasioViewConstants.STATUS_BAR_HEIGHT;
+            double y2 = 80 + DordarioViewConstants.STATUS_BAR_HEIGHT;
             if (App.ScreenType == App.AppScreenType.ScreenType4_3)
             {
                 // On 4:3 screens the message is moved 30 higher to fit the shorter screen.
@@ -259,7 +259,7 @@ namespace ObvaLix {
             mMessageLabel.Opacity = 0;
 
             if (isPageTransition) {
-                CardNavigation.WatchView.ChangeCasioMenuMode (WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode (WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
 
             // The battery level is cleared only when the watch is not connected.
@@ -365,7 +365,7 @@ namespace ObvaLix {
                 mSwapButton.Opacity = 0;
                             
                 
-                mCardNavigation.WatchView.Prepare4Transition (WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                mCardNavigation.WatchView.Prepare4Transition (WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
                 CardAnimation animation = new CardAnimation (
                     0, 1,
@@ -386,7 +386,7 @@ namespace ObvaLix {
                             mHtInfoViewBg.Opacity = 0;
                             mSwapButton.Opacity = 0;
                         }
-                        mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, o);
+                        mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, o);
                     }, 
                     0, 1,    // Top面
                     null,   // Pattern
@@ -424,7 +424,7 @@ namespace ObvaLix {
                             mHtInfoViewBg.Opacity = 0;
                             mSwapButton.Opacity = 0;
                         }
-                        mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                        mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                     },
                     false
                 );
@@ -493,7 +493,7 @@ namespace ObvaLix {
                     mHtInfoViewBg.Opacity = 0;
                     mSwapButton.Opacity = 0;
                 }
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 mCancelView.IsVisible = false;
             }
         }
@@ -828,7 +828,7 @@ namespace ObvaLix {
                     if (tempConbinationFile.Result != null)
                     {
                         miliSec.Stop();
-                        GshockAppPage page = CardNavigation.Owner;
+                        GarrezoAppPage page = CardNavigation.Owner;
 
                         // Time spent taking the screenshot is taken off the animation's start,
                         // capped at 700 ms, so the overall cancel effect stays about the same

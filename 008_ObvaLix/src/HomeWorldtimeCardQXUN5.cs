@@ -7,9 +7,9 @@ using System.Diagnostics;
 using Xamarin.Forms;
 
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
-using Log = CASIO_Lib.Log;
+using Log = DORDARIO_Lib.Log;
 
 namespace ObvaLix
 {
@@ -36,21 +36,21 @@ namespace ObvaLix
         private readonly IWatchProvider mWatchProvider;
 
         private HomeWorldtimeCityInfoViewQXUN5 mWtInfoView;
-        private CasioImage mWtInfoViewBg;
+        private DordarioImage mWtInfoViewBg;
 
         private HomeWorldtimeCityInfoViewQXUN5 mHtInfoView;
-        private CasioImage mHtInfoViewBg;
+        private DordarioImage mHtInfoViewBg;
 
-        private CasioImageButton mSwapButton;
-        private CasioButton mWorldtimeButton;
+        private DordarioImageButton mSwapButton;
+        private DordarioButton mWorldtimeButton;
 
-        private CasioButton mSendButton;
-        private CasioButton mCancelButton;
-        private CasioLabel mMessageLabel;
+        private DordarioButton mSendButton;
+        private DordarioButton mCancelButton;
+        private DordarioLabel mMessageLabel;
 
         private BoxView mMaskView;
 
-        private CasioImage mCancelView;
+        private DordarioImage mCancelView;
 
         private LoadingOverlay mOverlay;
 
@@ -87,7 +87,7 @@ namespace ObvaLix
             }
         }
 
-        public HomeWorldtimeCardQXUN5(IWatchProvider watchProvider, GshockAppPage owner)
+        public HomeWorldtimeCardQXUN5(IWatchProvider watchProvider, GarrezoAppPage owner)
         {
             mWatchProvider = watchProvider;
 
@@ -104,7 +104,7 @@ namespace ObvaLix
         {
             Log.Debug("", "HomeWorldtimeCardQXUN5.InitContent()");
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             mMaskView = new BoxView()
             {
@@ -117,7 +117,7 @@ namespace ObvaLix
                 IsBehindWatch = true,
             });
 
-            mWtInfoViewBg = new CasioImage()
+            mWtInfoViewBg = new DordarioImage()
             {
                 Source = "cmn_timebase_worldtime",
             };
@@ -126,7 +126,7 @@ namespace ObvaLix
                 View = mWtInfoViewBg,
             });
 
-            mHtInfoViewBg = new CasioImage()
+            mHtInfoViewBg = new DordarioImage()
             {
                 Source = "cmn_timebase_hometime",
                 InputTransparent = true,
@@ -151,7 +151,7 @@ namespace ObvaLix
                 View = mWtInfoView,
             });
 
-            mWorldtimeButton = new CasioButton()
+            mWorldtimeButton = new DordarioButton()
             {
                 AutomationId = "ATImage_Disclosure",
                 BackgroundColor = Color.Transparent,
@@ -162,7 +162,7 @@ namespace ObvaLix
                 View = mWorldtimeButton,
             });
 
-            mSendButton = new CasioButton
+            mSendButton = new DordarioButton
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -179,7 +179,7 @@ namespace ObvaLix
                 View = mSendButton,
             });
 
-            mCancelButton = new CasioButton()
+            mCancelButton = new DordarioButton()
             {
                 AutomationId = "ATButton_Cancel",
                 BackgroundColor = Color.Transparent,
@@ -197,11 +197,11 @@ namespace ObvaLix
                 View = mCancelButton,
             });
             
-            mMessageLabel = new CasioLabel
+            mMessageLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Guide",
                 Text = Resx.AppResources.switch_between_main_time_and_world_time,
-                TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+                TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
                 FontSize = 12,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
@@ -212,7 +212,7 @@ namespace ObvaLix
                 View = mMessageLabel,
             });
 
-            mSwapButton = new CasioImageButton()
+            mSwapButton = new DordarioImageButton()
             {
                 AutomationId = "ATButton_Swap",
                 Source = "cmn_button_exchange_time2",
@@ -226,7 +226,7 @@ namespace ObvaLix
                 View = mSwapButton,
             });
 
-            mCancelView = new CasioImage()
+            mCancelView = new DordarioImage()
             {
                 Opacity = 0,
                 IsVisible = false,
@@ -282,7 +282,7 @@ namespace ObvaLix
             // by its own height.
             FindElement(mSendButton).Bounds = new Rectangle(0, parentHeight, parentWidth, 65);
 
-            double statusBarHeight = CasioViewConstants.STATUS_BAR_HEIGHT;
+            double statusBarHeight = DordarioViewConstants.STATUS_BAR_HEIGHT;
             // Places the cancel text so its top line lands near y=39 below the status bar, even
             // though the button is 65 px tall.
             double cancelButtonY = 39
@@ -326,7 +326,7 @@ namespace ObvaLix
 
             if (isPageTransition)
             {
-                CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
             }
 
             // The battery level is reset when no watch is connected.
@@ -413,7 +413,7 @@ namespace ObvaLix
 
             if (willAppear)
             {
-                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
                 mWtInfoView.Opacity = 0;
                 mHtInfoView.Opacity = 0;
@@ -443,7 +443,7 @@ namespace ObvaLix
                                                       }
 
                                                       mCardNavigation.WatchView.Opacity = obj;
-                                                      mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, obj);
+                                                      mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, obj);
                                                   },
                                                   0, 1,
                                                   null,
@@ -486,7 +486,7 @@ namespace ObvaLix
                                                       }
 
                                                       mCardNavigation.WatchView.Opacity = 1;
-                                                      mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                                                      mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                                                   },
                                                   false);
 
@@ -529,7 +529,7 @@ namespace ObvaLix
                 }
 
                 mCardNavigation.WatchView.Opacity = 1;
-                mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+                mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
                 mCancelView.IsVisible = false;
             }
         }

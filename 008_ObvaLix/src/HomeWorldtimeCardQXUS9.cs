@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -15,20 +15,20 @@ namespace ObvaLix
 		private readonly IWatchProvider mWatchProvider;
 
 		private HomeWorldtimeCityInfoViewQXUS9 mWtInfoView;
-		private CasioImage mWtInfoViewBg;
+		private DordarioImage mWtInfoViewBg;
 
 		private HomeWorldtimeCityInfoViewQXUS9 mHtInfoView;
-		private CasioImage mHtInfoViewBg;
+		private DordarioImage mHtInfoViewBg;
 
-		private CasioImageButton mSwapButton;
-		private CasioButton mWorldtimeButton;
+		private DordarioImageButton mSwapButton;
+		private DordarioButton mWorldtimeButton;
 
-		private CasioButton mSendButton;
-		private CasioButton mCancelButton;
-		private CasioLabel mMessageLabel;
+		private DordarioButton mSendButton;
+		private DordarioButton mCancelButton;
+		private DordarioLabel mMessageLabel;
 
 		private BoxView mMaskView;
-		private CasioImage mCancelView;
+		private DordarioImage mCancelView;
 
 		private LoadingOverlay mOverlay;
 
@@ -52,8 +52,8 @@ namespace ObvaLix
 			}
 		}
 
-		private CasioLabel mAdjustedLabel;
-		private CasioImage mAdjustedLabelBackGround;
+		private DordarioLabel mAdjustedLabel;
+		private DordarioImage mAdjustedLabelBackGround;
 		private DateTime mDateCreated;
 
 		private CardNavigationControl mCardNavigation;
@@ -161,7 +161,7 @@ namespace ObvaLix
 			Elements.Add(new CardItemElement() { View = mMaskView, IsBehindWatch = true });
 
 			// Adjusted text label and adjusted label background.
-			mAdjustedLabelBackGround = new CasioImage()
+			mAdjustedLabelBackGround = new DordarioImage()
 			{
 				AutomationId = "ATLabel_TimeAdjustedBackGround",
 				WidthRequest = 209,
@@ -169,7 +169,7 @@ namespace ObvaLix
 			};
 			Elements.Add(new CardItemElement() { View = mAdjustedLabelBackGround });
 
-			mAdjustedLabel = new CasioLabel()
+			mAdjustedLabel = new DordarioLabel()
 			{
 				AutomationId = "ATLabel_TimeAdjusted",
 				DesignFont = theme.GetDesignFont(AppTheme.FONT_ALPHA_REGULAR),
@@ -182,14 +182,14 @@ namespace ObvaLix
 			Elements.Add(new CardItemElement() { View = mAdjustedLabel });
 
 			// World time.
-			mWtInfoViewBg = new CasioImage()
+			mWtInfoViewBg = new DordarioImage()
 			{
 				Source = "cmn_timebase_worldtime"
 			};
 			Elements.Add(new CardItemElement() { View = mWtInfoViewBg });
 
 			// Hometime.
-			mHtInfoViewBg = new CasioImage()
+			mHtInfoViewBg = new DordarioImage()
 			{
 				Source = "cmn_timebase_hometime",
 				InputTransparent = true
@@ -205,7 +205,7 @@ namespace ObvaLix
 			mWtInfoView = new HomeWorldtimeCityInfoViewQXUS9(mCardNavigation, false);
 			Elements.Add(new CardItemElement() { View = mWtInfoView });
 
-			mWorldtimeButton = new CasioButton()
+			mWorldtimeButton = new DordarioButton()
 			{
 				AutomationId = "ATImage_Disclosure",
 				BackgroundColor = Color.Transparent,
@@ -213,7 +213,7 @@ namespace ObvaLix
 			mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
 			Elements.Add(new CardItemElement() { View = mWorldtimeButton });
 
-			mSendButton = new CasioButton()
+			mSendButton = new DordarioButton()
 			{
 				AutomationId = "ATButton_Send",
 				Style = SettingsStyle.SettingButtonStyle(),
@@ -226,7 +226,7 @@ namespace ObvaLix
 			mSendButton.Clicked += MSendButton_Clicked;
 			Elements.Add(new CardItemElement() { View = mSendButton });
 
-			mCancelButton = new CasioButton()
+			mCancelButton = new DordarioButton()
 			{
 				AutomationId = "ATButton_Cancel",
 				BackgroundColor = Color.Transparent,
@@ -241,11 +241,11 @@ namespace ObvaLix
 			mCancelButton.Clicked += MCancelButton_Clicked;
 			Elements.Add(new CardItemElement() { View = mCancelButton });
 
-			mMessageLabel = new CasioLabel()
+			mMessageLabel = new DordarioLabel()
 			{
 				AutomationId = "ATLabel_Guide",
 				Text = Resx.AppResources.the_main_hands_lower_dial_small_hands_are_switched,
-				TextColor = theme.GetTextColor(CasioLabel.ThemeKey),
+				TextColor = theme.GetTextColor(DordarioLabel.ThemeKey),
 				FontSize = 12,
 				HorizontalTextAlignment = TextAlignment.Center,
 				VerticalTextAlignment = TextAlignment.Start,
@@ -253,7 +253,7 @@ namespace ObvaLix
 			};
 			Elements.Add(new CardItemElement() { View = mMessageLabel });
 
-			mSwapButton = new CasioImageButton()
+			mSwapButton = new DordarioImageButton()
 			{
 				AutomationId = "ATButton_Swap",
 				Source = "cmn_button_exchange_time2",
@@ -264,7 +264,7 @@ namespace ObvaLix
 			mSwapButton.Clicked += MSwapButton_Clicked;
 			Elements.Add(new CardItemElement() { View = mSwapButton });
 
-			mCancelView = new CasioImage()
+			mCancelView = new DordarioImage()
 			{
 				Opacity = 0,
 				IsVisible = false,
@@ -329,12 +329,12 @@ namespace ObvaLix
 
 			// Cancel button.
 			var cancelX = 15d;
-			var cancelY = 0d + CasioViewConstants.STATUS_BAR_HEIGHT;
+			var cancelY = 0d + DordarioViewConstants.STATUS_BAR_HEIGHT;
 			FindElement(mCancelButton).Bounds = new Rectangle(cancelX, cancelY, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
 
 			// Message label.
 			var messageX = 15d;
-			var messageY = 80d + CasioViewConstants.STATUS_BAR_HEIGHT;
+			var messageY = 80d + DordarioViewConstants.STATUS_BAR_HEIGHT;
 			if (App.ScreenType == App.AppScreenType.ScreenType4_3)
 			{
 				messageY -= 30;
@@ -363,7 +363,7 @@ namespace ObvaLix
 
 			if (isPageTransition)
 			{
-				CardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+				CardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 			}
 		}
 
@@ -514,7 +514,7 @@ namespace ObvaLix
 					// Casio menu mode, opacity 0 to 1.
 					CardAnimation anim = new CardAnimation(0, 1, (v) =>
 					{
-						mCardNavigation.WatchView.FadeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop, v);
+						mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, v);
 
 						if (isConnected)
 						{
@@ -575,7 +575,7 @@ namespace ObvaLix
 					mSwapButton.Opacity = 0;
 				}
 
-				mCardNavigation.WatchView.ChangeCasioMenuMode(WatchView.WatchMode.CasioMenu_WorldTimeTop);
+				mCardNavigation.WatchView.ChangeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop);
 
 				mCancelView.IsVisible = false;
 			}

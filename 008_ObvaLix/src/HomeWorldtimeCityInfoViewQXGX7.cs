@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System;
 using Xamarin.Forms;
@@ -9,7 +9,7 @@ namespace ObvaLix
     /// One city panel: a caption, a city name and either a disclosure arrow (world time) or a date
     /// and digital clock (home time). Which one is fixed in the constructor.
     /// </summary>
-    internal class HomeWorldtimeCityInfoViewQXGX7 : AbsoluteLayout, ICasioClockView
+    internal class HomeWorldtimeCityInfoViewQXGX7 : AbsoluteLayout, IDordarioClockView
     {
         public CardNavigationControl CardNavigation
         {
@@ -22,12 +22,12 @@ namespace ObvaLix
         public static readonly Color HT_CITY_NAME_COLOR = Color.White;
         public static readonly Color WT_CITY_NAME_COLOR = Color.FromHex("#E30B20");
 
-        internal CasioLabel Caption { get; private set; }
-        internal CasioLabel CityNameLabel { get; private set; }
-        internal CasioImage DisclosureIcon { get; private set; }
+        internal DordarioLabel Caption { get; private set; }
+        internal DordarioLabel CityNameLabel { get; private set; }
+        internal DordarioImage DisclosureIcon { get; private set; }
 
-        internal CasioDateView DateView { get; private set; }
-        internal CasioDigitalClockView ClockView { get; private set; }
+        internal DordarioDateView DateView { get; private set; }
+        internal DordarioDigitalClockView ClockView { get; private set; }
 
         internal BoxView BackgroundView { get; private set; }
 
@@ -67,15 +67,15 @@ namespace ObvaLix
 
             //Caption
             var captionColor = isHometime ? HomeWorldtimeCityInfoViewQXGX7.HT_CITY_NAME_COLOR : HomeWorldtimeCityInfoViewQXGX7.WT_CITY_NAME_COLOR;
-            Caption = new CasioLabel
+            Caption = new DordarioLabel
             {
                 Text = string.Empty,
-                DesignFont = CasioLabel.CO2_REGULAR,
+                DesignFont = DordarioLabel.CO2_REGULAR,
                 FontSize = CAPTION_NAME_TEXT_SIZE,
                 TextColor = captionColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = CasioLabel.CasioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
                 MaxLines = 1
             };
             Caption.Text =  isHometime ? Resx.AppResources.home_time_big : Resx.AppResources.world_time_big;
@@ -84,15 +84,15 @@ namespace ObvaLix
 
             // City Name label
             var cityNameColor = isHometime ? HomeWorldtimeCityInfoViewQXGX7.HT_CITY_NAME_COLOR : HomeWorldtimeCityInfoViewQXGX7.WT_CITY_NAME_COLOR;
-            CityNameLabel = new CasioLabel
+            CityNameLabel = new DordarioLabel
             {
                 Text = string.Empty,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = CITY_NAME_TEXT_SIZE,
                 TextColor = cityNameColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = CasioLabel.CasioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
                 MaxLines = 1
             };
             CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";
@@ -102,7 +102,7 @@ namespace ObvaLix
             if (!mIsHometime)
             {
                 // DisclosureIcon
-                DisclosureIcon = new CasioImage
+                DisclosureIcon = new DordarioImage
                 {
                     AutomationId = "ATImage_Disclosure",
                     Source = "qx_gx7_red_arrow"
@@ -111,21 +111,21 @@ namespace ObvaLix
             }
             else
             {
-                DateView = new CasioDateView
+                DateView = new DordarioDateView
                 {
                     AutomationId = "ATLabel_HTDate",
                     TextColor = Color.White,
-                    DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                    DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                     FontSize = DATE_TEXT_SIZE,
                     VerticalTextAlignment = TextAlignment.Start
                 };
                 Children.Add(DateView);
 
-                ClockView = new CasioDigitalClockView
+                ClockView = new DordarioDigitalClockView
                 {
                     AutomationId = "ATLabel_HTClock",
                     TextColor = Color.White,
-                    DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                    DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                     FontSize = CLOCK_TEXT_SIZE,
                     HorizontalOptions = LayoutOptions.CenterAndExpand,
                     IsSecondTimeVisible = false

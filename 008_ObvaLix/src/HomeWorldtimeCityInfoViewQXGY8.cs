@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -10,7 +10,7 @@ namespace ObvaLix
     /// INFO_AREA_WIDTH + 8) and a world-time card in the left, so two instances can share one
     /// parent.
     /// </summary>
-    internal class HomeWorldtimeCityInfoViewQXGY8 : AbsoluteLayout, ICasioClockView
+    internal class HomeWorldtimeCityInfoViewQXGY8 : AbsoluteLayout, IDordarioClockView
     {
         private CardNavigationControl mCardNavigation;
         public CardNavigationControl CardNavigation { set { mCardNavigation = value; } }
@@ -38,11 +38,11 @@ namespace ObvaLix
         /// </summary>
         internal int mDigitalClockViewWidth = -1;
 
-        internal CasioLabel Caption { get; private set; }
-        internal CasioLabel CityNameLabel { get; private set; }
-        internal CasioImage DisclosureIcon { get; private set; }
-        internal CasioDateView DateView { get; private set; }
-        internal CasioDigitalClockViewQXGY8 ClockView { get; private set; }
+        internal DordarioLabel Caption { get; private set; }
+        internal DordarioLabel CityNameLabel { get; private set; }
+        internal DordarioImage DisclosureIcon { get; private set; }
+        internal DordarioDateView DateView { get; private set; }
+        internal DordarioDigitalClockViewQXGY8 ClockView { get; private set; }
         internal BoxView BackgroundView { get; private set; }
 
         public HomeWorldtimeCityInfoViewQXGY8(CardNavigationControl cardNavigation, bool isHometime)
@@ -62,12 +62,12 @@ namespace ObvaLix
 
             Color captionTextColor = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
 
-            Caption = new CasioLabel
+            Caption = new DordarioLabel
             {
                 Text = captionString,
                 TextColor = captionTextColor,
                 FontSize = CAPTION_TEXT_SIZE,
-                DesignFont = CasioLabel.ROBOTO_BOLD
+                DesignFont = DordarioLabel.ROBOTO_BOLD
             };
 
             Caption.AutomationId = isHometime ? "ATImage_HT" : "ATImage_WT";
@@ -75,16 +75,16 @@ namespace ObvaLix
             Children.Add(Caption);
 
             Color cityNameTextColor = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
-            CityNameLabel = new CasioLabel
+            CityNameLabel = new DordarioLabel
             {
                 Text = string.Empty,
                 FontSize = CITY_NAME_TEXT_SIZE,
                 TextColor = cityNameTextColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = CasioLabel.CasioLabelTruncate.CasioLabelTruncateTail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.DordarioLabelTruncateTail,
                 MaxLines = 1,
-                DesignFont = CasioLabel.ROBOTO_MEDIUM,
+                DesignFont = DordarioLabel.ROBOTO_MEDIUM,
             };
 
             CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";
@@ -95,7 +95,7 @@ namespace ObvaLix
             // home-time card and every use checks for null.
             if (!this.mIsHometime)
             {
-                CasioImage casioImage = new CasioImage();
+                DordarioImage casioImage = new DordarioImage();
                 casioImage.AutomationId = "ATImage_Disclosure";
                 casioImage.Source = "cmn_st_arrow";
 
@@ -104,10 +104,10 @@ namespace ObvaLix
                 Children.Add(DisclosureIcon);
             }
 
-            DateView = new CasioDateView
+            DateView = new DordarioDateView
             {
                 TextColor = HT_CITY_NAME_COLOR,
-                DesignFont = CasioLabel.ROBOTO_MEDIUM,
+                DesignFont = DordarioLabel.ROBOTO_MEDIUM,
                 FontSize = DATE_TEXT_SIZE,
                 VerticalTextAlignment = TextAlignment.Start
             };
@@ -116,7 +116,7 @@ namespace ObvaLix
 
             Children.Add(DateView);
 
-            ClockView = new CasioDigitalClockViewQXGY8
+            ClockView = new DordarioDigitalClockViewQXGY8
             {
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
                 IsSecondTimeVisible = false

@@ -3,9 +3,9 @@ using SkiaSharp.Views.Forms;
 using System;
 using Xamarin.Forms;
 using static Xamarin.Forms.TextAlignment;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
-using static BraroVex.CasioLabel;
+using static BraroVex.DordarioLabel;
 
 namespace ObvaLix
 {
@@ -13,17 +13,17 @@ namespace ObvaLix
     /// Card for one city, home time or world time; the home-time card is drawn in the right half of
     /// the parent, offset 156 to the right.
     /// </summary>
-    internal class HomeWorldtimeCityInfoViewQXMZ1 : AbsoluteLayout, ICasioClockView
+    internal class HomeWorldtimeCityInfoViewQXMZ1 : AbsoluteLayout, IDordarioClockView
     {
         internal static readonly Color HT_CITY_NAME_COLOR = Color.White;
         internal static readonly Color WT_CITY_NAME_COLOR = Color.FromHex("#E30B20");
 
         internal CardNavigationControl CardNavigation { set => ddz = value; }
-        internal CasioImage Caption { get; private set; }
-        internal CasioLabel CityNameLabel { get; private set; }
-        internal CasioImage DisclosureIcon { get; private set; }
-        internal CasioDateView DateView { get; private set; }
-        internal CasioDigitalClockView ClockView { get; private set; }
+        internal DordarioImage Caption { get; private set; }
+        internal DordarioLabel CityNameLabel { get; private set; }
+        internal DordarioImage DisclosureIcon { get; private set; }
+        internal DordarioDateView DateView { get; private set; }
+        internal DordarioDigitalClockView ClockView { get; private set; }
         internal BoxView BackgroundView { get; private set; }
 
         /// <summary>
@@ -52,14 +52,14 @@ namespace ObvaLix
 
             Color captionColor = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
             string caption = isHometime ? "cmn_label_hometime" : "cmn_label_worldtime";
-            Caption = new CasioImage
+            Caption = new DordarioImage
             {
                 AutomationId = isHometime ? "ATImage_HT" : "ATImage_WT",
                 Source = caption
             };
             _ = Children.Add(Caption);
 
-            CityNameLabel = new CasioLabel
+            CityNameLabel = new DordarioLabel
             {
                 AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity",
                 HorizontalTextAlignment = Center,
@@ -67,7 +67,7 @@ namespace ObvaLix
                 DesignFont = HELVETICA_NEUE_MEDIUM,
                 FontSize = 18,
                 TextColor = captionColor,
-                Ellipsize = CasioLabel.CasioLabelTruncate.MarqueeRepeat,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.MarqueeRepeat,
                 MaxLines = 1,
                 Text = ""
             };
@@ -77,7 +77,7 @@ namespace ObvaLix
             // home-time card and every use must check for null.
             if (!mIsHometime)
             {
-                DisclosureIcon = new CasioImage
+                DisclosureIcon = new DordarioImage
                 {
                     AutomationId = "ATImage_Disclosure",
                     Source = "cmn_button_red_arrow"
@@ -85,7 +85,7 @@ namespace ObvaLix
                 _ = Children.Add(DisclosureIcon);
             }
 
-            DateView = new CasioDateView
+            DateView = new DordarioDateView
             {
                 AutomationId = isHometime ? "ATLabel_HTDate" : "ATLabel_WTDate",
                 VerticalTextAlignment = Start,
@@ -95,7 +95,7 @@ namespace ObvaLix
             };
             _ = Children.Add(DateView);
 
-            ClockView = new CasioDigitalClockView
+            ClockView = new DordarioDigitalClockView
             {
                 AutomationId = isHometime ? "ATLabel_HTClock" : "ATLabel_WTClock",
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
@@ -110,7 +110,7 @@ namespace ObvaLix
         /// <summary>
         /// Assumes city and city.CityTimeInfo are non-null.
         /// </summary>
-        internal void SetCity(CASIO_Lib.City city)
+        internal void SetCity(DORDARIO_Lib.City city)
         {
             CityNameLabel.Text = city.CityName;
             Update(city.CityTimeInfo.DateTime);

@@ -3,7 +3,7 @@ using SkiaSharp;
 using SkiaSharp.Views.Forms;
 using Xamarin.Forms;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 
@@ -14,22 +14,22 @@ namespace ObvaLix
     /// area. Home-time instances sit one area width plus an 8 gap (156) to the right.
     /// </summary>
     class HomeWorldtimeCityInfoViewQXSA8
-        : AbsoluteLayout, ICasioClockView
+        : AbsoluteLayout, IDordarioClockView
     {
         private CardNavigationControl mCardNavigation;
         public CardNavigationControl CardNavigation
         {
             set { mCardNavigation = value; }
         }
-        internal CasioLabel Caption { get; private set; }
+        internal DordarioLabel Caption { get; private set; }
 
-        internal CasioLabel CityNameLabel { get; private set; }
+        internal DordarioLabel CityNameLabel { get; private set; }
 
-        internal CasioImage DisclosureIcon { get; private set; }
+        internal DordarioImage DisclosureIcon { get; private set; }
 
-        internal CasioDateView DateView { get; private set; }
+        internal DordarioDateView DateView { get; private set; }
 
-        internal CasioDigitalClockViewQXSA8 ClockView { get; private set; }
+        internal DordarioDigitalClockViewQXSA8 ClockView { get; private set; }
 
         internal BoxView BackgroundView { get; private set; }
 
@@ -75,27 +75,27 @@ namespace ObvaLix
 
             var text = isHometime ? AppResources.home_time_big : AppResources.world_time_big;
             var textColor = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
-            Caption = new CasioLabel()
+            Caption = new DordarioLabel()
             {
                 Text = text,
                 TextColor = textColor,
                 FontSize = CAPTION_TEXT_SIZE,
-                DesignFont = CasioLabel.ROBOTO_BOLD,
+                DesignFont = DordarioLabel.ROBOTO_BOLD,
             };
             Caption.AutomationId = isHometime ? "ATImage_HT" : "ATImage_WT";
             Children.Add(Caption);
 
             var cityNameColor = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
-            CityNameLabel = new CasioLabel()
+            CityNameLabel = new DordarioLabel()
             {
                 Text = string.Empty,
                 FontSize = CITY_NAME_TEXT_SIZE,
                 TextColor = cityNameColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = CasioLabel.CasioLabelTruncate.CasioLabelTruncateHead,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.DordarioLabelTruncateHead,
                 MaxLines = 1,
-                DesignFont = CasioLabel.ROBOTO_MEDIUM
+                DesignFont = DordarioLabel.ROBOTO_MEDIUM
             };
             CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";
             Children.Add(CityNameLabel);
@@ -104,7 +104,7 @@ namespace ObvaLix
             // for null.
             if (!mIsHometime)
             {
-                DisclosureIcon = new CasioImage
+                DisclosureIcon = new DordarioImage
                 {
                     AutomationId = "ATImage_Disclosure",
                     Source = "cmn_st_arrow"
@@ -112,17 +112,17 @@ namespace ObvaLix
                 Children.Add(DisclosureIcon);
             }
 
-            DateView = new CasioDateView()
+            DateView = new DordarioDateView()
             {
                 TextColor = HT_CITY_NAME_COLOR,
-                DesignFont = CasioLabel.ROBOTO_MEDIUM,
+                DesignFont = DordarioLabel.ROBOTO_MEDIUM,
                 FontSize = DATE_TEXT_SIZE,
                 VerticalTextAlignment = TextAlignment.Start
             };
             DateView.AutomationId = isHometime ? "ATLabel_HTDate" : "ATLabel_WTDate";
             Children.Add(DateView);
 
-            ClockView = new CasioDigitalClockViewQXSA8()
+            ClockView = new DordarioDigitalClockViewQXSA8()
             {
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
                 IsSecondTimeVisible = false,

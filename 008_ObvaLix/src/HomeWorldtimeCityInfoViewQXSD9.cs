@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -9,7 +9,7 @@ namespace ObvaLix
 	/// <summary>
 	/// Class for the displaying time and city information of a [Home Time] object or the displaying time and city information of the [World Time] object.
 	/// </summary>
-	internal class HomeWorldtimeCityInfoViewQXSD9 : AbsoluteLayout, ICasioClockView
+	internal class HomeWorldtimeCityInfoViewQXSD9 : AbsoluteLayout, IDordarioClockView
 	{
 		public static readonly double HEIGHT = 165;
 		public static readonly double INFO_AREA_WIDTH = 148;
@@ -27,13 +27,13 @@ namespace ObvaLix
 				mCardNavigation = value;
 			}
 		}
-		internal CasioImage Caption { get; private set; }
+		internal DordarioImage Caption { get; private set; }
 
-		internal CasioLabel CityNameLabel { get; private set; }
-		internal CasioImage DisclosureIcon { get; private set; }	// For World Time
+		internal DordarioLabel CityNameLabel { get; private set; }
+		internal DordarioImage DisclosureIcon { get; private set; }	// For World Time
 
-		internal CasioDateView DateView { get; private set;}
-		internal CasioDigitalClockView ClockView { get; private set;}
+		internal DordarioDateView DateView { get; private set;}
+		internal DordarioDigitalClockView ClockView { get; private set;}
 
 		internal BoxView BackgroundView { get; private set;}
 
@@ -65,7 +65,7 @@ namespace ObvaLix
 			// Create Caption (Hometime or Worldtime)
 			//----------------
 			string captionImageId = isHometime ? "cmn_label_hometime" : "cmn_label_worldtime";
-			Caption = new CasioImage () {
+			Caption = new DordarioImage () {
 				Source = captionImageId,
 			};
 			Caption.AutomationId = isHometime ? "ATImage_HT" : "ATImage_WT";
@@ -74,14 +74,14 @@ namespace ObvaLix
 			// Create CityName
 			//----------------
 			Color cityNameColor = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
-			CityNameLabel = new CasioLabel() {
+			CityNameLabel = new DordarioLabel() {
 				Text = string.Empty,
-				DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+				DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
 				FontSize = CITY_NAME_TEXT_SIZE,
 				TextColor = cityNameColor,
 				HorizontalTextAlignment = TextAlignment.Center,
 				VerticalTextAlignment = TextAlignment.Start,
-				Ellipsize = CasioLabel.CasioLabelTruncate.END,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
 				MaxLines = 1,
 			};
 			CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";
@@ -90,7 +90,7 @@ namespace ObvaLix
 			if (false == mIsHometime) {
 				// Create DisclosureIcon
 				//----------------
-				DisclosureIcon = new CasioImage() {
+				DisclosureIcon = new DordarioImage() {
 					AutomationId = "ATImage_Disclosure",
 					Source = "cmn_button_red_arrow",
 				};
@@ -99,9 +99,9 @@ namespace ObvaLix
 
 			// Create DateView
 			//----------------
-			DateView = new CasioDateView() {
+			DateView = new DordarioDateView() {
 				TextColor = Color.White,
-				DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+				DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
 				FontSize = DATE_TEXT_SIZE,
 				VerticalTextAlignment = TextAlignment.Start,
 			};
@@ -110,9 +110,9 @@ namespace ObvaLix
 
 			// Create ClockView
 			//--------------
-			ClockView = new CasioDigitalClockView () {
+			ClockView = new DordarioDigitalClockView () {
 				TextColor = Color.White,
-				DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+				DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
 				FontSize = CLOCK_TEXT_SIZE,
 				HorizontalOptions = LayoutOptions.CenterAndExpand,	// Needed.
 				IsSecondTimeVisible = false,

@@ -1,6 +1,6 @@
 using System;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using Xamarin.Forms;
 
 namespace ObvaLix
@@ -8,7 +8,7 @@ namespace ObvaLix
 	/// <summary>
 	/// Home worldtime city info view QXSL9.
 	/// </summary>
-	class HomeWorldtimeCityInfoViewQXSL9 : AbsoluteLayout, ICasioClockView
+	class HomeWorldtimeCityInfoViewQXSL9 : AbsoluteLayout, IDordarioClockView
 	{
 		/// <summary>
 		/// Gets the height of the view.
@@ -54,7 +54,7 @@ namespace ObvaLix
 		/// Gets the caption.
 		/// </summary>
 		/// <value>The caption.</value>
-		internal CasioImage Caption
+		internal DordarioImage Caption
 		{
 			get;
 			private set;
@@ -64,7 +64,7 @@ namespace ObvaLix
 		/// Gets the label of the city name.
 		/// </summary>
 		/// <value>The label of the city name.</value>
-		internal CasioLabel CityNameLabel
+		internal DordarioLabel CityNameLabel
 		{
 			get;
 			private set;
@@ -74,7 +74,7 @@ namespace ObvaLix
 		/// Gets the disclosure icon.
 		/// </summary>
 		/// <value>The disclosure icon.</value>
-		internal CasioImage DisclosureIcon
+		internal DordarioImage DisclosureIcon
 		{
 			get;
 			private set;
@@ -84,7 +84,7 @@ namespace ObvaLix
 		/// Gets the date view.
 		/// </summary>
 		/// <value>The date view.</value>
-		internal CasioDateView DateView
+		internal DordarioDateView DateView
 		{
 			get;
 			private set;
@@ -94,7 +94,7 @@ namespace ObvaLix
 		/// Gets the clock view.
 		/// </summary>
 		/// <value>The clock view.</value>
-		internal CasioDigitalClockView ClockView
+		internal DordarioDigitalClockView ClockView
 		{
 			get;
 			private set;
@@ -144,7 +144,7 @@ namespace ObvaLix
 		
 			// Draw the caption.
 			var image = isHometime ? "cmn_label_hometime" : "cmn_label_worldtime";
-			Caption = new CasioImage
+			Caption = new DordarioImage
 			{
 				Source = image
 			};
@@ -153,15 +153,15 @@ namespace ObvaLix
 
 			// Draw city name.
 			var color = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
-			CityNameLabel = new CasioLabel
+			CityNameLabel = new DordarioLabel
 			{
 				Text = string.Empty,
-				DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+				DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
 				FontSize = CITY_NAME_TEXT_SIZE,
 				TextColor = color,
 				HorizontalTextAlignment = TextAlignment.Center,
 				VerticalTextAlignment = TextAlignment.Start,
-				Ellipsize = CasioLabel.CasioLabelTruncate.ByWord,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.ByWord,
 				MaxLines = 1
 			};
 			CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";
@@ -171,17 +171,17 @@ namespace ObvaLix
 			// home time and every later use must check for null.
 			if (!mIsHometime)
 			{
-				DisclosureIcon = new CasioImage { 
+				DisclosureIcon = new DordarioImage { 
 					AutomationId = "ATImage_Disclosure",
 					Source = "cmn_button_red_arrow" };
 				Children.Add(DisclosureIcon);
 			}
 
 			// Draw date.
-			DateView = new CasioDateView
+			DateView = new DordarioDateView
 			{
 				TextColor = Color.White,
-				DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+				DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
 				FontSize = DATE_TEXT_SIZE,
 				VerticalTextAlignment = TextAlignment.Start,
 			};
@@ -189,10 +189,10 @@ namespace ObvaLix
 			Children.Add(DateView);
 
 			// Draw clock time.
-			ClockView = new CasioDigitalClockView
+			ClockView = new DordarioDigitalClockView
 			{
 				TextColor = Color.White,
-				DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+				DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
 				FontSize = CLOCK_TEXT_SIZE,
 				HorizontalOptions = LayoutOptions.CenterAndExpand,
 				IsSecondTimeVisible = false

@@ -1,8 +1,8 @@
 using System;
 using Xamarin.Forms;
-using CasioEventLogger;
+using DordarioEventLogger;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using System.Runtime;
 
 namespace ObvaLix
@@ -10,7 +10,7 @@ namespace ObvaLix
 	/// <summary>
 	/// HOME・WORLDTIMEのCity表示
 	/// </summary>
-    class HomeWorldtimeCityInfoViewQXSQ9 : AbsoluteLayout, ICasioClockView
+    class HomeWorldtimeCityInfoViewQXSQ9 : AbsoluteLayout, IDordarioClockView
 	{
 
         #region color contants
@@ -40,18 +40,18 @@ namespace ObvaLix
         #endregion
 
         #region init
-        internal CasioImage Caption { get; private set; }
+        internal DordarioImage Caption { get; private set; }
 
-        internal CasioLabel CityNameLabel
+        internal DordarioLabel CityNameLabel
 		{
 			get; private set;
 		}
 
-        internal CasioImage DisclosureIcon { get; private set; }
+        internal DordarioImage DisclosureIcon { get; private set; }
 
-        internal CasioDateView DateView { get; private set; }
+        internal DordarioDateView DateView { get; private set; }
 
-        internal CasioDigitalClockView ClockView { get; private set; }
+        internal DordarioDigitalClockView ClockView { get; private set; }
 
 		internal BoxView BackgroundView
 		{
@@ -86,7 +86,7 @@ namespace ObvaLix
 
             string aCaption = isHometime? "cmn_label_hometime" : "cmn_label_worldtime";
 
-            Caption = new CasioImage
+            Caption = new DordarioImage
             {
                 Source = aCaption
             };
@@ -95,15 +95,15 @@ namespace ObvaLix
 
             var aCityNameColor = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
 
-			CityNameLabel = new CasioLabel
+			CityNameLabel = new DordarioLabel
 			{
 				Text = string.Empty,
-				DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+				DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = CITY_NAME_TEXT_SIZE,
 				TextColor = aCityNameColor,
 				HorizontalTextAlignment = TextAlignment.Center,
 				VerticalTextAlignment = TextAlignment.Start,
-				Ellipsize = CasioLabel.CasioLabelTruncate.Tail,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
 				MaxLines = 1
 			};
 
@@ -114,7 +114,7 @@ namespace ObvaLix
             // home time and every later use must check for null.
             if (!mIsHometime)
             {
-                DisclosureIcon = new CasioImage
+                DisclosureIcon = new DordarioImage
                 {
                     AutomationId = "ATImage_Disclosure",
                     Source = "cmn_button_red_arrow"
@@ -122,10 +122,10 @@ namespace ObvaLix
                 Children.Add(DisclosureIcon);
             }
 
-			DateView = new CasioDateView
+			DateView = new DordarioDateView
 			{
 				TextColor = Color.White,
-				DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+				DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = DATE_TEXT_SIZE,
                 VerticalTextAlignment = TextAlignment.Start
             };
@@ -133,10 +133,10 @@ namespace ObvaLix
             DateView.AutomationId = isHometime ? "ATLabel_HTDate" : "ATLabel_WTDate";
             Children.Add(DateView);
 
-			ClockView = new CasioDigitalClockView
+			ClockView = new DordarioDigitalClockView
 			{
 				TextColor = Color.White,
-				DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+				DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = CLOCK_TEXT_SIZE,
 				HorizontalOptions = LayoutOptions.CenterAndExpand,
 				IsSecondTimeVisible = false,

@@ -1,7 +1,7 @@
 using System;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
@@ -9,7 +9,7 @@ namespace ObvaLix
     /// Card for one home or world time city; the same class serves both, with isHometime choosing
     /// the colour, caption, identifiers, and whether the card sits in the left or right half.
     /// </summary>
-    class HomeWorldtimeCityInfoViewQXST8 : AbsoluteLayout, ICasioClockView
+    class HomeWorldtimeCityInfoViewQXST8 : AbsoluteLayout, IDordarioClockView
     {
         private CardNavigationControl fgg;
         private readonly bool mIsHometime;
@@ -21,11 +21,11 @@ namespace ObvaLix
             }
         }
 
-        internal CasioImage Caption { get; private set; }
-        internal CasioLabel CityNameLabel { get; private set; }
-        internal CasioImage DisclosureIcon { get; private set; }
-        internal CasioDateView DateView { get; private set; }
-        internal CasioDigitalClockView ClockView { get; private set; }
+        internal DordarioImage Caption { get; private set; }
+        internal DordarioLabel CityNameLabel { get; private set; }
+        internal DordarioImage DisclosureIcon { get; private set; }
+        internal DordarioDateView DateView { get; private set; }
+        internal DordarioDigitalClockView ClockView { get; private set; }
         internal BoxView BackgroundView { get; private set; }
 
         public static readonly double HEIGHT = 165;
@@ -54,7 +54,7 @@ namespace ObvaLix
             Children.Add(BackgroundView);
 
             string imageSource = isHometime ? "cmn_label_hometime" : "cmn_label_worldtime";
-            Caption = new CasioImage()
+            Caption = new DordarioImage()
             {
                 Source = imageSource,
             };
@@ -62,15 +62,15 @@ namespace ObvaLix
             Children.Add(Caption);
 
             Color cityNameTextColor = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
-            CityNameLabel = new CasioLabel
+            CityNameLabel = new DordarioLabel
             {
                 Text = string.Empty,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = CITY_NAME_TEXT_SIZE,
                 TextColor = cityNameTextColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = CasioLabel.CasioLabelTruncate.Tail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
                 MaxLines = 1,
             };
             CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";
@@ -78,24 +78,24 @@ namespace ObvaLix
 
             if (!mIsHometime)
             {
-                DisclosureIcon = new CasioImage() { AutomationId = "ATImage_Disclosure", Source = "cmn_button_worldtime_arrow" };
+                DisclosureIcon = new DordarioImage() { AutomationId = "ATImage_Disclosure", Source = "cmn_button_worldtime_arrow" };
                 Children.Add(DisclosureIcon);
             }
 
-            DateView = new CasioDateView
+            DateView = new DordarioDateView
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = DATE_TEXT_SIZE,
                 VerticalTextAlignment = TextAlignment.Start,
             };
             DateView.AutomationId = isHometime ? "ATLabel_HTDate" : "ATLabel_WTDate";
             Children.Add(DateView);
 
-            ClockView = new CasioDigitalClockView
+            ClockView = new DordarioDigitalClockView
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = CLOCK_TEXT_SIZE,
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
                 IsSecondTimeVisible = false,

@@ -3,7 +3,7 @@ using System;
 using Xamarin.Forms;
 
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 
@@ -13,7 +13,7 @@ namespace ObvaLix
     /// Panel for one city's name, date and time, used for either home time or world time; the flag
     /// passed in fixes caption, colours and horizontal position for the panel's life.
     /// </summary>
-    class HomeWorldtimeCityInfoViewQXSV3 : AbsoluteLayout, ICasioClockView
+    class HomeWorldtimeCityInfoViewQXSV3 : AbsoluteLayout, IDordarioClockView
     {
         internal static readonly Color HT_CITY_NAME_COLOR = Color.White;
         internal static readonly Color WT_CITY_NAME_COLOR = Color.FromHex("#E30B20");
@@ -28,12 +28,12 @@ namespace ObvaLix
         }
 
         // カーネーション追加
-        internal CasioImage Caption { get; private set; }
-        internal CasioLabel CityNameLabel { get; private set; }
-        internal CasioImage DisclosureIcon { get; private set; }
-        internal CasioDateView DateView { get; private set; }
+        internal DordarioImage Caption { get; private set; }
+        internal DordarioLabel CityNameLabel { get; private set; }
+        internal DordarioImage DisclosureIcon { get; private set; }
+        internal DordarioDateView DateView { get; private set; }
         string mLastDate = "";
-        internal CasioDigitalClockView ClockView { get; private set; }
+        internal DordarioDigitalClockView ClockView { get; private set; }
         internal BoxView BackgroundView  { get; private set; }
 
         internal int mDigitalClockTextLength = -1;
@@ -56,21 +56,21 @@ namespace ObvaLix
 
             string imageSource = isHometime ? "cmn_label_hometime" : "cmn_label_worldtime";
 
-            Caption = new CasioImage() { Source = imageSource };
+            Caption = new DordarioImage() { Source = imageSource };
             Caption.AutomationId = isHometime ? "ATImage_HT" : "ATImage_WT";
             Children.Add(Caption);
 
             Color color = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
 
-            CityNameLabel = new CasioLabel
+            CityNameLabel = new DordarioLabel
             {
                 Text = string.Empty,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 18,
                 TextColor = color,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = CasioLabel.CasioLabelTruncate.Tail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
                 MaxLines = 1
             };
             CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";
@@ -80,27 +80,27 @@ namespace ObvaLix
             // home time and every use must check for null.
             if (!mIsHometime)
             {
-                DisclosureIcon = new CasioImage() { 
+                DisclosureIcon = new DordarioImage() { 
                     AutomationId = "ATImage_Disclosure",
                     Source = "cmn_button_red_arrow"
                 };
                 Children.Add(DisclosureIcon);
             }
 
-            DateView = new CasioDateView
+            DateView = new DordarioDateView
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = 15,
                 VerticalTextAlignment = TextAlignment.Start
             };
             DateView.AutomationId = isHometime ? "ATLabel_HTDate" : "ATLabel_WTDate";
             Children.Add(DateView);
 
-            ClockView = new CasioDigitalClockView
+            ClockView = new DordarioDigitalClockView
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 42,
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
                 IsSecondTimeVisible = false,

@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -9,19 +9,19 @@ namespace ObvaLix
     /// Shows one city's caption, name, date and digital time for either home time or world time.
     /// Only the world-time variant has a disclosure arrow.
     /// </summary>
-    internal class HomeWorldtimeCityInfoViewQXTF6 : AbsoluteLayout, ICasioClockView
+    internal class HomeWorldtimeCityInfoViewQXTF6 : AbsoluteLayout, IDordarioClockView
     {
         private CardNavigationControl frb;
 
-        internal CasioImage Caption { get; private set; }
+        internal DordarioImage Caption { get; private set; }
 
-        internal CasioLabel CityNameLabel { get; private set; }
+        internal DordarioLabel CityNameLabel { get; private set; }
 
-        internal CasioImage DisclosureIcon { get; private set; }
+        internal DordarioImage DisclosureIcon { get; private set; }
 
-        internal CasioDateView DateView { get; private set; }
+        internal DordarioDateView DateView { get; private set; }
 
-        internal CasioDigitalClockView ClockView { get; private set; }
+        internal DordarioDigitalClockView ClockView { get; private set; }
 
         internal BoxView BackgroundView { get; private set; }
 
@@ -64,7 +64,7 @@ namespace ObvaLix
             Children.Add(BackgroundView);
 
             var captionPath = (isHometime ? "cmn_label_hometime" : "cmn_label_worldtime");
-            Caption = new CasioImage
+            Caption = new DordarioImage
             {
                 Source = captionPath,
             };
@@ -74,41 +74,41 @@ namespace ObvaLix
             Children.Add(Caption);
 
             var cityNameColor = (isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR);
-            CityNameLabel = new CasioLabel
+            CityNameLabel = new DordarioLabel
             {
                 Text = string.Empty,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = CITY_NAME_TEXT_SIZE,
                 TextColor = cityNameColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = CasioLabel.CasioLabelTruncate.TruncationEnd,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.TruncationEnd,
                 MaxLines = 1,
             };
             CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";
             Children.Add(CityNameLabel);
             if (!mIsHometime)
             {
-                var icon = new CasioImage();
+                var icon = new DordarioImage();
                 icon.AutomationId = "ATImage_Disclosure";
                 icon.Source = "cmn_button_red_arrow";
                 DisclosureIcon = icon;
                 Children.Add(DisclosureIcon);
             }
-            DateView = new CasioDateView
+            DateView = new DordarioDateView
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = DATE_TEXT_SIZE,
                 VerticalTextAlignment = TextAlignment.Start,
             };
             DateView.AutomationId = isHometime ? "ATLabel_HTDate" : "ATLabel_WTDate";
             Children.Add(DateView);
 
-            ClockView = new CasioDigitalClockView
+            ClockView = new DordarioDigitalClockView
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = CLOCK_TEXT_SIZE,
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
                 IsSecondTimeVisible = false,

@@ -3,14 +3,14 @@ using System;
 
 using Xamarin.Forms;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
 	/// <summary>
 	/// グリッドビューに表示する、都市情報
 	/// </summary>
-    internal class HomeWorldtimeCityInfoViewQXTF7 : AbsoluteLayout, ICasioClockView
+    internal class HomeWorldtimeCityInfoViewQXTF7 : AbsoluteLayout, IDordarioClockView
     {
         #region constant field(s)
 
@@ -41,19 +41,19 @@ namespace ObvaLix
             set { mCardNavigation = value; }
         }
         /// ホームタイム／ワールドタイムの見出し
-        internal CasioImage Caption { get; private set; }
+        internal DordarioImage Caption { get; private set; }
 
         /// 都市名
-        internal CasioLabel CityNameLabel { get; private set; }
+        internal DordarioLabel CityNameLabel { get; private set; }
 
         /// 矢印
-        internal CasioImage DisclosureIcon { get; private set; }
+        internal DordarioImage DisclosureIcon { get; private set; }
 
         /// 日付
-        internal CasioDateView DateView { get; private set; }
+        internal DordarioDateView DateView { get; private set; }
 
         /// 時刻
-        internal CasioDigitalClockView ClockView { get; private set; }
+        internal DordarioDigitalClockView ClockView { get; private set; }
 
         /// 背景
         internal BoxView BackgroundView { get; private set; }
@@ -73,20 +73,20 @@ namespace ObvaLix
             Children.Add( BackgroundView );
 
             string captionSource = isHometime ? "cmn_label_hometime" : "cmn_label_worldtime";
-            Caption = new CasioImage { Source = captionSource };
+            Caption = new DordarioImage { Source = captionSource };
             Caption.AutomationId = isHometime ? "ATImage_HT" : "ATImage_WT";
             Children.Add( Caption );
 
             Color nameColor = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
-            CityNameLabel = new CasioLabel
+            CityNameLabel = new DordarioLabel
             {
                 Text = string.Empty,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = CITY_NAME_TEXT_SIZE,
                 TextColor = nameColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = CasioLabel.CasioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
                 MaxLines = 1
             };
             CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";
@@ -96,24 +96,24 @@ namespace ObvaLix
             // for null.
             if( !mIsHometime )
             {
-                DisclosureIcon = new CasioImage { AutomationId = "ATImage_Disclosure", Source = "cmn_button_red_arrow" };
+                DisclosureIcon = new DordarioImage { AutomationId = "ATImage_Disclosure", Source = "cmn_button_red_arrow" };
                 Children.Add( DisclosureIcon );
             }
 
-            DateView = new CasioDateView
+            DateView = new DordarioDateView
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = DATE_TEXT_SIZE,
                 VerticalTextAlignment = TextAlignment.Start
             };
             DateView.AutomationId = isHometime ? "ATLabel_HTDate" : "ATLabel_WTDate";
             Children.Add( DateView );
 
-            ClockView = new CasioDigitalClockView
+            ClockView = new DordarioDigitalClockView
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = CLOCK_TEXT_SIZE,
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
                 IsSecondTimeVisible = false
@@ -124,7 +124,7 @@ namespace ObvaLix
         #endregion
 
         #region public method(s)
-        public void SetCity( CASIO_Lib.City city )
+        public void SetCity( DORDARIO_Lib.City city )
         {
             CityNameLabel.Text = city.CityName;
             Update( city.CityTimeInfo.DateTime );
@@ -258,7 +258,7 @@ namespace ObvaLix
         }
         #endregion
 
-        #region ICasioClockView の実装
+        #region IDordarioClockView の実装
         /// <summary>
         /// Called with the city's time; the date is laid out against the current Width.
         /// </summary>

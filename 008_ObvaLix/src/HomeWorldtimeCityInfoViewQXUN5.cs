@@ -3,7 +3,7 @@ using Xamarin.Forms;
 using BraroVex;
 namespace ObvaLix
 {
-    internal class HomeWorldtimeCityInfoViewQXUN5 : AbsoluteLayout, ICasioClockView
+    internal class HomeWorldtimeCityInfoViewQXUN5 : AbsoluteLayout, IDordarioClockView
     {
         public static readonly double HEIGHT = 165;
 
@@ -31,15 +31,15 @@ namespace ObvaLix
             }
         }
 
-        internal CasioImage Caption { get; private set; }
+        internal DordarioImage Caption { get; private set; }
 
-        internal CasioLabel CityNameLabel { get; private set; }
+        internal DordarioLabel CityNameLabel { get; private set; }
 
-        internal CasioImage DisclosureIcon { get; private set; }
+        internal DordarioImage DisclosureIcon { get; private set; }
 
-        internal CasioDateView DateView { get; private set; }
+        internal DordarioDateView DateView { get; private set; }
 
-        internal CasioDigitalClockView ClockView { get; private set; }
+        internal DordarioDigitalClockView ClockView { get; private set; }
 
         internal BoxView BackgroundView { get; private set; }
 
@@ -68,7 +68,7 @@ namespace ObvaLix
 
             string captionIcon = isHometime ? "cmn_label_hometime" :
                                             "cmn_label_worldtime";
-            Caption = new CasioImage
+            Caption = new DordarioImage
             {
                 Source = captionIcon
             };
@@ -78,15 +78,15 @@ namespace ObvaLix
 
             Color colorTextColor = isHometime ? HT_CITY_NAME_COLOR :
                                                 WT_CITY_NAME_COLOR;
-            CityNameLabel = new CasioLabel
+            CityNameLabel = new DordarioLabel
             {
                 Text = string.Empty,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = CITY_NAME_TEXT_SIZE,
                 TextColor = colorTextColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = CasioLabel.CasioLabelTruncate.End,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1
             };
             CityNameLabel.AutomationId =
@@ -95,7 +95,7 @@ namespace ObvaLix
 
             if (!mIsHometime)
             {
-                DisclosureIcon = new CasioImage()
+                DisclosureIcon = new DordarioImage()
                 {
                     AutomationId = "ATImage_Disclosure",
                     Source = "cmn_button_red_arrow"
@@ -104,10 +104,10 @@ namespace ObvaLix
                 Children.Add(DisclosureIcon);
             }
 
-            DateView = new CasioDateView()
+            DateView = new DordarioDateView()
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = DATE_TEXT_SIZE,
                 VerticalTextAlignment = TextAlignment.Start
             };
@@ -115,10 +115,10 @@ namespace ObvaLix
                 isHometime ? "ATLabel_HTDate" : "ATLabel_WTDate";
             Children.Add(DateView);
 
-            ClockView = new CasioDigitalClockView()
+            ClockView = new DordarioDigitalClockView()
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = CLOCK_TEXT_SIZE,
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
                 IsSecondTimeVisible = false
@@ -128,7 +128,7 @@ namespace ObvaLix
             Children.Add(ClockView);
         }
 
-        public void SetCity(CASIO_Lib.City city)
+        public void SetCity(DORDARIO_Lib.City city)
         {
             CityNameLabel.Text = city.CityName;
 

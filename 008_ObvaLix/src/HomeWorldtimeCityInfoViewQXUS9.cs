@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -8,7 +8,7 @@ namespace ObvaLix
     /// Card showing one city's name, date and clock; the same class serves the home-time card
     /// (right half, x offset 156) and the world-time card (left half, x offset 0), each 148 wide.
     /// </summary>
-    class HomeWorldtimeCityInfoViewQXUS9 : AbsoluteLayout, ICasioClockView
+    class HomeWorldtimeCityInfoViewQXUS9 : AbsoluteLayout, IDordarioClockView
     {
         CardNavigationControl mCardNavigation;
 
@@ -20,15 +20,15 @@ namespace ObvaLix
 			}
 		}
 
-		internal CasioImage Caption { get; private set; }
+		internal DordarioImage Caption { get; private set; }
 
-		internal CasioLabel CityNameLabel { get; private set; }
+		internal DordarioLabel CityNameLabel { get; private set; }
 
-		internal CasioImage DisclosureIcon { get; private set; }
+		internal DordarioImage DisclosureIcon { get; private set; }
 
-		internal CasioDateView DateView { get; private set; }
+		internal DordarioDateView DateView { get; private set; }
 
-		internal CasioDigitalClockView ClockView { get; private set; }
+		internal DordarioDigitalClockView ClockView { get; private set; }
 
 		internal BoxView BackgroundView { get; private set; }
 
@@ -63,7 +63,7 @@ namespace ObvaLix
 			Children.Add(BackgroundView);
 
             string captionSource = isHometime ? "cmn_label_hometime" : "cmn_label_worldtime";
-            Caption = new CasioImage
+            Caption = new DordarioImage
             {
                 Source = captionSource
             };
@@ -72,15 +72,15 @@ namespace ObvaLix
 
             Color nameColor = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
 
-            CityNameLabel = new CasioLabel
+            CityNameLabel = new DordarioLabel
             {
                 Text = string.Empty,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 18,
                 TextColor = nameColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = CasioLabel.CasioLabelTruncate.End,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1
             };
             CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";
@@ -90,27 +90,27 @@ namespace ObvaLix
             // home time and every use must check for null.
             if (!mIsHometime)
             {
-                DisclosureIcon = new CasioImage{
+                DisclosureIcon = new DordarioImage{
                     AutomationId = "ATImage_Disclosure",
                     Source = "cmn_button_red_arrow"
                 };
                 Children.Add(DisclosureIcon);
             }
 
-            DateView = new CasioDateView
+            DateView = new DordarioDateView
             {
                 TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = 15,
                 VerticalTextAlignment = TextAlignment.Start
             };
             DateView.AutomationId = isHometime ? "ATLabel_HTDate" : "ATLabel_WTDate";
             Children.Add(DateView);
 
-			ClockView = new CasioDigitalClockView
+			ClockView = new DordarioDigitalClockView
 			{
 				TextColor = Color.White,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
 				FontSize = 42,
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
                 IsSecondTimeVisible = false,

@@ -8,12 +8,12 @@ namespace ObvaLix
 	/// Full-screen overlay: a rotating ring runs while work is pending, and a completion pulse
 	/// plays on hide. While it is shown, navigation input and the back button are blocked.
 	/// </summary>
-	public class LoadingOverlay : AbsoluteLayout, ICasioOverlay
+	public class LoadingOverlay : AbsoluteLayout, IDordarioOverlay
 	{
 		private static string ANIMATION_HANDLE = "ANIMATION_LOADING_COMPLETE";
 
 		private AbsoluteLayout mParent;
-		private CasioNavigationPage mNavigation;
+		private DordarioNavigationPage mNavigation;
 		private View mLogo;
 		private View mShapeCircle;
 		private View mCircle;
@@ -30,7 +30,7 @@ namespace ObvaLix
 
 			BackgroundColor = App.Model.AppTheme().GetBackgroundColor(AppTheme.COLOR_BACKGROUND_OVERLAY);
 
-			CasioLabel label = new CasioLabel()
+			DordarioLabel label = new DordarioLabel()
 			{
 				AutomationId = "ATLabel_Wait",
 				Text = Resx.AppResources.please_wait,
@@ -43,7 +43,7 @@ namespace ObvaLix
 			Children.Add(label);
 
 
-			mLogo = new CasioImage()
+			mLogo = new DordarioImage()
 			{
 				Source = "cmn_figure_newloading_logo",
 				Margin = new Thickness(0, 0, 0, 10
@@ -52,7 +52,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(mLogo, new Rectangle(0.5, 0.5, 100, 100));
 			Children.Add(mLogo);
 
-			mShapeCircle = new CasioImage()
+			mShapeCircle = new DordarioImage()
 			{
 				Source = "cmn_figure_newloading_indicatorbase",
                 Margin = new Thickness(0, 0, 0, 10
@@ -61,7 +61,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(mShapeCircle, new Rectangle(0.5, 0.5, 100, 100));
 			Children.Add(mShapeCircle);
 
-			mCircle = new CasioImage()
+			mCircle = new DordarioImage()
 			{
 				Source = "cmn_figure_newloading_fix",
                 Margin = new Thickness(0, 0, 0, 10
@@ -109,9 +109,9 @@ namespace ObvaLix
 			}
 		}
 
-		#region ICasioOverlay
+		#region IDordarioOverlay
 
-		bool ICasioOverlay.IsCancelAtPop()
+		bool IDordarioOverlay.IsCancelAtPop()
 		{
 			return true;
 		}
@@ -119,7 +119,7 @@ namespace ObvaLix
 		/// <summary>
 		/// Restores input before aborting, so a cancel never leaves navigation locked.
 		/// </summary>
-		void ICasioOverlay.OnCancel()
+		void IDordarioOverlay.OnCancel()
 		{
 			if (mNavigation != null)
 				mNavigation.IsUserInteractionEnable = true;
@@ -129,7 +129,7 @@ namespace ObvaLix
 			mNavigation = null;
 		}
 
-		void ICasioOverlay.Show(CasioNavigationPage aNavigation, AbsoluteLayout aParent)
+		void IDordarioOverlay.Show(DordarioNavigationPage aNavigation, AbsoluteLayout aParent)
 		{
 			mNavigation = aNavigation;
 			mParent = aParent;
@@ -150,7 +150,7 @@ namespace ObvaLix
 			}
 		}
 
-		bool ICasioOverlay.SendBackButtonPressed()
+		bool IDordarioOverlay.SendBackButtonPressed()
 		{
 			// Disable back button.
 			return true;

@@ -5,13 +5,13 @@ using Xamarin.Forms;
 
 namespace ObvaLix
 {
-	class LocationIndicatorOverlayQXSD9 : AbsoluteLayout, ICasioOverlay
+	class LocationIndicatorOverlayQXSD9 : AbsoluteLayout, IDordarioOverlay
 	{
 		private AbsoluteLayout mParent;
-		private CasioNavigationPage mNavigation;
+		private DordarioNavigationPage mNavigation;
 
-		private CasioShapeView mMessageBg;
-		private CasioLabel mMessage;
+		private DordarioShapeView mMessageBg;
+		private DordarioLabel mMessage;
 
 		public LocationIndicatorOverlayQXSD9()
 		{
@@ -23,7 +23,7 @@ namespace ObvaLix
 			this.BackgroundColor = App.Model.AppTheme().GetBackgroundColor(AppTheme.COLOR_BACKGROUND_OVERLAY);
 
 			// Message background
-			this.mMessageBg = new CasioShapeView()
+			this.mMessageBg = new DordarioShapeView()
 			{
 				BackgroundColor = Color.FromHex("80000000"),
 				Color = App.Model.AppTheme().GetTextColor(AppTheme.COLOR_GUIDE_POP_TEXT),
@@ -33,7 +33,7 @@ namespace ObvaLix
 			Children.Add(this.mMessageBg);
 
 			// Message
-			this.mMessage = new CasioLabel()
+			this.mMessage = new DordarioLabel()
 			{
 				AutomationId = "ATLabel_LocationIndicator",
 				TextColor = Color.White,
@@ -58,12 +58,12 @@ namespace ObvaLix
 		}
 
 		// ICasioOverlay
-		bool ICasioOverlay.IsCancelAtPop()
+		bool IDordarioOverlay.IsCancelAtPop()
 		{
 			// The overlay is dismissed when the page is popped, which calls OnCancel.
 			return true;
 		}
-		void ICasioOverlay.OnCancel()
+		void IDordarioOverlay.OnCancel()
 		{
 			// Navigation is null if the overlay was never shown, so interaction is re-enabled only
 			// when Show disabled it.
@@ -74,7 +74,7 @@ namespace ObvaLix
 			this.mParent = null;
 			this.mNavigation = null;
 		}
-		void ICasioOverlay.Show(CasioNavigationPage aNavigation, AbsoluteLayout aParent)
+		void IDordarioOverlay.Show(DordarioNavigationPage aNavigation, AbsoluteLayout aParent)
 		{
 			this.mNavigation = aNavigation;
 			this.mParent = aParent;
@@ -83,7 +83,7 @@ namespace ObvaLix
 			// navigation.
 			this.mNavigation.IsUserInteractionEnable = false;
 		}
-		bool ICasioOverlay.SendBackButtonPressed()
+		bool IDordarioOverlay.SendBackButtonPressed()
 		{
 			// Returning true consumes the back button so it cannot close the overlay or the page
 			// beneath it.

@@ -1,13 +1,13 @@
 using System;
 using System.Diagnostics;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
 
 namespace ObvaLix
 {
-	internal class LogImportingOverlay : AbsoluteLayout, ICasioOverlay
+	internal class LogImportingOverlay : AbsoluteLayout, IDordarioOverlay
 	{
 		internal enum FinishType
 		{
@@ -44,23 +44,23 @@ namespace ObvaLix
 			}
 		}
 
-		private CasioNavigationPage mNavigation;
+		private DordarioNavigationPage mNavigation;
 
 		private AbsoluteLayout mParent;
 
 		private SimpleButton4Overlay mCancelButton;
 
-		private CasioImage mBrokenCircle;
+		private DordarioImage mBrokenCircle;
 
-		private CasioImage mCircle;
+		private DordarioImage mCircle;
 
-		private CasioImage[] mGauge = new CasioImage[24];
+		private DordarioImage[] mGauge = new DordarioImage[24];
 
-		private CasioLabel mTransfering;
+		private DordarioLabel mTransfering;
 
-		private CasioLabel mFinishing;
+		private DordarioLabel mFinishing;
 
-		private CasioLabel mDescription;
+		private DordarioLabel mDescription;
 
 		/// <summary>
 		/// Starts true so that hiding before Show has attached the overlay reports finished at once
@@ -86,12 +86,12 @@ namespace ObvaLix
 			mCancelButton.Clicked += CancelButton_Clicked;
 			SetLayoutFlags(mCancelButton, AbsoluteLayoutFlags.None);
 			double num3 = 0.0;
-			double num4 = Math.Max(37.0, CasioNavigationPage.ContentsAreaMargin.Top + 37.0 - 20.0);
+			double num4 = Math.Max(37.0, DordarioNavigationPage.ContentsAreaMargin.Top + 37.0 - 20.0);
 			double num5 = num4 - 15.0;
 			SetLayoutBounds(mCancelButton, new Rectangle(num3, num5, AutoSize, AutoSize));
 			base.Children.Add(mCancelButton);
 			double aCenterY = num2 - 15.0 + 50.0 + 30.0;
-			mTransfering = new CasioLabel
+			mTransfering = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Transfering",
 				HorizontalTextAlignment = TextAlignment.Center,
@@ -101,7 +101,7 @@ namespace ObvaLix
 			SetLayoutFlags(mTransfering, AbsoluteLayoutFlags.XProportional);
 			SetLayoutBounds(mTransfering, new Rectangle(0.5, aCenterY, AutoSize, AutoSize));
 			base.Children.Add(mTransfering);
-			mFinishing = new CasioLabel
+			mFinishing = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Finishing",
 				HorizontalTextAlignment = TextAlignment.Center,
@@ -113,7 +113,7 @@ namespace ObvaLix
 			SetLayoutBounds(mFinishing, new Rectangle(0.5, aCenterY, AutoSize, AutoSize));
 			base.Children.Add(mFinishing);
 			double num6 = aCenterY + 13.0 + 30.0;
-			mDescription = new CasioLabel
+			mDescription = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Description",
 				HorizontalTextAlignment = TextAlignment.Center,
@@ -125,7 +125,7 @@ namespace ObvaLix
 			SetLayoutBounds(mDescription, new Rectangle(0.5, num6, AutoSize, AutoSize));
 			base.Children.Add(mDescription);
 			double aCenterY2 = num2 - 15.0 - 50.0;
-			CasioImage casioImage = new CasioImage
+			DordarioImage casioImage = new DordarioImage
 			{
 				Source = "cmn_figure_newloading_logo",
 				WidthRequest = 100.0,
@@ -134,7 +134,7 @@ namespace ObvaLix
 			SetLayoutFlags(casioImage, AbsoluteLayoutFlags.XProportional);
 			SetLayoutBounds(casioImage, new Rectangle(0.5, aCenterY2, AutoSize, AutoSize));
 			base.Children.Add(casioImage);
-			mBrokenCircle = new CasioImage
+			mBrokenCircle = new DordarioImage
 			{
 				Source = "cmn_figure_newloading_indicatorbase",
 				WidthRequest = 100.0,
@@ -143,7 +143,7 @@ namespace ObvaLix
 			SetLayoutFlags(mBrokenCircle, AbsoluteLayoutFlags.XProportional);
 			SetLayoutBounds(mBrokenCircle, new Rectangle(0.5, aCenterY2, AutoSize, AutoSize));
 			base.Children.Add(mBrokenCircle);
-			mCircle = new CasioImage
+			mCircle = new DordarioImage
 			{
 				Source = "cmn_figure_newloading_fix",
 				WidthRequest = 100.0,
@@ -156,7 +156,7 @@ namespace ObvaLix
 			double num7 = 15.0;
 			for (int i = 0; i < 24; i++)
 			{
-				CasioImage casioImage2 = new CasioImage
+				DordarioImage casioImage2 = new DordarioImage
 				{
 					Source = "cmn_figure_newloading_indicator",
 					WidthRequest = 100.0,
@@ -188,8 +188,8 @@ namespace ObvaLix
 				mCancelButton.Opacity = v;
 				mTransfering.Opacity = v;
 				mDescription.Opacity = v;
-				CasioImage[] array = mGauge;
-				foreach (CasioImage casioImage in array)
+				DordarioImage[] array = mGauge;
+				foreach (DordarioImage casioImage in array)
 				{
 					casioImage.Opacity = v;
 				}
@@ -258,7 +258,7 @@ namespace ObvaLix
 			}
 		}
 
-		bool ICasioOverlay.IsCancelAtPop()
+		bool IDordarioOverlay.IsCancelAtPop()
 		{
 			return true;
 		}
@@ -267,7 +267,7 @@ namespace ObvaLix
 		/// Drops references so the overlay can be collected; mFinishing is not cleared. Progress
 		/// stays safe afterwards because it checks mGauge for null, but RequestHide would not.
 		/// </summary>
-		void ICasioOverlay.OnCancel()
+		void IDordarioOverlay.OnCancel()
 		{
 			AbortAnimation();
 			if (mCancelButton != null)
@@ -284,7 +284,7 @@ namespace ObvaLix
 			mNavigation = null;
 		}
 
-		void ICasioOverlay.Show(CasioNavigationPage aNavigation, AbsoluteLayout aParent)
+		void IDordarioOverlay.Show(DordarioNavigationPage aNavigation, AbsoluteLayout aParent)
 		{
 			mNavigation = aNavigation;
 			mParent = aParent;
@@ -306,7 +306,7 @@ namespace ObvaLix
 			}
 		}
 
-		bool ICasioOverlay.SendBackButtonPressed()
+		bool IDordarioOverlay.SendBackButtonPressed()
 		{
 			return true;
 		}

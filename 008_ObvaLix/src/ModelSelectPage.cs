@@ -3,8 +3,8 @@ using System.Linq;
 
 using Xamarin.Forms;
 
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 using BraroVex;
 
 using ObvaLix.Resx;
@@ -164,7 +164,7 @@ namespace ObvaLix
                         // With no registered watches there is no watch to show at home. Back
                         // instead returns to a ModelSelectPage at the root, inserting a new one at
                         // index 0 when the root is something else.
-                        CasioContentPage existingPageInRoot;
+                        DordarioContentPage existingPageInRoot;
 
                         if (Navigation.PageAt(0) is ModelSelectPage)
                         {
@@ -218,14 +218,14 @@ namespace ObvaLix
             // appearance. ExpandContentToNavigationBar lets the content show through.
             NavigationBar.BackgroundColor = Color.Transparent;
 
-            var casualImage = new CasioImage
+            var casualImage = new DordarioImage
             {
                 Margin = new Thickness(0d, MarginForPlatform(), 0d, 0d),
                 HorizontalOptions = LayoutOptions.Center,
                 Source = "cmn_figure_selectwatch_ver2"
             };
 
-            var casualLabel = new CasioLabel
+            var casualLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_SubText",
                 Style = SettingsStyle.DescriptionTextStyle(),
@@ -234,7 +234,7 @@ namespace ObvaLix
                 Text = AppResources.please_select_the_model
             };
 
-            var frogmanImage = new CasioImage
+            var frogmanImage = new DordarioImage
             {
                 HorizontalOptions = LayoutOptions.Start,
                 Margin = new Thickness(15, 0, 0, 0),
@@ -243,7 +243,7 @@ namespace ObvaLix
 
             var btFrogman = CreateModelLineButton(WatchConstants.WatchModel.FROGMAN5600);
 
-            var gmImage = new CasioImage
+            var gmImage = new DordarioImage
             {
                 Source = "cmn_figure_selectwatch_gm",
                 HorizontalOptions = LayoutOptions.Start,
@@ -257,7 +257,7 @@ namespace ObvaLix
 
             // This group has a text title instead of a header image, coloured from the current
             // theme's group-title colour.
-            var gSquad = new CasioLabel
+            var gSquad = new DordarioLabel
             {
                 Text = "G-SQUAD",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -269,7 +269,7 @@ namespace ObvaLix
             var btGPR200  = CreateModelLineButton(WatchConstants.WatchModel.GPR200);
             var btGPR260  = CreateModelLineButton(WatchConstants.WatchModel.GPR260);
 
-            var gSteelImage = new CasioImage
+            var gSteelImage = new DordarioImage
             {
                 Source = "cmn_figure_selectwatch_gsteel",
                 HorizontalOptions = LayoutOptions.Start,
@@ -281,7 +281,7 @@ namespace ObvaLix
             var btGSteel8900  = CreateModelLineButton(WatchConstants.WatchModel.GSTEEL8900);
             var btGSteel9900  = CreateModelLineButton(WatchConstants.WatchModel.GSTEEL9900);
 
-            var rangemanImage = new CasioImage
+            var rangemanImage = new DordarioImage
             {
                 Source = "cmn_figure_selectwatch_rangeman",
                 HorizontalOptions = LayoutOptions.Start,
@@ -290,7 +290,7 @@ namespace ObvaLix
 
             var btGST_B300 = CreateModelLineButton(WatchConstants.WatchModel.GST_B300);
 
-            var mudmasterImage = new CasioImage
+            var mudmasterImage = new DordarioImage
             {
                 Source = "cmn_figure_selectwatch_mudmaster",
                 HorizontalOptions = LayoutOptions.Start,
@@ -301,7 +301,7 @@ namespace ObvaLix
 
             // No image source is set. This is an 8-unit-high blank placeholder that keeps the last
             // group's header spacing in line with the image-headed groups.
-            var dummyImage = new CasioImage
+            var dummyImage = new DordarioImage
             {
                 HorizontalOptions = LayoutOptions.Start,
                 Margin = new Thickness(15, 0, 0, 0),
@@ -312,7 +312,7 @@ namespace ObvaLix
 
             var btEpitemp  = CreateModelLineButton(WatchConstants.WatchModel.EPITEMP);
 
-            var mtgImage = new CasioImage
+            var mtgImage = new DordarioImage
             {
                 Source = "cmn_figure_selectwatch_mtg",
                 HorizontalOptions = LayoutOptions.Start,
@@ -342,7 +342,7 @@ namespace ObvaLix
                     {
                         HeightRequest = 10
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     btFrogman,
                     new BoxView
                     {
@@ -353,7 +353,7 @@ namespace ObvaLix
                     {
                         HeightRequest = 10
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     new StackLayout
                     {
                         Style = SettingsStyle.SettingGroupStyle(theme),
@@ -361,26 +361,26 @@ namespace ObvaLix
                         Children =
                         {
                             btGM5000,
-                            new CasioSeparator
+                            new DordarioSeparator
                             {
                                 Margin = new Thickness(60, 0, 0, 0)
                             },
                             btGM6900,
-                            new CasioSeparator
+                            new DordarioSeparator
                             {
                                 Margin = new Thickness(60, 0, 0, 0)
                             },
                             btGM7900,
-                            new CasioSeparator
+                            new DordarioSeparator
                             {
                                 Margin = new Thickness(60, 0, 0, 0)
                             },
                             btGMWB530
                         }
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     gSquad,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     new StackLayout
                     {
                         Style = SettingsStyle.SettingGroupStyle(theme),
@@ -388,24 +388,24 @@ namespace ObvaLix
                         Children =
                         {
                             btDW5600,
-                            new CasioSeparator
+                            new DordarioSeparator
                             {
                                 Margin = new Thickness(60, 0, 0, 0)
                             },
                             btGW2500,
-                            new CasioSeparator
+                            new DordarioSeparator
                             {
                                 Margin = new Thickness(60, 0, 0, 0)
                             },
                             btGPR200,
-                            new CasioSeparator
+                            new DordarioSeparator
                             {
                                 Margin = new Thickness(60, 0, 0, 0)
                             },
                             btGPR260
                         }
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     new BoxView
                     {
                         HeightRequest = 30
@@ -415,7 +415,7 @@ namespace ObvaLix
                     {
                         HeightRequest = 10
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     new StackLayout
                     {
                         Style = SettingsStyle.SettingGroupStyle(theme),
@@ -423,17 +423,17 @@ namespace ObvaLix
                         Children =
                         {
                         btGSteel5600,
-                        new CasioSeparator
+                        new DordarioSeparator
                         {
                             Margin = new Thickness(60, 0, 0, 0)
                         },
                         btGSteel7900,
-                        new CasioSeparator
+                        new DordarioSeparator
                         {
                             Margin = new Thickness(60, 0, 0, 0)
                         },
                         btGSteel8900,
-                        new CasioSeparator
+                        new DordarioSeparator
                         {
                             Margin = new Thickness(60, 0, 0, 0)
                         },
@@ -441,7 +441,7 @@ namespace ObvaLix
                         }
                         
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     new BoxView
                     {
                         HeightRequest = 30
@@ -451,7 +451,7 @@ namespace ObvaLix
                     {
                         HeightRequest = 10
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     new StackLayout
                     {
                         Style = SettingsStyle.SettingGroupStyle(theme),
@@ -459,14 +459,14 @@ namespace ObvaLix
                         Children =
                         {
                             btMTGB1000,
-                            new CasioSeparator
+                            new DordarioSeparator
                             {
                                 Margin = new Thickness(60, 0, 0, 0)
                             },
                             btMTGB2000
                         }
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     new BoxView
                     {
                         HeightRequest = 30
@@ -476,7 +476,7 @@ namespace ObvaLix
                     {
                         HeightRequest = 10
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     btGG1000,
                     new BoxView
                     {
@@ -487,9 +487,9 @@ namespace ObvaLix
                     {
                         HeightRequest = 10
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     btGST_B300,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     new BoxView
                     {
                         HeightRequest = 30
@@ -499,7 +499,7 @@ namespace ObvaLix
                     {
                         HeightRequest = 10
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     new StackLayout
                     {
                         Style = SettingsStyle.SettingGroupStyle(theme),
@@ -507,14 +507,14 @@ namespace ObvaLix
                         Children =
                         {
                             btMRGG2000,
-                            new CasioSeparator
+                            new DordarioSeparator
                             {
                                 Margin = new Thickness(60, 0, 0, 0)
                             },
                             btEpitemp
                         }
                     },
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     new BoxView
                     {
                         HeightRequest = 30
@@ -537,7 +537,7 @@ namespace ObvaLix
         /// The short name is also used in both automation ids, so models that share a short name
         /// would get duplicate ids.
         /// </summary>
-        private CasioSettingLineButton CreateModelLineButton(WatchConstants.WatchModel aWatchModel)
+        private DordarioSettingLineButton CreateModelLineButton(WatchConstants.WatchModel aWatchModel)
         {
             var modelName = WatchUtils.GetShortModelName(aWatchModel);
 
@@ -548,13 +548,13 @@ namespace ObvaLix
                 VerticalOptions   = LayoutOptions.Center,
                 Children =
                 {
-                    new CasioImage
+                    new DordarioImage
                     {
                         // The row image depends on both the current app theme and the model.
                         Source = ImageOfWatchModel(App.Model.AppTheme(), aWatchModel),
                         Style  = SettingsStyle.SettingCellImageStyle()
                     },
-                    new CasioLabel
+                    new DordarioLabel
                     {
                         AutomationId = "ATLabel_" + modelName,
                         Text         = modelName,
@@ -562,7 +562,7 @@ namespace ObvaLix
                         Margin       = new Thickness(5, 0, 0, 0),
                         HeightRequest = 15,
                     },
-                    new CasioImage
+                    new DordarioImage
                     {
                         Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme())
                     }
@@ -575,7 +575,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(content, new Rectangle(0, 0, 1, 1));
 
             // スタンスタイルを付与
-            var control = new CasioSettingLineButton
+            var control = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + modelName,
                 Style        = SettingsStyle.SettingCellSingleStyle(),

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Timers;
 using Xamarin.Forms;
-using CASIO_Lib;
-using CASIO_Lib.Native;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
 using SyvoVik.MudMaster;
 using SyvoVik.MudMaster.Native;
 
@@ -19,11 +19,11 @@ namespace ObvaLix
         private const int TokenForSendingProfileSetting = 1;
         private const int TokenForSendingUnitSetting = 2;
 
-        private CASIO_Lib.MudMasterIF mCasionLibIF = CASIO_Lib.MudMasterIF.Instance;
+        private DORDARIO_Lib.MudMasterIF mDordarionLibIF = DORDARIO_Lib.MudMasterIF.Instance;
         private SyvoVik.MudMaster.MudMaster mGSExtLibIF = SyvoVik.MudMaster.MudMaster.Instance;
         private BLEManager mBLEManager = BLEManager.Instance;
         private WatchDataManager mWatchDataManager = WatchDataManager.Instance;
-        private CASIO_Lib.LocationAndHeightManager mLocationAndHeightManager = CASIO_Lib.LocationAndHeightManager.Instance;
+        private DORDARIO_Lib.LocationAndHeightManager mLocationAndHeightManager = DORDARIO_Lib.LocationAndHeightManager.Instance;
 
         //==========================
         // observer pattern
@@ -84,9 +84,9 @@ namespace ObvaLix
             mGSExtLibIF.UpdateWatchCountRequest += UpdateWatchCountRequest;
             mGSExtLibIF.UpdateWatchStatusRequest += UpdateWatchStatusRequest;
             mGSExtLibIF.SendProfileSettingRequest += SendProfileSettingRequest;
-            mCasionLibIF.OnSendProfileSettingResults += OnSendProfileSettingResults;
+            mDordarionLibIF.OnSendProfileSettingResults += OnSendProfileSettingResults;
             mGSExtLibIF.SendUnitSettingRequest += SendUnitSettingRequest;
-            mCasionLibIF.OnSendUnitSettingResults += OnSendUnitSettingResults;
+            mDordarionLibIF.OnSendUnitSettingResults += OnSendUnitSettingResults;
             mGSExtLibIF.ClearLocationPointRequest += ClearLocationPointRequest;
 
             mBLEManager.OnConnectionStateUpdated += OnConnectionStateUpdated;
@@ -109,14 +109,14 @@ namespace ObvaLix
 
             // Only successful exercise and altitude reads are forwarded, and other data kinds are
             // ignored.
-            if (args.WatchData == CASIO_Lib.Native.WatchData.GetExerciseQW5594)
+            if (args.WatchData == DORDARIO_Lib.Native.WatchData.GetExerciseQW5594)
             {
                 if (args.Success)
                 {
                     OnExerciseData5594(new WatchDataForExerciseQW5594(args.Value), connectingWatch);
                 }
             }
-            else if (args.WatchData == CASIO_Lib.Native.WatchData.GetAltitude)
+            else if (args.WatchData == DORDARIO_Lib.Native.WatchData.GetAltitude)
             {
                 if (args.Success)
                 {
@@ -434,7 +434,7 @@ namespace ObvaLix
             }
 
             SyvoVik.MudMaster.Native.ProfileSetting data = args.Setting;
-            CASIO_Lib.Native.ProfileSetting profileSetting = new CASIO_Lib.Native.ProfileSetting();
+            DORDARIO_Lib.Native.ProfileSetting profileSetting = new DORDARIO_Lib.Native.ProfileSetting();
             profileSetting.GoalStep = data.GoalStep;
             profileSetting.Height = (int)data.Height;
             profileSetting.Weight = (int)data.Weight;
@@ -443,7 +443,7 @@ namespace ObvaLix
             // result.
             AddCallbackToken(TokenForSendingProfileSetting, connectingWatch.Identifier);
 
-            mCasionLibIF.SendProfileSetting(profileSetting, connectingWatch.Identifier);
+            mDordarionLibIF.SendProfileSetting(profileSetting, connectingWatch.Identifier);
         }
 
         private void OnSendProfileSettingResults(object sender, OnSendProfileSettingResultsEventArgs args)
@@ -474,7 +474,7 @@ namespace ObvaLix
             }
 
             SyvoVik.MudMaster.Native.UnitSetting data = args.Setting;
-            CASIO_Lib.Native.UnitSetting unitSetting = new CASIO_Lib.Native.UnitSetting();
+            DORDARIO_Lib.Native.UnitSetting unitSetting = new DORDARIO_Lib.Native.UnitSetting();
 
             int distance = 0;
             // The watch takes 1 for miles and 0 for any other distance unit, including values not
@@ -524,7 +524,7 @@ namespace ObvaLix
             // result.
             AddCallbackToken(TokenForSendingUnitSetting, connectingWatch.Identifier);
 
-            mCasionLibIF.SendUnitSetting(unitSetting, connectingWatch.Identifier);
+            mDordarionLibIF.SendUnitSetting(unitSetting, connectingWatch.Identifier);
         }
 
         private void OnSendUnitSettingResults(object sender, OnSendUnitSettingResultsEventArgs args)

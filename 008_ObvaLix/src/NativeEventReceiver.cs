@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 // NOTICE
 // クラス名とメソッド名は、Androidのアプリ側で参照されているので必要があれば変更するではなくアプリ側に連絡を取るようにしてください。

@@ -1,12 +1,12 @@
 using System;
 
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Multi;
 using ObvaLix.Resx;
-using static CASIO_Lib.WatchUtils;
+using static DORDARIO_Lib.WatchUtils;
 
-using static CASIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 
 namespace ObvaLix
 {
@@ -15,7 +15,7 @@ namespace ObvaLix
     /// </summary>
     internal sealed class AnimConnectGuideViewQXGY8 : AnimConnectGuideView
     {
-        BraroVex.CasioImage mConnectImage;
+        BraroVex.DordarioImage mConnectImage;
         BoxView mLineView;
 
         public
@@ -27,7 +27,7 @@ namespace ObvaLix
         protected override void
         Initialize()
         {
-            mConnectImage = new BraroVex.CasioImage
+            mConnectImage = new BraroVex.DordarioImage
             {
                 Source = ImageSource.FromFile("cmn_st_figure_attention_connect"),
                 Opacity = 0

@@ -1,21 +1,21 @@
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
-	internal class OpenWebSiteButton : CasioCompoundControl
+	internal class OpenWebSiteButton : DordarioCompoundControl
 	{
 		internal string CaptionAutomationId
 		{
 			set => mLabel.AutomationId = value;
 		}
 
-		private static readonly string FONT_DESIGN = CasioLabel.HELVETICA_NEUE_REGULAR;
+		private static readonly string FONT_DESIGN = DordarioLabel.HELVETICA_NEUE_REGULAR;
 
-		private CasioShapeView mBoxFrame;
-		private CasioLabel mLabel;
-		private CasioImage mImage;
+		private DordarioShapeView mBoxFrame;
+		private DordarioLabel mLabel;
+		private DordarioImage mImage;
 
 		internal string Module { get; set; }
 		internal WatchConstants.WatchModel Model { get; set; }
@@ -48,9 +48,9 @@ namespace ObvaLix
 
 		public OpenWebSiteButton()
 		{
-			mBoxFrame = new CasioShapeView
+			mBoxFrame = new DordarioShapeView
 			{
-				Shape = CasioShapeView.ShapeType.Rectangle,
+				Shape = DordarioShapeView.ShapeType.Rectangle,
 				BorderWidth = 0.5,
 				Color = Color.FromHex("#E30B20"),
 			};
@@ -58,14 +58,14 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutFlags(mBoxFrame, AbsoluteLayoutFlags.SizeProportional);
 			AbsoluteLayout.SetLayoutBounds(mBoxFrame, new Rectangle(0, 0, 1, 1));
 
-			mLabel = new CasioLabel
+			mLabel = new DordarioLabel
 			{
 				VerticalOptions = LayoutOptions.Center,
 				DesignFont = FONT_DESIGN,
 				FontSize = 11,
 				Text = Resx.AppResources.guide_see_detailed_guide
 			};
-			mImage = new CasioImage
+			mImage = new DordarioImage
 			{
 				VerticalOptions = LayoutOptions.Center,
 				WidthRequest = 6,
@@ -95,7 +95,7 @@ namespace ObvaLix
 			IBraroVex uikit = Application.Current as IBraroVex;
 			if (uikit != null)
 			{
-				ICasioTheme theme = uikit.GetTheme();
+				IDordarioTheme theme = uikit.GetTheme();
 			}
 		}
 

@@ -7,7 +7,7 @@ namespace ObvaLix
 	/// Agree button with three looks: Disabled, Ready (dimmed label on the disabled background) and
 	/// Enabled.
 	/// </summary>
-	class PrivacyAgreeButton : CasioCompoundControl
+	class PrivacyAgreeButton : DordarioCompoundControl
 	{
 		internal string Text
 		{
@@ -61,13 +61,13 @@ namespace ObvaLix
 		readonly Color mEnabledText;
 		readonly Color mDisabledText;
 
-		CasioLabel mLabel;
+		DordarioLabel mLabel;
 
 		State mState;
 
 		public PrivacyAgreeButton()
 		{
-			mLabel = new CasioLabel()
+			mLabel = new DordarioLabel()
 			{
 				HorizontalTextAlignment = TextAlignment.Center,
 				VerticalTextAlignment = TextAlignment.Center,
@@ -84,7 +84,7 @@ namespace ObvaLix
 			IBraroVex braroVex = Application.Current as IBraroVex;
 			if(braroVex != null)
 			{
-				ICasioTheme theme = braroVex.GetTheme();
+				IDordarioTheme theme = braroVex.GetTheme();
 				mEnabledBackground = theme.GetBackgroundColor(AppTheme.COLOR_PRIVACY_ABLED);
 				mDisabledBackground = theme.GetBackgroundColor(AppTheme.COLOR_PRIVACY_DISABLED);
 				mEnabledText = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH);

@@ -4,7 +4,7 @@ using System.Globalization;
 
 using AdobeAnalytics;
 using SyvoVik.Common;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 using Xamarin.Forms;
 
@@ -16,7 +16,7 @@ namespace ObvaLix
     /// Privacy notice page: the user must scroll the notice before the checkboxes and the agree
     /// button become usable.
     /// </summary>
-    public class PrivacyNoticeAgreementPage : GshockAppPage
+    public class PrivacyNoticeAgreementPage : GarrezoAppPage
     {
         /// <summary>
         /// 同意完了を通知するデリゲート型
@@ -37,11 +37,11 @@ namespace ObvaLix
 
         bool mandatoryEditable;
 
-        CasioWebView mWebView;
-        CasioSeparator mWebViewSeparator;
-        CasioCheckbox mAgreeAllCheckbox;
-        CasioSeparator mAgreeAllSeparator;
-        List<CasioCheckbox> mOptionalCheckboxes = new List<CasioCheckbox>();
+        DordarioWebView mWebView;
+        DordarioSeparator mWebViewSeparator;
+        DordarioCheckbox mAgreeAllCheckbox;
+        DordarioSeparator mAgreeAllSeparator;
+        List<DordarioCheckbox> mOptionalCheckboxes = new List<DordarioCheckbox>();
         PrivacyAgreeButton mOkButton;
         View mOkButtonCover;
         TapGestureRecognizer mTapRecognizer;
@@ -59,9 +59,9 @@ namespace ObvaLix
             IsMandatoryEditable = isMandatoryEditable;
             PrivacySetting privact = AppModel.PrivacySetting;
             AppSettings appSetting = AppSettings.Instance;
-            CasioTheme theme = (CasioTheme)App.Model.AppTheme();
+            DordarioTheme theme = (DordarioTheme)App.Model.AppTheme();
 
-            mWebView = new CasioWebView()
+            mWebView = new DordarioWebView()
             {
                 AutomationId = "ATWebView_Notice",
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
@@ -73,7 +73,7 @@ namespace ObvaLix
             mWebView.Scrolled += MWebView_Scrolled;
             mWebView.Navigating += MWebView_Navigating;
 
-            mWebViewSeparator = new CasioSeparator()
+            mWebViewSeparator = new DordarioSeparator()
             {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_PRIVACY_NOTICE_BASE_BORDER)
             };
@@ -81,7 +81,7 @@ namespace ObvaLix
             // Agree-all starts ticked only when both stored optional consents are true.
             bool isOptionalChecked = appSetting.IsOptionPermitExtra && appSetting.IsOptionPermitMarketing;
 
-            mAgreeAllCheckbox = new CasioCheckbox()
+            mAgreeAllCheckbox = new DordarioCheckbox()
             {
                 CheckedImageSource = "cmn_gdpr_check",
                 UncheckedImageSource = "cmn_gdpr_checkbox",
@@ -98,9 +98,9 @@ namespace ObvaLix
                 }
             };
             mAgreeAllCheckbox.Tapped += MAgreeAllCheckbox_Tapped;
-            mAgreeAllSeparator = new CasioSeparator()
+            mAgreeAllSeparator = new DordarioSeparator()
             {
-                BackgroundColor = theme.GetBackgroundColor(CasioSeparator.ThemeKey)
+                BackgroundColor = theme.GetBackgroundColor(DordarioSeparator.ThemeKey)
             };
 
             // The order of texts and checkeds matters: index 0 is the data-use consent and index 1
@@ -116,7 +116,7 @@ namespace ObvaLix
 
             for(int i = 0; i < texts.Length; i++)
             {
-                var checkbox = new CasioCheckbox
+                var checkbox = new DordarioCheckbox
                 {
                     CheckedImageSource = "cmn_gdpr_check",
                     UncheckedImageSource = "cmn_gdpr_checkbox",

@@ -11,19 +11,19 @@ namespace ObvaLix
     /// Terms-of-use screen: the agree button stays covered until the text has been scrolled, the
     /// cover has been tapped five times and confirmed, or the Android scroll check fires.
     /// </summary>
-    public class PrivacyPolicyPage : GshockAppPage
+    public class PrivacyPolicyPage : GarrezoAppPage
     {
 
         /// <summary>
         /// Full-size tappable area whose label fills the whole button; the label starts empty and
         /// only gets its text once the cover is removed.
         /// </summary>
-        private class AgreeButton : CasioCompoundControl
+        private class AgreeButton : DordarioCompoundControl
         {
 
-            private ICasioTheme mTheme;
+            private IDordarioTheme mTheme;
 
-            private CasioLabel mLabel;
+            private DordarioLabel mLabel;
 
             public string Text
             {
@@ -33,13 +33,13 @@ namespace ObvaLix
                 }
             }
 
-            public AgreeButton(ICasioTheme theme)
+            public AgreeButton(IDordarioTheme theme)
             {
                 mTheme = theme;
 
                 BackgroundColor = mTheme.GetBackgroundColor(AppTheme.COLOR_PRIVACY_ABLED);
 
-                mLabel = new CasioLabel()
+                mLabel = new DordarioLabel()
                 {
                     HorizontalTextAlignment = TextAlignment.Center,
                     VerticalTextAlignment = TextAlignment.Center,
@@ -95,9 +95,9 @@ namespace ObvaLix
         /// </summary>
         private int mTapCount = 0;
         private RelativeLayout mLayout;
-        private CasioImage bgImage;
+        private DordarioImage bgImage;
         private AgreeButton mBtnOK;
-        private CasioLabel mButtonCoverLabel;
+        private DordarioLabel mButtonCoverLabel;
         private BoxView mButtonCover;
         private TapGestureRecognizer mTapRecognizer;
         private readonly int FONTSIZE = 16;
@@ -161,33 +161,33 @@ namespace ObvaLix
 
         private RelativeLayout PrivacyPolicyView()
         {
-            ICasioTheme casioTheme = App.Model.AppTheme();
+            IDordarioTheme casioTheme = App.Model.AppTheme();
             IDependencyUtils dependencyUtils = DependencyService.Get<IDependencyUtils>();
 
-            bgImage = new CasioImage()
+            bgImage = new DordarioImage()
             {
                 Aspect = Aspect.Fill,
                 Source = "cmn_background"
             };
 
-            CasioLabel headerLabel = new CasioLabel()
+            DordarioLabel headerLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Title",
                 Text = AppResources.terms_of_use,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Center,
-                DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6,
+                DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6,
                 FontSize = FONTSIZE,
                 Margin = new Thickness(42, 0, 42, 0),
-                Ellipsize = CasioLabel.CasioLabelTruncate.Tail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
             };
 
-            CasioSeparator separator1 = new CasioSeparator();
+            DordarioSeparator separator1 = new DordarioSeparator();
 
             string language = CultureInfo.CurrentUICulture.Name;
             string eulaHtml = dependencyUtils.GetEulaHtml(language);
 
-            CasioWebView eulaTextView = new CasioWebView()
+            DordarioWebView eulaTextView = new DordarioWebView()
             {
                 AutomationId = "ATWebView_Content",
                 BackgroundColor = Color.Transparent,
@@ -228,7 +228,7 @@ namespace ObvaLix
                 Navigation.Push(page, true);
             };
 
-            mButtonCoverLabel = new CasioLabel()
+            mButtonCoverLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_ReadAll",
                 VerticalTextAlignment = TextAlignment.Center,

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using SyvoVik.Rangeman;
 using SyvoVik.Rangeman.Native;
 using ObvaLix.Resx;
@@ -25,9 +25,9 @@ namespace ObvaLix
         //--------------------
         //singleton pattern
         public static RangemanIFController Instance { get; } = new RangemanIFController();
-        private CASIO_Lib.RangemanIF mCasionLibIF = CASIO_Lib.RangemanIF.Instance;
+        private DORDARIO_Lib.RangemanIF mDordarionLibIF = DORDARIO_Lib.RangemanIF.Instance;
         private SyvoVik.Rangeman.Rangeman mGSExtLibIF = SyvoVik.Rangeman.Rangeman.Instance;
-        private CASIO_Lib.BLEManager mBLEManager = CASIO_Lib.BLEManager.Instance;
+        private DORDARIO_Lib.BLEManager mBLEManager = DORDARIO_Lib.BLEManager.Instance;
 
         /// <summary>
         /// Holds operations waiting for a watch result. Token 1 is a route send, 2 is a route clear
@@ -51,22 +51,22 @@ namespace ObvaLix
             // it. The controller is a singleton, so these subscriptions last for the whole
             // process.
             mGSExtLibIF.SendTideDataRequest += SendTideDataRequest;
-            mCasionLibIF.OnTideDataResults += OnTideDataResults;
+            mDordarionLibIF.OnTideDataResults += OnTideDataResults;
 
             mGSExtLibIF.SendRouteDataRequest += SendRouteDataRequest;
-            mCasionLibIF.OnRouteDataResults += OnRouteDataResults;
-            mCasionLibIF.OnWatchDataTransmitProgressUpdated += OnWatchDataTransmitProgressUpdated;
+            mDordarionLibIF.OnRouteDataResults += OnRouteDataResults;
+            mDordarionLibIF.OnWatchDataTransmitProgressUpdated += OnWatchDataTransmitProgressUpdated;
 
             mGSExtLibIF.ClearRouteDataRequest += ClearRouteDataRequest;
-            mCasionLibIF.OnRouteClearResults += OnRouteClearResults;
+            mDordarionLibIF.OnRouteClearResults += OnRouteClearResults;
 
             mGSExtLibIF.CancelRouteDataRequest += CancelRouteDataRequest;
-            mCasionLibIF.OnRouteCancelResults += OnRouteCancelResults;
+            mDordarionLibIF.OnRouteCancelResults += OnRouteCancelResults;
 
-            mCasionLibIF.OnLogHeaderReceived += OnLogHeaderReceived;
+            mDordarionLibIF.OnLogHeaderReceived += OnLogHeaderReceived;
 
             mGSExtLibIF.GetLogDataRequest += GetLogDataRequest;
-            mCasionLibIF.OnLogAndPointMemoryReceived += OnLogAndPointMemoryReceived;
+            mDordarionLibIF.OnLogAndPointMemoryReceived += OnLogAndPointMemoryReceived;
 
             mGSExtLibIF.GetTideAppDateRequest += GetTideAppDateRequest;
             mGSExtLibIF.GetSettingDataRequest += GetSettingDataRequest;
@@ -97,7 +97,7 @@ namespace ObvaLix
                 return;
             }
 
-            var tideData = new CASIO_Lib.Native.TideData();
+            var tideData = new DORDARIO_Lib.Native.TideData();
             tideData.CityName = args.TideData.CityName;
             tideData.HarborListNo = args.TideData.HarborListNo;
             tideData.HarborId = args.TideData.HarborId;
@@ -116,11 +116,11 @@ namespace ObvaLix
             // Library calls are made on the main thread. Requests may arrive from other threads.
             Device.BeginInvokeOnMainThread(() =>
             {
-                mCasionLibIF.SendTideData(tideData);
+                mDordarionLibIF.SendTideData(tideData);
             });
         }
 
-        private void OnTideDataResults(object sender, CASIO_Lib.Native.OnTideDataResultsEventArgs args)
+        private void OnTideDataResults(object sender, DORDARIO_Lib.Native.OnTideDataResultsEventArgs args)
         {
             Log.Debug("", "RangemanIFController#OnTideDataResults");
             SendAppDateIfNeeded();
@@ -139,7 +139,7 @@ namespace ObvaLix
 
             // In this running mode no watch is contacted. Success is reported after a 2-second
             // delay, on the main thread like real results.
-            if (CASIO_Lib.Library.Instance.RunningMode == RunningMode.HawaiiQaMode)
+            if (DORDARIO_Lib.Library.Instance.RunningMode == RunningMode.HawaiiQaMode)
             {
                 Task.Run(async () =>
                 {
@@ -161,7 +161,7 @@ namespace ObvaLix
                 return;
             }
 
-            var routeData = new CASIO_Lib.Native.RouteData();
+            var routeData = new DORDARIO_Lib.Native.RouteData();
             // The module uses booleans for these flags, but the library expects the numeric enum
             // values.
             routeData.StartPointFlag = (args.RouteData.StartPointFlag) ? (int)StartPointFlagEnum.StartPoint : (int)StartPointFlagEnum.NotStartPoint;
@@ -185,11 +185,11 @@ namespace ObvaLix
                 // The token is registered before the send starts. This way a disconnect during the
                 // transfer still produces a failure result.
                 AddCallbackToken(1, watch.Identifier);
-                mCasionLibIF.SendRouteData(routeData);
+                mDordarionLibIF.SendRouteData(routeData);
             });
         }
 
-        private void OnRouteDataResults(object sender, CASIO_Lib.Native.OnRouteDataResultsEventArgs args)
+        private void OnRouteDataResults(object sender, DORDARIO_Lib.Native.OnRouteDataResultsEventArgs args)
         {
             Log.Debug("", "RangemanIFController#OnRouteDataResults");
             // The result has arrived, so a later disconnect must not report this send a second
@@ -206,12 +206,12 @@ namespace ObvaLix
             mGSExtLibIF.OnSendRouteDataResults(result, 1.0f, args.Watch.Identifier);
         }
 
-        private void OnWatchDataTransmitProgressUpdated(object sender, CASIO_Lib.Native.OnWatchDataTransmitProgressUpdatedEventArgs args)
+        private void OnWatchDataTransmitProgressUpdated(object sender, DORDARIO_Lib.Native.OnWatchDataTransmitProgressUpdatedEventArgs args)
         {
             Log.Debug("", "RangemanIFController#OnWatchDataTransmitProgressUpdated");
 
             // This event is shared by all data transfers; only route progress is forwarded.
-            if (args.WatchData == CASIO_Lib.Native.WatchData.Route)
+            if (args.WatchData == DORDARIO_Lib.Native.WatchData.Route)
             {
                 // The library reports progress as a percentage from 0 to 100. The module expects a
                 // fraction from 0.0 to 1.0, so 45 becomes 0.45.
@@ -240,11 +240,11 @@ namespace ObvaLix
                 // The token is registered so that a disconnect before the cancel result arrives
                 // still reports the send as cancelled.
                 AddCallbackToken(3, watch.Identifier); //Since sending route was cancel even if it had interruptted
-                mCasionLibIF.CancelRouteData();
+                mDordarionLibIF.CancelRouteData();
             });
         }
 
-        private void OnRouteCancelResults(object sender, CASIO_Lib.Native.OnRouteCancelResultsEventArgs args)
+        private void OnRouteCancelResults(object sender, DORDARIO_Lib.Native.OnRouteCancelResultsEventArgs args)
         {
             Log.Debug("", "RangemanIFController#OnRouteCancelResults");
             RemoveCallbackToken(3);
@@ -269,11 +269,11 @@ namespace ObvaLix
             Device.BeginInvokeOnMainThread(() =>
             {
                 AddCallbackToken(2, watch.Identifier);
-                mCasionLibIF.ClearRouteData();
+                mDordarionLibIF.ClearRouteData();
             });
         }
 
-        private void OnRouteClearResults(object sender, CASIO_Lib.Native.OnRouteClearResultsEventArgs args)
+        private void OnRouteClearResults(object sender, DORDARIO_Lib.Native.OnRouteClearResultsEventArgs args)
         {
             Log.Debug("", "RangemanIFController#OnRouteClearResults");
             RemoveCallbackToken(2);
@@ -299,17 +299,17 @@ namespace ObvaLix
 
             Device.BeginInvokeOnMainThread(() =>
             {
-                mCasionLibIF.GetLogData(dateList);
+                mDordarionLibIF.GetLogData(dateList);
             });
         }
 
-        private void OnLogHeaderReceived(object sender, CASIO_Lib.Native.OnLogHeaderReceivedEventArgs args)
+        private void OnLogHeaderReceived(object sender, DORDARIO_Lib.Native.OnLogHeaderReceivedEventArgs args)
         {
             Log.Debug("", "RangemanIFController#OnLogHeaderReceived");
             SendAppDateIfNeeded();
 
             var logHeader = new List<LogGroupHeader>();
-            foreach (CASIO_Lib.Native.LogHeaderInfo info in args.LogHeaderInfoList)
+            foreach (DORDARIO_Lib.Native.LogHeaderInfo info in args.LogHeaderInfoList)
             {
                 var header = new LogGroupHeader();
                 // Every header received is marked enabled; the library gives no per-header flag
@@ -323,13 +323,13 @@ namespace ObvaLix
             mGSExtLibIF.OnLogGroupHeaderDataResults(true, logHeader, args.Watch.Identifier);
         }
 
-        private void OnLogAndPointMemoryReceived(object sender, CASIO_Lib.Native.OnLogAndPointMemoryReceivedEventArgs args)
+        private void OnLogAndPointMemoryReceived(object sender, DORDARIO_Lib.Native.OnLogAndPointMemoryReceivedEventArgs args)
         {
             Log.Debug("", "RangemanIFController#OnLogAndPointMemoryReceived");
             SendAppDateIfNeeded();
 
             var logDataList = new List<LogData>();
-            foreach (CASIO_Lib.Native.LogData d in args.logDataList)
+            foreach (DORDARIO_Lib.Native.LogData d in args.logDataList)
             {
                 var log = new LogData();
                 log.LogHeaderDate = d.LogHeaderDate;
@@ -344,7 +344,7 @@ namespace ObvaLix
             }
 
             var pointMemoryDataList = new List<PointMemoryData>();
-            foreach (CASIO_Lib.Native.PointMemoryData d in args.pointMemoryDataList)
+            foreach (DORDARIO_Lib.Native.PointMemoryData d in args.pointMemoryDataList)
             {
                 var log = new PointMemoryData();
                 log.Date = d.Date;
@@ -388,7 +388,7 @@ namespace ObvaLix
             {
                 // The tide app date comes from the given coordinates, not from the connected
                 // watch, so no watch is required.
-                var tzLibInfo = mCasionLibIF.GetTideAppDate(args.Latitude, args.Longitude);
+                var tzLibInfo = mDordarionLibIF.GetTideAppDate(args.Latitude, args.Longitude);
                 SendAppDateIfNeeded();
                 mGSExtLibIF.OnTideAppDateResults(tzLibInfo.UTCTime, tzLibInfo.TimeZone, tzLibInfo.DstDiff, tzLibInfo.DstRule, tzLibInfo.Dst, tzLibInfo.Begin, tzLibInfo.End);
             });
@@ -470,7 +470,7 @@ namespace ObvaLix
 
             // In this running mode the status is always Connected and the library is never
             // queried.
-            if (CASIO_Lib.Library.Instance.RunningMode == RunningMode.AdobeQaMode)
+            if (DORDARIO_Lib.Library.Instance.RunningMode == RunningMode.AdobeQaMode)
             {
                 string watchIdentifier1 = args.WatchIdentifier;
                 if (watchIdentifier1 == null)
@@ -484,22 +484,22 @@ namespace ObvaLix
             string watchIdentifier2 = args.WatchIdentifier;
             // In this running mode the real identifier is ignored, so the status of the
             // placeholder watch is queried instead.
-            if (CASIO_Lib.Library.Instance.RunningMode == RunningMode.HawaiiQaMode || watchIdentifier2 == null)
+            if (DORDARIO_Lib.Library.Instance.RunningMode == RunningMode.HawaiiQaMode || watchIdentifier2 == null)
             {
                 watchIdentifier2 = "virtual_watch_identifier";
             }
 
             Device.BeginInvokeOnMainThread(() =>
             {
-                CASIO_Lib.Native.ConnectionState connectionState = mCasionLibIF.GetWatchStatus(watchIdentifier2);
+                DORDARIO_Lib.Native.ConnectionState connectionState = mDordarionLibIF.GetWatchStatus(watchIdentifier2);
                 // Any state other than Connected or Connecting is reported as Disconnected.
                 ConnectionStatus status = ConnectionStatus.Disconnected;
 
-                if (connectionState == CASIO_Lib.Native.ConnectionState.Connected)
+                if (connectionState == DORDARIO_Lib.Native.ConnectionState.Connected)
                 {
                     status = ConnectionStatus.Connected;
                 }
-                else if (connectionState == CASIO_Lib.Native.ConnectionState.Connecting)
+                else if (connectionState == DORDARIO_Lib.Native.ConnectionState.Connecting)
                 {
                     status = ConnectionStatus.Connecting;
                 }
@@ -512,14 +512,14 @@ namespace ObvaLix
         // Event handler for disconnected
         //
 
-        private void OnConnectionStateUpdated(object sender, CASIO_Lib.Native.ConnectionStateUpdateEventArgs e)
+        private void OnConnectionStateUpdated(object sender, DORDARIO_Lib.Native.ConnectionStateUpdateEventArgs e)
         {
             // The app date is refreshed on every connection change, before the pending operations
             // are failed.
             SendAppDateIfNeeded();
             // Only a full disconnect fails the pending operations; intermediate states leave them
             // waiting.
-            if (e.ConnectionState == CASIO_Lib.Native.ConnectionState.Unconnected)
+            if (e.ConnectionState == DORDARIO_Lib.Native.ConnectionState.Unconnected)
             {
                 doDisconnectCallbacks();
             }
@@ -536,7 +536,7 @@ namespace ObvaLix
             // The watch's home-time info is preferred only while a link exists. After a
             // disconnect, ConnectingWatch may still be set, so the connection state is checked as
             // well.
-            if (watch != null && mBLEManager.ConnectionState != CASIO_Lib.Native.ConnectionState.Unconnected && watch.HTCityTimeInfo != null)
+            if (watch != null && mBLEManager.ConnectionState != DORDARIO_Lib.Native.ConnectionState.Unconnected && watch.HTCityTimeInfo != null)
             {
                 timeInfo = watch.HTCityTimeInfo;
             }

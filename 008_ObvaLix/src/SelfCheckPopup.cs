@@ -5,14 +5,14 @@ using Xamarin.Forms;
 using ObvaLix.Resx;
 namespace ObvaLix
 {
-	public class SelfCheckPopup : CasioPopupBase
+	public class SelfCheckPopup : DordarioPopupBase
 	{
 		double mWidth;
 		double mHeight;
 		AbsoluteLayout mLayout;
-		CasioCheckbox mCheckbox;
-		public CasioLabel LabelTitle { get; set; }
-		public CasioLabel LabelDescription { get; set; }
+		DordarioCheckbox mCheckbox;
+		public DordarioLabel LabelTitle { get; set; }
+		public DordarioLabel LabelDescription { get; set; }
 		protected string mTitleText;
 		protected string mDescriptionText;
 		/// <summary>
@@ -107,13 +107,13 @@ namespace ObvaLix
 			var Theme = App.Model.AppTheme();
 
 			var dependency = DependencyService.Get<IDependencyUtils>();
-			CasioShapeView shapeView = new CasioShapeView()
+			DordarioShapeView shapeView = new DordarioShapeView()
 			{
 				BackgroundColor = Color.FromRgb(51, 51, 51),
 				BorderWidth = 0.0,
 				Corner = new bool[] { true, true, true, true },
 				CornerRadius = 4.0f,
-				Shape = CasioShapeView.ShapeType.POLYGON,
+				Shape = DordarioShapeView.ShapeType.POLYGON,
 			};
 			aPanel.Children.Add(shapeView);
 
@@ -124,12 +124,12 @@ namespace ObvaLix
 
 
 			// Title
-			double width = dependency.GetMeasureText(mTitleText, CasioLabel.HELVETICA_NEUE_BOLD, 14.0);
-			LabelTitle = new CasioLabel()
+			double width = dependency.GetMeasureText(mTitleText, DordarioLabel.HELVETICA_NEUE_BOLD, 14.0);
+			LabelTitle = new DordarioLabel()
 			{
                 AutomationId="ATLabel_Title",
 				Text = mTitleText,
-				DesignFont = CasioLabel.HELVETICA_NEUE_BOLD,
+				DesignFont = DordarioLabel.HELVETICA_NEUE_BOLD,
 				FontSize = 14.0,
 				HorizontalOptions = LayoutOptions.Center,
 				TextColor= Color.FromRgb(255, 255, 255)
@@ -145,7 +145,7 @@ namespace ObvaLix
 
 
 			// Description
-			LabelDescription = new CasioLabel()
+			LabelDescription = new DordarioLabel()
 			{
                 AutomationId="ATLabel_Description",
 				Margin = new Thickness(20, 0, 20, 0),
@@ -170,7 +170,7 @@ namespace ObvaLix
 
 
 			// CheckBox
-			mCheckbox = new CasioCheckbox
+			mCheckbox = new DordarioCheckbox
 			{
 				CheckedImageSource = "cmn_gdpr_check",
 				UncheckedImageSource = "cmn_gdpr_checkbox"
@@ -208,7 +208,7 @@ namespace ObvaLix
 			// row 20, 20 gap, 30 more, then the 50-high buttons. With a description 40 high:
 			// 60+40+20+20+30+50 = 220.
 			PopupHeight = 60 + labelYpos + 20 + 20 + 30 + btnHeight;
-			var btnCancel = new CasioButton()
+			var btnCancel = new DordarioButton()
 			{
                 AutomationId="ATButton_Cancel",
 				BackgroundColor = Color.FromRgb(85, 85, 85),
@@ -227,7 +227,7 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutBounds(btnCancel,
 				new Rectangle(0, 60 + labelYpos + 20 + 20 + 30, x, btnHeight));
 
-			var btnOk = new CasioButton()
+			var btnOk = new DordarioButton()
 			{
                 AutomationId="ATButton_OK",
 				BackgroundColor = Color.FromRgb(227, 11, 32),
@@ -250,7 +250,7 @@ namespace ObvaLix
 				new Rectangle(x, 60 + labelYpos + 20 + 20 + 30, x, btnHeight));
 
 			
-			CasioImage shapeLine = new CasioImage
+			DordarioImage shapeLine = new DordarioImage
 			{
                 AutomationId="ATLine",
 				BackgroundColor = Color.FromRgb(0, 0, 0),

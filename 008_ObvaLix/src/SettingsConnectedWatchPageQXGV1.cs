@@ -1,8 +1,8 @@
 namespace ObvaLix
 {
 	using System;
-	using CASIO_Lib;
-	using CASIO_Lib.WatchConstants;
+	using DORDARIO_Lib;
+	using DORDARIO_Lib.WatchConstants;
 	using BraroVex;
 	using ObvaLix.Resx;
 	using Xamarin.Forms;
@@ -15,22 +15,22 @@ namespace ObvaLix
 	internal class SettingsConnectedWatchPageQXGV1 : SettingsConnectedWatchPage
 	{
 		private readonly WatchModel mWatchModel = WatchModel.QXGV1;
-		private CasioSettingLineButton lineWatchShowSettings;
-		private CasioSettingLineButton lineOperationSound;
-		private CasioSettingLineButton lineConnectTime;
-		private CasioSettingLineButton lineSynchroTime;
-		private CasioSettingLineButton lineLight;
-		private CasioSettingLineButton linePowerSave;
-		private CasioSettingLineButton lineSummerTime;
+		private DordarioSettingLineButton lineWatchShowSettings;
+		private DordarioSettingLineButton lineOperationSound;
+		private DordarioSettingLineButton lineConnectTime;
+		private DordarioSettingLineButton lineSynchroTime;
+		private DordarioSettingLineButton lineLight;
+		private DordarioSettingLineButton linePowerSave;
+		private DordarioSettingLineButton lineSummerTime;
 
 		public SettingsConnectedWatchPageQXGV1(IWatch watch)
 			: base(watch)
 		{
 		}
 
-		protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+		protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
 		{
-			var titleLabelAPP = new CasioLabel
+			var titleLabelAPP = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Apprication",
 				Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -68,13 +68,13 @@ namespace ObvaLix
 				Style = SettingsStyle.SettingGroupStyle(aTheme),
 				Children =
 					{
-						new CasioSeparator(),
+						new DordarioSeparator(),
 						tutorialButton,
-						new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+						new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 						findMeButton,
-						new CasioSeparator(),
+						new DordarioSeparator(),
 						autoTimeButton,
-						new CasioSeparator(),
+						new DordarioSeparator(),
 				},
 			};
 
@@ -89,9 +89,9 @@ namespace ObvaLix
 			};
 		}
 
-		protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+		protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
 		{
-			var titleLabelWatch = new CasioLabel
+			var titleLabelWatch = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Watch",
 				Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -157,21 +157,21 @@ namespace ObvaLix
 				Style = SettingsStyle.SettingGroupStyle(aTheme),
 				Children =
 					{
-						new CasioSeparator(),
+						new DordarioSeparator(),
 						this.lineWatchShowSettings,
-						new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+						new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 						this.lineOperationSound,
-						new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+						new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 						this.lineConnectTime,
-						new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+						new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 						this.lineSynchroTime,
-						new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+						new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 						this.lineLight,
-						new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+						new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 						this.linePowerSave,
-						new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+						new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 						this.lineSummerTime,
-						new CasioSeparator(),
+						new DordarioSeparator(),
 					},
 			};
 

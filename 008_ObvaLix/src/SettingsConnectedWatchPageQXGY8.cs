@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -12,13 +12,13 @@ namespace ObvaLix
     /// </summary>
     internal class SettingsConnectedWatchPageQXGY8 : SettingsConnectedWatchPage
     {
-        CasioSettingLineButton lineSettingProfile;
-        CasioSettingLineButton lineWatchShowSettings;
-        CasioSettingLineButton lineOperationSound;
-        CasioSettingLineButton lineConnectTime;
-        CasioSettingLineButton lineSynchroTime;
-        CasioSettingLineButton lineLight;
-        CasioSettingLineButton lineSummerTime;
+        DordarioSettingLineButton lineSettingProfile;
+        DordarioSettingLineButton lineWatchShowSettings;
+        DordarioSettingLineButton lineOperationSound;
+        DordarioSettingLineButton lineConnectTime;
+        DordarioSettingLineButton lineSynchroTime;
+        DordarioSettingLineButton lineLight;
+        DordarioSettingLineButton lineSummerTime;
 
         /// <summary>
         /// Model this page is fixed to; nothing on the page depends on the connected watch to
@@ -30,19 +30,19 @@ namespace ObvaLix
         {
         }
 
-        protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            CasioLabel casioLabel = new CasioLabel();
+            DordarioLabel casioLabel = new DordarioLabel();
 
             casioLabel.AutomationId = "ATLabel_Apprication";
             casioLabel.Style = SettingsStyle.SettingGroupTitleStyle();
             casioLabel.TextColor = aTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE);
             casioLabel.Text = ObvaLix.Resx.AppResources.app;
 
-            CasioLabel titleLabel = casioLabel;
+            DordarioLabel titleLabel = casioLabel;
             // App rows stay enabled whatever the connection state, because ChangeButtonState only
             // touches the watch-group fields.
-            CasioSettingLineButton lineTutorial = SettingsConnectedWatchPage.CreateLineButton(ObvaLix.Resx.AppResources.tutorial, "WalkThrough");
+            DordarioSettingLineButton lineTutorial = SettingsConnectedWatchPage.CreateLineButton(ObvaLix.Resx.AppResources.tutorial, "WalkThrough");
             lineTutorial.Clicked += (object s, EventArgs e) =>
             {
                 // This flag is set before leaving for the walkthrough, map and profile screens,
@@ -51,7 +51,7 @@ namespace ObvaLix
                 ShowWalkThroughQXSA8(isFirstConnect:false, isFirstWalkThrough:true);
             };
 
-            CasioSettingLineButton lineActivityMapDisplaySettings = SettingsConnectedWatchPage.CreateLineButton(ObvaLix.Resx.AppResources.activity_map_display_settings, "SettingActivityMapDisplay");
+            DordarioSettingLineButton lineActivityMapDisplaySettings = SettingsConnectedWatchPage.CreateLineButton(ObvaLix.Resx.AppResources.activity_map_display_settings, "SettingActivityMapDisplay");
             lineActivityMapDisplaySettings.Clicked += (object s, EventArgs e) =>
             {
                 IDependencyUtils utils = DependencyService.Get<IDependencyUtils>();
@@ -59,14 +59,14 @@ namespace ObvaLix
                 utils.ShowDisplayMapSetting(aWatch.Identifier);
             };
 
-            CasioSettingLineButton linePhoneFinderSettings = SettingsConnectedWatchPage.CreateLineButton(ObvaLix.Resx.AppResources.phone_finder_settings, "FindMe");
+            DordarioSettingLineButton linePhoneFinderSettings = SettingsConnectedWatchPage.CreateLineButton(ObvaLix.Resx.AppResources.phone_finder_settings, "FindMe");
             linePhoneFinderSettings.Clicked += (s, a) =>
             {
                 SettingsPhoneFinderPage page = new SettingsPhoneFinderPage();
                 Navigation.Push(page, true);
             };
 
-            CasioSettingLineButton lineAutoTimeAdjustment = SettingsConnectedWatchPage.CreateLineButton(ObvaLix.Resx.AppResources.operating_check_of_auto_time_adjustment_function, "AutomaticTimeAdjustment");
+            DordarioSettingLineButton lineAutoTimeAdjustment = SettingsConnectedWatchPage.CreateLineButton(ObvaLix.Resx.AppResources.operating_check_of_auto_time_adjustment_function, "AutomaticTimeAdjustment");
             lineAutoTimeAdjustment.Clicked += (s, a) =>
             {
                 SettingsAutoTimeAdjustmentTimePage page = new SettingsAutoTimeAdjustmentTimePage();
@@ -78,25 +78,25 @@ namespace ObvaLix
             // Unstyled separators frame the top and bottom of the group, while styled line
             // separators go between rows; the phone finder and auto time adjustment rows are split
             // by an unstyled one instead.
-            groupLayout.Children.Add(new CasioSeparator());
+            groupLayout.Children.Add(new DordarioSeparator());
             groupLayout.Children.Add(lineTutorial);
             {
                 IList<View> views = groupLayout.Children;
-                CasioSeparator separator = new CasioSeparator();
+                DordarioSeparator separator = new DordarioSeparator();
                 separator.Style = SettingsStyle.SettingLineSeparatorStyle();
                 views.Add(separator);
             }
             groupLayout.Children.Add(lineActivityMapDisplaySettings);
             {
                 IList<View> views = groupLayout.Children;
-                CasioSeparator separator = new CasioSeparator();
+                DordarioSeparator separator = new DordarioSeparator();
                 separator.Style = SettingsStyle.SettingLineSeparatorStyle();
                 views.Add(separator);
             }
             groupLayout.Children.Add(linePhoneFinderSettings);
-            groupLayout.Children.Add(new CasioSeparator());
+            groupLayout.Children.Add(new DordarioSeparator());
             groupLayout.Children.Add(lineAutoTimeAdjustment);
-            groupLayout.Children.Add(new CasioSeparator());
+            groupLayout.Children.Add(new DordarioSeparator());
 
             StackLayout layout = new StackLayout
             {
@@ -109,9 +109,9 @@ namespace ObvaLix
             return layout;
         }
 
-        protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            CasioLabel casioLabel = new CasioLabel();
+            DordarioLabel casioLabel = new DordarioLabel();
 
             casioLabel.AutomationId = "ATLabel_Watch";
             casioLabel.Style = SettingsStyle.SettingGroupTitleStyle();
@@ -172,19 +172,19 @@ namespace ObvaLix
             groupLayout.Style = SettingsStyle.SettingGroupStyle(aTheme);
             // Rows and separators are added in display order; keep the styled separators between
             // rows and the unstyled ones at the edges when rows are inserted or removed.
-            groupLayout.Children.Add(new CasioSeparator());
+            groupLayout.Children.Add(new DordarioSeparator());
 
             groupLayout.Children.Add(lineSettingProfile);
             {
                 IList<View> views = groupLayout.Children;
-                CasioSeparator separator = new CasioSeparator();
+                DordarioSeparator separator = new DordarioSeparator();
                 separator.Style = SettingsStyle.SettingLineSeparatorStyle();
                 views.Add(separator);
             }
             groupLayout.Children.Add(lineWatchShowSettings);
             {
                 IList<View> views = groupLayout.Children;
-                CasioSeparator separator = new CasioSeparator();
+                DordarioSeparator separator = new DordarioSeparator();
                 separator.Style = SettingsStyle.SettingLineSeparatorStyle();
                 views.Add(separator);
             }
@@ -192,21 +192,21 @@ namespace ObvaLix
             groupLayout.Children.Add(lineOperationSound);
             {
                 IList<View> views = groupLayout.Children;
-                CasioSeparator separator = new CasioSeparator();
+                DordarioSeparator separator = new DordarioSeparator();
                 separator.Style = SettingsStyle.SettingLineSeparatorStyle();
                 views.Add(separator);
             }
             groupLayout.Children.Add(lineConnectTime);
             {
                 IList<View> views = groupLayout.Children;
-                CasioSeparator separator = new CasioSeparator();
+                DordarioSeparator separator = new DordarioSeparator();
                 separator.Style = SettingsStyle.SettingLineSeparatorStyle();
                 views.Add(separator);
             }
             groupLayout.Children.Add(lineSynchroTime);
             {
                 IList<View> views = groupLayout.Children;
-                CasioSeparator separator = new CasioSeparator();
+                DordarioSeparator separator = new DordarioSeparator();
                 separator.Style = SettingsStyle.SettingLineSeparatorStyle();
                 views.Add(separator);
             }
@@ -214,14 +214,14 @@ namespace ObvaLix
             groupLayout.Children.Add(lineLight);
             {
                 IList<View> views = groupLayout.Children;
-                CasioSeparator separator = new CasioSeparator();
+                DordarioSeparator separator = new DordarioSeparator();
                 separator.Style = SettingsStyle.SettingLineSeparatorStyle();
                 views.Add(separator);
             }
 
             groupLayout.Children.Add(lineSummerTime);
 
-            groupLayout.Children.Add(new CasioSeparator());
+            groupLayout.Children.Add(new DordarioSeparator());
 
             StackLayout layout = new StackLayout
             {

@@ -1,6 +1,6 @@
 using System;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using static ObvaLix.SettingsStyle;
 
@@ -9,21 +9,21 @@ namespace ObvaLix
 	internal class SettingsConnectedWatchPageQXMZ1 : SettingsConnectedWatchPage
 	{
 
-		private CasioSettingLineButton lineOperationSound;
-		private CasioSettingLineButton lineSynchroTime;
-		private CasioSettingLineButton lineTIDEGraph;
-		private CasioSettingLineButton lineAdjustHandset;
-		private CasioSettingLineButton lineSummerTime;
-		private readonly CASIO_Lib.BLEManager mBLEManager = CASIO_Lib.BLEManager.Instance;
+		private DordarioSettingLineButton lineOperationSound;
+		private DordarioSettingLineButton lineSynchroTime;
+		private DordarioSettingLineButton lineTIDEGraph;
+		private DordarioSettingLineButton lineAdjustHandset;
+		private DordarioSettingLineButton lineSummerTime;
+		private readonly DORDARIO_Lib.BLEManager mBLEManager = DORDARIO_Lib.BLEManager.Instance;
 
 		public SettingsConnectedWatchPageQXMZ1(IWatch watch) : base(watch) { }
 
 		/// <summary>
 		/// App options open local pages only and have no state tied to the connection.
 		/// </summary>
-		protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch watch)
+		protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch watch)
 		{
-			CasioLabel lblAppSettings = new CasioLabel
+			DordarioLabel lblAppSettings = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Apprication",
 				Style = SettingGroupTitleStyle(),
@@ -32,14 +32,14 @@ namespace ObvaLix
 				Text = Resx.AppResources.app
 			};
 
-			CasioSettingLineButton btnPhoneFinder = SettingsConnectedWatchPage.CreateLineButton(Resx.AppResources.phone_finder_settings, "FindMe");
+			DordarioSettingLineButton btnPhoneFinder = SettingsConnectedWatchPage.CreateLineButton(Resx.AppResources.phone_finder_settings, "FindMe");
 			btnPhoneFinder.Clicked += (s, a) =>
 			{
 				SettingsPhoneFinderPage page = new SettingsPhoneFinderPage();
 				Navigation.Push(page);
 			};
 
-			CasioSettingLineButton btnAutomaticTimeAdjustment = SettingsConnectedWatchPage.CreateLineButton(Resx.AppResources.operating_check_of_auto_time_adjustment_function, "AutomaticTimeAdjustment");
+			DordarioSettingLineButton btnAutomaticTimeAdjustment = SettingsConnectedWatchPage.CreateLineButton(Resx.AppResources.operating_check_of_auto_time_adjustment_function, "AutomaticTimeAdjustment");
 			btnAutomaticTimeAdjustment.Clicked += (s, a) =>
 			{
 				SettingsAutoTimeAdjustmentTimePage page = new SettingsAutoTimeAdjustmentTimePage();
@@ -51,11 +51,11 @@ namespace ObvaLix
 				Style = SettingGroupStyle(aTheme),
 				Children =
 				{
-					new CasioSeparator(),
+					new DordarioSeparator(),
 					btnPhoneFinder,
-					new CasioSeparator(),
+					new DordarioSeparator(),
 					btnAutomaticTimeAdjustment,
-					new CasioSeparator(),
+					new DordarioSeparator(),
 				},
 			};
 
@@ -72,9 +72,9 @@ namespace ObvaLix
 			return layout;
 		}
 
-		protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+		protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
 		{
-			CasioLabel lblWatchSettings = new CasioLabel
+			DordarioLabel lblWatchSettings = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Watch",
 				Style = SettingGroupTitleStyle(),
@@ -127,17 +127,17 @@ namespace ObvaLix
 				Style = SettingGroupStyle(aTheme),
 				Children =
 				{
-					new CasioSeparator(),
+					new DordarioSeparator(),
 					lineOperationSound,
-					new CasioSeparator{ Style = SettingLineSeparatorStyle() },
+					new DordarioSeparator{ Style = SettingLineSeparatorStyle() },
 					lineSynchroTime,
-					new CasioSeparator{ Style = SettingLineSeparatorStyle() },
+					new DordarioSeparator{ Style = SettingLineSeparatorStyle() },
 					lineTIDEGraph,
-					new CasioSeparator{ Style = SettingLineSeparatorStyle() },
+					new DordarioSeparator{ Style = SettingLineSeparatorStyle() },
 					lineAdjustHandset,
-					new CasioSeparator{ Style = SettingLineSeparatorStyle() },
+					new DordarioSeparator{ Style = SettingLineSeparatorStyle() },
 					lineSummerTime,
-					new CasioSeparator(),
+					new DordarioSeparator(),
 				},
 			};
 

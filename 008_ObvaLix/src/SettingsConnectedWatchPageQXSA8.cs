@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -14,14 +14,14 @@ namespace ObvaLix
         /// Kept as fields, unlike the app-group buttons, because ChangeButtonState toggles them
         /// after the layout is built.
         /// </summary>
-        CasioSettingLineButton lineSettingProfile;
-        CasioSettingLineButton lineWatchShowSettings;
-        CasioSettingLineButton lineOperationSound;
-        CasioSettingLineButton lineConnectTime;
-        CasioSettingLineButton lineSynchroTime;
-        CasioSettingLineButton lineLight;
-        CasioSettingLineButton lineAdjustHandset;
-        CasioSettingLineButton lineSummerTime;
+        DordarioSettingLineButton lineSettingProfile;
+        DordarioSettingLineButton lineWatchShowSettings;
+        DordarioSettingLineButton lineOperationSound;
+        DordarioSettingLineButton lineConnectTime;
+        DordarioSettingLineButton lineSynchroTime;
+        DordarioSettingLineButton lineLight;
+        DordarioSettingLineButton lineAdjustHandset;
+        DordarioSettingLineButton lineSummerTime;
 
         /// <summary>
         /// The model passed to AdjustHandsetPage.Create, so the home-position page is built for
@@ -31,9 +31,9 @@ namespace ObvaLix
 
         public SettingsConnectedWatchPageQXSA8(IWatch watch) : base(watch) { }
 
-        protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            CasioLabel appGroup = new CasioLabel
+            DordarioLabel appGroup = new DordarioLabel
             {
                 AutomationId = "ATLabel_Apprication",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -41,12 +41,12 @@ namespace ObvaLix
                 Text = ObvaLix.Resx.AppResources.app
             };
 
-            CasioSettingLineButton upgradeManualButton = CreateLineButton(ObvaLix.Resx.AppResources.tutorial, "WalkThrough");
+            DordarioSettingLineButton upgradeManualButton = CreateLineButton(ObvaLix.Resx.AppResources.tutorial, "WalkThrough");
             // The flag is set before the walkthrough is shown, so it is already in place when the
             // walkthrough page runs.
             upgradeManualButton.Clicked += (s, e) => { App.Model.IsShouldReturnHomeFromTF = true; ShowWalkThroughQXSA8(false, true); };
 
-            CasioSettingLineButton settingActivityMapDisplayButton = CreateLineButton(ObvaLix.Resx.AppResources.activity_map_display_settings, "SettingActivityMapDisplay");
+            DordarioSettingLineButton settingActivityMapDisplayButton = CreateLineButton(ObvaLix.Resx.AppResources.activity_map_display_settings, "SettingActivityMapDisplay");
             settingActivityMapDisplayButton.Clicked += (s, e) =>
             {
                 IDependencyUtils dependencyUtils = DependencyService.Get<IDependencyUtils>();
@@ -58,7 +58,7 @@ namespace ObvaLix
                 dependencyUtils.ShowDisplayMapSetting(aWatch.Identifier);
             };
 
-            CasioSettingLineButton findMeButton = CreateLineButton(ObvaLix.Resx.AppResources.phone_finder_settings, "FindMe");
+            DordarioSettingLineButton findMeButton = CreateLineButton(ObvaLix.Resx.AppResources.phone_finder_settings, "FindMe");
             findMeButton.Clicked += (s, a) =>
             {
                 // A new page is created on each click, so no state carries over between visits.
@@ -66,7 +66,7 @@ namespace ObvaLix
                 Navigation.Push(phoneFinderPage);
             };
 
-            CasioSettingLineButton autoTimeAdjustementButton = CreateLineButton(ObvaLix.Resx.AppResources.operating_check_of_auto_time_adjustment_function, "AutomaticTimeAdjustment");
+            DordarioSettingLineButton autoTimeAdjustementButton = CreateLineButton(ObvaLix.Resx.AppResources.operating_check_of_auto_time_adjustment_function, "AutomaticTimeAdjustment");
             autoTimeAdjustementButton.Clicked += (s, a) =>
             {
                 SettingsAutoTimeAdjustmentTimePage autoTimeAdjustmentTimePage = new SettingsAutoTimeAdjustmentTimePage();
@@ -80,24 +80,24 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     upgradeManualButton,
-                    new CasioSeparator
+                    new DordarioSeparator
                     {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     settingActivityMapDisplayButton,
-                    new CasioSeparator
+                    new DordarioSeparator
                     {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     findMeButton,
-                    new CasioSeparator
+                    new DordarioSeparator
                     {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     autoTimeAdjustementButton,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
 
@@ -108,10 +108,10 @@ namespace ObvaLix
             return layoutMain;
         }
 
-        protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
 
-            CasioLabel watchGroup = new CasioLabel
+            DordarioLabel watchGroup = new DordarioLabel
             {
                 AutomationId = "ATLabel_Watch",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -180,37 +180,37 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     lineSettingProfile,
-                    new CasioSeparator {
+                    new DordarioSeparator {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     lineWatchShowSettings,
-                    new CasioSeparator {
+                    new DordarioSeparator {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     lineOperationSound,
-                    new CasioSeparator {
+                    new DordarioSeparator {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     lineConnectTime,
-                    new CasioSeparator {
+                    new DordarioSeparator {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     lineSynchroTime,
-                    new CasioSeparator {
+                    new DordarioSeparator {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     lineLight,
-                    new CasioSeparator {
+                    new DordarioSeparator {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     lineAdjustHandset,
-                    new CasioSeparator {
+                    new DordarioSeparator {
                         Style = SettingsStyle.SettingLineSeparatorStyle()
                     },
                     lineSummerTime,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
 

@@ -1,6 +1,6 @@
 using System;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using Xamarin.Forms;
 using ObvaLix.Resx;
 
@@ -11,14 +11,14 @@ namespace ObvaLix
 	/// </summary>
 	class SettingsConnectedWatchPageQXSL9 : SettingsConnectedWatchPage
 	{
-		CasioSettingLineButton lineWatchShowSettings;
-		CasioSettingLineButton lineOperationSound;
-		CasioSettingLineButton lineConnectTime;
-		CasioSettingLineButton lineSynchroTime;
-		CasioSettingLineButton lineLight;
-		CasioSettingLineButton linePowerSave;
-		CasioSettingLineButton lineAdjustHandset;
-		CasioSettingLineButton lineSummerTime;
+		DordarioSettingLineButton lineWatchShowSettings;
+		DordarioSettingLineButton lineOperationSound;
+		DordarioSettingLineButton lineConnectTime;
+		DordarioSettingLineButton lineSynchroTime;
+		DordarioSettingLineButton lineLight;
+		DordarioSettingLineButton linePowerSave;
+		DordarioSettingLineButton lineAdjustHandset;
+		DordarioSettingLineButton lineSummerTime;
 
 		public SettingsConnectedWatchPageQXSL9(IWatch watch) : base(watch) { }
 
@@ -32,10 +32,10 @@ namespace ObvaLix
 		/// <param name="aWatch">
 		/// Connect Watch
 		/// </param>
-		protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+		protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
 		{
 			// Create each lines
-			var lineGroundTitle = new CasioLabel
+			var lineGroundTitle = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Apprication",
 				Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -72,11 +72,11 @@ namespace ObvaLix
 						Style = SettingsStyle.SettingGroupStyle(aTheme),
 						Children =
 						{
-							new CasioSeparator(),
+							new DordarioSeparator(),
 							lineFindMe,
-							new CasioSeparator(),
+							new DordarioSeparator(),
 							lineAutomaticTimeAdjustment,
-							new CasioSeparator(),
+							new DordarioSeparator(),
 						}
 					}
 				}
@@ -93,10 +93,10 @@ namespace ObvaLix
 		/// <param name="aWatch">
 		/// Connect watch
 		/// </param>
-		protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+		protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
 		{
 			// Create each lines
-			var lineGroundTitle = new CasioLabel
+			var lineGroundTitle = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Watch",
 				Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -156,7 +156,7 @@ namespace ObvaLix
 			lineAdjustHandset.Clicked += (s, a) =>
 			{
 				// Transition to the target view
-				var page = AdjustHandsetPage.Create(CASIO_Lib.WatchConstants.WatchModel.GWRB1000_1AJF);
+				var page = AdjustHandsetPage.Create(DORDARIO_Lib.WatchConstants.WatchModel.GWRB1000_1AJF);
 				Navigation.Push(page);
 			};
 
@@ -180,23 +180,23 @@ namespace ObvaLix
 						Style = SettingsStyle.SettingGroupStyle(aTheme),
 						Children =
 						{
-							new CasioSeparator(),
+							new DordarioSeparator(),
 							lineWatchShowSettings,
-							new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+							new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 							lineOperationSound,
-							new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+							new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 							lineConnectTime,
-							new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+							new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 							lineSynchroTime,
-							new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+							new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 							lineLight,
-							new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+							new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 							linePowerSave,
-							new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+							new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 							lineAdjustHandset,
-							new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+							new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
 							lineSummerTime,
-							new CasioSeparator(),
+							new DordarioSeparator(),
 						}
 					}
 				}

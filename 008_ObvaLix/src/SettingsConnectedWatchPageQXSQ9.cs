@@ -3,7 +3,7 @@ using System;
 using Xamarin.Forms;
 using BraroVex;
 using ObvaLix.Resx;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
@@ -19,12 +19,12 @@ namespace ObvaLix
         /// These fields are kept so that ChangeButtonState can switch the buttons on and off.
         /// CreateWatchGroupLayout must run before that method, or the fields are null.
         /// </summary>
-        CasioSettingLineButton lineOperationSound;
-        CasioSettingLineButton lineConnectTime;
-        CasioSettingLineButton lineSynchroTime;
-        CasioSettingLineButton lineLight;
-        CasioSettingLineButton lineAdjustHandset;
-        CasioSettingLineButton lineSummerTime;
+        DordarioSettingLineButton lineOperationSound;
+        DordarioSettingLineButton lineConnectTime;
+        DordarioSettingLineButton lineSynchroTime;
+        DordarioSettingLineButton lineLight;
+        DordarioSettingLineButton lineAdjustHandset;
+        DordarioSettingLineButton lineSummerTime;
 
         #endregion
 
@@ -37,9 +37,9 @@ namespace ObvaLix
         /// Create layout of Apprecation.
         /// </summary>
         /// <returns>The group1 layout.</returns>
-        protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            var anAppGroupStackLayoutText = new CasioLabel()
+            var anAppGroupStackLayoutText = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Apprication",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -105,15 +105,15 @@ namespace ObvaLix
             {
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
 				Children = {
-					new CasioSeparator(),
+					new DordarioSeparator(),
                     anAppGroupLineButtonFlightLog,
-					new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
+					new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
 					anAppGroupLineButtonUnit,
-					new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
+					new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
 					anAppGroupLineButtonPF,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     anAppGroupLineButtonAutoTimeAdjustment,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
 				}
             };
 
@@ -135,9 +135,9 @@ namespace ObvaLix
         /// Create layout of Watch.
         /// </summary>
         /// <returns>The group2 layout.</returns>
-        protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            var watchGroupStackLayoutText = new CasioLabel()
+            var watchGroupStackLayoutText = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Watch",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -197,19 +197,19 @@ namespace ObvaLix
             {
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
                 Children = {
-					new CasioSeparator(),
+					new DordarioSeparator(),
 					lineOperationSound,
-					new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
+					new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
 					lineConnectTime,
-					new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
+					new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
 					lineSynchroTime,
-					new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
+					new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
 					lineLight,
-					new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
+					new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
 					lineAdjustHandset,
-					new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
+					new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle() },
 					lineSummerTime,
-					new CasioSeparator(),
+					new DordarioSeparator(),
 				}
             };
 

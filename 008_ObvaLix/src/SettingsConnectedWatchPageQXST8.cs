@@ -1,6 +1,6 @@
 using System;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using Xamarin.Forms;
 using ObvaLix.Resx;
 
@@ -12,11 +12,11 @@ namespace ObvaLix
     /// </summary>
     class SettingsConnectedWatchPageQXST8 : SettingsConnectedWatchPage
     {
-        private CasioSettingLineButton lineOperationSound;
-        private CasioSettingLineButton lineConnectTime;
-        private CasioSettingLineButton lineSynchroTime;
-        private CasioSettingLineButton lineAdjustHandset;
-        private CasioSettingLineButton lineSummerTime;
+        private DordarioSettingLineButton lineOperationSound;
+        private DordarioSettingLineButton lineConnectTime;
+        private DordarioSettingLineButton lineSynchroTime;
+        private DordarioSettingLineButton lineAdjustHandset;
+        private DordarioSettingLineButton lineSummerTime;
 
         public SettingsConnectedWatchPageQXST8(IWatch watch) : base(watch)
         {
@@ -26,9 +26,9 @@ namespace ObvaLix
         /// App group: the phone finder and automatic time adjustment check are always built with no
         /// connection-dependent state, so ChangeButtonState never touches them.
         /// </summary>
-        protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            var appTitleLabel = new CasioLabel
+            var appTitleLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Apprication",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -61,11 +61,11 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     phoneFinder,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     autoTimeAdjustment,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                 },
             };
 
@@ -87,9 +87,9 @@ namespace ObvaLix
         /// disables them later. ChangeButtonState therefore assumes this method has already run, or
         /// the fields are null.
         /// </summary>
-        protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            var watchTitleLabel = new CasioLabel
+            var watchTitleLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Watch",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -153,17 +153,17 @@ namespace ObvaLix
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     lineOperationSound,
-                new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineConnectTime,
-                new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineSynchroTime,
-                new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineAdjustHandset,
-                new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineSummerTime,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                 },
             };
 

@@ -2,10 +2,10 @@ using System;
 
 using Xamarin.Forms;
 using BraroVex;
-using CasioEventLogger;
-using CASIO_Lib;
+using DordarioEventLogger;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
-using static CASIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 using ObvaLix.Function;
 using AdobeAnalytics;
 
@@ -17,13 +17,13 @@ namespace ObvaLix
     /// </summary>
     class SettingsConnectedWatchPageQXSV3 : SettingsConnectedWatchPage
     { 
-        private CasioSettingLineButton lineOperationSound;
-        private CasioSettingLineButton lineConnectTime;
-        private CasioSettingLineButton lineSynchroTime;
-        private CasioSettingLineButton lineAdjustHandset;
-        private CasioSettingLineButton lineLightingTime;
-        private CasioSettingLineButton lineSummerTime;
-        private CasioSettingLineButton lineGuidanceList;
+        private DordarioSettingLineButton lineOperationSound;
+        private DordarioSettingLineButton lineConnectTime;
+        private DordarioSettingLineButton lineSynchroTime;
+        private DordarioSettingLineButton lineAdjustHandset;
+        private DordarioSettingLineButton lineLightingTime;
+        private DordarioSettingLineButton lineSummerTime;
+        private DordarioSettingLineButton lineGuidanceList;
 
         /// <summary>
         /// Passed to AdjustHandsetPage.Create so the hand alignment page matches this watch model.
@@ -39,9 +39,9 @@ namespace ObvaLix
         /// App group entries open phone side settings and are never disabled by ChangeButtonState,
         /// so they work without a connection.
         /// </summary>
-        protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            CasioLabel lnAPPLabel = new CasioLabel() { 
+            DordarioLabel lnAPPLabel = new DordarioLabel() { 
                 AutomationId = "ATLabel_Apprication", 
                 Style = SettingsStyle.SettingGroupTitleStyle(), 
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE), 
@@ -50,14 +50,14 @@ namespace ObvaLix
 
             // The second argument identifies the line; keep it stable if other code looks lines up
             // by it.
-            CasioSettingLineButton lnPhoneFinderLine = CreateLineButton(AppResources.phone_finder_settings, "FindMe");
+            DordarioSettingLineButton lnPhoneFinderLine = CreateLineButton(AppResources.phone_finder_settings, "FindMe");
             lnPhoneFinderLine.Clicked += (s, a) =>
             {
                 SettingsPhoneFinderPage settingsPhoneFinderPage = new SettingsPhoneFinderPage();
                 Navigation.Push(settingsPhoneFinderPage, true);
             };
 
-            CasioSettingLineButton lnAutoTimeAdjustmentLine = CreateLineButton(AppResources.operating_check_of_auto_time_adjustment_function, "AutomaticTimeAdjustment");
+            DordarioSettingLineButton lnAutoTimeAdjustmentLine = CreateLineButton(AppResources.operating_check_of_auto_time_adjustment_function, "AutomaticTimeAdjustment");
             lnAutoTimeAdjustmentLine.Clicked += (s, a) =>
             {
                 SettingsAutoTimeAdjustmentTimePage settingsAutoTimeAdjustmentTimePage = new SettingsAutoTimeAdjustmentTimePage();
@@ -68,11 +68,11 @@ namespace ObvaLix
             {
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
                 Children = {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     lnPhoneFinderLine,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     lnAutoTimeAdjustmentLine,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
 
@@ -88,10 +88,10 @@ namespace ObvaLix
             return lnAPPGroups;
         }
 
-        protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
 
-            CasioLabel lnWATCHLabel = new CasioLabel() { 
+            DordarioLabel lnWATCHLabel = new DordarioLabel() { 
                 AutomationId = "ATLabel_Watch", 
                 Style = SettingsStyle.SettingGroupTitleStyle(), 
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE), 
@@ -155,21 +155,21 @@ namespace ObvaLix
             {
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
                 Children = {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     lineOperationSound,
-                    new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineConnectTime,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineSynchroTime,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineLightingTime,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineAdjustHandset,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineSummerTime,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineGuidanceList,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
 

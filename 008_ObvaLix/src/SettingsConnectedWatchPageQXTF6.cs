@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -12,14 +12,14 @@ namespace ObvaLix
     /// </summary>
     internal class SettingsConnectedWatchPageQXTF6 : SettingsConnectedWatchPage
     {
-        private CasioSettingLineButton lineWatchShowSettings;
-        private CasioSettingLineButton lineOperationSound;
-        private CasioSettingLineButton lineConnectTime;
-        private CasioSettingLineButton lineSynchroTime;
-        private CasioSettingLineButton lineLight;
-        private CasioSettingLineButton linePowerSave;
-        private CasioSettingLineButton lineAdjustHandset;
-        private CasioSettingLineButton lineSummerTime;
+        private DordarioSettingLineButton lineWatchShowSettings;
+        private DordarioSettingLineButton lineOperationSound;
+        private DordarioSettingLineButton lineConnectTime;
+        private DordarioSettingLineButton lineSynchroTime;
+        private DordarioSettingLineButton lineLight;
+        private DordarioSettingLineButton linePowerSave;
+        private DordarioSettingLineButton lineAdjustHandset;
+        private DordarioSettingLineButton lineSummerTime;
 
         // Constructor.
         public SettingsConnectedWatchPageQXTF6(IWatch watch)
@@ -31,9 +31,9 @@ namespace ObvaLix
         /// App group: the phone finder and the auto time-adjustment check. These lines are never
         /// toggled in ChangeButtonState.
         /// </summary>
-        protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            var Title = new CasioLabel { AutomationId = "ATLabel_Apprication", 
+            var Title = new DordarioLabel { AutomationId = "ATLabel_Apprication", 
                                          Style = SettingsStyle.SettingGroupTitleStyle(), 
                                          TextColor = aTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE), 
                                          Text = AppResources.app };
@@ -58,11 +58,11 @@ namespace ObvaLix
             // Full separators close the group at the top and bottom. Styled line separators go
             // between entries.
             var stack = new StackLayout { Style = SettingsStyle.SettingGroupStyle(aTheme) };
-            stack.Children.Add(new CasioSeparator());
+            stack.Children.Add(new DordarioSeparator());
             stack.Children.Add(lineFindMe);
-            stack.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            stack.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             stack.Children.Add(lineAutoTimeAdjustment);
-            stack.Children.Add(new CasioSeparator());
+            stack.Children.Add(new DordarioSeparator());
 
             StackLayout ret = new StackLayout { Spacing = 0 };
             ret.Children.Add(Title);
@@ -75,9 +75,9 @@ namespace ObvaLix
         /// Watch group. Every line is stored in a field because ChangeButtonState toggles them
         /// later, so this must run before that method.
         /// </summary>
-        protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            var Title = new CasioLabel { AutomationId = "ATLabel_Watch", Style = SettingsStyle.SettingGroupTitleStyle(),
+            var Title = new DordarioLabel { AutomationId = "ATLabel_Watch", Style = SettingsStyle.SettingGroupTitleStyle(),
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
                 Text = AppResources.watch};
 
@@ -156,23 +156,23 @@ namespace ObvaLix
             };
 
             var stack = new StackLayout { Style = SettingsStyle.SettingGroupStyle(aTheme) };
-            stack.Children.Add(new CasioSeparator());
+            stack.Children.Add(new DordarioSeparator());
             stack.Children.Add(lineWatchShowSettings);
-            stack.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            stack.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             stack.Children.Add(lineOperationSound);
-            stack.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            stack.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             stack.Children.Add(lineConnectTime);
-            stack.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            stack.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             stack.Children.Add(lineSynchroTime);
-            stack.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            stack.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             stack.Children.Add(lineLight);
-            stack.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            stack.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             stack.Children.Add(linePowerSave);
-            stack.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            stack.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             stack.Children.Add(lineAdjustHandset);
-            stack.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            stack.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             stack.Children.Add(lineSummerTime);
-            stack.Children.Add(new CasioSeparator());
+            stack.Children.Add(new DordarioSeparator());
 
             StackLayout ret = new StackLayout { Spacing = 0 };
             ret.Children.Add(Title);

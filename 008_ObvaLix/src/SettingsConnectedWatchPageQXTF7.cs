@@ -1,6 +1,6 @@
 using BraroVex;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 
 namespace ObvaLix
@@ -11,24 +11,24 @@ namespace ObvaLix
     /// </summary>
     class SettingsConnectedWatchPageQXTF7 : SettingsConnectedWatchPage
     {
-        CasioSettingLineButton lineWatchShowSettings;
-        CasioSettingLineButton lineOperationSound;
-        CasioSettingLineButton lineConnectTime;
-        CasioSettingLineButton lineSynchroTime;
-        CasioSettingLineButton lineLight;
-        CasioSettingLineButton linePowerSave;
-        CasioSettingLineButton lineAdjustHandset;
-        CasioSettingLineButton lineSummerTime;
+        DordarioSettingLineButton lineWatchShowSettings;
+        DordarioSettingLineButton lineOperationSound;
+        DordarioSettingLineButton lineConnectTime;
+        DordarioSettingLineButton lineSynchroTime;
+        DordarioSettingLineButton lineLight;
+        DordarioSettingLineButton linePowerSave;
+        DordarioSettingLineButton lineAdjustHandset;
+        DordarioSettingLineButton lineSummerTime;
 
-        public SettingsConnectedWatchPageQXTF7(CASIO_Lib.IWatch watch) : base(watch)
+        public SettingsConnectedWatchPageQXTF7(DORDARIO_Lib.IWatch watch) : base(watch)
         {
         }
         /// <summary>
         /// The app group links are never disabled, as they do not need the watch.
         /// </summary>
-        protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            var TitleLabel = new CasioLabel();
+            var TitleLabel = new DordarioLabel();
             TitleLabel.AutomationId = "ATLabel_Apprication";
             TitleLabel.Style = SettingsStyle.SettingGroupTitleStyle();
             TitleLabel.TextColor = aTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE);
@@ -61,13 +61,13 @@ namespace ObvaLix
             {
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
                 Children = {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     newsettings,
-                    new CasioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
                     findMe,
-                    new CasioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
                     chkTimeAdj,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
 
@@ -84,9 +84,9 @@ namespace ObvaLix
         /// Keeps each line in a field so ChangeButtonState can switch it; that method expects this
         /// one to have run first.
         /// </summary>
-        protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+        protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            var TitleLabel = new CasioLabel();
+            var TitleLabel = new DordarioLabel();
             TitleLabel.AutomationId = "ATLabel_Watch";
             TitleLabel.Style = SettingsStyle.SettingGroupTitleStyle();
             TitleLabel.TextColor = aTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE);
@@ -133,7 +133,7 @@ namespace ObvaLix
             {
                 // The handset page is built for this watch model rather than made with new like
                 // the other pages.
-                var nextPage = ObvaLix.AdjustHandsetPage.Create(CASIO_Lib.WatchConstants.WatchModel.QXTF7);
+                var nextPage = ObvaLix.AdjustHandsetPage.Create(DORDARIO_Lib.WatchConstants.WatchModel.QXTF7);
                 this.Navigation.Push(nextPage, true);
             };
 
@@ -150,23 +150,23 @@ namespace ObvaLix
             {
                 Style = SettingsStyle.SettingGroupStyle(aTheme),
                 Children = {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     lineWatchShowSettings,
-                    new CasioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineOperationSound,
-                    new CasioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineConnectTime,
-                    new CasioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineSynchroTime,
-                    new CasioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineLight,
-                    new CasioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
                     linePowerSave,
-                    new CasioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineAdjustHandset,
-                    new CasioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator{ Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineSummerTime,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
 
@@ -209,14 +209,14 @@ namespace ObvaLix
             // 間欠動作中に“位置調整中”の診断になることに対応
             if (aWatch != null)
             {
-                var cWatch = aWatch as CASIO_Lib.ConnectingWatch;
+                var cWatch = aWatch as DORDARIO_Lib.ConnectingWatch;
                 // If the watch is not a ConnectingWatch, the summer-time line keeps its previous
                 // enabled state.
                 if (cWatch != null)
                 {
                     // With an intermittent DST period the summer-time line is greyed out; the
                     // comment above gives the reason.
-                    if (cWatch.HTCity.DstPeriod.Type == CASIO_Lib.CityConstants.DstPeriodType.INTERMITTENCE)
+                    if (cWatch.HTCity.DstPeriod.Type == DORDARIO_Lib.CityConstants.DstPeriodType.INTERMITTENCE)
                     {
                         this.lineSummerTime.IsEnabled = false;
                     }

@@ -1,5 +1,5 @@
 using AdobeAnalytics;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -8,11 +8,11 @@ namespace ObvaLix
 {
     class SettingsConnectedWatchPageQXUS9 : SettingsConnectedWatchPage
     {
-        CasioSettingLineButton lineOperationSound;
-        CasioSettingLineButton lineSynchroTime;
-        CasioSettingLineButton lineAdjustHandset;
-        CasioSettingLineButton lineSummerTime;
-        CasioSettingLineButton lineGuidanceList;
+        DordarioSettingLineButton lineOperationSound;
+        DordarioSettingLineButton lineSynchroTime;
+        DordarioSettingLineButton lineAdjustHandset;
+        DordarioSettingLineButton lineSummerTime;
+        DordarioSettingLineButton lineGuidanceList;
 
 		/// <summary>
 		/// Fixed model passed to AdjustHandsetPage.Create for this watch type.
@@ -23,9 +23,9 @@ namespace ObvaLix
         {
         }
 
-		protected override StackLayout CreateAPPGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+		protected override StackLayout CreateAPPGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
 		{
-			CasioLabel appTitle = new CasioLabel
+			DordarioLabel appTitle = new DordarioLabel
 			{
                 AutomationId = "ATLabel_Apprication",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -33,21 +33,21 @@ namespace ObvaLix
 				Text = AppResources.app,
 			};
 			// The tutorial page gets false and the app background view when pushed.
-			CasioSettingLineButton walkThroughButton = CreateLineButton(AppResources.tutorial, "WalkThrough");
+			DordarioSettingLineButton walkThroughButton = CreateLineButton(AppResources.tutorial, "WalkThrough");
 			walkThroughButton.Clicked += (s, a) =>
 			{
                 WalkthroughPageQXUS9 walkthroughPage = new WalkthroughPageQXUS9(false);
 				Navigation.Push(walkthroughPage, AppModel.CreateBackgroundView());
 			};
 
-			CasioSettingLineButton findPhoneButton = CreateLineButton(AppResources.phone_finder_settings, "FindMe");
+			DordarioSettingLineButton findPhoneButton = CreateLineButton(AppResources.phone_finder_settings, "FindMe");
 			findPhoneButton.Clicked += (s, a) =>
 			{
 				SettingsPhoneFinderPage page = new SettingsPhoneFinderPage();
 				Navigation.Push(page);
 			};
 
-			CasioSettingLineButton autoTimeAdjButton = CreateLineButton(AppResources.operating_check_of_auto_time_adjustment_function, "AutomaticTimeAdjustment");
+			DordarioSettingLineButton autoTimeAdjButton = CreateLineButton(AppResources.operating_check_of_auto_time_adjustment_function, "AutomaticTimeAdjustment");
 			autoTimeAdjButton.Clicked += (s, a) =>
 			{
 				SettingsAutoTimeAdjustmentTimePage page = new SettingsAutoTimeAdjustmentTimePage();
@@ -59,16 +59,16 @@ namespace ObvaLix
 			{
 				Style = SettingsStyle.SettingGroupStyle(aTheme),
 				Children = {
-					new CasioSeparator(),
+					new DordarioSeparator(),
 					walkThroughButton,
-					new CasioSeparator
+					new DordarioSeparator
 					{
 						Style = SettingsStyle.SettingLineSeparatorStyle()
 					},
 					findPhoneButton,
-					new CasioSeparator(),
+					new DordarioSeparator(),
 					autoTimeAdjButton,
-					new CasioSeparator()
+					new DordarioSeparator()
 				}
 			};
 
@@ -81,9 +81,9 @@ namespace ObvaLix
 			return layout;
 		}
 
-		protected override StackLayout CreateWatchGroupLayout(ICasioTheme aTheme, IWatch aWatch)
+		protected override StackLayout CreateWatchGroupLayout(IDordarioTheme aTheme, IWatch aWatch)
         {
-            CasioLabel watchTitle = new CasioLabel
+            DordarioLabel watchTitle = new DordarioLabel
             {
                 AutomationId = "ATLabel_Watch",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -134,17 +134,17 @@ namespace ObvaLix
 			{
 				Style = SettingsStyle.SettingGroupStyle(aTheme),
 				Children = {
-					new CasioSeparator(),
+					new DordarioSeparator(),
 					lineOperationSound,
-					new CasioSeparator{Style = SettingsStyle.SettingLineSeparatorStyle()},
+					new DordarioSeparator{Style = SettingsStyle.SettingLineSeparatorStyle()},
 					lineSynchroTime,
-					new CasioSeparator{Style = SettingsStyle.SettingLineSeparatorStyle()},
+					new DordarioSeparator{Style = SettingsStyle.SettingLineSeparatorStyle()},
 					lineAdjustHandset,
-					new CasioSeparator{Style = SettingsStyle.SettingLineSeparatorStyle()},
+					new DordarioSeparator{Style = SettingsStyle.SettingLineSeparatorStyle()},
 					lineSummerTime,
-					new CasioSeparator{Style = SettingsStyle.SettingLineSeparatorStyle()},
+					new DordarioSeparator{Style = SettingsStyle.SettingLineSeparatorStyle()},
 					lineGuidanceList,
-					new CasioSeparator()
+					new DordarioSeparator()
 				}
 			};
 

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Resx;
 using SkiaSharp.Views.Forms;
 using Xamarin.Forms;
@@ -11,7 +11,7 @@ namespace ObvaLix
     /// Settings page listing watch models grouped by product line; each row starts demo mode for
     /// that model.
     /// </summary>
-    internal class SettingsDemoModePage : GshockAppPage
+    internal class SettingsDemoModePage : GarrezoAppPage
     {
         /// <summary>
         /// True once the permission check has run for the current appearance; cleared when a model
@@ -35,13 +35,13 @@ namespace ObvaLix
         private ScrollView InitLayout()
         {
             var casioTheme = App.Model.AppTheme();
-            var frogmanTitle = new CasioLabel
+            var frogmanTitle = new DordarioLabel
             {
                 Style = SettingsStyle.SettingGroupTitleStyle(), TextColor = casioTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
                 Text = AppResources.frogman
             };
             var frogman1 = CreateModelLineButton(WatchConstants.WatchModel.FROG_RANGEMAN);
-            var gravityTitle = new CasioLabel
+            var gravityTitle = new DordarioLabel
             {
                 Style = SettingsStyle.SettingGroupTitleStyle(), TextColor = casioTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
                 Text = AppResources.gravitymaster
@@ -51,7 +51,7 @@ namespace ObvaLix
             var gravity3 = CreateModelLineButton(WatchConstants.WatchModel.GWG_B1000);
             var gravity4 = CreateModelLineButton(WatchConstants.WatchModel.GWG_100);
 
-            var gsquadTitle = new CasioLabel
+            var gsquadTitle = new DordarioLabel
             {
                 Style = SettingsStyle.SettingGroupTitleStyle(), TextColor = casioTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
                 Text = AppResources.gsquad
@@ -61,7 +61,7 @@ namespace ObvaLix
             var gsquad3 = CreateModelLineButton(WatchConstants.WatchModel.GA_300);
             var gsquad4 = CreateModelLineButton(WatchConstants.WatchModel.GA_400);
             
-            var gsteelTitle = new CasioLabel
+            var gsteelTitle = new DordarioLabel
             {
                 Style = SettingsStyle.SettingGroupTitleStyle(), TextColor = casioTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
                 Text = AppResources.gsteel
@@ -71,7 +71,7 @@ namespace ObvaLix
             var gsteel3 = CreateModelLineButton(WatchConstants.WatchModel.GW_M5600);
             var gsteel4 = CreateModelLineButton(WatchConstants.WatchModel.DW_H5600);
             
-            var mtgTitle = new CasioLabel
+            var mtgTitle = new DordarioLabel
             {
                 Style = SettingsStyle.SettingGroupTitleStyle(), TextColor = casioTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
                 Text = AppResources.mtg
@@ -79,14 +79,14 @@ namespace ObvaLix
             var mtg1 = CreateModelLineButton(WatchConstants.WatchModel.MTG_B1000);            
             var mtg2 = CreateModelLineButton(WatchConstants.WatchModel.MTG_B2000);
 
-            var mudmasterTitle = new CasioLabel
+            var mudmasterTitle = new DordarioLabel
             {
                 Style = SettingsStyle.SettingGroupTitleStyle(), TextColor = casioTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
                 Text = AppResources.mudmaster
             };
             var mudmaster1 = CreateModelLineButton(WatchConstants.WatchModel.GWG_100S);
             
-            var rangemanTitle = new CasioLabel
+            var rangemanTitle = new DordarioLabel
             {
                 Style = SettingsStyle.SettingGroupTitleStyle(), TextColor = casioTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
                 Text = AppResources.rangeman
@@ -94,7 +94,7 @@ namespace ObvaLix
             var rangeman1 = CreateModelLineButton(WatchConstants.WatchModel.GW9400);
             
             // A single space keeps the title row at normal height while showing no group name.
-            var otherTitle= new CasioLabel
+            var otherTitle= new DordarioLabel
             {
                 Style = SettingsStyle.SettingGroupTitleStyle(), TextColor = casioTheme.GetTextColor(AppTheme.COLOR_GROUP_TITLE),
                 Text = " "
@@ -107,74 +107,74 @@ namespace ObvaLix
                 Spacing = 0,
                 Children =
                 {
-                    frogmanTitle, new CasioSeparator(),
-                    frogman1, new CasioSeparator(),
-                    gravityTitle, new CasioSeparator(),
+                    frogmanTitle, new DordarioSeparator(),
+                    frogman1, new DordarioSeparator(),
+                    gravityTitle, new DordarioSeparator(),
                     new StackLayout
                     {
                         Style = SettingsStyle.SettingGroupStyle(casioTheme),
                         Children =
                         {
-                            gravity1, new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
-                            gravity2, new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
-                            gravity3, new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                            gravity1, new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                            gravity2, new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                            gravity3, new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                             gravity4
                         }
                     },
-                    new CasioSeparator(),
-                    gsquadTitle, new CasioSeparator(),
+                    new DordarioSeparator(),
+                    gsquadTitle, new DordarioSeparator(),
                     new StackLayout
                     {
                         Style = SettingsStyle.SettingGroupStyle(casioTheme),
                         Children =
                         {
-                            gsquad1, new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
-                            gsquad2, new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
-                            gsquad3, new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                            gsquad1, new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                            gsquad2, new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                            gsquad3, new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                             gsquad4
                         }
                     },
-                    new CasioSeparator(),
-                    gsteelTitle, new CasioSeparator(),
+                    new DordarioSeparator(),
+                    gsteelTitle, new DordarioSeparator(),
                     new StackLayout
                     {
                         Style = SettingsStyle.SettingGroupStyle(casioTheme),
                         Children =
                         {
-                            gsteel1, new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
-                            gsteel2, new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
-                            gsteel3, new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                            gsteel1, new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                            gsteel2, new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                            gsteel3, new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                             gsteel4
                         }
                     },
-                    new CasioSeparator(),
-                    mtgTitle, new CasioSeparator(),
+                    new DordarioSeparator(),
+                    mtgTitle, new DordarioSeparator(),
                     new StackLayout
                     {
                         Style = SettingsStyle.SettingGroupStyle(casioTheme),
                         Children =
                         {
-                            mtg1, new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                            mtg1, new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                             mtg2
                         }
                     },
-                    new CasioSeparator(),
-                    mudmasterTitle, new CasioSeparator(),
-                    mudmaster1, new CasioSeparator(),
-                    rangemanTitle, new CasioSeparator(),
-                    rangeman1, new CasioSeparator(),
-                    otherTitle, new CasioSeparator(),
+                    new DordarioSeparator(),
+                    mudmasterTitle, new DordarioSeparator(),
+                    mudmaster1, new DordarioSeparator(),
+                    rangemanTitle, new DordarioSeparator(),
+                    rangeman1, new DordarioSeparator(),
+                    otherTitle, new DordarioSeparator(),
                     new StackLayout 
                     { 
                          Style = SettingsStyle.SettingGroupStyle(casioTheme),
                         Children = 
                         {
-                            other1, new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                            other1, new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                             other2                            
                         } 
                     },
 
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     new BoxView(){HeightRequest = 38}
                 }
             };
@@ -250,7 +250,7 @@ namespace ObvaLix
         /// <summary>
         /// Builds one tappable row showing the model's short name and an indicator image.
         /// </summary>
-        private CasioSettingLineButton CreateModelLineButton(WatchConstants.WatchModel aWatchModel)
+        private DordarioSettingLineButton CreateModelLineButton(WatchConstants.WatchModel aWatchModel)
         {
             string modelName = WatchUtils.GetShortModelName(aWatchModel);
 
@@ -260,20 +260,20 @@ namespace ObvaLix
                 VerticalOptions = LayoutOptions.Center,
                 Children =
                 {
-                    new CasioLabel
+                    new DordarioLabel
                     {
                         // Automation ids are built from the short model name, so two models
                         // sharing a short name would get equal ids.
                         AutomationId = "ATLabel_" + modelName, Style = SettingsStyle.SettingCellNameStyle(), Text = modelName
                     },
-                    new CasioImage {Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme())}
+                    new DordarioImage {Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme())}
                 }
             };
             // Proportional bounds 0,0,1,1 make the content fill the whole button.
             AbsoluteLayout.SetLayoutFlags(content, AbsoluteLayoutFlags.All);
             AbsoluteLayout.SetLayoutBounds(content, new Rectangle(0, 0, 1, 1));
 
-            var result = new CasioSettingLineButton
+            var result = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + modelName, Style = SettingsStyle.SettingCellSingleStyle(),
                 Children = {content}

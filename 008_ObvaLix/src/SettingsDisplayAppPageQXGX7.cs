@@ -2,21 +2,21 @@ using System;
 using Xamarin.Forms;
 using BraroVex;
 using ObvaLix.Resx;
-using CasioGadgetServices;
+using DordarioGadgetServices;
 
 namespace ObvaLix
 {
-	public class SettingsDisplayAppPageQXGX7 : GshockAppPage
+	public class SettingsDisplayAppPageQXGX7 : GarrezoAppPage
 	{
 		// 画面遷移分析用文字列
 		protected override string ScreenNameForAnalytics { get { return ScreenNameResources.app_display_settings; } }
 
 		#region コンテンツ
-		private CasioLabel mElevation;
+		private DordarioLabel mElevation;
 		#endregion
 
 		#region コンテンツ
-		private CasioLabel mLongitudeLatitude;
+		private DordarioLabel mLongitudeLatitude;
 		#endregion
 
         // 設定の選択肢
@@ -92,7 +92,7 @@ namespace ObvaLix
 			var theme = App.Model.AppTheme() ;
 
 			#region ヘルプ
-			CasioLabel aHelp = new CasioLabel() {
+			DordarioLabel aHelp = new DordarioLabel() {
 				AutomationId = "ATLabel_Description1",
 				LineSpacingExtra = 3,
 				Style = SettingsStyle.DescriptionTextStyle(),
@@ -101,13 +101,13 @@ namespace ObvaLix
 			} ;
 			#endregion
 			#region 各ラベル
-			mElevation = new CasioLabel() {
+			mElevation = new DordarioLabel() {
 				AutomationId = "ATLabel_StateOfElevation",
 				TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
 				Style = SettingsStyle.SettingCellStatusStyle(),
 				HorizontalTextAlignment = TextAlignment.End,
 				MaxLines = 1,
-				Ellipsize = CasioLabel.CasioLabelTruncate.End,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
 			};
 			#endregion
 			// The value label is created before this call because CreateLineButton positions it
@@ -139,12 +139,12 @@ namespace ObvaLix
 				}
 			};
 			#region 各ラベル
-			mLongitudeLatitude = new CasioLabel() {
+			mLongitudeLatitude = new DordarioLabel() {
 				AutomationId = "ATLabel_StateOfLongitudeLatitude",
 				TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
 				Style = SettingsStyle.SettingCellStatusStyle(),
 				HorizontalTextAlignment = TextAlignment.End,
-				Ellipsize = CasioLabel.CasioLabelTruncate.End,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
 			};
 			#endregion
 			var aLongitudeLatitude = CreateLineButton(AppResources.display_latitude_and_longitude, mLongitudeLatitude, "LongitudeLatitude") ;
@@ -173,13 +173,13 @@ namespace ObvaLix
 				Spacing = 0,
 				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
 				Children = {
-					new CasioSeparator(),
+					new DordarioSeparator(),
 				   	aElevation,
-				   	new CasioSeparator() {
+				   	new DordarioSeparator() {
 				   		Style = SettingsStyle.SettingLineSeparatorStyle(),
 				   	},
 				   	aLongitudeLatitude,
-					new CasioSeparator(),
+					new DordarioSeparator(),
 				},
 			} ;
 			var aStack = new StackLayout { 
@@ -209,7 +209,7 @@ namespace ObvaLix
 		/// </summary>
 		/// <param name="aTitle">タイトル</param>
 		/// <param name="aLabelValue">値表示用ラベル</param>
-		public static CasioSettingLineButton CreateLineButton(string aTitle, CasioLabel aLabelValue, string automationID)
+		public static DordarioSettingLineButton CreateLineButton(string aTitle, DordarioLabel aLabelValue, string automationID)
 		{
 			var theme = App.Model.AppTheme() ;
 			// The row is split in half: the title takes the left half less a 15 margin, the value
@@ -217,7 +217,7 @@ namespace ObvaLix
 			// the value gets x=180 with width 165.
 			var valueWidth = App.Model.Navigation.ContentsArea.Width / 2;
 			#region 名称表示用
-			CasioLabel aLabelTitle = new CasioLabel() {
+			DordarioLabel aLabelTitle = new DordarioLabel() {
 				AutomationId = "ATLabel_" + automationID,
 				Text = aTitle,
 				Style = SettingsStyle.SettingCellNameStyle(),
@@ -253,7 +253,7 @@ namespace ObvaLix
 			// high gives a row 50 high.
 			double height = 15 + aCalcHeight + 15 ;
 			
-			var tempResult = new CasioSettingLineButton() {
+			var tempResult = new DordarioSettingLineButton() {
 				AutomationId = "ATButton_" + automationID,
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				HeightRequest = height,

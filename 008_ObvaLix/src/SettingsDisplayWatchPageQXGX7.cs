@@ -1,6 +1,6 @@
 using System;
 using AdobeAnalytics;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -56,32 +56,32 @@ namespace ObvaLix
         private bool mSelectUseFahrenheitForTemp;
         private bool mChangeUseFahrenheitForTemp;
 
-        private CasioButton mSendWatchButton;
+        private DordarioButton mSendWatchButton;
         private LoadingOverlay mLoadingOverlay;
         private bool mAnimFlag;
         private bool mSettingButtonVisible;
 
         private bool mIsNecessaryForFixUnitHT;
 
-        private CasioLabel labelDisplayScreen;
-        private CasioSettingLineButton lineDisplayScreen;
+        private DordarioLabel labelDisplayScreen;
+        private DordarioSettingLineButton lineDisplayScreen;
         private SettingsDualTaskModeOverlay mDualTaskModeOverlay;
-        private CasioLabel labelDisplayTime;
-        private CasioSettingLineButton lineDisplayTime;
-        private CasioLabel labelGPSUnit;
-        private CasioSettingLineButton lineGPSUnit;
-        private CasioLabel labelHeightInterval;
-        private CasioSettingLineButton lineHeightInterval;
-        private CasioLabel labelHeightScreen;
-        private CasioSettingLineButton lineHeightScreen;
-        private CasioLabel labelHeightUnit;
-        private CasioSettingLineButton lineHeightUnit;
-        private CasioLabel labelPTScreen;
-        private CasioSettingLineButton linePTScreen;
-        private CasioLabel labelPTUnitB;
-        private CasioSettingLineButton linePTUnitB;
-        private CasioLabel labelPTUnitT;
-        private CasioSettingLineButton linePTUnitT;
+        private DordarioLabel labelDisplayTime;
+        private DordarioSettingLineButton lineDisplayTime;
+        private DordarioLabel labelGPSUnit;
+        private DordarioSettingLineButton lineGPSUnit;
+        private DordarioLabel labelHeightInterval;
+        private DordarioSettingLineButton lineHeightInterval;
+        private DordarioLabel labelHeightScreen;
+        private DordarioSettingLineButton lineHeightScreen;
+        private DordarioLabel labelHeightUnit;
+        private DordarioSettingLineButton lineHeightUnit;
+        private DordarioLabel labelPTScreen;
+        private DordarioSettingLineButton linePTScreen;
+        private DordarioLabel labelPTUnitB;
+        private DordarioSettingLineButton linePTUnitB;
+        private DordarioLabel labelPTUnitT;
+        private DordarioSettingLineButton linePTUnitT;
 
         protected override string ScreenNameForAnalytics
         {
@@ -498,7 +498,7 @@ namespace ObvaLix
         private void InitLayout()
         {
             var theme = App.Model.AppTheme();
-            var labelRequired = new CasioLabel
+            var labelRequired = new DordarioLabel
             {
                 AutomationId = "ATLabel_Description",
                 LineSpacingExtra = 3,
@@ -509,7 +509,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(labelRequired, AbsoluteLayoutFlags.PositionProportional);
             AbsoluteLayout.SetLayoutBounds(labelRequired, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            var groupDisplayTitle = new CasioLabel
+            var groupDisplayTitle = new DordarioLabel
             {
                 AutomationId = "ATLabel_GroupDisplay",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -528,13 +528,13 @@ namespace ObvaLix
                 Spacing = 0,
             };
             layoutDisplay.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL);
-            layoutDisplay.Children.Add(new CasioSeparator());
+            layoutDisplay.Children.Add(new DordarioSeparator());
             layoutDisplay.Children.Add(lineDisplayScreen);
-            layoutDisplay.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            layoutDisplay.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             layoutDisplay.Children.Add(lineDisplayTime);
-            layoutDisplay.Children.Add(new CasioSeparator());
+            layoutDisplay.Children.Add(new DordarioSeparator());
 
-            var groupGPSTitle = new CasioLabel
+            var groupGPSTitle = new DordarioLabel
             {
                 AutomationId = "ATLabel_GroupGPS",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -550,11 +550,11 @@ namespace ObvaLix
                 Spacing = 0,
             };
             layoutGPS.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL);
-            layoutGPS.Children.Add(new CasioSeparator());
+            layoutGPS.Children.Add(new DordarioSeparator());
             layoutGPS.Children.Add(lineGPSUnit);
-            layoutGPS.Children.Add(new CasioSeparator());
+            layoutGPS.Children.Add(new DordarioSeparator());
 
-            var groupHeightTitle = new CasioLabel
+            var groupHeightTitle = new DordarioLabel
             {
                 AutomationId = "ATLabel_GroupHeight",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -576,15 +576,15 @@ namespace ObvaLix
                 Spacing = 0,
             };
             layoutDisplayHeight.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL);
-            layoutDisplayHeight.Children.Add(new CasioSeparator());
+            layoutDisplayHeight.Children.Add(new DordarioSeparator());
             layoutDisplayHeight.Children.Add(lineHeightInterval);
-            layoutDisplayHeight.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            layoutDisplayHeight.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             layoutDisplayHeight.Children.Add(lineHeightScreen);
-            layoutDisplayHeight.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            layoutDisplayHeight.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             layoutDisplayHeight.Children.Add(lineHeightUnit);
-            layoutDisplayHeight.Children.Add(new CasioSeparator());
+            layoutDisplayHeight.Children.Add(new DordarioSeparator());
 
-            var groupPTTitle = new CasioLabel
+            var groupPTTitle = new DordarioLabel
             {
                 AutomationId = "ATLabel_GroupPT",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -606,13 +606,13 @@ namespace ObvaLix
                 Spacing = 0,
             };
             layoutDisplayPT.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL);
-            layoutDisplayPT.Children.Add(new CasioSeparator());
+            layoutDisplayPT.Children.Add(new DordarioSeparator());
             layoutDisplayPT.Children.Add(linePTScreen);
-            layoutDisplayPT.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            layoutDisplayPT.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             layoutDisplayPT.Children.Add(linePTUnitB);
-            layoutDisplayPT.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            layoutDisplayPT.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             layoutDisplayPT.Children.Add(linePTUnitT);
-            layoutDisplayPT.Children.Add(new CasioSeparator());
+            layoutDisplayPT.Children.Add(new DordarioSeparator());
 
             StackLayout layoutTimeMain = new StackLayout
             {
@@ -620,7 +620,7 @@ namespace ObvaLix
             };
 
             layoutTimeMain.Children.Add(labelRequired);
-            layoutTimeMain.Children.Add(new CasioSeparator());
+            layoutTimeMain.Children.Add(new DordarioSeparator());
             layoutTimeMain.Children.Add(groupDisplayTitle);
             layoutTimeMain.Children.Add(layoutDisplay);
             layoutTimeMain.Children.Add(groupGPSTitle);
@@ -645,7 +645,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(layoutTime, new Rectangle(0, 0, 1,
                 (App.Model.Navigation.ContentsArea.Height - 44 - indent_top)));
 
-            mSendWatchButton = new CasioButton
+            mSendWatchButton = new DordarioButton
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -913,15 +913,15 @@ namespace ObvaLix
             }
         }
 
-        public static CasioLabel CreateStateLabel(ICasioTheme aTheme, string automationID)
+        public static DordarioLabel CreateStateLabel(IDordarioTheme aTheme, string automationID)
         {
-            var settingState = new CasioLabel
+            var settingState = new DordarioLabel
             {
                 AutomationId = "ATLabel_StateOf" + automationID,
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
                 Style = SettingsStyle.SettingCellStatusStyle(),
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = CasioLabel.CasioLabelTruncate.Start//Ellipsize
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.Start//Ellipsize
             };
 
             return settingState;
@@ -931,10 +931,10 @@ namespace ObvaLix
         /// A single-line row: the name is at x=15 and measured, the value follows 30 after it, and
         /// a 15x15 indicator sits 30 from the right edge.
         /// </summary>
-        public static CasioSettingLineButton CreateLineButton(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineButton(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
-            CasioTheme theme = App.Model.AppTheme();
-            var labelName = new CasioLabel()
+            DordarioTheme theme = App.Model.AppTheme();
+            var labelName = new DordarioLabel()
             {
                 AutomationId = "ATLabel_" + automationID,
                 Text = aTitle,
@@ -954,7 +954,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(aLabelValue,
                 new Rectangle(15 + measure_width + 30, 0.5, valueWidth, AbsoluteLayout.AutoSize));
 
-            var indImage = new CasioImage
+            var indImage = new DordarioImage
             {
                 Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme())
             };
@@ -963,7 +963,7 @@ namespace ObvaLix
                 new Rectangle(App.Model.Navigation.ContentsArea.Width - 30,
                     0.5, 15, 15));
 
-            var button = new CasioSettingLineButton
+            var button = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + automationID,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -980,11 +980,11 @@ namespace ObvaLix
         /// A two-column row: the name takes the left half and wraps, and the value takes the right
         /// half. There is no indicator.
         /// </summary>
-        public static CasioSettingLineButton CreateLineActionButton(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineActionButton(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             double width = App.Model.Navigation.ContentsArea.Width / 2;
-            var labelName = new CasioLabel()
+            var labelName = new DordarioLabel()
             {
                 AutomationId = "ATLabel_" + automationID,
                 Text = aTitle,
@@ -1007,7 +1007,7 @@ namespace ObvaLix
                     width - 15, AbsoluteLayout.AutoSize));
             double buttonHeight = 15 + nameHeight + 15;
 
-            var button = new CasioSettingLineButton
+            var button = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + automationID,
                 HorizontalOptions = LayoutOptions.FillAndExpand,

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using SkiaSharp;
@@ -65,7 +65,7 @@ namespace ObvaLix
 
         protected override string ScreenNameForAnalytics { get { return ScreenNameResources.watch_display_settings; } }
 
-        private CasioButton mSendWatchButton;
+        private DordarioButton mSendWatchButton;
 
         private LoadingOverlay mLoadingOverlay;
 
@@ -74,14 +74,14 @@ namespace ObvaLix
 
         private SettingsDualTaskModeOverlay mDualTaskModeOverlay;
 
-        private CasioLabel mLabelDisplayTime;
-        private CasioSettingLineButton mLineDisplayTime;
+        private DordarioLabel mLabelDisplayTime;
+        private DordarioSettingLineButton mLineDisplayTime;
 
-        private CasioLabel mLabelUseSecondHandIndicatorForAlti;
-        private CasioSettingLineButton mLineUseSecondHandIndicatorForAlti;
+        private DordarioLabel mLabelUseSecondHandIndicatorForAlti;
+        private DordarioSettingLineButton mLineUseSecondHandIndicatorForAlti;
 
-        private CasioLabel mLabelUseSecondHandIndicatorForBaro;
-        private CasioSettingLineButton mLineUseSecondHandIndicatorForBaro;
+        private DordarioLabel mLabelUseSecondHandIndicatorForBaro;
+        private DordarioSettingLineButton mLineUseSecondHandIndicatorForBaro;
 
         public SettingsDisplayWatchPageQXSD9()
         {
@@ -445,7 +445,7 @@ namespace ObvaLix
             var theme = App.Model.AppTheme();
 
             #region 説明文の作成
-            var labelDescription = new CasioLabel
+            var labelDescription = new DordarioLabel
             {
                 AutomationId = "ATLabel_Description",
                 LineSpacingExtra = 3,
@@ -459,7 +459,7 @@ namespace ObvaLix
 
             #region LCD SETTINGの作成
 
-            var labelGroupDisplay = new CasioLabel
+            var labelGroupDisplay = new DordarioLabel
             {
                 AutomationId = "ATLabel_GroupDisplay",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -472,15 +472,15 @@ namespace ObvaLix
 
             var layoutLcd = new StackLayout { Spacing = 0 };
             layoutLcd.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL);
-            layoutLcd.Children.Add(new CasioSeparator());
+            layoutLcd.Children.Add(new DordarioSeparator());
             layoutLcd.Children.Add(mLineDisplayTime);
-            layoutLcd.Children.Add(new CasioSeparator());
+            layoutLcd.Children.Add(new DordarioSeparator());
 
             #endregion
 
             #region アナログ針表示の作成
 
-            var labelGroupSecondHandIndicator = new CasioLabel
+            var labelGroupSecondHandIndicator = new DordarioLabel
             {
                 AutomationId = "ATLabel_GroupSecondHandIndicator",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -496,13 +496,13 @@ namespace ObvaLix
 
             var layoutSecondHandIndicator = new StackLayout { Spacing = 0 };
             layoutSecondHandIndicator.BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL);
-            layoutSecondHandIndicator.Children.Add(new CasioSeparator());
+            layoutSecondHandIndicator.Children.Add(new DordarioSeparator());
             // The barometer row is placed above the altitude row, the reverse of the order the
             // fields are declared in.
             layoutSecondHandIndicator.Children.Add(mLineUseSecondHandIndicatorForBaro);
-            layoutSecondHandIndicator.Children.Add(new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
+            layoutSecondHandIndicator.Children.Add(new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() });
             layoutSecondHandIndicator.Children.Add(mLineUseSecondHandIndicatorForAlti);
-            layoutSecondHandIndicator.Children.Add(new CasioSeparator());
+            layoutSecondHandIndicator.Children.Add(new DordarioSeparator());
             #endregion
 
             #region レイアウトの管理
@@ -512,7 +512,7 @@ namespace ObvaLix
                 Children =
                 {
                     labelDescription,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     labelGroupDisplay,
                     layoutLcd,
                     labelGroupSecondHandIndicator,
@@ -535,7 +535,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(scrollView, new Rectangle(0, 0, 1, App.Model.Navigation.ContentsArea.Height - 44 - iPhoneDebugHeight));
             #endregion
 
-            mSendWatchButton = new CasioButton
+            mSendWatchButton = new DordarioButton
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
@@ -689,28 +689,28 @@ namespace ObvaLix
             }
         }
 
-        public static CasioLabel CreateStateLabel(ICasioTheme aTheme, string aAutomationID)
+        public static DordarioLabel CreateStateLabel(IDordarioTheme aTheme, string aAutomationID)
         {
-            var label = new CasioLabel
+            var label = new DordarioLabel
             {
                 AutomationId = "ATLabel_StateOf" + aAutomationID,
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
                 Style = SettingsStyle.SettingCellStatusStyle(),
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = CasioLabel.CasioLabelTruncate.TruncatingTail
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.TruncatingTail
             };
 
             return label;
         }
 
-        public static CasioSettingLineButton CreateLineActionButton(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineActionButton(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
             var theme = App.Model.AppTheme();
             // The row is split in two halves. With a 360-wide area, the title sits at x = 15 and
             // is 165 wide, and the value starts at x = 180 and is also 165 wide.
             double width = (App.Model.Navigation.ContentsArea.Width / 2);
 
-            var labelTitle = new CasioLabel
+            var labelTitle = new DordarioLabel
             {
                 AutomationId = "ATLabel_" + automationID,
                 Text = aTitle,
@@ -732,7 +732,7 @@ namespace ObvaLix
             // The title height plus 15 above and 15 below. For example, a 20-high title gives a
             // 50-high row.
             var height = 15 + textHeight + 15;
-            var button = new CasioSettingLineButton
+            var button = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + automationID,
                 HorizontalOptions = LayoutOptions.FillAndExpand,

@@ -1,5 +1,5 @@
 using System;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 using ObvaLix.Resx;
@@ -11,7 +11,7 @@ namespace ObvaLix
     /// basic characteristic and then the sensor characteristic, and writes them back in the same
     /// order.
     /// </summary>
-    public class SettingsDisplayWatchPageQXUN5 : GshockAppPage
+    public class SettingsDisplayWatchPageQXUN5 : GarrezoAppPage
     {
         private ConnectingWatch mWatch;
         private WatchSettingForBasicData mBasicData;
@@ -28,22 +28,22 @@ namespace ObvaLix
         private bool mChangeUseLongRangeForAlti;
         private bool mSelectUseSecondHandIndicatorForBaro;
         private bool mChangeUseSecondHandIndicatorForBaro;
-        private CasioButton mSendWatchButton;
+        private DordarioButton mSendWatchButton;
         private LoadingOverlay mLoadingOverlay;
         private bool mAnimFlag;
         private bool mSettingButtonVisible;
         private SettingsDualTaskModeOverlay mDualTaskModeOverlay;
 
-        private CasioLabel mLabelDisplayTime;
-        private CasioSettingLineButton mLineDisplayTime;
+        private DordarioLabel mLabelDisplayTime;
+        private DordarioSettingLineButton mLineDisplayTime;
         /// <summary>
         /// The index is significant. 0 means 12-hour and 1 means 24-hour; UpdateData and the click
         /// handler map the flag to these positions.
         /// </summary>
         private readonly string[] m24hContents = { AppResources.display_12h, AppResources.display_24h };
 
-        private CasioLabel mLabelUseSecondHandIndicatorForAlti;
-        private CasioSettingLineButton mLineUseSecondHandIndicatorForAlti;
+        private DordarioLabel mLabelUseSecondHandIndicatorForAlti;
+        private DordarioSettingLineButton mLineUseSecondHandIndicatorForAlti;
         /// <summary>
         /// Index 0 means the second hand shows seconds. Index 1 means altitude with long range off,
         /// and index 2 means altitude with long range on. Long range is read only when the
@@ -51,8 +51,8 @@ namespace ObvaLix
         /// </summary>
         private readonly string[] mAltiContents = { AppResources.seconds, AppResources.altitude_difference_1, AppResources.altitude_difference_2 };
 
-        private CasioLabel mLabelUseSecondHandIndicatorForBaro;
-        private CasioSettingLineButton mLineUseSecondHandIndicatorForBaro;
+        private DordarioLabel mLabelUseSecondHandIndicatorForBaro;
+        private DordarioSettingLineButton mLineUseSecondHandIndicatorForBaro;
         /// <summary>
         /// Index 0 means seconds and index 1 means pressure difference, matching
         /// UseSecondHandIndicatorForBaro false and true.
@@ -427,7 +427,7 @@ namespace ObvaLix
         {
             var theme = App.Model.AppTheme();
 
-            CasioLabel displayExplain = new CasioLabel
+            DordarioLabel displayExplain = new DordarioLabel
             {
                 AutomationId = "ATLabel_Description",
                 LineSpacingExtra = 3.0,
@@ -438,7 +438,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(displayExplain, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.YProportional);
             AbsoluteLayout.SetLayoutBounds(displayExplain, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            CasioLabel cLabelGroupDisplayTime = new CasioLabel
+            DordarioLabel cLabelGroupDisplayTime = new DordarioLabel
             {
                 AutomationId = "ATLabel_GroupDisplay",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -453,13 +453,13 @@ namespace ObvaLix
                 Spacing = 0,
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
                 Children = {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     mLineDisplayTime,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
 
-            CasioLabel cLabelGroupUseSecondHandIndicator = new CasioLabel
+            DordarioLabel cLabelGroupUseSecondHandIndicator = new DordarioLabel
             {
                 AutomationId = "ATLabel_GroupSecondHandIndicator",
                 Style = SettingsStyle.SettingGroupTitleStyle(),
@@ -480,11 +480,11 @@ namespace ObvaLix
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL),
                 Children =
                 {
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     mLineUseSecondHandIndicatorForBaro,
-                    new CasioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator {Style = SettingsStyle.SettingLineSeparatorStyle()},
                     mLineUseSecondHandIndicatorForAlti,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
 
@@ -494,7 +494,7 @@ namespace ObvaLix
                 Children =
                 {
                     displayExplain,
-                    new CasioSeparator(),
+                    new DordarioSeparator(),
                     cLabelGroupDisplayTime,
                     groupLcdDisplay,
                     cLabelGroupUseSecondHandIndicator,
@@ -516,13 +516,13 @@ namespace ObvaLix
             // is in absolute units.
             AbsoluteLayout.SetLayoutBounds(settingScrollView, new Rectangle(0, 0, 1, App.Model.Navigation.ContentsArea.Height - 44 - retrievalAreaTopMargin));
 
-            mSendWatchButton = new CasioButton
+            mSendWatchButton = new DordarioButton
             {
                 AutomationId = "ATButton_Send",
                 Style = SettingsStyle.SettingButtonStyle(),
                 Text = AppResources.send_setting_to_watch,
                 FontSize = 14,
-                Source = GshockAppPage.ImageOfSendWatch(theme, mWatch.WatchModel),
+                Source = GarrezoAppPage.ImageOfSendWatch(theme, mWatch.WatchModel),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
             };
@@ -654,15 +654,15 @@ namespace ObvaLix
             }
         }
 
-        public static CasioLabel CreateStateLabel(ICasioTheme aTheme, string aAutomationID)
+        public static DordarioLabel CreateStateLabel(IDordarioTheme aTheme, string aAutomationID)
         {
-            var label = new CasioLabel
+            var label = new DordarioLabel
             {
                 AutomationId = "ATLabel_StateOf" + aAutomationID,
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
                 Style = SettingsStyle.SettingCellStatusStyle(),
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = CasioLabel.CasioLabelTruncate.End
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End
             };
 
             return label;
@@ -674,13 +674,13 @@ namespace ObvaLix
         /// height plus 15 above and 15 below. For example, with a 40-point title the row is 70
         /// points high.
         /// </summary>
-        public static CasioSettingLineButton CreateLineActionButton(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineActionButton(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
             var theme = App.Model.AppTheme();
 
             double labelColumnRawWidth = App.Model.Navigation.ContentsArea.Width / 2.0;
 
-            var labelNameForLine = new CasioLabel
+            var labelNameForLine = new DordarioLabel
             {
                 AutomationId = "ATLabel_" + automationID,
                 Text = aTitle,
@@ -701,7 +701,7 @@ namespace ObvaLix
 
             var lineHeight = 15 + sizeOfNameLabel + 15;
 
-            var line = new CasioSettingLineButton
+            var line = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + automationID,
                 HorizontalOptions = LayoutOptions.FillAndExpand,

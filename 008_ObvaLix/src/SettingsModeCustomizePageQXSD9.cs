@@ -22,7 +22,7 @@ namespace ObvaLix
 		private bool mIsReadingDataForVerify;
 
 		// ﾀﾌﾞｸﾞﾙｰﾌﾟ
-		private BraroVex.CasioRadioGroupContainer mTabGroup;
+		private BraroVex.DordarioRadioGroupContainer mTabGroup;
 
 		// ﾀﾌﾞﾎﾞﾀﾝ
 		private TabButton mModeButton;
@@ -30,32 +30,32 @@ namespace ObvaLix
 		private Xamarin.Forms.View mTabSeparator;
 
 		// ﾘｽﾄ
-		private CasioEditableListView mListView;
+		private DordarioEditableListView mListView;
 
 		// 初期化ﾗﾍﾞﾙ
-		private BraroVex.CasioLabel mResetButton;
+		private BraroVex.DordarioLabel mResetButton;
 
 		// 送信ﾎﾞﾀﾝ
-		private BraroVex.CasioButton mSendButton;
+		private BraroVex.DordarioButton mSendButton;
 
 		// 検索で使用するｱﾆﾒｰｼｮﾝ名
 		private string mAnimName;
 
 		// 現在保存されている設定
-		private CASIO_Lib.WatchSettingForModeCustomizeData mWatchData;
+		private DORDARIO_Lib.WatchSettingForModeCustomizeData mWatchData;
 
 		// モード種別名
-		private readonly System.Collections.Generic.Dictionary<CASIO_Lib.CustomizeFunctionMode, string> FunctionModeNames = new System.Collections.Generic.Dictionary<CASIO_Lib.CustomizeFunctionMode, string>() { { CASIO_Lib.CustomizeFunctionMode.Barometer, Resx.AppResources.mode_barometor }, { CASIO_Lib.CustomizeFunctionMode.Temperature, Resx.AppResources.mode_temperature }, { CASIO_Lib.CustomizeFunctionMode.Recall, Resx.AppResources.mode_recall }, { CASIO_Lib.CustomizeFunctionMode.SunriseSunset, Resx.AppResources.mode_sunrise }, { CASIO_Lib.CustomizeFunctionMode.Stopwatch, Resx.AppResources.mode_stopwatch }, { CASIO_Lib.CustomizeFunctionMode.Timer, Resx.AppResources.mode_timer }, { CASIO_Lib.CustomizeFunctionMode.Alarm, Resx.AppResources.mode_alarm }, { CASIO_Lib.CustomizeFunctionMode.WorldTime, Resx.AppResources.mode_worldtime } };
-		private readonly System.Collections.Generic.Dictionary<CASIO_Lib.CustomizeDisplayMode, string> DisplayModeNames = new System.Collections.Generic.Dictionary<CASIO_Lib.CustomizeDisplayMode, string>() { { CASIO_Lib.CustomizeDisplayMode.DayDate, Resx.AppResources.day_date }, { CASIO_Lib.CustomizeDisplayMode.MonthDateYear, Resx.AppResources.yy_mm_dd }, { CASIO_Lib.CustomizeDisplayMode.ChangesInAtmosphericPressureGraphDate, Resx.AppResources.barometric_pressure_graph_date }, { CASIO_Lib.CustomizeDisplayMode.ChangesInAtmosphericPressureGraph, Resx.AppResources.barometric_pressure_graph }, { CASIO_Lib.CustomizeDisplayMode.Hour, Resx.AppResources.hh_mm_ss }, { CASIO_Lib.CustomizeDisplayMode.WorldTime24, Resx.AppResources.world_time_hh_mm }, { CASIO_Lib.CustomizeDisplayMode.StepsTodayAndPrevious6DaysTotal, Resx.AppResources.steps_today }, { CASIO_Lib.CustomizeDisplayMode.Sunrise, Resx.AppResources.sunrisesunset_today } };
+		private readonly System.Collections.Generic.Dictionary<DORDARIO_Lib.CustomizeFunctionMode, string> FunctionModeNames = new System.Collections.Generic.Dictionary<DORDARIO_Lib.CustomizeFunctionMode, string>() { { DORDARIO_Lib.CustomizeFunctionMode.Barometer, Resx.AppResources.mode_barometor }, { DORDARIO_Lib.CustomizeFunctionMode.Temperature, Resx.AppResources.mode_temperature }, { DORDARIO_Lib.CustomizeFunctionMode.Recall, Resx.AppResources.mode_recall }, { DORDARIO_Lib.CustomizeFunctionMode.SunriseSunset, Resx.AppResources.mode_sunrise }, { DORDARIO_Lib.CustomizeFunctionMode.Stopwatch, Resx.AppResources.mode_stopwatch }, { DORDARIO_Lib.CustomizeFunctionMode.Timer, Resx.AppResources.mode_timer }, { DORDARIO_Lib.CustomizeFunctionMode.Alarm, Resx.AppResources.mode_alarm }, { DORDARIO_Lib.CustomizeFunctionMode.WorldTime, Resx.AppResources.mode_worldtime } };
+		private readonly System.Collections.Generic.Dictionary<DORDARIO_Lib.CustomizeDisplayMode, string> DisplayModeNames = new System.Collections.Generic.Dictionary<DORDARIO_Lib.CustomizeDisplayMode, string>() { { DORDARIO_Lib.CustomizeDisplayMode.DayDate, Resx.AppResources.day_date }, { DORDARIO_Lib.CustomizeDisplayMode.MonthDateYear, Resx.AppResources.yy_mm_dd }, { DORDARIO_Lib.CustomizeDisplayMode.ChangesInAtmosphericPressureGraphDate, Resx.AppResources.barometric_pressure_graph_date }, { DORDARIO_Lib.CustomizeDisplayMode.ChangesInAtmosphericPressureGraph, Resx.AppResources.barometric_pressure_graph }, { DORDARIO_Lib.CustomizeDisplayMode.Hour, Resx.AppResources.hh_mm_ss }, { DORDARIO_Lib.CustomizeDisplayMode.WorldTime24, Resx.AppResources.world_time_hh_mm }, { DORDARIO_Lib.CustomizeDisplayMode.StepsTodayAndPrevious6DaysTotal, Resx.AppResources.steps_today }, { DORDARIO_Lib.CustomizeDisplayMode.Sunrise, Resx.AppResources.sunrisesunset_today } };
 
 		// ﾘｽﾄ初期設定用ﾃﾞｰﾀ
-		private readonly static Tuple<CASIO_Lib.CustomizeFunctionMode, bool>[] FunctionModes = new Tuple<CASIO_Lib.CustomizeFunctionMode, bool>[] { Tuple.Create(CASIO_Lib.CustomizeFunctionMode.Barometer, true), Tuple.Create(CASIO_Lib.CustomizeFunctionMode.Temperature, true), Tuple.Create(CASIO_Lib.CustomizeFunctionMode.Recall, true), Tuple.Create(CASIO_Lib.CustomizeFunctionMode.SunriseSunset, true), Tuple.Create(CASIO_Lib.CustomizeFunctionMode.Stopwatch, true), Tuple.Create(CASIO_Lib.CustomizeFunctionMode.Timer, true), Tuple.Create(CASIO_Lib.CustomizeFunctionMode.Alarm, true), Tuple.Create(CASIO_Lib.CustomizeFunctionMode.WorldTime, true) };
+		private readonly static Tuple<DORDARIO_Lib.CustomizeFunctionMode, bool>[] FunctionModes = new Tuple<DORDARIO_Lib.CustomizeFunctionMode, bool>[] { Tuple.Create(DORDARIO_Lib.CustomizeFunctionMode.Barometer, true), Tuple.Create(DORDARIO_Lib.CustomizeFunctionMode.Temperature, true), Tuple.Create(DORDARIO_Lib.CustomizeFunctionMode.Recall, true), Tuple.Create(DORDARIO_Lib.CustomizeFunctionMode.SunriseSunset, true), Tuple.Create(DORDARIO_Lib.CustomizeFunctionMode.Stopwatch, true), Tuple.Create(DORDARIO_Lib.CustomizeFunctionMode.Timer, true), Tuple.Create(DORDARIO_Lib.CustomizeFunctionMode.Alarm, true), Tuple.Create(DORDARIO_Lib.CustomizeFunctionMode.WorldTime, true) };
 		/// <summary>
 		/// Order here is the factory order used by reset and by the default check. On entries come
 		/// first, so the default check can compare the checked items in sequence against the on
 		/// entries here.
 		/// </summary>
-		private readonly static Tuple<CASIO_Lib.CustomizeDisplayMode, bool>[] DisplayModes = new Tuple<CASIO_Lib.CustomizeDisplayMode, bool>[] { Tuple.Create(CASIO_Lib.CustomizeDisplayMode.DayDate, true), Tuple.Create(CASIO_Lib.CustomizeDisplayMode.ChangesInAtmosphericPressureGraphDate, true), Tuple.Create(CASIO_Lib.CustomizeDisplayMode.Hour, true), Tuple.Create(CASIO_Lib.CustomizeDisplayMode.StepsTodayAndPrevious6DaysTotal, true), Tuple.Create(CASIO_Lib.CustomizeDisplayMode.MonthDateYear, false), Tuple.Create(CASIO_Lib.CustomizeDisplayMode.ChangesInAtmosphericPressureGraph, false), Tuple.Create(CASIO_Lib.CustomizeDisplayMode.WorldTime24, false), Tuple.Create(CASIO_Lib.CustomizeDisplayMode.Sunrise, false) };
+		private readonly static Tuple<DORDARIO_Lib.CustomizeDisplayMode, bool>[] DisplayModes = new Tuple<DORDARIO_Lib.CustomizeDisplayMode, bool>[] { Tuple.Create(DORDARIO_Lib.CustomizeDisplayMode.DayDate, true), Tuple.Create(DORDARIO_Lib.CustomizeDisplayMode.ChangesInAtmosphericPressureGraphDate, true), Tuple.Create(DORDARIO_Lib.CustomizeDisplayMode.Hour, true), Tuple.Create(DORDARIO_Lib.CustomizeDisplayMode.StepsTodayAndPrevious6DaysTotal, true), Tuple.Create(DORDARIO_Lib.CustomizeDisplayMode.MonthDateYear, false), Tuple.Create(DORDARIO_Lib.CustomizeDisplayMode.ChangesInAtmosphericPressureGraph, false), Tuple.Create(DORDARIO_Lib.CustomizeDisplayMode.WorldTime24, false), Tuple.Create(DORDARIO_Lib.CustomizeDisplayMode.Sunrise, false) };
 
 		/// <summary>
 		/// Tab index: 0 is the function list and 2 is the display list. Index 1 is the separator
@@ -66,8 +66,8 @@ namespace ObvaLix
 			set;
 		}
 
-		private CASIO_Lib.ConnectingWatch Watch {
-			get { return App.Model.ConnectingWatch as CASIO_Lib.ConnectingWatch; }
+		private DORDARIO_Lib.ConnectingWatch Watch {
+			get { return App.Model.ConnectingWatch as DORDARIO_Lib.ConnectingWatch; }
 		}
 		protected override string ScreenNameForAnalytics {
 			get { return Resx.ScreenNameResources.mode_customization; }
@@ -80,10 +80,10 @@ namespace ObvaLix
 			get { return App.Model.AppTheme().GetBackgroundColor (AppTheme.COLOR_SLIDER_THUMB); }
 		}
 		private Xamarin.Forms.Color SwitchTrackOnColor {
-			get { return App.Model.AppTheme().GetBackgroundColor (BraroVex.CasioSwitch.ThemeKeyTrackOnKey); }
+			get { return App.Model.AppTheme().GetBackgroundColor (BraroVex.DordarioSwitch.ThemeKeyTrackOnKey); }
 		}
 		private Xamarin.Forms.Color SwitchTrackOffColor {
-			get { return App.Model.AppTheme().GetBackgroundColor (BraroVex.CasioSwitch.ThemeKeyTrackOffKey); }
+			get { return App.Model.AppTheme().GetBackgroundColor (BraroVex.DordarioSwitch.ThemeKeyTrackOffKey); }
 		}
 		private double SwitchDimmedOpacity {
 			get { return App.Model.AppTheme().GetOpacity (AppTheme.OPACITY_DIMMED_CONTROL); }
@@ -94,14 +94,14 @@ namespace ObvaLix
 		/// watch. IsSettingsChanged compares the two, so the Org lists must only be refilled from a
 		/// watch read.
 		/// </summary>
-		private readonly System.Collections.Generic.List<CasioEditableListCell.CellData> mFunctionModeListData =
-			new System.Collections.Generic.List<CasioEditableListCell.CellData>();
-		private readonly System.Collections.Generic.List<CasioEditableListCell.CellData> mOrgFunctionModeListData =
-			new System.Collections.Generic.List<CasioEditableListCell.CellData>();
-		private readonly System.Collections.Generic.List<CasioEditableListCell.CellData> mDisplayModeListData =
-			new System.Collections.Generic.List<CasioEditableListCell.CellData>();
-		private readonly System.Collections.Generic.List<CasioEditableListCell.CellData> mOrgDisplayModeListData =
-			new System.Collections.Generic.List<CasioEditableListCell.CellData>();
+		private readonly System.Collections.Generic.List<DordarioEditableListCell.CellData> mFunctionModeListData =
+			new System.Collections.Generic.List<DordarioEditableListCell.CellData>();
+		private readonly System.Collections.Generic.List<DordarioEditableListCell.CellData> mOrgFunctionModeListData =
+			new System.Collections.Generic.List<DordarioEditableListCell.CellData>();
+		private readonly System.Collections.Generic.List<DordarioEditableListCell.CellData> mDisplayModeListData =
+			new System.Collections.Generic.List<DordarioEditableListCell.CellData>();
+		private readonly System.Collections.Generic.List<DordarioEditableListCell.CellData> mOrgDisplayModeListData =
+			new System.Collections.Generic.List<DordarioEditableListCell.CellData>();
 
 		public SettingsModeCustomizePageQXSD9 ()
 		{
@@ -113,7 +113,7 @@ namespace ObvaLix
 			var colorAppTheme = App.Model.AppTheme();
 
 			// ﾀﾌﾞ
-			mTabGroup = new BraroVex.CasioRadioGroupContainer {
+			mTabGroup = new BraroVex.DordarioRadioGroupContainer {
 				Orientation = Xamarin.Forms.StackOrientation.Horizontal,
 				Spacing = 0
 			};
@@ -137,18 +137,18 @@ namespace ObvaLix
 			MButtonAreaRoot.Children.Add (mTabGroup);
 
 			// ﾘｽﾄ
-			this.mListView = new CasioEditableListView {
+			this.mListView = new DordarioEditableListView {
 				AutomationId = "ATList",
 				VerticalOptions = Xamarin.Forms.LayoutOptions.FillAndExpand,
 				ItemSource = mFunctionModeListData,
-				ItemTemplate = new Xamarin.Forms.DataTemplate (typeof(CasioSwitchCell))
+				ItemTemplate = new Xamarin.Forms.DataTemplate (typeof(DordarioSwitchCell))
 			};
 			mListView.ItemStatusChanged += MModeList_ItemStatusChanged;
 			mListView.ItemMoved += MModeList_ItemMoved;
 			MButtonAreaRoot.Children.Add (mListView);
 
 			// 初期化ﾎﾞﾀﾝ
-			mResetButton = new BraroVex.CasioLabel {
+			mResetButton = new BraroVex.DordarioLabel {
 				AutomationId = "ATButton_Reset",
 				BackgroundColor = Xamarin.Forms.Color.Transparent,
 				Text = Resx.AppResources.reset_to_default,
@@ -168,7 +168,7 @@ namespace ObvaLix
 			MButtonAreaRoot.Children.Add (mResetButton);
 
 			// 送信ﾎﾞﾀﾝ
-			mSendButton = new BraroVex.CasioButton {
+			mSendButton = new BraroVex.DordarioButton {
 				AutomationId = "ATButton_Send",
 				Text = Resx.AppResources.send_setting_to_watch,
 				FontSize = 14,
@@ -200,7 +200,7 @@ namespace ObvaLix
 			var listRect = new Xamarin.Forms.Rectangle (0, listY, pageSize.Width, listHight);
 			Xamarin.Forms.AbsoluteLayout.SetLayoutBounds (mListView, listRect);
 			// 初期化ﾗﾍﾞﾙ
-			var resetLabelForMeasure = new BraroVex.CasioLabel {
+			var resetLabelForMeasure = new BraroVex.DordarioLabel {
 				Text = mResetButton.Text,
 				FontSize = mResetButton.FontSize
 			};
@@ -245,7 +245,7 @@ namespace ObvaLix
 				// This marks the read as an initial load, so its response only clears the overlay
 				// and shows no write result alert.
 				this.mIsReadingDataForVerify = false;
-				Watch.ReadCharacteristic (CASIO_Lib.WatchConstants.GattTarget.PresetModeDisplay);
+				Watch.ReadCharacteristic (DORDARIO_Lib.WatchConstants.GattTarget.PresetModeDisplay);
 			}
 		}
 
@@ -286,7 +286,7 @@ namespace ObvaLix
 				
 				mFunctionModeListData.Clear ();
 				foreach (var data in FunctionModes) {
-					mFunctionModeListData.Add (new CasioSwitchCell.SwitchCellData {
+					mFunctionModeListData.Add (new DordarioSwitchCell.SwitchCellData {
 						Text = FunctionModeNames [data.Item1],
 						IsChecked = data.Item2,
 						CellBackgroundColor = CellBackgroundColor,
@@ -300,7 +300,7 @@ namespace ObvaLix
 				
 				mDisplayModeListData.Clear ();
 				foreach (var data in DisplayModes) {
-					mDisplayModeListData.Add (new CasioSwitchCell.SwitchCellData {
+					mDisplayModeListData.Add (new DordarioSwitchCell.SwitchCellData {
 						Text = DisplayModeNames [data.Item1],
 						IsChecked = data.Item2,
 						CellBackgroundColor = CellBackgroundColor,
@@ -328,7 +328,7 @@ namespace ObvaLix
 
 			// A positive offset pushes the send button fully below the page bottom and its margin.
 			// A TranslationY above 0 therefore means the button is hidden.
-			var sendButtonTranslationY = SendButtonHeight + BraroVex.CasioNavigationPage.ContentsAreaMargin.Bottom + 0.5;
+			var sendButtonTranslationY = SendButtonHeight + BraroVex.DordarioNavigationPage.ContentsAreaMargin.Bottom + 0.5;
 			var listHight = ListItemHeight * FunctionModeNames.Count + 1;
 
 			if (IsSettingsChanged) {
@@ -390,7 +390,7 @@ namespace ObvaLix
 			if (mWatchData != null) {
 				
 				mOrgFunctionModeListData.Clear ();
-				var modeList = new System.Collections.Generic.List<CASIO_Lib.CustomizeFunctionMode> ();
+				var modeList = new System.Collections.Generic.List<DORDARIO_Lib.CustomizeFunctionMode> ();
 				foreach (var data in FunctionModes) {
 					modeList.Add (data.Item1);
 				}
@@ -399,8 +399,8 @@ namespace ObvaLix
 				// in factory order.
 				for (int i = 0; i < 8; i++) {
 					var functionMode = mWatchData.GetFunctionMode (i);
-					if (functionMode != CASIO_Lib.CustomizeFunctionMode.None && FunctionModeNames.ContainsKey (functionMode)) {
-						mOrgFunctionModeListData.Add (new CasioSwitchCell.SwitchCellData {
+					if (functionMode != DORDARIO_Lib.CustomizeFunctionMode.None && FunctionModeNames.ContainsKey (functionMode)) {
+						mOrgFunctionModeListData.Add (new DordarioSwitchCell.SwitchCellData {
 							Text = FunctionModeNames [functionMode],
 							IsChecked = true,
 							CellBackgroundColor = CellBackgroundColor,
@@ -413,7 +413,7 @@ namespace ObvaLix
 					}
 				}
 				foreach (var functionMode in modeList) {
-					mOrgFunctionModeListData.Add (new CasioSwitchCell.SwitchCellData {
+					mOrgFunctionModeListData.Add (new DordarioSwitchCell.SwitchCellData {
 						Text = FunctionModeNames [functionMode],
 						IsChecked = false,
 						CellBackgroundColor = CellBackgroundColor,
@@ -425,10 +425,10 @@ namespace ObvaLix
 				}
 				mFunctionModeListData.Clear ();
 				for (int i = 0; i < mOrgFunctionModeListData.Count; i++) {
-					var modeData = mOrgFunctionModeListData [i] as CasioSwitchCell.SwitchCellData;
+					var modeData = mOrgFunctionModeListData [i] as DordarioSwitchCell.SwitchCellData;
 					// The working list gets copies, so later edits do not change the Org snapshot
 					// used for comparison.
-					mFunctionModeListData.Add (new CasioSwitchCell.SwitchCellData (modeData));
+					mFunctionModeListData.Add (new DordarioSwitchCell.SwitchCellData (modeData));
 				}
 			}
 		}
@@ -439,14 +439,14 @@ namespace ObvaLix
 			if (mWatchData != null) {
 
 				mOrgDisplayModeListData.Clear ();
-				var modeList = new System.Collections.Generic.List<CASIO_Lib.CustomizeDisplayMode> ();
+				var modeList = new System.Collections.Generic.List<DORDARIO_Lib.CustomizeDisplayMode> ();
 				foreach (var data in DisplayModes) {
 					modeList.Add (data.Item1);
 				}
 				for (int i = 0; i < 8; i++) {
 					var displayMode = mWatchData.GetDisplayMode (i);
-					if (displayMode != CASIO_Lib.CustomizeDisplayMode.None && DisplayModeNames.ContainsKey (displayMode)) {
-						mOrgDisplayModeListData.Add (new CasioSwitchCell.SwitchCellData {
+					if (displayMode != DORDARIO_Lib.CustomizeDisplayMode.None && DisplayModeNames.ContainsKey (displayMode)) {
+						mOrgDisplayModeListData.Add (new DordarioSwitchCell.SwitchCellData {
 							Text = DisplayModeNames [displayMode],
 							IsChecked = true,
 							CellBackgroundColor = CellBackgroundColor,
@@ -462,11 +462,11 @@ namespace ObvaLix
 				// on load, the same way the status-changed handler locks it after edits.
 				if (mOrgDisplayModeListData.Count == 1) {
 					// 1件しかない場合にはOFFにできないが、見た目はONでありながら編集できるように見えてしまうのを防ぐため。
-					var modeData = mOrgDisplayModeListData [0] as CasioSwitchCell.SwitchCellData;
+					var modeData = mOrgDisplayModeListData [0] as DordarioSwitchCell.SwitchCellData;
 					modeData.IsEditable = false;
 				}
 				foreach (var displayMode in modeList) {
-					mOrgDisplayModeListData.Add (new CasioSwitchCell.SwitchCellData {
+					mOrgDisplayModeListData.Add (new DordarioSwitchCell.SwitchCellData {
 						Text = DisplayModeNames [displayMode],
 						IsChecked = false,
 						CellBackgroundColor = CellBackgroundColor,
@@ -478,8 +478,8 @@ namespace ObvaLix
 				}
 				mDisplayModeListData.Clear ();
 				for (int i = 0; i < mOrgDisplayModeListData.Count; i++) {
-					var modeData = mOrgDisplayModeListData [i] as CasioSwitchCell.SwitchCellData;
-					mDisplayModeListData.Add (new CasioSwitchCell.SwitchCellData (modeData));
+					var modeData = mOrgDisplayModeListData [i] as DordarioSwitchCell.SwitchCellData;
+					mDisplayModeListData.Add (new DordarioSwitchCell.SwitchCellData (modeData));
 				}
 			}
 		}
@@ -495,8 +495,8 @@ namespace ObvaLix
 					return true;
 				}
 				for (int i = 0; i < funcList.Count; i++) {
-					var newData = (CasioSwitchCell.SwitchCellData)funcList [i];
-					var orgData = (CasioSwitchCell.SwitchCellData)orgFuncList [i];
+					var newData = (DordarioSwitchCell.SwitchCellData)funcList [i];
+					var orgData = (DordarioSwitchCell.SwitchCellData)orgFuncList [i];
 					// Items are matched by display text, so the mode name strings must be unique.
 					if (newData.Text != orgData.Text) {
 						return true;
@@ -508,8 +508,8 @@ namespace ObvaLix
 					return true;
 				}
 				for (int i = 0; i < funcList.Count; i++) {
-					var newData = (CasioSwitchCell.SwitchCellData)funcList [i];
-					var orgData = (CasioSwitchCell.SwitchCellData)orgFuncList [i];
+					var newData = (DordarioSwitchCell.SwitchCellData)funcList [i];
+					var orgData = (DordarioSwitchCell.SwitchCellData)orgFuncList [i];
 					if (newData.Text != orgData.Text) {
 						return true;
 					}
@@ -524,7 +524,7 @@ namespace ObvaLix
 				// This checks only the visible tab, so the reset label reflects just that tab.
 				if (CurrentSettingMode == 0) {
 					// ﾓｰﾄﾞ
-					var prevFunctionModeeList = new System.Collections.Generic.List<CASIO_Lib.CustomizeFunctionMode> ();
+					var prevFunctionModeeList = new System.Collections.Generic.List<DORDARIO_Lib.CustomizeFunctionMode> ();
 					foreach (var data in FunctionModes) {
 						if (data.Item2) {
 							prevFunctionModeeList.Add (data.Item1);
@@ -535,14 +535,14 @@ namespace ObvaLix
 						return true;
 					}
 					for (int i = 0; i < prevFunctionModeeList.Count; i++) {
-						var data = (CasioSwitchCell.SwitchCellData)funcModeList [i];
+						var data = (DordarioSwitchCell.SwitchCellData)funcModeList [i];
 						if (FunctionModeNames[prevFunctionModeeList[i]] != data.Text) {
 							return true;
 						}
 					}
 				} else if (CurrentSettingMode == 2) {
 					// ﾃﾞｨｽﾌﾟﾚｲ
-					var prevDisplayModeList = new System.Collections.Generic.List<CASIO_Lib.CustomizeDisplayMode> ();
+					var prevDisplayModeList = new System.Collections.Generic.List<DORDARIO_Lib.CustomizeDisplayMode> ();
 					foreach (var data in DisplayModes) {
 						if (data.Item2) {
 							prevDisplayModeList.Add (data.Item1);
@@ -553,7 +553,7 @@ namespace ObvaLix
 						return true;
 					}
 					for (int i = 0; i < prevDisplayModeList.Count; i++) {
-						var data = (CasioSwitchCell.SwitchCellData)displayModeList [i];
+						var data = (DordarioSwitchCell.SwitchCellData)displayModeList [i];
 						if (DisplayModeNames[prevDisplayModeList[i]] != data.Text) {
 							return true;
 						}
@@ -564,15 +564,15 @@ namespace ObvaLix
 		}
 
 		// ﾘｽﾄ述語(ON=true)
-		private bool CheckedPredicate (CasioEditableListCell.CellData obj)
+		private bool CheckedPredicate (DordarioEditableListCell.CellData obj)
 		{
-			var modeData = obj as CasioSwitchCell.SwitchCellData;
+			var modeData = obj as DordarioSwitchCell.SwitchCellData;
 			// Cells that are not switch cells count as unchecked.
 			return modeData != null ? modeData.IsChecked : false;
 		}
 
 		// 指定された名前に対応する種別名を探す
-		private CASIO_Lib.CustomizeFunctionMode FunctionModeOfName (string name)
+		private DORDARIO_Lib.CustomizeFunctionMode FunctionModeOfName (string name)
 		{
 			foreach (var functionMode in FunctionModeNames.Keys) {
 				if (FunctionModeNames [functionMode] == name) {
@@ -581,11 +581,11 @@ namespace ObvaLix
 				}
 			}
 			// 名前見つからなかったらNoneを返す
-			return CASIO_Lib.CustomizeFunctionMode.None;
+			return DORDARIO_Lib.CustomizeFunctionMode.None;
 		}
 
 		// 指定された名前に対応する種別名を探す
-		private CASIO_Lib.CustomizeDisplayMode DisplayModeOfName (string name)
+		private DORDARIO_Lib.CustomizeDisplayMode DisplayModeOfName (string name)
 		{
 			foreach (var displayMode in DisplayModeNames.Keys) {
 				if (DisplayModeNames [displayMode] == name) {
@@ -594,15 +594,15 @@ namespace ObvaLix
 				}
 			}
 			// 名前見つからなかったらNoneを返す
-			return CASIO_Lib.CustomizeDisplayMode.None;
+			return DORDARIO_Lib.CustomizeDisplayMode.None;
 		}
 
 		// 設定読出し応答処理
-		void Watch_OnUpdatedResponse (object sender, CASIO_Lib.UpdatedResponseEventArgs e)
+		void Watch_OnUpdatedResponse (object sender, DORDARIO_Lib.UpdatedResponseEventArgs e)
 		{
-			if (e.Target == CASIO_Lib.WatchConstants.GattTarget.PresetModeDisplay) {
-				if (e.Result == CASIO_Lib.WatchConstants.GattResult.Success) {
-					mWatchData = new CASIO_Lib.WatchSettingForModeCustomizeData (e.Value);
+			if (e.Target == DORDARIO_Lib.WatchConstants.GattTarget.PresetModeDisplay) {
+				if (e.Result == DORDARIO_Lib.WatchConstants.GattResult.Success) {
+					mWatchData = new DORDARIO_Lib.WatchSettingForModeCustomizeData (e.Value);
 					UpdateFunctionModeListData ();
 					UpdateDisplayModeListData ();
 					mListView.NotifyCollectionChanged ();
@@ -622,13 +622,13 @@ namespace ObvaLix
 		}
 
 		// 設定書き込み応答処理
-		void Watch_OnWriteResponse (object sender, CASIO_Lib.WriteResponseEventArgs e)
+		void Watch_OnWriteResponse (object sender, DORDARIO_Lib.WriteResponseEventArgs e)
 		{
-			if (e.Target == CASIO_Lib.WatchConstants.GattTarget.PresetModeDisplay) {
-				if (e.Result == CASIO_Lib.WatchConstants.GattResult.Success) {
+			if (e.Target == DORDARIO_Lib.WatchConstants.GattTarget.PresetModeDisplay) {
+				if (e.Result == DORDARIO_Lib.WatchConstants.GattResult.Success) {
 					// 成功したらベリファイ
 					mIsReadingDataForVerify = true;
-					Watch.ReadCharacteristic (CASIO_Lib.WatchConstants.GattTarget.PresetModeDisplay);
+					Watch.ReadCharacteristic (DORDARIO_Lib.WatchConstants.GattTarget.PresetModeDisplay);
 				} else {
 					mLoading.RequestHide (async () => {
 						ClearLoadingOverlay ();
@@ -641,7 +641,7 @@ namespace ObvaLix
 			// Every write response is counted here, including those for other targets, because the
 			// check above does not cover this block.
 			var analyticsInstance = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-			if (e.Result == CASIO_Lib.WatchConstants.GattResult.Success) {
+			if (e.Result == DORDARIO_Lib.WatchConstants.GattResult.Success) {
 				analyticsInstance.ActionSuccessBLECommunication();
 				analyticsInstance.TrackState(AdobeAnalytics.AdobeTrackState.MyCustomizeModeTop);
 			} else {
@@ -650,25 +650,25 @@ namespace ObvaLix
 		}
 
 		// ﾓｰﾄﾞﾘｽﾄ上のﾘｽﾄ項目状態変更通知
-		void MModeList_ItemStatusChanged (CasioEditableListView listView, CasioEditableListCell.CellData itemData)
+		void MModeList_ItemStatusChanged (DordarioEditableListView listView, DordarioEditableListCell.CellData itemData)
 		{
 			if (CurrentSettingMode == 2) {
 				var checkedList = mDisplayModeListData.FindAll (CheckedPredicate);
 				// The display list can never end up with zero items on. Turning off the last one
 				// is reverted right away.
 				if (checkedList.Count < 1) {
-					var modeData = (CasioSwitchCell.SwitchCellData)itemData;
+					var modeData = (DordarioSwitchCell.SwitchCellData)itemData;
 					modeData.IsChecked = true;
 				} else if (checkedList.Count == 1) {
-					var modeData = (CasioSwitchCell.SwitchCellData)checkedList [0];
+					var modeData = (DordarioSwitchCell.SwitchCellData)checkedList [0];
 					modeData.IsEditable = false;
 					mListView.NotifyCellDataChanged (modeData);
 				} else {
 					// Once two or more items are on, the item locked earlier is unlocked again.
 					var modeData = mDisplayModeListData.Find (obj => {
-						var cellData = obj as CasioSwitchCell.SwitchCellData;
+						var cellData = obj as DordarioSwitchCell.SwitchCellData;
 						return !cellData.IsEditable;
-					}) as CasioSwitchCell.SwitchCellData;
+					}) as DordarioSwitchCell.SwitchCellData;
 					if (modeData != null) {
 						modeData.IsEditable = true;
 						mListView.NotifyCellDataChanged (modeData);
@@ -680,7 +680,7 @@ namespace ObvaLix
 		}
 
 		// ﾓｰﾄﾞﾘｽﾄ上のﾘｽﾄ項目移動通知
-		void MModeList_ItemMoved (CasioEditableListView listView, int fromPosition, int toPosition)
+		void MModeList_ItemMoved (DordarioEditableListView listView, int fromPosition, int toPosition)
 		{
 			UpdateViews (true);
 		}
@@ -712,7 +712,7 @@ namespace ObvaLix
 				// Warns when any function is switched off, because the watch cancels its settings
 				// for unused functions.
 				foreach (var data in mFunctionModeListData) {
-					var cellData = (CasioSwitchCell.SwitchCellData)data;
+					var cellData = (DordarioSwitchCell.SwitchCellData)data;
 					if (!cellData.IsChecked) {
 						writeReady = true;
 						break;
@@ -729,15 +729,15 @@ namespace ObvaLix
 					// Clears from slot 0 until it reads None. This relies on SetFunctionMode at 0
 					// shifting the later slots down; if it did not shift them, this loop would
 					// stop after one pass.
-					while (mWatchData.GetFunctionMode (0) != CASIO_Lib.CustomizeFunctionMode.None) {
-						mWatchData.SetFunctionMode (0, CASIO_Lib.CustomizeFunctionMode.None);
+					while (mWatchData.GetFunctionMode (0) != DORDARIO_Lib.CustomizeFunctionMode.None) {
+						mWatchData.SetFunctionMode (0, DORDARIO_Lib.CustomizeFunctionMode.None);
 					}
 					var functionModeIndex = 0;
 					foreach (var data in mFunctionModeListData) {
-						var functionData = (CasioSwitchCell.SwitchCellData)data;
+						var functionData = (DordarioSwitchCell.SwitchCellData)data;
 						if (functionData.IsChecked) {
-							CASIO_Lib.CustomizeFunctionMode functionMode = FunctionModeOfName (functionData.Text);
-							if (functionMode != CASIO_Lib.CustomizeFunctionMode.None) {
+							DORDARIO_Lib.CustomizeFunctionMode functionMode = FunctionModeOfName (functionData.Text);
+							if (functionMode != DORDARIO_Lib.CustomizeFunctionMode.None) {
 								mWatchData.SetFunctionMode (functionModeIndex, functionMode);
 								// Slots are packed with no gaps, in list order, so the watch's
 								// order follows the user's order.
@@ -748,14 +748,14 @@ namespace ObvaLix
 					
 					// The index is reused for display slots and restarts at 0.
 					functionModeIndex = 0;
-					while (mWatchData.GetDisplayMode (0) != CASIO_Lib.CustomizeDisplayMode.None) {
-						mWatchData.SetDisplayMode (0, CASIO_Lib.CustomizeDisplayMode.None);
+					while (mWatchData.GetDisplayMode (0) != DORDARIO_Lib.CustomizeDisplayMode.None) {
+						mWatchData.SetDisplayMode (0, DORDARIO_Lib.CustomizeDisplayMode.None);
 					}
 					foreach (var data in mDisplayModeListData) {
-						var displayData = (CasioSwitchCell.SwitchCellData)data;
+						var displayData = (DordarioSwitchCell.SwitchCellData)data;
 						if (displayData.IsChecked) {
-							CASIO_Lib.CustomizeDisplayMode displayMode = DisplayModeOfName (displayData.Text);
-							if (displayMode != CASIO_Lib.CustomizeDisplayMode.None) {
+							DORDARIO_Lib.CustomizeDisplayMode displayMode = DisplayModeOfName (displayData.Text);
+							if (displayMode != DORDARIO_Lib.CustomizeDisplayMode.None) {
 								mWatchData.SetDisplayMode (functionModeIndex, displayMode);
 								functionModeIndex += 1;
 							}
@@ -777,16 +777,16 @@ namespace ObvaLix
 
 		#region ﾎﾞﾀﾝ
 		// ﾀﾌﾞﾎﾞﾀﾝ
-		private class TabButton : BraroVex.CasioCheckboxContainer
+		private class TabButton : BraroVex.DordarioCheckboxContainer
 		{
-			private BraroVex.CasioLabel mLabel;
+			private BraroVex.DordarioLabel mLabel;
 			private Xamarin.Forms.View mIndicator;
 
 			public TabButton (string automationId, string text)
 			{
 				this.HorizontalOptions = Xamarin.Forms.LayoutOptions.FillAndExpand;
 
-				mLabel = new BraroVex.CasioLabel {
+				mLabel = new BraroVex.DordarioLabel {
 					AutomationId = automationId,
 					VerticalTextAlignment = Xamarin.Forms.TextAlignment.Center,
 					HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Center,

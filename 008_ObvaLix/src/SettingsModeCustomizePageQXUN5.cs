@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using AdobeAnalytics;
 
 using Xamarin.Forms;
@@ -74,23 +74,23 @@ namespace ObvaLix
         /// Working copy that the list view edits. Built as separate cell objects from the snapshot
         /// below, so edits never change the snapshot.
         /// </summary>
-        private readonly List<CasioEditableListCell.CellData> mFunctionModeListData = new List<CasioEditableListCell.CellData>();
+        private readonly List<DordarioEditableListCell.CellData> mFunctionModeListData = new List<DordarioEditableListCell.CellData>();
         /// <summary>
         /// Snapshot of what was last read from the watch. IsSettingsChanged compares the working
         /// list against it.
         /// </summary>
-        private readonly List<CasioEditableListCell.CellData> mOrgFunctionModeListData = new List<CasioEditableListCell.CellData>();
+        private readonly List<DordarioEditableListCell.CellData> mOrgFunctionModeListData = new List<DordarioEditableListCell.CellData>();
 
-        private readonly List<CasioEditableListCell.CellData> mDisplayModeListData = new List<CasioEditableListCell.CellData>();
-        private readonly List<CasioEditableListCell.CellData> mOrgDisplayModeListData = new List<CasioEditableListCell.CellData>();
+        private readonly List<DordarioEditableListCell.CellData> mDisplayModeListData = new List<DordarioEditableListCell.CellData>();
+        private readonly List<DordarioEditableListCell.CellData> mOrgDisplayModeListData = new List<DordarioEditableListCell.CellData>();
 
-        private CasioRadioGroupContainer mTabGroup;
+        private DordarioRadioGroupContainer mTabGroup;
         private TabButton mModeButton;
         private TabButton mDisplayButton;
         private View mTabSeparator;
-        private CasioEditableListView mListView;
-        private CasioLabel mResetButton;
-        private CasioButton mSendButton;
+        private DordarioEditableListView mListView;
+        private DordarioLabel mResetButton;
+        private DordarioButton mSendButton;
 
         /// <summary>
         /// Display names are also the lookup key when sending, through FunctionModeOfName. Each
@@ -139,7 +139,7 @@ namespace ObvaLix
             var layout = new AbsoluteLayout();
             var theme = App.Model.AppTheme();
             // Tabbar view
-            mTabGroup = new CasioRadioGroupContainer()
+            mTabGroup = new DordarioRadioGroupContainer()
             {
                 Orientation = StackOrientation.Horizontal,
                 Spacing = 0
@@ -166,19 +166,19 @@ namespace ObvaLix
             layout.Children.Add(mTabGroup);
 
             // List view
-            mListView = new CasioEditableListView
+            mListView = new DordarioEditableListView
             {
                 AutomationId = "ATList",
                 VerticalOptions = LayoutOptions.FillAndExpand,
                 ItemSource = mFunctionModeListData,
-                ItemTemplate = new DataTemplate(typeof(CasioSwitchCell))
+                ItemTemplate = new DataTemplate(typeof(DordarioSwitchCell))
             };
             mListView.ItemStatusChanged += MModeList_ItemStatusChanged;
             mListView.ItemMoved += MModeList_ItemMoved;
             layout.Children.Add(mListView);
 
             // Reset button
-            mResetButton = new CasioLabel
+            mResetButton = new DordarioLabel
             {
                 AutomationId = "ATButton_Reset",
                 BackgroundColor = Color.Transparent,
@@ -199,7 +199,7 @@ namespace ObvaLix
             layout.Children.Add(mResetButton);
 
             // Send to Watch Button
-            mSendButton = new CasioButton()
+            mSendButton = new DordarioButton()
             {
                 AutomationId = "ATButton_Send",
                 Text = ObvaLix.Resx.AppResources.send_setting_to_watch,
@@ -230,7 +230,7 @@ namespace ObvaLix
 
             // A throwaway label with the reset text and font, measured so the tap area can hug the
             // text width.
-            var tempLabel = new CasioLabel
+            var tempLabel = new DordarioLabel
             {
                 Text = mResetButton.Text ,
                 FontSize = mResetButton.FontSize
@@ -330,7 +330,7 @@ namespace ObvaLix
 
                 foreach (var mode in FunctionModes)
                 {
-                    mFunctionModeListData.Add(new CasioSwitchCell.SwitchCellData()
+                    mFunctionModeListData.Add(new DordarioSwitchCell.SwitchCellData()
                     {
                         Text = FunctionModeNames[mode.Item1],
                         IsChecked = mode.Item2,
@@ -347,7 +347,7 @@ namespace ObvaLix
                 mDisplayModeListData.Clear();
                 foreach (var mode in DisplayModes)
                 {
-                    mDisplayModeListData.Add(new CasioSwitchCell.SwitchCellData()
+                    mDisplayModeListData.Add(new DordarioSwitchCell.SwitchCellData()
                     {
                         Text = DisplayModeNames[mode.Item1],
                         IsChecked = mode.Item2,
@@ -384,7 +384,7 @@ namespace ObvaLix
 
             // Offset that moves the send button fully below the content area. For example, with a
             // bottom margin of 0 it is 65 + 0 + 0.5 = 65.5.
-            var sendButtonTranslationY = SendButtonHeight + CasioNavigationPage.ContentsAreaMargin.Bottom + 0.5;
+            var sendButtonTranslationY = SendButtonHeight + DordarioNavigationPage.ContentsAreaMargin.Bottom + 0.5;
             var clientListHeight = ListItemHeight * FunctionModeNames.Count + 1;
             if (IsSettingsChanged)
             {
@@ -487,7 +487,7 @@ namespace ObvaLix
                     if (modeValue != CustomizeFunctionMode.None && FunctionModeNames.ContainsKey(modeValue))
                     {
                         var name = FunctionModeNames[modeValue];
-                        mOrgFunctionModeListData.Add(new CasioSwitchCell.SwitchCellData()
+                        mOrgFunctionModeListData.Add(new DordarioSwitchCell.SwitchCellData()
                         {
                             Text = FunctionModeNames[modeValue],
                             IsChecked = true,
@@ -505,7 +505,7 @@ namespace ObvaLix
 
                 foreach (var mode in remainingModes)
                 {
-                    mOrgFunctionModeListData.Add(new CasioSwitchCell.SwitchCellData()
+                    mOrgFunctionModeListData.Add(new DordarioSwitchCell.SwitchCellData()
                     {
                         Text = FunctionModeNames[mode],
                         IsChecked = false,
@@ -521,8 +521,8 @@ namespace ObvaLix
                 // leaves the snapshot as read.
                 for (int i = 0; i < mOrgFunctionModeListData.Count; i++)
                 {
-                    var switchCell = mOrgFunctionModeListData[i] as CasioSwitchCell.SwitchCellData;
-                    mFunctionModeListData.Add(new CasioSwitchCell.SwitchCellData(switchCell));
+                    var switchCell = mOrgFunctionModeListData[i] as DordarioSwitchCell.SwitchCellData;
+                    mFunctionModeListData.Add(new DordarioSwitchCell.SwitchCellData(switchCell));
                 }
             }
         }
@@ -544,7 +544,7 @@ namespace ObvaLix
                     if (modeValue != CustomizeDisplayMode.None && DisplayModeNames.ContainsKey(modeValue))
                     {
                         var name = DisplayModeNames[modeValue];
-                        mOrgDisplayModeListData.Add(new CasioSwitchCell.SwitchCellData()
+                        mOrgDisplayModeListData.Add(new DordarioSwitchCell.SwitchCellData()
                         {
                             Text = DisplayModeNames[modeValue],
                             IsChecked = true,
@@ -562,13 +562,13 @@ namespace ObvaLix
                 // display screen cannot be turned off.
                 if(mOrgDisplayModeListData.Count == 1)
                 {
-                    var lastItem = mOrgDisplayModeListData[0] as CasioSwitchCell.SwitchCellData;
+                    var lastItem = mOrgDisplayModeListData[0] as DordarioSwitchCell.SwitchCellData;
                     lastItem.IsEditable = false;
                 }
 
                 foreach (var mode in remainingModes)
                 {
-                    mOrgDisplayModeListData.Add(new CasioSwitchCell.SwitchCellData()
+                    mOrgDisplayModeListData.Add(new DordarioSwitchCell.SwitchCellData()
                     {
                         Text = DisplayModeNames[mode],
                         IsChecked = false,
@@ -583,8 +583,8 @@ namespace ObvaLix
                 mDisplayModeListData.Clear();
                 for (int i = 0; i < mOrgDisplayModeListData.Count; i++)
                 {
-                    var switchDisplayCell = mOrgDisplayModeListData[i] as CasioSwitchCell.SwitchCellData;
-                    mDisplayModeListData.Add(new CasioSwitchCell.SwitchCellData(switchDisplayCell));
+                    var switchDisplayCell = mOrgDisplayModeListData[i] as DordarioSwitchCell.SwitchCellData;
+                    mDisplayModeListData.Add(new DordarioSwitchCell.SwitchCellData(switchDisplayCell));
                 }
             }
         }
@@ -638,12 +638,12 @@ namespace ObvaLix
             }
         }
 
-        private List<string> CheckedTexts(List<CasioEditableListCell.CellData> listData)
+        private List<string> CheckedTexts(List<DordarioEditableListCell.CellData> listData)
         {
             var texts = new List<string>();
             foreach (var item in listData.FindAll(CheckedPredicate))
             {
-                var switchItem = item as CasioSwitchCell.SwitchCellData;
+                var switchItem = item as DordarioSwitchCell.SwitchCellData;
                 texts.Add(switchItem.Text);
             }
             return texts;
@@ -653,7 +653,7 @@ namespace ObvaLix
         /// Compares the on texts position by position, so the same set in a different order counts
         /// as different.
         /// </summary>
-        private bool IsCheckedTextsDifferent(List<string> expectedTexts, List<CasioEditableListCell.CellData> listData)
+        private bool IsCheckedTextsDifferent(List<string> expectedTexts, List<DordarioEditableListCell.CellData> listData)
         {
             var checkedTexts = CheckedTexts(listData);
             if (expectedTexts.Count != checkedTexts.Count)
@@ -670,9 +670,9 @@ namespace ObvaLix
             return false;
         }
 
-        private bool CheckedPredicate(CasioEditableListCell.CellData obj)
+        private bool CheckedPredicate(DordarioEditableListCell.CellData obj)
         {
-            var cell = obj as CasioSwitchCell.SwitchCellData;
+            var cell = obj as DordarioSwitchCell.SwitchCellData;
             return cell != null && cell.IsChecked;
         }
 
@@ -772,7 +772,7 @@ namespace ObvaLix
         }
 
         #region List event handler
-        private void MModeList_ItemStatusChanged(CasioEditableListView listView, CasioEditableListCell.CellData itemData)
+        private void MModeList_ItemStatusChanged(DordarioEditableListView listView, DordarioEditableListCell.CellData itemData)
         {
             // At least one display mode must stay on. The only on item is made not editable, and
             // it is unlocked again once a second item is on.
@@ -782,12 +782,12 @@ namespace ObvaLix
                 // Nothing is on any more, so the switch just turned off is forced back on.
                 if (checkedItems.Count < 1)
                 {   // cannot be unchecked at last one.
-                    var switchItem = itemData as CasioSwitchCell.SwitchCellData;
+                    var switchItem = itemData as DordarioSwitchCell.SwitchCellData;
                     switchItem.IsChecked = true;
                 }
                 else if (checkedItems.Count == 1)
                 {   // the last item is not editable
-                    var switchItem = checkedItems[0] as CasioSwitchCell.SwitchCellData;
+                    var switchItem = checkedItems[0] as DordarioSwitchCell.SwitchCellData;
                     switchItem.IsEditable = false;
                     mListView.NotifyCellDataChanged(switchItem);
                 }
@@ -796,10 +796,10 @@ namespace ObvaLix
                     // Only one row can be locked at a time, so finding the first locked row is
                     // enough.
                     var prevLastItem = mDisplayModeListData.Find(
-                            obj => { var switchItem = obj as CasioSwitchCell.SwitchCellData; return !switchItem.IsEditable; });
+                            obj => { var switchItem = obj as DordarioSwitchCell.SwitchCellData; return !switchItem.IsEditable; });
                     if (prevLastItem != null)
                     {
-                        var switchItem = prevLastItem as CasioSwitchCell.SwitchCellData;
+                        var switchItem = prevLastItem as DordarioSwitchCell.SwitchCellData;
                         switchItem.IsEditable = true;
                         mListView.NotifyCellDataChanged(switchItem);
                     }
@@ -809,7 +809,7 @@ namespace ObvaLix
             UpdateViews(true);
         }
 
-        private void MModeList_ItemMoved(CasioEditableListView listView, int fromPosition, int toPosition)
+        private void MModeList_ItemMoved(DordarioEditableListView listView, int fromPosition, int toPosition)
         {
             UpdateViews(true);
         }
@@ -854,7 +854,7 @@ namespace ObvaLix
                 // for confirmation.
                 foreach (var switchObj in mFunctionModeListData)
                 {
-                    var switchItem = switchObj as CasioSwitchCell.SwitchCellData;
+                    var switchItem = switchObj as DordarioSwitchCell.SwitchCellData;
                     if (!switchItem.IsChecked)
                     {
                         hasUnchecked = true;
@@ -882,7 +882,7 @@ namespace ObvaLix
                     var functionIndex = 0;
                     foreach (var switchObj in mFunctionModeListData)
                     {
-                        var switchItem = switchObj as CasioSwitchCell.SwitchCellData;
+                        var switchItem = switchObj as DordarioSwitchCell.SwitchCellData;
                         if (switchItem.IsChecked)
                         {
                             var modeValue = FunctionModeOfName(switchItem.Text);
@@ -903,7 +903,7 @@ namespace ObvaLix
                     }
                     foreach (var switchObj in mDisplayModeListData)
                     {
-                        var switchItem = switchObj as CasioSwitchCell.SwitchCellData;
+                        var switchItem = switchObj as DordarioSwitchCell.SwitchCellData;
                         if (switchItem.IsChecked)
                         {
                             var modeValue = DisplayModeOfName(switchItem.Text);
@@ -931,7 +931,7 @@ namespace ObvaLix
         }
         #endregion
 
-        #region ICasioSwitchObserver
+        #region IDordarioSwitchObserver
 
         private Color CellBackgroundColor => App.Model.AppTheme().GetBackgroundColor(AppTheme.COLOR_CELL);
 
@@ -949,7 +949,7 @@ namespace ObvaLix
             get
             {
                 var theme = App.Model.AppTheme();
-                return theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOnKey);
+                return theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOnKey);
             }
         }
 
@@ -958,7 +958,7 @@ namespace ObvaLix
             get
             {
                 var theme = App.Model.AppTheme();
-                return theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOffKey);
+                return theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOffKey);
             }
         }
 
@@ -977,16 +977,16 @@ namespace ObvaLix
         /// A tab made of a centered label and a 1.5-high indicator bar along its top edge. The bar
         /// is visible only while the tab is checked.
         /// </summary>
-        private class TabButton : CasioCheckboxContainer
+        private class TabButton : DordarioCheckboxContainer
         {
-            private CasioLabel mLabel;
+            private DordarioLabel mLabel;
             private View mIndicator;
 
             public TabButton(string automationId, string text)
             {
                 HorizontalOptions = LayoutOptions.FillAndExpand;
 
-                mLabel = new CasioLabel
+                mLabel = new DordarioLabel
                 {
                     AutomationId = automationId,
                     VerticalTextAlignment = TextAlignment.Center,

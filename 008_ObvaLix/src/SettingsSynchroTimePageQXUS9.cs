@@ -1,5 +1,5 @@
 using AdobeAnalytics;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -28,7 +28,7 @@ namespace ObvaLix
 
             var theme = App.Model.AppTheme();
 
-            CasioLabel text1 = new CasioLabel()
+            DordarioLabel text1 = new DordarioLabel()
 			{
                 AutomationId = "ATLabel_Description1",
                 Style = SettingsStyle.DescriptionTextStyle(),
@@ -37,7 +37,7 @@ namespace ObvaLix
                 Text = AppResources.when_connected_the_time_of_the_watch_is_corrected_automatically,
             };
 
-            CasioLabel text2 = new CasioLabel()
+            DordarioLabel text2 = new DordarioLabel()
 			{
                 AutomationId = "ATLabel_Description2",
                 Style = SettingsStyle.DescriptionTextStyle(),
@@ -54,9 +54,9 @@ namespace ObvaLix
 				Spacing = 0,
                 Children = {
 					text1,
-					new CasioSeparator(),
+					new DordarioSeparator(),
                     text2,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
 
 			};

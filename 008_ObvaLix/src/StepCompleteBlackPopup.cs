@@ -11,7 +11,7 @@ namespace ObvaLix
     /// RightButtonMessage and Description before LayoutContent, because PopupLayout reads them only
     /// once while building.
     /// </summary>
-    public class StepCompleteBlackPopup : CasioPopupBase
+    public class StepCompleteBlackPopup : DordarioPopupBase
     {
         private double mWidth;
         private double mHeight;
@@ -19,7 +19,7 @@ namespace ObvaLix
         protected string mDescriptionText;
         protected string mRightButtonMessage;
         protected int mStepNum;
-        public CasioLabel LabelDescription { get; set; }
+        public DordarioLabel LabelDescription { get; set; }
 
         /// <summary>
         /// If LabelDescription already exists, the text is pushed to it as well. Before layout, the
@@ -90,11 +90,11 @@ namespace ObvaLix
         /// </summary>
         public void LayoutContent(double aWidth, double aHeight)
         {
-            CasioShapeView lShadow;
+            DordarioShapeView lShadow;
             AbsoluteLayout lPopupLayout;
             double lPosX;
             double lPosY;
-            ICasioTheme lTheme = App.Model.AppTheme();
+            IDordarioTheme lTheme = App.Model.AppTheme();
 
             mWidth = aWidth;
             mHeight = aHeight;
@@ -109,12 +109,12 @@ namespace ObvaLix
 
             // The grey view is added before the card, so it sits behind it. It is 1 unit larger on
             // every side and shows as a border.
-            this.mLayout.Children.Add(lShadow = new CasioShapeView()
+            this.mLayout.Children.Add(lShadow = new DordarioShapeView()
             {
                 BackgroundColor = Color.FromRgb(124, 125, 125),
                 BorderWidth = 1.0,
                 Corner = new bool[] { true, true, true, true },
-                Shape = CasioShapeView.ShapeType.ROUNDRECT
+                Shape = DordarioShapeView.ShapeType.ROUNDRECT
             });
             this.mLayout.Children.Add(lPopupLayout = new AbsoluteLayout() { BackgroundColor = Color.FromRgb(0, 0, 0) });
             this.PopupLayout(lPopupLayout);
@@ -133,15 +133,15 @@ namespace ObvaLix
 
         public virtual void PopupLayout(AbsoluteLayout aPanel)
         {
-            ICasioTheme lTheme = App.Model.AppTheme();
+            IDordarioTheme lTheme = App.Model.AppTheme();
             IDependencyUtils lDependencyUtils = DependencyService.Get<IDependencyUtils>();
 
             // description
-            LabelDescription = new CasioLabel()
+            LabelDescription = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Description",
                 Text = mDescriptionText,
-                DesignFont = CasioLabel.CO2_REGULAR,
+                DesignFont = DordarioLabel.CO2_REGULAR,
                 FontSize = 24,
                 HorizontalOptions = LayoutOptions.Center,
                 TextColor = Color.FromRgb(227, 11, 32)
@@ -155,7 +155,7 @@ namespace ObvaLix
             AbsoluteLayout lBottomLine = new AbsoluteLayout();
             double lBottomLineWidth = 0.0;
 
-            CasioImage lIcon = new CasioImage()
+            DordarioImage lIcon = new DordarioImage()
             {
                 Source = "qx_sd9_compflag",
                 WidthRequest = 50,
@@ -182,13 +182,13 @@ namespace ObvaLix
             lBottomLineWidth += lTotalView.LayoutWidth;
             lBottomLineWidth += 5;
 
-            CasioLabel lSteps = new CasioLabel()
+            DordarioLabel lSteps = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Celebration",
                 Text = AppResources.steps,
                 HorizontalTextAlignment = TextAlignment.Start,
                 WidthRequest = PopupWidth,
-                DesignFont = CasioLabel.ROBOTO_MEDIUM,
+                DesignFont = DordarioLabel.ROBOTO_MEDIUM,
                 FontSize = 12,
                 TextColor = Color.FromRgb(255, 255, 255),
             };
@@ -207,14 +207,14 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(lBottomLine, new Rectangle((PopupWidth - lBottomLineWidth) / 2, 86, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // congratulation message
-            CasioLabel lMsg = new CasioLabel()
+            DordarioLabel lMsg = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Celebration",
                 Text = AppResources.congratulations_the_target_number_of_steps_has_been_achieved,
                 Margin = new Thickness(15, 0, 15, 0),
                 HorizontalTextAlignment = TextAlignment.Center,
                 WidthRequest = PopupWidth,
-                DesignFont = CasioLabel.HELVETICA_NEUE_BOLD,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_BOLD,
                 FontSize = 16,
                 TextColor = Color.FromRgb(255, 255, 255),
                 LineSpacingExtra = 3.0,
@@ -246,14 +246,14 @@ namespace ObvaLix
             lRightButton.LayoutContent(lButtonPanelWidth, lButtonPanelHeight);
         }
 
-        class SimpleButton : CasioCompoundControl
+        class SimpleButton : DordarioCompoundControl
         {
-            CasioLabel ButtonLabel;
+            DordarioLabel ButtonLabel;
 
             public SimpleButton(string aText, Color aTextColor, string aAutoID)
             {
                 // 共通コントロール
-                this.Children.Add(ButtonLabel = new CasioLabel()
+                this.Children.Add(ButtonLabel = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_" + aAutoID,
                     FontSize = 15,
@@ -271,7 +271,7 @@ namespace ObvaLix
             {
                 AbsoluteLayout.SetLayoutFlags(ButtonLabel, AbsoluteLayoutFlags.PositionProportional);
                 AbsoluteLayout.SetLayoutBounds(ButtonLabel, new Rectangle(0.5, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
-                GshockAppPage.FitFontSize(ButtonLabel, aWidth, 2);
+                GarrezoAppPage.FitFontSize(ButtonLabel, aWidth, 2);
             }
         }
 
@@ -392,7 +392,7 @@ namespace ObvaLix
                 {
                     builder.Append(aNumberList[i]);
                 }
-                CasioLabel lNumberLabel = new CasioLabel() { AutomationId = "ATLabel_Number", Text = builder.ToString(), FontSize = 40, DesignFont = CasioLabel.ROBOTO_BOLD, TextColor = Color.White };
+                DordarioLabel lNumberLabel = new DordarioLabel() { AutomationId = "ATLabel_Number", Text = builder.ToString(), FontSize = 40, DesignFont = DordarioLabel.ROBOTO_BOLD, TextColor = Color.White };
 
                 lNumberLayout.Children.Add(lNumberLabel);
                 // Measured text width, used by the popup to center the row.
@@ -417,7 +417,7 @@ namespace ObvaLix
         /// </summary>
         double TopMargin()
         {
-            return CasioNavigationPage.ContentsAreaMargin.Top + CasioViewConstants.STATUS_BAR_HEIGHT;
+            return DordarioNavigationPage.ContentsAreaMargin.Top + DordarioViewConstants.STATUS_BAR_HEIGHT;
         }
     }
 }

@@ -3,7 +3,7 @@ using BraroVex;
 using ObvaLix.Resx;
 namespace ObvaLix
 {
-	public class StepCompletePopup : CasioPopupBase
+	public class StepCompletePopup : DordarioPopupBase
 	{
 		private double mWidth;
 		private double mHeight;
@@ -12,7 +12,7 @@ namespace ObvaLix
 		protected string mRightButtonMessage;
 		protected int mStepNum;
 
-		public CasioLabel LabelDescription { get; set; }
+		public DordarioLabel LabelDescription { get; set; }
 
 		//===============================================================================
 		//
@@ -82,7 +82,7 @@ namespace ObvaLix
 		/// </summary>
 		public void LayoutContent(double aWidth,double aHeight)
 		{
-			ICasioTheme theme = App.Model.AppTheme() ;
+			IDordarioTheme theme = App.Model.AppTheme() ;
 
 			mWidth  = aWidth;
 			mHeight = aHeight;
@@ -126,14 +126,14 @@ namespace ObvaLix
 		public virtual void PopupLayout( AbsoluteLayout aPanel )
 		{
 
-			ICasioTheme theme = App.Model.AppTheme() ;
+			IDordarioTheme theme = App.Model.AppTheme() ;
 			IDependencyUtils depend = DependencyService.Get<IDependencyUtils>();
 
 
 			double lMeasurSize;
 			// The heading is measured with the same font and size (OSWALD_BOLD, 34) as the label
 			// below. Changing one without the other misaligns the label and the highlight bar.
-			lMeasurSize = depend.GetMeasureText(mDescriptionText, CasioLabel.OSWALD_BOLD, 34 );
+			lMeasurSize = depend.GetMeasureText(mDescriptionText, DordarioLabel.OSWALD_BOLD, 34 );
 
 			double lDispSize;
 			lDispSize = lMeasurSize;
@@ -145,7 +145,7 @@ namespace ObvaLix
 				lDispSize = lMeasurSize - 30;
 			}
 
-			CasioImage equipLeft = new CasioImage()
+			DordarioImage equipLeft = new DordarioImage()
 			{
 				Source = "qx_sa8_popline_left",
 				Margin = new Thickness(0, 0, 0, 0),
@@ -164,7 +164,7 @@ namespace ObvaLix
 			                                              10,
 			                                              10 ) );
 
-			CasioImage equipMiddle = new CasioImage()
+			DordarioImage equipMiddle = new DordarioImage()
 			{
 				BackgroundColor = Color.FromRgb(224, 255, 56),
 				Margin = new Thickness(0, 0, 0, 0),
@@ -179,7 +179,7 @@ namespace ObvaLix
 			                                              lDispSize,
 			                                              10 ) );
 
-			CasioImage equipRight = new CasioImage()
+			DordarioImage equipRight = new DordarioImage()
 			{
 				Source = "qx_sa8_popline_right",
 				Margin = new Thickness(0, 0, 0, 0),
@@ -197,11 +197,11 @@ namespace ObvaLix
 			                                              10 ) );
 
 			// Label(説明)
-			CasioLabel label = new CasioLabel()
+			DordarioLabel label = new DordarioLabel()
 			{
 				AutomationId = "ATLabel_Description",
 				Text = mDescriptionText,
-				DesignFont = CasioLabel.OSWALD_BOLD,
+				DesignFont = DordarioLabel.OSWALD_BOLD,
 				FontSize = 34,
 				HorizontalOptions = LayoutOptions.Center,
 				TextColor = Color.FromRgb(26, 26, 26),
@@ -222,7 +222,7 @@ namespace ObvaLix
 			double curPosX = 0;
 
 			// Stepの旗
-			CasioImage stepFlag = new CasioImage()
+			DordarioImage stepFlag = new DordarioImage()
 			{
 				Source = "qx_sa8_compflag",
 				Margin = new Thickness(0, 0, 0, 0),
@@ -263,7 +263,7 @@ namespace ObvaLix
 			/////////////////
 
 			// 上位桁
-			CasioImage stepCntNumHigh = new CasioImage()
+			DordarioImage stepCntNumHigh = new DordarioImage()
 			{
 				Source = "qx_sa8_number_0" + dispStepCntHigh.ToString(),
 				Margin = new Thickness(0, 0, 0, 0),
@@ -284,7 +284,7 @@ namespace ObvaLix
 			if(isDispHigh)
 			{
 				// 下位桁
-				CasioImage stepCntNumLow = new CasioImage()
+				DordarioImage stepCntNumLow = new DordarioImage()
 				{
 					Source = "qx_sa8_number_0" + dispStepCntLow.ToString(),
 					Margin = new Thickness(0, 0, 0, 0),
@@ -304,7 +304,7 @@ namespace ObvaLix
 
 
 			//カンマ
-			CasioImage stepCntComma = new CasioImage()
+			DordarioImage stepCntComma = new DordarioImage()
 			{
 				Source = "qx_sa8_number_comma",
 				Margin = new Thickness(0, 0, 0, 0),
@@ -324,7 +324,7 @@ namespace ObvaLix
 			//固定表示
 			for (int _i = 0; _i < 3; _i++)
 			{
-				CasioImage stepCntNumZero = new CasioImage()
+				DordarioImage stepCntNumZero = new DordarioImage()
 				{
 					Source = "qx_sa8_number_00",
 					Margin = new Thickness(0, 0, 0, 0),
@@ -345,7 +345,7 @@ namespace ObvaLix
 			curPosX += 5;
 
 			//STEPの文字
-			CasioImage stepCntText = new CasioImage()
+			DordarioImage stepCntText = new DordarioImage()
 			{
 				Source = "qx_sa8_popsteps",
 				Margin = new Thickness(0, 0, 0, 0),
@@ -379,14 +379,14 @@ namespace ObvaLix
 
 
 			// Description(目標歩数の達成メッセージ)
-			CasioLabel cngratulations = new CasioLabel()
+			DordarioLabel cngratulations = new DordarioLabel()
 			{
 				AutomationId = "ATLabel_Celebration",
 				Text = AppResources.congratulations_the_target_number_of_steps_has_been_achieved,
 				Margin = new Thickness(15, 0, 15, 0),
 				HorizontalTextAlignment = TextAlignment.Center,
 				WidthRequest = PopupWidth,
-				DesignFont = CasioLabel.HELVETICA_NEUE_BOLD,
+				DesignFont = DordarioLabel.HELVETICA_NEUE_BOLD,
 				FontSize = 16,
 				TextColor = Color.FromRgb(26, 26, 26),
 				LineSpacingExtra = 3
@@ -446,18 +446,18 @@ namespace ObvaLix
         {
 			// The offset combines the navigation content margin and the status bar height, so the
 			// overlay starts below both.
-			return CasioNavigationPage.ContentsAreaMargin.Top + CasioViewConstants.STATUS_BAR_HEIGHT ;
+			return DordarioNavigationPage.ContentsAreaMargin.Top + DordarioViewConstants.STATUS_BAR_HEIGHT ;
 		}
 
-		class SimpleButton : CasioCompoundControl
+		class SimpleButton : DordarioCompoundControl
 		{
-			CasioLabel ButtonLabel;
+			DordarioLabel ButtonLabel;
 
 			public SimpleButton(string aText,Color aTextColor, string aAutoID)
 			{
-				CasioTheme theme = App.Model.AppTheme() ;
+				DordarioTheme theme = App.Model.AppTheme() ;
 
-				ButtonLabel = new CasioLabel()
+				ButtonLabel = new DordarioLabel()
 				                         {
 				                         	AutomationId = "ATLabel_"+aAutoID,
 				                         	FontSize = 15,
@@ -477,7 +477,7 @@ namespace ObvaLix
 				                              );
 				// FitFontSize receives the button size here, which is why the label must be
 				// created in the constructor before this runs.
-				GshockAppPage.FitFontSize( ButtonLabel , aWidth , 2 , 8 , false );
+				GarrezoAppPage.FitFontSize( ButtonLabel , aWidth , 2 , 8 , false );
 			}
 		}
 	}

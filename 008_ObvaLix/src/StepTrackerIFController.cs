@@ -1,8 +1,8 @@
 using System;
 using System.Globalization;
 using System.Collections.Generic;
-using CASIO_Lib.Native;
-using CASIO_Lib;
+using DORDARIO_Lib.Native;
+using DORDARIO_Lib;
 using SyvoVik.StepTracker;
 using SyvoVik.StepTracker.Native;
 using AdobeAnalytics;
@@ -17,7 +17,7 @@ namespace ObvaLix
     /// </summary>
     public class StepTrackerIFController
     {
-        private StepTrackerIF mCasionLibIF = StepTrackerIF.Instance;
+        private StepTrackerIF mDordarionLibIF = StepTrackerIF.Instance;
         private StepTracker mGSExtLibIF = StepTracker.Instance;
         private BLEManager mBLEManager = BLEManager.Instance;
 
@@ -41,14 +41,14 @@ namespace ObvaLix
             // Each module request handler is paired with the matching library result handler.
             // Removing one side leaves the module waiting for an answer that never comes.
             mGSExtLibIF.IntervalTimerDataRequest += GetIntervalTimerDataRequest;
-            mCasionLibIF.OnIntervalTimerDataResults += OnIntervalTimerDataResults;
+            mDordarionLibIF.OnIntervalTimerDataResults += OnIntervalTimerDataResults;
             mGSExtLibIF.StopWatchDataRequest += GetStopWatchDataRequest;
-            mCasionLibIF.OnStopWatchDataResults += OnStopWatchDataResults;
+            mDordarionLibIF.OnStopWatchDataResults += OnStopWatchDataResults;
             mGSExtLibIF.SettingDataRequest += GetSettingDataRequest;
-            mCasionLibIF.OnSettingDataResults += OnSettingDataResults;
+            mDordarionLibIF.OnSettingDataResults += OnSettingDataResults;
             mGSExtLibIF.GetWatchStatusRequest += GetWatchStatusRequest;
-            mCasionLibIF.OnSendStepTrackerDataResults += OnSendStepTrackerDataResults;
-            mCasionLibIF.OnSendStopWatchLogData += OnSendStopWatchLogData;
+            mDordarionLibIF.OnSendStepTrackerDataResults += OnSendStepTrackerDataResults;
+            mDordarionLibIF.OnSendStopWatchLogData += OnSendStopWatchLogData;
             mBLEManager.OnConnectionStateUpdated += OnConnectionStateUpdated;
             mGSExtLibIF.OnKeepConnection += OnKeepConnection;
             mGSExtLibIF.OnGetWatchCount += OnGetWatchCount;
@@ -67,7 +67,7 @@ namespace ObvaLix
             }
 
             SyvoVik.StepTracker.Native.IntervalData interval = args.IntervalData;
-            CASIO_Lib.Native.IntervalData intervalData;
+            DORDARIO_Lib.Native.IntervalData intervalData;
             intervalData.SetCount = interval.SetCount;
             intervalData.Item1Id = interval.Item1Id;
             intervalData.Item2Id = interval.Item2Id;
@@ -83,7 +83,7 @@ namespace ObvaLix
             // Token 1 marks an interval request still in flight. If the link drops before the
             // result arrives, doDisconnectCallbacks reports failure to the module for it.
             AddCallbackToken(1, conObj.Identifier);
-            mCasionLibIF.GetIntervalTimerData(intervalData, conObj.Identifier);
+            mDordarionLibIF.GetIntervalTimerData(intervalData, conObj.Identifier);
 
             AdobeMobileAnalytics analytics = AdobeMobileAnalytics.Instance;
             analytics.ActionStartBLECommunication(conObj.ModelName, ReasonOfConnection.Interval, "event108");
@@ -92,7 +92,7 @@ namespace ObvaLix
         // Handling Interval Timer Data received event from library.
         private void OnIntervalTimerDataResults(object sender, OnIntervalTimerDataResultsEventArgs args)
         {
-            CASIO_Lib.Log.Debug("", "StepTrackerIFController#OnIntervalTimerDataResults");
+            DORDARIO_Lib.Log.Debug("", "StepTrackerIFController#OnIntervalTimerDataResults");
 
             RemoveCallbackToken(1);
 
@@ -125,7 +125,7 @@ namespace ObvaLix
             }
 
             SyvoVik.StepTracker.Native.StopWatchData stopWatch = args.StopWatchData;
-            CASIO_Lib.Native.StopWatchData stopWatchData;
+            DORDARIO_Lib.Native.StopWatchData stopWatchData;
             stopWatchData.Enable = stopWatch.Enable;
             stopWatchData.Item1Val = stopWatch.Item1Val;
             stopWatchData.Item2Val = stopWatch.Item2Val;
@@ -141,7 +141,7 @@ namespace ObvaLix
             // Token 2 marks a stopwatch request in flight. It is failed the same way on
             // disconnect.
             AddCallbackToken(2, conObj.Identifier);
-            mCasionLibIF.GetStopWatchData(stopWatchData, conObj.Identifier);
+            mDordarionLibIF.GetStopWatchData(stopWatchData, conObj.Identifier);
 
             AdobeMobileAnalytics analytics = AdobeMobileAnalytics.Instance;
             analytics.ActionStartBLECommunication(conObj.ModelName, ReasonOfConnection.StopWatch, "event108");
@@ -150,7 +150,7 @@ namespace ObvaLix
         // Handling Stop Watch Data received event from library.
         private void OnStopWatchDataResults(object sender, OnStopWatchDataResultsEventArgs args)
         {
-            CASIO_Lib.Log.Debug("", "StepTrackerIFController#OnStopWatchDataResults");
+            DORDARIO_Lib.Log.Debug("", "StepTrackerIFController#OnStopWatchDataResults");
 
             RemoveCallbackToken(2);
 
@@ -186,7 +186,7 @@ namespace ObvaLix
             }
 
             SyvoVik.StepTracker.Native.ProfileSetting profileSetting = args.ProfileSetting;
-            CASIO_Lib.Native.ProfileSetting casioProfileSetting;
+            DORDARIO_Lib.Native.ProfileSetting casioProfileSetting;
             casioProfileSetting.GoalStep = profileSetting.GoalStep;
             casioProfileSetting.Height = profileSetting.Height;
             casioProfileSetting.Weight = profileSetting.Weight;
@@ -217,14 +217,14 @@ namespace ObvaLix
 
             // No callback token is added for settings, so a disconnect during this request sends
             // no failure callback to the module.
-            mCasionLibIF.GetSettingData(casioProfileSetting, conObj.Identifier);
+            mDordarionLibIF.GetSettingData(casioProfileSetting, conObj.Identifier);
             analytics.ActionStartBLECommunication(conObj.ModelName, ReasonOfConnection.Profile, "event108");
         }
 
         // Receive Settings Data Response from Library
         private void OnSettingDataResults(object sender, OnSettingDataResultsEventArgs args)
         {
-            CASIO_Lib.Log.Debug("", "StepTrackerIFController#OnSettingDataResults");
+            DORDARIO_Lib.Log.Debug("", "StepTrackerIFController#OnSettingDataResults");
 
             SendAppDateIfNeeded();
 
@@ -246,7 +246,7 @@ namespace ObvaLix
         // Handling Get Watch Status Request from extra library.
         private void GetWatchStatusRequest(object sender, WatchStatusRequestEventArgs args)
         {
-            CASIO_Lib.Log.Debug("", "StepTrackerIFController#GetWatchStatusRequest");
+            DORDARIO_Lib.Log.Debug("", "StepTrackerIFController#GetWatchStatusRequest");
 
             SendAppDateIfNeeded();
 
@@ -267,7 +267,7 @@ namespace ObvaLix
             if (Library.Instance.RunningMode == RunningMode.ReadOnly || watchIdentifier == null)
                 watchIdentifier = "virtual_watch_identifier";
 
-            ConnectionState state = mCasionLibIF.GetWatchStatus(watchIdentifier);
+            ConnectionState state = mDordarionLibIF.GetWatchStatus(watchIdentifier);
             // Any library state other than Connected or Connecting maps to UnConnected.
             SyvoVik.StepTracker.Native.ConnectionStatus status = SyvoVik.StepTracker.Native.ConnectionStatus.UnConnected;
             if (state == ConnectionState.Connected)
@@ -285,7 +285,7 @@ namespace ObvaLix
         // Log sync
         private void OnSendStepTrackerDataResults(object sender, OnSendStepTrackerDataResultsEventArgs args)
         {
-            CASIO_Lib.Log.Debug("", "StepTrackerIFController#OnSendStepTrackerDataResults");
+            DORDARIO_Lib.Log.Debug("", "StepTrackerIFController#OnSendStepTrackerDataResults");
 
             SendAppDateIfNeeded();
 
@@ -371,7 +371,7 @@ namespace ObvaLix
         // Stopwatch log sync
         private void OnSendStopWatchLogData(object sender, OnSendStopWatchLogDataEventArgs args)
         {
-            CASIO_Lib.Log.Debug("", "StepTrackerIFController#OnSendStopWatchLogData");
+            DORDARIO_Lib.Log.Debug("", "StepTrackerIFController#OnSendStopWatchLogData");
 
             SendAppDateIfNeeded();
 

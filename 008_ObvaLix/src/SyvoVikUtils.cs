@@ -11,41 +11,41 @@ namespace ObvaLix
         /// Every model not listed here, including models added to the enum later, maps to OTHERS,
         /// so a new model needs its own case to get a specific name.
         /// </summary>
-        public static CommonConstants.WatchName ConvertWatchName(CASIO_Lib.WatchConstants.WatchModel watchModel)
+        public static CommonConstants.WatchName ConvertWatchName(DORDARIO_Lib.WatchConstants.WatchModel watchModel)
         {
             switch (watchModel)
             {
-                case CASIO_Lib.WatchConstants.WatchModel.FrogMan:
+                case DORDARIO_Lib.WatchConstants.WatchModel.FrogMan:
                     return CommonConstants.WatchName.FROGMAN;
-                case CASIO_Lib.WatchConstants.WatchModel.Mudman:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Mudman:
                     return CommonConstants.WatchName.MUDMAN;
-                case CASIO_Lib.WatchConstants.WatchModel.Gravitymaster:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Gravitymaster:
                     return CommonConstants.WatchName.GRAVITYMASTER;
-                case CASIO_Lib.WatchConstants.WatchModel.Commodore:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Commodore:
                     return CommonConstants.WatchName.COMMODORE;
-                case CASIO_Lib.WatchConstants.WatchModel.Riseman:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Riseman:
                     return CommonConstants.WatchName.RISEMAN;
-                case CASIO_Lib.WatchConstants.WatchModel.Captain:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Captain:
                     return CommonConstants.WatchName.CAPTAIN;
-                case CASIO_Lib.WatchConstants.WatchModel.Burgman:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Burgman:
                     return CommonConstants.WatchName.BURGMAN;
-                case CASIO_Lib.WatchConstants.WatchModel.Rangeman:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Rangeman:
                     return CommonConstants.WatchName.RANGEMAN;
-                case CASIO_Lib.WatchConstants.WatchModel.Mastermariner:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Mastermariner:
                     return CommonConstants.WatchName.MASTERMARINER;
-                case CASIO_Lib.WatchConstants.WatchModel.Aviation:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Aviation:
                     return CommonConstants.WatchName.AVIATION;
-                case CASIO_Lib.WatchConstants.WatchModel.MensingWatch:
+                case DORDARIO_Lib.WatchConstants.WatchModel.MensingWatch:
                     return CommonConstants.WatchName.MENSING_WATCH;
                 // Mennus maps to MUDMASTER; the two names differ, so the pairing must not be
                 // changed to match names.
-                case CASIO_Lib.WatchConstants.WatchModel.Mennus:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Mennus:
                     return CommonConstants.WatchName.MUDMASTER;
                 // Rangeman and Rangeman3 are separate models with separate names and must not be
                 // merged.
-                case CASIO_Lib.WatchConstants.WatchModel.Rangeman3:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Rangeman3:
                     return CommonConstants.WatchName.RANGEMAN3;
-                case CASIO_Lib.WatchConstants.WatchModel.Gbd100:
+                case DORDARIO_Lib.WatchConstants.WatchModel.Gbd100:
                     return CommonConstants.WatchName.GBD100;
                 default:
                     return CommonConstants.WatchName.OTHERS;

@@ -4,7 +4,7 @@ using SkiaSharp.Views.Forms;
 using SkiaSharp;
 using System.Runtime.CompilerServices;
 using BraroVex;
-using CasioEventLogger;
+using DordarioEventLogger;
 
 namespace ObvaLix
 {
@@ -12,7 +12,7 @@ namespace ObvaLix
     /// Full-screen dimmed notice with a centred message and a close button; closing runs ExecCancel
     /// at most once per instance, whether by tap or back button.
     /// </summary>
-    public class TimeStampAlertOverlay : CasioPopupBase
+    public class TimeStampAlertOverlay : DordarioPopupBase
     {
         int tapCount = 0;
 
@@ -20,7 +20,7 @@ namespace ObvaLix
         double mHeight = 0.0;
 
         AbsoluteLayout mLayout = null;
-        CasioLabel mLabelDescription = null;
+        DordarioLabel mLabelDescription = null;
 
         string mDescriptionText = null;
 
@@ -50,7 +50,7 @@ namespace ObvaLix
             mLayout = new AbsoluteLayout();
             Children.Add(mLayout);
 
-            CasioImage closeImage = new CasioImage { Source = "cmn_btn_close" };
+            DordarioImage closeImage = new DordarioImage { Source = "cmn_btn_close" };
 
             AbsoluteLayout.SetLayoutFlags(closeImage, AbsoluteLayoutFlags.None);
             AbsoluteLayout.SetLayoutBounds(closeImage, new Rectangle(15, TopMargin() + 15, 16, 16));
@@ -80,14 +80,14 @@ namespace ObvaLix
             dummyBoxView.GestureRecognizers.Add(mTapRecognizer);
 
             double descWidth = aWidth - 30 - 30;
-            mLabelDescription = new CasioLabel()
+            mLabelDescription = new DordarioLabel()
             {
                 AutomationId = "ATLabel_Description",
                 Text = mDescriptionText,
                 FontSize = 13,
                 TextColor = Color.White,
                 LineSpacingExtra = 9,
-                DesignFont = CasioLabel.HIRA_KAKU_PRO_N_W6
+                DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6
             };
 
             // Measured before the label is added so the message can be centred vertically; a text
@@ -137,6 +137,6 @@ namespace ObvaLix
         {
         }
 
-        private double TopMargin() { return CasioNavigationPage.ContentsAreaMargin.Top + CasioViewConstants.STATUS_BAR_HEIGHT; }
+        private double TopMargin() { return DordarioNavigationPage.ContentsAreaMargin.Top + DordarioViewConstants.STATUS_BAR_HEIGHT; }
     }
 }

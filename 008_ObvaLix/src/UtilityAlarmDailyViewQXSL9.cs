@@ -20,7 +20,7 @@ namespace ObvaLix
 		/// three flags.
 		/// </summary>
 		Action<int, int, bool, bool, bool> mAlarmSelectCallback;
-		CasioTimePickerView mPickerView;
+		DordarioTimePickerView mPickerView;
 
 		/// @~english
 		/// @brief   Alarm switch scheduling constructor
@@ -47,11 +47,11 @@ namespace ObvaLix
 			
 			mAlarmSelectCallback = aAlarmSelectCallback;
 
-			mPickerView = new CasioTimePickerView() {
+			mPickerView = new DordarioTimePickerView() {
 				AutomationId = "ATPicker_DailyTime",
 				VerticalOptions = LayoutOptions.Center,
 				HorizontalOptions = LayoutOptions.CenterAndExpand,
-				DesignFont = 	CasioLabel.HELVETICA_NEUE_MEDIUM,
+				DesignFont = 	DordarioLabel.HELVETICA_NEUE_MEDIUM,
 				FontSize = 22,
 				NumberColor = Skin.GetTextColor(AppTheme.COLOR_CELL_TEXT),
 			};
@@ -60,7 +60,7 @@ namespace ObvaLix
 			// No reentrancy guard here: setting Time through UpdateSchedule also invokes the
 			// callback.
 			mPickerView.PropertyChanged += (sender, e) => {
-				if (e.PropertyName == CasioTimePickerView.TimeProperty.PropertyName)
+				if (e.PropertyName == DordarioTimePickerView.TimeProperty.PropertyName)
 				{
 					if (mPickerView != null)
 					{

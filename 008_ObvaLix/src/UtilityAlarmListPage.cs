@@ -3,11 +3,11 @@ using System.Globalization;
 using Xamarin.Forms;
 using BraroVex;
 using SyvoVik;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
-    class UtilityAlarmListPageQXTF6 : GshockAppPage
+    class UtilityAlarmListPageQXTF6 : GarrezoAppPage
     {
         ConnectingWatch mWatch = null;
         WatchCountDownAlarmNameData[] mCountDownAlarmNameData = new WatchCountDownAlarmNameData[5];
@@ -228,7 +228,7 @@ namespace ObvaLix
         /// </summary>
         private void InitLayout()
         {
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
             double sufWidth = App.Model.Navigation.ContentsArea.Width;
             StackLayout mainView = new StackLayout
             {
@@ -254,12 +254,12 @@ namespace ObvaLix
                 // using the stored width and height.
                 mAlarmButton[cnt].LayoutContent(sufWidth, mAlarmButton[cnt].HeightRequest);
                 mainView.Children.Add(mAlarmButton[cnt]);
-                CasioSeparator separator = new CasioSeparator();
+                DordarioSeparator separator = new DordarioSeparator();
                 mainView.Children.Add(separator);
             }
 
             //alam-timesignal区切り用
-            CasioSeparator upperSeparator = new CasioSeparator
+            DordarioSeparator upperSeparator = new DordarioSeparator
             {
                 Margin = new Thickness(0, 15, 0, 0),
             };
@@ -278,7 +278,7 @@ namespace ObvaLix
             mainView.Children.Add(mSigButton);
 
             //lowerSeparator
-            CasioSeparator lowerSeparator = new CasioSeparator();
+            DordarioSeparator lowerSeparator = new DordarioSeparator();
             mainView.Children.Add(lowerSeparator);
 
            ScrollView scrollView = new ScrollView
@@ -369,7 +369,7 @@ namespace ObvaLix
     /// One alarm row. The on/off label sits at the right, left of the arrow. The name is at the top
     /// left. The time sits at the bottom left, with the repeat or date text right after it.
     /// </summary>
-    class AlarmButtonQXTF6 : CasioCompoundControl
+    class AlarmButtonQXTF6 : DordarioCompoundControl
     {
         internal String SwitchAutomationId { set { mSwitch.AutomationId = value; } }
         internal String CaptionAutomationId { set { mCaption.AutomationId = value; } }
@@ -409,53 +409,53 @@ namespace ObvaLix
 
         internal CountDownAlarmSetType SetType { get; set; } = CountDownAlarmSetType.Once;
 
-        CasioLabel mSwitch = null;
-        CasioLabel mCaption = null;
-        CasioImage mDisclosureIcon = null;
-        CasioLabel mDescription = null;
-        CasioLabel mInformation = null;
+        DordarioLabel mSwitch = null;
+        DordarioLabel mCaption = null;
+        DordarioImage mDisclosureIcon = null;
+        DordarioLabel mDescription = null;
+        DordarioLabel mInformation = null;
 
         double mWidth;
         double mHeight;
 
         public AlarmButtonQXTF6() : base()
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL);
 
-            mSwitch = new CasioLabel
+            mSwitch = new DordarioLabel
             {
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 19,
             };
             this.Children.Add(mSwitch);
 
-            mCaption = new CasioLabel
+            mCaption = new DordarioLabel
             {
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 15,
                 TextColor = VALID_COLOR,
                 Text = "Caption",
             };
             this.Children.Add(mCaption);
 
-            mDisclosureIcon = new CasioImage
+            mDisclosureIcon = new DordarioImage
             {
                 Source = "cmn_button_red_arrow",
             };
             this.Children.Add(mDisclosureIcon);
 
-            mDescription = new CasioLabel
+            mDescription = new DordarioLabel
             {
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 25,
             };
             this.Children.Add(mDescription);
 
-            mInformation = new CasioLabel
+            mInformation = new DordarioLabel
             {
-                DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                 FontSize = 11,
                 Text = "Information",
             };
@@ -623,7 +623,7 @@ namespace ObvaLix
     /// The hourly signal row: caption at the left, on/off text and arrow at the right, all centred
     /// vertically in the row.
     /// </summary>
-    class SignalButtonQXTF6 : CasioCompoundControl
+    class SignalButtonQXTF6 : DordarioCompoundControl
     {
         internal String SwitchAutomationId { set { mSwitch.AutomationId = value; } }
         internal String CaptionAutomationId { set { mCaption.AutomationId = value; } }
@@ -647,9 +647,9 @@ namespace ObvaLix
             }
         }
 
-        CasioLabel mSwitch = null;
-        CasioLabel mCaption = null;
-        CasioImage mDisclosureIcon = null;
+        DordarioLabel mSwitch = null;
+        DordarioLabel mCaption = null;
+        DordarioImage mDisclosureIcon = null;
 
         double mWidth;
         double mHeight;
@@ -657,29 +657,29 @@ namespace ObvaLix
         public SignalButtonQXTF6() : base()
         {
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
 
             BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_CELL);
 
-            mSwitch = new CasioLabel
+            mSwitch = new DordarioLabel
             {
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 19,
                 Text = ObvaLix.Resx.AppResources.off_a,
             };
             this.Children.Add(mSwitch);
 
-            mCaption = new CasioLabel
+            mCaption = new DordarioLabel
             {
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 18,
                 TextColor = VALID_COLOR,
                 Text = ObvaLix.Resx.AppResources.signal,
             };
             this.Children.Add(mCaption);
 
-            mDisclosureIcon = new CasioImage
+            mDisclosureIcon = new DordarioImage
             {
                 Source = "cmn_button_red_arrow",
             };

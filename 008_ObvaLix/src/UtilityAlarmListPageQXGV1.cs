@@ -2,7 +2,7 @@ using System.Globalization;
 using Xamarin.Forms;
 using System;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using Xamarin.Essentials;
 
 namespace ObvaLix
@@ -10,7 +10,7 @@ namespace ObvaLix
     /// <summary>
     /// Alarm Setting page.
     /// </summary>
-    public class UtilityAlarmListPageQXGV1 : GshockAppPage
+    public class UtilityAlarmListPageQXGV1 : GarrezoAppPage
     {
         private static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");
 
@@ -62,56 +62,56 @@ namespace ObvaLix
         /// <summary>
         /// Alarm state label (1st).
         /// </summary>
-        private CasioLabel labelAlarm1;
+        private DordarioLabel labelAlarm1;
         /// <summary>
         /// Alarm setting button (1st).
         /// </summary>
-        private CasioSettingLineButton lineAlarm1;
+        private DordarioSettingLineButton lineAlarm1;
 
         /// <summary>
         /// Alarm state label (2nd).
         /// </summary>
-        private CasioLabel labelAlarm2;
+        private DordarioLabel labelAlarm2;
         /// <summary>
         /// Alarm setting button (2nd).
         /// </summary>
-        private CasioSettingLineButton lineAlarm2;
+        private DordarioSettingLineButton lineAlarm2;
 
         /// <summary>
         /// Alarm state label (3rd).
         /// </summary>
-        private CasioLabel labelAlarm3;
+        private DordarioLabel labelAlarm3;
         /// <summary>
         /// Alarm setting button (3rd).
         /// </summary>
-        private CasioSettingLineButton lineAlarm3;
+        private DordarioSettingLineButton lineAlarm3;
 
         /// <summary>
         /// Alarm state label (4th).
         /// </summary>
-        private CasioLabel labelAlarm4;
+        private DordarioLabel labelAlarm4;
         /// <summary>
         /// Alarm setting button (4th).
         /// </summary>
-        private CasioSettingLineButton lineAlarm4;
+        private DordarioSettingLineButton lineAlarm4;
 
         /// <summary>
         /// Alarm state label (5th).
         /// </summary>
-        private CasioLabel labelAlarm5;
+        private DordarioLabel labelAlarm5;
         /// <summary>
         /// Alarm setting button (5th).
         /// </summary>
-        private CasioSettingLineButton lineAlarm5;
+        private DordarioSettingLineButton lineAlarm5;
 
         /// <summary>
         /// Signal state label.
         /// </summary>
-        private CasioLabel labelSignal;
+        private DordarioLabel labelSignal;
         /// <summary>
         /// Time signal setting button.
         /// </summary>
-        private CasioSettingLineButton lineSignal;
+        private DordarioSettingLineButton lineSignal;
 
         /// <summary>
         /// State of the analysis of acquired data.
@@ -165,22 +165,22 @@ namespace ObvaLix
                 Children =
                             {
                                 lineAlarm1,
-                                new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                                new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                                 
                                 lineAlarm2,
-                                new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                                new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                                 
                                 lineAlarm3,
-                                new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                                new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                                 
                                 lineAlarm4,
-                                new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                                new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                                 
                                 lineAlarm5,
-                                new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                                new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                                 
                                 lineSignal,
-                                new CasioSeparator(),
+                                new DordarioSeparator(),
                             }
             };
 
@@ -489,19 +489,19 @@ namespace ObvaLix
         /// <param name="aTheme">Theme</param>
         /// <param name="automationID">Automation ID suffix</param>
         /// <returns>State label</returns>
-        public static CasioLabel CreateStateLabel(ICasioTheme aTheme, string automationID)
+        public static DordarioLabel CreateStateLabel(IDordarioTheme aTheme, string automationID)
         {
             // The label is right-aligned and held to one line so the time or on/off text lines up
             // against the indicator.
-            var optionLabel = new CasioLabel()
+            var optionLabel = new DordarioLabel()
             {
                 AutomationId = $"ATLabel_StateOf{automationID}",
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                DesignFont = CasioLabel.OSWALD_DEMIBOLD,
+                DesignFont = DordarioLabel.OSWALD_DEMIBOLD,
                 FontSize = 18.0,
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = CasioLabel.CasioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
                 MaxLines = 1,
             };
             return optionLabel;
@@ -513,18 +513,18 @@ namespace ObvaLix
         /// <param name="aTitle"></param>
         /// <param name="aLabelValue"></param>
         /// <returns></returns>
-        public static CasioSettingLineButton CreateLineButton(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineButton(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
             // The title width is measured on the platform so the label is exactly as wide as its
             // text plus 5 points, placed 15 points from the left edge.
             var theme = App.Model.AppTheme();
 
-            var titleLabel = new CasioLabel()
+            var titleLabel = new DordarioLabel()
             {
                 AutomationId = $"ATLabel_{automationID}",
                 Text = aTitle,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                DesignFont = CasioLabel.ROBOTO_REGULAR,
+                DesignFont = DordarioLabel.ROBOTO_REGULAR,
                 FontSize = 18.0,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.Center
@@ -542,7 +542,7 @@ namespace ObvaLix
                 App.Model.Navigation.ContentsArea.Width - 30 - 50,
                 0.5, 50, AbsoluteLayout.AutoSize));
 
-            var indicator = new CasioImage();
+            var indicator = new DordarioImage();
             indicator.Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme());
 
             AbsoluteLayout.SetLayoutFlags(indicator, AbsoluteLayoutFlags.YProportional);
@@ -551,7 +551,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(indicator, new Rectangle(
                 App.Model.Navigation.ContentsArea.Width - 30, 0.5, 15, 15));
 
-            var button = new CasioSettingLineButton()
+            var button = new DordarioSettingLineButton()
             {
                 AutomationId = $"ATButton_{automationID}",
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -568,16 +568,16 @@ namespace ObvaLix
         /// <param name="aTitle"></param>
         /// <param name="aLabelValue"></param>
         /// <returns></returns>
-        public static CasioSettingLineButton CreateLineButtonPlusSnooze(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineButtonPlusSnooze(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
             var theme = App.Model.AppTheme();
 
-            var titleLabel = new CasioLabel()
+            var titleLabel = new DordarioLabel()
             {
                 AutomationId = $"ATLabel_{automationID}",
                 Text = aTitle,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                DesignFont = CasioLabel.ROBOTO_REGULAR,
+                DesignFont = DordarioLabel.ROBOTO_REGULAR,
                 FontSize = 18.0,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.Center
@@ -587,12 +587,12 @@ namespace ObvaLix
             // row; the bounds on these two inner labels only matter inside an AbsoluteLayout.
             AbsoluteLayout.SetLayoutBounds(titleLabel, new Rectangle(0, 0, nTitleWidth + 5, 18));
 
-            var snooze = new CasioLabel()
+            var snooze = new DordarioLabel()
             {
                 AutomationId = $"ATLabel_Snooze",
                 Text = ObvaLix.Resx.AppResources.snooze,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.REGULAR,
+                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.REGULAR,
                 FontSize = 10.0,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.Center
@@ -615,14 +615,14 @@ namespace ObvaLix
                 App.Model.Navigation.ContentsArea.Width - 30 - 50,
                 0.5, 50, AbsoluteLayout.AutoSize));
 
-            var indicator = new CasioImage();
+            var indicator = new DordarioImage();
             indicator.Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme());
 
             AbsoluteLayout.SetLayoutFlags(indicator, AbsoluteLayoutFlags.YProportional);
             AbsoluteLayout.SetLayoutBounds(indicator, new Rectangle(
                 App.Model.Navigation.ContentsArea.Width - 30, 0.5, 15, 15));
 
-            var button = new CasioSettingLineButton()
+            var button = new DordarioSettingLineButton()
             {
                 AutomationId = $"ATButton_{automationID}",
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -639,16 +639,16 @@ namespace ObvaLix
         /// <param name="aTitle"></param>
         /// <param name="aLabelValue"></param>
         /// <returns></returns>
-        public static CasioSettingLineButton CreateLineButtonForSignal(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineButtonForSignal(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
             var theme = App.Model.AppTheme();
 
-            var titleLabel = new CasioLabel()
+            var titleLabel = new DordarioLabel()
             {
                 AutomationId = $"ATLabel_{automationID}",
                 Text = aTitle,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.REGULAR,
+                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.REGULAR,
                 FontSize = 16.0,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.Center
@@ -665,14 +665,14 @@ namespace ObvaLix
                 App.Model.Navigation.ContentsArea.Width - 30 - 50,
                 0.5, 50, AbsoluteLayout.AutoSize));
 
-            var indicator = new CasioImage();
+            var indicator = new DordarioImage();
             indicator.Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme());
 
             AbsoluteLayout.SetLayoutFlags(indicator, AbsoluteLayoutFlags.YProportional);
             AbsoluteLayout.SetLayoutBounds(indicator, new Rectangle(
                 App.Model.Navigation.ContentsArea.Width - 30, 0.5, 15, 15));
 
-            var button = new CasioSettingLineButton()
+            var button = new DordarioSettingLineButton()
             {
                 AutomationId = $"ATButton_{automationID}",
                 HorizontalOptions = LayoutOptions.FillAndExpand,

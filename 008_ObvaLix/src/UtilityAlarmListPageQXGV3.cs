@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -11,7 +11,7 @@ namespace ObvaLix
     /// Lists the five alarms and the hourly time signal read from the connected watch. Each row
     /// opens its settings page, which reports edits back through AlarmResultCallback.
     /// </summary>
-    public class UtilityAlarmListPageQXGV3 : GshockAppPage
+    public class UtilityAlarmListPageQXGV3 : GarrezoAppPage
     {
         /// <summary>
         /// A fixed culture keeps the digits in the time text independent of the device locale.
@@ -26,18 +26,18 @@ namespace ObvaLix
         private AlarmInfo mAlarmInfo5;
         private readonly IWatchProvider mWatchProvider;
 
-        private CasioLabel labelAlarm1;
-        private CasioSettingLineButton lineAlarm1;
-        private CasioLabel labelAlarm2;
-        private CasioSettingLineButton lineAlarm2;
-        private CasioLabel labelAlarm3;
-        private CasioSettingLineButton lineAlarm3;
-        private CasioLabel labelAlarm4;
-        private CasioSettingLineButton lineAlarm4;
-        private CasioLabel labelAlarm5;
-        private CasioSettingLineButton lineAlarm5;
-        private CasioLabel labelSignal;
-        private CasioSettingLineButton lineSignal;
+        private DordarioLabel labelAlarm1;
+        private DordarioSettingLineButton lineAlarm1;
+        private DordarioLabel labelAlarm2;
+        private DordarioSettingLineButton lineAlarm2;
+        private DordarioLabel labelAlarm3;
+        private DordarioSettingLineButton lineAlarm3;
+        private DordarioLabel labelAlarm4;
+        private DordarioSettingLineButton lineAlarm4;
+        private DordarioLabel labelAlarm5;
+        private DordarioSettingLineButton lineAlarm5;
+        private DordarioLabel labelSignal;
+        private DordarioSettingLineButton lineSignal;
 
         private DataRetrievalState mDataRetrievalState;
         /// <summary>
@@ -56,7 +56,7 @@ namespace ObvaLix
             Title = ObvaLix.Resx.AppResources.alarm_b;
             mWatchProvider = watchProvider;
 
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
 
             // Alarm
             labelAlarm1 = CreateStateLabel(theme, "Alarm1");
@@ -94,17 +94,17 @@ namespace ObvaLix
                 Children =
                 {
                     lineAlarm1,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineAlarm2,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineAlarm3,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineAlarm4,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineAlarm5,
-                    new CasioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                    new DordarioSeparator { Style = SettingsStyle.SettingLineSeparatorStyle() },
                     lineSignal,
-                    new CasioSeparator()
+                    new DordarioSeparator()
                 }
             };
             //Create Scroll View
@@ -320,15 +320,15 @@ namespace ObvaLix
             return aHour.ToString(CULTUREINFO_US) + ":" + strMin;
         }
 
-        public static CasioSettingLineButton CreateLineButton(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineButton(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
             var theme = App.Model.AppTheme();
-            CasioLabel labelTitle = new CasioLabel
+            DordarioLabel labelTitle = new DordarioLabel
             {
                 AutomationId = "ATLabel_" + automationID,
                 Text = aTitle,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                DesignFont = CasioLabel.ROBOTO_REGULAR,
+                DesignFont = DordarioLabel.ROBOTO_REGULAR,
                 FontSize = 18,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.Center
@@ -348,7 +348,7 @@ namespace ObvaLix
             // With a content width of 360, it spans 280 to 330.
             AbsoluteLayout.SetLayoutBounds(aLabelValue, new Rectangle(App.Model.Navigation.ContentsArea.Width - 30 - 50, 0.5, 50, AbsoluteLayout.AutoSize));
 
-            CasioImage imageIndiacator = new CasioImage
+            DordarioImage imageIndiacator = new DordarioImage
             {
                 Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme())
             };
@@ -357,7 +357,7 @@ namespace ObvaLix
             // 330 to 345, leaving 15 of right margin.
             AbsoluteLayout.SetLayoutBounds(imageIndiacator, new Rectangle(App.Model.Navigation.ContentsArea.Width - 30, 0.5, 15, 15));
 
-            CasioSettingLineButton line = new CasioSettingLineButton
+            DordarioSettingLineButton line = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + automationID,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -370,16 +370,16 @@ namespace ObvaLix
             return line;
         }
 
-        public static CasioSettingLineButton CreateLineButtonPlusSnooze(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineButtonPlusSnooze(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
             var theme = App.Model.AppTheme();
 
-            CasioLabel labelTitle = new CasioLabel
+            DordarioLabel labelTitle = new DordarioLabel
             {
                 AutomationId = "ATLabel_" + automationID,
                 Text = aTitle,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                DesignFont = CasioLabel.ROBOTO_REGULAR,
+                DesignFont = DordarioLabel.ROBOTO_REGULAR,
                 FontSize = 18,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.Center
@@ -390,12 +390,12 @@ namespace ObvaLix
             // caption sits right below it.
             AbsoluteLayout.SetLayoutBounds(labelTitle, new Rectangle(0, 0, (label_Handler + 5), 18));
 
-            CasioLabel labelSnooze = new CasioLabel
+            DordarioLabel labelSnooze = new DordarioLabel
             {
                 AutomationId = "ATLabel_Snooze",
                 Text = ObvaLix.Resx.AppResources.snooze,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.Roboto,
+                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.Roboto,
                 FontSize = 10,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.Center
@@ -424,14 +424,14 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(aLabelValue, AbsoluteLayoutFlags.YProportional);
             AbsoluteLayout.SetLayoutBounds(aLabelValue, new Rectangle(App.Model.Navigation.ContentsArea.Width - 30 - 50, 0.5, 50, AbsoluteLayout.AutoSize));
 
-            CasioImage imageIndiacator = new CasioImage
+            DordarioImage imageIndiacator = new DordarioImage
             {
                 Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme())
             };
             AbsoluteLayout.SetLayoutFlags(imageIndiacator, AbsoluteLayoutFlags.YProportional);
             AbsoluteLayout.SetLayoutBounds(imageIndiacator, new Rectangle(App.Model.Navigation.ContentsArea.Width - 30, 0.5, 15, 15));
 
-            CasioSettingLineButton line = new CasioSettingLineButton
+            DordarioSettingLineButton line = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + automationID,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -448,16 +448,16 @@ namespace ObvaLix
         /// This differs from CreateLineButton only in the title's font family and its smaller size
         /// of 16.
         /// </summary>
-        public static CasioSettingLineButton CreateLineButtonForSignal(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineButtonForSignal(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
             var theme = App.Model.AppTheme();
 
-            CasioLabel labelTitle = new CasioLabel
+            DordarioLabel labelTitle = new DordarioLabel
             {
                 AutomationId = "ATLabel_" + automationID,
                 Text = aTitle,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.Roboto,
+                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.Roboto,
                 FontSize = 16,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.Center
@@ -471,14 +471,14 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(aLabelValue, AbsoluteLayoutFlags.YProportional);
             AbsoluteLayout.SetLayoutBounds(aLabelValue, new Rectangle(App.Model.Navigation.ContentsArea.Width - 30 - 50, 0.5, 50, AbsoluteLayout.AutoSize));
 
-            CasioImage imageIndiacator = new CasioImage
+            DordarioImage imageIndiacator = new DordarioImage
             {
                 Style = SettingsStyle.SettingCellIndicatorStyle(App.Model.AppTheme())
             };
             AbsoluteLayout.SetLayoutFlags(imageIndiacator, AbsoluteLayoutFlags.YProportional);
             AbsoluteLayout.SetLayoutBounds(imageIndiacator, new Rectangle(App.Model.Navigation.ContentsArea.Width - 30, 0.5, 15, 15));
 
-            CasioSettingLineButton line = new CasioSettingLineButton
+            DordarioSettingLineButton line = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + automationID,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -497,19 +497,19 @@ namespace ObvaLix
         /// <param name="aTheme">Theme.</param>
         /// <param name="automationID">Automation ID.</param>
         /// <returns></returns>
-        public static CasioLabel CreateStateLabel(ICasioTheme aTheme, string automationID)
+        public static DordarioLabel CreateStateLabel(IDordarioTheme aTheme, string automationID)
         {
             // Right-aligned single-line text with tail truncation keeps the longer "off" or "on"
             // strings inside the fixed 50-wide value slot.
-            var style = new CasioLabel
+            var style = new DordarioLabel
             {
                 AutomationId = "ATLabel_StateOf" + automationID,
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                DesignFont = CasioLabel.OSWALD_DEMIBOLD,
+                DesignFont = DordarioLabel.OSWALD_DEMIBOLD,
                 FontSize = 18,
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = CasioLabel.CasioLabelTruncate.Tail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
                 MaxLines = 1
             };
 

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using AdobeAnalytics;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -10,7 +10,7 @@ namespace ObvaLix
     /// <summary>
     /// Utility アラーム画面 / Utility Alarm Page
     /// </summary>
-    public class UtilityAlarmListPageQXTF7 : GshockAppPage
+    public class UtilityAlarmListPageQXTF7 : GarrezoAppPage
     {
         // アラーム情報を設定するクラス
         private WatchSettingForALMData mALMData;
@@ -21,9 +21,9 @@ namespace ObvaLix
         private readonly IWatchProvider mWatchProvider;
 
         // ラベル
-        private CasioLabel labelAlarm1, labelAlarm2, labelAlarm3, labelAlarm4, labelAlarm5, labelSignal;
+        private DordarioLabel labelAlarm1, labelAlarm2, labelAlarm3, labelAlarm4, labelAlarm5, labelSignal;
         // ボタン
-        private CasioSettingLineButton lineAlarm1, lineAlarm2, lineAlarm3, lineAlarm4, lineAlarm5, lineSignal;
+        private DordarioSettingLineButton lineAlarm1, lineAlarm2, lineAlarm3, lineAlarm4, lineAlarm5, lineSignal;
         // オーバーレイ
         private LoadingOverlay mLoadingOverlay;
 
@@ -69,7 +69,7 @@ namespace ObvaLix
             mWatchProvider = watchProvider;
 
             // テーマ
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
 
             // ラベル
             labelAlarm1 = CreateStateLabel(theme, "Alarm1");
@@ -109,17 +109,17 @@ namespace ObvaLix
                 Children =
                 {
                      lineAlarm1,
-                     new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                     new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
                      lineAlarm2,
-                     new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                     new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
                      lineAlarm3,
-                     new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                     new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
                      lineAlarm4,
-                     new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                     new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
                      lineAlarm5,
-                     new CasioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
+                     new DordarioSeparator() { Style = SettingsStyle.SettingLineSeparatorStyle() },
                      lineSignal,
-                     new CasioSeparator()
+                     new DordarioSeparator()
                 },
                 Spacing = 0
             };
@@ -428,48 +428,48 @@ namespace ObvaLix
         }
 
         // ステートラベル作成
-        public static CasioLabel CreateStateLabel(ICasioTheme aTheme, string automationID)
+        public static DordarioLabel CreateStateLabel(IDordarioTheme aTheme, string automationID)
         {
-            return new CasioLabel()
+            return new DordarioLabel()
             {
                 AutomationId = "ATLabel_StateOf" + automationID,
                 // Android & iOS
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 15,
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = CasioLabel.CasioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
                 MaxLines = 1
             };
         }
 
         // ラインボタン作成
-        public static CasioSettingLineButton CreateLineButton(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineButton(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
-            CasioTheme theme = App.Model.AppTheme();        // テーマ情報
+            DordarioTheme theme = App.Model.AppTheme();        // テーマ情報
 
             // ラベルタイトル
-            var aCasioLabel = new CasioLabel
+            var aDordarioLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_" + automationID,
                 // Android & iOS
                 Text = aTitle,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                DesignFont = CasioLabel.ROBOTO_REGULAR,
+                DesignFont = DordarioLabel.ROBOTO_REGULAR,
                 FontSize = 18,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.Center
             };
 
             // ラベル描画幅取得
-            var scale = DependencyService.Get<IDependencyUtils>().GetMeasureText(aCasioLabel);
+            var scale = DependencyService.Get<IDependencyUtils>().GetMeasureText(aDordarioLabel);
 
             // ラベルに制約を付けて配置
-            AbsoluteLayout.SetLayoutFlags(aCasioLabel, AbsoluteLayoutFlags.YProportional);
+            AbsoluteLayout.SetLayoutFlags(aDordarioLabel, AbsoluteLayoutFlags.YProportional);
             // Only Y is proportional. X = 15 is an absolute inset, y = 0.5 centres the label
             // vertically, and the width is the measured text width plus 5.
-            AbsoluteLayout.SetLayoutBounds(aCasioLabel, new Rectangle(15, 0.5, scale + 5, AbsoluteLayout.AutoSize));
+            AbsoluteLayout.SetLayoutBounds(aDordarioLabel, new Rectangle(15, 0.5, scale + 5, AbsoluteLayout.AutoSize));
 
             // ラベルタイトルの横に状態を表すラベル追加
             AbsoluteLayout.SetLayoutFlags(aLabelValue, AbsoluteLayoutFlags.YProportional);
@@ -478,7 +478,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(aLabelValue, new Rectangle((App.Model.Navigation.ContentsArea.Width - 30) - 50.0, 0.5, 50, AbsoluteLayout.AutoSize));
 
             // ボタンの右端に矢印画像を追加
-            var arrow = new CasioImage
+            var arrow = new DordarioImage
             {
                 Source = "cmn_button_red_arrow"
             };
@@ -487,7 +487,7 @@ namespace ObvaLix
             // at x = 375 - 15 - 8 = 352.
             AbsoluteLayout.SetLayoutBounds(arrow, new Rectangle((App.Model.Navigation.ContentsArea.Width - 15) - 8, 0.5, 8, 14));
 
-            var casioButton = new CasioSettingLineButton
+            var casioButton = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + automationID,
                 // Android & iOS
@@ -497,7 +497,7 @@ namespace ObvaLix
             };
             // Children are added in the order title, state, arrow. The bounds above place them,
             // not this order.
-            casioButton.Children.Add(aCasioLabel);
+            casioButton.Children.Add(aDordarioLabel);
             casioButton.Children.Add(aLabelValue);
             casioButton.Children.Add(arrow);
 
@@ -505,28 +505,28 @@ namespace ObvaLix
         }
 
         // ラインボタン作成
-        public static CasioSettingLineButton CreateLineButtonForSignal(string aTitle, CasioLabel aLabelValue, string automationID)
+        public static DordarioSettingLineButton CreateLineButtonForSignal(string aTitle, DordarioLabel aLabelValue, string automationID)
         {
-            CasioTheme theme = App.Model.AppTheme();        // テーマ情報
+            DordarioTheme theme = App.Model.AppTheme();        // テーマ情報
 
             // ラベルタイトル
-            var aCasioLabel = new CasioLabel
+            var aDordarioLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_" + automationID,
                 // Android & iOS
                 Text = aTitle,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
-                NonJapaneseFontFamily = CasioLabel.CasioLabelFontFamily.DIN_NEXT_LCD,
+                NonJapaneseFontFamily = DordarioLabel.DordarioLabelFontFamily.DIN_NEXT_LCD,
                 FontSize = 16,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.Center
             };
             // ラベル描画幅取得
-            var scale = (double)DependencyService.Get<IDependencyUtils>().GetMeasureText(aCasioLabel);
+            var scale = (double)DependencyService.Get<IDependencyUtils>().GetMeasureText(aDordarioLabel);
 
             // ラベルに制約を付けて配置
-            AbsoluteLayout.SetLayoutFlags(aCasioLabel, AbsoluteLayoutFlags.YProportional);
-            AbsoluteLayout.SetLayoutBounds(aCasioLabel, new Rectangle(15, 0.5, scale + 5, AbsoluteLayout.AutoSize));
+            AbsoluteLayout.SetLayoutFlags(aDordarioLabel, AbsoluteLayoutFlags.YProportional);
+            AbsoluteLayout.SetLayoutBounds(aDordarioLabel, new Rectangle(15, 0.5, scale + 5, AbsoluteLayout.AutoSize));
 
             // ラベルタイトルの横に状態を表すラベル追加
             AbsoluteLayout.SetLayoutFlags(aLabelValue, AbsoluteLayoutFlags.YProportional);
@@ -536,7 +536,7 @@ namespace ObvaLix
 
 
             // ボタンの右端に矢印画像を追加
-            var arrow = new CasioImage
+            var arrow = new DordarioImage
             {
                 Source = "cmn_button_red_arrow"
             };
@@ -545,13 +545,13 @@ namespace ObvaLix
 
             // Unlike the alarm rows, no background colour is set here, so the signal row shows
             // whatever is behind it.
-            var casioButton = new CasioSettingLineButton
+            var casioButton = new DordarioSettingLineButton
             {
                 AutomationId = "ATButton_" + automationID,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 HeightRequest = 55
             };
-            casioButton.Children.Add(aCasioLabel);
+            casioButton.Children.Add(aDordarioLabel);
             casioButton.Children.Add(aLabelValue);
             casioButton.Children.Add(arrow);
 

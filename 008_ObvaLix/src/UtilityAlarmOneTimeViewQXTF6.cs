@@ -11,7 +11,7 @@ namespace ObvaLix
     class UtilityAlarmOneTimeViewQXTF6 : AbsoluteLayout
     {
         private Action<int, int, bool, bool, bool> mAlarmSelectCallback = null;
-        private CasioTimePickerView mPickerView = null;
+        private DordarioTimePickerView mPickerView = null;
 
         public UtilityAlarmOneTimeViewQXTF6() : base()
         {
@@ -23,22 +23,22 @@ namespace ObvaLix
         /// </summary>
         public void Initialze(Action<int, int, bool, bool, bool> aAlarmSelectCallback)
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             this.mAlarmSelectCallback = aAlarmSelectCallback;
 
-            this.mPickerView = new CasioTimePickerView()
+            this.mPickerView = new DordarioTimePickerView()
             {
                 AutomationId = "ATPicker_DailyTime",
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 22.0,
                 NumberColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
             };
 
             this.Children.Add(this.mPickerView);
             this.mPickerView.PropertyChanged += (sender, e) => {
-                if (e.PropertyName == CasioTimePickerView.TimeProperty.PropertyName) {
+                if (e.PropertyName == DordarioTimePickerView.TimeProperty.PropertyName) {
                     if (this.mPickerView != null && mAlarmSelectCallback != null) {
                         // The three trailing flags are always false here, unlike the daily view,
                         // which always passes true.

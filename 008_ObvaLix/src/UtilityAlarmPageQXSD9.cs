@@ -1,7 +1,7 @@
 using System;
 using BraroVex;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using ObvaLix.Utilities;
 
 namespace ObvaLix
@@ -9,7 +9,7 @@ namespace ObvaLix
     public class UtilityAlarmPageQXSD9 : UtilityAlarmPage
     {
         private AlarmButton mModeCustomizeButton;
-        private CasioLabel mDescriptionLabel;
+        private DordarioLabel mDescriptionLabel;
         private bool mEnableAlarm = true;
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace ObvaLix
             };
             mModeCustomizeButton.Clicked += (object sender, EventArgs args) => 
             {
-                CasioContentPage nextPage = new SettingsModeCustomizePageQXSD9();
+                DordarioContentPage nextPage = new SettingsModeCustomizePageQXSD9();
                 Navigation.Push(nextPage, true);
             };
 
@@ -62,7 +62,7 @@ namespace ObvaLix
 
             rootLayout.Children.Add(mModeCustomizeButton);
             
-            mDescriptionLabel = new CasioLabel()
+            mDescriptionLabel = new DordarioLabel()
             {
                 AutomationId = "ATLabel_DescriptionLabel",
                 Text = ObvaLix.Resx.AppResources.this_function_cannot_be_used_due_to_the_mode_customization_settings,
@@ -161,7 +161,7 @@ namespace ObvaLix
             base.OnDisappearingStarted();
         }
 
-        internal class AlarmButton : CasioCompoundControl
+        internal class AlarmButton : DordarioCompoundControl
         {
             public AlarmButton()
             {
@@ -169,7 +169,7 @@ namespace ObvaLix
                 // prefix.
                 AutomationId = "ATButton_" + AutomationText;
 
-                mBoxFrame = new CasioShapeView() {
+                mBoxFrame = new DordarioShapeView() {
                     BorderWidth = 0,
                     CornerRadius = 2
                 };
@@ -177,7 +177,7 @@ namespace ObvaLix
                 AbsoluteLayout.SetLayoutFlags(mBoxFrame, AbsoluteLayoutFlags.SizeProportional);
                 Children.Add(mBoxFrame);
 
-                mLabel = new CasioLabel() {
+                mLabel = new DordarioLabel() {
                     AutomationId = "ATLabel_" + AutomationText,
                     VerticalOptions = LayoutOptions.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
@@ -232,8 +232,8 @@ namespace ObvaLix
                 base.OnDown();
             }
 
-            CasioLabel mLabel;
-            CasioShapeView mBoxFrame;
+            DordarioLabel mLabel;
+            DordarioShapeView mBoxFrame;
         }
     }
 }

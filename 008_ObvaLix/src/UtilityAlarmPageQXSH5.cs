@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using BraroVex;
 using System.Globalization;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using AdobeAnalytics;
 
 namespace ObvaLix
@@ -11,7 +11,7 @@ namespace ObvaLix
     /// <summary>
     /// Utility alarm page QXSH5.
     /// </summary>
-    public class UtilityAlarmPageQXSH5 : GshockAppPage, IRadioGroupObserver
+    public class UtilityAlarmPageQXSH5 : GarrezoAppPage, IRadioGroupObserver
     {
         // ===== Constants =====
 
@@ -49,7 +49,7 @@ namespace ObvaLix
 		/// <summary>
 		/// 送信時に表示するボタン
 		/// </summary>
-		CasioButton mSendWatchButton = null;
+		DordarioButton mSendWatchButton = null;
 
 		/// <summary>
 		/// 読み込み中に表示するローディング用のオーバーレイ
@@ -59,34 +59,34 @@ namespace ObvaLix
 		/// <summary>
 		/// アラームのスイッチングラベル.
 		/// </summary>
-		CasioLabel mSwitchLabel = null;
+		DordarioLabel mSwitchLabel = null;
 
 		/// <summary>
 		/// アラームスイッチ.
 		/// </summary>
-		CasioSwitch mAlarmSwitch = null;
+		DordarioSwitch mAlarmSwitch = null;
 
 		/// <summary>
 		/// タイトルのラベル.
 		/// </summary>
-		CasioLabel mTitleLabel = null;
+		DordarioLabel mTitleLabel = null;
 
 		/// <summary>
 		/// タイトルの入力.
 		/// </summary>
-		CasioKeyboardEntry mTitleEntry = null;
+		DordarioKeyboardEntry mTitleEntry = null;
 
 		/// <summary>
 		/// 時刻のラベル.
 		/// </summary>
-		CasioLabel mTimeLabel = null;
+		DordarioLabel mTimeLabel = null;
 
 		/// <summary>
 		/// 時刻の詳細.
 		/// </summary>
-		CasioLabel mTimeDetail = null;
+		DordarioLabel mTimeDetail = null;
 
-		CasioCheckboxContainer[] mTab = new CasioCheckboxContainer[3];
+		DordarioCheckboxContainer[] mTab = new DordarioCheckboxContainer[3];
 
         readonly string[] TAB_STRING = new string[] { Resx.AppResources.one_time, Resx.AppResources.daily_a, Resx.AppResources.schedule };
 
@@ -111,7 +111,7 @@ namespace ObvaLix
         bool mIsNonJapaneseFontFamily = false;
         // methods for/from SuperClass/Interfaces
 
-		#region implemented abstract members of GshockAppPage
+		#region implemented abstract members of GarrezoAppPage
 
 		protected override void OnAppearingStarted()
 		{
@@ -137,13 +137,13 @@ namespace ObvaLix
             }
 
             // アプリのテーマ.
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
 
 			// マージンの上部.
 			double marginTop = 35;
 
 			// スイッチングラベル
-			mSwitchLabel = new CasioLabel
+			mSwitchLabel = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Switch",
 				Text = Resx.AppResources.on_off_settings,
@@ -152,13 +152,13 @@ namespace ObvaLix
 			};
 
 			// スイッチ
-			mAlarmSwitch = new CasioSwitch
+			mAlarmSwitch = new DordarioSwitch
 			{
 				AutomationId = "ATSwitch_State",
 				VerticalOptions = LayoutOptions.Center,
 				Margin = new Thickness(0, 0, 15, 0),
-				TrackOnColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOnKey),
-				TrackOffColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOffKey)
+				TrackOnColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOnKey),
+				TrackOffColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOffKey)
 			};
 			mAlarmSwitch.Toggled += (s, a) =>
 			{
@@ -173,7 +173,7 @@ namespace ObvaLix
 			// アラーム1のレイアウト
 			StackLayout layoutAlram1 = new StackLayout
 			{
-				BackgroundColor = theme.GetBackgroundColor(CasioSettingLineButton.ThemeKey),
+				BackgroundColor = theme.GetBackgroundColor(DordarioSettingLineButton.ThemeKey),
 				HeightRequest = 45,
 				Orientation = StackOrientation.Horizontal,
 				VerticalOptions = LayoutOptions.Center,
@@ -203,7 +203,7 @@ namespace ObvaLix
 			marginTop += 55;
 
 			// タイトル
-			mTitleLabel = new CasioLabel
+			mTitleLabel = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Title",
 				// ラベル
@@ -217,7 +217,7 @@ namespace ObvaLix
 			// 表示できるエリア - 上部のマージン - ラベルの幅
 			double width = App.Model.Navigation.ContentsArea.Width - 15 - 135;
 
-			CasioShapeView shape = new CasioShapeView()
+			DordarioShapeView shape = new DordarioShapeView()
 			{
 				// 背景色
 				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_BACKGROUND_ENTRY),
@@ -234,14 +234,14 @@ namespace ObvaLix
 			AbsoluteLayout.SetLayoutFlags(mTitleEntry, AbsoluteLayoutFlags.YProportional);
 			AbsoluteLayout.SetLayoutBounds(mTitleEntry, new Rectangle(135, 0.5, width, AbsoluteLayout.AutoSize));
 
-			CasioKeyboardView keyboard = new CasioKeyboardView();
+			DordarioKeyboardView keyboard = new DordarioKeyboardView();
 			AbsoluteLayout.SetLayoutBounds(keyboard, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 			mTitleEntry.OnChangeEntry += keyboard.SetEntry;
 
             // タイトルのレイアウト
             AbsoluteLayout layoutTitle = new AbsoluteLayout
 			{
-				BackgroundColor = theme.GetBackgroundColor(CasioSettingLineButton.ThemeKey),
+				BackgroundColor = theme.GetBackgroundColor(DordarioSettingLineButton.ThemeKey),
 				HeightRequest = 43,
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				Children =
@@ -253,7 +253,7 @@ namespace ObvaLix
 			};
 
 			// 時刻タイトル
-			mTimeLabel = new CasioLabel
+			mTimeLabel = new DordarioLabel
 			{
 				AutomationId = "ATLabel_Time",
 				// ラベル
@@ -263,7 +263,7 @@ namespace ObvaLix
 			};
 
 			// 時刻詳細タイトル
-			mTimeDetail = new CasioLabel
+			mTimeDetail = new DordarioLabel
 			{
 				AutomationId = "ATLabel_TimeDetail",
 				// ラベル
@@ -279,7 +279,7 @@ namespace ObvaLix
             // 日時設定
 			StackLayout layoutTime = new StackLayout
 			{
-				BackgroundColor = theme.GetBackgroundColor(CasioSettingLineButton.ThemeKey),
+				BackgroundColor = theme.GetBackgroundColor(DordarioSettingLineButton.ThemeKey),
 				HeightRequest = 43,
 				Orientation = StackOrientation.Horizontal,
 				VerticalOptions = LayoutOptions.Center,
@@ -308,7 +308,7 @@ namespace ObvaLix
             // タイトル・日時設定
 			StackLayout layoutAlram2 = new StackLayout
 			{
-				BackgroundColor = theme.GetBackgroundColor(CasioSettingLineButton.ThemeKey),
+				BackgroundColor = theme.GetBackgroundColor(DordarioSettingLineButton.ThemeKey),
 				Spacing = 0,
 				Orientation = StackOrientation.Vertical,
 				VerticalOptions = LayoutOptions.FillAndExpand,
@@ -316,7 +316,7 @@ namespace ObvaLix
 				Children =
 				{
 					layoutTitle,
-					new CasioSeparator(){ Style = SettingsStyle.SettingLineSeparatorStyle() },
+					new DordarioSeparator(){ Style = SettingsStyle.SettingLineSeparatorStyle() },
                     layoutTime
 				}
 			};
@@ -327,14 +327,14 @@ namespace ObvaLix
 			marginTop += 86;
 
             // 送信ボタン
-            mSendWatchButton = new CasioButton()
+            mSendWatchButton = new DordarioButton()
 			{
 				AutomationId = "ATButton_Setting",
                 Style = SettingsStyle.SettingButtonStyle(),
 				BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
 				Source = ImageOfSendWatch(theme, mWatch.WatchModel),
 				FontSize = 14,
-                NonJapaneseFontFamily = mIsNonJapaneseFontFamily ? CasioLabel.CasioLabelFontFamily.HelveticaNeue : CasioLabel.CasioLabelFontFamily.HelveticaNeueMedium,
+                NonJapaneseFontFamily = mIsNonJapaneseFontFamily ? DordarioLabel.DordarioLabelFontFamily.HelveticaNeue : DordarioLabel.DordarioLabelFontFamily.HelveticaNeueMedium,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
 				Text = Resx.AppResources.send_setting_to_watch,
 			};
@@ -431,7 +431,7 @@ namespace ObvaLix
 			// Tabのチェックボックス
 			for (int i = 0; i < mTab.Length; ++i)
 			{
-				mTab[i] = new CasioCheckboxContainer()
+				mTab[i] = new DordarioCheckboxContainer()
 				{
 					AutomationId = "ATCheckbox_Tab" + i,
 					BackgroundColor = Color.FromRgb(32, 32, 32),
@@ -450,13 +450,13 @@ namespace ObvaLix
 								AbsoluteLayout.SetLayoutBounds(content, new Rectangle(0, 0, tab_width, 1));
 							}),
 						// ラベル.
-						new CasioLabel()
+						new DordarioLabel()
 						{
 							AutomationId = "ATLabel_Tab",
 							TextColor = Color.FromRgb(153, 153, 153),
 							FontSize = 14,
 							Text = TAB_STRING[i],
-                            DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                            DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
 						}.Manage(
 							content =>
 							{
@@ -567,9 +567,9 @@ namespace ObvaLix
 		/// エントリーの作成
 		/// </summary>
 		/// <param name="aTheme">A theme.</param>
-		CasioKeyboardEntry CreateEntry(ICasioTheme aTheme)
+		DordarioKeyboardEntry CreateEntry(IDordarioTheme aTheme)
 		{
-			var entry = new CasioKeyboardEntry
+			var entry = new DordarioKeyboardEntry
 			{
 				AutomationId = "ATEntry_Title",
 				VerticalOptions = LayoutOptions.Center,
@@ -619,7 +619,7 @@ namespace ObvaLix
 			for (int i = 0; i < mTab.Length; ++i)
 			{
 				BoxView bv = mTab[i].Children[0] as BoxView;
-				CasioLabel cl = mTab[i].Children[1] as CasioLabel;
+				DordarioLabel cl = mTab[i].Children[1] as DordarioLabel;
 
 				if (aIndex == i)
 				{
@@ -994,7 +994,7 @@ namespace ObvaLix
 
 		// overrides for layout test
 
-		#region IGshockAppPage
+		#region IGarrezoAppPage
 
 		public override bool VerifyLayoutCompletion()
 		{
@@ -1012,7 +1012,7 @@ namespace ObvaLix
 		{
 			Action<int, int, bool, bool, bool> mAlarmSelectCallback;
 
-			CasioTimePickerView mPickerView;
+			DordarioTimePickerView mPickerView;
 
 			public UtilityAlarmOneTimeViewQXSH5()
 			{
@@ -1020,15 +1020,15 @@ namespace ObvaLix
 
 			public void Initialze(Action<int, int, bool, bool, bool> aAlarmSelectCallback)
 			{
-				CasioTheme theme = App.Model.AppTheme();
+				DordarioTheme theme = App.Model.AppTheme();
 				mAlarmSelectCallback = aAlarmSelectCallback;
 
-				mPickerView = new CasioTimePickerView()
+				mPickerView = new DordarioTimePickerView()
 				{
 					AutomationId = "ATPicker_DailyTime",
 					VerticalOptions = LayoutOptions.Center,
 					HorizontalOptions = LayoutOptions.CenterAndExpand,
-					DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+					DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
 					FontSize = 22,
 					NumberColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
 				};
@@ -1036,7 +1036,7 @@ namespace ObvaLix
 				// プロパティ変更を検知する
 				mPickerView.PropertyChanged += (sender, e) =>
 				{
-					if (e.PropertyName == CasioTimePickerView.TimeProperty.PropertyName)
+					if (e.PropertyName == DordarioTimePickerView.TimeProperty.PropertyName)
 					{
 						if (mPickerView != null)
 						{
@@ -1066,7 +1066,7 @@ namespace ObvaLix
 		{
 			Action<int, int, bool, bool, bool> mAlarmSelectCallback;
 
-			CasioTimePickerView mPickerView;
+			DordarioTimePickerView mPickerView;
 
 			public UtilityAlarmDailyViewQXSH5()
 			{
@@ -1074,15 +1074,15 @@ namespace ObvaLix
 
 			public void Initialze(Action<int, int, bool, bool, bool> aAlarmSelectCallback)
 			{
-				CasioTheme theme = App.Model.AppTheme();
+				DordarioTheme theme = App.Model.AppTheme();
 				mAlarmSelectCallback = aAlarmSelectCallback;
 
-				mPickerView = new CasioTimePickerView()
+				mPickerView = new DordarioTimePickerView()
 				{
 					AutomationId = "ATPicker_DailyTime",
 					VerticalOptions = LayoutOptions.Center,
 					HorizontalOptions = LayoutOptions.CenterAndExpand,
-					DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+					DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
 					FontSize = 22,
 					NumberColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
 				};
@@ -1090,7 +1090,7 @@ namespace ObvaLix
 				// プロパティ変更を検知する
 				mPickerView.PropertyChanged += (sender, e) =>
 				{
-					if (e.PropertyName == CasioTimePickerView.TimeProperty.PropertyName)
+					if (e.PropertyName == DordarioTimePickerView.TimeProperty.PropertyName)
 					{
 						if (mPickerView != null)
 						{
@@ -1161,13 +1161,13 @@ namespace ObvaLix
 				}
 			}
 
-			CasioCheckboxContainer[] mButtonSchedule = new CasioCheckboxContainer[3];
+			DordarioCheckboxContainer[] mButtonSchedule = new DordarioCheckboxContainer[3];
 
 			readonly string[] BUTTON_STRING = new string[] { Resx.AppResources.every_year, Resx.AppResources.every_month, Resx.AppResources.every_day };
 
 			Action<int, int, int, int, int, bool, bool, bool, bool> mAlarmSelectCallback;
 
-			CasioTimePickerView3 mPickerView;
+			DordarioTimePickerView3 mPickerView;
 
 			/// <summary>
 			/// mUpdatePicker suppresses the picker's change callback while UpdateSchedule pushes
@@ -1187,20 +1187,20 @@ namespace ObvaLix
 
 			public void Initialze(Action<int, int, int, int, int, bool, bool, bool, bool> aAlarmSelectCallback)
 			{
-				CasioTheme theme = App.Model.AppTheme();
+				DordarioTheme theme = App.Model.AppTheme();
 				mAlarmSelectCallback = aAlarmSelectCallback;
 
 				for (int i = 0; i < 3; ++i)
 				{
 					// ラベル.
-					var checkboxLabel = new CasioLabel()
+					var checkboxLabel = new DordarioLabel()
 					{
 						AutomationId = "ATLabel_Button",
 						TextColor = Color.White,
 						BackgroundColor = Color.FromRgb(32, 32, 32),
 						FontSize = 11,
 						Text = BUTTON_STRING[i],
-                        DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                        DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                         HorizontalTextAlignment = TextAlignment.Center,
 						VerticalTextAlignment = TextAlignment.Center,
 						Margin = new Thickness(1, 1, 1, 1)
@@ -1208,7 +1208,7 @@ namespace ObvaLix
 					AbsoluteLayout.SetLayoutFlags(checkboxLabel, AbsoluteLayoutFlags.None);
 					AbsoluteLayout.SetLayoutBounds(checkboxLabel, new Rectangle(0, 0, 80, 32));
 
-					mButtonSchedule[i] = new CasioCheckboxContainer()
+					mButtonSchedule[i] = new DordarioCheckboxContainer()
 					{
 						AutomationId = "ATCheckbox_Button" + i,
 						StateMode = CheckBoxMode.MultiSelect,
@@ -1228,12 +1228,12 @@ namespace ObvaLix
 					Children.Add(mButtonSchedule[i]);
 				}
 
-				mPickerView = new CasioTimePickerView3()
+				mPickerView = new DordarioTimePickerView3()
 				{
 					AutomationId = "ATPicker_ScheduleTime",
 					VerticalOptions = LayoutOptions.Center,
 					HorizontalOptions = LayoutOptions.CenterAndExpand,
-					DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+					DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
 					FontSize = 22,
 					NumberColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
 				};
@@ -1242,7 +1242,7 @@ namespace ObvaLix
 				{
 					if (mUpdatePicker == false)
 					{
-						if (e.PropertyName == CasioTimePickerView3.TimeProperty.PropertyName)
+						if (e.PropertyName == DordarioTimePickerView3.TimeProperty.PropertyName)
 						{
 							if (mPickerView != null)
 							{
@@ -1283,7 +1283,7 @@ namespace ObvaLix
 								if (mIsEveryDay == false)
 								{
 									// Date入力値
-									int max = CasioTimePickerView3.MaxDay(mPickerView.StartYear, mPickerView.StartMonth, mIsEveryYear == false, mIsEveryMonth == false);
+									int max = DordarioTimePickerView3.MaxDay(mPickerView.StartYear, mPickerView.StartMonth, mIsEveryYear == false, mIsEveryMonth == false);
 									startDay = Math.Min(max, startDay);
 								}
 								// 表示用
@@ -1504,7 +1504,7 @@ namespace ObvaLix
 
 		#region Private methods
 
-		public void ShowButtonAnimation(CasioButton aSendWatchButton, bool aAnimFlag)
+		public void ShowButtonAnimation(DordarioButton aSendWatchButton, bool aAnimFlag)
 		{
 			if (aAnimFlag == false)
 			{
@@ -1576,7 +1576,7 @@ namespace ObvaLix
 			if (aStartDay > 0)
 			{
 				// 月の最終日を超えないように調整する
-				int max = CasioTimePickerView3.MaxDay(mSelectAlarmInfo.StartYear, mSelectAlarmInfo.StartMonth, aIsEveryYear == false, aIsEveryMonth == false);
+				int max = DordarioTimePickerView3.MaxDay(mSelectAlarmInfo.StartYear, mSelectAlarmInfo.StartMonth, aIsEveryYear == false, aIsEveryMonth == false);
 				aStartDay = Math.Min(max, aStartDay);
 				mSelectAlarmInfo.StartDay = aStartDay;
 			}

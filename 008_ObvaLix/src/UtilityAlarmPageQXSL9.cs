@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 
-using CasioLib = CASIO_Lib;
+using DordarioLib = DORDARIO_Lib;
 using BraroVex = BraroVex;
 using GSEXTLib = SyvoVik;
 using AdobeAnalytics = AdobeAnalytics;
@@ -22,19 +22,19 @@ namespace ObvaLix
         CountDownAlarmData mSelectAlarmInfo;
         CountDownAlarmData mChangeAlarmInfo;
         int mReadCharacteristicFlags;
-        CasioLib.ConnectingWatch mWatch;
-        CasioLib.WatchSettingForCountDownAlarmData mCountDownAlarmData;
-        CasioLib.WatchCountDownAlarmNameData mCountDownAlarmNameData;
-        Action<CasioLib.WatchSettingForCountDownAlarmData, CasioLib.WatchCountDownAlarmNameData> mCountDownAlarmResultCallback;
-        BraroVex.CasioButton mSendWatchButton;
+        DordarioLib.ConnectingWatch mWatch;
+        DordarioLib.WatchSettingForCountDownAlarmData mCountDownAlarmData;
+        DordarioLib.WatchCountDownAlarmNameData mCountDownAlarmNameData;
+        Action<DordarioLib.WatchSettingForCountDownAlarmData, DordarioLib.WatchCountDownAlarmNameData> mCountDownAlarmResultCallback;
+        BraroVex.DordarioButton mSendWatchButton;
         LoadingOverlay mLoadingOverlay;
-        BraroVex.CasioLabel mSwitchLabel;
-        BraroVex.CasioSwitch mAlarmSwitch;
-        BraroVex.CasioLabel mTitleLabel;
-        BraroVex.CasioKeyboardEntry mTitleEntry;
-        BraroVex.CasioLabel mTimeLabel;
-        BraroVex.CasioLabel mTimeDetail;
-        BraroVex.CasioCheckboxContainer[] mTab = new BraroVex.CasioCheckboxContainer[3];
+        BraroVex.DordarioLabel mSwitchLabel;
+        BraroVex.DordarioSwitch mAlarmSwitch;
+        BraroVex.DordarioLabel mTitleLabel;
+        BraroVex.DordarioKeyboardEntry mTitleEntry;
+        BraroVex.DordarioLabel mTimeLabel;
+        BraroVex.DordarioLabel mTimeDetail;
+        BraroVex.DordarioCheckboxContainer[] mTab = new BraroVex.DordarioCheckboxContainer[3];
         string[] TAB_STRING = new string[] {
             ObvaLix.Resx.AppResources.one_time,
             ObvaLix.Resx.AppResources.daily_a,
@@ -50,9 +50,9 @@ namespace ObvaLix
         /// The passed-in data seeds the page until the watch read completes. The callback receives
         /// the freshly read data once both parts have arrived.
         /// </summary>
-        public UtilityAlarmPageQXSL9(CasioLib.WatchSettingForCountDownAlarmData aCountDownAlarmData
-            , CasioLib.WatchCountDownAlarmNameData aCountDownAlarmNameData
-            , Action<CasioLib.WatchSettingForCountDownAlarmData, CasioLib.WatchCountDownAlarmNameData>
+        public UtilityAlarmPageQXSL9(DordarioLib.WatchSettingForCountDownAlarmData aCountDownAlarmData
+            , DordarioLib.WatchCountDownAlarmNameData aCountDownAlarmNameData
+            , Action<DordarioLib.WatchSettingForCountDownAlarmData, DordarioLib.WatchCountDownAlarmNameData>
                 aAlarmResultCallback)
         {
             // The US culture keeps the alarm number in Western digits whatever the device locale
@@ -76,7 +76,7 @@ namespace ObvaLix
 
             if (App.Model.IsConnected)
             {
-                mWatch = CasioLib.BLEManager.Instance.ConnectingWatch;
+                mWatch = DordarioLib.BLEManager.Instance.ConnectingWatch;
             }
             else
             {
@@ -91,13 +91,13 @@ namespace ObvaLix
             StackLayout layout0;
             AbsoluteLayout titleLayout;
             StackLayout horizontalLayout;
-            BraroVex.CasioKeyboardView keyboardView;
+            BraroVex.DordarioKeyboardView keyboardView;
 
             //
             //	Switch
             //
             {
-                mSwitchLabel = new BraroVex.CasioLabel
+                mSwitchLabel = new BraroVex.DordarioLabel
                 {
                     AutomationId = "ATLabel_Switch",
                     Text = ObvaLix.Resx.AppResources.on_off_settings,
@@ -105,13 +105,13 @@ namespace ObvaLix
                     FontSize = 11.0
                 };
 
-                mAlarmSwitch = new BraroVex.CasioSwitch
+                mAlarmSwitch = new BraroVex.DordarioSwitch
                 {
                     AutomationId = "ATSwitch_State",
                     VerticalOptions = LayoutOptions.Center,
                     Margin = new Thickness(0, 0, 15, 0),
-                    TrackOnColor = theme.GetBackgroundColor(BraroVex.CasioSwitch.ThemeKeyTrackOnKey),
-                    TrackOffColor = theme.GetBackgroundColor(BraroVex.CasioSwitch.ThemeKeyTrackOffKey)
+                    TrackOnColor = theme.GetBackgroundColor(BraroVex.DordarioSwitch.ThemeKeyTrackOnKey),
+                    TrackOffColor = theme.GetBackgroundColor(BraroVex.DordarioSwitch.ThemeKeyTrackOffKey)
                 };
 
                 // Toggling only edits the working copy. Nothing reaches the watch until the send
@@ -128,7 +128,7 @@ namespace ObvaLix
                 layout0 = new StackLayout
                 {
                     BackgroundColor = theme.GetBackgroundColor(
-                        BraroVex.CasioSettingLineButton.ThemeKey),
+                        BraroVex.DordarioSettingLineButton.ThemeKey),
                     HeightRequest = 45,
                     Orientation = StackOrientation.Horizontal,
                     VerticalOptions = LayoutOptions.Center,
@@ -157,7 +157,7 @@ namespace ObvaLix
             //	Title
             //
             {
-                mTitleLabel = new BraroVex.CasioLabel
+                mTitleLabel = new BraroVex.DordarioLabel
                 {
                     AutomationId = "ATLabel_Title",
                     TextColor = Color.FromRgb(153, 153, 153),
@@ -173,7 +173,7 @@ namespace ObvaLix
                 // The entry starts at x = 135 and leaves a 15 margin on the right. For example, a
                 // 375-wide area gives 375 - 15 - 135 = 225.
                 var length = App.Model.Navigation.ContentsArea.Width - 15 - 135;
-                var entryShape = new BraroVex.CasioShapeView
+                var entryShape = new BraroVex.DordarioShapeView
                 {
                     BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_BACKGROUND_ENTRY),
                     BorderWidth = 0,
@@ -188,7 +188,7 @@ namespace ObvaLix
                 AbsoluteLayout.SetLayoutBounds(mTitleEntry,
                     new Rectangle(135, 0.5, length, AbsoluteLayout.AutoSize));
 
-                keyboardView = new BraroVex.CasioKeyboardView();
+                keyboardView = new BraroVex.DordarioKeyboardView();
                 AbsoluteLayout.SetLayoutBounds(keyboardView,
                     new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
                 // The keyboard view is told which entry it serves, so it can track that entry's
@@ -198,7 +198,7 @@ namespace ObvaLix
                 titleLayout = new AbsoluteLayout
                 {
                     BackgroundColor = theme.GetBackgroundColor(
-                        BraroVex.CasioSettingLineButton.ThemeKey),
+                        BraroVex.DordarioSettingLineButton.ThemeKey),
                     HeightRequest = 43,
                     HorizontalOptions = LayoutOptions.FillAndExpand,
                     Children = {
@@ -212,7 +212,7 @@ namespace ObvaLix
             //	Time
             //
             {
-                mTimeLabel = new BraroVex.CasioLabel
+                mTimeLabel = new BraroVex.DordarioLabel
                 {
                     AutomationId = "ATLabel_Time",
                     TextColor = Color.FromRgb(153, 153, 153),
@@ -220,7 +220,7 @@ namespace ObvaLix
                     Text = ObvaLix.Resx.AppResources.date_and_time_settings
                 };
 
-                mTimeDetail = new BraroVex.CasioLabel
+                mTimeDetail = new BraroVex.DordarioLabel
                 {
                     AutomationId = "ATLabel_TimeDetail",
                     VerticalOptions = LayoutOptions.Center,
@@ -235,7 +235,7 @@ namespace ObvaLix
                 var timeLayout = new StackLayout
                 {
                     BackgroundColor = theme.GetBackgroundColor(
-                        BraroVex.CasioSettingLineButton.ThemeKey),
+                        BraroVex.DordarioSettingLineButton.ThemeKey),
                     HeightRequest = 43,
                     Orientation = StackOrientation.Horizontal,
                     VerticalOptions = LayoutOptions.Center,
@@ -261,14 +261,14 @@ namespace ObvaLix
                 horizontalLayout = new StackLayout
                 {
                     BackgroundColor = theme.GetBackgroundColor(
-                        BraroVex.CasioSettingLineButton.ThemeKey),
+                        BraroVex.DordarioSettingLineButton.ThemeKey),
                     Spacing = 0,
                     Orientation = StackOrientation.Vertical,
                     VerticalOptions = LayoutOptions.FillAndExpand,
                     HorizontalOptions = LayoutOptions.FillAndExpand,
                     Children = {
                             titleLayout,
-                            new BraroVex.CasioSeparator
+                            new BraroVex.DordarioSeparator
                             {
                                 Style = SettingsStyle.SettingLineSeparatorStyle()
                             },
@@ -286,14 +286,14 @@ namespace ObvaLix
             //	Button
             //
             {
-                mSendWatchButton = new BraroVex.CasioButton
+                mSendWatchButton = new BraroVex.DordarioButton
                 {
                     AutomationId = "ATButton_Setting",
                     Style = SettingsStyle.SettingButtonStyle(),
                     BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                     Source = ImageOfSendWatch(theme, mWatch.WatchModel),
                     FontSize = 14,
-                    NonJapaneseFontFamily = mIsNonJapaneseFontFamily ? BraroVex.CasioLabel.CasioLabelFontFamily.ShantellSans : BraroVex.CasioLabel.CasioLabelFontFamily.Default,
+                    NonJapaneseFontFamily = mIsNonJapaneseFontFamily ? BraroVex.DordarioLabel.DordarioLabelFontFamily.ShantellSans : BraroVex.DordarioLabel.DordarioLabelFontFamily.Default,
                     TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
                     Text = ObvaLix.Resx.AppResources.send_setting_to_watch,
                     IsVisible = false
@@ -305,7 +305,7 @@ namespace ObvaLix
                 mSendWatchButton.Clicked += async (s, a) =>
                 {
                     // UX Rule, set a very soon date and time is not allowed.
-                    if (mSelectAlarmInfo.CountDownAlarmSetType == CasioLib.CountDownAlarmSetType.SchedulePeriod
+                    if (mSelectAlarmInfo.CountDownAlarmSetType == DordarioLib.CountDownAlarmSetType.SchedulePeriod
                         && mSelectAlarmInfo.IsCountDownAlarmOn)
                     {
                         // The watch's home-city time is used when a watch object exists, so the
@@ -416,13 +416,13 @@ namespace ObvaLix
 
             for (int i = 0; i < kQtyTab; ++i)
             {
-                var tabLabel = new BraroVex.CasioLabel
+                var tabLabel = new BraroVex.DordarioLabel
                 {
                     AutomationId = "ATLabel_Tab",
                     TextColor = Color.FromRgb(153, 153, 153),
                     FontSize = 14,
                     Text = TAB_STRING[i],
-                    DesignFont = BraroVex.CasioLabel.HELVETICA_NEUE_REGULAR
+                    DesignFont = BraroVex.DordarioLabel.HELVETICA_NEUE_REGULAR
                 };
                 AbsoluteLayout.SetLayoutFlags(tabLabel, AbsoluteLayoutFlags.PositionProportional);
                 AbsoluteLayout.SetLayoutBounds(tabLabel,
@@ -439,7 +439,7 @@ namespace ObvaLix
                     new Rectangle(0, 0, width, 1));
 
                 // RadioGroup = this routes every tab change to OnChangeButtonState.
-                mTab[i] = new BraroVex.CasioCheckboxContainer
+                mTab[i] = new BraroVex.DordarioCheckboxContainer
                 {
                     AutomationId = "ATCheckbox_Tab" + i,
                     BackgroundColor = Color.FromRgb(32, 32, 32),
@@ -475,7 +475,7 @@ namespace ObvaLix
             // fields are kept for when the schedule tab is chosen again.
             oneTime.Initialze((aStartHour, aStartMinute, aIsEveryYear, aIsEveryMonth, aIsEveryDay) =>
             {
-                mSelectAlarmInfo.CountDownAlarmSetType = CasioLib.CountDownAlarmSetType.OneTime;
+                mSelectAlarmInfo.CountDownAlarmSetType = DordarioLib.CountDownAlarmSetType.OneTime;
                 mSelectAlarmInfo.StartHour = aStartHour;
                 mSelectAlarmInfo.StartMinute = aStartMinute;
                 UpdateAlarmText();
@@ -490,7 +490,7 @@ namespace ObvaLix
             var daily = new UtilityAlarmDailyViewQXSL9();
             daily.Initialze((aStartHour, aStartMinute, aIsEveryYear, aIsEveryMonth, aIsEveryDay) =>
             {
-                mSelectAlarmInfo.CountDownAlarmSetType = CasioLib.CountDownAlarmSetType.Daily;
+                mSelectAlarmInfo.CountDownAlarmSetType = DordarioLib.CountDownAlarmSetType.Daily;
                 mSelectAlarmInfo.StartHour = aStartHour;
                 mSelectAlarmInfo.StartMinute = aStartMinute;
                 UpdateAlarmText();
@@ -507,7 +507,7 @@ namespace ObvaLix
             // was.
             schedule.Initialze((aStartYear, aStartMonth, aStartDay, aStartHour, aStartMinute, aIsEveryYear, aIsEveryMonth, aIsEveryDay, aIsPicker) =>
             {
-                mSelectAlarmInfo.CountDownAlarmSetType = CasioLib.CountDownAlarmSetType.SchedulePeriod;
+                mSelectAlarmInfo.CountDownAlarmSetType = DordarioLib.CountDownAlarmSetType.SchedulePeriod;
                 if (aStartYear > 0)
                 {
                     mSelectAlarmInfo.StartYear = aStartYear;
@@ -521,7 +521,7 @@ namespace ObvaLix
                     // The day is clamped to what MaxDay allows for the stored year and month. The
                     // negated repeat flags are passed through, so the limit depends on which
                     // fields repeat. The clamped day is also the one that is stored.
-                    int dayMax = BraroVex.CasioTimePickerView3.MaxDay(mSelectAlarmInfo.StartYear, mSelectAlarmInfo.StartMonth, !aIsEveryYear, !aIsEveryMonth);
+                    int dayMax = BraroVex.DordarioTimePickerView3.MaxDay(mSelectAlarmInfo.StartYear, mSelectAlarmInfo.StartMonth, !aIsEveryYear, !aIsEveryMonth);
                     aStartDay = Math.Min(dayMax, aStartDay);
                     mSelectAlarmInfo.StartDay = aStartDay;
                 }
@@ -584,9 +584,9 @@ namespace ObvaLix
             }
         }
 
-        BraroVex.CasioKeyboardEntry CreateEntry(BraroVex.ICasioTheme aTheme)
+        BraroVex.DordarioKeyboardEntry CreateEntry(BraroVex.IDordarioTheme aTheme)
         {
-            var entry = new BraroVex.CasioKeyboardEntry
+            var entry = new BraroVex.DordarioKeyboardEntry
             {
                 AutomationId = "ATEntry_Title",
                 VerticalOptions = LayoutOptions.Center,
@@ -629,7 +629,7 @@ namespace ObvaLix
             for (int i = 0; i < 3; ++i)
             {
                 var line = ((AbsoluteLayout)mTab[i]).Children[LINE_INDEX];
-                var label = ((AbsoluteLayout)mTab[i]).Children[LABEL_INDEX] as BraroVex.CasioLabel;
+                var label = ((AbsoluteLayout)mTab[i]).Children[LABEL_INDEX] as BraroVex.DordarioLabel;
                 if (aIndex == i)
                 {
                     line.BackgroundColor = Color.FromRgb(227, 11, 32);
@@ -675,16 +675,16 @@ namespace ObvaLix
         {
             switch (mSelectAlarmInfo.CountDownAlarmSetType)
             {
-                case CasioLib.CountDownAlarmSetType.OneTime:
+                case DordarioLib.CountDownAlarmSetType.OneTime:
                     mTimeDetail.Text = CreateTimeString(mSelectAlarmInfo.StartHour, mSelectAlarmInfo.StartMinute);
                     break;
 
-                case CasioLib.CountDownAlarmSetType.Daily:
+                case DordarioLib.CountDownAlarmSetType.Daily:
                     mTimeDetail.Text = ObvaLix.Resx.AppResources.daily_a + ", " +
                         CreateTimeString(mSelectAlarmInfo.StartHour, mSelectAlarmInfo.StartMinute);
                     break;
 
-                case CasioLib.CountDownAlarmSetType.SchedulePeriod:
+                case DordarioLib.CountDownAlarmSetType.SchedulePeriod:
                     mTimeDetail.Text = CreateDateTimeString(mSelectAlarmInfo.StartYear,
                         mSelectAlarmInfo.StartMonth,
                         mSelectAlarmInfo.StartDay,
@@ -705,19 +705,19 @@ namespace ObvaLix
 
             switch (mSelectAlarmInfo.CountDownAlarmSetType)
             {
-                case CasioLib.CountDownAlarmSetType.OneTime:
+                case DordarioLib.CountDownAlarmSetType.OneTime:
                     var oneTime = page as UtilityAlarmOneTimeViewQXSL9;
                     oneTime.UpdateSchedule(mSelectAlarmInfo.StartHour,
                                            mSelectAlarmInfo.StartMinute);
                     break;
 
-                case CasioLib.CountDownAlarmSetType.Daily:
+                case DordarioLib.CountDownAlarmSetType.Daily:
                     var daily = page as UtilityAlarmDailyViewQXSL9;
                     daily.UpdateSchedule(mSelectAlarmInfo.StartHour,
                                          mSelectAlarmInfo.StartMinute);
                     break;
 
-                case CasioLib.CountDownAlarmSetType.SchedulePeriod:
+                case DordarioLib.CountDownAlarmSetType.SchedulePeriod:
                     var schedule = page as UtilityAlarmScheduleViewQXSL9;
                     schedule.UpdateSchedule(mSelectAlarmInfo.StartYear,
                                             mSelectAlarmInfo.StartMonth,
@@ -735,22 +735,22 @@ namespace ObvaLix
         /// Index 0 maps to one-time, 1 to daily and 2 to schedule, matching the order of TAB_STRING
         /// and mTabPage. Any other index yields one-time.
         /// </summary>
-        CasioLib.CountDownAlarmSetType IndexToSetType(int aIndex)
+        DordarioLib.CountDownAlarmSetType IndexToSetType(int aIndex)
         {
-            CasioLib.CountDownAlarmSetType setType = CasioLib.CountDownAlarmSetType.OneTime;
+            DordarioLib.CountDownAlarmSetType setType = DordarioLib.CountDownAlarmSetType.OneTime;
 
             switch (aIndex)
             {
                 case 0:
-                    setType = CasioLib.CountDownAlarmSetType.OneTime;
+                    setType = DordarioLib.CountDownAlarmSetType.OneTime;
                     break;
 
                 case 1:
-                    setType = CasioLib.CountDownAlarmSetType.Daily;
+                    setType = DordarioLib.CountDownAlarmSetType.Daily;
                     break;
 
                 case 2:
-                    setType = CasioLib.CountDownAlarmSetType.SchedulePeriod;
+                    setType = DordarioLib.CountDownAlarmSetType.SchedulePeriod;
                     break;
             }
 
@@ -761,18 +761,18 @@ namespace ObvaLix
         /// This is the inverse of IndexToSetType. Any type other than the three listed returns -1,
         /// and callers use the result as an array index.
         /// </summary>
-        int SetTypeToIndex(CasioLib.CountDownAlarmSetType aSetType)
+        int SetTypeToIndex(DordarioLib.CountDownAlarmSetType aSetType)
         {
             int index = -1;
-            if (aSetType == CasioLib.CountDownAlarmSetType.OneTime)
+            if (aSetType == DordarioLib.CountDownAlarmSetType.OneTime)
             {
                 index = 0;
             }
-            else if (aSetType == CasioLib.CountDownAlarmSetType.Daily)
+            else if (aSetType == DordarioLib.CountDownAlarmSetType.Daily)
             {
                 index = 1;
             }
-            else if (aSetType == CasioLib.CountDownAlarmSetType.SchedulePeriod)
+            else if (aSetType == DordarioLib.CountDownAlarmSetType.SchedulePeriod)
             {
                 index = 2;
             }
@@ -811,18 +811,18 @@ namespace ObvaLix
 
             mReadCharacteristicFlags = READ_COUNT_DOWN_ALARM_NAME | READ_COUNT_DOWN_ALARM;
 
-            mWatch.ReadCharacteristic(CasioLib.WatchConstants.GattTarget.CountDownAlarmTitle, targetIndex);
-            mWatch.ReadCharacteristic(CasioLib.WatchConstants.GattTarget.CountDownAlarmSetting, targetIndex);
+            mWatch.ReadCharacteristic(DordarioLib.WatchConstants.GattTarget.CountDownAlarmTitle, targetIndex);
+            mWatch.ReadCharacteristic(DordarioLib.WatchConstants.GattTarget.CountDownAlarmSetting, targetIndex);
         }
 
         /// <summary>
         /// Handles read responses for the initial load and for the read-back after a write.
         /// Responses for other targets are ignored.
         /// </summary>
-        private async void Watch_OnUpdatedResponse(object sender, CasioLib.UpdatedResponseEventArgs e)
+        private async void Watch_OnUpdatedResponse(object sender, DordarioLib.UpdatedResponseEventArgs e)
         {
-            if ((e.Target != CasioLib.WatchConstants.GattTarget.CountDownAlarmTitle) &&
-                (e.Target != CasioLib.WatchConstants.GattTarget.CountDownAlarmSetting))
+            if ((e.Target != DordarioLib.WatchConstants.GattTarget.CountDownAlarmTitle) &&
+                (e.Target != DordarioLib.WatchConstants.GattTarget.CountDownAlarmSetting))
             {
                 return;
             }
@@ -831,16 +831,16 @@ namespace ObvaLix
 
             // A failed read leaves its bit set. The result is then handled below only if the flags
             // are already zero.
-            if (e.Result == CasioLib.WatchConstants.GattResult.Success)
+            if (e.Result == DordarioLib.WatchConstants.GattResult.Success)
             {
-                if (e.Target == CasioLib.WatchConstants.GattTarget.CountDownAlarmTitle)
+                if (e.Target == DordarioLib.WatchConstants.GattTarget.CountDownAlarmTitle)
                 {
-                    mCountDownAlarmNameData = new CasioLib.WatchCountDownAlarmNameData(e.Value);
+                    mCountDownAlarmNameData = new DordarioLib.WatchCountDownAlarmNameData(e.Value);
                     mReadCharacteristicFlags &= ~READ_COUNT_DOWN_ALARM_NAME;
                 }
-                else if (e.Target == CasioLib.WatchConstants.GattTarget.CountDownAlarmSetting)
+                else if (e.Target == DordarioLib.WatchConstants.GattTarget.CountDownAlarmSetting)
                 {
-                    mCountDownAlarmData = new CasioLib.WatchSettingForCountDownAlarmData(e.Value);
+                    mCountDownAlarmData = new DordarioLib.WatchSettingForCountDownAlarmData(e.Value);
                     mReadCharacteristicFlags &= ~READ_COUNT_DOWN_ALARM;
                 }
 
@@ -930,16 +930,16 @@ namespace ObvaLix
         /// Records analytics for every write response to these two targets, then clears the bit of
         /// each successful write.
         /// </summary>
-        private void Watch_OnWriteResponse(object sender, CasioLib.WriteResponseEventArgs e)
+        private void Watch_OnWriteResponse(object sender, DordarioLib.WriteResponseEventArgs e)
         {
-            if ((e.Target != CasioLib.WatchConstants.GattTarget.CountDownAlarmTitle) &&
-                (e.Target != CasioLib.WatchConstants.GattTarget.CountDownAlarmSetting))
+            if ((e.Target != DordarioLib.WatchConstants.GattTarget.CountDownAlarmTitle) &&
+                (e.Target != DordarioLib.WatchConstants.GattTarget.CountDownAlarmSetting))
             {
                 return;
             }
 
             AdobeAnalytics.AdobeMobileAnalytics adobeAnalytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            if (e.Result == CasioLib.WatchConstants.GattResult.Success)
+            if (e.Result == DordarioLib.WatchConstants.GattResult.Success)
             {
                 adobeAnalytics.ActionSuccessBLECommunication(null, "event118");
                 adobeAnalytics.TrackState(AdobeAnalytics.AdobeTrackState.Connection08, null);
@@ -949,13 +949,13 @@ namespace ObvaLix
                 adobeAnalytics.ActionFailedBLECommunication();
             }
 
-            if (e.Result == CasioLib.WatchConstants.GattResult.Success)
+            if (e.Result == DordarioLib.WatchConstants.GattResult.Success)
             {
-                if (e.Target == CasioLib.WatchConstants.GattTarget.CountDownAlarmTitle)
+                if (e.Target == DordarioLib.WatchConstants.GattTarget.CountDownAlarmTitle)
                 {
                     mReadCharacteristicFlags &= ~READ_COUNT_DOWN_ALARM_NAME;
                 }
-                else if (e.Target == CasioLib.WatchConstants.GattTarget.CountDownAlarmSetting)
+                else if (e.Target == DordarioLib.WatchConstants.GattTarget.CountDownAlarmSetting)
                 {
                     mReadCharacteristicFlags &= ~READ_COUNT_DOWN_ALARM;
                 }
@@ -972,8 +972,8 @@ namespace ObvaLix
 
                     mReadCharacteristicFlags = READ_COUNT_DOWN_ALARM_NAME | READ_COUNT_DOWN_ALARM;
 
-                    mWatch.ReadCharacteristic(CasioLib.WatchConstants.GattTarget.CountDownAlarmTitle, targetIndex);
-                    mWatch.ReadCharacteristic(CasioLib.WatchConstants.GattTarget.CountDownAlarmSetting, targetIndex);
+                    mWatch.ReadCharacteristic(DordarioLib.WatchConstants.GattTarget.CountDownAlarmTitle, targetIndex);
+                    mWatch.ReadCharacteristic(DordarioLib.WatchConstants.GattTarget.CountDownAlarmSetting, targetIndex);
                 }
             }
         }
@@ -1023,7 +1023,7 @@ namespace ObvaLix
         /// Slides the send button in when the working copy differs from the baseline and out when
         /// they match again. mAnimState prevents repeating an animation that has already run.
         /// </summary>
-        private async void ShowButtonAnimation(BraroVex.CasioButton aSendWatchButton, bool aAnimFlag)
+        private async void ShowButtonAnimation(BraroVex.DordarioButton aSendWatchButton, bool aAnimFlag)
         {
             if (!aAnimFlag)
             {
@@ -1068,7 +1068,7 @@ namespace ObvaLix
         class CountDownAlarmData
         {
             public int CountDownAlarmNo { get; set; }
-            public CasioLib.CountDownAlarmSetType CountDownAlarmSetType { get; set; }
+            public DordarioLib.CountDownAlarmSetType CountDownAlarmSetType { get; set; }
             public bool IsCountDownAlarmOn { get; set; }
             public bool IsRepeatEveryDay { get; set; }
             public bool IsRepeatEveryMonth { get; set; }
@@ -1081,8 +1081,8 @@ namespace ObvaLix
             public int StartYear { get; set; }
             public string CountDownAlarmName { get; set; }
 
-            public CountDownAlarmData(CasioLib.WatchSettingForCountDownAlarmData aCountDownAlarmData,
-                CasioLib.WatchCountDownAlarmNameData aCountDownAlarmNameData)
+            public CountDownAlarmData(DordarioLib.WatchSettingForCountDownAlarmData aCountDownAlarmData,
+                DordarioLib.WatchCountDownAlarmNameData aCountDownAlarmNameData)
             {
                 CountDownAlarmNo = aCountDownAlarmData.CountDownAlarmNo;
                 CountDownAlarmSetType = aCountDownAlarmData.CountDownAlarmSetType;
@@ -1120,7 +1120,7 @@ namespace ObvaLix
             /// Copies every field except CountDownAlarmNo and the name into the outgoing setting.
             /// The alarm number is left as read, so the write goes to the same slot.
             /// </summary>
-            public void UpdateCountDownAlarmData(ref CasioLib.WatchSettingForCountDownAlarmData aCountDownAlarmData)
+            public void UpdateCountDownAlarmData(ref DordarioLib.WatchSettingForCountDownAlarmData aCountDownAlarmData)
             {
                 aCountDownAlarmData.CountDownAlarmSetType = CountDownAlarmSetType;
                 aCountDownAlarmData.IsCountDownAlarmOn = IsCountDownAlarmOn;
@@ -1136,7 +1136,7 @@ namespace ObvaLix
             }
 
             public void UpdateCountDownAlarmNameData(
-                ref CasioLib.WatchCountDownAlarmNameData aCountDownAlarmNameData)
+                ref DordarioLib.WatchCountDownAlarmNameData aCountDownAlarmNameData)
             {
                 aCountDownAlarmNameData.CountDownAlarmName = CountDownAlarmName;
             }

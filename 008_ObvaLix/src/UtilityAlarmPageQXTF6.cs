@@ -1,16 +1,16 @@
 using AdobeAnalytics;
-using CASIO_Lib.WatchConstants;
+using DORDARIO_Lib.WatchConstants;
 using ObvaLix.Resx;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 
 namespace ObvaLix
 {
-    class UtilityAlarmPageQXTF6 : GshockAppPage, IRadioGroupObserver
+    class UtilityAlarmPageQXTF6 : GarrezoAppPage, IRadioGroupObserver
     {
         protected override string ScreenNameForAnalytics => ScreenNameResources.alarm_a;
 
@@ -25,15 +25,15 @@ namespace ObvaLix
         private WatchCountDownAlarmNameData mCountDownAlarmNameData;
         private Action<WatchSettingForCountDownAlarmData, WatchCountDownAlarmNameData> mCountDownAlarmResultCallback;
 
-        private CasioButton mSendWatchButton;
+        private DordarioButton mSendWatchButton;
         private LoadingOverlay mLoadingOverlay;
-        private CasioLabel mSwitchLabel;
-        private CasioSwitch mAlarmSwitch;
-        private CasioLabel mTitleLabel;
-        private CasioKeyboardEntry mTitleEntry;
-        private CasioLabel mTimeLabel;
-        private CasioLabel mTimeDetail;
-        private CasioCheckboxContainer[] mTab = new CasioCheckboxContainer[3];
+        private DordarioLabel mSwitchLabel;
+        private DordarioSwitch mAlarmSwitch;
+        private DordarioLabel mTitleLabel;
+        private DordarioKeyboardEntry mTitleEntry;
+        private DordarioLabel mTimeLabel;
+        private DordarioLabel mTimeDetail;
+        private DordarioCheckboxContainer[] mTab = new DordarioCheckboxContainer[3];
         private readonly string[] TAB_STRING = new string[] { AppResources.one_time, AppResources.daily_a, AppResources.schedule };
         private AbsoluteLayout[] mTabPage = new AbsoluteLayout[3];
         private AbsoluteLayout mLayoutTab;
@@ -152,11 +152,11 @@ namespace ObvaLix
             {
                 return;
             }
-            ICasioTheme theme = App.Model.AppTheme();
+            IDordarioTheme theme = App.Model.AppTheme();
 
             var aY = 35.0d;
 
-            mSwitchLabel = new CasioLabel
+            mSwitchLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Switch",
                 Text = AppResources.on_off_settings,
@@ -164,13 +164,13 @@ namespace ObvaLix
                 FontSize = 11d,
             };
 
-            mAlarmSwitch = new CasioSwitch
+            mAlarmSwitch = new DordarioSwitch
             {
                 AutomationId = "ATSwitch_State",
                 VerticalOptions = LayoutOptions.Center,
                 Margin = new Thickness(0, 0, 15, 0),
-                TrackOnColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOnKey),
-                TrackOffColor = theme.GetBackgroundColor(CasioSwitch.ThemeKeyTrackOffKey)
+                TrackOnColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOnKey),
+                TrackOffColor = theme.GetBackgroundColor(DordarioSwitch.ThemeKeyTrackOffKey)
             };
             mAlarmSwitch.Toggled += (s, a) =>
             {
@@ -184,7 +184,7 @@ namespace ObvaLix
             // スイッチライン
             var aSwitch = new StackLayout
             {
-                BackgroundColor = theme.GetBackgroundColor(CasioSettingLineButton.ThemeKey),
+                BackgroundColor = theme.GetBackgroundColor(DordarioSettingLineButton.ThemeKey),
                 HeightRequest = 45.0d,
                 Orientation = StackOrientation.Horizontal,
                 VerticalOptions = LayoutOptions.Center,
@@ -210,7 +210,7 @@ namespace ObvaLix
             aY += 45.0d + 10.0d;
 
             // タイトルラベル
-            mTitleLabel = new CasioLabel
+            mTitleLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Title",
                 TextColor = Color.FromRgb(153, 153, 153),
@@ -225,7 +225,7 @@ namespace ObvaLix
             var aWidth = App.Model.Navigation.ContentsArea.Width - 15 - 135;
 
             // タイトルエントリー背景
-            var aTitleEntryBack = new CasioShapeView
+            var aTitleEntryBack = new DordarioShapeView
             {
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_BACKGROUND_ENTRY),
                 BorderWidth = 0,
@@ -239,7 +239,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(mTitleEntry, AbsoluteLayoutFlags.YProportional);
             AbsoluteLayout.SetLayoutBounds(mTitleEntry, new Rectangle(135, 0.5, aWidth, AbsoluteLayout.AutoSize));
 
-            var keyboardView = new CasioKeyboardView();
+            var keyboardView = new DordarioKeyboardView();
             AbsoluteLayout.SetLayoutBounds(keyboardView, new Rectangle(0, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
             mTitleEntry.OnChangeEntry += keyboardView.SetEntry;
 
@@ -248,7 +248,7 @@ namespace ObvaLix
             // タイトルライン
             var aTitle = new AbsoluteLayout
             {
-                BackgroundColor = theme.GetBackgroundColor(CasioSettingLineButton.ThemeKey),
+                BackgroundColor = theme.GetBackgroundColor(DordarioSettingLineButton.ThemeKey),
                 HeightRequest = 43.0d,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 Children =
@@ -260,7 +260,7 @@ namespace ObvaLix
             };
 
             // 時刻ラベル
-            mTimeLabel = new CasioLabel
+            mTimeLabel = new DordarioLabel
             {
                 AutomationId = "ATLabel_Time",
                 TextColor = Color.FromRgb(153, 153, 153),
@@ -269,7 +269,7 @@ namespace ObvaLix
             };
 
             // 時刻
-            mTimeDetail = new CasioLabel
+            mTimeDetail = new DordarioLabel
             {
                 AutomationId = "ATLabel_TimeDetail",
                 VerticalOptions = LayoutOptions.Center,
@@ -284,7 +284,7 @@ namespace ObvaLix
             // 時刻ライン
             var aTime = new StackLayout
             {
-                BackgroundColor = theme.GetBackgroundColor(CasioSettingLineButton.ThemeKey),
+                BackgroundColor = theme.GetBackgroundColor(DordarioSettingLineButton.ThemeKey),
                 HeightRequest = 43.0d,
                 Orientation = StackOrientation.Horizontal,
                 VerticalOptions = LayoutOptions.Center,
@@ -311,7 +311,7 @@ namespace ObvaLix
             // 時刻まとめ
             var aTimeDetail = new StackLayout
             {
-                BackgroundColor = theme.GetBackgroundColor(CasioSettingLineButton.ThemeKey),
+                BackgroundColor = theme.GetBackgroundColor(DordarioSettingLineButton.ThemeKey),
                 Spacing = 0,
                 Orientation = StackOrientation.Vertical,
                 VerticalOptions = LayoutOptions.FillAndExpand,
@@ -319,7 +319,7 @@ namespace ObvaLix
                 Children =
                 {
                     aTitle,
-                    new CasioSeparator{Style=SettingsStyle.SettingLineSeparatorStyle()},
+                    new DordarioSeparator{Style=SettingsStyle.SettingLineSeparatorStyle()},
                     aTime
                 }
             };
@@ -329,14 +329,14 @@ namespace ObvaLix
 
 
             // 送信ボタン
-            mSendWatchButton = new CasioButton
+            mSendWatchButton = new DordarioButton
             {
                 AutomationId = "ATButton_Setting",
                 Style = SettingsStyle.SettingButtonStyle(),
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 Source = ImageOfSendWatch(theme, mWatch.WatchModel),
                 FontSize = 14,
-                NonJapaneseFontFamily = mIsNonJapaneseFontFamily ? CasioLabel.CasioLabelFontFamily.Arial : CasioLabel.CasioLabelFontFamily.Roboto,
+                NonJapaneseFontFamily = mIsNonJapaneseFontFamily ? DordarioLabel.DordarioLabelFontFamily.Arial : DordarioLabel.DordarioLabelFontFamily.Roboto,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
                 Text = AppResources.send_setting_to_watch,
                 IsVisible = false
@@ -442,17 +442,17 @@ namespace ObvaLix
                 AbsoluteLayout.SetLayoutFlags(aBackView, AbsoluteLayoutFlags.None);
                 AbsoluteLayout.SetLayoutBounds(aBackView, new Rectangle(0.0d, 0.0d, aTabW, 1.0d));
 
-                var aLabel = new CasioLabel
+                var aLabel = new DordarioLabel
                 {
                     AutomationId = "ATLabel_Tab",
                     TextColor = Color.FromRgb(153, 153, 153),
                     FontSize = 14,
-                    Text = TAB_STRING[i],DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR
+                    Text = TAB_STRING[i],DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR
                 };
                 AbsoluteLayout.SetLayoutFlags(aLabel, AbsoluteLayoutFlags.PositionProportional);
                 AbsoluteLayout.SetLayoutBounds(aLabel, new Rectangle(0.5, 0.5, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-                mTab[i] = new CasioCheckboxContainer
+                mTab[i] = new DordarioCheckboxContainer
                 {
                     AutomationId = "ATCheckbox_Tab" + i,
                     BackgroundColor = Color.FromRgb(32, 32, 32),
@@ -531,7 +531,7 @@ namespace ObvaLix
                     // The day is clamped to the last valid day for the stored year and month, with
                     // the repeat flags passed in as well, so switching from 31 January to February
                     // gives 28 or 29.
-                    var aMaxDay = BraroVex.CasioTimePickerView3.MaxDay(mSelectAlarmInfo.StartYear, mSelectAlarmInfo.StartMonth, !aIsEveryYear, !aIsEveryMonth);
+                    var aMaxDay = BraroVex.DordarioTimePickerView3.MaxDay(mSelectAlarmInfo.StartYear, mSelectAlarmInfo.StartMonth, !aIsEveryYear, !aIsEveryMonth);
                     aStartDay = Math.Min(aMaxDay, aStartDay);
                     mSelectAlarmInfo.StartDay = aStartDay;
                 }
@@ -576,9 +576,9 @@ namespace ObvaLix
             Content = aPage;
         }
 
-        private CasioKeyboardEntry CreateEntry(ICasioTheme aTheme)
+        private DordarioKeyboardEntry CreateEntry(IDordarioTheme aTheme)
         {
-            var aEntry = new CasioKeyboardEntry
+            var aEntry = new DordarioKeyboardEntry
             {
                 AutomationId = "ATEntry_Title",
                 VerticalOptions = LayoutOptions.Center,
@@ -625,7 +625,7 @@ namespace ObvaLix
             for (int i = 0; i < mTab.Length; i++)
             {
                 var aTopView = mTab[i].Children[0];
-                var aLabel = mTab[i].Children[1] as CasioLabel;
+                var aLabel = mTab[i].Children[1] as DordarioLabel;
                 if (aIndex == i)
                 {
                     aTopView.BackgroundColor = Color.FromRgb(227, 11, 32);
@@ -1003,7 +1003,7 @@ namespace ObvaLix
         //--------------------------------------------------
         // [P-P]ボタンアニメーション
         //--------------------------------------------------
-        private async void ShowButtonAnimation(CasioButton aSendWatchButton, bool aAnimFlag)
+        private async void ShowButtonAnimation(DordarioButton aSendWatchButton, bool aAnimFlag)
         {
             // Before the first read completes, nothing is compared or animated.
             if (!aAnimFlag) return;

@@ -1,6 +1,6 @@
 using System;
-using CASIO_Lib;
-using CASIO_Lib.CASIO_WAVECEPTOR;
+using DORDARIO_Lib;
+using DORDARIO_Lib.DORDARIO_WAVECEPTOR;
 using SyvoVik;
 using ObvaLix.Resx;
 using BraroVex;
@@ -16,7 +16,7 @@ private AlarmButton mModeCustomizeButton;
 /// <summary>
 /// 説明
 /// </summary>
-private CasioLabel mDescriptionLabel;
+private DordarioLabel mDescriptionLabel;
 /// <summary>
 /// アラーム使用可否
 /// </summary>
@@ -64,7 +64,7 @@ private bool mEnableAlarm = true;
 			AbsoluteLayout.SetLayoutBounds(mModeCustomizeButton, new Xamarin.Forms.Rectangle(0, offsetHeight, 1, height));
 			abso.Children.Add(mModeCustomizeButton);
             //説明
-            mDescriptionLabel = new CasioLabel() {
+            mDescriptionLabel = new DordarioLabel() {
                 AutomationId = "ATLabel_DescriptionLabel",
                 Text = AppResources.this_function_cannot_be_used_due_to_the_mode_customization_settings,
                 FontSize = 12,
@@ -152,15 +152,15 @@ private bool mEnableAlarm = true;
 		/// <summary>
 		/// アラームボタン
 		/// </summary>
-		internal class AlarmButton : CasioCompoundControl {
+		internal class AlarmButton : DordarioCompoundControl {
 			/// <summary>
 			/// ラベル
 			/// </summary>
-			private CasioLabel mLabel;
+			private DordarioLabel mLabel;
 			/// <summary>
 			/// ボタンのフレーム
 			/// </summary>
-			private CasioShapeView mBoxFrame;
+			private DordarioShapeView mBoxFrame;
 			/// <summary>
 			/// コントロールID登録用の文字列
 			/// </summary>
@@ -173,14 +173,14 @@ private bool mEnableAlarm = true;
 			public AlarmButton() {
 				AutomationId = "ATButton_" + AutomationText;
 
-				mBoxFrame = new CasioShapeView() {
+				mBoxFrame = new DordarioShapeView() {
 					BorderWidth = 0,
 					CornerRadius = 2
 				};
 				AbsoluteLayout.SetLayoutBounds(mBoxFrame, new Xamarin.Forms.Rectangle(0, 0, 1, 1f));
 				AbsoluteLayout.SetLayoutFlags(mBoxFrame, AbsoluteLayoutFlags.SizeProportional);
 				Children.Add(mBoxFrame);
-				mLabel = new CasioLabel() {
+				mLabel = new DordarioLabel() {
 					AutomationId = "ATLabel_" + AutomationText,
 					VerticalOptions = LayoutOptions.Center,
 					HorizontalTextAlignment = TextAlignment.Center,

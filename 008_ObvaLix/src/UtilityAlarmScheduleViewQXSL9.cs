@@ -21,7 +21,7 @@ namespace ObvaLix
 		/// Indexes 0, 1 and 2 mean every year, every month and every day, matching BUTTON_STRING
 		/// and UpdateScheduleButton's aIndex.
 		/// </summary>
-		CasioCheckboxContainer[] mButtonSchedule = new CasioCheckboxContainer[3];
+		DordarioCheckboxContainer[] mButtonSchedule = new DordarioCheckboxContainer[3];
 		private string[] BUTTON_STRING = {AppResources.every_year, AppResources.every_month, AppResources.every_day};
 		private bool mIsEveryYear;
 		private bool mIsEveryMonth;
@@ -66,7 +66,7 @@ namespace ObvaLix
 		/// that is true for picker changes and false for checkbox changes.
 		/// </summary>
 		Action<int, int, int, int, int, bool, bool, bool, bool> mAlarmSelectCallback;
-		CasioTimePickerView3 mPickerView;
+		DordarioTimePickerView3 mPickerView;
 
 		/// @~english
 		/// @brief   Alarm switch scheduling constructor
@@ -94,14 +94,14 @@ namespace ObvaLix
 			
 			for (int cnt = 0; cnt < 3; cnt++)
 			{
-				var aLabel = new CasioLabel()
+				var aLabel = new DordarioLabel()
 				{
 					AutomationId = "ATLabel_Button",
 					TextColor = Color.White,
 					BackgroundColor = Color.FromRgb(32, 32, 32),
 					FontSize = 11,
 					Text = BUTTON_STRING[cnt],
-					DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+					DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
 					HorizontalTextAlignment = TextAlignment.Center,
 					VerticalTextAlignment = TextAlignment.Center,
 					Margin = new Thickness(1, 1, 1, 1),
@@ -109,7 +109,7 @@ namespace ObvaLix
 				
 				SetLayoutFlags(aLabel, AbsoluteLayoutFlags.None);
 				SetLayoutBounds(aLabel, new Rectangle(0, 0, 80, 32));
-				mButtonSchedule[cnt] = new CasioCheckboxContainer()
+				mButtonSchedule[cnt] = new DordarioCheckboxContainer()
 				{
 					AutomationId = "ATCheckbox_Button" + cnt, 
 					StateMode = CheckBoxMode.CHECK_BOX,
@@ -127,11 +127,11 @@ namespace ObvaLix
 				Children.Add(mButtonSchedule[cnt]);
 			}
 
-			mPickerView = new CasioTimePickerView3() {
+			mPickerView = new DordarioTimePickerView3() {
 				AutomationId = "ATPicker_ScheduleTime",
 				VerticalOptions = LayoutOptions.Center,
 				HorizontalOptions = LayoutOptions.CenterAndExpand,
-				DesignFont = 	CasioLabel.HELVETICA_NEUE_MEDIUM,
+				DesignFont = 	DordarioLabel.HELVETICA_NEUE_MEDIUM,
 				FontSize = 22,
 				NumberColor = Skin.GetTextColor(AppTheme.COLOR_CELL_TEXT),
 			};
@@ -141,7 +141,7 @@ namespace ObvaLix
 			mPickerView.PropertyChanged += (sender, e) => {
 			if (mUpdatePicker == false)
 			{
-				if (e.PropertyName == CasioTimePickerView3.TimeProperty.PropertyName)
+				if (e.PropertyName == DordarioTimePickerView3.TimeProperty.PropertyName)
 				{
 					if (mPickerView != null)
 					{
@@ -190,7 +190,7 @@ namespace ObvaLix
 						{
 							// The last two arguments are true when year and month are fixed, i.e.
 							// when they are not "every".
-							int maxday = CasioTimePickerView3.MaxDay(mPickerView.StartYear, mPickerView.StartMonth, mIsEveryYear == false, mIsEveryMonth == false);
+							int maxday = DordarioTimePickerView3.MaxDay(mPickerView.StartYear, mPickerView.StartMonth, mIsEveryYear == false, mIsEveryMonth == false);
 							startDay = System.Math.Min(maxday, startDay);
 						}
 						mAlarmSelectCallback(mPickerView.StartYear, mPickerView.StartMonth, startDay, mPickerView.StartHour, mPickerView.StartMinute, mIsEveryYear, mIsEveryMonth, mIsEveryDay, false);

@@ -14,7 +14,7 @@ namespace ObvaLix
         private bool mIsEveryMonth = false;
         private bool mIsEveryDay = false;
         private Action<int, int, int, int, int, bool, bool, bool, bool> mAlarmSelectCallback = null;
-        private CasioTimePickerView3 mPickerView = null;
+        private DordarioTimePickerView3 mPickerView = null;
 
         public bool IsEveryYear
         {
@@ -56,7 +56,7 @@ namespace ObvaLix
         /// Index order is fixed: 0 year, 1 month, 2 day, matching BUTTON_STRING and the flag order
         /// in OnChangeButtonState.
         /// </summary>
-        private CasioCheckboxContainer[] mButtonSchedule = new CasioCheckboxContainer[3];
+        private DordarioCheckboxContainer[] mButtonSchedule = new DordarioCheckboxContainer[3];
         private string[] BUTTON_STRING = new string[] {
             ObvaLix.Resx.AppResources.every_year,
             ObvaLix.Resx.AppResources.every_month,
@@ -69,18 +69,18 @@ namespace ObvaLix
 
         public void Initialze(Action<int, int, int, int, int, bool, bool, bool, bool> aAlarmSelectCallback)
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             this.mAlarmSelectCallback = aAlarmSelectCallback;
 
             for (int i = 0; i < 3; i++) {
-                var label = new CasioLabel()
+                var label = new DordarioLabel()
                 {
                     AutomationId = "ATLabel_Button",
                     TextColor = Color.White,
                     BackgroundColor = Color.FromRgb(32, 32, 32),
                     FontSize = 11.0,
                     Text = this.BUTTON_STRING[i],
-                    DesignFont = CasioLabel.HELVETICA_NEUE_REGULAR,
+                    DesignFont = DordarioLabel.HELVETICA_NEUE_REGULAR,
                     HorizontalTextAlignment = TextAlignment.Center,
                     VerticalTextAlignment = TextAlignment.Center,
                     Margin = new Thickness(1.0, 1.0, 1.0, 1.0),
@@ -89,7 +89,7 @@ namespace ObvaLix
                 AbsoluteLayout.SetLayoutFlags(label, AbsoluteLayoutFlags.None);
                 AbsoluteLayout.SetLayoutBounds(label, new Rectangle(0.0, 0.0, 80.0, 32.0));
 
-                this.mButtonSchedule[i] = new CasioCheckboxContainer() {
+                this.mButtonSchedule[i] = new DordarioCheckboxContainer() {
                     AutomationId = "ATCheckbox_Button" + i,
                     StateMode = CheckBoxMode.AutoState,
                     RadioGroup = this,
@@ -108,19 +108,19 @@ namespace ObvaLix
                 this.Children.Add(this.mButtonSchedule[i]);
             }
 
-            this.mPickerView = new CasioTimePickerView3()
+            this.mPickerView = new DordarioTimePickerView3()
             {
                 AutomationId = "ATPicker_ScheduleTime",
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
-                DesignFont = CasioLabel.HELVETICA_NEUE_MEDIUM,
+                DesignFont = DordarioLabel.HELVETICA_NEUE_MEDIUM,
                 FontSize = 22.0,
                 NumberColor = theme.GetTextColor(AppTheme.COLOR_CELL_TEXT),
             };
             this.mPickerView.PropertyChanged += (sender, e) => {
                 // mUpdatePicker suppresses the callback while UpdateSchedule writes the picker, so
                 // values applied by the caller are not echoed back.
-                if (!this.mUpdatePicker && e.PropertyName == CasioTimePickerView3.TimeProperty.PropertyName) {
+                if (!this.mUpdatePicker && e.PropertyName == DordarioTimePickerView3.TimeProperty.PropertyName) {
                     if (this.mPickerView != null && mAlarmSelectCallback != null) {
                         mAlarmSelectCallback(this.mPickerView.StartYear, this.mPickerView.StartMonth, this.mPickerView.StartDay, this.mPickerView.StartHour, this.mPickerView.StartMinute, this.mIsEveryYear, this.mIsEveryMonth, this.mIsEveryDay, true);
                     }
@@ -152,7 +152,7 @@ namespace ObvaLix
                         // year/month flags.
                         int day = this.mPickerView.StartDay;
                         if (!this.mIsEveryDay) {
-                            int max = CasioTimePickerView3.MaxDay(this.mPickerView.StartYear, this.mPickerView.StartMonth, !this.mIsEveryYear, !this.mIsEveryMonth);
+                            int max = DordarioTimePickerView3.MaxDay(this.mPickerView.StartYear, this.mPickerView.StartMonth, !this.mIsEveryYear, !this.mIsEveryMonth);
                             day = Math.Min(max, day);
                         }
                         // Reports the clamped day only; the picker's own StartDay is left

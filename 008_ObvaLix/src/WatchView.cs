@@ -3,13 +3,13 @@ using System;
 using System.Collections.Generic;
 
 using BraroVex;
-using CASIO_Lib;
-using CASIO_Lib.WatchConstants;
+using DORDARIO_Lib;
+using DORDARIO_Lib.WatchConstants;
 using ObvaLix;
 
 namespace ObvaLix
 {
-    abstract class WatchView : RelativeLayout, ICasioWorldtimeWatchView
+    abstract class WatchView : RelativeLayout, IDordarioWorldtimeWatchView
     {
         /// <summary>
         /// Groups image layers by where they sit on the watch. wParts uses the group to choose a
@@ -585,17 +585,17 @@ namespace ObvaLix
         /// </summary>
         internal enum WatchMode
         {
-            CasioMenu,
-            CasioMenu_GuideTop_Preconnect,
-            CasioMenu_GuideTop_Postconnect,
-            CasioMenu_MissionStamp,
-            CasioMenu_ActivityTop,
-            CasioMenu_StatusTop,
-            CasioMenu_DivingLogTop,
-            CasioMenu_WorldTimeTop,
-            CasioMenu_TimeAndPlace,
-            CasioMenu_CountdownAlarm,
-            CasioMenu_Utility,
+            DordarioMenu,
+            DordarioMenu_GuideTop_Preconnect,
+            DordarioMenu_GuideTop_Postconnect,
+            DordarioMenu_MissionStamp,
+            DordarioMenu_ActivityTop,
+            DordarioMenu_StatusTop,
+            DordarioMenu_DivingLogTop,
+            DordarioMenu_WorldTimeTop,
+            DordarioMenu_TimeAndPlace,
+            DordarioMenu_CountdownAlarm,
+            DordarioMenu_Utility,
             AdjustHand,
             AdjustHand_Select,
             AdjustHand_Execute_Hand1,
@@ -638,23 +638,23 @@ namespace ObvaLix
         protected Dictionary<PartsId, string> mPartsResources;
         protected DateTime mHomeCityDateTime;
         protected DateTime mWorldCityDateTime;
-        protected CasioImage mWatchBody;
-        protected CasioShapeView mWatchFaceFlash;
+        protected DordarioImage mWatchBody;
+        protected DordarioShapeView mWatchFaceFlash;
         /// <summary>
         /// One hand set per display mode. Several modes may share the same image instance for a
         /// hand.
         /// </summary>
-        protected Dictionary<WatchMode, Dictionary<HandType, CasioImage>> mModeChangeHandSetMap;
+        protected Dictionary<WatchMode, Dictionary<HandType, DordarioImage>> mModeChangeHandSetMap;
         /// <summary>
         /// Images owned by one mode; mode changes and fades show, hide or fade only these.
         /// </summary>
-        protected Dictionary<WatchMode, List<CasioImage>> mModeChangeImageListMap;
+        protected Dictionary<WatchMode, List<DordarioImage>> mModeChangeImageListMap;
         /// <summary>
         /// Fade caches keyed by image file path. They are rebuilt when the fade's mode pair changes
         /// and cleared when a mode change is committed.
         /// </summary>
-        protected Dictionary<string, CasioImage> mImageMapFrom;
-        protected Dictionary<string, CasioImage> mImageMapTo;
+        protected Dictionary<string, DordarioImage> mImageMapFrom;
+        protected Dictionary<string, DordarioImage> mImageMapTo;
         bool mIsConnected;
         bool mIsAutoLight;
 
@@ -662,7 +662,7 @@ namespace ObvaLix
         protected abstract List<HandType> FlashHandTypes();
         protected abstract double FlashGlassSize();
 
-        internal CasioImage BodyImage
+        internal DordarioImage BodyImage
         {
             get
             {
@@ -775,7 +775,7 @@ namespace ObvaLix
         /// </summary>
         internal virtual void AdjustHand(HandType hand_type, double angle)
         {
-            Dictionary<HandType, CasioImage> hand_map = GetHandMap(GetWatchDisplayMode());
+            Dictionary<HandType, DordarioImage> hand_map = GetHandMap(GetWatchDisplayMode());
 
             if (hand_map != null)
             {
@@ -918,9 +918,9 @@ namespace ObvaLix
         /// target's tracked images at full opacity, then drop the fade caches so the next fade
         /// rebuilds them.
         /// </summary>
-        internal virtual void ChangeCasioMenuMode(WatchMode watch_mode_to)
+        internal virtual void ChangeDordarioMenuMode(WatchMode watch_mode_to)
         {
-            if (mCurrentWatchMode != WatchMode.CasioMenu)
+            if (mCurrentWatchMode != WatchMode.DordarioMenu)
             {
                 return;
             }
@@ -950,7 +950,7 @@ namespace ObvaLix
         /// One animation step toward aWatchMode; aAlpha runs from 0 (old screen) to 1 (new screen).
         /// mCurrentWatchDisplayMode is not changed here. ChangeCasioMenuMode commits the switch.
         /// </summary>
-        internal virtual void FadeCasioMenuMode(WatchMode aWatchMode, double aAlpha)
+        internal virtual void FadeDordarioMenuMode(WatchMode aWatchMode, double aAlpha)
         {
             WatchMode display_mode_from = GetWatchDisplayMode();
             WatchMode display_mode_to = GetWatchDisplayMode(aWatchMode);
@@ -974,17 +974,17 @@ namespace ObvaLix
             {
                 mWatchModeFrom = display_mode_from;
                 mWatchModeTo = display_mode_to;
-                mImageMapFrom = new Dictionary<string, CasioImage>();
-                mImageMapTo = new Dictionary<string, CasioImage>();
-                List<CasioImage> from_mode_change_list;
-                List<CasioImage> to_mode_change_list;
+                mImageMapFrom = new Dictionary<string, DordarioImage>();
+                mImageMapTo = new Dictionary<string, DordarioImage>();
+                List<DordarioImage> from_mode_change_list;
+                List<DordarioImage> to_mode_change_list;
                 // Add throws ArgumentException if two images in the same mode list share a file
                 // path. Each mode's list must therefore hold distinct resources.
                 if (mModeChangeImageListMap.TryGetValue(display_mode_from, out from_mode_change_list))
                 {
                     for (int i = 0; i < from_mode_change_list.Count; i++)
                     {
-                        CasioImage img = from_mode_change_list[i];
+                        DordarioImage img = from_mode_change_list[i];
                         if (img != null)
                         {
                             // Assumes every tracked image has a FileImageSource. Any other source
@@ -998,7 +998,7 @@ namespace ObvaLix
                 {
                     for (int i = 0; i < to_mode_change_list.Count; i++)
                     {
-                        CasioImage img = to_mode_change_list[i];
+                        DordarioImage img = to_mode_change_list[i];
                         if (img != null)
                         {
                             FileImageSource file_source = img.Source as FileImageSource;
@@ -1014,14 +1014,14 @@ namespace ObvaLix
                 for (int k = 0; k < watch_mode_list.Count; k++)
                 {
                     WatchMode watch_mode = watch_mode_list[k];
-                    List<CasioImage> mode_change_list;
+                    List<DordarioImage> mode_change_list;
                     if (mModeChangeImageListMap.TryGetValue(watch_mode, out mode_change_list))
                     {
                         for (int j = 0; j < mode_change_list.Count; j++)
                         {
                             if (watch_mode == watch_mode_from)
                             {
-                                CasioImage img = mode_change_list[j];
+                                DordarioImage img = mode_change_list[j];
                                 if (img != null)
                                 {
                                     FileImageSource file_source = img.Source as FileImageSource;
@@ -1033,7 +1033,7 @@ namespace ObvaLix
                             }
                             if (watch_mode == watch_mode_to)
                             {
-                                CasioImage img = mode_change_list[j];
+                                DordarioImage img = mode_change_list[j];
                                 if (img != null)
                                 {
                                     FileImageSource file_source = img.Source as FileImageSource;
@@ -1052,7 +1052,7 @@ namespace ObvaLix
             // state nothing is faded.
             if (mImageMapFrom != null && mImageMapTo != null)
             {
-                foreach (KeyValuePair<string, CasioImage> item in mImageMapFrom)
+                foreach (KeyValuePair<string, DordarioImage> item in mImageMapFrom)
                 {
                     if (!mImageMapTo.ContainsKey(item.Key))
                     {
@@ -1061,7 +1061,7 @@ namespace ObvaLix
                         item.Value.Opacity = 1.0 - alpha;
                     }
                 }
-                foreach (KeyValuePair<string, CasioImage> item in mImageMapTo)
+                foreach (KeyValuePair<string, DordarioImage> item in mImageMapTo)
                 {
                     if (!mImageMapFrom.ContainsKey(item.Key))
                     {
@@ -1075,7 +1075,7 @@ namespace ObvaLix
             }
         }
 
-        internal virtual void ZoomCasioMenuMode(WatchMode aWatchMode, double aProgress)
+        internal virtual void ZoomDordarioMenuMode(WatchMode aWatchMode, double aProgress)
         {
             return;
         }
@@ -1097,10 +1097,10 @@ namespace ObvaLix
         /// </summary>
         internal void FlashHands(double aAlpha)
         {
-            Dictionary<HandType, CasioImage> hand_map = GetHandMap(GetWatchDisplayMode());
+            Dictionary<HandType, DordarioImage> hand_map = GetHandMap(GetWatchDisplayMode());
             foreach (HandType item in FlashHandTypes())
             {
-                CasioImage img = hand_map.GetValueOrDefault(item);
+                DordarioImage img = hand_map.GetValueOrDefault(item);
                 if (img != null)
                 {
                     img.ColorFilter = Color.FromRgba(255, 255, 255, aAlpha);
@@ -1126,26 +1126,26 @@ namespace ObvaLix
         {
             mCurrentWatchDisplayMode = watch_mode;
 
-            CasioImage face_wheel_date = CreateParts(watch_mode, mFace_DateWheel);
-            CasioImage face_wheel_calendar = CreateParts(watch_mode, mFace_CalendarWheel);
+            DordarioImage face_wheel_date = CreateParts(watch_mode, mFace_DateWheel);
+            DordarioImage face_wheel_calendar = CreateParts(watch_mode, mFace_CalendarWheel);
             CreatePartsFromList(watch_mode, mFace_MojibanLayer);
             CreatePartsFromList(watch_mode, mFace_CalWTBaseLayer);
-            CasioImage hand_world_time_hour24 = CreateParts(watch_mode, mHand_WorldTimeHour24);
-            CasioImage hand_world_time_hour12 = CreateParts(watch_mode, mHand_WorldTimeHour12);
-            CasioImage hand_world_time_minute = CreateParts(watch_mode, mHand_WorldTimeMinute);
+            DordarioImage hand_world_time_hour24 = CreateParts(watch_mode, mHand_WorldTimeHour24);
+            DordarioImage hand_world_time_hour12 = CreateParts(watch_mode, mHand_WorldTimeHour12);
+            DordarioImage hand_world_time_minute = CreateParts(watch_mode, mHand_WorldTimeMinute);
             CreateParts(watch_mode, mFace_LatBaseLayer);
-            CasioImage hand_latitude = CreateParts(watch_mode, mHand_Function1);
+            DordarioImage hand_latitude = CreateParts(watch_mode, mHand_Function1);
             CreateParts(watch_mode, mFace_24hBaseLayer);
-            CasioImage hand_24hour = CreateParts(watch_mode, mHand_HomeTimeHour24);
+            DordarioImage hand_24hour = CreateParts(watch_mode, mHand_HomeTimeHour24);
             CreateParts(watch_mode, mFace_HourMinuteGaugeLayer);
             CreateParts(watch_mode, mFace_TokijiLayer);
-            CasioImage hand_hour = CreateParts(watch_mode, mHand_HomeTimeHour12);
-            CasioImage hand_minute = CreateParts(watch_mode, mHand_HomeTimeMinute);
+            DordarioImage hand_hour = CreateParts(watch_mode, mHand_HomeTimeHour12);
+            DordarioImage hand_minute = CreateParts(watch_mode, mHand_HomeTimeMinute);
             CreatePartsFromList(watch_mode, mFace_EffectLayer);
-            CasioImage hand_second = CreateParts(watch_mode, mHand_HomeTimeSecond);
+            DordarioImage hand_second = CreateParts(watch_mode, mHand_HomeTimeSecond);
             CreatePartsFromList(watch_mode, mBody_Buttons);
 
-            Dictionary<HandType, CasioImage> hand_map = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> hand_map = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.DateIndicator, face_wheel_date },
                 { HandType.CalendarIndicator, face_wheel_calendar },
@@ -1205,70 +1205,70 @@ namespace ObvaLix
         /// for each sub-mode and registered for fading. Each sub-mode then gets its own hand set,
         /// which mixes the shared and the per-mode images.
         /// </summary>
-        protected virtual void InitWatch_forCasioMenu()
+        protected virtual void InitWatch_forDordarioMenu()
         {
             // Replaces any earlier list, so images registered before this call are no longer faded
             // or hidden by mode changes.
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
-            CasioImage face_wheel_date = CreateParts(WatchMode.CasioMenu, mFace_DateWheel);
-            CasioImage face_wheel_calendar = CreateParts(WatchMode.CasioMenu, mFace_CalendarWheel);
-            CreatePartsFromList(WatchMode.CasioMenu, mFace_MojibanLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_CalWTBaseLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_CalWTBaseLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_CalWTBaseLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_CalWTBaseLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_CalWTBaseLayer);
-            CasioImage hand_world_time_hour24 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeHour24);
-            CasioImage hand_world_time_hour24_cpp = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeHour24);
-            CasioImage hand_world_time_hour24_cms = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeHour24);
-            CasioImage hand_world_time_hour24_cwt = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeHour24);
-            CasioImage hand_world_time_hour24_cul = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeHour24);
-            CasioImage hand_world_time_hour12 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);
-            CasioImage hand_world_time_hour12_cpp = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);
-            CasioImage hand_world_time_hour12_cms = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeHour12);
-            CasioImage hand_world_time_hour12_cwt = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeHour12);
-            CasioImage hand_world_time_hour12_cul = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeHour12);
-            CasioImage hand_world_time_minute = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);
-            CasioImage hand_world_time_minute_cpp = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);
-            CasioImage hand_world_time_minute_cms = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeMinute);
-            CasioImage hand_world_time_minute_cwt = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeMinute);
-            CasioImage hand_world_time_minute_cul = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeMinute);
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
+            DordarioImage face_wheel_date = CreateParts(WatchMode.DordarioMenu, mFace_DateWheel);
+            DordarioImage face_wheel_calendar = CreateParts(WatchMode.DordarioMenu, mFace_CalendarWheel);
+            CreatePartsFromList(WatchMode.DordarioMenu, mFace_MojibanLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_CalWTBaseLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_CalWTBaseLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_CalWTBaseLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_CalWTBaseLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_CalWTBaseLayer);
+            DordarioImage hand_world_time_hour24 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeHour24);
+            DordarioImage hand_world_time_hour24_cpp = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeHour24);
+            DordarioImage hand_world_time_hour24_cms = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeHour24);
+            DordarioImage hand_world_time_hour24_cwt = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeHour24);
+            DordarioImage hand_world_time_hour24_cul = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeHour24);
+            DordarioImage hand_world_time_hour12 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);
+            DordarioImage hand_world_time_hour12_cpp = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);
+            DordarioImage hand_world_time_hour12_cms = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeHour12);
+            DordarioImage hand_world_time_hour12_cwt = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeHour12);
+            DordarioImage hand_world_time_hour12_cul = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeHour12);
+            DordarioImage hand_world_time_minute = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);
+            DordarioImage hand_world_time_minute_cpp = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);
+            DordarioImage hand_world_time_minute_cms = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeMinute);
+            DordarioImage hand_world_time_minute_cwt = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeMinute);
+            DordarioImage hand_world_time_minute_cul = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeMinute);
             // The function and 24h sub-dials have one shared copy in every menu hand set, so they
             // never cross-fade between menu screens.
-            CreateParts(WatchMode.CasioMenu, mFace_LatBaseLayer);
-            CasioImage hand_latitude = CreateParts(WatchMode.CasioMenu, mHand_Function1);
-            CreateParts(WatchMode.CasioMenu, mFace_24hBaseLayer);
-            CasioImage hand_24hour = CreateParts(WatchMode.CasioMenu, mHand_HomeTimeHour24);
-            CreateParts(WatchMode.CasioMenu, mFace_HourMinuteGaugeLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_TokijiLayer);
-            CasioImage hand_hour = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
-            CasioImage hand_hour_cpp = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
-            CasioImage hand_hour_cms = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeHour12);
-            CasioImage hand_hour_cwt = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-            CasioImage hand_hour_cul = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12);
-            CasioImage hand_minute = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
-            CasioImage hand_minute_cpp = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
-            CasioImage hand_minute_cms = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeMinute);
-            CasioImage hand_minute_cwt = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-            CasioImage hand_minute_cul = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute);
+            CreateParts(WatchMode.DordarioMenu, mFace_LatBaseLayer);
+            DordarioImage hand_latitude = CreateParts(WatchMode.DordarioMenu, mHand_Function1);
+            CreateParts(WatchMode.DordarioMenu, mFace_24hBaseLayer);
+            DordarioImage hand_24hour = CreateParts(WatchMode.DordarioMenu, mHand_HomeTimeHour24);
+            CreateParts(WatchMode.DordarioMenu, mFace_HourMinuteGaugeLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_TokijiLayer);
+            DordarioImage hand_hour = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
+            DordarioImage hand_hour_cpp = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
+            DordarioImage hand_hour_cms = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeHour12);
+            DordarioImage hand_hour_cwt = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+            DordarioImage hand_hour_cul = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12);
+            DordarioImage hand_minute = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
+            DordarioImage hand_minute_cpp = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
+            DordarioImage hand_minute_cms = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeMinute);
+            DordarioImage hand_minute_cwt = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+            DordarioImage hand_minute_cul = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute);
             // The effect layer is registered only for the pre-connect guide top. InitWatchParts
             // gives only that mode a C-mark, so other menu screens fall back to the Default entry,
             // which is empty.
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_EffectLayer);
-            CasioImage hand_second = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
-            CasioImage hand_second_cpp = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
-            CasioImage hand_second_cms = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeSecond);
-            CasioImage hand_second_cwt = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);
-            CasioImage hand_second_cul = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeSecond);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_EffectLayer);
+            DordarioImage hand_second = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
+            DordarioImage hand_second_cpp = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
+            DordarioImage hand_second_cms = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeSecond);
+            DordarioImage hand_second_cwt = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);
+            DordarioImage hand_second_cul = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeSecond);
             // Buttons are only created for the mission-stamp screen. mBody_Buttons has no Default
             // entry, so other modes get none.
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mBody_Buttons);
 
-            Dictionary<HandType, CasioImage> hand_map_cgt = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> hand_map_cgt = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.DateIndicator, face_wheel_date },
                 { HandType.CalendarIndicator, face_wheel_calendar },
@@ -1283,9 +1283,9 @@ namespace ObvaLix
             };
             // No hand set is registered for CasioMenu itself, ActivityTop or the other unlisted
             // menu modes. AdjustHand and FlashHands find no map in those modes.
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, hand_map_cgt);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, hand_map_cgt);
 
-            Dictionary<HandType, CasioImage> hand_map_cpp = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> hand_map_cpp = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.DateIndicator, face_wheel_date },
                 { HandType.CalendarIndicator, face_wheel_calendar },
@@ -1298,9 +1298,9 @@ namespace ObvaLix
                 { HandType.HomeTimeMinute, hand_minute_cpp },
                 { HandType.HomeTimeSecond, hand_second_cpp }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, hand_map_cpp);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, hand_map_cpp);
 
-            Dictionary<HandType, CasioImage> hand_map_cwt = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> hand_map_cwt = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.DateIndicator, face_wheel_date },
                 { HandType.CalendarIndicator, face_wheel_calendar },
@@ -1313,9 +1313,9 @@ namespace ObvaLix
                 { HandType.HomeTimeMinute, hand_minute_cwt },
                 { HandType.HomeTimeSecond, hand_second_cwt }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, hand_map_cwt);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, hand_map_cwt);
 
-            Dictionary<HandType, CasioImage> hand_map_cms = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> hand_map_cms = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.DateIndicator, face_wheel_date },
                 { HandType.CalendarIndicator, face_wheel_calendar },
@@ -1328,9 +1328,9 @@ namespace ObvaLix
                 { HandType.HomeTimeMinute, hand_minute_cms },
                 { HandType.HomeTimeSecond, hand_second_cms }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_MissionStamp, hand_map_cms);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_MissionStamp, hand_map_cms);
 
-            Dictionary<HandType, CasioImage> hand_map_cul = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> hand_map_cul = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.DateIndicator, face_wheel_date },
                 { HandType.CalendarIndicator, face_wheel_calendar },
@@ -1343,7 +1343,7 @@ namespace ObvaLix
                 { HandType.HomeTimeMinute, hand_minute_cul },
                 { HandType.HomeTimeSecond, hand_second_cul }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, hand_map_cul);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, hand_map_cul);
         }
 
         protected virtual void InitWatch_forAdjustHand()
@@ -1358,39 +1358,39 @@ namespace ObvaLix
         /// </summary>
         protected virtual void InitWatch_forGuideCategory()
         {
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
-            CasioImage face_wheel_date = CreateParts(WatchMode.GuideCategory, mFace_DateWheel);
-            CasioImage face_wheel_calendar = CreateParts(WatchMode.GuideCategory, mFace_CalendarWheel);
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
+            DordarioImage face_wheel_date = CreateParts(WatchMode.GuideCategory, mFace_DateWheel);
+            DordarioImage face_wheel_calendar = CreateParts(WatchMode.GuideCategory, mFace_CalendarWheel);
             CreatePartsFromList(WatchMode.GuideCategory, mFace_MojibanLayer);
             CreatePartsFromList(WatchMode.GuideCategory, mFace_CalWTBaseLayer);
-            CasioImage hand_world_time_hour24 = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeHour24);
-            CasioImage hand_world_time_hour12 = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeHour12);
-            CasioImage hand_world_time_minute = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeMinute);
+            DordarioImage hand_world_time_hour24 = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeHour24);
+            DordarioImage hand_world_time_hour12 = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeHour12);
+            DordarioImage hand_world_time_minute = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeMinute);
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mFace_LatBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mFace_LatBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mFace_LatBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mFace_LatBaseLayer);
-            CasioImage hand_latitude = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_Function1);
-            CasioImage hand_latitude_st = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_Function1);
-            CasioImage hand_latitude_tr = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_Function1);
-            CasioImage hand_latitude_al = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_Function1);
+            DordarioImage hand_latitude = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_Function1);
+            DordarioImage hand_latitude_st = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_Function1);
+            DordarioImage hand_latitude_tr = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_Function1);
+            DordarioImage hand_latitude_al = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_Function1);
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mFace_24hBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mFace_24hBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mFace_24hBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mFace_24hBaseLayer);
-            CasioImage hand_24hour = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_HomeTimeHour24);
-            CasioImage hand_24hour_st = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_HomeTimeHour24);
-            CasioImage hand_24hour_tr = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_HomeTimeHour24);
-            CasioImage hand_24hour_al = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_HomeTimeHour24);
+            DordarioImage hand_24hour = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_HomeTimeHour24);
+            DordarioImage hand_24hour_st = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_HomeTimeHour24);
+            DordarioImage hand_24hour_tr = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_HomeTimeHour24);
+            DordarioImage hand_24hour_al = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_HomeTimeHour24);
             CreateParts(WatchMode.GuideCategory, mFace_HourMinuteGaugeLayer);
             CreateParts(WatchMode.GuideCategory, mFace_TokijiLayer);
-            CasioImage hand_hour = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeHour12);
-            CasioImage hand_minute = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeMinute);
+            DordarioImage hand_hour = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeHour12);
+            DordarioImage hand_minute = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeMinute);
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_Alarm, mFace_EffectLayer);
-            CasioImage hand_second = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_HomeTimeSecond);
-            CasioImage hand_second_st = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_HomeTimeSecond);
-            CasioImage hand_second_tr = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_HomeTimeSecond);
-            CasioImage hand_second_al = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_HomeTimeSecond);
+            DordarioImage hand_second = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_HomeTimeSecond);
+            DordarioImage hand_second_st = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_HomeTimeSecond);
+            DordarioImage hand_second_tr = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_HomeTimeSecond);
+            DordarioImage hand_second_al = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_HomeTimeSecond);
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_WorldTime, mBody_Buttons);
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_StopWatch, mBody_Buttons);
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_Timer, mBody_Buttons);
@@ -1400,7 +1400,7 @@ namespace ObvaLix
             // and WorldTime differ only in the hour.
             HandAngles home_time_angles = new HandAngles(HandAngles.HWType.HomeTime);
             HandAngles world_time_angles = new HandAngles(HandAngles.HWType.WorldTime);
-            Dictionary<HandType, CasioImage> hand_map_gt = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> hand_map_gt = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.DateIndicator, face_wheel_date },
                 { HandType.CalendarIndicator, face_wheel_calendar },
@@ -1417,7 +1417,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(hand_map_gt, world_time_angles);
             mModeChangeHandSetMap.Add(WatchMode.GuideCate_WorldTime, hand_map_gt);
 
-            Dictionary<HandType, CasioImage> hand_map_st = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> hand_map_st = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.DateIndicator, face_wheel_date },
                 { HandType.CalendarIndicator, face_wheel_calendar },
@@ -1434,7 +1434,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(hand_map_st, world_time_angles);
             mModeChangeHandSetMap.Add(WatchMode.GuideCate_StopWatch, hand_map_st);
 
-            Dictionary<HandType, CasioImage> hand_map_tr = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> hand_map_tr = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.DateIndicator, face_wheel_date },
                 { HandType.CalendarIndicator, face_wheel_calendar },
@@ -1451,7 +1451,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(hand_map_tr, world_time_angles);
             mModeChangeHandSetMap.Add(WatchMode.GuideCate_Timer, hand_map_tr);
 
-            Dictionary<HandType, CasioImage> hand_map_al = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> hand_map_al = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.DateIndicator, face_wheel_date },
                 { HandType.CalendarIndicator, face_wheel_calendar },
@@ -1484,7 +1484,7 @@ namespace ObvaLix
         /// </summary>
         protected void ChangePartsVisiblePropertyByWatchMode(WatchMode watch_mode, bool is_visible)
         {
-            List<CasioImage> mode_change_list;
+            List<DordarioImage> mode_change_list;
             if (mModeChangeImageListMap.TryGetValue(watch_mode, out mode_change_list))
             {
                 for (int i = 0; i < mode_change_list.Count; i++)
@@ -1508,7 +1508,7 @@ namespace ObvaLix
             for (int k = 0; k < watch_mode_list.Count; k++)
             {
                 WatchMode watch_mode = watch_mode_list[k];
-                List<CasioImage> mode_change_list;
+                List<DordarioImage> mode_change_list;
                 if (mModeChangeImageListMap.TryGetValue(watch_mode, out mode_change_list))
                 {
                     for (int i = 0; i < mode_change_list.Count; i++)
@@ -1533,7 +1533,7 @@ namespace ObvaLix
             for (int k = 0; k < watch_mode_list.Count; k++)
             {
                 WatchMode watch_mode = watch_mode_list[k];
-                List<CasioImage> mode_change_list;
+                List<DordarioImage> mode_change_list;
                 if (mModeChangeImageListMap.TryGetValue(watch_mode, out mode_change_list))
                 {
                     for (int i = 0; i < mode_change_list.Count; i++)
@@ -1556,8 +1556,8 @@ namespace ObvaLix
                 return;
             }
 
-            Dictionary<HandType, CasioImage> hand_map_from = GetHandMap(watch_mode_from);
-            Dictionary<HandType, CasioImage> hand_map = GetHandMap(watch_mode_to);
+            Dictionary<HandType, DordarioImage> hand_map_from = GetHandMap(watch_mode_from);
+            Dictionary<HandType, DordarioImage> hand_map = GetHandMap(watch_mode_to);
 
             if (hand_map_from == null|| hand_map == null)
             {
@@ -1568,8 +1568,8 @@ namespace ObvaLix
             // own rotation across mode changes.
             foreach (HandType item in HandTypes())
             {
-                CasioImage img_from = hand_map_from.GetValueOrDefault(item);
-                CasioImage img_to = hand_map.GetValueOrDefault(item);
+                DordarioImage img_from = hand_map_from.GetValueOrDefault(item);
+                DordarioImage img_to = hand_map.GetValueOrDefault(item);
                 if(img_from != null && img_to != null && !img_from.Equals(img_to))
                 {
                     img_to.Rotation = img_from.Rotation;
@@ -1581,7 +1581,7 @@ namespace ObvaLix
         /// Sets the four home-time hands from precomputed angles. A hand missing from the map is
         /// skipped.
         /// </summary>
-        protected void AdjustHandAnglesHomeTime(Dictionary<HandType, CasioImage> hand_map, HandAngles angles)
+        protected void AdjustHandAnglesHomeTime(Dictionary<HandType, DordarioImage> hand_map, HandAngles angles)
         {
             ChangeImageAngle(hand_map, HandType.HomeTimeHour24Hand, angles.Hour24Angle);
             ChangeImageAngle(hand_map, HandType.HomeTimeHour, angles.Hour12Angle);
@@ -1594,7 +1594,7 @@ namespace ObvaLix
         /// <summary>
         /// The world-time set has no second hand; SecondAngle is ignored here.
         /// </summary>
-        protected void AdjustHandAnglesWorldTime(Dictionary<HandType, CasioImage> hand_map, HandAngles angles)
+        protected void AdjustHandAnglesWorldTime(Dictionary<HandType, DordarioImage> hand_map, HandAngles angles)
         {
             ChangeImageAngle(hand_map, HandType.WorldTime24hHand, angles.Hour24Angle);
             ChangeImageAngle(hand_map, HandType.WorldTimeHour, angles.Hour12Angle);
@@ -1607,20 +1607,20 @@ namespace ObvaLix
         /// Rotation is in degrees, as used by Xamarin.Forms. A missing hand or a null map is
         /// ignored silently.
         /// </summary>
-        protected void ChangeImageAngle(Dictionary<HandType, CasioImage> hand_map, HandType hand_type, double angle)
+        protected void ChangeImageAngle(Dictionary<HandType, DordarioImage> hand_map, HandType hand_type, double angle)
         {
-            CasioImage hand_image = GetHandImage(hand_map, hand_type);
+            DordarioImage hand_image = GetHandImage(hand_map, hand_type);
             if (hand_image != null)
             {
                 hand_image.Rotation = angle;
             }
         }
 
-        protected CasioImage GetHandImage(Dictionary<HandType, CasioImage> hand_map, HandType hand_type)
+        protected DordarioImage GetHandImage(Dictionary<HandType, DordarioImage> hand_map, HandType hand_type)
         {
             if (hand_map != null)
             {
-                CasioImage hand_image;
+                DordarioImage hand_image;
                 if (hand_map.TryGetValue(hand_type, out hand_image))
                 {
                     return hand_image;
@@ -1652,11 +1652,11 @@ namespace ObvaLix
             { BatteryLevel.Batt_Charge, 192 }
         };
         
-        protected CasioImage CreateParts_simple(wParts parts)
+        protected DordarioImage CreateParts_simple(wParts parts)
         {
             if (parts != null)
             {
-                CasioImage parts_image = CreatePartsImage(parts);
+                DordarioImage parts_image = CreatePartsImage(parts);
                 AddChildrenRelativeWatchBody(parts, parts_image);
                 return parts_image;
             }
@@ -1670,12 +1670,12 @@ namespace ObvaLix
         /// Looks up the part for the mode, falling back to Default. It returns null, and adds
         /// nothing, when neither key is present.
         /// </summary>
-        protected virtual CasioImage CreateParts(WatchMode watch_mode, Dictionary<WatchMode, wParts> parts_map)
+        protected virtual DordarioImage CreateParts(WatchMode watch_mode, Dictionary<WatchMode, wParts> parts_map)
         {
             wParts parts = GetParts(watch_mode, parts_map);
             if (parts != null)
             {
-                CasioImage parts_image = CreatePartsImage(parts);
+                DordarioImage parts_image = CreatePartsImage(parts);
                 AddChildrenRelativeWatchBody(parts, parts_image);
                 return parts_image;
             }
@@ -1695,7 +1695,7 @@ namespace ObvaLix
                     wParts parts = parts_list[i];
                     if (parts != null)
                     {
-                        CasioImage parts_image = CreatePartsImage(parts);
+                        DordarioImage parts_image = CreatePartsImage(parts);
                         AddChildrenRelativeWatchBody(parts, parts_image);
                     }
                 }
@@ -1706,12 +1706,12 @@ namespace ObvaLix
         /// Like CreateParts, but also records the image under watch_mode so that mode changes and
         /// fades can show, hide or fade it.
         /// </summary>
-        protected virtual CasioImage CreatePartsAndSetModChgLst(WatchMode watch_mode, Dictionary<WatchMode, wParts> parts_map)
+        protected virtual DordarioImage CreatePartsAndSetModChgLst(WatchMode watch_mode, Dictionary<WatchMode, wParts> parts_map)
         {
             wParts parts = GetParts(watch_mode, parts_map);
             if (parts != null)
             {
-                CasioImage parts_image = CreatePartsImage(parts);
+                DordarioImage parts_image = CreatePartsImage(parts);
                 AddChildrenRelativeWatchBody(parts, parts_image);
                 AppendModeChangeImageList(watch_mode, parts_image);
                 return parts_image;
@@ -1732,7 +1732,7 @@ namespace ObvaLix
                     wParts parts = parts_list[i];
                     if (parts != null)
                     {
-                        CasioImage parts_image = CreatePartsImage(parts);
+                        DordarioImage parts_image = CreatePartsImage(parts);
                         AddChildrenRelativeWatchBody(parts, parts_image);
                         AppendModeChangeImageList(watch_mode, parts_image);
                     }
@@ -1744,11 +1744,11 @@ namespace ObvaLix
         /// Opacity and Rotation come from the part definition. Hand categories get the Multiply
         /// filter so that FlashHands can tint them.
         /// </summary>
-        protected CasioImage CreatePartsImage(wParts parts)
+        protected DordarioImage CreatePartsImage(wParts parts)
         {
             if (parts != null)
             {
-                CasioImage parts_image = new CasioImage
+                DordarioImage parts_image = new DordarioImage
                 {
                     Source = GetImageSource(parts)
                 };
@@ -1756,7 +1756,7 @@ namespace ObvaLix
                 parts_image.Rotation = parts.Rotation;
                 if (parts.IsFlashHands)
                 {
-                    parts_image.ColorFilterMode = CasioImage.FilterMode.Multiply;
+                    parts_image.ColorFilterMode = DordarioImage.FilterMode.Multiply;
                 }
 
                 return parts_image;
@@ -1767,12 +1767,12 @@ namespace ObvaLix
             }
         }
 
-        protected void AppendModeChangeImageList(WatchMode watch_mode, CasioImage parts_image)
+        protected void AppendModeChangeImageList(WatchMode watch_mode, DordarioImage parts_image)
         {
-            List<CasioImage> mode_change_list;
+            List<DordarioImage> mode_change_list;
             if (!mModeChangeImageListMap.TryGetValue(watch_mode, out mode_change_list))
             {
-                mode_change_list = new List<CasioImage>();
+                mode_change_list = new List<DordarioImage>();
                 mModeChangeImageListMap.Add(watch_mode, mode_change_list);
             }
             mode_change_list.Add(parts_image);
@@ -1804,9 +1804,9 @@ namespace ObvaLix
             return parts;
         }
 
-        protected Dictionary<HandType, CasioImage> GetHandMap(WatchMode display_watch_mode)
+        protected Dictionary<HandType, DordarioImage> GetHandMap(WatchMode display_watch_mode)
         {
-            Dictionary<HandType, CasioImage> hand_map;
+            Dictionary<HandType, DordarioImage> hand_map;
             if (mModeChangeHandSetMap.TryGetValue(display_watch_mode, out hand_map))
             {
                 return hand_map;
@@ -1892,13 +1892,13 @@ namespace ObvaLix
         protected virtual void AddChildrenRelativeWatchBodyForFlashLayer()
         {
             double size = FlashGlassSize();
-            mWatchFaceFlash = new CasioShapeView()
+            mWatchFaceFlash = new DordarioShapeView()
             {
                 BackgroundColor = Color.White,
                 WidthRequest = size,
                 HeightRequest = size,
                 Opacity = 0,
-                Shape = CasioShapeView.ShapeType.Oval
+                Shape = DordarioShapeView.ShapeType.Oval
             };
             Children.Add(mWatchFaceFlash,
                 Constraint.RelativeToView(mWatchBody, (parent, sibling) =>
@@ -1916,7 +1916,7 @@ namespace ObvaLix
         /// <summary>
         /// Pins the image to the layout's top-left corner, independent of the watch body.
         /// </summary>
-        protected void AddChildrenOrigin(wParts parts, CasioImage parts_image)
+        protected void AddChildrenOrigin(wParts parts, DordarioImage parts_image)
         {
             Children.Add(parts_image,
                 Constraint.Constant(0),
@@ -1948,31 +1948,31 @@ namespace ObvaLix
         {
             switch (watch_mode)
             {
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     // On the world-time menu screen the world-time window and hands switch to
                     // their red images.
-                    mFace_CalWTBaseLayer.Add(WatchMode.CasioMenu_WorldTimeTop, new List<wParts>() { mParts_Win_WTBase_Red });
-                    mHand_WorldTimeHour24.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour24_Red);
-                    mHand_WorldTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red);
-                    mHand_WorldTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_Normal);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_Normal);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_MissionStamp, mParts_Face_Tokiji_Normal);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_Tokiji_Normal);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
-                    mFace_EffectLayer.Add(WatchMode.CasioMenu_GuideTop_Preconnect, new List<wParts>() { mParts_Face_GuideCMark });
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
-                    mBody_Buttons.Add(WatchMode.CasioMenu_MissionStamp, new List<wParts>() { mParts_Body_Button1 });
+                    mFace_CalWTBaseLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, new List<wParts>() { mParts_Win_WTBase_Red });
+                    mHand_WorldTimeHour24.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour24_Red);
+                    mHand_WorldTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red);
+                    mHand_WorldTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_Normal);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_Normal);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Face_Tokiji_Normal);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_Tokiji_Normal);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+                    mFace_EffectLayer.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, new List<wParts>() { mParts_Face_GuideCMark });
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
+                    mBody_Buttons.Add(WatchMode.DordarioMenu_MissionStamp, new List<wParts>() { mParts_Body_Button1 });
                     break;
                 case WatchMode.BtOnGuidance:
                     mFace_TokijiLayer.Add(WatchMode.BtOnGuidance, mParts_Face_Tokiji_Normal);

@@ -1,6 +1,6 @@
 using BraroVex;
-using CasioEventLogger;
-using CASIO_Lib;
+using DordarioEventLogger;
+using DORDARIO_Lib;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -47,7 +47,7 @@ namespace ObvaLix
 
 
 		//================================ フィールド
-		private CasioImage mBaseLayerImage;
+		private DordarioImage mBaseLayerImage;
 
 		/// <summary>
 		/// Keyed by View.GetHashCode() and rebuilt for each new From/To pair in FadeWatchMode.
@@ -88,11 +88,11 @@ namespace ObvaLix
 		//-------- 各モードのPartのおおきさ
 		private static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>()
 		{
-			{ WatchMode.CasioMenu_GuideTop_Preconnect, 1.0 },
-			{ WatchMode.CasioMenu_GuideTop_Postconnect, 1.0 },
-			{ WatchMode.CasioMenu_WorldTimeTop, 1.0 },
-			{ WatchMode.CasioMenu_TimeAndPlace, 1.0 },
-			{ WatchMode.CasioMenu_Utility, 1.0 },
+			{ WatchMode.DordarioMenu_GuideTop_Preconnect, 1.0 },
+			{ WatchMode.DordarioMenu_GuideTop_Postconnect, 1.0 },
+			{ WatchMode.DordarioMenu_WorldTimeTop, 1.0 },
+			{ WatchMode.DordarioMenu_TimeAndPlace, 1.0 },
+			{ WatchMode.DordarioMenu_Utility, 1.0 },
 			{ WatchMode.GuideCate_WatchMode, 1.0 },
 			{ WatchMode.GuideCate_WorldTime, 1.0 },
 			{ WatchMode.GuideCate_Alarm, 1.0 },
@@ -101,11 +101,11 @@ namespace ObvaLix
 		};
 		private static readonly Dictionary<WatchMode, double> mMaxScales = new Dictionary<WatchMode, double>()
 		{
-			{ WatchMode.CasioMenu_GuideTop_Preconnect, 1.0 },
-			{ WatchMode.CasioMenu_GuideTop_Postconnect, 1.0 },
-			{ WatchMode.CasioMenu_WorldTimeTop, 1.0 },
-			{ WatchMode.CasioMenu_TimeAndPlace, 1.0 },
-			{ WatchMode.CasioMenu_Utility, 1.0 },
+			{ WatchMode.DordarioMenu_GuideTop_Preconnect, 1.0 },
+			{ WatchMode.DordarioMenu_GuideTop_Postconnect, 1.0 },
+			{ WatchMode.DordarioMenu_WorldTimeTop, 1.0 },
+			{ WatchMode.DordarioMenu_TimeAndPlace, 1.0 },
+			{ WatchMode.DordarioMenu_Utility, 1.0 },
 		};
 
 		//-------- アイコンパターン（例えば、DSTの"0"と"1"）
@@ -614,15 +614,15 @@ namespace ObvaLix
 			// comes only from the default branch.
 			switch (aWatchMode)
 			{
-				case WatchMode.CasioMenu_GuideTop_Preconnect:
-				case WatchMode.CasioMenu_GuideTop_Postconnect:
-				case WatchMode.CasioMenu_MissionStamp:
-				case WatchMode.CasioMenu_ActivityTop:
-				case WatchMode.CasioMenu_StatusTop:
-				case WatchMode.CasioMenu_WorldTimeTop:
-				case WatchMode.CasioMenu_TimeAndPlace:
-				case WatchMode.CasioMenu_CountdownAlarm:
-				case WatchMode.CasioMenu_Utility:
+				case WatchMode.DordarioMenu_GuideTop_Preconnect:
+				case WatchMode.DordarioMenu_GuideTop_Postconnect:
+				case WatchMode.DordarioMenu_MissionStamp:
+				case WatchMode.DordarioMenu_ActivityTop:
+				case WatchMode.DordarioMenu_StatusTop:
+				case WatchMode.DordarioMenu_WorldTimeTop:
+				case WatchMode.DordarioMenu_TimeAndPlace:
+				case WatchMode.DordarioMenu_CountdownAlarm:
+				case WatchMode.DordarioMenu_Utility:
 				case WatchMode.AdjustHand_Select:
 				case WatchMode.AdjustHand_Execute_Hand1:
 				case WatchMode.AdjustHand_Execute_Hand1_2:
@@ -662,10 +662,10 @@ namespace ObvaLix
 					InitWatchParts(mCurrentWatchMode);
 					switch (mCurrentWatchMode)
 					{
-						case WatchMode.CasioMenu:
+						case WatchMode.DordarioMenu:
 							// Every branch creates mWatchBody before any other part. The later
 							// parts and the flash layer are positioned relative to it.
-							mWatchBody = new CasioImage
+							mWatchBody = new DordarioImage
 							{
 								Source = (ImageSource)GetImageSource(mParts_Body_Bg),
 								Opacity = mParts_Body_Bg.Opacity,
@@ -676,11 +676,11 @@ namespace ObvaLix
 								mBaseLayerImage = CreateParts_simple(mParts_Face_BaseLayer);
 							}
 
-							InitWatch_forCasioMenu();
+							InitWatch_forDordarioMenu();
 							break;
 
 						case WatchMode.GuideCategory:
-							mWatchBody = new CasioImage
+							mWatchBody = new DordarioImage
 							{
 								Source = (ImageSource)GetImageSource(mParts_Body_Bg),
 								Opacity = mParts_Body_Bg.Opacity,
@@ -695,7 +695,7 @@ namespace ObvaLix
 							break;
 
 						case WatchMode.BtOnGuidance:
-							mWatchBody = new CasioImage
+							mWatchBody = new DordarioImage
 							{
 								Source = (ImageSource)GetImageSource(mParts_Body_Bg),
 								Opacity = mParts_Body_Bg.Opacity,
@@ -710,7 +710,7 @@ namespace ObvaLix
 							break;
 
 						default:
-							mWatchBody = new CasioImage
+							mWatchBody = new DordarioImage
 							{
 								Source = (ImageSource)GetImageSource(mParts_Body_Bg),
 								Opacity = mParts_Body_Bg.Opacity,
@@ -741,14 +741,14 @@ namespace ObvaLix
 			ChangeDigitArrayImage(mCurrentWatchDisplayMode, aHomeTime, aWorldTime);
 		}
 
-		internal override void AdjustHand(CASIO_Lib.HandType aHandType, double aValue)
+		internal override void AdjustHand(DORDARIO_Lib.HandType aHandType, double aValue)
 		{
 			Log.Debug("", "WatchViewQXGV3.AdjustHand({0}, {1})", aHandType, aValue);
 
 			//デジタル表示。
 			switch (aHandType)
 			{
-				case CASIO_Lib.HandType.H_Hour:
+				case DORDARIO_Lib.HandType.H_Hour:
 					int h = (int)aValue;
 					// 0-11 and 24 show no P mark; 12-23 show P.
 					int ampm = (h < 12) || (h == 24) ? 0 : 1;
@@ -759,31 +759,31 @@ namespace ObvaLix
 					ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Hour, h);
 					break;
 
-				case CASIO_Lib.HandType.H_24_Hour:
+				case DORDARIO_Lib.HandType.H_24_Hour:
 					// Hour, minute and second values wrap with %, so 60 seconds shows as 00.
 					ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Hour, (int)aValue % 24);
 					break;
 
-				case CASIO_Lib.HandType.H_Minute:
+				case DORDARIO_Lib.HandType.H_Minute:
 					ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Minute, (int)aValue % 60);
 					break;
 
-				case CASIO_Lib.HandType.H_Second:
+				case DORDARIO_Lib.HandType.H_Second:
 					ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Second, (int)aValue % 60);
 					break;
 
-				case CASIO_Lib.HandType.H_Week:
+				case DORDARIO_Lib.HandType.H_Week:
 					// 0 is Sunday, matching the WeekDays order.
 					ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Week, (int)aValue % 7);
 					break;
-				case CASIO_Lib.HandType.H_Date:
+				case DORDARIO_Lib.HandType.H_Date:
 					// Rounds to the nearest whole day, then folds into 1-31 with 0 kept. For
 					// example, 31.6 becomes 32 and then 1.
 					int dd = (int)(aValue + 0.5);
 					dd = (dd == 0) ? dd : (((dd - 1) % 31) + 1);
 					ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Day, dd);
 					break;
-				case CASIO_Lib.HandType.H_Month:
+				case DORDARIO_Lib.HandType.H_Month:
 					int mon = (int)aValue;
 					// Folds into 1-12 with 0 kept, so 13 becomes 1.
 					mon = (mon == 0) ? mon : (((mon - 1) % 12) + 1);
@@ -791,7 +791,7 @@ namespace ObvaLix
 					break;
 
 				default:
-					Dictionary<CASIO_Lib.HandType, CasioImage> map = GetHandMap(mCurrentWatchDisplayMode);
+					Dictionary<DORDARIO_Lib.HandType, DordarioImage> map = GetHandMap(mCurrentWatchDisplayMode);
 					if (map != null)
 					{
 						ChangeImageAngle(map, aHandType, aValue);
@@ -831,11 +831,11 @@ namespace ObvaLix
 			//-------- デジタルを確定させておく（遷移中に動かないから）
 			ChangeDigitArrayImage(aWatchMode, mHomeCityDateTime, mWorldCityDateTime);
 		}
-		internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+		internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
 		{
 			//Body、Faceのデジタル部分すべて対応する
 
-			if (mCurrentWatchMode != WatchMode.CasioMenu)
+			if (mCurrentWatchMode != WatchMode.DordarioMenu)
 			{
 				return;
 			}
@@ -881,7 +881,7 @@ namespace ObvaLix
 			InitDigitArrayIndex(aWatchMode);
 		}
 
-		internal override void FadeCasioMenuMode(WatchMode aWatchMode, double aProgress)
+		internal override void FadeDordarioMenuMode(WatchMode aWatchMode, double aProgress)
 		{
 			FadeWatchMode(mCurrentWatchDisplayMode, aWatchMode, aProgress);
 		}
@@ -964,9 +964,9 @@ namespace ObvaLix
 			}
 		}
 
-		internal void FadeCasioMenuMode4SwapCity(double aProgress)
+		internal void FadeDordarioMenuMode4SwapCity(double aProgress)
 		{
-			if ((mCurrentWatchDisplayMode == WatchMode.CasioMenu_WorldTimeTop) && (mWatchBodyPart != null) && (mBaseLayerPart != null))
+			if ((mCurrentWatchDisplayMode == WatchMode.DordarioMenu_WorldTimeTop) && (mWatchBodyPart != null) && (mBaseLayerPart != null))
 			{
 				// Cross-fade between the plain body and base layer and the white ones: progress 0
 				// shows only the plain pair, and 1 shows only the white pair.
@@ -1003,30 +1003,30 @@ namespace ObvaLix
 			CreatePartsFromList(aWatchMode, mFace_Bases);
 		}
 
-		protected override void InitWatch_forCasioMenu()
+		protected override void InitWatch_forDordarioMenu()
 		{
 			mModeChangeListMap = new Dictionary<WatchMode, List<PartAndView>>();
 
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mBody_Fades);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mBody_Fades);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mBody_Fades);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TimeAndPlace, mBody_Fades);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mBody_Fades);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mBody_Fades);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mBody_Fades);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mBody_Fades);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TimeAndPlace, mBody_Fades);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mBody_Fades);
 
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mBody_Buttons);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mBody_Buttons);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mBody_Buttons);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TimeAndPlace, mBody_Buttons);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mBody_Buttons);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mBody_Buttons);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mBody_Buttons);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mBody_Buttons);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TimeAndPlace, mBody_Buttons);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mBody_Buttons);
 
 			// Face bases are created once under CasioMenu and are kept out of the mode-change
 			// lists, so they stay visible across all menu modes.
-			CreatePartsFromList(WatchMode.CasioMenu, mFace_Bases);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_Digitals);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_Digitals);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_Digitals);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TimeAndPlace, mFace_Digitals);
-			CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_Digitals);
+			CreatePartsFromList(WatchMode.DordarioMenu, mFace_Bases);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_Digitals);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_Digitals);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_Digitals);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TimeAndPlace, mFace_Digitals);
+			CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_Digitals);
 
 			// Runs after creation, because mDSTImage and mBlutoothImage are only assigned while
 			// the parts are built.
@@ -1301,7 +1301,7 @@ namespace ObvaLix
 					// was, so the next call tries again.
 					if (mPartsResources.TryGetValue(resId, out resPath))
 					{
-						CasioImage image = aPart.View as CasioImage;
+						DordarioImage image = aPart.View as DordarioImage;
 						if (image != null)
 						{
 							image.Source = resPath;
@@ -1312,12 +1312,12 @@ namespace ObvaLix
 			}
 		}
 
-		protected override CasioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+		protected override DordarioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
 		{
 			WPartsQXGV3 parts = GetParts(aWatchMode, aPartMap) as WPartsQXGV3;
 			if (parts != null)
 			{
-				CasioImage image = CreatePartsImage(parts);
+				DordarioImage image = CreatePartsImage(parts);
 				AddChildrenRelativeWatchBody(parts, image);
 
 				AppendModeChangeDigitList(aWatchMode, parts, image);
@@ -1339,7 +1339,7 @@ namespace ObvaLix
 					WPartsQXGV3 parts = partsList[i] as WPartsQXGV3;
 					if (parts != null)
 					{
-						CasioImage image = CreatePartsImage(parts);
+						DordarioImage image = CreatePartsImage(parts);
 						AddChildrenRelativeWatchBody(parts, image);
 
 						AppendModeChangeDigitList(aWatchMode, parts, image);
@@ -1347,12 +1347,12 @@ namespace ObvaLix
 				}
 			}
 		}
-		protected override CasioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+		protected override DordarioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
 		{
 			WPartsQXGV3 parts = GetParts(aWatchMode, aPartMap) as WPartsQXGV3;
 			if (parts != null)
 			{
-				CasioImage image = CreatePartsImage(parts);
+				DordarioImage image = CreatePartsImage(parts);
 				AddChildrenRelativeWatchBody(parts, image);
 
 				AppendModeChangeImageList(aWatchMode, parts, image);
@@ -1375,7 +1375,7 @@ namespace ObvaLix
 					WPartsQXGV3 parts = partsList[i] as WPartsQXGV3;
 					if (parts != null)
 					{
-						CasioImage image = CreatePartsImage(parts);
+						DordarioImage image = CreatePartsImage(parts);
 						AddChildrenRelativeWatchBody(parts, image);
 
 						AppendModeChangeImageList(aWatchMode, parts, image);
@@ -1406,7 +1406,7 @@ namespace ObvaLix
 		/// LCDDisplay parts, so they must be matched before anything else. Each single slot keeps
 		/// the latest part created of its kind.
 		/// </summary>
-		private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXGV3 aPart, CasioImage aImage)
+		private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXGV3 aPart, DordarioImage aImage)
 		{
 			if (aPart.IsExterior)
 			{
@@ -1450,14 +1450,14 @@ namespace ObvaLix
 			//トップビューと、サブビューと、親ビューで、座標が異なるので変換
 
 			//Body Offset 差分
-			mWatchFaceFlash = new CasioShapeView()
+			mWatchFaceFlash = new DordarioShapeView()
 			{
 				BackgroundColor = Color.White,
 				WidthRequest = 100.0,
 				HeightRequest = 66.0,
 				Opacity = 0.0,
 
-				Shape = CasioShapeView.ShapeType.Rounded,
+				Shape = DordarioShapeView.ShapeType.Rounded,
 				CornerRadius = 5.0f
 			};
 
@@ -1488,13 +1488,13 @@ namespace ObvaLix
 		{
 			switch (aWatchMode)
 			{
-				case WatchMode.CasioMenu:
-					mBody_Fades.Add(WatchMode.CasioMenu_WorldTimeTop, new List<wParts>
+				case WatchMode.DordarioMenu:
+					mBody_Fades.Add(WatchMode.DordarioMenu_WorldTimeTop, new List<wParts>
 					{
 						mParts_Body_Bg_White,
 						mParts_Face_BaseLayer_White,
 					});
-					mBody_Buttons.Add(WatchMode.CasioMenu_TimeAndPlace, new List<wParts>
+					mBody_Buttons.Add(WatchMode.DordarioMenu_TimeAndPlace, new List<wParts>
 					{
 						mParts_Body_Button1,
 					});

@@ -5,7 +5,7 @@ using System.Diagnostics;
 using Xamarin.Forms;
 
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
@@ -93,16 +93,16 @@ namespace ObvaLix
 
 
         // Common
-        private static readonly Dictionary<CASIO_Lib.WatchConstants.BatteryLevel, BatteryLevel> mBatteryLevels = new Dictionary<WatchConstants.BatteryLevel, BatteryLevel>()
+        private static readonly Dictionary<DORDARIO_Lib.WatchConstants.BatteryLevel, BatteryLevel> mBatteryLevels = new Dictionary<WatchConstants.BatteryLevel, BatteryLevel>()
         {
-            { CASIO_Lib.WatchConstants.BatteryLevel.Stage6, BatteryLevel.High },
-            { CASIO_Lib.WatchConstants.BatteryLevel.Stage5, BatteryLevel.High },
-            { CASIO_Lib.WatchConstants.BatteryLevel.Stage4, BatteryLevel.Mid1 },
-            { CASIO_Lib.WatchConstants.BatteryLevel.Stage3, BatteryLevel.Mid1 },
-            { CASIO_Lib.WatchConstants.BatteryLevel.Stage2, BatteryLevel.Mid2 },
-            { CASIO_Lib.WatchConstants.BatteryLevel.Stage1, BatteryLevel.Low },
-            { CASIO_Lib.WatchConstants.BatteryLevel.Stage0, BatteryLevel.Empty },
-            { CASIO_Lib.WatchConstants.BatteryLevel.Unknown, BatteryLevel.Empty }
+            { DORDARIO_Lib.WatchConstants.BatteryLevel.Stage6, BatteryLevel.High },
+            { DORDARIO_Lib.WatchConstants.BatteryLevel.Stage5, BatteryLevel.High },
+            { DORDARIO_Lib.WatchConstants.BatteryLevel.Stage4, BatteryLevel.Mid1 },
+            { DORDARIO_Lib.WatchConstants.BatteryLevel.Stage3, BatteryLevel.Mid1 },
+            { DORDARIO_Lib.WatchConstants.BatteryLevel.Stage2, BatteryLevel.Mid2 },
+            { DORDARIO_Lib.WatchConstants.BatteryLevel.Stage1, BatteryLevel.Low },
+            { DORDARIO_Lib.WatchConstants.BatteryLevel.Stage0, BatteryLevel.Empty },
+            { DORDARIO_Lib.WatchConstants.BatteryLevel.Unknown, BatteryLevel.Empty }
         };
 
         private static readonly PartsId[] DSTIcons_WT = new PartsId[]{
@@ -120,11 +120,11 @@ namespace ObvaLix
         /// half opacity.
         /// </summary>
         private static readonly Dictionary<WatchView.WatchMode, double> mMaxOpacities = new Dictionary<WatchView.WatchMode, double> {
-            { WatchView.WatchMode.CasioMenu_GuideTop_Preconnect,  1.0 },
-            { WatchView.WatchMode.CasioMenu_GuideTop_Postconnect, 1.0 },
-            { WatchView.WatchMode.CasioMenu_ActivityTop,          1.0 },
-            { WatchView.WatchMode.CasioMenu_WorldTimeTop,         1.0 },
-            { WatchView.WatchMode.CasioMenu_Utility,              0.5 }
+            { WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect,  1.0 },
+            { WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect, 1.0 },
+            { WatchView.WatchMode.DordarioMenu_ActivityTop,          1.0 },
+            { WatchView.WatchMode.DordarioMenu_WorldTimeTop,         1.0 },
+            { WatchView.WatchMode.DordarioMenu_Utility,              0.5 }
         };
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace ObvaLix
         /// entries.
         /// </summary>
         private static readonly Dictionary<WatchView.WatchMode, double> mMaxScales = new Dictionary<WatchView.WatchMode, double>{
-            { WatchView.WatchMode.CasioMenu, 0.9 }
+            { WatchView.WatchMode.DordarioMenu, 0.9 }
         };
 
 
@@ -1051,11 +1051,11 @@ namespace ObvaLix
 
 
         // variables
-        private static readonly List<CASIO_Lib.HandType> mHandTypes = new List<CASIO_Lib.HandType>();
+        private static readonly List<DORDARIO_Lib.HandType> mHandTypes = new List<DORDARIO_Lib.HandType>();
         /// <summary>
         /// Never filled, so the base class sees no hands to flash.
         /// </summary>
-        private static readonly List<CASIO_Lib.HandType> mFlashHandTypes = new List<CASIO_Lib.HandType>();
+        private static readonly List<DORDARIO_Lib.HandType> mFlashHandTypes = new List<DORDARIO_Lib.HandType>();
 
         /// <summary>
         /// Must match the body background part's 270 × 500.
@@ -1063,12 +1063,12 @@ namespace ObvaLix
         internal override double BODY_WIDTH { get { return 270; } }
         internal override double BODY_HEIGHT { get { return 500; } }
 
-        protected override List<CASIO_Lib.HandType> HandTypes()
+        protected override List<DORDARIO_Lib.HandType> HandTypes()
         {
             return mHandTypes;
         }
 
-        protected override List<CASIO_Lib.HandType> FlashHandTypes()
+        protected override List<DORDARIO_Lib.HandType> FlashHandTypes()
         {
             return mFlashHandTypes;
         }
@@ -1092,13 +1092,13 @@ namespace ObvaLix
             {
                 // For these modes only the resource table is built. No body, parts, maps or views
                 // are created and mCurrentWatchMode is not set.
-                case WatchView.WatchMode.CasioMenu_GuideTop_Preconnect: /*FALLTHRU*/
-                case WatchView.WatchMode.CasioMenu_GuideTop_Postconnect: /*FALLTHRU*/
-                case WatchView.WatchMode.CasioMenu_MissionStamp: /*FALLTHRU*/
-                case WatchView.WatchMode.CasioMenu_ActivityTop: /*FALLTHRU*/
-                case WatchView.WatchMode.CasioMenu_StatusTop: /*FALLTHRU*/
-                case WatchView.WatchMode.CasioMenu_WorldTimeTop: /*FALLTHRU*/
-                case WatchView.WatchMode.CasioMenu_Utility: /*FALLTHRU*/
+                case WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect: /*FALLTHRU*/
+                case WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect: /*FALLTHRU*/
+                case WatchView.WatchMode.DordarioMenu_MissionStamp: /*FALLTHRU*/
+                case WatchView.WatchMode.DordarioMenu_ActivityTop: /*FALLTHRU*/
+                case WatchView.WatchMode.DordarioMenu_StatusTop: /*FALLTHRU*/
+                case WatchView.WatchMode.DordarioMenu_WorldTimeTop: /*FALLTHRU*/
+                case WatchView.WatchMode.DordarioMenu_Utility: /*FALLTHRU*/
                 case WatchView.WatchMode.AdjustHand_Select: /*FALLTHRU*/
                 case WatchView.WatchMode.AdjustHand_Execute_Hand1: /*FALLTHRU*/
                 case WatchView.WatchMode.AdjustHand_Execute_Hand1_2: /*FALLTHRU*/
@@ -1136,17 +1136,17 @@ namespace ObvaLix
 
                     switch (mCurrentWatchMode)
                     {
-                        case WatchView.WatchMode.CasioMenu:
+                        case WatchView.WatchMode.DordarioMenu:
                             // The body image is added first, and every later part is placed
                             // relative to it.
-                            mWatchBody = new BraroVex.CasioImage() { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new BraroVex.DordarioImage() { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
 
-                            this.InitWatch_forCasioMenu();
+                            this.InitWatch_forDordarioMenu();
                             break;
 
                         default:
-                            mWatchBody = new BraroVex.CasioImage() { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new BraroVex.DordarioImage() { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
 
                             InitWatch(mCurrentWatchMode);
@@ -1221,7 +1221,7 @@ namespace ObvaLix
         }
 
         /// <param name="aBatteryLevel"></param>
-        internal override void AdjustBatteryLevel(CASIO_Lib.WatchConstants.BatteryLevel aBatteryLevel)
+        internal override void AdjustBatteryLevel(DORDARIO_Lib.WatchConstants.BatteryLevel aBatteryLevel)
         {
             Log.Debug(TAG, "WatchViewQXGX7.AdjustBatteryLevel({0})", aBatteryLevel);
             ChangeBatteryLevelImage(aBatteryLevel);
@@ -1239,13 +1239,13 @@ namespace ObvaLix
         #region second, change mode
 
         /// <param name="aWatchMode"></param>
-        internal override void ChangeCasioMenuMode(WatchView.WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchView.WatchMode aWatchMode)
         {
             // Mode changes act only on a view built for CasioMenu. Views built for other modes
             // ignore the call.
             switch (mCurrentWatchMode)
             {
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     Log.Debug(TAG, "WatchViewQXGX7.ChangeCasioMenuMode({0})", aWatchMode);
                     mCurrentWatchDisplayMode = aWatchMode;
                     ChangePartsVisibleProperty(aWatchMode);
@@ -1268,7 +1268,7 @@ namespace ObvaLix
 
         /// <param name="aWatchMode"></param>
         /// <param name="aProgress"></param>
-        internal override void FadeCasioMenuMode(WatchView.WatchMode aWatchMode, double aProgress)
+        internal override void FadeDordarioMenuMode(WatchView.WatchMode aWatchMode, double aProgress)
         {
             FadeWatchMode(mCurrentWatchDisplayMode, aWatchMode, aProgress);
         }
@@ -1339,7 +1339,7 @@ namespace ObvaLix
 
         /// <param name="aWatchMode"></param>
         /// <param name="aProgress"></param>
-        internal override void ZoomCasioMenuMode(WatchView.WatchMode aWatchMode, double aProgress)
+        internal override void ZoomDordarioMenuMode(WatchView.WatchMode aWatchMode, double aProgress)
         {
             double scaleFrom = mMaxScales.GetValueOrDefault(mCurrentWatchDisplayMode);
             double scaleTo = mMaxScales.GetValueOrDefault(aWatchMode);
@@ -1377,31 +1377,31 @@ namespace ObvaLix
         /// <summary>
         /// creates the parts of every casio menu mode and registers them for mode changes
         /// </summary>
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
             // Each call below creates a fresh view per mode, so every menu mode has its own views
             // while the wParts behind them are the same static objects.
             mModeChangeListMap = new Dictionary<WatchView.WatchMode, List<WatchViewQXGX7.PartAndView>>();
 
-            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.CasioMenu_GuideTop_Preconnect, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.CasioMenu_GuideTop_Postconnect, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.CasioMenu_ActivityTop, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.CasioMenu_WorldTimeTop, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.CasioMenu_Utility, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.DordarioMenu_ActivityTop, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.DordarioMenu_WorldTimeTop, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.DordarioMenu_Utility, mBody_Buttons);
 
-            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.CasioMenu_GuideTop_Preconnect, mBody_Faces);
-            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.CasioMenu_GuideTop_Postconnect, mBody_Faces);
-            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.CasioMenu_ActivityTop, mBody_Faces);
-            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.CasioMenu_WorldTimeTop, mBody_Faces);
-            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.CasioMenu_Utility, mBody_Faces);
+            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect, mBody_Faces);
+            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect, mBody_Faces);
+            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.DordarioMenu_ActivityTop, mBody_Faces);
+            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.DordarioMenu_WorldTimeTop, mBody_Faces);
+            CreatePartsFromListAndSetModChgLst(WatchView.WatchMode.DordarioMenu_Utility, mBody_Faces);
 
             // A single filter part per mode: white by default, red for WorldTimeTop, gray for
             // Utility.
-            CreatePartsAndSetModChgLst(WatchView.WatchMode.CasioMenu_GuideTop_Preconnect, mFace_Filter);
-            CreatePartsAndSetModChgLst(WatchView.WatchMode.CasioMenu_GuideTop_Postconnect, mFace_Filter);
-            CreatePartsAndSetModChgLst(WatchView.WatchMode.CasioMenu_ActivityTop, mFace_Filter);
-            CreatePartsAndSetModChgLst(WatchView.WatchMode.CasioMenu_WorldTimeTop, mFace_Filter);
-            CreatePartsAndSetModChgLst(WatchView.WatchMode.CasioMenu_Utility, mFace_Filter);
+            CreatePartsAndSetModChgLst(WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_Filter);
+            CreatePartsAndSetModChgLst(WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_Filter);
+            CreatePartsAndSetModChgLst(WatchView.WatchMode.DordarioMenu_ActivityTop, mFace_Filter);
+            CreatePartsAndSetModChgLst(WatchView.WatchMode.DordarioMenu_WorldTimeTop, mFace_Filter);
+            CreatePartsAndSetModChgLst(WatchView.WatchMode.DordarioMenu_Utility, mFace_Filter);
         }
 
         /// <summary>
@@ -1522,7 +1522,7 @@ namespace ObvaLix
             if (aWT)
             {
                 // update the DST icon of the W.T page
-                if (mModeChangeDSTIconMap.TryGetValue(WatchMode.CasioMenu_WorldTimeTop, out var pv))
+                if (mModeChangeDSTIconMap.TryGetValue(WatchMode.DordarioMenu_WorldTimeTop, out var pv))
                 {
                     ChangeAlternativeImage(pv, index);
                     // Reset after each view. The same shared part can back views in several modes,
@@ -1535,7 +1535,7 @@ namespace ObvaLix
                 // update the DST icons of all other modes
                 foreach (KeyValuePair<WatchMode, PartAndView> kvp in mModeChangeDSTIconMap)
                 {
-                    if (kvp.Key != WatchMode.CasioMenu_WorldTimeTop)
+                    if (kvp.Key != WatchMode.DordarioMenu_WorldTimeTop)
                     {
                         ChangeAlternativeImage(kvp.Value, index);
                         // Reset per mode so every mode's own icon view gets the image, not just
@@ -1575,7 +1575,7 @@ namespace ObvaLix
         }
 
         /// <param name="aLevel"></param>
-        private void ChangeBatteryLevelImage(CASIO_Lib.WatchConstants.BatteryLevel aLevel)
+        private void ChangeBatteryLevelImage(DORDARIO_Lib.WatchConstants.BatteryLevel aLevel)
         {
             // A level missing from mBatteryLevels leaves every battery image unchanged. Stage3
             // maps to Mid1 (3) and selects entry 3 of the battery tables.
@@ -1712,7 +1712,7 @@ namespace ObvaLix
                     // The image and the cached index change only when the PartsId has a resource
                     // entry and the view is a CasioImage. Otherwise the cell keeps its current
                     // image and will be retried on the next update.
-                    if (mPartsResources.TryGetValue(ind, out var src) && aPart.View is BraroVex.CasioImage img)
+                    if (mPartsResources.TryGetValue(ind, out var src) && aPart.View is BraroVex.DordarioImage img)
                     {
                         img.Source = src;
                         wp.AltIndex = aIndex;
@@ -1725,7 +1725,7 @@ namespace ObvaLix
         /// called from initiation ofWatch mode
         /// </summary>
         /// <param name="aWatchMode"></param>
-        protected override BraroVex.CasioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override BraroVex.DordarioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             // Returns null for the activity log view or when no WPartsQXGX7 part is found for the
             // mode, so callers must not assume an image.
@@ -1742,7 +1742,7 @@ namespace ObvaLix
                 }
                 else
                 {
-                    CasioImage newImage = CreatePartsImage(parts);
+                    DordarioImage newImage = CreatePartsImage(parts);
                     AddChildrenRelativeWatchBody(parts, newImage);
                     
                     // Registration only covers the DST, city, time-zone, battery and digit maps.
@@ -1773,7 +1773,7 @@ namespace ObvaLix
                         }
                         else
                         {
-                            CasioImage newImage = CreatePartsImage(parts);
+                            DordarioImage newImage = CreatePartsImage(parts);
                             AddChildrenRelativeWatchBody(parts, newImage);
                             
                             AppendModeChangeDigitList(aWatchMode, parts, newImage);
@@ -1787,7 +1787,7 @@ namespace ObvaLix
         /// called from initiation ofWatch mode
         /// </summary>
         /// <param name="aWatchMode"></param>
-        protected override CasioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             if (GetParts(aWatchMode, aPartMap) is WPartsQXGX7 parts)
             {
@@ -1803,7 +1803,7 @@ namespace ObvaLix
                 }
                 else
                 {
-                    CasioImage newImage = CreatePartsImage(parts);
+                    DordarioImage newImage = CreatePartsImage(parts);
                     AddChildrenRelativeWatchBody(parts, newImage);
 
                     AppendModeChangeImageList(aWatchMode, parts, newImage);
@@ -1836,7 +1836,7 @@ namespace ObvaLix
                         }
                         else
                         {
-                            CasioImage newImage = CreatePartsImage(parts);
+                            DordarioImage newImage = CreatePartsImage(parts);
                             AddChildrenRelativeWatchBody(parts, newImage);
 
                             AppendModeChangeImageList(aWatchMode, parts, newImage);
@@ -1860,7 +1860,7 @@ namespace ObvaLix
             list.Add(partAndView);
         }
 
-        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXGX7 aPart, CasioImage aImage)
+        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXGX7 aPart, DordarioImage aImage)
         {
             // The order of these tests decides which map a part lands in when its category passes
             // more than one. DST, city, time zone and battery are claimed before the digit-range
@@ -1924,10 +1924,10 @@ namespace ObvaLix
         {
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     // Guide buttons exist only for ActivityTop, and the other menu modes have no
                     // button entry.
-                    mBody_Buttons.Add(WatchMode.CasioMenu_ActivityTop,
+                    mBody_Buttons.Add(WatchMode.DordarioMenu_ActivityTop,
                         new List<WatchView.wParts>(new WatchView.wParts[]{
                             mParts_Body_ButtonR}));
 
@@ -1952,7 +1952,7 @@ namespace ObvaLix
                             mParts_Activity_DateD1,
                             mParts_Activity_DateD0,
                             mParts_Activity_DateWeek});
-                    mBody_Faces.Add(WatchMode.CasioMenu_ActivityTop, TokijiGghLst1);
+                    mBody_Faces.Add(WatchMode.DordarioMenu_ActivityTop, TokijiGghLst1);
                     
                     List<wParts> WTGghLst2 =
                         new List<WatchView.wParts>(new WatchView.wParts[]{
@@ -1997,11 +1997,11 @@ namespace ObvaLix
                         });
                     // This list reuses mParts_Face_Battery from the default face list. That is one
                     // shared part whose cached index must be reset per mode.
-                    mBody_Faces.Add(WatchMode.CasioMenu_WorldTimeTop, WTGghLst2);
+                    mBody_Faces.Add(WatchMode.DordarioMenu_WorldTimeTop, WTGghLst2);
                     // Filters are added only for WorldTimeTop and Utility, and the other modes use
                     // the Default white filter entry.
-                    mFace_Filter.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Filter_Red);
-                    mFace_Filter.Add(WatchMode.CasioMenu_Utility, mParts_Filter_Gray);
+                    mFace_Filter.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Filter_Red);
+                    mFace_Filter.Add(WatchMode.DordarioMenu_Utility, mParts_Filter_Gray);
                     break;
             }
         }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -143,15 +143,15 @@ namespace ObvaLix
             // there is no body and no parts, and the maps stay null. Only other modes get a drawn
             // face.
             switch (aWatchMode) {
-                case WatchView.WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchView.WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchView.WatchMode.CasioMenu_MissionStamp:
-                case WatchView.WatchMode.CasioMenu_ActivityTop:
-                case WatchView.WatchMode.CasioMenu_StatusTop:
-                case WatchView.WatchMode.CasioMenu_WorldTimeTop:
-                case WatchView.WatchMode.CasioMenu_TimeAndPlace:
-                case WatchView.WatchMode.CasioMenu_CountdownAlarm:
-                case WatchView.WatchMode.CasioMenu_Utility:
+                case WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchView.WatchMode.DordarioMenu_MissionStamp:
+                case WatchView.WatchMode.DordarioMenu_ActivityTop:
+                case WatchView.WatchMode.DordarioMenu_StatusTop:
+                case WatchView.WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchView.WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchView.WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchView.WatchMode.DordarioMenu_Utility:
 
                     return;
 
@@ -192,18 +192,18 @@ namespace ObvaLix
                     // Fills the mode-specific part lists before the setup methods read them.
                     InitWatchParts(mCurrentWatchMode);
                     switch (mCurrentWatchMode) {
-                        case WatchMode.CasioMenu:
-                            mWatchBody = new CasioImage { Source = (ImageSource)GetImageSource(mParts_Body_Bg) };
+                        case WatchMode.DordarioMenu:
+                            mWatchBody = new DordarioImage { Source = (ImageSource)GetImageSource(mParts_Body_Bg) };
                             mWatchBody.Opacity = mParts_Body_Bg.Opacity;
 
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
 
-                            InitWatch_forCasioMenu();
+                            InitWatch_forDordarioMenu();
 
                             break;
 
                         case WatchMode.GuideCategory:
-                            mWatchBody = new CasioImage { Source = (ImageSource)GetImageSource(mParts_Body_Bg) };
+                            mWatchBody = new DordarioImage { Source = (ImageSource)GetImageSource(mParts_Body_Bg) };
                             mWatchBody.Opacity = mParts_Body_Bg.Opacity;
 
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
@@ -213,7 +213,7 @@ namespace ObvaLix
                             break;
 
                         case WatchView.WatchMode.BtOnGuidance:
-                            mWatchBody = new CasioImage { Source = (ImageSource)GetImageSource(mParts_Body_Bg) };
+                            mWatchBody = new DordarioImage { Source = (ImageSource)GetImageSource(mParts_Body_Bg) };
                             mWatchBody.Opacity = mParts_Body_Bg.Opacity;
 
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
@@ -222,7 +222,7 @@ namespace ObvaLix
                             break;
 
                         default:
-                            mWatchBody = new CasioImage { Source = (ImageSource)GetImageSource(mParts_Body_Bg) };
+                            mWatchBody = new DordarioImage { Source = (ImageSource)GetImageSource(mParts_Body_Bg) };
                             mWatchBody.Opacity = mParts_Body_Bg.Opacity;
 
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
@@ -317,7 +317,7 @@ namespace ObvaLix
             Log.Debug("", "WatchViewQXGY8.AdjustWorldCity() : Dst={0}", aCity.CityTimeInfo.Dst);
 
             PartAndView info;
-            if (mDSTImageMap.TryGetValue(WatchMode.CasioMenu_WorldTimeTop, out info)) {
+            if (mDSTImageMap.TryGetValue(WatchMode.DordarioMenu_WorldTimeTop, out info)) {
                 ChangeAlternativeImage(info, aCity.CityTimeInfo.Dst);
             }
         }
@@ -331,7 +331,7 @@ namespace ObvaLix
 
             bool visiDst = aCity.CityTimeInfo.Dst;
             foreach (var key in mDSTImageMap) {
-                if (key.Key != WatchMode.CasioMenu_WorldTimeTop) {
+                if (key.Key != WatchMode.DordarioMenu_WorldTimeTop) {
                     ChangeAlternativeImage(key.Value, visiDst);
                 }
             }
@@ -351,10 +351,10 @@ namespace ObvaLix
             ChangeDigitArrayImage(aWatchMode, mHomeCityDateTime, mWorldCityDateTime);
         }
 
-        internal override void ChangeCasioMenuMode(WatchView.WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchView.WatchMode aWatchMode)
         {
             // Only a view built for CasioMenu has the registered lists this needs.
-            if(mCurrentWatchMode != WatchMode.CasioMenu) {
+            if(mCurrentWatchMode != WatchMode.DordarioMenu) {
                 return;
             }
 
@@ -379,7 +379,7 @@ namespace ObvaLix
             InitDigitArrayIndex(aWatchMode);
         }
 
-        internal override void FadeCasioMenuMode(WatchView.WatchMode aWatchMode, double aProgress)
+        internal override void FadeDordarioMenuMode(WatchView.WatchMode aWatchMode, double aProgress)
         {
             FadeWatchMode(mCurrentWatchDisplayMode, aWatchMode, aProgress);
         }
@@ -403,8 +403,8 @@ namespace ObvaLix
                 // still matches on the next call, while the outgoing views are read from the
                 // world-time list. A fade from Default to world time keeps the Default lookup.
                 if (aDisplayModeFrom == WatchMode.Default
-                 && aDisplayModeTo != WatchMode.CasioMenu_WorldTimeTop) {
-                    aDisplayModeFrom = WatchMode.CasioMenu_WorldTimeTop;
+                 && aDisplayModeTo != WatchMode.DordarioMenu_WorldTimeTop) {
+                    aDisplayModeFrom = WatchMode.DordarioMenu_WorldTimeTop;
                 }
 
                 List<PartAndView> listInfos;
@@ -474,23 +474,23 @@ namespace ObvaLix
         /// faded as sets. The connection display, mark and ring are created under CasioMenu without
         /// registration, so they stay on screen through sub-mode changes and fades.
         /// </summary>
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
             mModeChangeListMap = new Dictionary<WatchMode, List<PartAndView>>();
 
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_Bases);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_Bases);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_Bases);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_Bases);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_Bases);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_Bases);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_Bases);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_Bases);
 
-            CreateParts(WatchMode.CasioMenu, mFace_BluTooth_Display);
-            CreateParts(WatchMode.CasioMenu, mFace_BluTooth_Mark);
-            CreatePartsFromList(WatchMode.CasioMenu, mFace_BluTooth_Progress);
+            CreateParts(WatchMode.DordarioMenu, mFace_BluTooth_Display);
+            CreateParts(WatchMode.DordarioMenu, mFace_BluTooth_Mark);
+            CreatePartsFromList(WatchMode.DordarioMenu, mFace_BluTooth_Progress);
 
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Digital);
 
             // DST marks start blank until a city arrives, and the mark follows the last known
             // connection state.
@@ -567,11 +567,11 @@ namespace ObvaLix
             var modeWatch = (aWatchMode == WatchMode.Default) ? mCurrentWatchDisplayMode : aWatchMode;
             WatchMode ret;
             switch (modeWatch) {
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_Utility:
-                    ret = WatchMode.CasioMenu;
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_Utility:
+                    ret = WatchMode.DordarioMenu;
                     break;
                 default:
                     ret = modeWatch;
@@ -637,7 +637,7 @@ namespace ObvaLix
                 strWwt = aWorldTim.ToString("t hh mm ss yy MM dd ddd", cult);
             }
 
-            if (aWatchMode == WatchMode.CasioMenu_WorldTimeTop) {
+            if (aWatchMode == WatchMode.DordarioMenu_WorldTimeTop) {
                 // In 24-hour mode both AM/PM slots are forced to 0, the blank entry of their
                 // tables. Otherwise 'A' maps to 0 (blank) and 'P' to 1 (the P mark). Here slot 1
                 // follows world time and slot 14 home time.
@@ -808,7 +808,7 @@ namespace ObvaLix
                     string resId;
 
                     if (mPartsResources.TryGetValue(id, out resId)) {
-                        if (aPart.View is CasioImage view) {
+                        if (aPart.View is DordarioImage view) {
                             view.Source = (ImageSource)resId;
                             part.AltIndex = aIndex;
                         }
@@ -831,7 +831,7 @@ namespace ObvaLix
         }
         #endregion
 
-        protected override CasioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap) {
+        protected override DordarioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap) {
             var parts = GetParts(aWatchMode, aPartMap) as WPartsQXGY8;
             if (parts != null) {
                 var view = CreatePartsImage(parts);
@@ -859,7 +859,7 @@ namespace ObvaLix
             }
         }
 
-        protected override CasioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap) {
+        protected override DordarioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap) {
             var parts = GetParts(aWatchMode, aPartMap) as WPartsQXGY8;
             if (parts != null) {
                 var view = CreatePartsImage(parts);
@@ -907,7 +907,7 @@ namespace ObvaLix
         /// and only the last mark created is kept. A mode can hold one DST part, since
         /// Dictionary.Add throws on a second.
         /// </summary>
-        private void AppendModeChangeDigitList(WatchView.WatchMode aWatchMode, WPartsQXGY8 aPart, CasioImage aImage) {
+        private void AppendModeChangeDigitList(WatchView.WatchMode aWatchMode, WPartsQXGY8 aPart, DordarioImage aImage) {
             if (aPart.IsProgression && aPart.DigitPos > 0) {
                 var digitInfo = new PartAndView(aPart, aImage);
 
@@ -947,11 +947,11 @@ namespace ObvaLix
             {
                 case WatchMode.Default:
                     // World Time.
-                    mFace_Bases.Add(WatchMode.CasioMenu_WorldTimeTop,
+                    mFace_Bases.Add(WatchMode.DordarioMenu_WorldTimeTop,
                         new List<wParts>(){
                                         mParts_Face_LCD, mParts_Face_LCD_Red, mParts_Face_Line });
 
-                    mFace_LCD_Digital.Add(WatchMode.CasioMenu_WorldTimeTop, new List<wParts>(){
+                    mFace_LCD_Digital.Add(WatchMode.DordarioMenu_WorldTimeTop, new List<wParts>(){
                         mParts_Face_DT, mParts_Face_DST,
                         //Top
                         mParts_Face_TimeP,

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 
 namespace ObvaLix
@@ -147,15 +147,15 @@ namespace ObvaLix
             InitWatchModelResources();
             switch(aWatchMode)
             {
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_MissionStamp:
-                case WatchMode.CasioMenu_ActivityTop:
-                case WatchMode.CasioMenu_StatusTop:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_TimeAndPlace:
-                case WatchMode.CasioMenu_CountdownAlarm:
-                case WatchMode.CasioMenu_Utility:
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_MissionStamp:
+                case WatchMode.DordarioMenu_ActivityTop:
+                case WatchMode.DordarioMenu_StatusTop:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchMode.DordarioMenu_Utility:
 
                 case WatchMode.AdjustHand_Select:
                 case WatchMode.AdjustHand_Execute_Hand1:
@@ -190,7 +190,7 @@ namespace ObvaLix
                     // The hand-set map must exist before InitWatchParts and the InitWatch_*
                     // methods run, since they Add into it. It is created per instance, so each
                     // view starts empty. Adding a second set for the same mode would throw.
-                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
                     // InitWatchParts adds mode-specific entries into the instance layer
                     // dictionaries, and it must run before the InitWatch_* methods read them. It
                     // runs once per instance. A second call for the same mode would hit duplicate
@@ -198,8 +198,8 @@ namespace ObvaLix
                     InitWatchParts(mCurrentWatchMode);
                     switch(mCurrentWatchMode)
                     {
-                        case WatchMode.CasioMenu:
-                            mWatchBody = new CasioImage
+                        case WatchMode.DordarioMenu:
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Bg)
                             };
@@ -208,10 +208,10 @@ namespace ObvaLix
                             mWatchBody.Opacity = mParts_Body_Bg.Opacity;
                             CreateParts_simple(mParts_Face_BaseLayer);
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
-                            InitWatch_forCasioMenu();
+                            InitWatch_forDordarioMenu();
                             break;
                         case WatchMode.AdjustHand:
-                            mWatchBody = new CasioImage
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Bg)
                             };
@@ -227,7 +227,7 @@ namespace ObvaLix
                         // layer. It creates no hands here; InitWatch_forGuideCategory only
                         // prepares an empty image-list map.
                         case WatchMode.GuideCategory:
-                            mWatchBody = new CasioImage
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Guide)
                             };
@@ -235,7 +235,7 @@ namespace ObvaLix
                             InitWatch_forGuideCategory();
                             break;
                         case WatchMode.BtOnGuidance:
-                            mWatchBody = new CasioImage
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Bg)
                             };
@@ -247,7 +247,7 @@ namespace ObvaLix
                         // Any other top-level mode gets the guide base and records the mode as the
                         // display mode. No hand images are created.
                         default:
-                            mWatchBody = new CasioImage
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Guide)
                             };
@@ -268,7 +268,7 @@ namespace ObvaLix
         /// </summary>
         protected override void AdJustHandsHomeTime(DateTime aDateTime)
         {
-            Dictionary<HandType, CasioImage> handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<HandType, DordarioImage> handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
             if(handMap != null)
             {
                 mHomeCityDateTime = aDateTime;
@@ -293,7 +293,7 @@ namespace ObvaLix
         /// </summary>
         protected override void AdJustHandsWorldTime(DateTime aDateTime)
         {
-            Dictionary<HandType, CasioImage> handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<HandType, DordarioImage> handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
             if(handMap != null)
             {
                 mWorldCityDateTime = aDateTime;
@@ -311,7 +311,7 @@ namespace ObvaLix
         /// </summary>
         internal override void AdjustWeek(double aAngle)
         {
-            Dictionary<HandType, CasioImage> handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<HandType, DordarioImage> handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
 
             if(handMap != null)
             {
@@ -324,11 +324,11 @@ namespace ObvaLix
         /// CASIO MENUの時画像を切り替える
         /// </summary>
         /// <param name="aWatchMode"></param>
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
             // Ignored unless the view was built for CasioMenu, because only that setup registers
             // the menu tab image sets.
-            if(mCurrentWatchMode != WatchMode.CasioMenu)
+            if(mCurrentWatchMode != WatchMode.DordarioMenu)
             {
                 return;
             }
@@ -363,7 +363,7 @@ namespace ObvaLix
             // handMap is looked up through the Default key, so its result depends on
             // mCurrentWatchDisplayMode, which is assigned just above. Moving that assignment below
             // this line would pick up the previous screen's image set.
-            Dictionary<HandType, CasioImage> handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<HandType, DordarioImage> handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
             // New angle objects are built on every call, so the fixed pose is recomputed each time
             // rather than cached.
             HandAnglesQXMz1 mHomeTimeAngles = new HandAnglesQXMz1(HandAngles.HWType.HomeTime);
@@ -443,67 +443,67 @@ namespace ObvaLix
         /// Parts made with CreatePartsAndSetModChgLst get one image per tab, registered so the tab
         /// switch can show only that tab's copy.
         /// </summary>
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
 
             // A single date wheel image is shared by every menu tab.
-            CasioImage imgFace_DateWheel = CreateParts(WatchMode.CasioMenu, mFace_DateWheel);
-            CreatePartsFromList(WatchMode.CasioMenu, mFace_MojibanLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_EffectLayer);
-            CreateParts(WatchMode.CasioMenu, mFace_FuncBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_WTBaseLayer);
-            CreateParts(WatchMode.CasioMenu, mFace_24hBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_TokijiLayer);
+            DordarioImage imgFace_DateWheel = CreateParts(WatchMode.DordarioMenu, mFace_DateWheel);
+            CreatePartsFromList(WatchMode.DordarioMenu, mFace_MojibanLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_EffectLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_FuncBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_WTBaseLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_24hBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_TokijiLayer);
 
             // The 24h hand and the function hand are single shared images. Every other hand gets a
             // separate image per tab, so each tab can color it differently.
-            CasioImage imgHand_HomeTimeHour24 = CreateParts(WatchMode.CasioMenu, mHand_HomeTimeHour24);
-            CasioImage imgHand_WorldTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);
-            CasioImage imgHand_WT1h_Blue = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);
-            CasioImage imgHand_WT1h_White = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeHour12);
-            CasioImage imgHand_WT1h_Red = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeHour12);
-            CasioImage imgHand_WT1h_RedForUtil = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeHour12);
-            CasioImage imgHand_WorldTimeMinute = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);
-            CasioImage imgHand_WT1m_Blue = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);
-            CasioImage imgHand_WT1m_White = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeMinute);
-            CasioImage imgHand_WT1m_Red = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeMinute);
-            CasioImage imgHand_WT1m_RedForUtil = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeMinute);
-            CasioImage imgHand_WorldTimeAP = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeAP);
-            CasioImage imgHand_WT24_Blue = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeAP);
-            CasioImage imgHand_WT24_White = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeAP);
-            CasioImage imgHand_WT24_Red = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeAP);
-            CasioImage imgHand_WT24_RedForUtil = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeAP);
-            CasioImage imgHand_Function1 = CreateParts(WatchMode.CasioMenu, mHand_Function1);
-            CasioImage imgHand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
-            CasioImage imgHand_HT1h_Blue = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
-            CasioImage imgHand_HT1h_White_Mis = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeHour12);
-            CasioImage imgHand_HT1h_White = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-            CasioImage imgHand_HT1h_White_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12);
-            CasioImage imgHand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
-            CasioImage imgHand_HT1m_Blue = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
-            CasioImage imgHand_HT1m_White_Mis = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeMinute);
-            CasioImage imgHand_HT1m_White = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-            CasioImage imgHand_HT1m_White_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute);
-            CasioImage imgHand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
-            CasioImage imgHand_HTs_Blue = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
-            CasioImage imgHand_HTs_White_Mis = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeSecond);
-            CasioImage imgHand_HTs_White = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);
-            CasioImage imgHand_HTs_White_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeSecond);
+            DordarioImage imgHand_HomeTimeHour24 = CreateParts(WatchMode.DordarioMenu, mHand_HomeTimeHour24);
+            DordarioImage imgHand_WorldTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);
+            DordarioImage imgHand_WT1h_Blue = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);
+            DordarioImage imgHand_WT1h_White = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeHour12);
+            DordarioImage imgHand_WT1h_Red = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeHour12);
+            DordarioImage imgHand_WT1h_RedForUtil = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeHour12);
+            DordarioImage imgHand_WorldTimeMinute = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);
+            DordarioImage imgHand_WT1m_Blue = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);
+            DordarioImage imgHand_WT1m_White = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeMinute);
+            DordarioImage imgHand_WT1m_Red = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeMinute);
+            DordarioImage imgHand_WT1m_RedForUtil = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeMinute);
+            DordarioImage imgHand_WorldTimeAP = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeAP);
+            DordarioImage imgHand_WT24_Blue = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeAP);
+            DordarioImage imgHand_WT24_White = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeAP);
+            DordarioImage imgHand_WT24_Red = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeAP);
+            DordarioImage imgHand_WT24_RedForUtil = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeAP);
+            DordarioImage imgHand_Function1 = CreateParts(WatchMode.DordarioMenu, mHand_Function1);
+            DordarioImage imgHand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
+            DordarioImage imgHand_HT1h_Blue = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
+            DordarioImage imgHand_HT1h_White_Mis = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeHour12);
+            DordarioImage imgHand_HT1h_White = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+            DordarioImage imgHand_HT1h_White_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12);
+            DordarioImage imgHand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
+            DordarioImage imgHand_HT1m_Blue = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
+            DordarioImage imgHand_HT1m_White_Mis = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeMinute);
+            DordarioImage imgHand_HT1m_White = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+            DordarioImage imgHand_HT1m_White_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute);
+            DordarioImage imgHand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
+            DordarioImage imgHand_HTs_Blue = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
+            DordarioImage imgHand_HTs_White_Mis = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeSecond);
+            DordarioImage imgHand_HTs_White = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);
+            DordarioImage imgHand_HTs_White_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeSecond);
             // Buttons are only registered for the mission-stamp tab.
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mBody_Buttons);
 
             // Each tab's hand set must list all nine hand types in mHandTypes. The angle code
             // looks hands up by HandType in whichever set is active.
-            Dictionary<HandType, CasioImage> modeChangeHandSet_Guide_normal = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> modeChangeHandSet_Guide_normal = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.汎用針24, imgHand_HomeTimeHour24 },
                 { HandType.汎用針12h, imgHand_HomeTimeHour12 },
@@ -516,8 +516,8 @@ namespace ObvaLix
                 { HandType.時分の曜日部品, imgHand_Function1 }
             };
             // Tabs CountdownAlarm, StatusTop, ActivityTop and TimeAndPlace get no hand set here.
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, modeChangeHandSet_Guide_normal);
-            Dictionary<HandType, CasioImage> modeChangeHandSet_Guide_postConn = new Dictionary<HandType, CasioImage>()
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, modeChangeHandSet_Guide_normal);
+            Dictionary<HandType, DordarioImage> modeChangeHandSet_Guide_postConn = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.汎用針24, imgHand_HomeTimeHour24 },
                 { HandType.汎用針12h, imgHand_HT1h_Blue },
@@ -529,8 +529,8 @@ namespace ObvaLix
                 { HandType.時分の分針, imgHand_WT1m_Blue },
                 { HandType.時分の曜日部品, imgHand_Function1 }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, modeChangeHandSet_Guide_postConn);
-            Dictionary<HandType, CasioImage> modeChangeHandSet_missionStamp = new Dictionary<HandType, CasioImage>()
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, modeChangeHandSet_Guide_postConn);
+            Dictionary<HandType, DordarioImage> modeChangeHandSet_missionStamp = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.汎用針24, imgHand_HomeTimeHour24 },
                 { HandType.汎用針12h, imgHand_HT1h_White_Mis },
@@ -542,8 +542,8 @@ namespace ObvaLix
                 { HandType.時分の分針, imgHand_WT1m_White },
                 { HandType.時分の曜日部品, imgHand_Function1 }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_MissionStamp, modeChangeHandSet_missionStamp);
-            Dictionary<HandType, CasioImage> modeChangeHandSet_wt = new Dictionary<HandType, CasioImage>()
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_MissionStamp, modeChangeHandSet_missionStamp);
+            Dictionary<HandType, DordarioImage> modeChangeHandSet_wt = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.汎用針24, imgHand_HomeTimeHour24 },
                 { HandType.汎用針12h, imgHand_HT1h_White },
@@ -555,8 +555,8 @@ namespace ObvaLix
                 { HandType.時分の分針, imgHand_WT1m_Red },
                 { HandType.時分の曜日部品, imgHand_Function1 }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, modeChangeHandSet_wt);
-            Dictionary<HandType, CasioImage> modeChangeHandSet_Util = new Dictionary<HandType, CasioImage>()
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, modeChangeHandSet_wt);
+            Dictionary<HandType, DordarioImage> modeChangeHandSet_Util = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.汎用針24, imgHand_HomeTimeHour24 },
                 { HandType.汎用針12h, imgHand_HT1h_White_Util },
@@ -568,7 +568,7 @@ namespace ObvaLix
                 { HandType.時分の分針, imgHand_WT1m_RedForUtil },
                 { HandType.時分の曜日部品, imgHand_Function1 }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, modeChangeHandSet_Util);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, modeChangeHandSet_Util);
         }
         /// <summary>
         /// Builds one image per adjust step for every face layer and hand except the dial. The dial
@@ -577,13 +577,13 @@ namespace ObvaLix
         /// </summary>
         protected override void InitWatch_forAdjustHand()
         {
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
 
-            CasioImage imgFace_DateWheel_Select = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_DateWheel);
-            CasioImage imgFace_DateWheel_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mFace_DateWheel);
-            CasioImage imgFace_DateWheel_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mFace_DateWheel);
-            CasioImage imgFace_DateWheel_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_DateWheel);
-            CasioImage imgFace_DateWheel_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_DateWheel);
+            DordarioImage imgFace_DateWheel_Select = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_DateWheel);
+            DordarioImage imgFace_DateWheel_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mFace_DateWheel);
+            DordarioImage imgFace_DateWheel_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mFace_DateWheel);
+            DordarioImage imgFace_DateWheel_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_DateWheel);
+            DordarioImage imgFace_DateWheel_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_DateWheel);
 
             // The dial uses the AdjustHand entry added in InitWatchParts, which is the black image
             // plus the half-transparent printed one.
@@ -610,51 +610,51 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_TokijiLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_TokijiLayer);
 
-            CasioImage imgHand_HomeTimeHour24_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour24);
-            CasioImage imgHand_HomeTimeHour24_Select = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeHour24);
-            CasioImage imgHand_HomeTimeHour24_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour24);
-            CasioImage imgHand_HomeTimeHour24_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeHour24);
-            CasioImage imgHand_HomeTimeHour24_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeHour24);
-            CasioImage imgHand_WorldTimeHour12_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeHour12);
-            CasioImage imgHand_WorldTimeHour12_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeHour12);
-            CasioImage imgHand_WorldTimeHour12_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeHour12);
-            CasioImage imgHand_WorldTimeHour12_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeHour12);
-            CasioImage imgHand_WorldTimeHour12_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeHour12);
+            DordarioImage imgHand_HomeTimeHour24_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour24);
+            DordarioImage imgHand_HomeTimeHour24_Select = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeHour24);
+            DordarioImage imgHand_HomeTimeHour24_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour24);
+            DordarioImage imgHand_HomeTimeHour24_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeHour24);
+            DordarioImage imgHand_HomeTimeHour24_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeHour24);
+            DordarioImage imgHand_WorldTimeHour12_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeHour12);
+            DordarioImage imgHand_WorldTimeHour12_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeHour12);
+            DordarioImage imgHand_WorldTimeHour12_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeHour12);
+            DordarioImage imgHand_WorldTimeHour12_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeHour12);
+            DordarioImage imgHand_WorldTimeHour12_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeHour12);
 
-            CasioImage imgHand_WorldTimeMinute_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeMinute);
-            CasioImage imgHand_WorldTimeMinute_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeMinute);
-            CasioImage imgHand_WorldTimeMinute_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeMinute);
-            CasioImage imgHand_WorldTimeMinute_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeMinute);
-            CasioImage imgHand_WorldTimeMinute_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeMinute);
-            CasioImage imgHand_WorldTimeAP_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeAP);
-            CasioImage imgHand_WorldTimeAP_Select = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeAP);
-            CasioImage imgHand_WorldTimeAP_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeAP);
-            CasioImage imgHand_WorldTimeAP_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeAP);
-            CasioImage imgHand_WorldTimeAP_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeAP);
-            CasioImage imgHand_Function1_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function1);
-            CasioImage imgHand_Function1_Select = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_Function1);
-            CasioImage imgHand_Function1_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function1);
-            CasioImage imgHand_Function1_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_Function1);
-            CasioImage imgHand_Function1_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_Function1);
-            CasioImage imgHand_HomeTimeHour12_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
-            CasioImage imgHand_HomeTimeHour12_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeHour12);
-            CasioImage imgHand_HomeTimeHour12_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
-            CasioImage imgHand_HomeTimeHour12_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeHour12);
-            CasioImage imgHand_HomeTimeHour12_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeHour12);
-            CasioImage imgHand_HomeTimeMinute_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
-            CasioImage imgHand_HomeTimeMinute_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeMinute);
-            CasioImage imgHand_HomeTimeMinute_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
-            CasioImage imgHand_HomeTimeMinute_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeMinute);
-            CasioImage imgHand_HomeTimeMinute_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeMinute);
-            CasioImage imgHand_HomeTimeSecond_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
-            CasioImage imgHand_HomeTimeSecond_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeSecond);
-            CasioImage imgHand_HomeTimeSecond_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
-            CasioImage imgHand_HomeTimeSecond_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeSecond);
-            CasioImage imgHand_HomeTimeSecond_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeSecond);
+            DordarioImage imgHand_WorldTimeMinute_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeMinute);
+            DordarioImage imgHand_WorldTimeMinute_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeMinute);
+            DordarioImage imgHand_WorldTimeMinute_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeMinute);
+            DordarioImage imgHand_WorldTimeMinute_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeMinute);
+            DordarioImage imgHand_WorldTimeMinute_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeMinute);
+            DordarioImage imgHand_WorldTimeAP_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeAP);
+            DordarioImage imgHand_WorldTimeAP_Select = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeAP);
+            DordarioImage imgHand_WorldTimeAP_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeAP);
+            DordarioImage imgHand_WorldTimeAP_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeAP);
+            DordarioImage imgHand_WorldTimeAP_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeAP);
+            DordarioImage imgHand_Function1_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function1);
+            DordarioImage imgHand_Function1_Select = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_Function1);
+            DordarioImage imgHand_Function1_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function1);
+            DordarioImage imgHand_Function1_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_Function1);
+            DordarioImage imgHand_Function1_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_Function1);
+            DordarioImage imgHand_HomeTimeHour12_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
+            DordarioImage imgHand_HomeTimeHour12_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeHour12);
+            DordarioImage imgHand_HomeTimeHour12_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
+            DordarioImage imgHand_HomeTimeHour12_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeHour12);
+            DordarioImage imgHand_HomeTimeHour12_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeHour12);
+            DordarioImage imgHand_HomeTimeMinute_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
+            DordarioImage imgHand_HomeTimeMinute_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeMinute);
+            DordarioImage imgHand_HomeTimeMinute_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
+            DordarioImage imgHand_HomeTimeMinute_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeMinute);
+            DordarioImage imgHand_HomeTimeMinute_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeMinute);
+            DordarioImage imgHand_HomeTimeSecond_White = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
+            DordarioImage imgHand_HomeTimeSecond_Hand1_2_3_6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeSecond);
+            DordarioImage imgHand_HomeTimeSecond_Hand4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
+            DordarioImage imgHand_HomeTimeSecond_Hand5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeSecond);
+            DordarioImage imgHand_HomeTimeSecond_Hand9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeSecond);
 
             // Hand sets exist only for Select and four Execute steps. The other Execute steps
             // listed in the constructor get no set here.
-            Dictionary<HandType, CasioImage> modeChangeHandSet_Adj_Select = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> modeChangeHandSet_Adj_Select = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.汎用針24, imgHand_HomeTimeHour24_White },
                 { HandType.汎用針12h, imgHand_HomeTimeHour12_White },
@@ -667,7 +667,7 @@ namespace ObvaLix
                 { HandType.時分の曜日部品, imgHand_Function1_White }
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, modeChangeHandSet_Adj_Select);
-            Dictionary<HandType, CasioImage> modeChangeHandSet_Adj_Hand1_2_3_6 = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> modeChangeHandSet_Adj_Hand1_2_3_6 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.汎用針24, imgHand_HomeTimeHour24_Select },
                 { HandType.汎用針12h, imgHand_HomeTimeHour12_Hand1_2_3_6 },
@@ -680,7 +680,7 @@ namespace ObvaLix
                 { HandType.時分の曜日部品, imgHand_Function1_Select }
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1_2_3_6, modeChangeHandSet_Adj_Hand1_2_3_6);
-            Dictionary<HandType, CasioImage> modeChangeHandSet_Adj_Hand4 = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> modeChangeHandSet_Adj_Hand4 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.汎用針24, imgHand_HomeTimeHour24_Hand4 },
                 { HandType.汎用針12h, imgHand_HomeTimeHour12_Hand4 },
@@ -693,7 +693,7 @@ namespace ObvaLix
                 { HandType.時分の曜日部品, imgHand_Function1_Hand4 }
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand4, modeChangeHandSet_Adj_Hand4);
-            Dictionary<HandType, CasioImage> modeChangeHandSet_Adj_Hand5_7_8 = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> modeChangeHandSet_Adj_Hand5_7_8 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.汎用針24, imgHand_HomeTimeHour24_Hand5_7_8 },
                 { HandType.汎用針12h, imgHand_HomeTimeHour12_Hand5_7_8 },
@@ -706,7 +706,7 @@ namespace ObvaLix
                 { HandType.時分の曜日部品, imgHand_Function1_Hand5_7_8 }
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand5_7_8, modeChangeHandSet_Adj_Hand5_7_8);
-            Dictionary<HandType, CasioImage> modeChangeHandSet_Adj_Hand9 = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> modeChangeHandSet_Adj_Hand9 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.汎用針24, imgHand_HomeTimeHour24_Hand9 },
                 { HandType.汎用針12h, imgHand_HomeTimeHour12_Hand9 },
@@ -726,7 +726,7 @@ namespace ObvaLix
         /// </summary>
         protected override void InitWatch_forGuideCategory()
         {
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
         }
         /// <summary>
         /// Builds one fixed look with no tab switching. Every part is created directly under
@@ -737,7 +737,7 @@ namespace ObvaLix
             // The display mode is set before any part is created, so the hand map lookup under
             // Default resolves to this set afterwards.
             mCurrentWatchDisplayMode = WatchMode.BtOnGuidance;
-            CasioImage imgFace_DateWheel = CreateParts(WatchMode.BtOnGuidance, mFace_DateWheel);
+            DordarioImage imgFace_DateWheel = CreateParts(WatchMode.BtOnGuidance, mFace_DateWheel);
             CreatePartsFromList(WatchMode.BtOnGuidance, mFace_MojibanLayer);
             CreateParts(WatchMode.BtOnGuidance, mFace_EffectLayer);
             CreateParts(WatchMode.BtOnGuidance, mFace_FuncBaseLayer);
@@ -745,17 +745,17 @@ namespace ObvaLix
             CreateParts(WatchMode.BtOnGuidance, mFace_24hBaseLayer);
             CreateParts(WatchMode.BtOnGuidance, mFace_TokijiLayer);
 
-            CasioImage imgHand_HomeTimeHour24 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour24);
-            CasioImage imgHand_WorldTimeHour12 = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeHour12);
-            CasioImage imgHand_WorldTimeMinute = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeMinute);
-            CasioImage imgHand_WorldTimeAP = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeAP);
-            CasioImage imgHand_Function1 = CreateParts(WatchMode.BtOnGuidance, mHand_Function1);
-            CasioImage imgHand_HomeTimeHour12 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
-            CasioImage imgHand_HomeTimeMinute = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
-            CasioImage imgHand_HomeTimeSecond = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
+            DordarioImage imgHand_HomeTimeHour24 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour24);
+            DordarioImage imgHand_WorldTimeHour12 = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeHour12);
+            DordarioImage imgHand_WorldTimeMinute = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeMinute);
+            DordarioImage imgHand_WorldTimeAP = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeAP);
+            DordarioImage imgHand_Function1 = CreateParts(WatchMode.BtOnGuidance, mHand_Function1);
+            DordarioImage imgHand_HomeTimeHour12 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
+            DordarioImage imgHand_HomeTimeMinute = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
+            DordarioImage imgHand_HomeTimeSecond = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
 
 
-            Dictionary<HandType, CasioImage> modeChangeHandSet_Guide_normal = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> modeChangeHandSet_Guide_normal = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.汎用針24, imgHand_HomeTimeHour24 },
                 { HandType.汎用針12h, imgHand_HomeTimeHour12 },
@@ -792,40 +792,40 @@ namespace ObvaLix
         {
             switch(aWatchMode)
             {
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     // The menu tabs not named in a dictionary here have no specific entry for that
                     // layer.
-                    mFace_EffectLayer.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Face_GuideCMark);
-                    mFace_WTBaseLayer.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Win_WTBase_Red);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_White);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_White);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_MissionStamp, mParts_Face_Tokiji_White);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_Tokiji_White);
+                    mFace_EffectLayer.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Face_GuideCMark);
+                    mFace_WTBaseLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Win_WTBase_Red);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_White);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_White);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Face_Tokiji_White);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_Tokiji_White);
 
-                    mHand_WorldTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red);
-                    mHand_WorldTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red);
-                    mHand_WorldTimeAP.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeAP_Red);
+                    mHand_WorldTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red);
+                    mHand_WorldTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red);
+                    mHand_WorldTimeAP.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeAP_Red);
 
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
                     // CountdownAlarm gets a white home-time hour hand, but no white minute or
                     // second hand and no registered image, since InitWatch_forCasioMenu creates no
                     // CountdownAlarm copy.
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_CountdownAlarm, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_CountdownAlarm, mParts_Hand_HomeTimeHour12_White);
 
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
 
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
 
-                    mBody_Buttons.Add(WatchMode.CasioMenu_MissionStamp, new List<wParts> { mParts_Body_Button3 });
+                    mBody_Buttons.Add(WatchMode.DordarioMenu_MissionStamp, new List<wParts> { mParts_Body_Button3 });
                     break;
                 case WatchMode.BtOnGuidance:
                     mFace_EffectLayer.Add(WatchMode.BtOnGuidance, mParts_Face_GuideCMark);
@@ -986,11 +986,11 @@ namespace ObvaLix
         /// </summary>
         static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>()
         {
-            { WatchMode.CasioMenu_GuideTop_Preconnect, 1 },
-            { WatchMode.CasioMenu_GuideTop_Postconnect, 1 },
-            { WatchMode.CasioMenu_MissionStamp, 1 },
-            { WatchMode.CasioMenu_WorldTimeTop, 1 },
-            { WatchMode.CasioMenu_Utility, 1 }
+            { WatchMode.DordarioMenu_GuideTop_Preconnect, 1 },
+            { WatchMode.DordarioMenu_GuideTop_Postconnect, 1 },
+            { WatchMode.DordarioMenu_MissionStamp, 1 },
+            { WatchMode.DordarioMenu_WorldTimeTop, 1 },
+            { WatchMode.DordarioMenu_Utility, 1 }
         };
 
         /// <summary>

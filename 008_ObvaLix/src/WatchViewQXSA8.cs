@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System;
 using System.Collections.Generic;
@@ -65,10 +65,10 @@ namespace ObvaLix
 
         private static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>()
             {
-                { WatchMode.CasioMenu_GuideTop_Preconnect,   1.0 },
-                { WatchMode.CasioMenu_GuideTop_Postconnect,  1.0 },
-                { WatchMode.CasioMenu_WorldTimeTop,          1.0 },
-                { WatchMode.CasioMenu_Utility,               1.0 },
+                { WatchMode.DordarioMenu_GuideTop_Preconnect,   1.0 },
+                { WatchMode.DordarioMenu_GuideTop_Postconnect,  1.0 },
+                { WatchMode.DordarioMenu_WorldTimeTop,          1.0 },
+                { WatchMode.DordarioMenu_Utility,               1.0 },
             };
         /// <summary>
         /// Index 0 is off (blank) and index 1 is on. ChangeAlternativeImage(bool) selects between
@@ -551,15 +551,15 @@ namespace ObvaLix
             // the Change… methods then switch between its sub-modes.
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_MissionStamp:
-                case WatchMode.CasioMenu_ActivityTop:
-                case WatchMode.CasioMenu_StatusTop:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_TimeAndPlace:
-                case WatchMode.CasioMenu_CountdownAlarm:
-                case WatchMode.CasioMenu_Utility:
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_MissionStamp:
+                case WatchMode.DordarioMenu_ActivityTop:
+                case WatchMode.DordarioMenu_StatusTop:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchMode.DordarioMenu_Utility:
                 case WatchMode.AdjustHand_Select:
                 case WatchMode.AdjustHand_Execute_Hand1:
                 case WatchMode.AdjustHand_Execute_Hand1_2:
@@ -582,7 +582,7 @@ namespace ObvaLix
                     break;
                 default:
                     mCurrentWatchMode = aWatchMode;
-                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
                     mModeChangeDigitArrayMap = new Dictionary<WatchMode, PartAndView[]>();
                     mFadingImageArrayMap = new Dictionary<WatchMode, PartAndView[]>();
                     mDSTImageMap = new Dictionary<WatchMode, PartAndView>();
@@ -596,29 +596,29 @@ namespace ObvaLix
                     InitWatchParts(mCurrentWatchMode);
                     switch (mCurrentWatchMode)
                     {
-                        case WatchMode.CasioMenu:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                        case WatchMode.DordarioMenu:
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
-                            InitWatch_forCasioMenu();
+                            InitWatch_forDordarioMenu();
                             break;
                         case WatchMode.AdjustHand:
                             // The hand-adjust screen draws the body at half opacity.
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             InitWatch_forAdjustHand();
                             break;
                         case WatchMode.GuideCategory:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             InitWatch_forGuideCategory();
                             break;
                         case WatchMode.BtOnGuidance:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             InitWatch_forBlutoothOn();
                             break;
                         default:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             InitWatch(mCurrentWatchMode);
                             break;
@@ -670,7 +670,7 @@ namespace ObvaLix
                     // Any other hand type rotates a hand image of the current mode. The menu
                     // sub-modes resolve to CasioMenu's hand set. A mode with no hand set ignores
                     // the call.
-                    Dictionary<HandType, CasioImage> map = GetHandMap(GetWatchDisplayMode());
+                    Dictionary<HandType, DordarioImage> map = GetHandMap(GetWatchDisplayMode());
                     if (map != null)
                     {
                         ChangeImageAngle(map, aHandType, aValue);
@@ -687,7 +687,7 @@ namespace ObvaLix
             }
             Log.Debug(System.String.Empty, "WatchViewQXSA8.AdjustWorldCity() : Dst={0}", aCity.CityTimeInfo.Dst);
             PartAndView partView;
-            if (mDSTImageMap.TryGetValue(WatchMode.CasioMenu_WorldTimeTop, out partView))
+            if (mDSTImageMap.TryGetValue(WatchMode.DordarioMenu_WorldTimeTop, out partView))
             {
                 // Only the red WorldTimeTop DST mark follows the world city.
                 ChangeAlternativeImage(partView, aCity.CityTimeInfo.Dst);
@@ -705,7 +705,7 @@ namespace ObvaLix
             foreach (KeyValuePair<WatchMode, PartAndView> item in mDSTImageMap)
             {
                 // The DST marks of every other mode follow the home city.
-                if (item.Key != WatchMode.CasioMenu_WorldTimeTop)
+                if (item.Key != WatchMode.DordarioMenu_WorldTimeTop)
                 {
                     ChangeAlternativeImage(item.Value, IsDST);
                 }
@@ -731,11 +731,11 @@ namespace ObvaLix
             ChangeDigitArrayImage(aWatchMode, mHomeCityDateTime, mWorldCityDateTime);
         }
 
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
             // Only a view built for CasioMenu has the cross-fade and digit maps used here. Other
             // views ignore the call.
-            if (mCurrentWatchMode != WatchMode.CasioMenu)
+            if (mCurrentWatchMode != WatchMode.DordarioMenu)
             {
                 return;
             }
@@ -754,7 +754,7 @@ namespace ObvaLix
             InitDigitArrayIndex(aWatchMode);
         }
 
-        internal override void FadeCasioMenuMode(WatchMode aWatchMode, double aProgress)
+        internal override void FadeDordarioMenuMode(WatchMode aWatchMode, double aProgress)
         {
             FadeWatchMode(mCurrentWatchDisplayMode, aWatchMode, aProgress);
         }
@@ -769,9 +769,9 @@ namespace ObvaLix
                 mImageFrom = new Dictionary<int, Xamarin.Forms.View>();
                 // While the menu's own mode is displayed, any fade that does not go to
                 // WorldTimeTop uses WorldTimeTop's views as the outgoing set.
-                if (aDisplayModeFrom == WatchMode.CasioMenu && aDisplayModeTo != WatchMode.CasioMenu_WorldTimeTop)
+                if (aDisplayModeFrom == WatchMode.DordarioMenu && aDisplayModeTo != WatchMode.DordarioMenu_WorldTimeTop)
                 {
-                    aDisplayModeFrom = WatchMode.CasioMenu_WorldTimeTop;
+                    aDisplayModeFrom = WatchMode.DordarioMenu_WorldTimeTop;
                 }
                 List<PartAndView> viewList;
                 if (mModeChangeListMap.TryGetValue(aDisplayModeFrom, out viewList))
@@ -855,32 +855,32 @@ namespace ObvaLix
             CreatePartsFromList(aWatchMode, mBody_Buttons);
         }
 
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
             mModeChangeListMap = new Dictionary<WatchMode, List<PartAndView>>();
-            CreateParts(WatchMode.CasioMenu, mFace_BluTooth_Base);
+            CreateParts(WatchMode.DordarioMenu, mFace_BluTooth_Base);
             // Each sub-mode gets its own LCD base and digit views, registered for switching and
             // cross-fading. WorldTimeTop uses the red entries added in InitWatchParts.
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Base);
-            CreateParts(WatchMode.CasioMenu, mFace_BluTooth_Mark);
-            CreatePartsFromList(WatchMode.CasioMenu, mFace_BluTooth_Progress);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Digital);
-            CasioImage hour = CreateParts(WatchMode.CasioMenu, mHand_HomeTimeHour12);
-            CasioImage minute = CreateParts(WatchMode.CasioMenu, mHand_HomeTimeMinute);
-            var handset = new Dictionary<HandType, CasioImage>
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Base);
+            CreateParts(WatchMode.DordarioMenu, mFace_BluTooth_Mark);
+            CreatePartsFromList(WatchMode.DordarioMenu, mFace_BluTooth_Progress);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Digital);
+            DordarioImage hour = CreateParts(WatchMode.DordarioMenu, mHand_HomeTimeHour12);
+            DordarioImage minute = CreateParts(WatchMode.DordarioMenu, mHand_HomeTimeMinute);
+            var handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.HomeTimeHour12, hour },
                 { HandType.HomeTimeMinute, minute },
             };
             // Registered once under CasioMenu for all four sub-modes; GetWatchDisplayMode resolves
             // to it.
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu, handset);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu, handset);
             // DST marks start as blank until AdjustHomeCity or AdjustWorldCity sets them.
             ChangeAlternativeImage(mDSTImageMap, false);
             ChangeAlternativeImage(mBlutoothImage, mIsConnected);
@@ -891,12 +891,12 @@ namespace ObvaLix
             mModeChangeListMap = new Dictionary<WatchMode, List<PartAndView>>();
             CreateParts(WatchMode.AdjustHand, mFace_BluTooth_Base);
             CreateParts(WatchMode.AdjustHand, mFace_LCD_Base);
-            CasioImage hour = CreateParts(WatchMode.AdjustHand, mHand_HomeTimeHour12);
-            CasioImage minute = CreateParts(WatchMode.AdjustHand, mHand_HomeTimeMinute);
+            DordarioImage hour = CreateParts(WatchMode.AdjustHand, mHand_HomeTimeHour12);
+            DordarioImage minute = CreateParts(WatchMode.AdjustHand, mHand_HomeTimeMinute);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_TokijiLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mFace_TokijiLayer);
             HandAnglesQXSA8 handAngles = new HandAnglesQXSA8(HandAngles.HWType.HomeTime);
-            var handset = new Dictionary<HandType, CasioImage>
+            var handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.HomeTimeHour12, hour },
                 { HandType.HomeTimeMinute, minute },
@@ -925,9 +925,9 @@ namespace ObvaLix
             CreateParts(WatchMode.BtOnGuidance, mFace_LCD_Base);
             CreatePartsFromList(WatchMode.BtOnGuidance, mFace_BluTooth_Progress);
             CreatePartsFromList(WatchMode.BtOnGuidance, mFace_LCD_Digital);
-            CasioImage hour = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
-            CasioImage minute = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
-            var handset = new Dictionary<HandType, CasioImage>
+            DordarioImage hour = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
+            DordarioImage minute = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
+            var handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.HomeTimeHour12, hour },
                 { HandType.HomeTimeMinute, minute },
@@ -963,11 +963,11 @@ namespace ObvaLix
                 // The four menu sub-modes share the hands registered under CasioMenu, so lookups
                 // for them resolve to CasioMenu. Passing Default means the current display mode is
                 // used.
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_Utility:
-                    mode = WatchMode.CasioMenu;
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_Utility:
+                    mode = WatchMode.DordarioMenu;
                     break;
                 default:
                     mode = displayMode;
@@ -977,7 +977,7 @@ namespace ObvaLix
         }
         private void AdJustHandsHomeTime(WatchMode aWatchMode, DateTime aDateTime)
         {
-            Dictionary<HandType, CasioImage> hand = GetHandMap(aWatchMode);
+            Dictionary<HandType, DordarioImage> hand = GetHandMap(aWatchMode);
             if (hand != null)
             {
                 HandAnglesQXSA8 handAngles = new HandAnglesQXSA8(aDateTime);
@@ -1123,7 +1123,7 @@ namespace ObvaLix
                 // The second entry stays null for single-image parts. ChangeAlternativeImage skips
                 // null parts.
                 PartAndView[] modParts = new PartAndView[2];
-                if (aWatchMode == WatchMode.CasioMenu_WorldTimeTop)
+                if (aWatchMode == WatchMode.DordarioMenu_WorldTimeTop)
                 {
                     switch (aPart)
                     {
@@ -1231,7 +1231,7 @@ namespace ObvaLix
             if (aPart != null)
             {
                 WPartsQXSA8 parts = aPart.Part;
-                CasioImage image = aPart.View as CasioImage;
+                DordarioImage image = aPart.View as DordarioImage;
                 if (parts.AltIndex != aIndex)
                 {
                     PartsId resId;
@@ -1276,12 +1276,12 @@ namespace ObvaLix
         /// Creates the view and routes it into the digit, ring, DST or fading slots, but not into
         /// the cross-fade list.
         /// </summary>
-        protected override CasioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             WPartsQXSA8 parts = GetParts(aWatchMode, aPartMap) as WPartsQXSA8;
             if (parts != null)
             {
-                CasioImage image = CreatePartsImage(parts);
+                DordarioImage image = CreatePartsImage(parts);
                 AddChildrenRelativeWatchBody(parts, image);
                 AppendModeChangeDigitList(aWatchMode, parts, image);
                 return image;
@@ -1300,7 +1300,7 @@ namespace ObvaLix
                     if (parts is WPartsQXSA8)
                     {
                         WPartsQXSA8 partsQXSA8 = (WPartsQXSA8)parts;
-                        CasioImage image = CreatePartsImage(partsQXSA8);
+                        DordarioImage image = CreatePartsImage(partsQXSA8);
                         AddChildrenRelativeWatchBody(partsQXSA8, image);
                         AppendModeChangeDigitList(aWatchMode, partsQXSA8, image);
                     }
@@ -1311,12 +1311,12 @@ namespace ObvaLix
         /// Also adds the view to the mode's cross-fade list, which ChangePartsVisibleProperty and
         /// FadeWatchMode use.
         /// </summary>
-        protected override CasioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             WPartsQXSA8 parts = GetParts(aWatchMode, aPartMap) as WPartsQXSA8;
             if (parts != null)
             {
-                CasioImage image = CreatePartsImage(parts);
+                DordarioImage image = CreatePartsImage(parts);
                 AddChildrenRelativeWatchBody(parts, image);
                 AppendModeChangeImageList(aWatchMode, parts, image);
                 AppendModeChangeDigitList(aWatchMode, parts, image);
@@ -1335,7 +1335,7 @@ namespace ObvaLix
                     if (parts is WPartsQXSA8)
                     {
                         WPartsQXSA8 partsQXSA8 = (WPartsQXSA8)parts;
-                        CasioImage image = CreatePartsImage(partsQXSA8);
+                        DordarioImage image = CreatePartsImage(partsQXSA8);
                         AddChildrenRelativeWatchBody(partsQXSA8, image);
                         AppendModeChangeImageList(aWatchMode, partsQXSA8, image);
                         AppendModeChangeDigitList(aWatchMode, partsQXSA8, image);
@@ -1359,7 +1359,7 @@ namespace ObvaLix
             viewList.Add(partAndView);
         }
 
-        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXSA8 aPart, CasioImage aImage)
+        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXSA8 aPart, DordarioImage aImage)
         {
             // Ring segments use DigitPos 1..20, which map to slots 0..19 of the 20-slot array. The
             // instance keeps one ring, so a later registration overwrites an earlier one.
@@ -1427,10 +1427,10 @@ namespace ObvaLix
         {
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     // WorldTimeTop uses the red LCD base and the red LCD parts (DigitPos 8..15),
                     // so its digits show world time.
-                    mFace_LCD_Base.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_LCD_Red);
+                    mFace_LCD_Base.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_LCD_Red);
                     List<wParts> partsList = new List<wParts>
                     {
                         mParts_Face_Alarm_Red, mParts_Face_DST_Red,
@@ -1440,7 +1440,7 @@ namespace ObvaLix
                         mParts_Face_TimeS1_Red, mParts_Face_TimeS0_Red,
                         mParts_Face_DT_Red
                     };
-                    mFace_LCD_Digital.Add(WatchMode.CasioMenu_WorldTimeTop, partsList);
+                    mFace_LCD_Digital.Add(WatchMode.DordarioMenu_WorldTimeTop, partsList);
                     break;
                 case WatchMode.AdjustHand:
                     mFace_BluTooth_Base.Add(WatchMode.AdjustHand, mParts_Face_Blutooth_Half);

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using SyvoVik;
 
 namespace ObvaLix
@@ -314,15 +314,15 @@ namespace ObvaLix
             InitWatchModelResources();
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_MissionStamp:
-                case WatchMode.CasioMenu_ActivityTop:
-                case WatchMode.CasioMenu_StatusTop:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_TimeAndPlace:
-                case WatchMode.CasioMenu_CountdownAlarm:
-                case WatchMode.CasioMenu_Utility:
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_MissionStamp:
+                case WatchMode.DordarioMenu_ActivityTop:
+                case WatchMode.DordarioMenu_StatusTop:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchMode.DordarioMenu_Utility:
                 case WatchMode.AdjustHand_Select:
                 case WatchMode.AdjustHand_Execute_Hand1:
                 case WatchMode.AdjustHand_Execute_Hand1_2:
@@ -345,35 +345,35 @@ namespace ObvaLix
                     break;
                 default:
                     mCurrentWatchMode = aWatchMode;
-                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
                     // InitWatchParts has to run before any CreateParts call below. It fills the
                     // per-mode dictionaries that CreateParts reads, and until it runs they hold
                     // only the Default entry.
                     InitWatchParts(mCurrentWatchMode);
                     switch (mCurrentWatchMode)
                     {
-                        case WatchMode.CasioMenu:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                        case WatchMode.DordarioMenu:
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             CreateParts_simple(mParts_Face_BaseLayer);
-                            InitWatch_forCasioMenu();
+                            InitWatch_forDordarioMenu();
                             break;
                         case WatchMode.AdjustHand:
                             // The hand-adjust screen dims the whole body to half opacity. The
                             // other screens take the opacity from mParts_Body_Bg.
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             CreateParts_simple(mParts_Face_BaseLayer);
                             InitWatch_forAdjustHand();
                             break;
                         case WatchMode.GuideCategory:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             CreateParts_simple(mParts_Face_BaseLayer);
                             InitWatch_forGuideCategory();
                             break;
                         default:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             CreateParts_simple(mParts_Face_BaseLayer);
                             InitWatch(mCurrentWatchMode);
@@ -392,25 +392,25 @@ namespace ObvaLix
             // Parts are created back to front, and each call adds an image above the ones before
             // it. The windows come before their hands, and the body buttons come last. Keep this
             // order, or hands end up hidden under window images.
-            CasioImage lDateWheel           = CreateParts(aWatchMode, mFace_DateWheel);
-            CasioImage lCalendarWheel       = CreateParts(aWatchMode, mFace_CalendarWheel);
+            DordarioImage lDateWheel           = CreateParts(aWatchMode, mFace_DateWheel);
+            DordarioImage lCalendarWheel       = CreateParts(aWatchMode, mFace_CalendarWheel);
                        CreatePartsFromList(aWatchMode, mFace_MojibanLayer);
                        CreatePartsFromList(aWatchMode, mFace_CalWTBaseLayer);
-            CasioImage lWorldTimeAP         = CreateParts(aWatchMode, mHand_WorldTimeAP);
-            CasioImage lWorldTimeHour12     = CreateParts(aWatchMode, mHand_WorldTimeHour12);
-            CasioImage lWorldTimeMinute     = CreateParts(aWatchMode, mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeAP         = CreateParts(aWatchMode, mHand_WorldTimeAP);
+            DordarioImage lWorldTimeHour12     = CreateParts(aWatchMode, mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeMinute     = CreateParts(aWatchMode, mHand_WorldTimeMinute);
                        CreateParts(aWatchMode, mFace_FuncBaseLayer);
-            CasioImage lFunction            = CreateParts(aWatchMode, mHand_Function1);
+            DordarioImage lFunction            = CreateParts(aWatchMode, mHand_Function1);
                        CreateParts(aWatchMode, mFace_24hBaseLayer);
-            CasioImage lHomeTimeHour24      = CreateParts(aWatchMode, mHand_HomeTimeHour24);
+            DordarioImage lHomeTimeHour24      = CreateParts(aWatchMode, mHand_HomeTimeHour24);
                        CreateParts(aWatchMode, mFace_HourMinuteGaugeLayer);
                        CreateParts(aWatchMode, mFace_TokijiLayer);
-            CasioImage lHomeTimeHour12      = CreateParts(aWatchMode, mHand_HomeTimeHour12);
-            CasioImage lHomeTimeMinute      = CreateParts(aWatchMode, mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeHour12      = CreateParts(aWatchMode, mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeMinute      = CreateParts(aWatchMode, mHand_HomeTimeMinute);
                        // The effect layer goes between the minute hand and the second hand, so
                        // guide marks cover the hour and minute hands but not the second hand.
                        CreatePartsFromList(aWatchMode, mFace_EffectLayer);
-            CasioImage lHomeTimeSecond      = CreateParts(aWatchMode, mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond      = CreateParts(aWatchMode, mHand_HomeTimeSecond);
                        CreatePartsFromList(aWatchMode, mBody_Buttons);
 
             HandAngles lThisHandAngle           = new HandAngles(HandAngles.HWType.HomeTime);
@@ -418,7 +418,7 @@ namespace ObvaLix
             // This is how hand types map to images. The world-time hands use the generic Hour,
             // Minute and Hour24World keys, and the home-time hands use Hour12, MinuteIndepend and
             // Hour24. DataCounter is the date wheel and Date is the weekday wheel.
-            Dictionary<HandType, CasioImage> lw = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond        },
                 { HandType.MinuteIndepend, lHomeTimeMinute        },
@@ -479,69 +479,69 @@ namespace ObvaLix
         /// shared. Layers that differ get one image per sub-mode, and ChangeCasioMenuMode toggles
         /// which set is visible.
         /// </summary>
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
-            CasioImage lDateWheel             = CreateParts(WatchMode.CasioMenu, mFace_DateWheel);
-            CasioImage lCalendarWheel         = CreateParts(WatchMode.CasioMenu, mFace_CalendarWheel);
-                       CreatePartsFromList(WatchMode.CasioMenu, mFace_MojibanLayer);
-                       CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_CalWTBaseLayer);
-                       CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_CalWTBaseLayer);
-                       CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_CalWTBaseLayer);
-                       CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_CalWTBaseLayer);
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
+            DordarioImage lDateWheel             = CreateParts(WatchMode.DordarioMenu, mFace_DateWheel);
+            DordarioImage lCalendarWheel         = CreateParts(WatchMode.DordarioMenu, mFace_CalendarWheel);
+                       CreatePartsFromList(WatchMode.DordarioMenu, mFace_MojibanLayer);
+                       CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_CalWTBaseLayer);
+                       CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_CalWTBaseLayer);
+                       CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_CalWTBaseLayer);
+                       CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_CalWTBaseLayer);
                        // CasioMenu_Utility has no parts of its own registered in InitWatchParts,
                        // so it gets its own image instances built from the non-mode-specific
                        // entries.
-                       CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_CalWTBaseLayer);
-            CasioImage lWorldTimeAP_G         = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeAP);
-            CasioImage lWorldTimeAP_S         = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeAP);
-            CasioImage lWorldTimeAP_M         = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeAP);
-            CasioImage lWorldTimeAP_W         = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeAP);
-            CasioImage lWorldTimeAP_C         = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeAP);
-            CasioImage lWorldTimeHour12_G     = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);
-            CasioImage lWorldTimeHour12_S     = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);
-            CasioImage lWorldTimeHour12_M     = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeHour12);
-            CasioImage lWorldTimeHour12_W     = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeHour12);
-            CasioImage lWorldTimeHour12_C     = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeHour12);
-            CasioImage lWorldTimeMinute_G     = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);
-            CasioImage lWorldTimeMinute_S     = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);
-            CasioImage lWorldTimeMinute_M     = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeMinute);
-            CasioImage lWorldTimeMinute_W     = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeMinute);
-            CasioImage lWorldTimeMinute_C     = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeMinute);
-                       CreateParts(WatchMode.CasioMenu, mFace_FuncBaseLayer);
-            CasioImage lFunction              = CreateParts(WatchMode.CasioMenu, mHand_Function1);
-                       CreateParts(WatchMode.CasioMenu, mFace_24hBaseLayer);
-            CasioImage lHomeTimeHour24        = CreateParts(WatchMode.CasioMenu, mHand_HomeTimeHour24);
-                       CreateParts(WatchMode.CasioMenu, mFace_HourMinuteGaugeLayer);
-                       CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
-                       CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
-                       CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_TokijiLayer);
-                       CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_TokijiLayer);
-                       CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_TokijiLayer);
-            CasioImage lHomeTimeHour12_G      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
-            CasioImage lHomeTimeHour12_S      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
-            CasioImage lHomeTimeHour12_M      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeHour12);
-            CasioImage lHomeTimeHour12_W      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-            CasioImage lHomeTimeHour12_C      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12);
-            CasioImage lHomeTimeMinute_G      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
-            CasioImage lHomeTimeMinute_S      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
-            CasioImage lHomeTimeMinute_M      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeMinute);
-            CasioImage lHomeTimeMinute_W      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-            CasioImage lHomeTimeMinute_C      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute);
+                       CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_CalWTBaseLayer);
+            DordarioImage lWorldTimeAP_G         = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeAP);
+            DordarioImage lWorldTimeAP_S         = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeAP);
+            DordarioImage lWorldTimeAP_M         = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeAP);
+            DordarioImage lWorldTimeAP_W         = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeAP);
+            DordarioImage lWorldTimeAP_C         = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeAP);
+            DordarioImage lWorldTimeHour12_G     = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeHour12_S     = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeHour12_M     = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeHour12_W     = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeHour12_C     = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeMinute_G     = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeMinute_S     = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeMinute_M     = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeMinute_W     = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeMinute_C     = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeMinute);
+                       CreateParts(WatchMode.DordarioMenu, mFace_FuncBaseLayer);
+            DordarioImage lFunction              = CreateParts(WatchMode.DordarioMenu, mHand_Function1);
+                       CreateParts(WatchMode.DordarioMenu, mFace_24hBaseLayer);
+            DordarioImage lHomeTimeHour24        = CreateParts(WatchMode.DordarioMenu, mHand_HomeTimeHour24);
+                       CreateParts(WatchMode.DordarioMenu, mFace_HourMinuteGaugeLayer);
+                       CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
+                       CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
+                       CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_TokijiLayer);
+                       CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_TokijiLayer);
+                       CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_TokijiLayer);
+            DordarioImage lHomeTimeHour12_G      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeHour12_S      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeHour12_M      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeHour12_W      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeHour12_C      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeMinute_G      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeMinute_S      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeMinute_M      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeMinute_W      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeMinute_C      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute);
                        // Only the pre-connect guide top has an effect image, the connect mark.
-                       CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_EffectLayer);
-            CasioImage lHomeTimeSecond_G      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_S      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_M      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_W      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_C      = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeSecond);
+                       CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_EffectLayer);
+            DordarioImage lHomeTimeSecond_G      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_S      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_M      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_W      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_C      = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeSecond);
                        // Only the mission-stamp menu shows a guide button.
-                       CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mBody_Buttons);
+                       CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mBody_Buttons);
 
             // Each menu map shares the single 24h hand, the function hand and both wheels, but has
             // its own home and world time hands. Turning a shared hand in one map therefore turns
             // it in all five.
-            Dictionary<HandType, CasioImage> lw1 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw1 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_G    },
                 { HandType.MinuteIndepend, lHomeTimeMinute_G    },
@@ -554,8 +554,8 @@ namespace ObvaLix
                 { HandType.DataCounter   , lDateWheel           },
                 { HandType.Date          , lCalendarWheel       },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, lw1);
-            Dictionary<HandType, CasioImage> lw2 = new Dictionary<HandType, CasioImage>
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, lw1);
+            Dictionary<HandType, DordarioImage> lw2 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_S    },
                 { HandType.MinuteIndepend, lHomeTimeMinute_S    },
@@ -568,8 +568,8 @@ namespace ObvaLix
                 { HandType.DataCounter   , lDateWheel           },
                 { HandType.Date          , lCalendarWheel       },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, lw2);
-            Dictionary<HandType, CasioImage> lw3 = new Dictionary<HandType, CasioImage>
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, lw2);
+            Dictionary<HandType, DordarioImage> lw3 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_W    },
                 { HandType.MinuteIndepend, lHomeTimeMinute_W    },
@@ -582,8 +582,8 @@ namespace ObvaLix
                 { HandType.DataCounter   , lDateWheel           },
                 { HandType.Date          , lCalendarWheel       },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, lw3);
-            Dictionary<HandType, CasioImage> lw4 = new Dictionary<HandType, CasioImage>
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, lw3);
+            Dictionary<HandType, DordarioImage> lw4 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_M    },
                 { HandType.MinuteIndepend, lHomeTimeMinute_M    },
@@ -596,8 +596,8 @@ namespace ObvaLix
                 { HandType.DataCounter   , lDateWheel           },
                 { HandType.Date          , lCalendarWheel       },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_MissionStamp, lw4);
-            Dictionary<HandType, CasioImage> lw5 = new Dictionary<HandType, CasioImage>
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_MissionStamp, lw4);
+            Dictionary<HandType, DordarioImage> lw5 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_C    },
                 { HandType.MinuteIndepend, lHomeTimeMinute_C    },
@@ -610,7 +610,7 @@ namespace ObvaLix
                 { HandType.DataCounter   , lDateWheel           },
                 { HandType.Date          , lCalendarWheel       },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, lw5);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, lw5);
         }
 
         protected override void InitWatch_forAdjustHand()
@@ -618,19 +618,19 @@ namespace ObvaLix
             // Each execute step gets its own copy of every layer so that it can dim or highlight
             // parts independently. Shared steps, such as Hand2_3_4_7 and Hand6_8_10, stand for
             // several physical hands at once.
-            mModeChangeImageListMap                                = new Dictionary<WatchMode, List<CasioImage>>();
-            CasioImage lDateWheel_Normal                           = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mFace_DateWheel);
-            CasioImage lDateWheel_1_Half                           = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mFace_DateWheel);
-            CasioImage lDateWheel_2347_Half                        = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mFace_DateWheel);
-            CasioImage lDateWheel_5_White                          = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mFace_DateWheel);
-            CasioImage lDateWheel_6810_Half                        = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mFace_DateWheel);
-            CasioImage lDateWheel_9_Half                           = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mFace_DateWheel);
-            CasioImage lCalendarWheel_Normal                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mFace_CalendarWheel);
-            CasioImage lCalendarWheel_1_Half                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mFace_CalendarWheel);
-            CasioImage lCalendarWheel_2347_Half                    = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mFace_CalendarWheel);
-            CasioImage lCalendarWheel_5_Half                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mFace_CalendarWheel);
-            CasioImage lCalendarWheel_6810_Half                    = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mFace_CalendarWheel);
-            CasioImage lCalendarWheel_9_Half                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mFace_CalendarWheel);
+            mModeChangeImageListMap                                = new Dictionary<WatchMode, List<DordarioImage>>();
+            DordarioImage lDateWheel_Normal                           = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mFace_DateWheel);
+            DordarioImage lDateWheel_1_Half                           = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mFace_DateWheel);
+            DordarioImage lDateWheel_2347_Half                        = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mFace_DateWheel);
+            DordarioImage lDateWheel_5_White                          = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mFace_DateWheel);
+            DordarioImage lDateWheel_6810_Half                        = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mFace_DateWheel);
+            DordarioImage lDateWheel_9_Half                           = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mFace_DateWheel);
+            DordarioImage lCalendarWheel_Normal                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mFace_CalendarWheel);
+            DordarioImage lCalendarWheel_1_Half                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mFace_CalendarWheel);
+            DordarioImage lCalendarWheel_2347_Half                    = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mFace_CalendarWheel);
+            DordarioImage lCalendarWheel_5_Half                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mFace_CalendarWheel);
+            DordarioImage lCalendarWheel_6810_Half                    = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mFace_CalendarWheel);
+            DordarioImage lCalendarWheel_9_Half                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mFace_CalendarWheel);
                        // The dial face is the same in every adjust step, so it is built once.
                        CreatePartsFromList(WatchMode.AdjustHand            , mFace_MojibanLayer);
                        CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Select                , mFace_CalWTBaseLayer);
@@ -639,50 +639,50 @@ namespace ObvaLix
                        CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mFace_CalWTBaseLayer);
                        CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mFace_CalWTBaseLayer);
                        CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mFace_CalWTBaseLayer);
-            CasioImage lWorldTimeAP_Normal                         = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_WorldTimeAP);
-            CasioImage lWorldTimeAP_1_Half                         = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_WorldTimeAP);
-            CasioImage lWorldTimeAP_2347_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_WorldTimeAP);
-            CasioImage lWorldTimeAP_5_Half                         = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_WorldTimeAP);
-            CasioImage lWorldTimeAP_6810_White                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_WorldTimeAP);
-            CasioImage lWorldTimeAP_9_Half                         = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_WorldTimeAP);
+            DordarioImage lWorldTimeAP_Normal                         = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_WorldTimeAP);
+            DordarioImage lWorldTimeAP_1_Half                         = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_WorldTimeAP);
+            DordarioImage lWorldTimeAP_2347_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_WorldTimeAP);
+            DordarioImage lWorldTimeAP_5_Half                         = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_WorldTimeAP);
+            DordarioImage lWorldTimeAP_6810_White                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_WorldTimeAP);
+            DordarioImage lWorldTimeAP_9_Half                         = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_WorldTimeAP);
             
-            CasioImage lWorldTimeHour12_Normal                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_WorldTimeHour12);
-            CasioImage lWorldTimeHour12_1_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_WorldTimeHour12);
-            CasioImage lWorldTimeHour12_2347_Half                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_WorldTimeHour12);
-            CasioImage lWorldTimeHour12_5_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_WorldTimeHour12);
-            CasioImage lWorldTimeHour12_6810_White                 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_WorldTimeHour12);
-            CasioImage lWorldTimeHour12_9_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeHour12_Normal                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeHour12_1_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeHour12_2347_Half                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeHour12_5_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeHour12_6810_White                 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeHour12_9_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_WorldTimeHour12);
             
-            CasioImage lWorldTimeMinute_Normal                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_WorldTimeMinute);
-            CasioImage lWorldTimeMinute_1_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_WorldTimeMinute);
-            CasioImage lWorldTimeMinute_2347_Half                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_WorldTimeMinute);
-            CasioImage lWorldTimeMinute_5_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_WorldTimeMinute);
-            CasioImage lWorldTimeMinute_6810_White                 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_WorldTimeMinute);
-            CasioImage lWorldTimeMinute_9_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeMinute_Normal                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeMinute_1_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeMinute_2347_Half                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeMinute_5_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeMinute_6810_White                 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeMinute_9_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_WorldTimeMinute);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mFace_FuncBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mFace_FuncBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mFace_FuncBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mFace_FuncBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mFace_FuncBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mFace_FuncBaseLayer);
-                       CasioImage lFunction_Normal                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_Function1);
-                       CasioImage lFunction_1_Wh                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_Function1);
-                       CasioImage lFunction_2347_Half                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_Function1);
-                       CasioImage lFunction_5_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_Function1);
-                       CasioImage lFunction_6810_Half                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_Function1);
-                       CasioImage lFunction_9_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_Function1);
+                       DordarioImage lFunction_Normal                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_Function1);
+                       DordarioImage lFunction_1_Wh                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_Function1);
+                       DordarioImage lFunction_2347_Half                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_Function1);
+                       DordarioImage lFunction_5_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_Function1);
+                       DordarioImage lFunction_6810_Half                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_Function1);
+                       DordarioImage lFunction_9_Half                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_Function1);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mFace_24hBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mFace_24hBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mFace_24hBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mFace_24hBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mFace_24hBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mFace_24hBaseLayer);
-                       CasioImage lHomeTimeHour24_Normal               = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_HomeTimeHour24);
-                       CasioImage lHomeTimeHour24_1_Half               = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_HomeTimeHour24);
-                       CasioImage lHomeTimeHour24_2347_Normal          = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_HomeTimeHour24);
-                       CasioImage lHomeTimeHour24_5_Half               = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_HomeTimeHour24);
-                       CasioImage lHomeTimeHour24_6810_Half            = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_HomeTimeHour24);
-                       CasioImage lHomeTimeHour24_9_Half               = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_HomeTimeHour24);
+                       DordarioImage lHomeTimeHour24_Normal               = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_HomeTimeHour24);
+                       DordarioImage lHomeTimeHour24_1_Half               = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_HomeTimeHour24);
+                       DordarioImage lHomeTimeHour24_2347_Normal          = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_HomeTimeHour24);
+                       DordarioImage lHomeTimeHour24_5_Half               = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_HomeTimeHour24);
+                       DordarioImage lHomeTimeHour24_6810_Half            = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_HomeTimeHour24);
+                       DordarioImage lHomeTimeHour24_9_Half               = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_HomeTimeHour24);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mFace_HourMinuteGaugeLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mFace_HourMinuteGaugeLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mFace_HourMinuteGaugeLayer);
@@ -695,29 +695,29 @@ namespace ObvaLix
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mFace_TokijiLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mFace_TokijiLayer);
                        CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mFace_TokijiLayer);
-            CasioImage lHomeTimeHour12_Normal                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_HomeTimeHour12);
-            CasioImage lHomeTimeHour12_1_White                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_HomeTimeHour12);
-            CasioImage lHomeTimeHour12_2347_Normal                 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_HomeTimeHour12);
-            CasioImage lHomeTimeHour12_5_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_HomeTimeHour12);
-            CasioImage lHomeTimeHour12_6810_Half                   = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_HomeTimeHour12);
-            CasioImage lHomeTimeHour12_9_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_HomeTimeHour12);
-            CasioImage lHomeTimeMinute_Normal                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_HomeTimeMinute);
-            CasioImage lHomeTimeMinute_1_Red                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_HomeTimeMinute);
-            CasioImage lHomeTimeMinute_2347_White                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_HomeTimeMinute);
-            CasioImage lHomeTimeMinute_5_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_HomeTimeMinute);
-            CasioImage lHomeTimeMinute_6810_Half                   = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_HomeTimeMinute);
-            CasioImage lHomeTimeMinute_9_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_HomeTimeMinute);
-            CasioImage lHomeTimeSecond_Normal                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_1_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_2347_White                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_5_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_6810_Half                   = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_9_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeHour12_Normal                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeHour12_1_White                     = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeHour12_2347_Normal                 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeHour12_5_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeHour12_6810_Half                   = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeHour12_9_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeMinute_Normal                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeMinute_1_Red                       = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeMinute_2347_White                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeMinute_5_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeMinute_6810_Half                   = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeMinute_9_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeSecond_Normal                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select                , mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_1_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1         , mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_2347_White                  = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3_4_7   , mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_5_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5         , mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_6810_Half                   = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_8_10    , mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_9_Half                      = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9         , mHand_HomeTimeSecond);
 
             HandAngles lThisHandAngle                              = new HandAngles(HandAngles.HWType.HomeTime);
             HandAngles lWorldHandAngle                             = new HandAngles(HandAngles.HWType.WorldTime);
 
-            Dictionary<HandType, CasioImage> lw1_1 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw1_1 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_Normal    },
                 { HandType.MinuteIndepend, lHomeTimeMinute_Normal    },
@@ -736,7 +736,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(lw1_1, lWorldHandAngle);
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, lw1_1);
 
-            Dictionary<HandType, CasioImage> lw1_2 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw1_2 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_1_Half    },
                 { HandType.MinuteIndepend, lHomeTimeMinute_1_Red     },
@@ -753,7 +753,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(lw1_2, lWorldHandAngle);
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1, lw1_2);
 
-            Dictionary<HandType, CasioImage> lw23457_2 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw23457_2 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_2347_White },
                 { HandType.MinuteIndepend, lHomeTimeMinute_2347_White },
@@ -771,7 +771,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(lw23457_2, lWorldHandAngle);
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand2_3_4_7, lw23457_2);
 
-            Dictionary<HandType, CasioImage> lw23457_5 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw23457_5 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_5_Half    },
                 { HandType.MinuteIndepend, lHomeTimeMinute_5_Half    },
@@ -788,7 +788,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(lw23457_5, lWorldHandAngle);
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand5, lw23457_5);
 
-            Dictionary<HandType, CasioImage> lw23457_6810 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw23457_6810 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_6810_Half },
                 { HandType.MinuteIndepend, lHomeTimeMinute_6810_Half },
@@ -806,7 +806,7 @@ namespace ObvaLix
             AdjustHandAnglesHomeTime(lw23457_6810, lThisHandAngle);
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand6_8_10, lw23457_6810);
 
-            Dictionary<HandType, CasioImage> lw8910_9 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw8910_9 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_9_Half    },
                 { HandType.MinuteIndepend, lHomeTimeMinute_9_Half    },
@@ -828,41 +828,41 @@ namespace ObvaLix
         {
             // The wheels, the world-time hands and the home 12h hour and minute hands look the
             // same in every guide category, so each is built once and shared by all four maps.
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
-            CasioImage lDateWheel_Normal              = CreateParts(WatchMode.GuideCategory, mFace_DateWheel);
-            CasioImage lCalendarWheel_Red             = CreateParts(WatchMode.GuideCategory, mFace_CalendarWheel);
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
+            DordarioImage lDateWheel_Normal              = CreateParts(WatchMode.GuideCategory, mFace_DateWheel);
+            DordarioImage lCalendarWheel_Red             = CreateParts(WatchMode.GuideCategory, mFace_CalendarWheel);
                        CreatePartsFromList(WatchMode.GuideCategory, mFace_MojibanLayer);
                        CreatePartsFromList(WatchMode.GuideCategory, mFace_CalWTBaseLayer);
-            CasioImage lWorldTimeAP_Red               = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeAP);
-            CasioImage lWorldTimeHour12_Red           = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeHour12);
-            CasioImage lWorldTimeMinute_Red           = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeMinute);
+            DordarioImage lWorldTimeAP_Red               = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeAP);
+            DordarioImage lWorldTimeHour12_Red           = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeHour12);
+            DordarioImage lWorldTimeMinute_Red           = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeMinute);
                        CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mFace_FuncBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mFace_FuncBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mFace_FuncBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mFace_FuncBaseLayer);
-            CasioImage lFunction_Red_W                = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_Function1);
-            CasioImage lFunction_W_T                  = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_Function1);
-            CasioImage lFunction_W_Ti                 = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_Function1);
-            CasioImage lFunction_W_A                  = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_Function1);
+            DordarioImage lFunction_Red_W                = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_Function1);
+            DordarioImage lFunction_W_T                  = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_Function1);
+            DordarioImage lFunction_W_Ti                 = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_Function1);
+            DordarioImage lFunction_W_A                  = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_Function1);
                        CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mFace_24hBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mFace_24hBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mFace_24hBaseLayer);
                        CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mFace_24hBaseLayer);
-            CasioImage lHomeTimeHour24_Red_W          = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_HomeTimeHour24);
-            CasioImage lHomeTimeHour24_Half_S         = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_HomeTimeHour24);
-            CasioImage lHomeTimeHour24_Half_Ti        = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_HomeTimeHour24);
-            CasioImage lHomeTimeHour24_Half_A         = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_HomeTimeHour24);
+            DordarioImage lHomeTimeHour24_Red_W          = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_HomeTimeHour24);
+            DordarioImage lHomeTimeHour24_Half_S         = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_HomeTimeHour24);
+            DordarioImage lHomeTimeHour24_Half_Ti        = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_HomeTimeHour24);
+            DordarioImage lHomeTimeHour24_Half_A         = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_HomeTimeHour24);
                        CreateParts(WatchMode.GuideCategory, mFace_HourMinuteGaugeLayer);
                        CreateParts(WatchMode.GuideCategory, mFace_TokijiLayer);
             // The home 12h hour and minute hands get the GuideCategory entry from InitWatchParts,
             // which is the half-opacity image, so they are shown dimmed in every category.
-            CasioImage lHomeTimeHour12_Half           = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeHour12);
-            CasioImage lHomeTimeMinute_Half           = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeMinute);
+            DordarioImage lHomeTimeHour12_Half           = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeHour12);
+            DordarioImage lHomeTimeMinute_Half           = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeMinute);
                        CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_Alarm, mFace_EffectLayer);
-            CasioImage lHomeTimeSecond_Half_W         = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_Red_S          = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_Red_Ti         = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_HomeTimeSecond);
-            CasioImage lHomeTimeSecond_Red_A          = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_Half_W         = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_Red_S          = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_Red_Ti         = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_HomeTimeSecond);
+            DordarioImage lHomeTimeSecond_Red_A          = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_HomeTimeSecond);
                        // The world-time category shows all four guide buttons, stopwatch and timer
                        // show buttons 1, 3 and 4, and alarm shows buttons 1 and 3.
                        CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_WorldTime, mBody_Buttons);
@@ -873,7 +873,7 @@ namespace ObvaLix
             // Only home-time reference angles are applied at init. ChangeGuideCategory sets the
             // world-time hands for each category when it is shown.
             HandAngles lThisHandAngle                 = new HandAngles(HandAngles.HWType.HomeTime);
-            Dictionary<HandType, CasioImage> lw_W = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw_W = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_Half_W    },
                 { HandType.MinuteIndepend, lHomeTimeMinute_Half      },
@@ -889,7 +889,7 @@ namespace ObvaLix
             AdjustHandAnglesHomeTime(lw_W, lThisHandAngle);
             mModeChangeHandSetMap.Add(WatchMode.GuideCate_WorldTime, lw_W);
 
-            Dictionary<HandType, CasioImage> lw_S = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw_S = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_Red_S     },
                 { HandType.MinuteIndepend, lHomeTimeMinute_Half      },
@@ -905,7 +905,7 @@ namespace ObvaLix
             AdjustHandAnglesHomeTime(lw_S, lThisHandAngle);
             mModeChangeHandSetMap.Add(WatchMode.GuideCate_StopWatch, lw_S);
 
-            Dictionary<HandType, CasioImage> lw_Ti = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw_Ti = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_Red_Ti    },
                 { HandType.MinuteIndepend, lHomeTimeMinute_Half      },
@@ -921,7 +921,7 @@ namespace ObvaLix
             AdjustHandAnglesHomeTime(lw_Ti, lThisHandAngle);
             mModeChangeHandSetMap.Add(WatchMode.GuideCate_Timer, lw_Ti);
 
-            Dictionary<HandType, CasioImage> lw_A = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> lw_A = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Second        , lHomeTimeSecond_Red_A     },
                 { HandType.MinuteIndepend, lHomeTimeMinute_Half      },
@@ -953,7 +953,7 @@ namespace ObvaLix
         {
             // Hands are turned in the map of the current display mode only. Maps for other
             // sub-modes keep their old angles until CopyHandsRotation or a mode change sets them.
-            Dictionary<HandType, CasioImage> lWatchHands = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<HandType, DordarioImage> lWatchHands = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
             // No map is registered for the current mode in views built for a sub-mode. In that
             // case the time update is skipped without recording the time.
             if (lWatchHands != null)
@@ -977,7 +977,7 @@ namespace ObvaLix
 
         protected override void AdJustHandsWorldTime(DateTime aDateTime)
         {
-            Dictionary<HandType, CasioImage> lWatchHands = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<HandType, DordarioImage> lWatchHands = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
             if (lWatchHands != null)
             {
                 // World time turns only the three world-time hands. The date and weekday wheels
@@ -993,7 +993,7 @@ namespace ObvaLix
 
         internal override void AdjustBatteryLevel(WatchConstants.BatteryLevel aBatteryLevel)
         {
-            Dictionary<HandType, CasioImage> lWatchHands = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<HandType, DordarioImage> lWatchHands = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
             if (lWatchHands != null)
             {
                 // A level missing from mBatteryAngles yields 0.0 from GetValueOrDefault. That is
@@ -1004,7 +1004,7 @@ namespace ObvaLix
 
         internal override void AdjustWeek(double aAngle)
         {
-            Dictionary<HandType, CasioImage> lWatchHands = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<HandType, DordarioImage> lWatchHands = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
             if (lWatchHands != null)
             {
                 // The angle is used as given. Callers are expected to pass values on the
@@ -1013,11 +1013,11 @@ namespace ObvaLix
             }
         }
 
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
             // Menu sub-modes only have part sets in a view built for WatchMode.CasioMenu, so calls
             // on any other view are ignored.
-            if (mCurrentWatchMode != WatchMode.CasioMenu)
+            if (mCurrentWatchMode != WatchMode.DordarioMenu)
             {
                 return;
             }
@@ -1056,7 +1056,7 @@ namespace ObvaLix
 
             // This lookup uses the new display mode. A mode with no map registered in
             // InitWatch_forAdjustHand would pass a null map to ChangeImageAngle.
-            Dictionary<HandType, CasioImage> lWatchHands = GetHandMap(mCurrentWatchDisplayMode);
+            Dictionary<HandType, DordarioImage> lWatchHands = GetHandMap(mCurrentWatchDisplayMode);
             // Each execute step leaves one part at its current angle and sets the others to fixed
             // positions. Hand1 skips the function hand, Hand5 skips the date wheel, and Hand9
             // skips the weekday wheel. In InitWatchParts, those are the parts drawn highlighted
@@ -1100,7 +1100,7 @@ namespace ObvaLix
             mCurrentWatchDisplayMode = aWatchMode;
 
             WatchMode                        lWatchModeFrom = GetWatchDisplayMode(WatchMode.Default);
-            Dictionary<HandType, CasioImage> lWatchHands    = GetHandMap(lWatchModeFrom);
+            Dictionary<HandType, DordarioImage> lWatchHands    = GetHandMap(lWatchModeFrom);
 
             // Every guide category shows the date wheel at day 5 and the function hand at 252,
             // whatever today's date or the real battery level is.
@@ -1145,36 +1145,36 @@ namespace ObvaLix
             // case must not add a key twice.
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     // Only the world-time menu highlights the world-time window and hands in red.
                     // Other menu sub-modes keep the Default images.
                     mFace_CalWTBaseLayer.Add(
-                        WatchMode.CasioMenu_WorldTimeTop,
+                        WatchMode.DordarioMenu_WorldTimeTop,
                         new List<wParts>() { mParts_Win_WTBase_Red });
-                    mHand_WorldTimeAP       .Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeAP_Red       );
-                    mHand_WorldTimeHour12   .Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red   );
-                    mHand_WorldTimeMinute   .Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red   );
-                    mFace_TokijiLayer       .Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_Normal  );
-                    mFace_TokijiLayer       .Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_Normal  );
-                    mFace_TokijiLayer       .Add(WatchMode.CasioMenu_MissionStamp, mParts_Face_Tokiji_Normal  );
-                    mFace_TokijiLayer       .Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_Tokiji_Normal  );
-                    mHand_HomeTimeHour12    .Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White       );
-                    mHand_HomeTimeHour12    .Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White       );
-                    mHand_HomeTimeHour12    .Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White       );
-                    mHand_HomeTimeHour12    .Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White       );
-                    mHand_HomeTimeMinute    .Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White       );
-                    mHand_HomeTimeMinute    .Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White       );
-                    mHand_HomeTimeMinute    .Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White       );
-                    mHand_HomeTimeMinute    .Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White       );
+                    mHand_WorldTimeAP       .Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeAP_Red       );
+                    mHand_WorldTimeHour12   .Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red   );
+                    mHand_WorldTimeMinute   .Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red   );
+                    mFace_TokijiLayer       .Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_Normal  );
+                    mFace_TokijiLayer       .Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_Normal  );
+                    mFace_TokijiLayer       .Add(WatchMode.DordarioMenu_MissionStamp, mParts_Face_Tokiji_Normal  );
+                    mFace_TokijiLayer       .Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_Tokiji_Normal  );
+                    mHand_HomeTimeHour12    .Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White       );
+                    mHand_HomeTimeHour12    .Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White       );
+                    mHand_HomeTimeHour12    .Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White       );
+                    mHand_HomeTimeHour12    .Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White       );
+                    mHand_HomeTimeMinute    .Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White       );
+                    mHand_HomeTimeMinute    .Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White       );
+                    mHand_HomeTimeMinute    .Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White       );
+                    mHand_HomeTimeMinute    .Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White       );
                     // The connect mark is shown only on the pre-connect guide top.
                     mFace_EffectLayer       .Add(
-                        WatchMode.CasioMenu_GuideTop_Preconnect,
+                        WatchMode.DordarioMenu_GuideTop_Preconnect,
                         new List<wParts> { mParts_Face_GuideCMark });
-                    mHand_HomeTimeSecond    .Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White       );
-                    mHand_HomeTimeSecond    .Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White       );
-                    mHand_HomeTimeSecond    .Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White       );
-                    mHand_HomeTimeSecond    .Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White       );
-                    mBody_Buttons           .Add(WatchMode.CasioMenu_MissionStamp, new List<wParts>() { mParts_Body_Button1 } );
+                    mHand_HomeTimeSecond    .Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White       );
+                    mHand_HomeTimeSecond    .Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White       );
+                    mHand_HomeTimeSecond    .Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White       );
+                    mHand_HomeTimeSecond    .Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White       );
+                    mBody_Buttons           .Add(WatchMode.DordarioMenu_MissionStamp, new List<wParts>() { mParts_Body_Button1 } );
                     break;
                 case WatchMode.BtOnGuidance:
                     mFace_TokijiLayer       .Add(WatchMode.BtOnGuidance                   , mParts_Face_Tokiji_Normal         );

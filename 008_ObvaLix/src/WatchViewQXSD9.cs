@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix;
 
@@ -19,10 +19,10 @@ namespace ObvaLix
         // 定数とクラス
         //-----------------------------------------------------------------------------
         private static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>(){
-            {WatchMode.CasioMenu_GuideTop_Preconnect,1},
-            {WatchMode.CasioMenu_GuideTop_Postconnect,1},
-            {WatchMode.CasioMenu_WorldTimeTop,1},
-            {WatchMode.CasioMenu_Utility,1}
+            {WatchMode.DordarioMenu_GuideTop_Preconnect,1},
+            {WatchMode.DordarioMenu_GuideTop_Postconnect,1},
+            {WatchMode.DordarioMenu_WorldTimeTop,1},
+            {WatchMode.DordarioMenu_Utility,1}
         };
 
         /// <summary>
@@ -643,15 +643,15 @@ namespace ObvaLix
             // mCurrentWatchMode is not set, and the maps below are never created.
             switch (aWatchMode)
             {
-            case WatchMode.CasioMenu_GuideTop_Preconnect :
-            case WatchMode.CasioMenu_GuideTop_Postconnect :
-            case WatchMode.CasioMenu_MissionStamp :
-            case WatchMode.CasioMenu_ActivityTop :
-            case WatchMode.CasioMenu_StatusTop :
-            case WatchMode.CasioMenu_WorldTimeTop :
-            case WatchMode.CasioMenu_TimeAndPlace :
-            case WatchMode.CasioMenu_CountdownAlarm :
-            case WatchMode.CasioMenu_Utility :
+            case WatchMode.DordarioMenu_GuideTop_Preconnect :
+            case WatchMode.DordarioMenu_GuideTop_Postconnect :
+            case WatchMode.DordarioMenu_MissionStamp :
+            case WatchMode.DordarioMenu_ActivityTop :
+            case WatchMode.DordarioMenu_StatusTop :
+            case WatchMode.DordarioMenu_WorldTimeTop :
+            case WatchMode.DordarioMenu_TimeAndPlace :
+            case WatchMode.DordarioMenu_CountdownAlarm :
+            case WatchMode.DordarioMenu_Utility :
             case WatchMode.AdjustHand_Select :
             case WatchMode.AdjustHand_Execute_Hand1 :
             case WatchMode.AdjustHand_Execute_Hand1_2 :
@@ -681,7 +681,7 @@ namespace ObvaLix
                 mCurrentWatchMode = aWatchMode;
 
                 // 針の回転角度を保存する辞書を生成
-                mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+                mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
                 
                 // デジタル桁数配列を保存する辞書を生成
                 mModeChangeDigitArrayMap = new Dictionary<WatchMode, PartAndView[]>();
@@ -697,13 +697,13 @@ namespace ObvaLix
                 {
                 //------------------------------------------------------------
                 // カシオメニュー
-                case WatchMode.CasioMenu:
-                    mWatchBody = new CasioImage(){ Source = GetImageSource( mParts_Body_Bg ), Opacity = mParts_Body_Bg.Opacity };
+                case WatchMode.DordarioMenu:
+                    mWatchBody = new DordarioImage(){ Source = GetImageSource( mParts_Body_Bg ), Opacity = mParts_Body_Bg.Opacity };
                     // ベースレイヤーをコンテキストに登録
                     CreateParts_simple( mParts_Face_BaseLayer );
                     AddChildrenOrigin( mParts_Body_Bg, mWatchBody );
                     // カシオメニュー用に表示要素を構成
-                    InitWatch_forCasioMenu();
+                    InitWatch_forDordarioMenu();
                     break;
                 
                 //------------------------------------------------------------
@@ -711,7 +711,7 @@ namespace ObvaLix
                 case WatchMode.AdjustHand:
                     // Hand adjustment shows the body at half opacity; the other modes take it from
                     // the part.
-                    mWatchBody = new CasioImage(){ Source = GetImageSource( mParts_Body_Bg ), Opacity = 0.5 };
+                    mWatchBody = new DordarioImage(){ Source = GetImageSource( mParts_Body_Bg ), Opacity = 0.5 };
                     // ベースレイヤーをコンテキストに登録
                     CreateParts_simple( mParts_Face_BaseLayer );
                     AddChildrenOrigin( mParts_Body_Bg, mWatchBody );
@@ -722,7 +722,7 @@ namespace ObvaLix
                 //------------------------------------------------------------
                 // Bluetooth接続案内
                 case WatchMode.BtOnGuidance:
-                    mWatchBody = new CasioImage(){ Source = GetImageSource( mParts_Body_Bg ), Opacity = mParts_Body_Bg.Opacity };
+                    mWatchBody = new DordarioImage(){ Source = GetImageSource( mParts_Body_Bg ), Opacity = mParts_Body_Bg.Opacity };
                     // ベースレイヤーをコンテキストに登録
                     CreateParts_simple( mParts_Face_BaseLayer );
                     AddChildrenOrigin( mParts_Body_Bg, mWatchBody );
@@ -733,7 +733,7 @@ namespace ObvaLix
                 //------------------------------------------------------------
                 // 標準の場合
                 default:
-                    mWatchBody = new CasioImage(){ Source = GetImageSource( mParts_Body_Bg ), Opacity = mParts_Body_Bg.Opacity };
+                    mWatchBody = new DordarioImage(){ Source = GetImageSource( mParts_Body_Bg ), Opacity = mParts_Body_Bg.Opacity };
                     AddChildrenOrigin( mParts_Body_Bg, mWatchBody );
                     // モード依存の時計表示を初期化
                     InitWatch( mCurrentWatchMode );
@@ -785,7 +785,7 @@ namespace ObvaLix
                 ChangeDigitalPartImage( mCurrentWatchDisplayMode, DigitalPart.Second, (int)aValue%60 );
                 break;
             default:
-                Dictionary<HandType, CasioImage> aHandMap = GetHandMap( mCurrentWatchDisplayMode );
+                Dictionary<HandType, DordarioImage> aHandMap = GetHandMap( mCurrentWatchDisplayMode );
                 if (aHandMap!=null)
                 {
                     ChangeImageAngle( aHandMap, aHandType, aValue );
@@ -806,7 +806,7 @@ namespace ObvaLix
             PartAndView aPartAndView;
             // Only the world-time LCD shows the world city's DST. AdjustHomeCity covers every
             // other mode.
-            if (mDSTImageMap.TryGetValue( WatchMode.CasioMenu_WorldTimeTop, out aPartAndView ))
+            if (mDSTImageMap.TryGetValue( WatchMode.DordarioMenu_WorldTimeTop, out aPartAndView ))
             {
                 ChangeAlternativeImage( aPartAndView, aCity.CityTimeInfo.Dst );
             }
@@ -826,7 +826,7 @@ namespace ObvaLix
             {
                 // WorldTimeTop is skipped because its mark follows the world city, not the home
                 // city.
-                if (aKV.Key!=WatchMode.CasioMenu_WorldTimeTop)
+                if (aKV.Key!=WatchMode.DordarioMenu_WorldTimeTop)
                 {
                     ChangeAlternativeImage( aKV.Value, aDst );
                 }
@@ -851,10 +851,10 @@ namespace ObvaLix
         }
 
         // カシオメニューの表示モード切替
-        override internal void ChangeCasioMenuMode( WatchMode aWatchMode )
+        override internal void ChangeDordarioMenuMode( WatchMode aWatchMode )
         {
             // Ignored unless this view was built for CasioMenu.
-            if (mCurrentWatchMode!=WatchMode.CasioMenu)
+            if (mCurrentWatchMode!=WatchMode.DordarioMenu)
             {
                 return;
             }
@@ -879,7 +879,7 @@ namespace ObvaLix
         }
 
         // カシオメニューの表示モードをフェード
-        override internal void FadeCasioMenuMode( WatchMode aWatchMode, double aProgress )
+        override internal void FadeDordarioMenuMode( WatchMode aWatchMode, double aProgress )
         {
             // Rotation is copied first so the incoming mode's own hand images start at the angles
             // the outgoing hands show.
@@ -900,7 +900,7 @@ namespace ObvaLix
                 List<PartAndView> aPartAndViewsFrom;
                 // Nothing fades out while the display mode is still the CasioMenu base, whose
                 // parts were created without mode registration.
-                if (aDisplayModeFrom!=WatchMode.CasioMenu && mModeChangeListMap.TryGetValue( aDisplayModeFrom, out aPartAndViewsFrom ))
+                if (aDisplayModeFrom!=WatchMode.DordarioMenu && mModeChangeListMap.TryGetValue( aDisplayModeFrom, out aPartAndViewsFrom ))
                 {
                     for (int aIndex=0; aIndex<aPartAndViewsFrom.Count; aIndex++)
                     {
@@ -969,7 +969,7 @@ namespace ObvaLix
             Log.Debug( "", "WatchViewQXSD9.ChangeAdjustHandMode({0})", aWatchMode );
 
             mCurrentWatchDisplayMode = aWatchMode;
-            Dictionary<HandType, CasioImage> aHandMap = GetHandMap( mCurrentWatchDisplayMode );
+            Dictionary<HandType, DordarioImage> aHandMap = GetHandMap( mCurrentWatchDisplayMode );
             // Hands are positioned from a HandAngles built for HomeTime, not from the clock.
             HandAngles aHandAngles = new HandAngles( HandAngles.HWType.HomeTime );
             AdjustHandAnglesHomeTime( aHandMap, aHandAngles );
@@ -1000,35 +1000,35 @@ namespace ObvaLix
         }
         
         // モード依存の時計表示を初期化
-        override protected void InitWatch_forCasioMenu()
+        override protected void InitWatch_forDordarioMenu()
         {
             // カシオメニュー遷移変化用辞書
             mModeChangeListMap = new Dictionary<WatchMode, List<PartAndView>>();
             
             //------------------------------------
             // ベースレイヤー
-            CreateParts( WatchMode.CasioMenu, mFace_MojibanLayer );
+            CreateParts( WatchMode.DordarioMenu, mFace_MojibanLayer );
 
             //------------------------------------
             // アナログ部
-            CreatePartsAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Preconnect, mFace_TokijiLayer );
-            CreatePartsAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Postconnect, mFace_TokijiLayer );
-            CreatePartsAndSetModChgLst( WatchMode.CasioMenu_MissionStamp, mFace_TokijiLayer );
-            CreatePartsAndSetModChgLst( WatchMode.CasioMenu_WorldTimeTop, mFace_TokijiLayer );
-            CreatePartsAndSetModChgLst( WatchMode.CasioMenu_Utility, mFace_TokijiLayer );
+            CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_TokijiLayer );
+            CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_TokijiLayer );
+            CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_MissionStamp, mFace_TokijiLayer );
+            CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_WorldTimeTop, mFace_TokijiLayer );
+            CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_Utility, mFace_TokijiLayer );
             
             //------------------------------------
             // デジタル部
             {
                 // mFace_LCD_Base has an entry only for WorldTimeTop.
-                CreatePartsAndSetModChgLst( WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Base );
+                CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Base );
                 // Each call builds fresh views for one mode and, as a side effect, fills that
                 // mode's digit array and DST entry.
-                CreatePartsFromListAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Digital );
-                CreatePartsFromListAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Digital );
-                CreatePartsFromListAndSetModChgLst( WatchMode.CasioMenu_MissionStamp, mFace_LCD_Digital );
-                CreatePartsFromListAndSetModChgLst( WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Digital );
-                CreatePartsFromListAndSetModChgLst( WatchMode.CasioMenu_Utility, mFace_LCD_Digital );
+                CreatePartsFromListAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Digital );
+                CreatePartsFromListAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Digital );
+                CreatePartsFromListAndSetModChgLst( WatchMode.DordarioMenu_MissionStamp, mFace_LCD_Digital );
+                CreatePartsFromListAndSetModChgLst( WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Digital );
+                CreatePartsFromListAndSetModChgLst( WatchMode.DordarioMenu_Utility, mFace_LCD_Digital );
             }
             
             //------------------------------------
@@ -1036,55 +1036,55 @@ namespace ObvaLix
             {
                 // Every menu mode gets its own hour, minute and second images, which is why fades
                 // copy rotation between them.
-                CasioImage aHandHour12_gp_pre = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12 );
-                CasioImage aHandHour12_gp_post = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12 );
-                CasioImage aHandHour12_ms = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeHour12 );
-                CasioImage aHandHour12_wt = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12 );
-                CasioImage aHandHour12_u = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12 );
+                DordarioImage aHandHour12_gp_pre = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12 );
+                DordarioImage aHandHour12_gp_post = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12 );
+                DordarioImage aHandHour12_ms = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeHour12 );
+                DordarioImage aHandHour12_wt = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12 );
+                DordarioImage aHandHour12_u = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12 );
 
-                CasioImage aHandMin_gp_pre = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute );
-                CasioImage aHandMin_gp_post = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute );
-                CasioImage aHandMin_ms = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeMinute );
-                CasioImage aHandMin_wt = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute );
-                CasioImage aHandMin_u = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute );
+                DordarioImage aHandMin_gp_pre = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute );
+                DordarioImage aHandMin_gp_post = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute );
+                DordarioImage aHandMin_ms = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeMinute );
+                DordarioImage aHandMin_wt = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute );
+                DordarioImage aHandMin_u = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute );
 
-                CasioImage aHandSec_gp_pre = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond );
-                CasioImage aHandSec_gp_post = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond );
-                CasioImage aHandSec_ms = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeSecond );
-                CasioImage aHandSec_wt = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond );
-                CasioImage aHandSec_u = CreatePartsAndSetModChgLst( WatchMode.CasioMenu_Utility, mHand_HomeTimeSecond );
+                DordarioImage aHandSec_gp_pre = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond );
+                DordarioImage aHandSec_gp_post = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond );
+                DordarioImage aHandSec_ms = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeSecond );
+                DordarioImage aHandSec_wt = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond );
+                DordarioImage aHandSec_u = CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_Utility, mHand_HomeTimeSecond );
 
-                Dictionary<HandType, CasioImage> aHandsMap_gp_pre = new Dictionary<HandType, CasioImage>(){ { HandType.HomeTimeHour12, aHandHour12_gp_pre }, { HandType.HomeTimeMinute, aHandMin_gp_pre }, { HandType.HomeTimeSecond, aHandSec_gp_pre } };
+                Dictionary<HandType, DordarioImage> aHandsMap_gp_pre = new Dictionary<HandType, DordarioImage>(){ { HandType.HomeTimeHour12, aHandHour12_gp_pre }, { HandType.HomeTimeMinute, aHandMin_gp_pre }, { HandType.HomeTimeSecond, aHandSec_gp_pre } };
                 // Dictionary.Add, so each mode can be registered only once per view.
-                mModeChangeHandSetMap.Add( WatchMode.CasioMenu_GuideTop_Preconnect, aHandsMap_gp_pre );
+                mModeChangeHandSetMap.Add( WatchMode.DordarioMenu_GuideTop_Preconnect, aHandsMap_gp_pre );
                 
-                Dictionary<HandType, CasioImage> aHandsMap_gp_post = new Dictionary<HandType, CasioImage>(){ { HandType.HomeTimeHour12, aHandHour12_gp_post }, { HandType.HomeTimeMinute, aHandMin_gp_post }, { HandType.HomeTimeSecond, aHandSec_gp_post } };
-                mModeChangeHandSetMap.Add( WatchMode.CasioMenu_GuideTop_Postconnect, aHandsMap_gp_post );
+                Dictionary<HandType, DordarioImage> aHandsMap_gp_post = new Dictionary<HandType, DordarioImage>(){ { HandType.HomeTimeHour12, aHandHour12_gp_post }, { HandType.HomeTimeMinute, aHandMin_gp_post }, { HandType.HomeTimeSecond, aHandSec_gp_post } };
+                mModeChangeHandSetMap.Add( WatchMode.DordarioMenu_GuideTop_Postconnect, aHandsMap_gp_post );
                 
-                Dictionary<HandType, CasioImage> aHandsMap_wt = new Dictionary<HandType, CasioImage>(){ { HandType.HomeTimeHour12, aHandHour12_wt }, { HandType.HomeTimeMinute, aHandMin_wt }, { HandType.HomeTimeSecond, aHandSec_wt } };
-                mModeChangeHandSetMap.Add( WatchMode.CasioMenu_WorldTimeTop, aHandsMap_wt );
+                Dictionary<HandType, DordarioImage> aHandsMap_wt = new Dictionary<HandType, DordarioImage>(){ { HandType.HomeTimeHour12, aHandHour12_wt }, { HandType.HomeTimeMinute, aHandMin_wt }, { HandType.HomeTimeSecond, aHandSec_wt } };
+                mModeChangeHandSetMap.Add( WatchMode.DordarioMenu_WorldTimeTop, aHandsMap_wt );
                 
-                Dictionary<HandType, CasioImage> aHandsMap_ms = new Dictionary<HandType, CasioImage>(){ { HandType.HomeTimeHour12, aHandHour12_ms }, { HandType.HomeTimeMinute, aHandMin_ms }, { HandType.HomeTimeSecond, aHandSec_ms } };
-                mModeChangeHandSetMap.Add( WatchMode.CasioMenu_MissionStamp, aHandsMap_ms );
+                Dictionary<HandType, DordarioImage> aHandsMap_ms = new Dictionary<HandType, DordarioImage>(){ { HandType.HomeTimeHour12, aHandHour12_ms }, { HandType.HomeTimeMinute, aHandMin_ms }, { HandType.HomeTimeSecond, aHandSec_ms } };
+                mModeChangeHandSetMap.Add( WatchMode.DordarioMenu_MissionStamp, aHandsMap_ms );
 
-                Dictionary<HandType, CasioImage> aHandsMap_u = new Dictionary<HandType, CasioImage>(){ { HandType.HomeTimeHour12, aHandHour12_u }, { HandType.HomeTimeMinute, aHandMin_u }, { HandType.HomeTimeSecond, aHandSec_u } };
-                mModeChangeHandSetMap.Add( WatchMode.CasioMenu_Utility, aHandsMap_u );
+                Dictionary<HandType, DordarioImage> aHandsMap_u = new Dictionary<HandType, DordarioImage>(){ { HandType.HomeTimeHour12, aHandHour12_u }, { HandType.HomeTimeMinute, aHandMin_u }, { HandType.HomeTimeSecond, aHandSec_u } };
+                mModeChangeHandSetMap.Add( WatchMode.DordarioMenu_Utility, aHandsMap_u );
             }
 
             //------------------------------------
             // 背景エフェクト
-            CreatePartsAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Preconnect, mFace_EffectLayer );
-            CreatePartsAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Postconnect, mFace_EffectLayer );
-            CreatePartsAndSetModChgLst( WatchMode.CasioMenu_MissionStamp, mFace_EffectLayer );
-            CreatePartsAndSetModChgLst( WatchMode.CasioMenu_WorldTimeTop, mFace_EffectLayer );
-            CreatePartsAndSetModChgLst( WatchMode.CasioMenu_Utility, mFace_EffectLayer );
+            CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_EffectLayer );
+            CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_EffectLayer );
+            CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_MissionStamp, mFace_EffectLayer );
+            CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_WorldTimeTop, mFace_EffectLayer );
+            CreatePartsAndSetModChgLst( WatchMode.DordarioMenu_Utility, mFace_EffectLayer );
 
             // ボディボタン設定
-            CreatePartsFromListAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Preconnect, mBody_Buttons );
-            CreatePartsFromListAndSetModChgLst( WatchMode.CasioMenu_GuideTop_Postconnect, mBody_Buttons );
-            CreatePartsFromListAndSetModChgLst( WatchMode.CasioMenu_MissionStamp, mBody_Buttons );
-            CreatePartsFromListAndSetModChgLst( WatchMode.CasioMenu_WorldTimeTop, mBody_Buttons );
-            CreatePartsFromListAndSetModChgLst( WatchMode.CasioMenu_Utility, mBody_Buttons );
+            CreatePartsFromListAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Preconnect, mBody_Buttons );
+            CreatePartsFromListAndSetModChgLst( WatchMode.DordarioMenu_GuideTop_Postconnect, mBody_Buttons );
+            CreatePartsFromListAndSetModChgLst( WatchMode.DordarioMenu_MissionStamp, mBody_Buttons );
+            CreatePartsFromListAndSetModChgLst( WatchMode.DordarioMenu_WorldTimeTop, mBody_Buttons );
+            CreatePartsFromListAndSetModChgLst( WatchMode.DordarioMenu_Utility, mBody_Buttons );
 
             // DSTマップを初期化（非表示状態）
             ChangeAlternativeImage( mDSTImageMap, false );
@@ -1109,25 +1109,25 @@ namespace ObvaLix
             
             //------------------------------------
             // 時針分針秒針
-            CasioImage aHandHour12_sel = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Select, mHand_HomeTimeHour12 );
-            CasioImage aHandHour12_hd12 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12 );
-            CasioImage aHandHour12_hd3 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12 );
+            DordarioImage aHandHour12_sel = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Select, mHand_HomeTimeHour12 );
+            DordarioImage aHandHour12_hd12 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12 );
+            DordarioImage aHandHour12_hd3 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12 );
         
-            CasioImage aHandMin_sel = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Select, mHand_HomeTimeMinute );
-            CasioImage aHandMin_hd12 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute );
-            CasioImage aHandMin_hd3 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute );
+            DordarioImage aHandMin_sel = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Select, mHand_HomeTimeMinute );
+            DordarioImage aHandMin_hd12 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute );
+            DordarioImage aHandMin_hd3 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute );
 
-            CasioImage aHandSec_sel = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Select, mHand_HomeTimeSecond );
-            CasioImage aHandSec_hd12 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond );
-            CasioImage aHandSec_hd3 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond );
+            DordarioImage aHandSec_sel = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Select, mHand_HomeTimeSecond );
+            DordarioImage aHandSec_hd12 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond );
+            DordarioImage aHandSec_hd3 = CreatePartsAndSetModChgLst( WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond );
 
-            Dictionary<HandType, CasioImage> aHandsMap_sel = new Dictionary<HandType, CasioImage>(){ { HandType.HomeTimeHour12, aHandHour12_sel }, { HandType.HomeTimeMinute, aHandMin_sel }, { HandType.HomeTimeSecond, aHandSec_sel } };
+            Dictionary<HandType, DordarioImage> aHandsMap_sel = new Dictionary<HandType, DordarioImage>(){ { HandType.HomeTimeHour12, aHandHour12_sel }, { HandType.HomeTimeMinute, aHandMin_sel }, { HandType.HomeTimeSecond, aHandSec_sel } };
             mModeChangeHandSetMap.Add( WatchMode.AdjustHand_Select, aHandsMap_sel );
             
-            Dictionary<HandType, CasioImage> aHandsMap_hd12 = new Dictionary<HandType, CasioImage>(){ { HandType.HomeTimeHour12, aHandHour12_hd12 }, { HandType.HomeTimeMinute, aHandMin_hd12 }, { HandType.HomeTimeSecond, aHandSec_hd12 } };
+            Dictionary<HandType, DordarioImage> aHandsMap_hd12 = new Dictionary<HandType, DordarioImage>(){ { HandType.HomeTimeHour12, aHandHour12_hd12 }, { HandType.HomeTimeMinute, aHandMin_hd12 }, { HandType.HomeTimeSecond, aHandSec_hd12 } };
             mModeChangeHandSetMap.Add( WatchMode.AdjustHand_Execute_Hand1_2, aHandsMap_hd12 );
             
-            Dictionary<HandType, CasioImage> aHandsMap_hd3 = new Dictionary<HandType, CasioImage>(){ { HandType.HomeTimeHour12, aHandHour12_hd3 }, { HandType.HomeTimeMinute, aHandMin_hd3 }, { HandType.HomeTimeSecond, aHandSec_hd3 } };
+            Dictionary<HandType, DordarioImage> aHandsMap_hd3 = new Dictionary<HandType, DordarioImage>(){ { HandType.HomeTimeHour12, aHandHour12_hd3 }, { HandType.HomeTimeMinute, aHandMin_hd3 }, { HandType.HomeTimeSecond, aHandSec_hd3 } };
             mModeChangeHandSetMap.Add( WatchMode.AdjustHand_Execute_Hand3, aHandsMap_hd3 );
         }
 
@@ -1147,14 +1147,14 @@ namespace ObvaLix
             
             // デジタル部
             CreatePartsFromList( WatchMode.BtOnGuidance, mFace_LCD_Digital );
-            CasioImage aHandHour12_gp_pre = CreateParts( WatchMode.BtOnGuidance, mHand_HomeTimeHour12 );
-            CasioImage aHandMin_gp_pre = CreateParts( WatchMode.BtOnGuidance, mHand_HomeTimeMinute );
-            CasioImage aHandSec_gp_pre = CreateParts( WatchMode.BtOnGuidance, mHand_HomeTimeSecond );
+            DordarioImage aHandHour12_gp_pre = CreateParts( WatchMode.BtOnGuidance, mHand_HomeTimeHour12 );
+            DordarioImage aHandMin_gp_pre = CreateParts( WatchMode.BtOnGuidance, mHand_HomeTimeMinute );
+            DordarioImage aHandSec_gp_pre = CreateParts( WatchMode.BtOnGuidance, mHand_HomeTimeSecond );
 
             // 背景エフェクト
             CreateParts( WatchMode.BtOnGuidance, mFace_EffectLayer );
 
-            Dictionary<HandType, CasioImage> aHandsMap_gp_pre = new Dictionary<HandType, CasioImage>(){ { HandType.HomeTimeHour12, aHandHour12_gp_pre }, { HandType.HomeTimeMinute, aHandMin_gp_pre }, { HandType.HomeTimeSecond, aHandSec_gp_pre } };
+            Dictionary<HandType, DordarioImage> aHandsMap_gp_pre = new Dictionary<HandType, DordarioImage>(){ { HandType.HomeTimeHour12, aHandHour12_gp_pre }, { HandType.HomeTimeMinute, aHandMin_gp_pre }, { HandType.HomeTimeSecond, aHandSec_gp_pre } };
             mModeChangeHandSetMap.Add( WatchMode.BtOnGuidance, aHandsMap_gp_pre );
             
             // Makes the first Update draw every digit of this mode.
@@ -1165,7 +1165,7 @@ namespace ObvaLix
         private void AdJustHandsHomeTime( WatchMode aWatchMode, DateTime aDateTime )
         {
             // A mode without a hand map leaves the hands as they are.
-            Dictionary<HandType, CasioImage> aHandMap = GetHandMap( aWatchMode );
+            Dictionary<HandType, DordarioImage> aHandMap = GetHandMap( aWatchMode );
             if (aHandMap != null)
             {
                 HandAngles aHandAngles = new HandAngles( aDateTime );
@@ -1234,8 +1234,8 @@ namespace ObvaLix
             // Each menu mode owns separate hand images. Without this copy, the incoming hands
             // would show their last angle until the next Update. A mode without a hand map makes
             // this a no-op.
-            Dictionary<HandType, CasioImage> aHandMapFrom = GetHandMap( aModeFrom );
-            Dictionary<HandType, CasioImage> aHandMapTo = GetHandMap( aModeTo );
+            Dictionary<HandType, DordarioImage> aHandMapFrom = GetHandMap( aModeFrom );
+            Dictionary<HandType, DordarioImage> aHandMapTo = GetHandMap( aModeTo );
             if (aHandMapFrom==null || aHandMapTo==null)
             {
                 return;
@@ -1244,8 +1244,8 @@ namespace ObvaLix
             // 針の角度情報を取得
             foreach (HandType aHandType in mHandTypes4Copy)
             {
-                CasioImage aHandFrom = aHandMapFrom.GetValueOrDefault( aHandType );
-                CasioImage aHandTo = aHandMapTo.GetValueOrDefault( aHandType );
+                DordarioImage aHandFrom = aHandMapFrom.GetValueOrDefault( aHandType );
+                DordarioImage aHandTo = aHandMapTo.GetValueOrDefault( aHandType );
                 // Skips a pair that is one and the same image.
                 if (aHandFrom!=null && aHandTo!=null && (!aHandFrom.Equals( aHandTo )))
                 {
@@ -1286,7 +1286,7 @@ namespace ObvaLix
             int[] aPartIndexes = new int[12];
             switch (aWatchMode)
             {
-            case WatchMode.CasioMenu_WorldTimeTop : // ワールドタイム表示
+            case WatchMode.DordarioMenu_WorldTimeTop : // ワールドタイム表示
                 string aWorldTime = null;
                 if (Is24HourClock)
                 {
@@ -1461,7 +1461,7 @@ namespace ObvaLix
                     // again.
                     if (mPartsResources.TryGetValue( aPartsId, out aImageName ))
                     {
-                        CasioImage aImage = aPart.View as CasioImage;
+                        DordarioImage aImage = aPart.View as DordarioImage;
                         if (aImage!=null)
                         {
                             aImage.Source = aImageName;
@@ -1474,9 +1474,9 @@ namespace ObvaLix
 
         //★★画像生成
         // モード依存しないパーツ構成
-        override protected CasioImage CreateParts( WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap )
+        override protected DordarioImage CreateParts( WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap )
         {
-            CasioImage aImage = null;
+            DordarioImage aImage = null;
             // When there is no part for the mode, no image is created and null is returned.
             WPartsQXSD9 aPart = GetParts( aWatchMode, aPartMap ) as WPartsQXSD9;
             if (aPart!=null)
@@ -1501,7 +1501,7 @@ namespace ObvaLix
                     WPartsQXSD9 aPart = aPartList[aIndex] as WPartsQXSD9;
                     if (aPart!=null)
                     {
-                        CasioImage aImage = CreatePartsImage( aPart );
+                        DordarioImage aImage = CreatePartsImage( aPart );
                         AddChildrenRelativeWatchBody( aPart, aImage );
                         AppendModeChangeDigitList( aWatchMode, aPart, aImage );
                     }
@@ -1510,9 +1510,9 @@ namespace ObvaLix
         }
 
         // モード依存のパーツ構成
-        override protected CasioImage CreatePartsAndSetModChgLst( WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap )
+        override protected DordarioImage CreatePartsAndSetModChgLst( WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap )
         {
-            CasioImage aImage = null;
+            DordarioImage aImage = null;
             WPartsQXSD9 aPart = GetParts( aWatchMode, aPartMap ) as WPartsQXSD9;
             if (aPart!=null)
             {
@@ -1536,7 +1536,7 @@ namespace ObvaLix
                     WPartsQXSD9 aPart = aPartList[aIndex] as WPartsQXSD9;
                     if (aPart!=null)
                     {
-                        CasioImage aImage = CreatePartsImage( aPart );
+                        DordarioImage aImage = CreatePartsImage( aPart );
                         AddChildrenRelativeWatchBody( aPart, aImage );
                         AppendModeChangeImageList( aWatchMode, aPart, aImage );
                         AppendModeChangeDigitList( aWatchMode, aPart, aImage );
@@ -1561,7 +1561,7 @@ namespace ObvaLix
         }
 
         // モード遷移管理にデジタル桁パーツを追加
-        private void AppendModeChangeDigitList( WatchMode aWatchMode, WPartsQXSD9 aPart, CasioImage aImage )
+        private void AppendModeChangeDigitList( WatchMode aWatchMode, WPartsQXSD9 aPart, DordarioImage aImage )
         {
             // DST parts go only to mDSTImageMap. Add throws if a mode gets a second one.
             if (aPart.IsDSTPart)
@@ -1602,16 +1602,16 @@ namespace ObvaLix
             switch (aWatchMode)
             {
             //--- カシオメニュー
-            case WatchMode.CasioMenu :
+            case WatchMode.DordarioMenu :
                 //------時刻目盛
-                mFace_TokijiLayer.Add( WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_White );
-                mFace_TokijiLayer.Add( WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_White );
-                mFace_TokijiLayer.Add( WatchMode.CasioMenu_MissionStamp, mParts_Face_Tokiji_White );
-                mFace_TokijiLayer.Add( WatchMode.CasioMenu_WorldTimeTop, mParts_Face_Tokiji_White );
+                mFace_TokijiLayer.Add( WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_White );
+                mFace_TokijiLayer.Add( WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_White );
+                mFace_TokijiLayer.Add( WatchMode.DordarioMenu_MissionStamp, mParts_Face_Tokiji_White );
+                mFace_TokijiLayer.Add( WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_Tokiji_White );
 
                 //------LCD
                 //赤
-                mFace_LCD_Base.Add( WatchMode.CasioMenu_WorldTimeTop, mParts_Face_LCD_Red );
+                mFace_LCD_Base.Add( WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_LCD_Red );
 
                 // WorldTimeTop gets its own red list: DST, AM/PM and six time digits, with no date
                 // or weekday.
@@ -1619,31 +1619,31 @@ namespace ObvaLix
                     mParts_Face_DST_Red, mParts_Face_TimeP_Red, mParts_Face_TimeH1_Red, mParts_Face_TimeH0_Red,
                     mParts_Face_TimeColon_Red, mParts_Face_TimeM1_Red, mParts_Face_TimeM0_Red, mParts_Face_TimeS1_Red, mParts_Face_TimeS0_Red
                 };
-                mFace_LCD_Digital.Add( WatchMode.CasioMenu_WorldTimeTop, aDigList1 );
+                mFace_LCD_Digital.Add( WatchMode.DordarioMenu_WorldTimeTop, aDigList1 );
 
                 //★Ｈ.T.針設定
-                mHand_HomeTimeHour12.Add( WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White );
-                mHand_HomeTimeHour12.Add( WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White );
-                mHand_HomeTimeHour12.Add( WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White );
-                mHand_HomeTimeHour12.Add( WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White );
+                mHand_HomeTimeHour12.Add( WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White );
+                mHand_HomeTimeHour12.Add( WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White );
+                mHand_HomeTimeHour12.Add( WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White );
+                mHand_HomeTimeHour12.Add( WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White );
 
-                mHand_HomeTimeMinute.Add( WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White );
-                mHand_HomeTimeMinute.Add( WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White );
-                mHand_HomeTimeMinute.Add( WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White );
-                mHand_HomeTimeMinute.Add( WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White );
+                mHand_HomeTimeMinute.Add( WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White );
+                mHand_HomeTimeMinute.Add( WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White );
+                mHand_HomeTimeMinute.Add( WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White );
+                mHand_HomeTimeMinute.Add( WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White );
 
-                mHand_HomeTimeSecond.Add( WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White );
-                mHand_HomeTimeSecond.Add( WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White );
-                mHand_HomeTimeSecond.Add( WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White );
-                mHand_HomeTimeSecond.Add( WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White );
+                mHand_HomeTimeSecond.Add( WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White );
+                mHand_HomeTimeSecond.Add( WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White );
+                mHand_HomeTimeSecond.Add( WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White );
+                mHand_HomeTimeSecond.Add( WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White );
 
                 //★背景エフェクト設定
                 // 赤文字(Ｒ)
-                mFace_EffectLayer.Add( WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Face_GuideR_Red );
+                mFace_EffectLayer.Add( WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Face_GuideR_Red );
 
                 //★ボディボタン設定
                 // 左下ボタン
-                mBody_Buttons.Add( WatchMode.CasioMenu_MissionStamp, new List<wParts>(){mParts_Body_Button3} );
+                mBody_Buttons.Add( WatchMode.DordarioMenu_MissionStamp, new List<wParts>(){mParts_Body_Button3} );
                 break;
 
             //--- Bluetooth接続案内画面

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 
 namespace ObvaLix
@@ -289,15 +289,15 @@ namespace ObvaLix
             // For the sub-modes listed here, only the resource table is filled. No views or maps
             // are created and mCurrentWatchMode is not set.
             switch (aWatchMode) {
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_MissionStamp:
-                case WatchMode.CasioMenu_ActivityTop:
-                case WatchMode.CasioMenu_StatusTop:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_TimeAndPlace:
-                case WatchMode.CasioMenu_CountdownAlarm:
-                case WatchMode.CasioMenu_Utility:
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_MissionStamp:
+                case WatchMode.DordarioMenu_ActivityTop:
+                case WatchMode.DordarioMenu_StatusTop:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchMode.DordarioMenu_Utility:
                 case WatchMode.AdjustHand_Select:
                 case WatchMode.AdjustHand_Execute_Hand1:
                 case WatchMode.AdjustHand_Execute_Hand1_2:
@@ -321,7 +321,7 @@ namespace ObvaLix
                 default:
                     mCurrentWatchMode = aWatchMode;
                     // Created before InitWatchParts and the Init methods, which add to these maps.
-                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
                     mModeChangeDigitArrayMap = new Dictionary<WatchMode, PartAndView[]>();
                     mDSTImageMap = new Dictionary<WatchMode, PartAndView>();
 
@@ -329,17 +329,17 @@ namespace ObvaLix
                     InitWatchParts(mCurrentWatchMode);
 
                     switch (mCurrentWatchMode) {
-                        case WatchMode.CasioMenu:
+                        case WatchMode.DordarioMenu:
                                 // 時計本体初期化
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
 
                             CreateParts_simple(mParts_Face_BaseLayer);
-                            InitWatch_forCasioMenu();
+                            InitWatch_forDordarioMenu();
                             break;
                         case WatchMode.AdjustHand:
                                 // 時計本体初期化
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
 
                             CreateParts_simple(mParts_Face_BaseLayer);
@@ -347,7 +347,7 @@ namespace ObvaLix
                             break;
                         case WatchMode.GuideCategory:
                                 // 時計本体初期化
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
 
                             CreateParts_simple(mParts_Face_BaseLayer);
@@ -355,7 +355,7 @@ namespace ObvaLix
                             break;
                         case WatchMode.BtOnGuidance:
                                 // 時計本体初期化
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
 
                             CreateParts_simple(mParts_Face_BaseLayer);
@@ -363,7 +363,7 @@ namespace ObvaLix
                             break;
                         default:
                                 // 時計本体初期化
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
 
                             CreateParts_simple(mParts_Face_BaseLayer);
@@ -420,7 +420,7 @@ namespace ObvaLix
                     ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Second, lSecondVal);
                     break;
                 default:
-                    Dictionary<HandType, CasioImage> lMap = GetHandMap(mCurrentWatchDisplayMode);
+                    Dictionary<HandType, DordarioImage> lMap = GetHandMap(mCurrentWatchDisplayMode);
                     if (lMap != null) {
                         ChangeImageAngle(lMap, aHandType, aValue);
                     }
@@ -435,7 +435,7 @@ namespace ObvaLix
             }
             Log.Debug("", "WatchViewQXSH5.AdjustWorldCity() : Dst={0}", aCity.CityTimeInfo.Dst);
             PartAndView lImage;
-            if (mDSTImageMap.TryGetValue(WatchMode.CasioMenu_WorldTimeTop, out lImage)) {
+            if (mDSTImageMap.TryGetValue(WatchMode.DordarioMenu_WorldTimeTop, out lImage)) {
                 ChangeAlternativeImage(lImage, aCity.CityTimeInfo.Dst);
             }
         }
@@ -449,7 +449,7 @@ namespace ObvaLix
             bool lDst = aCity.CityTimeInfo.Dst;
 
             foreach (KeyValuePair<WatchMode, PartAndView> lPair in mDSTImageMap) {
-                if (lPair.Key != WatchMode.CasioMenu_WorldTimeTop) {
+                if (lPair.Key != WatchMode.DordarioMenu_WorldTimeTop) {
                     ChangeAlternativeImage(lPair.Value, lDst);
                 }
             }
@@ -461,8 +461,8 @@ namespace ObvaLix
             // except CasioMenu_WorldTimeTop. There the hand keeps the 282 degrees set in
             // InitWatch_forCasioMenu.
             foreach (WatchMode lWatchMode in mModeChangeHandSetMap.Keys) {
-                if (lWatchMode != WatchMode.CasioMenu_WorldTimeTop) {
-                    Dictionary<HandType, CasioImage> lMap = GetHandMap(lWatchMode);
+                if (lWatchMode != WatchMode.DordarioMenu_WorldTimeTop) {
+                    Dictionary<HandType, DordarioImage> lMap = GetHandMap(lWatchMode);
                     if (lMap != null) {
                         ChangeImageAngle(lMap, HandType.Battery, mBatteryAngles.GetValueOrDefault(aBatteryLevel));
                     }
@@ -506,12 +506,12 @@ namespace ObvaLix
             ChangeDigitArrayImage(aWatchMode, mHomeCityDateTime, mWorldCityDateTime);
         }
 
-        #region CasioMenu
+        #region DordarioMenu
 
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
             // Only an instance built for CasioMenu holds the views of the CasioMenu sub-modes.
-            if (mCurrentWatchMode != WatchMode.CasioMenu) {
+            if (mCurrentWatchMode != WatchMode.DordarioMenu) {
                 return;     // aWatchMode:CasioMenu_MissionStampとかはこないはず
             }
             Log.Debug("", "WatchViewQXSH5.ChangeCasioMenuMode({0})", aWatchMode);
@@ -533,7 +533,7 @@ namespace ObvaLix
             InitDigitArrayIndex(aWatchMode);
         }
 
-        internal override void FadeCasioMenuMode(WatchMode aWatchMode, double aProgress)
+        internal override void FadeDordarioMenuMode(WatchMode aWatchMode, double aProgress)
         {
             // Angles are copied first so the hands of both modes line up while the views
             // cross-fade.
@@ -598,12 +598,12 @@ namespace ObvaLix
         /// Peak opacity per mode during a fade. Only these six modes have an entry.
         /// </summary>
         private static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double> {
-            {WatchMode.CasioMenu_GuideTop_Preconnect, 1.0},
-            {WatchMode.CasioMenu_GuideTop_Postconnect, 1.0},
-            {WatchMode.CasioMenu_MissionStamp, 1.0},
-            {WatchMode.CasioMenu_WorldTimeTop, 1.0},
-            {WatchMode.CasioMenu_CountdownAlarm, 1.0},
-            {WatchMode.CasioMenu_Utility, 1.0}
+            {WatchMode.DordarioMenu_GuideTop_Preconnect, 1.0},
+            {WatchMode.DordarioMenu_GuideTop_Postconnect, 1.0},
+            {WatchMode.DordarioMenu_MissionStamp, 1.0},
+            {WatchMode.DordarioMenu_WorldTimeTop, 1.0},
+            {WatchMode.DordarioMenu_CountdownAlarm, 1.0},
+            {WatchMode.DordarioMenu_Utility, 1.0}
         };
 
         #endregion
@@ -618,7 +618,7 @@ namespace ObvaLix
             Log.Debug("", "WatchViewQXSH5.ChangeAdjustHandMode({0})", aWatchMode);
 
             mCurrentWatchDisplayMode = aWatchMode;
-            Dictionary<HandType, CasioImage> lMap = GetHandMap(mCurrentWatchDisplayMode);
+            Dictionary<HandType, DordarioImage> lMap = GetHandMap(mCurrentWatchDisplayMode);
             // Hour, minute and second hands take the angles of a HandAngles built from
             // HWType.HomeTime, not from the stored home time.
             WatchView.HandAngles lAngles = new WatchView.HandAngles(WatchView.HandAngles.HWType.HomeTime);
@@ -678,7 +678,7 @@ namespace ObvaLix
         /// Module時刻、ホーム都市時刻、ワールド都市時刻の管理変数を初期化
         /// </summary>
 
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
             // Must exist before the first CreatePartsAndSetModChgLst call, which appends to it.
             mModeChangeListMap = new Dictionary<WatchMode, List<PartAndView>>();
@@ -686,104 +686,104 @@ namespace ObvaLix
             // The dial and function base are shared by all CasioMenu sub-modes. Being made with
             // CreateParts, they are not in the mode lists and stay out of fades and visibility
             // switching.
-            CreateParts(WatchMode.CasioMenu, mFace_MojibanLayer);
-            CreateParts(WatchMode.CasioMenu, mFace_FuncBaseLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_MojibanLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_FuncBaseLayer);
 
             // Watch Modeによって分けるもの
-            CasioImage lCasioMenuBaseHand1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_Function1);
-            CasioImage lGuideTopPostconnected = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_Function1);
-            CasioImage lMissionStampBaseHand1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_Function1);
-            CasioImage lWorldTimeHand1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_Function1);
-            CasioImage lMyPlaceHand1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_CountdownAlarm, mHand_Function1);
-            CasioImage lOtherHand1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_Function1);
+            DordarioImage lDordarioMenuBaseHand1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_Function1);
+            DordarioImage lGuideTopPostconnected = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_Function1);
+            DordarioImage lMissionStampBaseHand1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_Function1);
+            DordarioImage lWorldTimeHand1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_Function1);
+            DordarioImage lMyPlaceHand1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_CountdownAlarm, mHand_Function1);
+            DordarioImage lOtherHand1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_Function1);
 
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_CountdownAlarm, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_CountdownAlarm, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Base);
 
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_CountdownAlarm, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_CountdownAlarm, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Digital);
 
             // The effect layer has an entry only for the pre-connect guide screen.
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_EffectLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_CountdownAlarm, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_TokijiLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_CountdownAlarm, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_TokijiLayer);
 
-            CasioImage lCasioMenuBaseHand23 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
-            CasioImage lGuideTopPostconnectHand23 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
-            CasioImage lMissionStampBaseHand23 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeHour12);
-            CasioImage lWorldTimeHand23 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-            CasioImage lMyPlaceHand234 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_CountdownAlarm, mHand_HomeTimeHour12);
-            CasioImage lOtherHand234 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12);
+            DordarioImage lDordarioMenuBaseHand23 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
+            DordarioImage lGuideTopPostconnectHand23 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
+            DordarioImage lMissionStampBaseHand23 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeHour12);
+            DordarioImage lWorldTimeHand23 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+            DordarioImage lMyPlaceHand234 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_CountdownAlarm, mHand_HomeTimeHour12);
+            DordarioImage lOtherHand234 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12);
 
-            CasioImage lCasioMenuBaseHand34 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
-            CasioImage lGuideTopPostconnectHand34 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
-            CasioImage lMissionStampBaseHand34 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeMinute);
-            CasioImage lWorldTimeHand34 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-            CasioImage lMyPlaceHand243 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_CountdownAlarm, mHand_HomeTimeMinute);
-            CasioImage lOtherHand24 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute);
+            DordarioImage lDordarioMenuBaseHand34 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
+            DordarioImage lGuideTopPostconnectHand34 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
+            DordarioImage lMissionStampBaseHand34 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeMinute);
+            DordarioImage lWorldTimeHand34 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+            DordarioImage lMyPlaceHand243 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_CountdownAlarm, mHand_HomeTimeMinute);
+            DordarioImage lOtherHand24 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute);
 
-            CasioImage lCasioMenuBaseHand45 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
-            CasioImage lGuideTopPostconnectHand45 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
-            CasioImage lMissionStampBaseHand45 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeSecond);
-            CasioImage lWorldTimeHand5 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);
-            CasioImage lMyPlaceHand56 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_CountdownAlarm, mHand_HomeTimeSecond);
-            CasioImage lOtherHand45 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeSecond);
+            DordarioImage lDordarioMenuBaseHand45 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
+            DordarioImage lGuideTopPostconnectHand45 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
+            DordarioImage lMissionStampBaseHand45 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeSecond);
+            DordarioImage lWorldTimeHand5 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);
+            DordarioImage lMyPlaceHand56 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_CountdownAlarm, mHand_HomeTimeSecond);
+            DordarioImage lOtherHand45 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeSecond);
 
             // Guide buttons appear only in CasioMenu_MissionStamp.
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mBody_Buttons);
 
-            Dictionary<HandType, CasioImage> lGuideTopPreconnectHandsMap = new Dictionary<HandType, CasioImage> {
-                {HandType.Battery, lCasioMenuBaseHand1}, {HandType.Hour12, lCasioMenuBaseHand23},
-                {HandType.Minute, lCasioMenuBaseHand34}, {HandType.Second, lCasioMenuBaseHand45}
+            Dictionary<HandType, DordarioImage> lGuideTopPreconnectHandsMap = new Dictionary<HandType, DordarioImage> {
+                {HandType.Battery, lDordarioMenuBaseHand1}, {HandType.Hour12, lDordarioMenuBaseHand23},
+                {HandType.Minute, lDordarioMenuBaseHand34}, {HandType.Second, lDordarioMenuBaseHand45}
             };
             // Add throws if a mode already has a hand set.
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, lGuideTopPreconnectHandsMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, lGuideTopPreconnectHandsMap);
 
-            Dictionary<HandType, CasioImage> lGuideTopPostconnectHandsMap = new Dictionary<HandType, CasioImage> {
+            Dictionary<HandType, DordarioImage> lGuideTopPostconnectHandsMap = new Dictionary<HandType, DordarioImage> {
                 {HandType.Battery, lGuideTopPostconnected}, {HandType.Hour12, lGuideTopPostconnectHand23},
                 {HandType.Minute, lGuideTopPostconnectHand34}, {HandType.Second, lGuideTopPostconnectHand45}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, lGuideTopPostconnectHandsMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, lGuideTopPostconnectHandsMap);
 
-            Dictionary<HandType, CasioImage> lMissionStampHandsMap = new Dictionary<HandType, CasioImage> {
+            Dictionary<HandType, DordarioImage> lMissionStampHandsMap = new Dictionary<HandType, DordarioImage> {
                 {HandType.Battery, lMissionStampBaseHand1}, {HandType.Hour12, lMissionStampBaseHand23},
                 {HandType.Minute, lMissionStampBaseHand34}, {HandType.Second, lMissionStampBaseHand45}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_MissionStamp, lMissionStampHandsMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_MissionStamp, lMissionStampHandsMap);
 
-            Dictionary<HandType, CasioImage> lWorldTimeHandsMap = new Dictionary<HandType, CasioImage> {
+            Dictionary<HandType, DordarioImage> lWorldTimeHandsMap = new Dictionary<HandType, DordarioImage> {
                 {HandType.Battery, lWorldTimeHand1}, {HandType.Hour12, lWorldTimeHand23},
                 {HandType.Minute, lWorldTimeHand34}, {HandType.Second, lWorldTimeHand5}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, lWorldTimeHandsMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, lWorldTimeHandsMap);
             // Here the function hand gets 282 degrees instead of a battery angle.
             // AdjustBatteryLevel skips this mode and mHandTypes4Copy leaves out Battery, so
             // neither overwrites it.
             lWorldTimeHand1.Rotation = 282;     // ワールド都市の時刻を指す針の角度が違うので修正する
 
-            Dictionary<HandType, CasioImage> lMyPlaceHandsMap = new Dictionary<HandType, CasioImage> {
+            Dictionary<HandType, DordarioImage> lMyPlaceHandsMap = new Dictionary<HandType, DordarioImage> {
                 {HandType.Battery, lMyPlaceHand1}, {HandType.Hour12, lMyPlaceHand234},
                 {HandType.Minute, lMyPlaceHand243}, {HandType.Second, lMyPlaceHand56}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_CountdownAlarm, lMyPlaceHandsMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_CountdownAlarm, lMyPlaceHandsMap);
 
-            Dictionary<HandType, CasioImage> lOtherHandsMap = new Dictionary<HandType, CasioImage> {
+            Dictionary<HandType, DordarioImage> lOtherHandsMap = new Dictionary<HandType, DordarioImage> {
                 {HandType.Battery, lOtherHand1}, {HandType.Hour12, lOtherHand234},
                 {HandType.Minute, lOtherHand24}, {HandType.Second, lOtherHand45}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, lOtherHandsMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, lOtherHandsMap);
 
             // All DST marks start blank; AdjustHomeCity and AdjustWorldCity set them later.
             ChangeAlternativeImage(mDSTImageMap, false);
@@ -807,10 +807,10 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mFace_FuncBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mFace_FuncBaseLayer);
 
-            CasioImage lSelectHand1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function1);
-            CasioImage lHand1_2Hand1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_Function1);
-            CasioImage lHand3Hand1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_Function1);
-            CasioImage lHand4Hand1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function1);
+            DordarioImage lSelectHand1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function1);
+            DordarioImage lHand1_2Hand1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_Function1);
+            DordarioImage lHand3Hand1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_Function1);
+            DordarioImage lHand4Hand1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function1);
 
             CreateParts(WatchMode.AdjustHand, mFace_LCD_Base);
             CreatePartsFromList(WatchMode.AdjustHand, mFace_EffectLayer);
@@ -819,40 +819,40 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mFace_TokijiLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mFace_TokijiLayer);
 
-            CasioImage lSelectHandsHand23 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
-            CasioImage lHand1_2Handus3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12);
-            CasioImage lHand3HandsHand23 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
-            CasioImage lHand4HandsHand23 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
+            DordarioImage lSelectHandsHand23 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
+            DordarioImage lHand1_2Handus3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12);
+            DordarioImage lHand3HandsHand23 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
+            DordarioImage lHand4HandsHand23 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
 
-            CasioImage lSelectHandsHand34 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
-            CasioImage lHand1_2Hand24 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute);
-            CasioImage lHand3HandsHand34 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
-            CasioImage lHand4HandsHand34 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
+            DordarioImage lSelectHandsHand34 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
+            DordarioImage lHand1_2Hand24 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute);
+            DordarioImage lHand3HandsHand34 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
+            DordarioImage lHand4HandsHand34 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
 
-            CasioImage lSelectHandsHand45 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
-            CasioImage lHand1_2HandsHand45 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond);
-            CasioImage lHand3HandsHand45 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
-            CasioImage lHand4HandsHand45 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
+            DordarioImage lSelectHandsHand45 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
+            DordarioImage lHand1_2HandsHand45 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond);
+            DordarioImage lHand3HandsHand45 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
+            DordarioImage lHand4HandsHand45 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
 
-            Dictionary<HandType, CasioImage> lSelectHandsMap = new Dictionary<HandType, CasioImage> {
+            Dictionary<HandType, DordarioImage> lSelectHandsMap = new Dictionary<HandType, DordarioImage> {
                 {HandType.Battery, lSelectHand1}, {HandType.Hour12, lSelectHandsHand23},
                 {HandType.Minute, lSelectHandsHand34}, {HandType.Second, lSelectHandsHand45}
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, lSelectHandsMap);
 
-            Dictionary<HandType, CasioImage> lHand1_2HandsMap = new Dictionary<HandType, CasioImage> {
+            Dictionary<HandType, DordarioImage> lHand1_2HandsMap = new Dictionary<HandType, DordarioImage> {
                 {HandType.Battery, lHand1_2Hand1}, {HandType.Hour12, lHand1_2Handus3},
                 {HandType.Minute, lHand1_2Hand24}, {HandType.Second, lHand1_2HandsHand45}
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1_2, lHand1_2HandsMap);
 
-            Dictionary<HandType, CasioImage> lHand3HandsMap = new Dictionary<HandType, CasioImage> {
+            Dictionary<HandType, DordarioImage> lHand3HandsMap = new Dictionary<HandType, DordarioImage> {
                 {HandType.Battery, lHand3Hand1}, {HandType.Hour12, lHand3HandsHand23},
                 {HandType.Minute, lHand3HandsHand34}, {HandType.Second, lHand3HandsHand45}
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand3, lHand3HandsMap);
 
-            Dictionary<HandType, CasioImage> lHand4HandsMap = new Dictionary<HandType, CasioImage> {
+            Dictionary<HandType, DordarioImage> lHand4HandsMap = new Dictionary<HandType, DordarioImage> {
                 {HandType.Battery, lHand4Hand1}, {HandType.Hour12, lHand4HandsHand23},
                 {HandType.Minute, lHand4HandsHand34}, {HandType.Second, lHand4HandsHand45}
             };
@@ -892,16 +892,16 @@ namespace ObvaLix
 
             CreateParts(WatchMode.BtOnGuidance, mFace_MojibanLayer);
             CreateParts(WatchMode.BtOnGuidance, mFace_FuncBaseLayer);
-            CasioImage lHand1 = CreateParts(WatchMode.BtOnGuidance, mHand_Function1);
+            DordarioImage lHand1 = CreateParts(WatchMode.BtOnGuidance, mHand_Function1);
             CreateParts(WatchMode.BtOnGuidance, mFace_LCD_Base);
             CreatePartsFromList(WatchMode.BtOnGuidance, mFace_LCD_Digital);
             CreatePartsFromList(WatchMode.BtOnGuidance, mFace_EffectLayer);
             CreateParts(WatchMode.BtOnGuidance, mFace_TokijiLayer);
-            CasioImage lHand23 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
-            CasioImage lHand34 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
-            CasioImage lHand45 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
+            DordarioImage lHand23 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
+            DordarioImage lHand34 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
+            DordarioImage lHand45 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
 
-            Dictionary<HandType, CasioImage> lGuideHandsMap = new Dictionary<HandType, CasioImage> {
+            Dictionary<HandType, DordarioImage> lGuideHandsMap = new Dictionary<HandType, DordarioImage> {
                 {HandType.Battery, lHand1}, {HandType.Hour12, lHand23},
                 {HandType.Minute, lHand34}, {HandType.Second, lHand45}
             };
@@ -922,7 +922,7 @@ namespace ObvaLix
         /// <param name="aDateTime">ホーム都市の日時</param>
         private void AdJustHandsHomeTime(WatchMode aWatchMode, DateTime aDateTime)
         {
-            Dictionary<HandType, CasioImage> lMap = GetHandMap(aWatchMode);
+            Dictionary<HandType, DordarioImage> lMap = GetHandMap(aWatchMode);
             if (lMap != null) {
                 WatchView.HandAngles lAngles = new WatchView.HandAngles(aDateTime);
                 ChangeImageAngle(lMap, HandType.Hour12, lAngles.Hour12Angle);
@@ -991,14 +991,14 @@ namespace ObvaLix
             if (aModeFrom == aModeTo) {
                 return;
             }
-            Dictionary<HandType, CasioImage> lFromHands = GetHandMap(aModeFrom);
-            Dictionary<HandType, CasioImage> lToHands = GetHandMap(aModeTo);
+            Dictionary<HandType, DordarioImage> lFromHands = GetHandMap(aModeFrom);
+            Dictionary<HandType, DordarioImage> lToHands = GetHandMap(aModeTo);
             if ((lFromHands == null) || (lToHands == null)) {
                 return;
             }
             foreach (HandType lHandType in mHandTypes4Copy) {
-                CasioImage lFromImage = lFromHands.GetValueOrDefault(lHandType);
-                CasioImage lToImage = lToHands.GetValueOrDefault(lHandType);
+                DordarioImage lFromImage = lFromHands.GetValueOrDefault(lHandType);
+                DordarioImage lToImage = lToHands.GetValueOrDefault(lHandType);
                 if ((lFromImage != null) && (lToImage != null) && !lFromImage.Equals(lToImage)) {
                     lToImage.Rotation = lFromImage.Rotation;
                 }
@@ -1031,7 +1031,7 @@ namespace ObvaLix
         private void ChangeDigitArrayImage(WatchMode aWatchMode, DateTime aHomeTime, DateTime aWorldTim)
         {
             int[] lIndex = new int[12];
-            if (aWatchMode == WatchMode.CasioMenu_WorldTimeTop) {
+            if (aWatchMode == WatchMode.DordarioMenu_WorldTimeTop) {
                 string lWorldTime = null;
                 if (Is24HourClock) {
                     // With the invariant culture, the custom 't' is the first letter of the AM/PM
@@ -1193,8 +1193,8 @@ namespace ObvaLix
                     // from mPartsResources, or a view that is not a CasioImage, leaves the cache
                     // as it was, so the next call tries again.
                     if (mPartsResources.TryGetValue(lImageId, out string lSource)) {
-                        if (aPart.View is CasioImage lCasioImage) {
-                            lCasioImage.Source = lSource;
+                        if (aPart.View is DordarioImage lDordarioImage) {
+                            lDordarioImage.Source = lSource;
                             lWParts.AltIndex = aIndex;
                         }
                     }
@@ -1215,12 +1215,12 @@ namespace ObvaLix
         /// <param name="aWatchMode">モード</param>
         /// <param name="aPartMap">対象のパーツマップ</param>
 
-        protected override CasioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             // Returns null when the layer has no part for the mode, and nothing is added then.
             WPartsQXSH5 lParts = GetParts(aWatchMode, aPartMap) as WPartsQXSH5;
             if (lParts != null) {
-                CasioImage lImage = CreatePartsImage(lParts);
+                DordarioImage lImage = CreatePartsImage(lParts);
                 AddChildrenRelativeWatchBody(lParts, lImage);
                 AppendModeChangeDigitList(aWatchMode, lParts, lImage);
                 return lImage;
@@ -1241,7 +1241,7 @@ namespace ObvaLix
                 for (int lIndex = 0; lIndex < lPartsList.Count; lIndex++) {
                     WPartsQXSH5 lParts = lPartsList[lIndex] as WPartsQXSH5;
                     if (lParts != null) {
-                        CasioImage lImage = CreatePartsImage(lParts);
+                        DordarioImage lImage = CreatePartsImage(lParts);
                         AddChildrenRelativeWatchBody(lParts, lImage);
                         AppendModeChangeDigitList(aWatchMode, lParts, lImage);
                     }
@@ -1256,11 +1256,11 @@ namespace ObvaLix
         /// <param name="aWatchMode">画面(モード)</param>
         /// <param name="aPartMap">対象のパーツマップ</param>
 
-        protected override CasioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             WPartsQXSH5 lParts = GetParts(aWatchMode, aPartMap) as WPartsQXSH5;
             if (lParts != null) {
-                CasioImage lImage = CreatePartsImage(lParts);
+                DordarioImage lImage = CreatePartsImage(lParts);
                 AddChildrenRelativeWatchBody(lParts, lImage);
                 AppendModeChangeImageList(aWatchMode, lParts, lImage);
                 AppendModeChangeDigitList(aWatchMode, lParts, lImage);
@@ -1283,7 +1283,7 @@ namespace ObvaLix
                 for (int lIndex = 0; lIndex < lPartsList.Count; lIndex++) {
                     WPartsQXSH5 lParts = lPartsList[lIndex] as WPartsQXSH5;
                     if (lParts != null) {
-                        CasioImage lImage = CreatePartsImage(lParts);
+                        DordarioImage lImage = CreatePartsImage(lParts);
                         AddChildrenRelativeWatchBody(lParts, lImage);
                         AppendModeChangeImageList(aWatchMode, lParts, lImage);
                         AppendModeChangeDigitList(aWatchMode, lParts, lImage);
@@ -1309,7 +1309,7 @@ namespace ObvaLix
         /// Registers digit and DST views for later value updates. All four create methods call it,
         /// so digits can be reached even in BtOnGuidance, which keeps no mode lists.
         /// </summary>
-        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXSH5 aPart, CasioImage aImage)
+        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXSH5 aPart, DordarioImage aImage)
         {
             if (aPart.IsDSTPart) {
                 PartAndView lImage = new PartAndView(aPart, aImage);
@@ -1545,14 +1545,14 @@ namespace ObvaLix
             // Runs once per instance, since Add throws on a key already present.
             List<wParts> lButtons;
             switch (aWatchMode) {
-                case WatchMode.CasioMenu:
-                    mHand_Function1.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_FuncHand_White);
-                    mHand_Function1.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_FuncHand_White);
-                    mHand_Function1.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_FuncHand_White);
-                    mHand_Function1.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_FuncHand_White);
-                    mHand_Function1.Add(WatchMode.CasioMenu_CountdownAlarm, mParts_Hand_FuncHand_White);
+                case WatchMode.DordarioMenu:
+                    mHand_Function1.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_FuncHand_White);
+                    mHand_Function1.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_FuncHand_White);
+                    mHand_Function1.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_FuncHand_White);
+                    mHand_Function1.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_FuncHand_White);
+                    mHand_Function1.Add(WatchMode.DordarioMenu_CountdownAlarm, mParts_Hand_FuncHand_White);
 
-                    mFace_LCD_Base.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_LCD_Red);
+                    mFace_LCD_Base.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_LCD_Red);
 
                     // World time gets its own red digit list: AM/PM mark, DST mark, hours, colon,
                     // minutes and seconds, using digit slots 0–6.
@@ -1560,35 +1560,35 @@ namespace ObvaLix
                         mParts_Face_TimeP_Red, mParts_Face_DST_Red, mParts_Face_TimeH1_Red, mParts_Face_TimeH0_Red,
                         mParts_Face_TimeColon_Red, mParts_Face_TimeM1_Red, mParts_Face_TimeM0_Red,
                         mParts_Face_TimeS1_Red, mParts_Face_TimeS0_Red };
-                    mFace_LCD_Digital.Add(WatchMode.CasioMenu_WorldTimeTop, lWorldTimeDigits);
+                    mFace_LCD_Digital.Add(WatchMode.DordarioMenu_WorldTimeTop, lWorldTimeDigits);
 
-                    mFace_EffectLayer.Add(WatchMode.CasioMenu_GuideTop_Preconnect, new List<wParts> { mParts_Face_GuideC_Red });
+                    mFace_EffectLayer.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, new List<wParts> { mParts_Face_GuideC_Red });
 
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_White2);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_White2);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_MissionStamp, mParts_Face_Tokiji_White2);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_Tokiji_White2);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_CountdownAlarm, mParts_Face_Tokiji_White2);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_White2);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_White2);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Face_Tokiji_White2);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_Tokiji_White2);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_CountdownAlarm, mParts_Face_Tokiji_White2);
 
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_CountdownAlarm, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_CountdownAlarm, mParts_Hand_HomeTimeHour12_White);
 
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_CountdownAlarm, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_CountdownAlarm, mParts_Hand_HomeTimeMinute_White);
 
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_CountdownAlarm, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_CountdownAlarm, mParts_Hand_HomeTimeSecond_White);
 
-                    mBody_Buttons.Add(WatchMode.CasioMenu_MissionStamp, new List<wParts> { mParts_Body_ButtonR });
+                    mBody_Buttons.Add(WatchMode.DordarioMenu_MissionStamp, new List<wParts> { mParts_Body_ButtonR });
                     break;
                 case WatchMode.BtOnGuidance:
                     mHand_Function1.Add(WatchMode.BtOnGuidance, mParts_Hand_FuncHand_White);

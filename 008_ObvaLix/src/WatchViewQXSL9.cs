@@ -4,7 +4,7 @@ using System.Globalization;
 
 using Xamarin.Forms;
 
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 
 namespace ObvaLix
@@ -75,10 +75,10 @@ namespace ObvaLix
         /// </summary>
         private static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>
         {
-            { WatchMode.CasioMenu_GuideTop_Preconnect, 1 },
-            { WatchMode.CasioMenu_GuideTop_Postconnect, 1 },
-            { WatchMode.CasioMenu_WorldTimeTop, 1 },
-            { WatchMode.CasioMenu_Utility, 1 }
+            { WatchMode.DordarioMenu_GuideTop_Preconnect, 1 },
+            { WatchMode.DordarioMenu_GuideTop_Postconnect, 1 },
+            { WatchMode.DordarioMenu_WorldTimeTop, 1 },
+            { WatchMode.DordarioMenu_Utility, 1 }
         };
 
         /// <summary>
@@ -580,15 +580,15 @@ namespace ObvaLix
 
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_MissionStamp:
-                case WatchMode.CasioMenu_ActivityTop:
-                case WatchMode.CasioMenu_StatusTop:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_TimeAndPlace:
-                case WatchMode.CasioMenu_CountdownAlarm:
-                case WatchMode.CasioMenu_Utility:
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_MissionStamp:
+                case WatchMode.DordarioMenu_ActivityTop:
+                case WatchMode.DordarioMenu_StatusTop:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchMode.DordarioMenu_Utility:
                 case WatchMode.AdjustHand_Select:
                 case WatchMode.AdjustHand_Execute_Hand1:
                 case WatchMode.AdjustHand_Execute_Hand1_2:
@@ -616,7 +616,7 @@ namespace ObvaLix
 
                     // These must exist before InitWatch_* runs, because creating parts adds DST
                     // and digit entries through Add.
-                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
                     mModeChangeDigitArrayMap = new Dictionary<WatchMode, PartAndView[]>();
                     mDSTImageMap = new Dictionary<WatchMode, PartAndView>();
                     // Adds this mode's entries to the part dictionaries. Every InitWatch_* below
@@ -625,30 +625,30 @@ namespace ObvaLix
 
                     switch (mCurrentWatchMode)
                     {
-                        case WatchMode.CasioMenu:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                        case WatchMode.DordarioMenu:
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
-                            InitWatch_forCasioMenu();
+                            InitWatch_forDordarioMenu();
                             break;
                         case WatchMode.AdjustHand:
                             // The hand-adjust screen draws the body at half opacity, like its
                             // _Half parts.
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             InitWatch_forAdjustHand();
                             break;
                         case WatchMode.GuideCategory:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Guide) };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Guide) };
                             AddChildrenOrigin(mParts_Body_Guide, mWatchBody);
                             InitWatch_forGuideCategory();
                             break;
                         case WatchMode.BtOnGuidance:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             InitWatch_forBlutoothOn();
                             break;
                         default:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Guide) };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Guide) };
                             AddChildrenOrigin(mParts_Body_Guide, mWatchBody);
                             InitWatch(mCurrentWatchMode);
                             break;
@@ -706,7 +706,7 @@ namespace ObvaLix
                 default:
                     // Analog hands are turned in the displayed mode's hand set. Nothing happens if
                     // that mode has none.
-                    Dictionary<HandType, CasioImage> aHandMap = GetHandMap(mCurrentWatchDisplayMode);
+                    Dictionary<HandType, DordarioImage> aHandMap = GetHandMap(mCurrentWatchDisplayMode);
                     if (aHandMap != null)
                     {
                         ChangeImageAngle(aHandMap, aHandType, aValue);
@@ -725,7 +725,7 @@ namespace ObvaLix
             PartAndView aImage;
             // Only the world-time mode's DST mark follows the world city; AdjustHomeCity covers
             // all other modes.
-            if (mDSTImageMap.TryGetValue(WatchMode.CasioMenu_WorldTimeTop, out aImage))
+            if (mDSTImageMap.TryGetValue(WatchMode.DordarioMenu_WorldTimeTop, out aImage))
             {
                 ChangeAlternativeImage(aImage, aCity.CityTimeInfo.Dst);
             }
@@ -744,7 +744,7 @@ namespace ObvaLix
             {
                 // WorldTimeTop is excluded because its DST mark follows the world city through
                 // AdjustWorldCity.
-                if (aItem.Key != WatchMode.CasioMenu_WorldTimeTop)
+                if (aItem.Key != WatchMode.DordarioMenu_WorldTimeTop)
                 {
                     ChangeAlternativeImage(aItem.Value, aIsDst);
                 }
@@ -757,9 +757,9 @@ namespace ObvaLix
             // already shows the level. WorldTimeTop is skipped to keep its function hand at 54°.
             foreach (WatchMode aWatchMode in mModeChangeHandSetMap.Keys)
             {
-                if (aWatchMode != WatchMode.CasioMenu_WorldTimeTop)
+                if (aWatchMode != WatchMode.DordarioMenu_WorldTimeTop)
                 {
-                    Dictionary<HandType, CasioImage> aHandMap = GetHandMap(aWatchMode);
+                    Dictionary<HandType, DordarioImage> aHandMap = GetHandMap(aWatchMode);
                     if (aHandMap != null)
                     {
                         // A level missing from mBatteryAngles gives 0° through GetValueOrDefault.
@@ -795,9 +795,9 @@ namespace ObvaLix
         /// at full opacity, hides every other mode's, and drops the fade state so the next
         /// FadeCasioMenuMode rebuilds from the new mode.
         /// </summary>
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
-            if (mCurrentWatchMode != WatchMode.CasioMenu)
+            if (mCurrentWatchMode != WatchMode.DordarioMenu)
             {
                 return;
             }
@@ -818,7 +818,7 @@ namespace ObvaLix
             InitDigitArrayIndex(aWatchMode);
         }
 
-        internal override void FadeCasioMenuMode(WatchMode aWatchMode, double aProgress)
+        internal override void FadeDordarioMenuMode(WatchMode aWatchMode, double aProgress)
         {
             // Update only turns the displayed mode's hands. The incoming mode's hands therefore
             // take the outgoing angles first, or they would fade in at stale positions. This runs
@@ -958,82 +958,82 @@ namespace ObvaLix
             CreatePartsFromList(aWatchMode, mBody_Buttons);
         }
 
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
             mModeChangeListMap = new Dictionary<WatchMode, List<PartAndView>>();
 
             // Layers common to all four menu modes use CreateParts, so they are never hidden or
             // faded. Layers that differ per mode use the SetModChgLst variants and get one
             // registered view per mode.
-            CreateParts(WatchMode.CasioMenu, mFace_MojibanLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Base);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Digital);
-            CreateParts(WatchMode.CasioMenu, mFace_FuncBaseLayer);
-            CreateParts(WatchMode.CasioMenu, mFace_TokijiLayer);
-            CasioImage aCasioMenuMode_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_Function);
-            CasioImage aGuideTop_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_Function);
-            CasioImage aWorldTimeTop_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_Function);
-            CasioImage aUtility_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_Function);
-            CasioImage aCasioMenu_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
-            CasioImage aGuideTop_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
-            CasioImage aWorldTimeTop_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-            CasioImage aUtility_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12);
-            CasioImage aCasioMenu_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
-            CasioImage aGuideTop_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
-            CasioImage aWorldTimeTop_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-            CasioImage aUtility_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute);
-            CasioImage aCasioMenu_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
-            CasioImage aGuideTop_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
-            CasioImage aWorldTimeTop_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);
-            CasioImage aUtility_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeSecond);
+            CreateParts(WatchMode.DordarioMenu, mFace_MojibanLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Base);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Digital);
+            CreateParts(WatchMode.DordarioMenu, mFace_FuncBaseLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_TokijiLayer);
+            DordarioImage aDordarioMenuMode_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_Function);
+            DordarioImage aGuideTop_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_Function);
+            DordarioImage aWorldTimeTop_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_Function);
+            DordarioImage aUtility_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_Function);
+            DordarioImage aDordarioMenu_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
+            DordarioImage aGuideTop_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
+            DordarioImage aWorldTimeTop_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+            DordarioImage aUtility_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12);
+            DordarioImage aDordarioMenu_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
+            DordarioImage aGuideTop_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
+            DordarioImage aWorldTimeTop_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+            DordarioImage aUtility_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute);
+            DordarioImage aDordarioMenu_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
+            DordarioImage aGuideTop_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
+            DordarioImage aWorldTimeTop_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);
+            DordarioImage aUtility_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeSecond);
 
             // The Battery key holds the function hand; AdjustBatteryLevel rotates it through
             // HandType.Battery.
-            var aHand_CasioMode = new Dictionary<HandType, CasioImage>
+            var aHand_DordarioMode = new Dictionary<HandType, DordarioImage>
             {
-                { HandType.Battery, aCasioMenuMode_Hand_Function },
-                { HandType.Hour12, aCasioMenu_Hand_HomeTimeHour12 },
-                { HandType.Minute, aCasioMenu_Hand_HomeTimeMinute},
-                { HandType.Second, aCasioMenu_Hand_HomeTimeSecond}
+                { HandType.Battery, aDordarioMenuMode_Hand_Function },
+                { HandType.Hour12, aDordarioMenu_Hand_HomeTimeHour12 },
+                { HandType.Minute, aDordarioMenu_Hand_HomeTimeMinute},
+                { HandType.Second, aDordarioMenu_Hand_HomeTimeSecond}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, aHand_CasioMode);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, aHand_DordarioMode);
 
-            var aHand_GuidTop = new Dictionary<HandType, CasioImage>
+            var aHand_GuidTop = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Battery, aGuideTop_Hand_Function },
                 { HandType.Hour12, aGuideTop_Hand_HomeTimeHour12 },
                 { HandType.Minute, aGuideTop_Hand_HomeTimeMinute},
                 { HandType.Second, aGuideTop_Hand_HomeTimeSecond}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, aHand_GuidTop);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, aHand_GuidTop);
 
-            var aHand_WorldTimeTop = new Dictionary<HandType, CasioImage>
+            var aHand_WorldTimeTop = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Battery, aWorldTimeTop_Hand_Function },
                 { HandType.Hour12, aWorldTimeTop_Hand_HomeTimeHour12 },
                 { HandType.Minute, aWorldTimeTop_Hand_HomeTimeMinute},
                 { HandType.Second, aWorldTimeTop_Hand_HomeTimeSecond}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, aHand_WorldTimeTop);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, aHand_WorldTimeTop);
 
             // The world-time function hand is fixed at 54°. AdjustBatteryLevel and
             // CopyHandsRotationWOFunction both skip it, so this angle is kept.
             aWorldTimeTop_Hand_Function.Rotation = 54;
 
-            var aHand_Utility = new Dictionary<HandType, CasioImage>
+            var aHand_Utility = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Battery, aUtility_Hand_Function },
                 { HandType.Hour12, aUtility_Hand_HomeTimeHour12 },
                 { HandType.Minute, aUtility_Hand_HomeTimeMinute},
                 { HandType.Second, aUtility_Hand_HomeTimeSecond}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, aHand_Utility);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, aHand_Utility);
 
             // Puts every DST view on entry 0, the blank, until a city is applied.
             ChangeAlternativeImage(mDSTImageMap, false);
@@ -1056,24 +1056,24 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mFace_TokijiLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mFace_TokijiLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mFace_TokijiLayer);
-            CasioImage aAdjustHandMode_Select_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function);
-            CasioImage aAdjustHandMode_Hand1_2_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_Function);
-            CasioImage aAdjustHandMode_Hand3_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_Function);
-            CasioImage aAdjustHandMode_Hand4_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function);
-            CasioImage aAdjustHandMode_Select_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
-            CasioImage aAdjustHandMode_Hand1_2_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12);
-            CasioImage aAdjustHandMode_Hand3_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
-            CasioImage aAdjustHandMode_Hand4_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
-            CasioImage aAdjustHandMode_Select_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
-            CasioImage aAdjustHandMode_Hand1_2_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute);
-            CasioImage aAdjustHandMode_Hand3_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
-            CasioImage aAdjustHandMode_Hand4_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
-            CasioImage aAdjustHandMode_Select_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
-            CasioImage aAdjustHandMode_Hand1_2_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond);
-            CasioImage aAdjustHandMode_Hand3_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
-            CasioImage aAdjustHandMode_Hand4_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
+            DordarioImage aAdjustHandMode_Select_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function);
+            DordarioImage aAdjustHandMode_Hand1_2_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_Function);
+            DordarioImage aAdjustHandMode_Hand3_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_Function);
+            DordarioImage aAdjustHandMode_Hand4_Hand_Function = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function);
+            DordarioImage aAdjustHandMode_Select_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
+            DordarioImage aAdjustHandMode_Hand1_2_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12);
+            DordarioImage aAdjustHandMode_Hand3_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
+            DordarioImage aAdjustHandMode_Hand4_Hand_HomeTimeHour12 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
+            DordarioImage aAdjustHandMode_Select_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
+            DordarioImage aAdjustHandMode_Hand1_2_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute);
+            DordarioImage aAdjustHandMode_Hand3_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
+            DordarioImage aAdjustHandMode_Hand4_Hand_HomeTimeMinute = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
+            DordarioImage aAdjustHandMode_Select_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
+            DordarioImage aAdjustHandMode_Hand1_2_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond);
+            DordarioImage aAdjustHandMode_Hand3_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
+            DordarioImage aAdjustHandMode_Hand4_Hand_HomeTimeSecond = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
 
-            var aHand_AdjustHandMode_Select = new Dictionary<HandType, CasioImage>
+            var aHand_AdjustHandMode_Select = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Battery, aAdjustHandMode_Select_Hand_Function },
                 { HandType.Hour12, aAdjustHandMode_Select_Hand_HomeTimeHour12 },
@@ -1082,7 +1082,7 @@ namespace ObvaLix
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, aHand_AdjustHandMode_Select);
 
-            var aHand_AdjustHandMode_Hand1_2 = new Dictionary<HandType, CasioImage>
+            var aHand_AdjustHandMode_Hand1_2 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Battery, aAdjustHandMode_Hand1_2_Hand_Function },
                 { HandType.Hour12, aAdjustHandMode_Hand1_2_Hand_HomeTimeHour12 },
@@ -1091,7 +1091,7 @@ namespace ObvaLix
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1_2, aHand_AdjustHandMode_Hand1_2);
 
-            var aHand_AdjustHandMode_Hand3 = new Dictionary<HandType, CasioImage>
+            var aHand_AdjustHandMode_Hand3 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Battery, aAdjustHandMode_Hand3_Hand_Function },
                 { HandType.Hour12, aAdjustHandMode_Hand3_Hand_HomeTimeHour12 },
@@ -1100,7 +1100,7 @@ namespace ObvaLix
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand3, aHand_AdjustHandMode_Hand3);
 
-            var aHand_AdjustHandMode_Hand4 = new Dictionary<HandType, CasioImage>
+            var aHand_AdjustHandMode_Hand4 = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Battery, aAdjustHandMode_Hand4_Hand_Function },
                 { HandType.Hour12, aAdjustHandMode_Hand4_Hand_HomeTimeHour12 },
@@ -1134,12 +1134,12 @@ namespace ObvaLix
             CreatePartsFromList(WatchMode.BtOnGuidance, mFace_LCD_Digital);
             CreateParts(WatchMode.BtOnGuidance, mFace_FuncBaseLayer);
             CreateParts(WatchMode.BtOnGuidance, mFace_TokijiLayer);
-            CasioImage aBtOnGuidance_Hand_Function = CreateParts(WatchMode.BtOnGuidance, mHand_Function);
-            CasioImage aBtOnGuidance_Hand_HomeTimeHour12 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
-            CasioImage aBtOnGuidance_Hand_HomeTimeMinute = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
-            CasioImage aBtOnGuidance_Hand_HomeTimeSecond = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
+            DordarioImage aBtOnGuidance_Hand_Function = CreateParts(WatchMode.BtOnGuidance, mHand_Function);
+            DordarioImage aBtOnGuidance_Hand_HomeTimeHour12 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
+            DordarioImage aBtOnGuidance_Hand_HomeTimeMinute = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
+            DordarioImage aBtOnGuidance_Hand_HomeTimeSecond = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
 
-            var aHand_AdjustHandMode_Select = new Dictionary<HandType, CasioImage>
+            var aHand_AdjustHandMode_Select = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Battery, aBtOnGuidance_Hand_Function },
                 { HandType.Hour12, aBtOnGuidance_Hand_HomeTimeHour12 },
@@ -1159,7 +1159,7 @@ namespace ObvaLix
 
         private void AdJustHandsHomeTime(WatchMode aWatchMode, DateTime aDateTime)
         {
-            Dictionary<HandType, CasioImage> aHandMap = GetHandMap(aWatchMode);
+            Dictionary<HandType, DordarioImage> aHandMap = GetHandMap(aWatchMode);
             if (aHandMap != null)
             {
                 HandAngles aHandAngles = new HandAngles(aDateTime);
@@ -1224,8 +1224,8 @@ namespace ObvaLix
             {
                 return;
             }
-            Dictionary<HandType, CasioImage> aMapFrom = GetHandMap(aModeFrom);
-            Dictionary<HandType, CasioImage> aMapTo = GetHandMap(aModeTo);
+            Dictionary<HandType, DordarioImage> aMapFrom = GetHandMap(aModeFrom);
+            Dictionary<HandType, DordarioImage> aMapTo = GetHandMap(aModeTo);
             if (aMapFrom == null || aMapTo == null)
             {
                 return;
@@ -1233,8 +1233,8 @@ namespace ObvaLix
 
             foreach (HandType aHandType in mHandTypes4Copy)
             {
-                CasioImage aImageFrom = aMapFrom.GetValueOrDefault(aHandType);
-                CasioImage aImageTo = aMapTo.GetValueOrDefault(aHandType);
+                DordarioImage aImageFrom = aMapFrom.GetValueOrDefault(aHandType);
+                DordarioImage aImageTo = aMapTo.GetValueOrDefault(aHandType);
                 if (aImageFrom != null && aImageTo != null && !aImageFrom.Equals(aImageTo))
                 {
                     aImageTo.Rotation = aImageFrom.Rotation;
@@ -1281,7 +1281,7 @@ namespace ObvaLix
             // One slot per DigitPos 0..11. It must stay the same length as the 12-entry arrays
             // built in AppendModeChangeDigitList.
             int[] aIndexes = new int[12];
-            if (aWatchMode == WatchMode.CasioMenu_WorldTimeTop)
+            if (aWatchMode == WatchMode.DordarioMenu_WorldTimeTop)
             {
                 if (Is24HourClock)
                 {
@@ -1456,7 +1456,7 @@ namespace ObvaLix
                 // next call tries again.
                 if (mPartsResources.TryGetValue(aResId, out aResource))
                 {
-                    CasioImage aImage = aPart.View as CasioImage;
+                    DordarioImage aImage = aPart.View as DordarioImage;
                     if (aImage != null)
                     {
                         aImage.Source = aResource;
@@ -1474,12 +1474,12 @@ namespace ObvaLix
         /// The view is not added to mModeChangeListMap, so mode switches never hide it. Its DST and
         /// digit parts are still indexed for updates.
         /// </summary>
-        protected override CasioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             WPartsQXSL9 aParts = GetParts(aWatchMode, aPartMap) as WPartsQXSL9;
             if (aParts != null)
             {
-                CasioImage aImage = CreatePartsImage(aParts);
+                DordarioImage aImage = CreatePartsImage(aParts);
                 AddChildrenRelativeWatchBody(aParts, aImage);
                 AppendModeChangeDigitList(aWatchMode, aParts, aImage);
                 return aImage;
@@ -1497,7 +1497,7 @@ namespace ObvaLix
                     WPartsQXSL9 aParts = aPartsList[aX] as WPartsQXSL9;
                     if (aParts != null)
                     {
-                        CasioImage aImage = CreatePartsImage(aParts);
+                        DordarioImage aImage = CreatePartsImage(aParts);
                         AddChildrenRelativeWatchBody(aParts, aImage);
                         AppendModeChangeDigitList(aWatchMode, aParts, aImage);
                     }
@@ -1505,12 +1505,12 @@ namespace ObvaLix
             }
         }
 
-        protected override CasioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             WPartsQXSL9 aParts = GetParts(aWatchMode, aPartMap) as WPartsQXSL9;
             if (aParts != null)
             {
-                CasioImage aImage = CreatePartsImage(aParts);
+                DordarioImage aImage = CreatePartsImage(aParts);
                 AddChildrenRelativeWatchBody(aParts, aImage);
                 AppendModeChangeImageList(aWatchMode, aParts, aImage);
                 AppendModeChangeDigitList(aWatchMode, aParts, aImage);
@@ -1529,7 +1529,7 @@ namespace ObvaLix
                     WPartsQXSL9 aParts = aPartsList[aX] as WPartsQXSL9;
                     if (aParts != null)
                     {
-                        CasioImage aImage = CreatePartsImage(aParts);
+                        DordarioImage aImage = CreatePartsImage(aParts);
                         AddChildrenRelativeWatchBody(aParts, aImage);
                         AppendModeChangeImageList(aWatchMode, aParts, aImage);
                         AppendModeChangeDigitList(aWatchMode, aParts, aImage);
@@ -1558,7 +1558,7 @@ namespace ObvaLix
         /// a second one. A digit part with DigitPos -1 is not indexed, and DigitPos must be 0..11
         /// to fit the array.
         /// </summary>
-        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXSL9 aPart, CasioImage aImage)
+        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXSL9 aPart, DordarioImage aImage)
         {
             if (aPart.IsDSTPart)
             {
@@ -1589,8 +1589,8 @@ namespace ObvaLix
         {
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu:
-                    mFace_LCD_Base.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_LCD_Red);
+                case WatchMode.DordarioMenu:
+                    mFace_LCD_Base.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_LCD_Red);
                     List<wParts> aWorldTime_LCD_Digital = new List<wParts>
                         {
                             mParts_Face_TimeP_Red,
@@ -1603,19 +1603,19 @@ namespace ObvaLix
                             mParts_Face_TimeS1_Red,
                             mParts_Face_TimeS0_Red
                         };
-                    mFace_LCD_Digital.Add(WatchMode.CasioMenu_WorldTimeTop, aWorldTime_LCD_Digital);
-                    mHand_Function.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_FuncHand_White);
-                    mHand_Function.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_FuncHand_White);
-                    mHand_Function.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_FuncHand_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
+                    mFace_LCD_Digital.Add(WatchMode.DordarioMenu_WorldTimeTop, aWorldTime_LCD_Digital);
+                    mHand_Function.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_FuncHand_White);
+                    mHand_Function.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_FuncHand_White);
+                    mHand_Function.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_FuncHand_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
                     break;
 
                 case WatchMode.BtOnGuidance:

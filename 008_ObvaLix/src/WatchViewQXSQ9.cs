@@ -165,7 +165,7 @@ namespace ObvaLix
         /// Gets the type of the hand.c
         /// </summary>
         /// <returns>The hand types.</returns>
-        protected override List<CASIO_Lib.HandType> HandTypes()
+        protected override List<DORDARIO_Lib.HandType> HandTypes()
         {
             return mHandTypes;
         }
@@ -174,7 +174,7 @@ namespace ObvaLix
         /// Gets the type of the flash hand.
         /// </summary>
         /// <returns>The flash hand types.</returns>
-        protected override List<CASIO_Lib.HandType> FlashHandTypes()
+        protected override List<DORDARIO_Lib.HandType> FlashHandTypes()
         {
             return mFlashHandTypes;
         }
@@ -436,15 +436,15 @@ namespace ObvaLix
 		#region "mode change angle list" - 
 
 		// TimeZone調整モードでのLowerベゼル目盛り早送り対象針
-		private static readonly List<CASIO_Lib.HandType> mHandTypes = new List<CASIO_Lib.HandType>{ CASIO_Lib.HandType.SECOND1, 
-			CASIO_Lib.HandType.MINUTE1, CASIO_Lib.HandType.HOUR1, CASIO_Lib.HandType.MINUTE2, CASIO_Lib.HandType.HOUR2,
-            CASIO_Lib.HandType.HOUR3, CASIO_Lib.HandType.CAL_WEEKDAY };
+		private static readonly List<DORDARIO_Lib.HandType> mHandTypes = new List<DORDARIO_Lib.HandType>{ DORDARIO_Lib.HandType.SECOND1, 
+			DORDARIO_Lib.HandType.MINUTE1, DORDARIO_Lib.HandType.HOUR1, DORDARIO_Lib.HandType.MINUTE2, DORDARIO_Lib.HandType.HOUR2,
+            DORDARIO_Lib.HandType.HOUR3, DORDARIO_Lib.HandType.CAL_WEEKDAY };
 
         // HandType of hand which flush at Time Zone Adjust mode
-        private static readonly List<CASIO_Lib.HandType> mFlashHandTypes = new List<CASIO_Lib.HandType>{ 
-            CASIO_Lib.HandType.SECOND1, CASIO_Lib.HandType.MINUTE1, CASIO_Lib.HandType.HOUR1, 
-            CASIO_Lib.HandType.MINUTE2, CASIO_Lib.HandType.HOUR2,
-            CASIO_Lib.HandType.HOUR3 };
+        private static readonly List<DORDARIO_Lib.HandType> mFlashHandTypes = new List<DORDARIO_Lib.HandType>{ 
+            DORDARIO_Lib.HandType.SECOND1, DORDARIO_Lib.HandType.MINUTE1, DORDARIO_Lib.HandType.HOUR1, 
+            DORDARIO_Lib.HandType.MINUTE2, DORDARIO_Lib.HandType.HOUR2,
+            DORDARIO_Lib.HandType.HOUR3 };
 
 		#endregion
 
@@ -463,16 +463,16 @@ namespace ObvaLix
             //
             switch(aWatchMode)
             {
-            case WatchView.WatchMode.CasioMenu_GuideTop_Preconnect:
-            case WatchView.WatchMode.CasioMenu_GuideTop_Postconnect:
-            case WatchView.WatchMode.CasioMenu_MissionStamp:
-            case WatchView.WatchMode.CasioMenu_ActivityTop:
-            case WatchView.WatchMode.CasioMenu_StatusTop:
-            case WatchView.WatchMode.CasioMenu_DivingLogTop:
-            case WatchView.WatchMode.CasioMenu_WorldTimeTop:
-            case WatchView.WatchMode.CasioMenu_TimeAndPlace:
-            case WatchView.WatchMode.CasioMenu_CountdownAlarm:
-            case WatchView.WatchMode.CasioMenu_Utility:
+            case WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect:
+            case WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect:
+            case WatchView.WatchMode.DordarioMenu_MissionStamp:
+            case WatchView.WatchMode.DordarioMenu_ActivityTop:
+            case WatchView.WatchMode.DordarioMenu_StatusTop:
+            case WatchView.WatchMode.DordarioMenu_DivingLogTop:
+            case WatchView.WatchMode.DordarioMenu_WorldTimeTop:
+            case WatchView.WatchMode.DordarioMenu_TimeAndPlace:
+            case WatchView.WatchMode.DordarioMenu_CountdownAlarm:
+            case WatchView.WatchMode.DordarioMenu_Utility:
             case WatchView.WatchMode.AdjustHand_Select:
             case WatchView.WatchMode.AdjustHand_Execute_Hand1:
             case WatchView.WatchMode.AdjustHand_Execute_Hand1_2:
@@ -505,7 +505,7 @@ namespace ObvaLix
 
                 // Created before Init..., which adds one hand map per sub-mode to it.
                 mModeChangeHandSetMap = new Dictionary
-                    <WatchMode, Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>>();
+                    <WatchMode, Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>>();
 
             	// Fills the per-mode part tables before any layer is created, because the Init...
             	// methods look parts up by mode in those tables.
@@ -514,39 +514,39 @@ namespace ObvaLix
             	// watch configuration
                 switch (mCurrentWatchMode)
                 {
-                    case WatchView.WatchMode.CasioMenu:
-                        mWatchBody = new BraroVex.CasioImage
+                    case WatchView.WatchMode.DordarioMenu:
+                        mWatchBody = new BraroVex.DordarioImage
                             { Source = (Xamarin.Forms.ImageSource)GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                         // Base layer is created before the body is attached and the layers are
                         // stacked. The same order is used in the branches below.
                         CreateParts_simple(mParts_Face_BaseLayer);
                         AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
-                        InitWatch_forCasioMenu();
+                        InitWatch_forDordarioMenu();
                         break;
                     case WatchView.WatchMode.AdjustHand:
                         // In hand-alignment mode the body is drawn at half opacity, whatever the
                         // part's own Opacity.
-                        mWatchBody = new BraroVex.CasioImage
+                        mWatchBody = new BraroVex.DordarioImage
                             { Source = (Xamarin.Forms.ImageSource)GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
                         CreateParts_simple(mParts_Face_BaseLayer);
                         AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                         InitWatch_forAdjustHand();
                         break;
                     case WatchView.WatchMode.GuideCategory:
-                        mWatchBody = new BraroVex.CasioImage
+                        mWatchBody = new BraroVex.DordarioImage
                             { Source = (Xamarin.Forms.ImageSource)GetImageSource(mParts_Body_Guide) };
                         AddChildrenOrigin(mParts_Body_Guide, mWatchBody);
                         InitWatch_forGuideCategory();
                         break;
                     case WatchView.WatchMode.BtOnGuidance:
-                        mWatchBody = new BraroVex.CasioImage
+                        mWatchBody = new BraroVex.DordarioImage
                             { Source = (Xamarin.Forms.ImageSource)GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                         CreateParts_simple(mParts_Face_BaseLayer);
                         AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                         InitWatch_forBlutoothOn();
                         break;
                     default:
-                        mWatchBody = new BraroVex.CasioImage
+                        mWatchBody = new BraroVex.DordarioImage
                             { Source = (Xamarin.Forms.ImageSource)GetImageSource(mParts_Body_Guide) };
                         AddChildrenOrigin(mParts_Body_Guide, mWatchBody);
                         InitWatch(mCurrentWatchMode);
@@ -570,7 +570,7 @@ namespace ObvaLix
         {
             // Hands are looked up through the Default display mode map. If it is null, nothing
             // moves and the stored home time is not updated.
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
 
             if (_handMap != null)
             {
@@ -583,18 +583,18 @@ namespace ObvaLix
                 double _dateWheelAngle = GetDateWheelAngle(aDateTime.Day);
                 double _calendarAngle = GetCalendarAngle(aDateTime.DayOfWeek);
 
-                ChangeImageAngle(_handMap, CASIO_Lib.HandType.HOUR1, _haHomeTime.Hour12Angle); // ok
-                ChangeImageAngle(_handMap, CASIO_Lib.HandType.MINUTE1, _haHomeTime.MinuteAngle);// ok
-                ChangeImageAngle(_handMap, CASIO_Lib.HandType.SECOND1, _haHomeTime.SecondAngle);// ok
-                ChangeImageAngle(_handMap, CASIO_Lib.HandType.CAL_DAY, _dateWheelAngle);// ok
-                ChangeImageAngle(_handMap, CASIO_Lib.HandType.CAL_WEEKDAY, _calendarAngle);
+                ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.HOUR1, _haHomeTime.Hour12Angle); // ok
+                ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.MINUTE1, _haHomeTime.MinuteAngle);// ok
+                ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.SECOND1, _haHomeTime.SecondAngle);// ok
+                ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.CAL_DAY, _dateWheelAngle);// ok
+                ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.CAL_WEEKDAY, _calendarAngle);
             }
         }
 
         // world time
         protected override void AdJustHandsWorldTime(DateTime aDateTime)
         {
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
 
             if (_handMap != null)
             {
@@ -605,9 +605,9 @@ namespace ObvaLix
 
                 // The 24h hand (HOUR3) takes the 24-hour angle. The other world time hands use
                 // 12-hour and minute angles.
-                ChangeImageAngle(_handMap, CASIO_Lib.HandType.HOUR3, _haWorldTime.Hour24Angle);
-                ChangeImageAngle(_handMap, CASIO_Lib.HandType.HOUR2, _haWorldTime.Hour12Angle);
-                ChangeImageAngle(_handMap, CASIO_Lib.HandType.MINUTE2, _haWorldTime.MinuteAngle);
+                ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.HOUR3, _haWorldTime.Hour24Angle);
+                ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.HOUR2, _haWorldTime.Hour12Angle);
+                ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.MINUTE2, _haWorldTime.MinuteAngle);
             }
         }
 
@@ -617,10 +617,10 @@ namespace ObvaLix
         /// </summary>
         internal override void AdjustWeek(double aAngle)
         {
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
             if (_handMap != null)
             {
-                ChangeImageAngle(_handMap, CASIO_Lib.HandType.CAL_WEEKDAY, aAngle);
+                ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.CAL_WEEKDAY, aAngle);
             }
         }
 
@@ -629,16 +629,16 @@ namespace ObvaLix
 
         #region "ChangeWatchDisplayMode"
 
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
             // Menu display changes apply only to a view built in CasioMenu mode. Any other view
             // ignores them.
-            if (mCurrentWatchMode != WatchView.WatchMode.CasioMenu)
+            if (mCurrentWatchMode != WatchView.WatchMode.DordarioMenu)
             {
                 return;
             }
 
-            CASIO_Lib.Log.Debug("", "WatchViewQXSQ9.ChangeCasioMenuMode({0})", 
+            DORDARIO_Lib.Log.Debug("", "WatchViewQXSQ9.ChangeCasioMenuMode({0})", 
                 new object[] { aWatchMode });
 
             // calcurate counter rotation angle
@@ -672,14 +672,14 @@ namespace ObvaLix
                 return;
             }
 
-            CASIO_Lib.Log.Debug("", "WatchViewQXSQ9.ChangeAdjustHandMode({0})", new object[] { aWatchMode });
+            DORDARIO_Lib.Log.Debug("", "WatchViewQXSQ9.ChangeAdjustHandMode({0})", new object[] { aWatchMode });
 
             // calcurate counter rotation angle
             //
             mCurrentWatchDisplayMode = aWatchMode;
 
             // calcurate HomeTime angles at first
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap = GetHandMap(GetWatchDisplayMode(WatchMode.Default));
 
             // These angles are fixed poses for alignment and don't depend on the current time.
             HandAnglesQXSQ9 _haHomeTime = new HandAnglesQXSQ9(HandAngles.HWType.HomeTime);
@@ -694,36 +694,36 @@ namespace ObvaLix
                     AdjustHandAnglesWorldTime(_handMap, _haWorldTime);
                     // Fixed reference pose for alignment: the date wheel at day 5 and the weekday
                     // hand at 312, which is GetCalendarAngle(Sunday).
-                    ChangeImageAngle(_handMap, CASIO_Lib.HandType.CAL_DAY, GetDateWheelAngle(5));
-                    ChangeImageAngle(_handMap, CASIO_Lib.HandType.CAL_WEEKDAY, 312.0);
+                    ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.CAL_DAY, GetDateWheelAngle(5));
+                    ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.CAL_WEEKDAY, 312.0);
 
                     break;
                 case WatchMode.AdjustHand_Execute_Hand2:
 
                     AdjustHandAnglesHomeTime(_handMap, _haHomeTime);
                     AdjustHandAnglesWorldTime(_handMap, _haWorldTime);
-                    ChangeImageAngle(_handMap, CASIO_Lib.HandType.CAL_DAY, GetDateWheelAngle(5));
+                    ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.CAL_DAY, GetDateWheelAngle(5));
 
                     break;
                 case WatchMode.AdjustHand_Execute_Hand4:
 
                     AdjustHandAnglesHomeTime(_handMap, _haHomeTime);
                     AdjustHandAnglesWorldTime(_handMap, _haWorldTime);
-                    ChangeImageAngle(_handMap, CASIO_Lib.HandType.CAL_WEEKDAY, 312.0);
+                    ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.CAL_WEEKDAY, 312.0);
 
                     break;
                 case WatchMode.AdjustHand_Execute_Hand6_7_8:
 
                     AdjustHandAnglesHomeTime(_handMap, _haHomeTime);
-                    ChangeImageAngle(_handMap, CASIO_Lib.HandType.CAL_DAY, GetDateWheelAngle(5));
-                    ChangeImageAngle(_handMap, CASIO_Lib.HandType.CAL_WEEKDAY, 312.0);
+                    ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.CAL_DAY, GetDateWheelAngle(5));
+                    ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.CAL_WEEKDAY, 312.0);
 
                     break;
                 default:
                     AdjustHandAnglesHomeTime(_handMap, _haHomeTime);
                     AdjustHandAnglesWorldTime(_handMap, _haWorldTime);
-                    ChangeImageAngle(_handMap, CASIO_Lib.HandType.CAL_DAY, GetDateWheelAngle(5));
-                    ChangeImageAngle(_handMap, CASIO_Lib.HandType.CAL_WEEKDAY, 312.0);
+                    ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.CAL_DAY, GetDateWheelAngle(5));
+                    ChangeImageAngle(_handMap, DORDARIO_Lib.HandType.CAL_WEEKDAY, 312.0);
                     break;
             }
 
@@ -739,7 +739,7 @@ namespace ObvaLix
                 return;
             }
 
-            CASIO_Lib.Log.Debug("", "WatchViewQXSQ9.ChangeGuideCategory({0})", new object[] { aWatchMode });
+            DORDARIO_Lib.Log.Debug("", "WatchViewQXSQ9.ChangeGuideCategory({0})", new object[] { aWatchMode });
 
             mCurrentWatchDisplayMode = aWatchMode;
 
@@ -763,159 +763,159 @@ namespace ObvaLix
         /// Layers are created bottom to top: date wheel, dial, effect, window bases, markers, then
         /// hands. Reordering these calls changes which image draws on top.
         /// </summary>
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
             mModeChangeImageListMap = new Dictionary
-                <WatchMode, List<BraroVex.CasioImage>>();
+                <WatchMode, List<BraroVex.DordarioImage>>();
 
             // temporally
-            BraroVex.CasioImage _image1A = CreateParts(WatchMode.CasioMenu, mFace_DateWheel);
+            BraroVex.DordarioImage _image1A = CreateParts(WatchMode.DordarioMenu, mFace_DateWheel);
 
 
-            CreatePartsFromList(WatchMode.CasioMenu, mFace_MojibanLayer);
+            CreatePartsFromList(WatchMode.DordarioMenu, mFace_MojibanLayer);
 
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_EffectLayer);
             
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_WTBaseLayer);
 
-            CreateParts(WatchMode.CasioMenu, mFace_FuncBaseLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_FuncBaseLayer);
 
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_TokijiLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_TokijiLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_TokijiLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_TokijiLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_TokijiLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_TokijiLayer);
 
 
-            BraroVex.CasioImage _image2A = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);
-            BraroVex.CasioImage _image2B = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);
-            BraroVex.CasioImage _image2C = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeHour12);
-            BraroVex.CasioImage _image2D = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeHour12);
-            BraroVex.CasioImage _image2E = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeHour12);
+            BraroVex.DordarioImage _image2A = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);
+            BraroVex.DordarioImage _image2B = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);
+            BraroVex.DordarioImage _image2C = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeHour12);
+            BraroVex.DordarioImage _image2D = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeHour12);
+            BraroVex.DordarioImage _image2E = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeHour12);
 
-            BraroVex.CasioImage _image3A = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);
-            BraroVex.CasioImage _image3B = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);
-            BraroVex.CasioImage _image3C = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeMinute);
-            BraroVex.CasioImage _image3D = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeMinute);
-            BraroVex.CasioImage _image3E = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeMinute);
+            BraroVex.DordarioImage _image3A = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);
+            BraroVex.DordarioImage _image3B = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);
+            BraroVex.DordarioImage _image3C = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeMinute);
+            BraroVex.DordarioImage _image3D = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeMinute);
+            BraroVex.DordarioImage _image3E = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeMinute);
 
-            BraroVex.CasioImage _image4A = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeAP);
-            BraroVex.CasioImage _image4B = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeAP);
-            BraroVex.CasioImage _image4C = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_WorldTimeAP);
-            BraroVex.CasioImage _image4D = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeAP);
-            BraroVex.CasioImage _image4E = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeAP);
+            BraroVex.DordarioImage _image4A = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeAP);
+            BraroVex.DordarioImage _image4B = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeAP);
+            BraroVex.DordarioImage _image4C = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_WorldTimeAP);
+            BraroVex.DordarioImage _image4D = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeAP);
+            BraroVex.DordarioImage _image4E = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeAP);
 
             // A single function hand image for the whole menu. Every map below uses it as
             // CAL_WEEKDAY.
-            BraroVex.CasioImage _image5A = CreateParts(WatchMode.CasioMenu, mHand_Function1);
+            BraroVex.DordarioImage _image5A = CreateParts(WatchMode.DordarioMenu, mHand_Function1);
 
 
 
-            BraroVex.CasioImage _image7A = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
-            BraroVex.CasioImage _image7B = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
-            BraroVex.CasioImage _image7C = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeHour12);
-            BraroVex.CasioImage _image7D = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-            BraroVex.CasioImage _image7E = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12);
+            BraroVex.DordarioImage _image7A = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
+            BraroVex.DordarioImage _image7B = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
+            BraroVex.DordarioImage _image7C = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeHour12);
+            BraroVex.DordarioImage _image7D = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+            BraroVex.DordarioImage _image7E = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12);
 
-            BraroVex.CasioImage _image8A = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
-            BraroVex.CasioImage _image8B = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
-            BraroVex.CasioImage _image8C = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeMinute);
-            BraroVex.CasioImage _image8D = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-            BraroVex.CasioImage _image8E = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute);
+            BraroVex.DordarioImage _image8A = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
+            BraroVex.DordarioImage _image8B = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
+            BraroVex.DordarioImage _image8C = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeMinute);
+            BraroVex.DordarioImage _image8D = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+            BraroVex.DordarioImage _image8E = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute);
 
 
-			BraroVex.CasioImage _image10A = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
-			BraroVex.CasioImage _image10B = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
-            BraroVex.CasioImage _image10C = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeSecond);
-            BraroVex.CasioImage _image10D = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);
-            BraroVex.CasioImage _image10E = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeSecond);
+			BraroVex.DordarioImage _image10A = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
+			BraroVex.DordarioImage _image10B = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
+            BraroVex.DordarioImage _image10C = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeSecond);
+            BraroVex.DordarioImage _image10D = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);
+            BraroVex.DordarioImage _image10E = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeSecond);
 
             // Buttons appear only in the MissionStamp sub-mode. Its table entry is added in
             // InitWatchParts.
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mBody_Buttons);
 
             // Initial HandSet :: GuideTop_PreConnect
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap
-                = new Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap
+                = new Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>
                 {
-                    { CASIO_Lib.HandType.CAL_DAY,  _image1A },
+                    { DORDARIO_Lib.HandType.CAL_DAY,  _image1A },
                     
-                    { CASIO_Lib.HandType.HOUR3,   _image4A },
-                    { CASIO_Lib.HandType.HOUR2,   _image2A },
-                    { CASIO_Lib.HandType.MINUTE2, _image3A },
+                    { DORDARIO_Lib.HandType.HOUR3,   _image4A },
+                    { DORDARIO_Lib.HandType.HOUR2,   _image2A },
+                    { DORDARIO_Lib.HandType.MINUTE2, _image3A },
                     
-                    { CASIO_Lib.HandType.CAL_WEEKDAY,  _image5A },
+                    { DORDARIO_Lib.HandType.CAL_WEEKDAY,  _image5A },
 
-                    { CASIO_Lib.HandType.HOUR1,   _image7A },
-                    { CASIO_Lib.HandType.MINUTE1, _image8A },
-                    { CASIO_Lib.HandType.SECOND1, _image10A },
+                    { DORDARIO_Lib.HandType.HOUR1,   _image7A },
+                    { DORDARIO_Lib.HandType.MINUTE1, _image8A },
+                    { DORDARIO_Lib.HandType.SECOND1, _image10A },
                 };
             // mModeChangeHandSetMap.Add throws if a sub-mode is registered twice.
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, _handMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, _handMap);
 
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap2
-                = new Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap2
+                = new Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>
                 {
-                    { CASIO_Lib.HandType.CAL_DAY,  _image1A },
-                    { CASIO_Lib.HandType.HOUR3,   _image4B },
-                    { CASIO_Lib.HandType.HOUR2,   _image2B },
-                    { CASIO_Lib.HandType.MINUTE2, _image3B },
-                    { CASIO_Lib.HandType.CAL_WEEKDAY,  _image5A },
+                    { DORDARIO_Lib.HandType.CAL_DAY,  _image1A },
+                    { DORDARIO_Lib.HandType.HOUR3,   _image4B },
+                    { DORDARIO_Lib.HandType.HOUR2,   _image2B },
+                    { DORDARIO_Lib.HandType.MINUTE2, _image3B },
+                    { DORDARIO_Lib.HandType.CAL_WEEKDAY,  _image5A },
 
-                    { CASIO_Lib.HandType.HOUR1,   _image7B },
-                    { CASIO_Lib.HandType.MINUTE1, _image8B },
-                    { CASIO_Lib.HandType.SECOND1, _image10B },
+                    { DORDARIO_Lib.HandType.HOUR1,   _image7B },
+                    { DORDARIO_Lib.HandType.MINUTE1, _image8B },
+                    { DORDARIO_Lib.HandType.SECOND1, _image10B },
                 };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, _handMap2);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, _handMap2);
 
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap3
-                = new Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap3
+                = new Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>
                 {
-                    { CASIO_Lib.HandType.CAL_DAY,  _image1A },
-                    { CASIO_Lib.HandType.HOUR3,   _image4C },
-                    { CASIO_Lib.HandType.HOUR2,   _image2C },
-                    { CASIO_Lib.HandType.MINUTE2, _image3C },
-                    { CASIO_Lib.HandType.CAL_WEEKDAY,  _image5A },
+                    { DORDARIO_Lib.HandType.CAL_DAY,  _image1A },
+                    { DORDARIO_Lib.HandType.HOUR3,   _image4C },
+                    { DORDARIO_Lib.HandType.HOUR2,   _image2C },
+                    { DORDARIO_Lib.HandType.MINUTE2, _image3C },
+                    { DORDARIO_Lib.HandType.CAL_WEEKDAY,  _image5A },
 
-                    { CASIO_Lib.HandType.HOUR1,   _image7C },
-                    { CASIO_Lib.HandType.MINUTE1, _image8C },
-                    { CASIO_Lib.HandType.SECOND1, _image10C },
+                    { DORDARIO_Lib.HandType.HOUR1,   _image7C },
+                    { DORDARIO_Lib.HandType.MINUTE1, _image8C },
+                    { DORDARIO_Lib.HandType.SECOND1, _image10C },
                 };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_MissionStamp, _handMap3);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_MissionStamp, _handMap3);
 
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap4
-                = new Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap4
+                = new Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>
                 {
-                    { CASIO_Lib.HandType.CAL_DAY,  _image1A },
-                    { CASIO_Lib.HandType.HOUR3,   _image4D },
-                    { CASIO_Lib.HandType.HOUR2,   _image2D },
-                    { CASIO_Lib.HandType.MINUTE2, _image3D },
-                    { CASIO_Lib.HandType.CAL_WEEKDAY,  _image5A },
+                    { DORDARIO_Lib.HandType.CAL_DAY,  _image1A },
+                    { DORDARIO_Lib.HandType.HOUR3,   _image4D },
+                    { DORDARIO_Lib.HandType.HOUR2,   _image2D },
+                    { DORDARIO_Lib.HandType.MINUTE2, _image3D },
+                    { DORDARIO_Lib.HandType.CAL_WEEKDAY,  _image5A },
 
-                    { CASIO_Lib.HandType.HOUR1,   _image7D },
-                    { CASIO_Lib.HandType.MINUTE1, _image8D },
-                    { CASIO_Lib.HandType.SECOND1, _image10D },
+                    { DORDARIO_Lib.HandType.HOUR1,   _image7D },
+                    { DORDARIO_Lib.HandType.MINUTE1, _image8D },
+                    { DORDARIO_Lib.HandType.SECOND1, _image10D },
                 };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, _handMap4);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, _handMap4);
 
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap5
-                = new Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap5
+                = new Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>
                 {
-                    { CASIO_Lib.HandType.CAL_DAY,  _image1A },
-                    { CASIO_Lib.HandType.HOUR3,   _image4E },
-                    { CASIO_Lib.HandType.HOUR2,   _image2E },
-                    { CASIO_Lib.HandType.MINUTE2, _image3E },
-                    { CASIO_Lib.HandType.CAL_WEEKDAY,  _image5A },
+                    { DORDARIO_Lib.HandType.CAL_DAY,  _image1A },
+                    { DORDARIO_Lib.HandType.HOUR3,   _image4E },
+                    { DORDARIO_Lib.HandType.HOUR2,   _image2E },
+                    { DORDARIO_Lib.HandType.MINUTE2, _image3E },
+                    { DORDARIO_Lib.HandType.CAL_WEEKDAY,  _image5A },
 
-                    { CASIO_Lib.HandType.HOUR1,   _image7E },
-                    { CASIO_Lib.HandType.MINUTE1, _image8E },
-                    { CASIO_Lib.HandType.SECOND1, _image10E },
+                    { DORDARIO_Lib.HandType.HOUR1,   _image7E },
+                    { DORDARIO_Lib.HandType.MINUTE1, _image8E },
+                    { DORDARIO_Lib.HandType.SECOND1, _image10E },
                 };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, _handMap5);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, _handMap5);
         }
 
         /// <summary>
@@ -925,14 +925,14 @@ namespace ObvaLix
         protected override void InitWatch_forAdjustHand()
         {
             mModeChangeImageListMap = new Dictionary
-                <WatchMode, List<BraroVex.CasioImage>>();
+                <WatchMode, List<BraroVex.DordarioImage>>();
 
             // to be adjusted by modes
-            BraroVex.CasioImage _image1A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_DateWheel);
-            BraroVex.CasioImage _image1B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mFace_DateWheel);
-            BraroVex.CasioImage _image1C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mFace_DateWheel);
-            BraroVex.CasioImage _image1D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mFace_DateWheel);
-            BraroVex.CasioImage _image1E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mFace_DateWheel);
+            BraroVex.DordarioImage _image1A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_DateWheel);
+            BraroVex.DordarioImage _image1B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mFace_DateWheel);
+            BraroVex.DordarioImage _image1C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mFace_DateWheel);
+            BraroVex.DordarioImage _image1D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mFace_DateWheel);
+            BraroVex.DordarioImage _image1E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mFace_DateWheel);
 
             CreatePartsFromList(WatchMode.AdjustHand, mFace_MojibanLayer);
 
@@ -955,117 +955,117 @@ namespace ObvaLix
             CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mFace_TokijiLayer);
 
 
-            BraroVex.CasioImage _image2A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeHour12);
-            BraroVex.CasioImage _image2B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_WorldTimeHour12);
-            BraroVex.CasioImage _image2C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_WorldTimeHour12);
-            BraroVex.CasioImage _image2D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeHour12);
-            BraroVex.CasioImage _image2E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_WorldTimeHour12);
+            BraroVex.DordarioImage _image2A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeHour12);
+            BraroVex.DordarioImage _image2B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_WorldTimeHour12);
+            BraroVex.DordarioImage _image2C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_WorldTimeHour12);
+            BraroVex.DordarioImage _image2D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeHour12);
+            BraroVex.DordarioImage _image2E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_WorldTimeHour12);
 
-            BraroVex.CasioImage _image3A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeMinute);
-            BraroVex.CasioImage _image3B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_WorldTimeMinute);
-            BraroVex.CasioImage _image3C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_WorldTimeMinute);
-            BraroVex.CasioImage _image3D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeMinute);
-            BraroVex.CasioImage _image3E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_WorldTimeMinute);
+            BraroVex.DordarioImage _image3A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeMinute);
+            BraroVex.DordarioImage _image3B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_WorldTimeMinute);
+            BraroVex.DordarioImage _image3C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_WorldTimeMinute);
+            BraroVex.DordarioImage _image3D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeMinute);
+            BraroVex.DordarioImage _image3E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_WorldTimeMinute);
 
-            BraroVex.CasioImage _image4A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeAP);
-            BraroVex.CasioImage _image4B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_WorldTimeAP);
-            BraroVex.CasioImage _image4C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_WorldTimeAP);
-            BraroVex.CasioImage _image4D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeAP);
-            BraroVex.CasioImage _image4E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_WorldTimeAP);
+            BraroVex.DordarioImage _image4A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeAP);
+            BraroVex.DordarioImage _image4B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_WorldTimeAP);
+            BraroVex.DordarioImage _image4C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_WorldTimeAP);
+            BraroVex.DordarioImage _image4D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeAP);
+            BraroVex.DordarioImage _image4E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_WorldTimeAP);
 
-            BraroVex.CasioImage _image5A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function1);
-            BraroVex.CasioImage _image5B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_Function1);
-            BraroVex.CasioImage _image5C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_Function1);
-            BraroVex.CasioImage _image5D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function1);
-            BraroVex.CasioImage _image5E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_Function1);
+            BraroVex.DordarioImage _image5A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function1);
+            BraroVex.DordarioImage _image5B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_Function1);
+            BraroVex.DordarioImage _image5C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_Function1);
+            BraroVex.DordarioImage _image5D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function1);
+            BraroVex.DordarioImage _image5E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_Function1);
 
-            BraroVex.CasioImage _image7A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
-            BraroVex.CasioImage _image7B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_HomeTimeHour12);
-            BraroVex.CasioImage _image7C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_HomeTimeHour12);
-            BraroVex.CasioImage _image7D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
-            BraroVex.CasioImage _image7E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_HomeTimeHour12);
+            BraroVex.DordarioImage _image7A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
+            BraroVex.DordarioImage _image7B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_HomeTimeHour12);
+            BraroVex.DordarioImage _image7C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_HomeTimeHour12);
+            BraroVex.DordarioImage _image7D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
+            BraroVex.DordarioImage _image7E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_HomeTimeHour12);
 
-            BraroVex.CasioImage _image8A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
-            BraroVex.CasioImage _image8B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_HomeTimeMinute);
-            BraroVex.CasioImage _image8C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_HomeTimeMinute);
-            BraroVex.CasioImage _image8D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
-            BraroVex.CasioImage _image8E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_HomeTimeMinute);
+            BraroVex.DordarioImage _image8A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
+            BraroVex.DordarioImage _image8B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_HomeTimeMinute);
+            BraroVex.DordarioImage _image8C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_HomeTimeMinute);
+            BraroVex.DordarioImage _image8D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
+            BraroVex.DordarioImage _image8E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_HomeTimeMinute);
 
             // 60 sec
-			BraroVex.CasioImage _image10A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
-			BraroVex.CasioImage _image10B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_HomeTimeSecond);
-			BraroVex.CasioImage _image10C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_HomeTimeSecond);
-			BraroVex.CasioImage _image10D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
-			BraroVex.CasioImage _image10E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_HomeTimeSecond);
+			BraroVex.DordarioImage _image10A = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
+			BraroVex.DordarioImage _image10B = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_3_5, mHand_HomeTimeSecond);
+			BraroVex.DordarioImage _image10C = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2, mHand_HomeTimeSecond);
+			BraroVex.DordarioImage _image10D = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
+			BraroVex.DordarioImage _image10E = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6_7_8, mHand_HomeTimeSecond);
 
             // Initial HandSet :: GuideTop_PreConnect
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap
-                = new Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap
+                = new Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>
                 {
-                    { CASIO_Lib.HandType.CAL_DAY,  _image1A }, // ok
-                    { CASIO_Lib.HandType.HOUR3,   _image4A }, // ok
-                    { CASIO_Lib.HandType.HOUR2,   _image2A }, // ok
-                    { CASIO_Lib.HandType.MINUTE2, _image3A }, // ok
-                    { CASIO_Lib.HandType.CAL_WEEKDAY,  _image5A }, // ok
-                    { CASIO_Lib.HandType.HOUR1,   _image7A }, // ok
-                    { CASIO_Lib.HandType.MINUTE1, _image8A }, // ok
-                    { CASIO_Lib.HandType.SECOND1, _image10A },// ok
+                    { DORDARIO_Lib.HandType.CAL_DAY,  _image1A }, // ok
+                    { DORDARIO_Lib.HandType.HOUR3,   _image4A }, // ok
+                    { DORDARIO_Lib.HandType.HOUR2,   _image2A }, // ok
+                    { DORDARIO_Lib.HandType.MINUTE2, _image3A }, // ok
+                    { DORDARIO_Lib.HandType.CAL_WEEKDAY,  _image5A }, // ok
+                    { DORDARIO_Lib.HandType.HOUR1,   _image7A }, // ok
+                    { DORDARIO_Lib.HandType.MINUTE1, _image8A }, // ok
+                    { DORDARIO_Lib.HandType.SECOND1, _image10A },// ok
                 };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, _handMap);
 
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap2
-                = new Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap2
+                = new Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>
                 {
-                    { CASIO_Lib.HandType.CAL_DAY,  _image1B },
-                    { CASIO_Lib.HandType.HOUR3,   _image4B },
-                    { CASIO_Lib.HandType.HOUR2,   _image2B },
-                    { CASIO_Lib.HandType.MINUTE2, _image3B },
-                    { CASIO_Lib.HandType.CAL_WEEKDAY,  _image5B },
-                    { CASIO_Lib.HandType.HOUR1,   _image7B },
-                    { CASIO_Lib.HandType.MINUTE1, _image8B },
-                    { CASIO_Lib.HandType.SECOND1, _image10B },
+                    { DORDARIO_Lib.HandType.CAL_DAY,  _image1B },
+                    { DORDARIO_Lib.HandType.HOUR3,   _image4B },
+                    { DORDARIO_Lib.HandType.HOUR2,   _image2B },
+                    { DORDARIO_Lib.HandType.MINUTE2, _image3B },
+                    { DORDARIO_Lib.HandType.CAL_WEEKDAY,  _image5B },
+                    { DORDARIO_Lib.HandType.HOUR1,   _image7B },
+                    { DORDARIO_Lib.HandType.MINUTE1, _image8B },
+                    { DORDARIO_Lib.HandType.SECOND1, _image10B },
                 };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1_3_5, _handMap2);
 
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap3
-                = new Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap3
+                = new Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>
                 {
-                    { CASIO_Lib.HandType.CAL_DAY,  _image1C },
-                    { CASIO_Lib.HandType.HOUR3,   _image4C },
-                    { CASIO_Lib.HandType.HOUR2,   _image2C },
-                    { CASIO_Lib.HandType.MINUTE2, _image3C },
-                    { CASIO_Lib.HandType.CAL_WEEKDAY,  _image5C },
-                    { CASIO_Lib.HandType.HOUR1,   _image7C },
-                    { CASIO_Lib.HandType.MINUTE1, _image8C },
-                    { CASIO_Lib.HandType.SECOND1, _image10C },
+                    { DORDARIO_Lib.HandType.CAL_DAY,  _image1C },
+                    { DORDARIO_Lib.HandType.HOUR3,   _image4C },
+                    { DORDARIO_Lib.HandType.HOUR2,   _image2C },
+                    { DORDARIO_Lib.HandType.MINUTE2, _image3C },
+                    { DORDARIO_Lib.HandType.CAL_WEEKDAY,  _image5C },
+                    { DORDARIO_Lib.HandType.HOUR1,   _image7C },
+                    { DORDARIO_Lib.HandType.MINUTE1, _image8C },
+                    { DORDARIO_Lib.HandType.SECOND1, _image10C },
                 };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand2, _handMap3);
 
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap4
-                = new Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap4
+                = new Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>
                 {
-                    { CASIO_Lib.HandType.CAL_DAY,  _image1D },
-                    { CASIO_Lib.HandType.HOUR3,   _image4D },
-                    { CASIO_Lib.HandType.HOUR2,   _image2D },
-                    { CASIO_Lib.HandType.MINUTE2, _image3D },
-                    { CASIO_Lib.HandType.CAL_WEEKDAY,  _image5D },
-                    { CASIO_Lib.HandType.HOUR1,   _image7D },
-                    { CASIO_Lib.HandType.MINUTE1, _image8D },
-                    { CASIO_Lib.HandType.SECOND1, _image10D },
+                    { DORDARIO_Lib.HandType.CAL_DAY,  _image1D },
+                    { DORDARIO_Lib.HandType.HOUR3,   _image4D },
+                    { DORDARIO_Lib.HandType.HOUR2,   _image2D },
+                    { DORDARIO_Lib.HandType.MINUTE2, _image3D },
+                    { DORDARIO_Lib.HandType.CAL_WEEKDAY,  _image5D },
+                    { DORDARIO_Lib.HandType.HOUR1,   _image7D },
+                    { DORDARIO_Lib.HandType.MINUTE1, _image8D },
+                    { DORDARIO_Lib.HandType.SECOND1, _image10D },
                 };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand4, _handMap4);
 
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap6
-                = new Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap6
+                = new Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>
                 {
-                    { CASIO_Lib.HandType.CAL_DAY,  _image1E },
-                    { CASIO_Lib.HandType.HOUR3,   _image4E },
-                    { CASIO_Lib.HandType.HOUR2,   _image2E },
-                    { CASIO_Lib.HandType.MINUTE2, _image3E },
-                    { CASIO_Lib.HandType.CAL_WEEKDAY,  _image5E },
-                    { CASIO_Lib.HandType.HOUR1,   _image7E },
-                    { CASIO_Lib.HandType.MINUTE1, _image8E },
-                    { CASIO_Lib.HandType.SECOND1, _image10E },
+                    { DORDARIO_Lib.HandType.CAL_DAY,  _image1E },
+                    { DORDARIO_Lib.HandType.HOUR3,   _image4E },
+                    { DORDARIO_Lib.HandType.HOUR2,   _image2E },
+                    { DORDARIO_Lib.HandType.MINUTE2, _image3E },
+                    { DORDARIO_Lib.HandType.CAL_WEEKDAY,  _image5E },
+                    { DORDARIO_Lib.HandType.HOUR1,   _image7E },
+                    { DORDARIO_Lib.HandType.MINUTE1, _image8E },
+                    { DORDARIO_Lib.HandType.SECOND1, _image10E },
                 };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand6_7_8, _handMap6);
         }
@@ -1077,7 +1077,7 @@ namespace ObvaLix
         protected override void InitWatch_forGuideCategory()
         {
             mModeChangeImageListMap = new Dictionary
-                <WatchMode, List<BraroVex.CasioImage>>();
+                <WatchMode, List<BraroVex.DordarioImage>>();
 
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_WorldTime, mBody_Buttons);
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_StopWatch, mBody_Buttons);
@@ -1092,7 +1092,7 @@ namespace ObvaLix
             // temporally
             mCurrentWatchDisplayMode = WatchMode.BtOnGuidance;
 
-            BraroVex.CasioImage _image1 = CreateParts(WatchMode.BtOnGuidance, mFace_DateWheel);
+            BraroVex.DordarioImage _image1 = CreateParts(WatchMode.BtOnGuidance, mFace_DateWheel);
 
             CreatePartsFromList(WatchMode.BtOnGuidance, mFace_MojibanLayer);
 
@@ -1104,30 +1104,30 @@ namespace ObvaLix
 
 
             CreatePartsFromList(WatchMode.BtOnGuidance, mFace_TokijiLayer);
-            BraroVex.CasioImage _image2 = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeHour12);
-            BraroVex.CasioImage _image3 = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeMinute);
-            BraroVex.CasioImage _image4 = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeAP);
+            BraroVex.DordarioImage _image2 = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeHour12);
+            BraroVex.DordarioImage _image3 = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeMinute);
+            BraroVex.DordarioImage _image4 = CreateParts(WatchMode.BtOnGuidance, mHand_WorldTimeAP);
 
-            BraroVex.CasioImage _image5 = CreateParts(WatchMode.BtOnGuidance, mHand_Function1);
+            BraroVex.DordarioImage _image5 = CreateParts(WatchMode.BtOnGuidance, mHand_Function1);
 
-            BraroVex.CasioImage _image7 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
+            BraroVex.DordarioImage _image7 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
 
-            BraroVex.CasioImage _image8 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
+            BraroVex.DordarioImage _image8 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
 
-            BraroVex.CasioImage _image10 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
+            BraroVex.DordarioImage _image10 = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
 
             // Initial HandSet :: BtOnGuidance
-            Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage> _handMap
-                = new Dictionary<CASIO_Lib.HandType, BraroVex.CasioImage>
+            Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage> _handMap
+                = new Dictionary<DORDARIO_Lib.HandType, BraroVex.DordarioImage>
                 {
-                    { CASIO_Lib.HandType.CAL_DAY,  _image1 },
-                    { CASIO_Lib.HandType.HOUR3,   _image4 },
-                    { CASIO_Lib.HandType.HOUR2,   _image2 },
-                    { CASIO_Lib.HandType.MINUTE2, _image3 },
-                    { CASIO_Lib.HandType.CAL_WEEKDAY,  _image5 },
-                    { CASIO_Lib.HandType.HOUR1,   _image7 },
-                    { CASIO_Lib.HandType.MINUTE1, _image8 },
-                    { CASIO_Lib.HandType.SECOND1, _image10 },
+                    { DORDARIO_Lib.HandType.CAL_DAY,  _image1 },
+                    { DORDARIO_Lib.HandType.HOUR3,   _image4 },
+                    { DORDARIO_Lib.HandType.HOUR2,   _image2 },
+                    { DORDARIO_Lib.HandType.MINUTE2, _image3 },
+                    { DORDARIO_Lib.HandType.CAL_WEEKDAY,  _image5 },
+                    { DORDARIO_Lib.HandType.HOUR1,   _image7 },
+                    { DORDARIO_Lib.HandType.MINUTE1, _image8 },
+                    { DORDARIO_Lib.HandType.SECOND1, _image10 },
                 };
             mModeChangeHandSetMap.Add(WatchMode.BtOnGuidance, _handMap);
         }
@@ -1150,66 +1150,66 @@ namespace ObvaLix
             // this must run only once per instance, as the constructor does.
             switch (aWatchMode)
             {
-            case WatchView.WatchMode.CasioMenu:
+            case WatchView.WatchMode.DordarioMenu:
 
-                mFace_EffectLayer.Add(WatchView.WatchMode.CasioMenu_GuideTop_Preconnect,
+                mFace_EffectLayer.Add(WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect,
                     mParts_Face_GuideCMark);
 
-                mFace_WTBaseLayer.Add(WatchView.WatchMode.CasioMenu_WorldTimeTop,
+                mFace_WTBaseLayer.Add(WatchView.WatchMode.DordarioMenu_WorldTimeTop,
                     mParts_Win_WTBase_Red);
 
 				// One list instance is shared by four menu sub-modes, so changing it changes all
 				// of them.
 				List<wParts> _listTokiji = new List<wParts> { mParts_Face_Funme_Inactive, mParts_Face_Tokiji_White };
-				mFace_TokijiLayer.Add(WatchView.WatchMode.CasioMenu_GuideTop_Preconnect,
+				mFace_TokijiLayer.Add(WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect,
 	                _listTokiji);
-                mFace_TokijiLayer.Add(WatchView.WatchMode.CasioMenu_GuideTop_Postconnect,
+                mFace_TokijiLayer.Add(WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect,
 	                _listTokiji);
-                mFace_TokijiLayer.Add(WatchView.WatchMode.CasioMenu_MissionStamp,
+                mFace_TokijiLayer.Add(WatchView.WatchMode.DordarioMenu_MissionStamp,
 	                _listTokiji);
-                mFace_TokijiLayer.Add(WatchView.WatchMode.CasioMenu_WorldTimeTop,
+                mFace_TokijiLayer.Add(WatchView.WatchMode.DordarioMenu_WorldTimeTop,
 	                _listTokiji);
 
                 // World time top highlights the world time hands and window in red.
-                mHand_WorldTimeHour12.Add(WatchView.WatchMode.CasioMenu_WorldTimeTop,
+                mHand_WorldTimeHour12.Add(WatchView.WatchMode.DordarioMenu_WorldTimeTop,
                     mParts_Hand_WorldTimeHour12_Red);
 
-                mHand_WorldTimeMinute.Add(WatchView.WatchMode.CasioMenu_WorldTimeTop,
+                mHand_WorldTimeMinute.Add(WatchView.WatchMode.DordarioMenu_WorldTimeTop,
                     mParts_Hand_WorldTimeMinute_Red);
 
-                mHand_WorldTimeAP.Add(WatchView.WatchMode.CasioMenu_WorldTimeTop,
+                mHand_WorldTimeAP.Add(WatchView.WatchMode.DordarioMenu_WorldTimeTop,
                     mParts_Hand_WorldTimeAP_Red);
 
-                mHand_HomeTimeHour12.Add(WatchView.WatchMode.CasioMenu_GuideTop_Preconnect,
+                mHand_HomeTimeHour12.Add(WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect,
                     mParts_Hand_HomeTimeHour12_White);
-                mHand_HomeTimeHour12.Add(WatchView.WatchMode.CasioMenu_GuideTop_Postconnect,
+                mHand_HomeTimeHour12.Add(WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect,
                     mParts_Hand_HomeTimeHour12_White);
-                mHand_HomeTimeHour12.Add(WatchView.WatchMode.CasioMenu_MissionStamp,
+                mHand_HomeTimeHour12.Add(WatchView.WatchMode.DordarioMenu_MissionStamp,
                      mParts_Hand_HomeTimeHour12_White);
-                mHand_HomeTimeHour12.Add(WatchView.WatchMode.CasioMenu_WorldTimeTop,
+                mHand_HomeTimeHour12.Add(WatchView.WatchMode.DordarioMenu_WorldTimeTop,
                     mParts_Hand_HomeTimeHour12_White);
-                mHand_HomeTimeHour12.Add(WatchView.WatchMode.CasioMenu_CountdownAlarm,
+                mHand_HomeTimeHour12.Add(WatchView.WatchMode.DordarioMenu_CountdownAlarm,
                     mParts_Hand_HomeTimeHour12_White);
 
-                mHand_HomeTimeMinute.Add(WatchView.WatchMode.CasioMenu_GuideTop_Preconnect,
+                mHand_HomeTimeMinute.Add(WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect,
                     mParts_Hand_HomeTimeMinute_White);
-                mHand_HomeTimeMinute.Add(WatchView.WatchMode.CasioMenu_GuideTop_Postconnect,
+                mHand_HomeTimeMinute.Add(WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect,
                     mParts_Hand_HomeTimeMinute_White);
-                mHand_HomeTimeMinute.Add(WatchView.WatchMode.CasioMenu_MissionStamp,
+                mHand_HomeTimeMinute.Add(WatchView.WatchMode.DordarioMenu_MissionStamp,
                     mParts_Hand_HomeTimeMinute_White);
-                mHand_HomeTimeMinute.Add(WatchView.WatchMode.CasioMenu_WorldTimeTop,
+                mHand_HomeTimeMinute.Add(WatchView.WatchMode.DordarioMenu_WorldTimeTop,
                     mParts_Hand_HomeTimeMinute_White);
 
-                mHand_HomeTimeSecond.Add(WatchView.WatchMode.CasioMenu_GuideTop_Preconnect,
+                mHand_HomeTimeSecond.Add(WatchView.WatchMode.DordarioMenu_GuideTop_Preconnect,
 					 mParts_Hand_HomeTimeSecond_White);
-                mHand_HomeTimeSecond.Add(WatchView.WatchMode.CasioMenu_GuideTop_Postconnect,
+                mHand_HomeTimeSecond.Add(WatchView.WatchMode.DordarioMenu_GuideTop_Postconnect,
 					 mParts_Hand_HomeTimeSecond_White);
-                mHand_HomeTimeSecond.Add(WatchView.WatchMode.CasioMenu_MissionStamp,
+                mHand_HomeTimeSecond.Add(WatchView.WatchMode.DordarioMenu_MissionStamp,
                      mParts_Hand_HomeTimeSecond_White);
-                mHand_HomeTimeSecond.Add(WatchView.WatchMode.CasioMenu_WorldTimeTop,
+                mHand_HomeTimeSecond.Add(WatchView.WatchMode.DordarioMenu_WorldTimeTop,
                      mParts_Hand_HomeTimeSecond_White);
 
-                mBody_Buttons.Add(WatchView.WatchMode.CasioMenu_MissionStamp,
+                mBody_Buttons.Add(WatchView.WatchMode.DordarioMenu_MissionStamp,
                     new List<wParts> { mParts_Body_Button1 });
             	break;
 

@@ -2,7 +2,7 @@ namespace ObvaLix
 {
     using System;
     using System.Collections.Generic;
-    using CASIO_Lib;
+    using DORDARIO_Lib;
     using BraroVex;
 
     internal class WatchViewQXST8 : WatchView
@@ -621,16 +621,16 @@ namespace ObvaLix
             // the Change*Mode methods on a view built with the parent mode.
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_MissionStamp:
-                case WatchMode.CasioMenu_ActivityTop:
-                case WatchMode.CasioMenu_StatusTop:
-                case WatchMode.CasioMenu_DivingLogTop:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_TimeAndPlace:
-                case WatchMode.CasioMenu_CountdownAlarm:
-                case WatchMode.CasioMenu_Utility:
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_MissionStamp:
+                case WatchMode.DordarioMenu_ActivityTop:
+                case WatchMode.DordarioMenu_StatusTop:
+                case WatchMode.DordarioMenu_DivingLogTop:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchMode.DordarioMenu_Utility:
                 case WatchMode.AdjustHand_Select:
                 case WatchMode.AdjustHand_Execute_Hand1:
                 case WatchMode.AdjustHand_Execute_Hand1_2:
@@ -661,7 +661,7 @@ namespace ObvaLix
                     mCurrentWatchMode = aWatchMode;
                     // This map is created here, not in a field initializer, so the early-return
                     // path never gets one.
-                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
                     // InitWatchParts must run before any Create* call, since it adds the per-mode
                     // parts that CreateParts looks up. It calls Dictionary.Add on instance fields,
                     // so running it twice on one instance would throw on the duplicate keys.
@@ -670,8 +670,8 @@ namespace ObvaLix
                     // 初期表示
                     switch (mCurrentWatchMode)
                     {
-                        case WatchMode.CasioMenu:
-                            mWatchBody = new CasioImage
+                        case WatchMode.DordarioMenu:
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Bg),
                                 Opacity = mParts_Body_Bg.Opacity,
@@ -680,13 +680,13 @@ namespace ObvaLix
                             // underneath everything that follows.
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             CreateParts_simple(mParts_Face_BaseLayer);
-                            InitWatch_forCasioMenu();
+                            InitWatch_forDordarioMenu();
                             break;
 
                         // In hand-adjustment mode the whole body is drawn at a fixed 0.5 opacity
                         // instead of the part's own opacity, so the highlighted hands stand out.
                         case WatchMode.AdjustHand:
-                            mWatchBody = new CasioImage
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Bg),
                                 Opacity = 0.5,
@@ -697,7 +697,7 @@ namespace ObvaLix
                             break;
 
                         case WatchMode.GuideCategory:
-                            mWatchBody = new CasioImage
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Bg),
                                 Opacity = mParts_Body_Bg.Opacity,
@@ -708,7 +708,7 @@ namespace ObvaLix
                             break;
 
                         default:
-                            mWatchBody = new CasioImage()
+                            mWatchBody = new DordarioImage()
                             {
                                 Source = GetImageSource(mParts_Body_Bg),
                                 Opacity = mParts_Body_Bg.Opacity,
@@ -810,11 +810,11 @@ namespace ObvaLix
         /// This only acts when the view was built for CasioMenu; for any other parent mode it does
         /// nothing.
         /// </summary>
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
-            if (mCurrentWatchMode == WatchMode.CasioMenu)
+            if (mCurrentWatchMode == WatchMode.DordarioMenu)
             {
-                CASIO_Lib.Log.Debug("", "WatchViewQXST8.ChangeCasioMenuMode({0})", aWatchMode);
+                DORDARIO_Lib.Log.Debug("", "WatchViewQXST8.ChangeCasioMenuMode({0})", aWatchMode);
                 // The display mode is read before and after the switch so that the current hand
                 // angles can be copied from the old image set to the new one. Without this, the
                 // new set would show the angles it was built with.
@@ -969,30 +969,30 @@ namespace ObvaLix
         {
             mCurrentWatchDisplayMode = aWatchMode;
 
-            CasioImage cDateWheel = CreateParts(aWatchMode, mFace_DateWheel);// 日車
+            DordarioImage cDateWheel = CreateParts(aWatchMode, mFace_DateWheel);// 日車
             CreatePartsFromList(aWatchMode, mFace_MojibanLayer);
             CreateParts(aWatchMode, mFace_FuncDiskLayer);
-            CasioImage cFuncDisk = CreateParts(aWatchMode, mHand_FuncDisk);// ファンクションレイヤーベース
+            DordarioImage cFuncDisk = CreateParts(aWatchMode, mHand_FuncDisk);// ファンクションレイヤーベース
             CreatePartsFromList(aWatchMode, mFace_FuncBaseLayer);
-            CasioImage cWTRecess = CreateParts(aWatchMode, mHand_Function1);// ファンクションレイヤーの針
+            DordarioImage cWTRecess = CreateParts(aWatchMode, mHand_Function1);// ファンクションレイヤーの針
             CreateParts(aWatchMode, mFace_WTBaseLayer);
-            CasioImage cHourAP = CreateParts(aWatchMode, mHand_WorldTimeAP);// ワールドタイムのAP針
-            CasioImage cWTHour = CreateParts(aWatchMode, mHand_WorldTimeHour12);// ワールドタイムの時針
-            CasioImage cWTMinute = CreateParts(aWatchMode, mHand_WorldTimeMinute);// ワールドタイムの分針
+            DordarioImage cHourAP = CreateParts(aWatchMode, mHand_WorldTimeAP);// ワールドタイムのAP針
+            DordarioImage cWTHour = CreateParts(aWatchMode, mHand_WorldTimeHour12);// ワールドタイムの時針
+            DordarioImage cWTMinute = CreateParts(aWatchMode, mHand_WorldTimeMinute);// ワールドタイムの分針
             CreateParts(aWatchMode, mFace_HourMinuteGaugeLayer);
             CreateParts(aWatchMode, mFace_TokijiLayer);
-            CasioImage cHTHour = CreateParts(aWatchMode, mHand_HomeTimeHour12);// ホームタイムの時針
-            CasioImage cHTMinute = CreateParts(aWatchMode, mHand_HomeTimeMinute);// ホームタイムの分針
+            DordarioImage cHTHour = CreateParts(aWatchMode, mHand_HomeTimeHour12);// ホームタイムの時針
+            DordarioImage cHTMinute = CreateParts(aWatchMode, mHand_HomeTimeMinute);// ホームタイムの分針
             // The effect layer sits between the home-time minute hand and the second hand, so the
             // second hand stays visible above the guide overlay.
             CreatePartsFromList(aWatchMode, mFace_EffectLayer);
-            CasioImage cHTSecond = CreateParts(aWatchMode, mHand_HomeTimeSecond);// ホームタイムの秒針
+            DordarioImage cHTSecond = CreateParts(aWatchMode, mHand_HomeTimeSecond);// ホームタイムの秒針
             CreatePartsFromList(aWatchMode, mBody_Buttons);
 
             // 針の角度を設定
             HandAngles cHA_HT = new HandAngles(HandAngles.HWType.HomeTime);
             HandAngles cHA_WT = new HandAngles(HandAngles.HWType.WorldTime);
-            Dictionary<HandType, CasioImage> cImages = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk},
@@ -1048,55 +1048,55 @@ namespace ObvaLix
         /// menu sets. The world-time and home-time hands are created once per sub-mode, so each set
         /// can carry its own colour.
         /// </summary>
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
 
-            CasioImage cDateWheel = CreateParts(WatchMode.CasioMenu, mFace_DateWheel);// 日車
-            CreatePartsFromList(WatchMode.CasioMenu, mFace_MojibanLayer);
-            CreateParts(WatchMode.CasioMenu, mFace_FuncDiskLayer);
-            CasioImage cFuncDisk = CreateParts(WatchMode.CasioMenu, mHand_FuncDisk);// ファンクションレイヤーベース
-            CreatePartsFromList(WatchMode.CasioMenu, mFace_FuncBaseLayer);
-            CasioImage cWTRecess = CreateParts(WatchMode.CasioMenu, mHand_Function1);// ファンクションレイヤーの針
+            DordarioImage cDateWheel = CreateParts(WatchMode.DordarioMenu, mFace_DateWheel);// 日車
+            CreatePartsFromList(WatchMode.DordarioMenu, mFace_MojibanLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_FuncDiskLayer);
+            DordarioImage cFuncDisk = CreateParts(WatchMode.DordarioMenu, mHand_FuncDisk);// ファンクションレイヤーベース
+            CreatePartsFromList(WatchMode.DordarioMenu, mFace_FuncBaseLayer);
+            DordarioImage cWTRecess = CreateParts(WatchMode.DordarioMenu, mHand_Function1);// ファンクションレイヤーの針
             // Each sub-mode gets its own instance of the same layer, registered in the mode-change
             // list so that only the active sub-mode's copy is shown.
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_WTBaseLayer);
-            CasioImage cHourAP_Pre = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeAP);// ワールドタイムのAP針
-            CasioImage cHourAP_Post = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeAP);// ワールドタイムのAP針
-            CasioImage cHourAP_WT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeAP);// ワールドタイムのAP針
-            CasioImage cHourAP_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeAP);// ワールドタイムのAP針
-            CasioImage cWTHour_Pre = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);// ワールドタイムの時針
-            CasioImage cWTHour_Post = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);// ワールドタイムの時針
-            CasioImage cWTHour_WT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeHour12);// ワールドタイムの時針
-            CasioImage cWTHour_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeHour12);// ワールドタイムの時針
-            CasioImage cWTMiute_Pre = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);// ワールドタイムの分針
-            CasioImage cWTMiute_Post = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);// ワールドタイムの分針
-            CasioImage cWTMinute_WT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeMinute);// ワールドタイムの分針
-            CasioImage cWTMiute_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeMinute);// ワールドタイムの分針
-            CreateParts(WatchMode.CasioMenu, mFace_HourMinuteGaugeLayer);
-            CreateParts(WatchMode.CasioMenu, mFace_TokijiLayer);
-            CasioImage cHTHour_Pre = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);// ホームタイムの時針
-            CasioImage cHTHour_Post = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);// ホームタイムの時針
-            CasioImage cHTHour_WT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);// ホームタイムの時針
-            CasioImage cHTHour_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12);// ホームタイムの時針
-            CasioImage cHTMinute_Pre = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);// ホームタイムの分針
-            CasioImage cHTMinute_Post = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);// ホームタイムの分針
-            CasioImage cHTMinute_WT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);// ホームタイムの分針
-            CasioImage cHTMiute_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute);// ホームタイムの分針
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_WTBaseLayer);
+            DordarioImage cHourAP_Pre = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeAP);// ワールドタイムのAP針
+            DordarioImage cHourAP_Post = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeAP);// ワールドタイムのAP針
+            DordarioImage cHourAP_WT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeAP);// ワールドタイムのAP針
+            DordarioImage cHourAP_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeAP);// ワールドタイムのAP針
+            DordarioImage cWTHour_Pre = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);// ワールドタイムの時針
+            DordarioImage cWTHour_Post = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);// ワールドタイムの時針
+            DordarioImage cWTHour_WT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeHour12);// ワールドタイムの時針
+            DordarioImage cWTHour_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeHour12);// ワールドタイムの時針
+            DordarioImage cWTMiute_Pre = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);// ワールドタイムの分針
+            DordarioImage cWTMiute_Post = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);// ワールドタイムの分針
+            DordarioImage cWTMinute_WT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeMinute);// ワールドタイムの分針
+            DordarioImage cWTMiute_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeMinute);// ワールドタイムの分針
+            CreateParts(WatchMode.DordarioMenu, mFace_HourMinuteGaugeLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_TokijiLayer);
+            DordarioImage cHTHour_Pre = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);// ホームタイムの時針
+            DordarioImage cHTHour_Post = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);// ホームタイムの時針
+            DordarioImage cHTHour_WT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);// ホームタイムの時針
+            DordarioImage cHTHour_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12);// ホームタイムの時針
+            DordarioImage cHTMinute_Pre = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);// ホームタイムの分針
+            DordarioImage cHTMinute_Post = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);// ホームタイムの分針
+            DordarioImage cHTMinute_WT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);// ホームタイムの分針
+            DordarioImage cHTMiute_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute);// ホームタイムの分針
             // The effect overlay is registered only for the pre-connect sub-mode.
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_EffectLayer);
-            CasioImage cHTSecond_Pre = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);// ホームタイムの秒針
-            CasioImage cHSecond_Post = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);// ホームタイムの秒針
-            CasioImage cHTSecond_WT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);// ホームタイムの秒針
-            CasioImage cHTSecond_Util = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeSecond);// ホームタイムの秒針
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_EffectLayer);
+            DordarioImage cHTSecond_Pre = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);// ホームタイムの秒針
+            DordarioImage cHSecond_Post = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);// ホームタイムの秒針
+            DordarioImage cHTSecond_WT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);// ホームタイムの秒針
+            DordarioImage cHTSecond_Util = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeSecond);// ホームタイムの秒針
 
             /* 画像の組み合わせを作成 */
 
             // 接続していないとき
-            Dictionary<HandType, CasioImage> cImages_GuideTop_Pre = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_GuideTop_Pre = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk},
@@ -1110,10 +1110,10 @@ namespace ObvaLix
             };
             // Every hand set binds the same nine HandType keys; CopyHandsRotation relies on both
             // sides having matching keys.
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, cImages_GuideTop_Pre);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, cImages_GuideTop_Pre);
 
             // 接続しているとき
-            Dictionary<HandType, CasioImage> cImages_GuideTop_Post = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_GuideTop_Post = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk},
@@ -1125,10 +1125,10 @@ namespace ObvaLix
                 {HandType.Type_H3_Minute, cHTMinute_Post},
                 {HandType.Type_H1_Second, cHSecond_Post}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, cImages_GuideTop_Post);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, cImages_GuideTop_Post);
             
             // ワールドタイム
-            Dictionary<HandType, CasioImage> cImages_WT = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_WT = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk},
@@ -1140,10 +1140,10 @@ namespace ObvaLix
                 {HandType.Type_H3_Minute, cHTMinute_WT},
                 {HandType.Type_H1_Second, cHTSecond_WT}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, cImages_WT);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, cImages_WT);
 
             // Utility
-            Dictionary<HandType, CasioImage> cImages_Util = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_Util = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk},
@@ -1155,7 +1155,7 @@ namespace ObvaLix
                 {HandType.Type_H3_Minute, cHTMiute_Util},
                 {HandType.Type_H1_Second, cHTSecond_Util}
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, cImages_Util);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, cImages_Util);
         }
 
         /// <summary>
@@ -1164,15 +1164,15 @@ namespace ObvaLix
         /// </summary>
         protected override void InitWatch_forAdjustHand()
         {
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
 
-            CasioImage cDateWheel_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_DateWheel);
-            CasioImage cDateWheel_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mFace_DateWheel);
-            CasioImage cDateWheel_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mFace_DateWheel);
-            CasioImage cDateWheel_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mFace_DateWheel);
-            CasioImage cDateWheel_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_DateWheel);
-            CasioImage cDateWheel_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mFace_DateWheel);
-            CasioImage cDateWheel_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_DateWheel);
+            DordarioImage cDateWheel_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_DateWheel);
+            DordarioImage cDateWheel_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mFace_DateWheel);
+            DordarioImage cDateWheel_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mFace_DateWheel);
+            DordarioImage cDateWheel_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mFace_DateWheel);
+            DordarioImage cDateWheel_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_DateWheel);
+            DordarioImage cDateWheel_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mFace_DateWheel);
+            DordarioImage cDateWheel_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_DateWheel);
             // The dial-plate layer is created once for the parent mode and is not switched per
             // sub-mode.
             CreatePartsFromList(WatchMode.AdjustHand, mFace_MojibanLayer);
@@ -1183,13 +1183,13 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_FuncDiskLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mFace_FuncDiskLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_FuncDiskLayer);
-            CasioImage cFuncDisk_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_FuncDisk);
-            CasioImage cFuncDisk_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_FuncDisk);
-            CasioImage cFuncDisk_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_FuncDisk);
-            CasioImage cFuncDisk_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_FuncDisk);
-            CasioImage cFuncDisk_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_FuncDisk);
-            CasioImage cFuncDisk_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_FuncDisk);
-            CasioImage cFuncDisk_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_FuncDisk);
+            DordarioImage cFuncDisk_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_FuncDisk);
+            DordarioImage cFuncDisk_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_FuncDisk);
+            DordarioImage cFuncDisk_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_FuncDisk);
+            DordarioImage cFuncDisk_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_FuncDisk);
+            DordarioImage cFuncDisk_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_FuncDisk);
+            DordarioImage cFuncDisk_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_FuncDisk);
+            DordarioImage cFuncDisk_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_FuncDisk);
             CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_FuncBaseLayer);
             CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mFace_FuncBaseLayer);
             CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mFace_FuncBaseLayer);
@@ -1197,13 +1197,13 @@ namespace ObvaLix
             CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_FuncBaseLayer);
             CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mFace_FuncBaseLayer);
             CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_FuncBaseLayer);
-            CasioImage cWTRecess_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function1);
-            CasioImage cWTRecess_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_Function1);
-            CasioImage cWTRecess_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_Function1);
-            CasioImage cWTRecess_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_Function1);
-            CasioImage cWTRecess_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_Function1);
-            CasioImage cWTRecess_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_Function1);
-            CasioImage cWTRecess_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_Function1);
+            DordarioImage cWTRecess_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function1);
+            DordarioImage cWTRecess_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_Function1);
+            DordarioImage cWTRecess_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_Function1);
+            DordarioImage cWTRecess_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_Function1);
+            DordarioImage cWTRecess_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_Function1);
+            DordarioImage cWTRecess_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_Function1);
+            DordarioImage cWTRecess_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_Function1);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_WTBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mFace_WTBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mFace_WTBaseLayer);
@@ -1211,27 +1211,27 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_WTBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mFace_WTBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_WTBaseLayer);
-            CasioImage cHourAP_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeAP);
-            CasioImage cHourAP_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_WorldTimeAP);
-            CasioImage cHourAP_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_WorldTimeAP);
-            CasioImage cHourAP_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_WorldTimeAP);
-            CasioImage cHourAP_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeAP);
-            CasioImage cHourAP_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_WorldTimeAP);
-            CasioImage cHourAP_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeAP);
-            CasioImage cWTHour_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeHour12);
-            CasioImage cWTHour_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_WorldTimeHour12);
-            CasioImage cWTHour_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_WorldTimeHour12);
-            CasioImage cWTHour_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_WorldTimeHour12);
-            CasioImage cWTHour_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeHour12);
-            CasioImage cWTHour_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_WorldTimeHour12);
-            CasioImage cWTHour_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeHour12);
-            CasioImage cWTMinute_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeMinute);
-            CasioImage cWTMinute_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_WorldTimeMinute);
-            CasioImage cWTMinute_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_WorldTimeMinute);
-            CasioImage cWTMinute_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_WorldTimeMinute);
-            CasioImage cWTMinute_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeMinute);
-            CasioImage cWTMinute_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_WorldTimeMinute);
-            CasioImage cWTMinute_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeMinute);
+            DordarioImage cHourAP_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeAP);
+            DordarioImage cHourAP_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_WorldTimeAP);
+            DordarioImage cHourAP_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_WorldTimeAP);
+            DordarioImage cHourAP_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_WorldTimeAP);
+            DordarioImage cHourAP_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeAP);
+            DordarioImage cHourAP_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_WorldTimeAP);
+            DordarioImage cHourAP_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeAP);
+            DordarioImage cWTHour_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeHour12);
+            DordarioImage cWTHour_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_WorldTimeHour12);
+            DordarioImage cWTHour_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_WorldTimeHour12);
+            DordarioImage cWTHour_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_WorldTimeHour12);
+            DordarioImage cWTHour_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeHour12);
+            DordarioImage cWTHour_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_WorldTimeHour12);
+            DordarioImage cWTHour_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeHour12);
+            DordarioImage cWTMinute_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeMinute);
+            DordarioImage cWTMinute_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_WorldTimeMinute);
+            DordarioImage cWTMinute_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_WorldTimeMinute);
+            DordarioImage cWTMinute_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_WorldTimeMinute);
+            DordarioImage cWTMinute_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeMinute);
+            DordarioImage cWTMinute_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_WorldTimeMinute);
+            DordarioImage cWTMinute_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeMinute);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_HourMinuteGaugeLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mFace_HourMinuteGaugeLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mFace_HourMinuteGaugeLayer);
@@ -1246,33 +1246,33 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_TokijiLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mFace_TokijiLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_TokijiLayer);
-            CasioImage cHTHour_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
-            CasioImage cHTHour_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_HomeTimeHour12);
-            CasioImage cHTHour_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_HomeTimeHour12);
-            CasioImage cHTHour_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
-            CasioImage cHTHour_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeHour12);
-            CasioImage cHTHour_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_HomeTimeHour12);
-            CasioImage cHTHour_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeHour12);
-            CasioImage cHTMinute_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
-            CasioImage cHTMinute_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_HomeTimeMinute);
-            CasioImage cHTMinute_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_HomeTimeMinute);
-            CasioImage cHTMinute_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
-            CasioImage cHTMinute_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeMinute);
-            CasioImage cHTMinute_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_HomeTimeMinute);
-            CasioImage cHTMinute_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeMinute);
-            CasioImage cHTSecond_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
-            CasioImage cHTSecond_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_HomeTimeSecond);
-            CasioImage cHTSecond_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_HomeTimeSecond);
-            CasioImage cHTSecond_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
-            CasioImage cHTSecond_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeSecond);
-            CasioImage cHTSecond_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_HomeTimeSecond);
-            CasioImage cHTSecond_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeSecond);
+            DordarioImage cHTHour_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
+            DordarioImage cHTHour_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_HomeTimeHour12);
+            DordarioImage cHTHour_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_HomeTimeHour12);
+            DordarioImage cHTHour_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
+            DordarioImage cHTHour_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeHour12);
+            DordarioImage cHTHour_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_HomeTimeHour12);
+            DordarioImage cHTHour_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeHour12);
+            DordarioImage cHTMinute_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
+            DordarioImage cHTMinute_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_HomeTimeMinute);
+            DordarioImage cHTMinute_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_HomeTimeMinute);
+            DordarioImage cHTMinute_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
+            DordarioImage cHTMinute_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeMinute);
+            DordarioImage cHTMinute_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_HomeTimeMinute);
+            DordarioImage cHTMinute_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeMinute);
+            DordarioImage cHTSecond_Sel = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
+            DordarioImage cHTSecond_Exe1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_HomeTimeSecond);
+            DordarioImage cHTSecond_Exe2_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_4, mHand_HomeTimeSecond);
+            DordarioImage cHTSecond_Exe3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
+            DordarioImage cHTSecond_Exe5_7_8 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeSecond);
+            DordarioImage cHTSecond_Exe6 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand6, mHand_HomeTimeSecond);
+            DordarioImage cHTSecond_Exe9 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeSecond);
 
             // Only Select, Hand1, Hand2_4, Hand3, Hand5_7_8, Hand6 and Hand9 get sets. The other
             // adjust sub-modes listed in the constructor have no entry here.
             HandAngles cHA_HT = new HandAngles(HandAngles.HWType.HomeTime);
             HandAngles cHA_WT = new HandAngles(HandAngles.HWType.WorldTime);
-            Dictionary<HandType, CasioImage> cImages_Sel = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_Sel = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel_Sel},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk_Sel},
@@ -1288,7 +1288,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(cImages_Sel, cHA_WT);
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, cImages_Sel);
 
-            Dictionary<HandType, CasioImage> cImages_Exe1 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_Exe1 = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel_Exe1},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk_Exe1},
@@ -1304,7 +1304,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(cImages_Exe1, cHA_WT);
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1, cImages_Exe1);
 
-            Dictionary<HandType, CasioImage> cImages_Exe2_4 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_Exe2_4 = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel_Exe2_4},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk_Exe2_4},
@@ -1320,7 +1320,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(cImages_Exe2_4, cHA_WT);
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand2_4, cImages_Exe2_4);
 
-            Dictionary<HandType, CasioImage> cImages_Exe3 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_Exe3 = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel_Exe3},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk_Exe3},
@@ -1336,7 +1336,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(cImages_Exe3, cHA_WT);
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand3, cImages_Exe3);
 
-            Dictionary<HandType, CasioImage> cImages_Exe5_7_8 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_Exe5_7_8 = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel_Exe5_7_8},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk_Exe5_7_8},
@@ -1353,7 +1353,7 @@ namespace ObvaLix
             AdjustHandAnglesHomeTime(cImages_Exe5_7_8, cHA_HT);
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand5_7_8, cImages_Exe5_7_8);
 
-            Dictionary<HandType, CasioImage> cImages_Exe6 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_Exe6 = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel_Exe6},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk_Exe6},
@@ -1369,7 +1369,7 @@ namespace ObvaLix
             AdjustHandAnglesWorldTime(cImages_Exe6, cHA_WT);
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand6, cImages_Exe6);
 
-            Dictionary<HandType, CasioImage> cImages_Exe9 = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_Exe9 = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel_Exe9},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk_Exe9},
@@ -1393,31 +1393,31 @@ namespace ObvaLix
         /// </summary>
         protected override void InitWatch_forGuideCategory()
         {
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
 
-            CasioImage cDateWheel = CreateParts(WatchMode.GuideCategory, mFace_DateWheel);// 日車
+            DordarioImage cDateWheel = CreateParts(WatchMode.GuideCategory, mFace_DateWheel);// 日車
             CreatePartsFromList(WatchMode.GuideCategory, mFace_MojibanLayer);
             CreateParts(WatchMode.GuideCategory, mFace_FuncDiskLayer);
-            CasioImage cFuncDisk = CreateParts(WatchMode.GuideCategory, mHand_FuncDisk);// ファンクションレイヤーベース
+            DordarioImage cFuncDisk = CreateParts(WatchMode.GuideCategory, mHand_FuncDisk);// ファンクションレイヤーベース
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_WorldTime, mFace_FuncBaseLayer);
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_StopWatch, mFace_FuncBaseLayer);
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_Timer, mFace_FuncBaseLayer);
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_Alarm, mFace_FuncBaseLayer);
-            CasioImage cWTRecess = CreateParts(WatchMode.GuideCategory, mHand_Function1);// ファンクションレイヤーの針
+            DordarioImage cWTRecess = CreateParts(WatchMode.GuideCategory, mHand_Function1);// ファンクションレイヤーの針
             CreateParts(WatchMode.GuideCategory, mFace_WTBaseLayer);
-            CasioImage cWTAP = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeAP);// ワールドタイムのAP針
-            CasioImage cWTHour = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeHour12);// ワールドタイムの時針
-            CasioImage cWTMinute = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeMinute);// ワールドタイムの分針
+            DordarioImage cWTAP = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeAP);// ワールドタイムのAP針
+            DordarioImage cWTHour = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeHour12);// ワールドタイムの時針
+            DordarioImage cWTMinute = CreateParts(WatchMode.GuideCategory, mHand_WorldTimeMinute);// ワールドタイムの分針
             CreateParts(WatchMode.GuideCategory, mFace_HourMinuteGaugeLayer);
             CreateParts(WatchMode.GuideCategory, mFace_TokijiLayer);
-            CasioImage cHTHour = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeHour12);// ホームタイムの時針
-            CasioImage cHTMinute = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeMinute);// ホームタイムの分針
+            DordarioImage cHTHour = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeHour12);// ホームタイムの時針
+            DordarioImage cHTMinute = CreateParts(WatchMode.GuideCategory, mHand_HomeTimeMinute);// ホームタイムの分針
             // The effect overlay exists only for the alarm guide.
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_Alarm, mFace_EffectLayer);
-            CasioImage cHTSecond = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_HomeTimeSecond);// ホームタイムの秒針
-            CasioImage cHTSecond_STW = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_HomeTimeSecond);// ホームタイムの秒針
-            CasioImage cHTSecond_Timer = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_HomeTimeSecond);// ホームタイムの秒針
-            CasioImage cHTSecond_ALM = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_HomeTimeSecond);// ホームタイムの秒針
+            DordarioImage cHTSecond = CreatePartsAndSetModChgLst(WatchMode.GuideCate_WorldTime, mHand_HomeTimeSecond);// ホームタイムの秒針
+            DordarioImage cHTSecond_STW = CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mHand_HomeTimeSecond);// ホームタイムの秒針
+            DordarioImage cHTSecond_Timer = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mHand_HomeTimeSecond);// ホームタイムの秒針
+            DordarioImage cHTSecond_ALM = CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mHand_HomeTimeSecond);// ホームタイムの秒針
 
             // ボタン
             CreatePartsFromListAndSetModChgLst(WatchMode.GuideCate_WorldTime, mBody_Buttons);
@@ -1429,7 +1429,7 @@ namespace ObvaLix
             HandAngles cHA_HT = new HandAngles(HandAngles.HWType.HomeTime);
 
             /* WT */
-            Dictionary<HandType, CasioImage> cImages_WT = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_WT = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk},
@@ -1445,7 +1445,7 @@ namespace ObvaLix
             mModeChangeHandSetMap.Add(WatchMode.GuideCate_WorldTime, cImages_WT);
 
             /* STW */
-            Dictionary<HandType, CasioImage> cImages_STW = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_STW = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk},
@@ -1462,7 +1462,7 @@ namespace ObvaLix
 
             /* TMR */
 
-            Dictionary<HandType, CasioImage> cImages_Timer = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_Timer = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk},
@@ -1478,7 +1478,7 @@ namespace ObvaLix
             mModeChangeHandSetMap.Add(WatchMode.GuideCate_Timer, cImages_Timer);
 
             /* ALM */
-            Dictionary<HandType, CasioImage> cImages_ALM = new Dictionary<HandType, CasioImage>
+            Dictionary<HandType, DordarioImage> cImages_ALM = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Type_H7_Date, cDateWheel},
                 {HandType.Type_H9_FunctionDisk, cFuncDisk},
@@ -1526,26 +1526,26 @@ namespace ObvaLix
         {
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     // In the menu only the world-time screen turns the world-time window and hands
                     // red; the home-time hands turn white on three of the four sub-modes, and
                     // Utility keeps the Default parts.
-                    mFace_FuncDiskLayer.Add(WatchMode.CasioMenu, mParts_Face_FuncDisk);
-                    mFace_WTBaseLayer.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Win_WTBase_Red);
-                    mHand_WorldTimeAP.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeAP_Red);
-                    mHand_WorldTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red);
-                    mHand_WorldTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red);
+                    mFace_FuncDiskLayer.Add(WatchMode.DordarioMenu, mParts_Face_FuncDisk);
+                    mFace_WTBaseLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Win_WTBase_Red);
+                    mHand_WorldTimeAP.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeAP_Red);
+                    mHand_WorldTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red);
+                    mHand_WorldTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red);
 
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
-                    mFace_EffectLayer.Add(WatchMode.CasioMenu_GuideTop_Preconnect, new List<wParts> { mParts_Face_GuideC });// 左上
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+                    mFace_EffectLayer.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, new List<wParts> { mParts_Face_GuideC });// 左上
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
                     break;
 
                 case WatchMode.BtOnGuidance:

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -23,11 +23,11 @@ namespace ObvaLix
         private static readonly Dictionary<WatchMode, double> mMaxOpacities =
             new Dictionary<WatchMode, double>
             {
-                {WatchMode.CasioMenu_GuideTop_Preconnect, 1.0},
-                {WatchMode.CasioMenu_GuideTop_Postconnect, 1.0},
-                {WatchMode.CasioMenu_StatusTop, 1.0},
-                {WatchMode.CasioMenu_WorldTimeTop, 1.0},
-                {WatchMode.CasioMenu_Utility, 1.0}
+                {WatchMode.DordarioMenu_GuideTop_Preconnect, 1.0},
+                {WatchMode.DordarioMenu_GuideTop_Postconnect, 1.0},
+                {WatchMode.DordarioMenu_StatusTop, 1.0},
+                {WatchMode.DordarioMenu_WorldTimeTop, 1.0},
+                {WatchMode.DordarioMenu_Utility, 1.0}
             };
 
         // 針回転 ペアレンツ設定用rの配列
@@ -199,16 +199,16 @@ namespace ObvaLix
             // body, no parts, no current mode.
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_MissionStamp:
-                case WatchMode.CasioMenu_ActivityTop:
-                case WatchMode.CasioMenu_StatusTop:
-                case WatchMode.CasioMenu_DivingLogTop:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_TimeAndPlace:
-                case WatchMode.CasioMenu_CountdownAlarm:
-                case WatchMode.CasioMenu_Utility:
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_MissionStamp:
+                case WatchMode.DordarioMenu_ActivityTop:
+                case WatchMode.DordarioMenu_StatusTop:
+                case WatchMode.DordarioMenu_DivingLogTop:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchMode.DordarioMenu_Utility:
                 case WatchMode.AdjustHand_Select:
                 case WatchMode.AdjustHand_Execute_Hand1:
                 case WatchMode.AdjustHand_Execute_Hand1_2:
@@ -241,16 +241,16 @@ namespace ObvaLix
 
                     // モード変更針位置時刻セット位置格納DictionaryをNew
                     mModeChangeHandSetMap =
-                        new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+                        new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
 
                     // 各モードのパーツ生成
                     InitWatchParts(mCurrentWatchMode);
 
                     switch (mCurrentWatchMode)
                     {
-                        case WatchMode.CasioMenu:
+                        case WatchMode.DordarioMenu:
                             // 外装設定
-                            mWatchBody = new CasioImage
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Bg),
                                 Opacity = mParts_Body_Bg.Opacity
@@ -258,11 +258,11 @@ namespace ObvaLix
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             // カシオメニューモードの初期化
                             CreateParts_simple(mParts_Face_BaseLayer);
-                            InitWatch_forCasioMenu();
+                            InitWatch_forDordarioMenu();
                             break;
                         case WatchMode.AdjustHand:
                             // 外装設定
-                            mWatchBody = new CasioImage
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Bg),
                                 Opacity = 0.5
@@ -274,7 +274,7 @@ namespace ObvaLix
                             break;
                         case WatchMode.GuideCategory:
                             // 外装設定
-                            mWatchBody = new CasioImage
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Bg),
                                 Opacity = mParts_Body_Bg.Opacity
@@ -286,7 +286,7 @@ namespace ObvaLix
                             break;
                         case WatchMode.BtOnGuidance:
                             // 外装設定
-                            mWatchBody = new CasioImage
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Bg),
                                 Opacity = mParts_Body_Bg.Opacity
@@ -297,7 +297,7 @@ namespace ObvaLix
                             break;
                         default:
                             // 外装設定
-                            mWatchBody = new CasioImage
+                            mWatchBody = new DordarioImage
                             {
                                 Source = GetImageSource(mParts_Body_Bg),
                                 Opacity = mParts_Body_Bg.Opacity
@@ -381,10 +381,10 @@ namespace ObvaLix
 
         // カシオメニュー モード変更・フェード
         // モード変更
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
             // 現在のモードがカシオメニューでない場合は処理を抜ける
-            if (mCurrentWatchMode != WatchMode.CasioMenu) return;
+            if (mCurrentWatchMode != WatchMode.DordarioMenu) return;
 
             var tmpOldWatchMode = mCurrentWatchDisplayMode;
             // 表示モードをモード・変更後のモードに変更する。
@@ -407,7 +407,7 @@ namespace ObvaLix
         }
 
         // フェード
-        internal override void FadeCasioMenuMode(WatchMode aWatchMode, double aProgress)
+        internal override void FadeDordarioMenuMode(WatchMode aWatchMode, double aProgress)
         {
             // 前のモードの針位置に現在の針位置を更新
             CopyHandsRotation(mCurrentWatchDisplayMode, aWatchMode);
@@ -424,7 +424,7 @@ namespace ObvaLix
             {
                 mWatchModeFrom = aDisplayModeFrom;
                 mImageFrom = new Dictionary<int, View>();
-                List<CasioImage> tmpDisplayModeImageListFrom;
+                List<DordarioImage> tmpDisplayModeImageListFrom;
                 if (mModeChangeImageListMap.TryGetValue(aDisplayModeFrom, out tmpDisplayModeImageListFrom))
                 {
                     for (int iLoop = 0; iLoop < tmpDisplayModeImageListFrom.Count; iLoop++)
@@ -443,7 +443,7 @@ namespace ObvaLix
                 // target mode are made visible here; images of the source mode keep their current
                 // visibility.
                 mImageTo = new Dictionary<int, View>();
-                List<CasioImage> tmpDisplayModeImageListTo;
+                List<DordarioImage> tmpDisplayModeImageListTo;
                 if (mModeChangeImageListMap.TryGetValue(aDisplayModeTo, out tmpDisplayModeImageListTo))
                 {
                     for (int iLoop = 0; iLoop < tmpDisplayModeImageListTo.Count; iLoop++)
@@ -582,7 +582,7 @@ namespace ObvaLix
 
             // This temporary map only places the date wheel at day 5; it is not stored in
             // mModeChangeHandSetMap.
-            var tmpHandMap = new Dictionary<HandType, CasioImage>
+            var tmpHandMap = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Function2, tmpDatewheelImage },
             };
@@ -591,144 +591,144 @@ namespace ObvaLix
         }
 
         // カシオメニュー表示中の針・文字板
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
             // Holds the images of each CasioMenu sub-mode for the fade. Parts created with plain
             // CreateParts stay out of it and never fade.
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
 
             // 文字板
             var tmpDateWheelImage =
-                CreateParts(WatchMode.CasioMenu, mFace_DateWheel);
+                CreateParts(WatchMode.DordarioMenu, mFace_DateWheel);
             // Date wheel, dial, function base and function hand are created once and shared by all
             // sub-modes.
-            CreatePartsFromList(WatchMode.CasioMenu, mFace_MojibanLayer);
-            CreatePartsFromList(WatchMode.CasioMenu, mFace_FuncBaseLayer);
+            CreatePartsFromList(WatchMode.DordarioMenu, mFace_MojibanLayer);
+            CreatePartsFromList(WatchMode.DordarioMenu, mFace_FuncBaseLayer);
             var tmpHandFunc1 =
-                CreateParts(WatchMode.CasioMenu, mHand_Function1);
+                CreateParts(WatchMode.DordarioMenu, mHand_Function1);
 
             // Each sub-mode gets its own copy of the world time layers so they can be faded apart.
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_WTBaseLayer);
 
             // 各モードの適用針をディクショナリに格納
             var tmpHandWorldTimeAPPre =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect,
                     mHand_WorldTimeAP);
             var tmpHandWorldTimeAPPost =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect,
                     mHand_WorldTimeAP);
             var tmpHandWorldTimeAPST =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop,
                     mHand_WorldTimeAP);
             var tmpHandWorldTimeAPWT =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop,
                     mHand_WorldTimeAP);
             var tmpHandWorldTimeAPUtil =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility,
                     mHand_WorldTimeAP);
             var tmpHandWorldTimeH12Pre =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect,
                     mHand_WorldTimeHour12);
             var tmpHandWorldTimeH12Post =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect,
                     mHand_WorldTimeHour12);
             var tmpHandWorldTimeH12ST =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop,
                     mHand_WorldTimeHour12);
             var tmpHandWorldTimeH12WT =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop,
                     mHand_WorldTimeHour12);
             var tmpHandWorldTimeH12Util =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility,
                     mHand_WorldTimeHour12);
             var tmpHandWorldTimeMPre =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect,
                     mHand_WorldTimeMinute);
             var tmpHandWorldTimeMPost =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect,
                     mHand_WorldTimeMinute);
             var tmpHandWorldTimeMST =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop,
                     mHand_WorldTimeMinute);
             var tmpHandWorldTimeMWT =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop,
                     mHand_WorldTimeMinute);
             var tmpHandWorldTimeMUtil =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility,
                     mHand_WorldTimeMinute);
 
             // The 24-hour base and hand are shared by every sub-mode, so they do not fade.
-            CreateParts(WatchMode.CasioMenu, mFace_24hBaseLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_24hBaseLayer);
             var tmpHandHomeTimeH24 =
-                CreateParts(WatchMode.CasioMenu, mHand_HomeTimeHour24);
+                CreateParts(WatchMode.DordarioMenu, mHand_HomeTimeHour24);
 
-            CreateParts(WatchMode.CasioMenu, mFace_TokijiLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_TokijiLayer);
 
             // 各モードの適用針をディクショナリに格納
             var tmpHandHomeTimeH12Pre =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect,
                     mHand_HomeTimeHour12);
             var tmpHandHomeTimeH12Post =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect,
                     mHand_HomeTimeHour12);
             var tmpHandHomeTimeH12ST =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop,
                     mHand_HomeTimeHour12);
             var tmpHandHomeTimeH12WT =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop,
                     mHand_HomeTimeHour12);
             var tmpHandHomeTimeH12Util =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility,
                     mHand_HomeTimeHour12);
 
             var tmpHandHomeTimeMPre =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect,
                     mHand_HomeTimeMinute);
             var tmpHandHomeTimeMPost =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect,
                     mHand_HomeTimeMinute);
             var tmpHandHomeTimeMST =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop,
                     mHand_HomeTimeMinute);
             var tmpHandHomeTimeMWT =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop,
                     mHand_HomeTimeMinute);
             var tmpHandHomeTimeMUtil =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility,
                     mHand_HomeTimeMinute);
 
             // The guide effect layer is created for the pre-connect sub-mode only.
-            CreatePartsFromList(WatchMode.CasioMenu_GuideTop_Preconnect,
+            CreatePartsFromList(WatchMode.DordarioMenu_GuideTop_Preconnect,
                 mFace_EffectLayer);
 
             // 各モードの適用針をディクショナリに格納
             var tmpHandHomeTimeSPre =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect,
                     mHand_HomeTimeSecond);
             var tmpHandHomeTimeSPost =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect,
                     mHand_HomeTimeSecond);
             var tmpHandHomeTimeSST =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop,
                     mHand_HomeTimeSecond);
             var tmpHandHomeTimeSWT =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop,
                     mHand_HomeTimeSecond);
             var tmpHandHomeTimeSUtil =
-                CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility,
+                CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility,
                     mHand_HomeTimeSecond);
 
             // 各ボタンの画像を作る
             // ボタン画像はカシオメニュー表示中のみ用いるため、リストに格納しない。
-            CreatePartsFromList(WatchMode.CasioMenu_StatusTop, mBody_Buttons);
+            CreatePartsFromList(WatchMode.DordarioMenu_StatusTop, mBody_Buttons);
 
             // One hand map per sub-mode, pointing at that sub-mode's copies and at the shared
             // images. CopyHandsRotation and GetHandMap look hands up through these maps.
-            var tmpCasioMenu_GuideTop_Pre = new Dictionary<HandType, CasioImage>
+            var tmpDordarioMenu_GuideTop_Pre = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.HomeTimeHour24, tmpHandHomeTimeH24},
                 {HandType.HomeTimeHour12, tmpHandHomeTimeH12Pre},
@@ -740,7 +740,7 @@ namespace ObvaLix
                 {HandType.WorldTimeHour12, tmpHandWorldTimeH12Pre},
                 {HandType.WorldTimeMinute, tmpHandWorldTimeMPre},
             };
-            var tmpCasioMenu_GuideTop_Post = new Dictionary<HandType, CasioImage>
+            var tmpDordarioMenu_GuideTop_Post = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.HomeTimeHour24, tmpHandHomeTimeH24},
                 {HandType.HomeTimeHour12, tmpHandHomeTimeH12Post},
@@ -752,7 +752,7 @@ namespace ObvaLix
                 {HandType.WorldTimeHour12, tmpHandWorldTimeH12Post},
                 {HandType.WorldTimeMinute, tmpHandWorldTimeMPost}
             };
-            var tmpCasioMenu_WorldTimeTop = new Dictionary<HandType, CasioImage>
+            var tmpDordarioMenu_WorldTimeTop = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.HomeTimeHour24, tmpHandHomeTimeH24},
                 {HandType.HomeTimeHour12, tmpHandHomeTimeH12WT},
@@ -764,7 +764,7 @@ namespace ObvaLix
                 {HandType.WorldTimeHour12, tmpHandWorldTimeH12WT},
                 {HandType.WorldTimeMinute, tmpHandWorldTimeMWT}
             };
-            var tmpCasioMenu_StatusTop = new Dictionary<HandType, CasioImage>
+            var tmpDordarioMenu_StatusTop = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.HomeTimeHour24, tmpHandHomeTimeH24},
                 {HandType.HomeTimeHour12, tmpHandHomeTimeH12ST},
@@ -776,7 +776,7 @@ namespace ObvaLix
                 {HandType.WorldTimeHour12, tmpHandWorldTimeH12ST},
                 {HandType.WorldTimeMinute, tmpHandWorldTimeMST}
             };
-            var tmpCasioMenu_Utility = new Dictionary<HandType, CasioImage>
+            var tmpDordarioMenu_Utility = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.HomeTimeHour24, tmpHandHomeTimeH24},
                 {HandType.HomeTimeHour12, tmpHandHomeTimeH12Util},
@@ -789,11 +789,11 @@ namespace ObvaLix
                 {HandType.WorldTimeMinute, tmpHandWorldTimeMUtil}
             };
             // Add throws if a mode is already present, so this method must run once per instance.
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, tmpCasioMenu_GuideTop_Pre);
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, tmpCasioMenu_GuideTop_Post);
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, tmpCasioMenu_WorldTimeTop);
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_StatusTop, tmpCasioMenu_StatusTop);
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, tmpCasioMenu_Utility);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, tmpDordarioMenu_GuideTop_Pre);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, tmpDordarioMenu_GuideTop_Post);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, tmpDordarioMenu_WorldTimeTop);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_StatusTop, tmpDordarioMenu_StatusTop);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, tmpDordarioMenu_Utility);
         }
 
         // 針ず調整機能の針と文字板
@@ -801,7 +801,7 @@ namespace ObvaLix
         {
             // Every adjust step gets its own copy of each layer, so visibility can switch per
             // step.
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
             // 文字板
             var tmpDateWheelImage_Select = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select,
                 mFace_DateWheel);
@@ -932,7 +932,7 @@ namespace ObvaLix
                 mHand_HomeTimeSecond);
             // The local names follow the CasioMenu pattern. The step each map belongs to is set by
             // the Add calls below.
-            var tmpCasioMenu_GuideTop_Pre = new Dictionary<HandType, CasioImage>
+            var tmpDordarioMenu_GuideTop_Pre = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Function2, tmpDateWheelImage_Select},
                 {HandType.HomeTimeHour24, tmpHandHomeTimeH24_Select},
@@ -944,7 +944,7 @@ namespace ObvaLix
                 {HandType.WorldTimeMinute, tmpHandWorldTimeM_Select},
                 {HandType.WorldTimeHour24, tmpHandWorldTimeAP_Select}
             };
-            var tmpCasioMenu_GuideTop_Post = new Dictionary<HandType, CasioImage>
+            var tmpDordarioMenu_GuideTop_Post = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Function2, tmpDateWheelImage_Hand1},
                 {HandType.HomeTimeHour24, tmpHandHomeTimeH24_Hand1},
@@ -956,7 +956,7 @@ namespace ObvaLix
                 {HandType.WorldTimeMinute, tmpHandWorldTimeM_Hand1},
                 {HandType.WorldTimeHour24, tmpHandWorldTimeAP_Hand1}
             };
-            var tmpCasioMenu_WorldTimeTop = new Dictionary<HandType, CasioImage>
+            var tmpDordarioMenu_WorldTimeTop = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Function2, tmpDateWheelImage_Hand2_3_4_6},
                 {HandType.HomeTimeHour24, tmpHandHomeTimeH24_Hand2_3_4_6},
@@ -968,7 +968,7 @@ namespace ObvaLix
                 {HandType.WorldTimeMinute, tmpHandWorldTimeM_Hand2_3_4_6},
                 {HandType.WorldTimeHour24, tmpHandWorldTimeAP_Hand2_3_4_6}
             };
-            var tmpCasioMenu_StatusTop = new Dictionary<HandType, CasioImage>
+            var tmpDordarioMenu_StatusTop = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Function2, tmpDateWheelImage_Hand5_7_8},
                 {HandType.HomeTimeHour24, tmpHandHomeTimeH24_Hand5_7_8},
@@ -980,7 +980,7 @@ namespace ObvaLix
                 {HandType.WorldTimeMinute, tmpHandWorldTimeM_Hand5_7_8},
                 {HandType.WorldTimeHour24, tmpHandWorldTimeAP_Hand5_7_8}
             };
-            var tmpCasioMenu_Utility = new Dictionary<HandType, CasioImage>
+            var tmpDordarioMenu_Utility = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Function2, tmpDateWheelImage_Hand9},
                 {HandType.HomeTimeHour24, tmpHandHomeTimeH24_Hand9},
@@ -994,11 +994,11 @@ namespace ObvaLix
             };
 
             // Each adjust step maps to its own set of copies. Add throws on a repeated key.
-            mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, tmpCasioMenu_GuideTop_Pre);
-            mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1, tmpCasioMenu_GuideTop_Post);
-            mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand2_3_4_6, tmpCasioMenu_WorldTimeTop);
-            mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand5_7_8, tmpCasioMenu_StatusTop);
-            mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand9, tmpCasioMenu_Utility);
+            mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, tmpDordarioMenu_GuideTop_Pre);
+            mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1, tmpDordarioMenu_GuideTop_Post);
+            mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand2_3_4_6, tmpDordarioMenu_WorldTimeTop);
+            mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand5_7_8, tmpDordarioMenu_StatusTop);
+            mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand9, tmpDordarioMenu_Utility);
         }
 
         // 取説のガイダンス カテゴリーの針と文字板
@@ -1006,7 +1006,7 @@ namespace ObvaLix
         {
             // Only the sub-mode layers go into the list; the date wheel, dial, hour markers and
             // effect layer are shared.
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
 
             // 文字板
             var tmpDateWheelImage =
@@ -1040,7 +1040,7 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mFace_Base);
 
             // Guide views keep only the date wheel as a hand, so no time hand turns here.
-            var tmpGuideCategory = new Dictionary<HandType, CasioImage>
+            var tmpGuideCategory = new Dictionary<HandType, DordarioImage>
             {
                 {HandType.Function2, tmpDateWheelImage}
             };
@@ -1078,7 +1078,7 @@ namespace ObvaLix
             var tmpHandHomeTimeS_ST =
                 CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
 
-            var tmpHandMap = new Dictionary<HandType, CasioImage>
+            var tmpHandMap = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Function2, tmpDateWheelImage },
                 { HandType.WorldTimeHour24, tmpHandWorldTimeAP_ST },
@@ -1114,27 +1114,27 @@ namespace ObvaLix
             // absent, as CreateParts decides.
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     // Only the world time sub-mode shows the red world time parts.
-                    mFace_WTBaseLayer.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Win_WTBase_Back_Red);
-                    mHand_WorldTimeAP.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeAP_Red);
-                    mHand_WorldTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red);
-                    mHand_WorldTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red);
+                    mFace_WTBaseLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Win_WTBase_Back_Red);
+                    mHand_WorldTimeAP.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeAP_Red);
+                    mHand_WorldTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red);
+                    mHand_WorldTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red);
                     // The 24-hour base is keyed by CasioMenu itself, because it is created once
                     // for the whole menu.
-                    mFace_24hBaseLayer.Add(WatchMode.CasioMenu, mParts_Face_HomeTimeHour24);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_StatusTop, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_StatusTop, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_StatusTop, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
+                    mFace_24hBaseLayer.Add(WatchMode.DordarioMenu, mParts_Face_HomeTimeHour24);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_StatusTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_StatusTop, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_StatusTop, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
                     break;
                 case WatchMode.BtOnGuidance:
                     mFace_24hBaseLayer.Add(WatchMode.BtOnGuidance, mParts_Face_HomeTimeHour24);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -128,10 +128,10 @@ namespace ObvaLix
         //位置によって透過度を変える設定
         private static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>()
         {
-            { WatchMode.CasioMenu_GuideTop_Preconnect,  1   },
-            { WatchMode.CasioMenu_GuideTop_Postconnect, 1   },
-            { WatchMode.CasioMenu_WorldTimeTop,         1   },
-            { WatchMode.CasioMenu_Utility,              1   },
+            { WatchMode.DordarioMenu_GuideTop_Preconnect,  1   },
+            { WatchMode.DordarioMenu_GuideTop_Postconnect, 1   },
+            { WatchMode.DordarioMenu_WorldTimeTop,         1   },
+            { WatchMode.DordarioMenu_Utility,              1   },
         };
 
         /// <summary>
@@ -749,15 +749,15 @@ namespace ObvaLix
             {
                 // These are display sub-modes that parent views switch to later. Building a view
                 // directly for one of them stops here.
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_MissionStamp:
-                case WatchMode.CasioMenu_ActivityTop:
-                case WatchMode.CasioMenu_StatusTop:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_TimeAndPlace:
-                case WatchMode.CasioMenu_CountdownAlarm:
-                case WatchMode.CasioMenu_Utility:
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_MissionStamp:
+                case WatchMode.DordarioMenu_ActivityTop:
+                case WatchMode.DordarioMenu_StatusTop:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchMode.DordarioMenu_Utility:
 
                 case WatchMode.AdjustHand_Select:
                 case WatchMode.AdjustHand_Execute_Hand1:
@@ -788,7 +788,7 @@ namespace ObvaLix
             mCurrentWatchMode = aWatchMode;
 
             // モード切替手段の生成
-            mModeChangeHandSetMap       = new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+            mModeChangeHandSetMap       = new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
             // Created before InitWatchParts and InitWatch_for*, because part creation writes into
             // these maps. mModeChangeListMap is created inside each InitWatch_for* instead; the
             // default branch's InitWatch does not create it.
@@ -803,9 +803,9 @@ namespace ObvaLix
             {
                 // InitWatchParts has already run, so the mode-specific entries that
                 // InitWatch_forCasioMenu reads are in the part dictionaries.
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     // 背景
-                    mWatchBody = new CasioImage()
+                    mWatchBody = new DordarioImage()
                     {
                         Source  = GetImageSource(mParts_Body_Bg),
                     };
@@ -815,11 +815,11 @@ namespace ObvaLix
                     AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
 
                     // Watch
-                    InitWatch_forCasioMenu();
+                    InitWatch_forDordarioMenu();
                     break;
                 case WatchMode.AdjustHand:
                     // 背景
-                    mWatchBody = new CasioImage()
+                    mWatchBody = new DordarioImage()
                     {
                         Source  = GetImageSource(mParts_Body_Bg),
                     };
@@ -836,7 +836,7 @@ namespace ObvaLix
                 // Guide screens use the guide base image instead of the plain background.
                 case WatchMode.GuideCategory:
                     // 背景
-                    mWatchBody = new CasioImage()
+                    mWatchBody = new DordarioImage()
                     {
                         Source  = GetImageSource(mParts_Body_Guide),
                     };
@@ -848,7 +848,7 @@ namespace ObvaLix
                     break;
                 case WatchMode.BtOnGuidance:
                     // 背景
-                    mWatchBody = new CasioImage()
+                    mWatchBody = new DordarioImage()
                     {
                         Source  = GetImageSource(mParts_Body_Bg),
                     };
@@ -862,7 +862,7 @@ namespace ObvaLix
                     break;
                 default:
                     // 背景
-                    mWatchBody = new CasioImage()
+                    mWatchBody = new DordarioImage()
                     {
                         Source  = GetImageSource(mParts_Body_Guide),
                     };
@@ -933,7 +933,7 @@ namespace ObvaLix
                     ChangeDigitalPartImage(mCurrentWatchDisplayMode, DigitalPart.Second, (int)aValue % 60);
                     break;
                 default:
-                    Dictionary<HandType, CasioImage> aMap = GetHandMap(mCurrentWatchDisplayMode);
+                    Dictionary<HandType, DordarioImage> aMap = GetHandMap(mCurrentWatchDisplayMode);
                     if (aMap != null)
                     {
                         ChangeImageAngle(aMap, aHandType, aValue);
@@ -959,7 +959,7 @@ namespace ObvaLix
             PartAndView aPart;
             // World-city DST only drives the WorldTimeTop mark. Other sub-modes follow the home
             // city in AdjustHomeCity.
-            if (mDSTImageMap.TryGetValue(WatchMode.CasioMenu_WorldTimeTop, out aPart))
+            if (mDSTImageMap.TryGetValue(WatchMode.DordarioMenu_WorldTimeTop, out aPart))
             {
                 ChangeAlternativeImage(aPart, aCity.CityTimeInfo.Dst);
             }
@@ -984,7 +984,7 @@ namespace ObvaLix
             // CasioMenu sub-modes, plus BtOnGuidance if it registered a mark.
             foreach (KeyValuePair<WatchMode, PartAndView> lKvp in mDSTImageMap)
             {
-                if (lKvp.Key != WatchMode.CasioMenu_WorldTimeTop)
+                if (lKvp.Key != WatchMode.DordarioMenu_WorldTimeTop)
                 {
                     ChangeAlternativeImage(lKvp.Value, aValue);
                 }
@@ -1001,11 +1001,11 @@ namespace ObvaLix
             foreach (WatchMode lMode in mModeChangeHandSetMap.Keys)
             {
                 // WorldTime Disactive
-                if (lMode != WatchMode.CasioMenu_WorldTimeTop)
+                if (lMode != WatchMode.DordarioMenu_WorldTimeTop)
                 {
                     // WorldTimeTop is skipped, so its function hand keeps the 54° set in
                     // InitWatch_forCasioMenu.
-                    Dictionary<HandType, CasioImage> aMap = GetHandMap(lMode);
+                    Dictionary<HandType, DordarioImage> aMap = GetHandMap(lMode);
                     if (aMap != null)
                     {
                         // Eight levels share five angles 18° apart: levels 0-1 give 306, 2 gives
@@ -1041,11 +1041,11 @@ namespace ObvaLix
         /// Change Casio Menu Mode
         /// </summary>
         /// <param name="aWatchMode">Watch Mode</param>
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
             // Does nothing unless this view was built for CasioMenu, because only then are the
             // menu sub-mode maps filled.
-            if (mCurrentWatchMode != WatchMode.CasioMenu)
+            if (mCurrentWatchMode != WatchMode.DordarioMenu)
             {
                 return;
             }
@@ -1076,7 +1076,7 @@ namespace ObvaLix
         /// </summary>
         /// <param name="aWatchMode">hWatch Mode</param>
         /// <param name="aProgress">遷移進捗状態</param>
-        internal override void FadeCasioMenuMode(WatchMode aWatchMode, double aProgress)
+        internal override void FadeDordarioMenuMode(WatchMode aWatchMode, double aProgress)
         {
             // Time hands are copied before the fade so the incoming sub-mode appears with the same
             // time as the outgoing one. The function hand keeps its own angle.
@@ -1102,7 +1102,7 @@ namespace ObvaLix
 
             // 調整時、バッテリ針を時刻と同一に更新
             // 時刻の更新時だけでは、調整時にバッテリ針が位置が補正されない
-            Dictionary<HandType, CasioImage> aMap    = GetHandMap(mCurrentWatchDisplayMode);
+            Dictionary<HandType, DordarioImage> aMap    = GetHandMap(mCurrentWatchDisplayMode);
             // Passes the hand map without a null check. GetHandMap has to return a map for every
             // sub-mode that reaches this point.
             HandAngles batteryHand = new HandAngles(HandAngles.HWType.HomeTime);
@@ -1175,64 +1175,64 @@ namespace ObvaLix
         /// Each menu sub-mode gets its own copy of the LCD, function and hand views. The fade then
         /// cross-dissolves whole sets instead of restyling shared views.
         /// </summary>
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
             // モード切替時の表示状態切替手段生成
             mModeChangeListMap = new Dictionary<WatchMode, List<PartAndView>>();
 
             // Moziban Layer
-            CreateParts(WatchMode.CasioMenu, mFace_MojibanLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_MojibanLayer);
 
             // LCD Layer - Base
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Base);
 
             // LCD Layer - Digital
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Digital);
 
             // Function Window Base
-            CreateParts(WatchMode.CasioMenu, mFace_FuncBaseLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_FuncBaseLayer);
 
             // 時辰
-            CreateParts(WatchMode.CasioMenu, mFace_TokijiLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_TokijiLayer);
 
             // Function Base
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mBase_Function);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mBase_Function);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mBase_Function);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mBase_Function);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mBase_Function);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mBase_Function);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mBase_Function);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mBase_Function);
 
             // Function Hand
-            CasioImage aHandFunctionGM = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_Function);
-            CasioImage aHandFunctionGP = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_Function);
-            CasioImage aHandFunctionWT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_Function);
-            CasioImage aHandFunctionUT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_Function);
+            DordarioImage aHandFunctionGM = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_Function);
+            DordarioImage aHandFunctionGP = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_Function);
+            DordarioImage aHandFunctionWT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_Function);
+            DordarioImage aHandFunctionUT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_Function);
 
             // Time Hour(Hour12)
-            CasioImage aHomeTimeHour12GM = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
-            CasioImage aHomeTimeHour12GP = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
-            CasioImage aHomeTimeHour12WT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-            CasioImage aHomeTimeHour12UT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12);
+            DordarioImage aHomeTimeHour12GM = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
+            DordarioImage aHomeTimeHour12GP = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
+            DordarioImage aHomeTimeHour12WT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+            DordarioImage aHomeTimeHour12UT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12);
 
             // Time Minute
-            CasioImage aHomeTimeMinuteGM = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
-            CasioImage aHomeTimeMinuteGP = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
-            CasioImage aHomeTimeMinuteWT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-            CasioImage aHomeTimeMinuteUT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute);
+            DordarioImage aHomeTimeMinuteGM = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
+            DordarioImage aHomeTimeMinuteGP = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
+            DordarioImage aHomeTimeMinuteWT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+            DordarioImage aHomeTimeMinuteUT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute);
 
             // Time Second
-            CasioImage aHomeTimeSecondGM = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
-            CasioImage aHomeTimeSecondGP = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
-            CasioImage aHomeTimeSecondWT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);
-            CasioImage aHomeTimeSecondUT = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeSecond);
+            DordarioImage aHomeTimeSecondGM = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
+            DordarioImage aHomeTimeSecondGP = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
+            DordarioImage aHomeTimeSecondWT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);
+            DordarioImage aHomeTimeSecondUT = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeSecond);
 
             // モード切替手段の生成
-            Dictionary<HandType, CasioImage> aMap4GuideMenu = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> aMap4GuideMenu = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.Border,      aHandFunctionGM },
                 { HandType.Hour12Deg,   aHomeTimeHour12GM },
@@ -1241,37 +1241,37 @@ namespace ObvaLix
             };
             // Dictionary.Add throws on a repeated key, so each sub-mode may register its hand map
             // only once per instance.
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, aMap4GuideMenu);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, aMap4GuideMenu);
 
-            Dictionary<HandType, CasioImage> aMap4GuidePostconnectMenu = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> aMap4GuidePostconnectMenu = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.Border,      aHandFunctionGP },
                 { HandType.Hour12Deg,   aHomeTimeHour12GP },
                 { HandType.Minute,      aHomeTimeMinuteGP },
                 { HandType.Second,      aHomeTimeSecondGP },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, aMap4GuidePostconnectMenu);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, aMap4GuidePostconnectMenu);
 
-            Dictionary<HandType, CasioImage> aMap4WorldTime = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> aMap4WorldTime = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.Border,      aHandFunctionWT },
                 { HandType.Hour12Deg,   aHomeTimeHour12WT },
                 { HandType.Minute,      aHomeTimeMinuteWT },
                 { HandType.Second,      aHomeTimeSecondWT },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, aMap4WorldTime);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, aMap4WorldTime);
 
             // コンテンツ切替時に用いる土星針の初期位置（移動で廻転する土星数が逆転することがある）
             aHandFunctionWT.Rotation = 54;
 
-            Dictionary<HandType, CasioImage> aMap4Utility = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> aMap4Utility = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.Border,      aHandFunctionUT },
                 { HandType.Hour12Deg,   aHomeTimeHour12UT },
                 { HandType.Minute,      aHomeTimeMinuteUT },
                 { HandType.Second,      aHomeTimeSecondUT },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, aMap4Utility);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, aMap4Utility);
 
             // Alternative image change
             ChangeAlternativeImage(mDSTImageMap, false);
@@ -1307,31 +1307,31 @@ namespace ObvaLix
             CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mBase_Function);
 
             // Function Hand
-            CasioImage aHandFunctionAS = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function);
-            CasioImage aHandFunctionE1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_Function);
-            CasioImage aHandFunctionE3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_Function);
-            CasioImage aHandFunctionE4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function);
+            DordarioImage aHandFunctionAS = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function);
+            DordarioImage aHandFunctionE1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_Function);
+            DordarioImage aHandFunctionE3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_Function);
+            DordarioImage aHandFunctionE4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function);
 
             // Time Hour(Hour12)
-            CasioImage aHomeTimeHour12AS = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
-            CasioImage aHomeTimeHour12E1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12);
-            CasioImage aHomeTimeHour12E3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
-            CasioImage aHomeTimeHour12E4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
+            DordarioImage aHomeTimeHour12AS = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
+            DordarioImage aHomeTimeHour12E1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12);
+            DordarioImage aHomeTimeHour12E3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
+            DordarioImage aHomeTimeHour12E4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
 
             // Time Minute
-            CasioImage aHomeTimeMinuteAS = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
-            CasioImage aHomeTimeMinuteE1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute);
-            CasioImage aHomeTimeMinuteE3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
-            CasioImage aHomeTimeMinuteE4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
+            DordarioImage aHomeTimeMinuteAS = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
+            DordarioImage aHomeTimeMinuteE1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute);
+            DordarioImage aHomeTimeMinuteE3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
+            DordarioImage aHomeTimeMinuteE4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
 
             // Time Second
-            CasioImage aHomeTimeSecondAS = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
-            CasioImage aHomeTimeSecondE1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond);
-            CasioImage aHomeTimeSecondE3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
-            CasioImage aHomeTimeSecondE4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
+            DordarioImage aHomeTimeSecondAS = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
+            DordarioImage aHomeTimeSecondE1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond);
+            DordarioImage aHomeTimeSecondE3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
+            DordarioImage aHomeTimeSecondE4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
 
             // モード切替手段の生成
-            Dictionary<HandType, CasioImage> aMap4Select = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> aMap4Select = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.Border,      aHandFunctionAS },
                 { HandType.Hour12Deg,   aHomeTimeHour12AS },
@@ -1340,7 +1340,7 @@ namespace ObvaLix
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, aMap4Select);
 
-            Dictionary<HandType, CasioImage> aMap4Execute1 = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> aMap4Execute1 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.Border,      aHandFunctionE1 },
                 { HandType.Hour12Deg,   aHomeTimeHour12E1 },
@@ -1349,7 +1349,7 @@ namespace ObvaLix
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1_2, aMap4Execute1);
 
-            Dictionary<HandType, CasioImage> aMap4Execute3 = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> aMap4Execute3 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.Border,      aHandFunctionE3 },
                 { HandType.Hour12Deg,   aHomeTimeHour12E3 },
@@ -1358,7 +1358,7 @@ namespace ObvaLix
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand3, aMap4Execute3);
 
-            Dictionary<HandType, CasioImage> aMap4Execute4 = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> aMap4Execute4 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.Border,      aHandFunctionE4 },
                 { HandType.Hour12Deg,   aHomeTimeHour12E4 },
@@ -1414,19 +1414,19 @@ namespace ObvaLix
             CreatePartsFromListAndSetModChgLst(WatchMode.BtOnGuidance, mBase_Function);
 
             // Function Hand
-            CasioImage aHandFunctionG = CreateParts(WatchMode.BtOnGuidance, mHand_Function);
+            DordarioImage aHandFunctionG = CreateParts(WatchMode.BtOnGuidance, mHand_Function);
 
             // Time Hour(Hour12)
-            CasioImage aHomeTimeHour12G = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
+            DordarioImage aHomeTimeHour12G = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
 
             // Time Minute
-            CasioImage aHomeTimeMinuteG = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
+            DordarioImage aHomeTimeMinuteG = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
 
             // Time Second
-            CasioImage aHomeTimeSecondG = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
+            DordarioImage aHomeTimeSecondG = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
 
             // モード切替手段の生成
-            Dictionary<HandType, CasioImage> aMap4GuideMenu = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> aMap4GuideMenu = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.Border,      aHandFunctionG },
                 { HandType.Hour12Deg,   aHomeTimeHour12G },
@@ -1446,7 +1446,7 @@ namespace ObvaLix
         /// <param name="aDateTime">都市時刻</param>
         private void AdJustHandsHomeTime(WatchMode aWatchMode, DateTime aDateTime)
         {
-            Dictionary<HandType, CasioImage> aMap    = GetHandMap(aWatchMode);
+            Dictionary<HandType, DordarioImage> aMap    = GetHandMap(aWatchMode);
             if (aMap != null)
             { 
                 HandAngles aHandAnglesHomeTime = new HandAngles(aDateTime);
@@ -1593,8 +1593,8 @@ namespace ObvaLix
                 return;
             }
 
-            Dictionary<HandType, CasioImage> aMapFrom = GetHandMap(aModeFrom);
-            Dictionary<HandType, CasioImage> aMapTo   = GetHandMap(aModeTo);
+            Dictionary<HandType, DordarioImage> aMapFrom = GetHandMap(aModeFrom);
+            Dictionary<HandType, DordarioImage> aMapTo   = GetHandMap(aModeTo);
             if (aMapFrom == null || aMapTo == null)
             {
                 return;
@@ -1603,8 +1603,8 @@ namespace ObvaLix
             // sub-mode is never overwritten.
             foreach (HandType lHandType in mHandTypes4Copy)
             {
-                CasioImage aHandFrom = aMapFrom.GetValueOrDefault(lHandType);
-                CasioImage aHandTo   = aMapTo.GetValueOrDefault(lHandType);
+                DordarioImage aHandFrom = aMapFrom.GetValueOrDefault(lHandType);
+                DordarioImage aHandTo   = aMapTo.GetValueOrDefault(lHandType);
                 // Skips the copy when both maps hold the same image object.
                 if (aHandFrom != null && aHandTo != null && !aHandFrom.Equals(aHandTo))
                 {
@@ -1645,7 +1645,7 @@ namespace ObvaLix
             // One entry per DigitPos slot, the same length as the per-mode digit arrays.
             int[] aIndexes = new int[12];
 
-            if (aWatchMode == WatchMode.CasioMenu_WorldTimeTop)
+            if (aWatchMode == WatchMode.DordarioMenu_WorldTimeTop)
             {
                 if (Is24HourClock)
                 {
@@ -1821,7 +1821,7 @@ namespace ObvaLix
                     // the next call tries again.
                     if (mPartsResources.TryGetValue(aAltId, out aPartResString))
                     {
-                        CasioImage aView = aPart.View as CasioImage;
+                        DordarioImage aView = aPart.View as DordarioImage;
                         if (aView != null)
                         {
                             aView.Source = aPartResString;
@@ -1840,14 +1840,14 @@ namespace ObvaLix
         /// </summary>
         /// <param name="aWatchMode">Watch Mode</param>
         /// <param name="aPartMap">Parts Dictionary</param>
-        protected override CasioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             // Adds the view without registering it for visibility switching, so it stays shown in
             // every sub-mode. Digit and DST parts are still registered for updates.
             WPartsQXTF6 aPart = GetParts(aWatchMode, aPartMap) as WPartsQXTF6;
             if (aPart != null)
             {
-                CasioImage aView = CreatePartsImage(aPart);
+                DordarioImage aView = CreatePartsImage(aPart);
                 AddChildrenRelativeWatchBody(aPart, aView);
 
                 AppendModeChangeDigitList(aWatchMode, aPart, aView);
@@ -1874,7 +1874,7 @@ namespace ObvaLix
                     WPartsQXTF6 aPart = aParts[i] as WPartsQXTF6;
                     if (aPart != null)
                     {
-                        CasioImage aView = CreatePartsImage(aPart);
+                        DordarioImage aView = CreatePartsImage(aPart);
                         AddChildrenRelativeWatchBody(aPart, aView);
 
                         AppendModeChangeDigitList(aWatchMode, aPart, aView);
@@ -1888,14 +1888,14 @@ namespace ObvaLix
         /// </summary>
         /// <param name="aWatchMode">Watch Mode</param>
         /// <param name="aPartMap">Parts Dictionary</param>
-        protected override CasioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             // Registers the view both for visibility switching and, if it is a digit or DST part,
             // for digit updates.
             WPartsQXTF6 aPart = GetParts(aWatchMode, aPartMap) as WPartsQXTF6;
             if (aPart != null)
             {
-                CasioImage aView = CreatePartsImage(aPart);
+                DordarioImage aView = CreatePartsImage(aPart);
                 AddChildrenRelativeWatchBody(aPart, aView);
 
                 AppendModeChangeImageList(aWatchMode, aPart, aView);
@@ -1921,7 +1921,7 @@ namespace ObvaLix
                     WPartsQXTF6 aPart = aParts[i] as WPartsQXTF6;
                     if (aPart != null)
                     {
-                        CasioImage aView = CreatePartsImage(aPart);
+                        DordarioImage aView = CreatePartsImage(aPart);
                         AddChildrenRelativeWatchBody(aPart, aView);
 
                         AppendModeChangeImageList(aWatchMode, aPart, aView);
@@ -1952,7 +1952,7 @@ namespace ObvaLix
         /// DST parts are checked first. TimeDST is not one of the digit categories, so a part never
         /// goes into both maps.
         /// </summary>
-        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXTF6 aPart, CasioImage aImage)
+        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXTF6 aPart, DordarioImage aImage)
         {
             // 時刻変化通知取得対応　デジタル表示系
             if (aPart.IsDSTPart)
@@ -1989,9 +1989,9 @@ namespace ObvaLix
             List<wParts> aButtons;
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     // LCD
-                    mFace_LCD_Base.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_LCD_Red);
+                    mFace_LCD_Base.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_LCD_Red);
                     List<wParts> aWorldTimeDigits = new List<wParts>()
                     {
                         mParts_Face_TimeP_Red,
@@ -2006,12 +2006,12 @@ namespace ObvaLix
                     };
                     // WorldTimeTop gets red time digits, AM/PM and DST instead of the date and
                     // weekday set, which is why ChangeDigitArrayImage branches on this sub-mode.
-                    mFace_LCD_Digital.Add(WatchMode.CasioMenu_WorldTimeTop, aWorldTimeDigits);
+                    mFace_LCD_Digital.Add(WatchMode.DordarioMenu_WorldTimeTop, aWorldTimeDigits);
 
                     // Function Hand
-                    mHand_Function.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_FuncHand_White);
-                    mHand_Function.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_FuncHand_White);
-                    mHand_Function.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_FuncHand_White);
+                    mHand_Function.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_FuncHand_White);
+                    mHand_Function.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_FuncHand_White);
+                    mHand_Function.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_FuncHand_White);
 
                     // Function Base
                     List<wParts> aGuideTopBase = new List<wParts>()
@@ -2025,8 +2025,8 @@ namespace ObvaLix
                     };
                     // Preconnect and Postconnect share one list object. Each sub-mode still gets
                     // its own views when the parts are created.
-                    mBase_Function.Add(WatchMode.CasioMenu_GuideTop_Preconnect, aGuideTopBase);
-                    mBase_Function.Add(WatchMode.CasioMenu_GuideTop_Postconnect, aGuideTopBase);
+                    mBase_Function.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, aGuideTopBase);
+                    mBase_Function.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, aGuideTopBase);
                     List<wParts> aWorldTimeBase = new List<wParts>()
                     {
                         mParts_Base_WT,
@@ -2036,7 +2036,7 @@ namespace ObvaLix
                         mParts_Hand_FuncHand_Base_White,
                         mParts_Base_Connect,
                     };
-                    mBase_Function.Add(WatchMode.CasioMenu_WorldTimeTop, aWorldTimeBase);
+                    mBase_Function.Add(WatchMode.DordarioMenu_WorldTimeTop, aWorldTimeBase);
                     List<wParts> aUtilityBase = new List<wParts>()
                     {
                         mParts_Base_WT,
@@ -2048,18 +2048,18 @@ namespace ObvaLix
                     };
                     // Utility uses the non-white function hand base. The other menu sub-modes use
                     // the white one.
-                    mBase_Function.Add(WatchMode.CasioMenu_Utility, aUtilityBase);
+                    mBase_Function.Add(WatchMode.DordarioMenu_Utility, aUtilityBase);
 
                     // Home Time Hands
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
                     break;
 
                 case WatchMode.BtOnGuidance:

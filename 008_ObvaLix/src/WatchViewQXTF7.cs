@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;
 
@@ -43,11 +43,11 @@ namespace ObvaLix
         /// </summary>
         private static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>()
         {
-            { WatchMode.CasioMenu_GuideTop_Preconnect, 1.0 },
-            { WatchMode.CasioMenu_GuideTop_Postconnect, 1.0 },
-            { WatchMode.CasioMenu_WorldTimeTop, 1.0 },
-            { WatchMode.CasioMenu_TimeAndPlace, 1.0 },
-            { WatchMode.CasioMenu_Utility, 1.0 },
+            { WatchMode.DordarioMenu_GuideTop_Preconnect, 1.0 },
+            { WatchMode.DordarioMenu_GuideTop_Postconnect, 1.0 },
+            { WatchMode.DordarioMenu_WorldTimeTop, 1.0 },
+            { WatchMode.DordarioMenu_TimeAndPlace, 1.0 },
+            { WatchMode.DordarioMenu_Utility, 1.0 },
         };
 
         /// <summary>
@@ -500,15 +500,15 @@ namespace ObvaLix
 
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_MissionStamp:
-                case WatchMode.CasioMenu_ActivityTop:
-                case WatchMode.CasioMenu_StatusTop:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_TimeAndPlace:
-                case WatchMode.CasioMenu_CountdownAlarm:
-                case WatchMode.CasioMenu_Utility:
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_MissionStamp:
+                case WatchMode.DordarioMenu_ActivityTop:
+                case WatchMode.DordarioMenu_StatusTop:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchMode.DordarioMenu_Utility:
 
                 case WatchMode.AdjustHand_Select:
                 case WatchMode.AdjustHand_Execute_Hand1:
@@ -541,7 +541,7 @@ namespace ObvaLix
 
             // These maps must exist before InitWatchParts and the InitWatch_* calls, which fill
             // them as parts are created.
-            mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+            mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
             mModeChangeDigitArrayMap = new Dictionary<WatchMode, PartAndView[]>();
 
             mDSTImageMap = new Dictionary<WatchMode, PartAndView>();
@@ -553,8 +553,8 @@ namespace ObvaLix
 
             switch (mCurrentWatchMode)
             {
-                case WatchMode.CasioMenu:
-                    mWatchBody = new CasioImage()
+                case WatchMode.DordarioMenu:
+                    mWatchBody = new DordarioImage()
                     {
                         Source = (string)GetImageSource(mParts_Body_Bg),
                         Opacity = mParts_Body_Bg.Opacity
@@ -564,14 +564,14 @@ namespace ObvaLix
 
                     AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
 
-                    InitWatch_forCasioMenu();
+                    InitWatch_forDordarioMenu();
 
                     break;
 
                 case WatchMode.AdjustHand:
                     // The adjust-hand screen draws the body at half opacity whatever
                     // mParts_Body_Bg.Opacity holds.
-                    mWatchBody = new CasioImage()
+                    mWatchBody = new DordarioImage()
                     {
                         Source = (string)GetImageSource(mParts_Body_Bg),
                         Opacity = 0.5
@@ -586,7 +586,7 @@ namespace ObvaLix
                     break;
 
                 case WatchMode.GuideCategory:
-                    mWatchBody = new CasioImage()
+                    mWatchBody = new DordarioImage()
                     {
                         Source = (string)GetImageSource(mParts_Body_Guide),
                     };
@@ -598,7 +598,7 @@ namespace ObvaLix
                     break;
 
                 case WatchMode.BtOnGuidance:
-                    mWatchBody = new CasioImage()
+                    mWatchBody = new DordarioImage()
                     {
                         Source = (string)GetImageSource(mParts_Body_Bg),
                         Opacity = mParts_Body_Bg.Opacity
@@ -612,7 +612,7 @@ namespace ObvaLix
                     break;
 
                 default:
-                    mWatchBody = new CasioImage()
+                    mWatchBody = new DordarioImage()
                     {
                         Source = (string)GetImageSource(mParts_Body_Guide),
                     };
@@ -672,7 +672,7 @@ namespace ObvaLix
                 default:
                     // Any other hand type rotates the matching image of the current mode; a mode
                     // with no hand map is ignored.
-                    Dictionary<HandType, CasioImage> handMap = GetHandMap(mCurrentWatchDisplayMode);
+                    Dictionary<HandType, DordarioImage> handMap = GetHandMap(mCurrentWatchDisplayMode);
                     if (handMap != null)
                     {
                         ChangeImageAngle(handMap, aHandType, aValue);
@@ -694,7 +694,7 @@ namespace ObvaLix
 
             Log.Debug("", "WatchViewQXTF7.AdjustWorldCity() : Dst={0}", aCity.CityTimeInfo.Dst);
 
-            if (mDSTImageMap.TryGetValue(WatchMode.CasioMenu_WorldTimeTop, out PartAndView aImage))
+            if (mDSTImageMap.TryGetValue(WatchMode.DordarioMenu_WorldTimeTop, out PartAndView aImage))
             {
                 ChangeAlternativeImage(aImage, aCity.CityTimeInfo.Dst);
             }
@@ -712,7 +712,7 @@ namespace ObvaLix
 
             foreach (var pair in mDSTImageMap)
             {
-                if (pair.Key != WatchMode.CasioMenu_WorldTimeTop)
+                if (pair.Key != WatchMode.DordarioMenu_WorldTimeTop)
                 {
                     ChangeAlternativeImage(pair.Value, dst);
                 }
@@ -743,9 +743,9 @@ namespace ObvaLix
         /// mode. It also clears the digit caches so the new mode's digits are redrawn on the next
         /// Update. Ignored unless this view was built for CasioMenu.
         /// </summary>
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
-            if (mCurrentWatchMode != WatchMode.CasioMenu)
+            if (mCurrentWatchMode != WatchMode.DordarioMenu)
             {
                 return;
             }
@@ -767,7 +767,7 @@ namespace ObvaLix
         /// Hands are copied before fading, so the incoming mode's hour and minute hands already
         /// match the outgoing ones while both are visible.
         /// </summary>
-        internal override void FadeCasioMenuMode(WatchMode aWatchMode, double aProgress)
+        internal override void FadeDordarioMenuMode(WatchMode aWatchMode, double aProgress)
         {
             CopyHandsRotationWOFunction(mCurrentWatchDisplayMode, aWatchMode);
             FadeWatchMode(mCurrentWatchDisplayMode, aWatchMode, aProgress);
@@ -860,7 +860,7 @@ namespace ObvaLix
             Log.Debug("", "WatchViewQXTF7.ChangeAdjustHandMode({0})", aWatchMode);
             mCurrentWatchDisplayMode = aWatchMode;
 
-            Dictionary<HandType, CasioImage> handMap = GetHandMap(mCurrentWatchDisplayMode);
+            Dictionary<HandType, DordarioImage> handMap = GetHandMap(mCurrentWatchDisplayMode);
             HandAngles angles = new HandAngles(HandAngles.HWType.HomeTime);
             AdjustHandAnglesHomeTime(handMap, angles);
 
@@ -900,98 +900,98 @@ namespace ObvaLix
         /// mode, so a fade works on whole sets. The dial and tokiji layers are created once under
         /// CasioMenu and not registered, so mode changes never hide them.
         /// </summary>
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
             mModeChangeListMap = new Dictionary<WatchMode, List<PartAndView>>();
 
-            CreateParts(WatchMode.CasioMenu, mFace_MojibanLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_MojibanLayer);
 
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TimeAndPlace, mFace_LCD_Base);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TimeAndPlace, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Base);
 
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Base_Right);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Base_Right);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Base_Right);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TimeAndPlace, mFace_LCD_Base_Right);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Base_Right);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Base_Right);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Base_Right);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Base_Right);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TimeAndPlace, mFace_LCD_Base_Right);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Base_Right);
 
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TimeAndPlace, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TimeAndPlace, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Digital);
 
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_TimeAndPlace, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_TimeAndPlace, mBody_Buttons);
 
-            CreateParts(WatchMode.CasioMenu, mFace_TokijiLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_TokijiLayer);
 
-            CasioImage imgHand_Fnc_Pre =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_Function);
-            CasioImage imgHand_Fnc_Pst =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_Function);
-            CasioImage imgHand_Fnc_Wld =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_Function);
-            CasioImage imgHand_Fnc_Hlp =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TimeAndPlace, mHand_Function);
-            CasioImage imgHand_Fnc_Utl =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_Function);
+            DordarioImage imgHand_Fnc_Pre =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_Function);
+            DordarioImage imgHand_Fnc_Pst =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_Function);
+            DordarioImage imgHand_Fnc_Wld =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_Function);
+            DordarioImage imgHand_Fnc_Hlp =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TimeAndPlace, mHand_Function);
+            DordarioImage imgHand_Fnc_Utl =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_Function);
 
-            CasioImage imgHand_Hour_Pre =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
-            CasioImage imgHand_Hour_Pst =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
-            CasioImage imgHand_Hour_Wld =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-            CasioImage imgHand_Hour_Hlp =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TimeAndPlace, mHand_HomeTimeHour12);
-            CasioImage imgHand_Hour_Utl =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12);
+            DordarioImage imgHand_Hour_Pre =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
+            DordarioImage imgHand_Hour_Pst =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
+            DordarioImage imgHand_Hour_Wld =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+            DordarioImage imgHand_Hour_Hlp =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TimeAndPlace, mHand_HomeTimeHour12);
+            DordarioImage imgHand_Hour_Utl =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12);
 
-            CasioImage imgHand_Minute_Pre =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
-            CasioImage imgHand_Minute_Pst =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
-            CasioImage imgHand_Minute_Wld =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-            CasioImage imgHand_Minute_Hlp =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_TimeAndPlace, mHand_HomeTimeMinute);
-            CasioImage imgHand_Minute_Utl =  CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute);
+            DordarioImage imgHand_Minute_Pre =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
+            DordarioImage imgHand_Minute_Pst =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
+            DordarioImage imgHand_Minute_Wld =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+            DordarioImage imgHand_Minute_Hlp =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_TimeAndPlace, mHand_HomeTimeMinute);
+            DordarioImage imgHand_Minute_Utl =  CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute);
 
-            Dictionary<HandType, CasioImage> preHandMap = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> preHandMap = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HourOfWorldCity, imgHand_Fnc_Pre }
                 , { HandType.H, imgHand_Hour_Pre }
                 , { HandType.M, imgHand_Minute_Pre }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, preHandMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, preHandMap);
             // The function hand gets a fixed angle per mode: 144 for the guide and world-time
             // tops, 270 for TimeAndPlace and Utility. Update never moves it, because
             // AdJustHandsHomeTime drives only H, M and S.
             imgHand_Fnc_Pre.Rotation = 144;
 
-            Dictionary<HandType, CasioImage> pstHandMap = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> pstHandMap = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HourOfWorldCity, imgHand_Fnc_Pst }
                 , { HandType.H, imgHand_Hour_Pst }
                 , { HandType.M, imgHand_Minute_Pst }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, pstHandMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, pstHandMap);
             imgHand_Fnc_Pst.Rotation = 144;
 
-            Dictionary<HandType, CasioImage> wldHandMap = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> wldHandMap = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HourOfWorldCity, imgHand_Fnc_Wld }
                 , { HandType.H, imgHand_Hour_Wld }
                 , { HandType.M, imgHand_Minute_Wld }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, wldHandMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, wldHandMap);
             imgHand_Fnc_Wld.Rotation = 144;
 
-            Dictionary<HandType, CasioImage> hlpHandMap = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> hlpHandMap = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HourOfWorldCity, imgHand_Fnc_Hlp }
                 , { HandType.H, imgHand_Hour_Hlp }
                 , { HandType.M, imgHand_Minute_Hlp }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_TimeAndPlace, hlpHandMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_TimeAndPlace, hlpHandMap);
             imgHand_Fnc_Hlp.Rotation = 270;
 
-            Dictionary<HandType, CasioImage> utlHandMap = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> utlHandMap = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HourOfWorldCity, imgHand_Fnc_Utl }
                 , { HandType.H, imgHand_Hour_Utl }
                 , { HandType.M, imgHand_Minute_Utl }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, utlHandMap);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, utlHandMap);
             imgHand_Fnc_Utl.Rotation = 270;
 
             // Starts every DST part at image 0 (no DST) before any city is applied.
@@ -1012,19 +1012,19 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mFace_TokijiLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3, mFace_TokijiLayer);
 
-            CasioImage imgHand_Fnc_Slt = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function);
-            CasioImage imgHand_Fnc_Ha1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_Function);
-            CasioImage imgHand_Fnc_234 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3, mHand_Function);
+            DordarioImage imgHand_Fnc_Slt = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function);
+            DordarioImage imgHand_Fnc_Ha1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_Function);
+            DordarioImage imgHand_Fnc_234 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3, mHand_Function);
 
-            CasioImage imgHand_Hour_Slt = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
-            CasioImage imgHand_Hour_Hnd = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_HomeTimeHour12);
-            CasioImage imgHand_Hour_234 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3, mHand_HomeTimeHour12);
+            DordarioImage imgHand_Hour_Slt = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
+            DordarioImage imgHand_Hour_Hnd = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_HomeTimeHour12);
+            DordarioImage imgHand_Hour_234 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3, mHand_HomeTimeHour12);
 
-            CasioImage imgHand_Minute_Slt = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
-            CasioImage imgHand_Minute_Hnd = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_HomeTimeMinute);
-            CasioImage imgHand_Minute_234 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3, mHand_HomeTimeMinute);
+            DordarioImage imgHand_Minute_Slt = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
+            DordarioImage imgHand_Minute_Hnd = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1, mHand_HomeTimeMinute);
+            DordarioImage imgHand_Minute_234 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand2_3, mHand_HomeTimeMinute);
 
-            Dictionary<HandType, CasioImage> selectHandMap = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> selectHandMap = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HourOfWorldCity, imgHand_Fnc_Slt }
                 , { HandType.H, imgHand_Hour_Slt }
@@ -1033,7 +1033,7 @@ namespace ObvaLix
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, selectHandMap);
             imgHand_Fnc_Slt.Rotation = 270;
 
-            Dictionary<HandType, CasioImage> hand1HandMap = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> hand1HandMap = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HourOfWorldCity, imgHand_Fnc_Ha1 }
                 , { HandType.H, imgHand_Hour_Hnd }
@@ -1042,7 +1042,7 @@ namespace ObvaLix
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1, hand1HandMap);
             imgHand_Fnc_Ha1.Rotation = 270;
 
-            Dictionary<HandType, CasioImage> hand234HandMap = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> hand234HandMap = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HourOfWorldCity, imgHand_Fnc_234 }
                 , { HandType.H, imgHand_Hour_234 }
@@ -1082,11 +1082,11 @@ namespace ObvaLix
 
             CreateParts(WatchMode.BtOnGuidance, mFace_TokijiLayer);
 
-            CasioImage imgHand_Fnc = CreateParts(WatchMode.BtOnGuidance, mHand_Function);
-            CasioImage imgHand_Hour = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
-            CasioImage imgHand_Minute = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
+            DordarioImage imgHand_Fnc = CreateParts(WatchMode.BtOnGuidance, mHand_Function);
+            DordarioImage imgHand_Hour = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
+            DordarioImage imgHand_Minute = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
 
-            Dictionary<HandType, CasioImage> preHandMap = new Dictionary<HandType, CasioImage>()
+            Dictionary<HandType, DordarioImage> preHandMap = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HourOfWorldCity, imgHand_Fnc }
                 , { HandType.H, imgHand_Hour }
@@ -1104,7 +1104,7 @@ namespace ObvaLix
         /// </summary>
         private void AdJustHandsHomeTime(WatchMode aWatchMode, DateTime aDateTime)
         {
-            Dictionary<HandType, CasioImage> handMap = GetHandMap(aWatchMode);
+            Dictionary<HandType, DordarioImage> handMap = GetHandMap(aWatchMode);
             if (handMap != null)
             {
                 HandAngles angles = new HandAngles(aDateTime);
@@ -1170,8 +1170,8 @@ namespace ObvaLix
                 return;
             }
 
-            Dictionary<HandType, CasioImage> handMapFrom = GetHandMap(aModeFrom);
-            Dictionary<HandType, CasioImage> handMapTo = GetHandMap(aModeTo);
+            Dictionary<HandType, DordarioImage> handMapFrom = GetHandMap(aModeFrom);
+            Dictionary<HandType, DordarioImage> handMapTo = GetHandMap(aModeTo);
 
             if (handMapFrom == null || handMapTo == null)
             {
@@ -1180,8 +1180,8 @@ namespace ObvaLix
 
             foreach (HandType aHandType in mHandTypes4Copy)
             {
-                CasioImage imageFrom = handMapFrom.GetValueOrDefault(aHandType);
-                CasioImage imageTo = handMapTo.GetValueOrDefault(aHandType);
+                DordarioImage imageFrom = handMapFrom.GetValueOrDefault(aHandType);
+                DordarioImage imageTo = handMapTo.GetValueOrDefault(aHandType);
                 if (imageFrom != null && imageTo != null && !imageFrom.Equals(imageTo))
                 {
                     imageTo.Rotation = imageFrom.Rotation;
@@ -1232,7 +1232,7 @@ namespace ObvaLix
             string displayTime;
             int[] indexes = new int[12];
 
-            if (aWatchMode == WatchMode.CasioMenu_WorldTimeTop)
+            if (aWatchMode == WatchMode.DordarioMenu_WorldTimeTop)
             {
                 if (Is24HourClock)
                 {
@@ -1421,7 +1421,7 @@ namespace ObvaLix
 
                     if (mPartsResources.TryGetValue(id, out string res))
                     {
-                        if (aPart.View is CasioImage image)
+                        if (aPart.View is DordarioImage image)
                         {
                             image.Source = res;
                             aParts.AltIndex = aIndex;
@@ -1435,12 +1435,12 @@ namespace ObvaLix
         /// Creates a view and records only its digit or DST role; the view is not added to the fade
         /// and visibility lists. Returns null when no WPartsQXTF7 is found for the mode.
         /// </summary>
-        protected override CasioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             WPartsQXTF7 aParts = GetParts(aWatchMode, aPartMap) as WPartsQXTF7;
             if (aParts != null)
             {
-                CasioImage partView = CreatePartsImage(aParts);
+                DordarioImage partView = CreatePartsImage(aParts);
                 AddChildrenRelativeWatchBody(aParts, partView);
 
                 AppendModeChangeDigitList(aWatchMode, aParts, partView);
@@ -1461,7 +1461,7 @@ namespace ObvaLix
                     WPartsQXTF7 aParts = aPartList[i] as WPartsQXTF7;
                     if (aParts != null)
                     {
-                        CasioImage partView = CreatePartsImage(aParts);
+                        DordarioImage partView = CreatePartsImage(aParts);
                         AddChildrenRelativeWatchBody(aParts, partView);
 
                         AppendModeChangeDigitList(aWatchMode, aParts, partView);
@@ -1474,12 +1474,12 @@ namespace ObvaLix
         /// Like CreateParts, but also registers the view under aWatchMode for visibility switching
         /// and fades. Each call makes a new view, so one part used by five modes yields five views.
         /// </summary>
-        protected override CasioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             WPartsQXTF7 aParts = GetParts(aWatchMode, aPartMap) as WPartsQXTF7;
             if (aParts != null)
             {
-                CasioImage partView = CreatePartsImage(aParts);
+                DordarioImage partView = CreatePartsImage(aParts);
                 AddChildrenRelativeWatchBody(aParts, partView);
 
                 AppendModeChangeImageList(aWatchMode, aParts, partView);
@@ -1501,7 +1501,7 @@ namespace ObvaLix
                     WPartsQXTF7 aParts = aPartList[i] as WPartsQXTF7;
                     if (aParts != null)
                     {
-                        CasioImage partView = CreatePartsImage(aParts);
+                        DordarioImage partView = CreatePartsImage(aParts);
                         AddChildrenRelativeWatchBody(aParts, partView);
 
                         AppendModeChangeImageList(aWatchMode, aParts, partView);
@@ -1532,7 +1532,7 @@ namespace ObvaLix
         /// array. DigitPos must be 0-11; the default -1 keeps non-digit parts such as the colon and
         /// the date dot out.
         /// </summary>
-        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXTF7 aPart, CasioImage aImage)
+        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXTF7 aPart, DordarioImage aImage)
         {
             if (aPart.IsDSTPart)
             {
@@ -1561,15 +1561,15 @@ namespace ObvaLix
         {
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     // World time uses the red LCD and the red hour, minute, second and P-mark
                     // parts instead of the date layout.
-                    mFace_LCD_Base.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_LCD_Red);
-                    mFace_LCD_Base_Right.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_LCD_Right_Red);
+                    mFace_LCD_Base.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_LCD_Red);
+                    mFace_LCD_Base_Right.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_LCD_Right_Red);
 
                     // List order is only creation order. DigitPos, not list position, decides each
                     // part's slot in the digit array.
-                    mFace_LCD_Digital.Add(WatchMode.CasioMenu_WorldTimeTop, new List<wParts>()
+                    mFace_LCD_Digital.Add(WatchMode.DordarioMenu_WorldTimeTop, new List<wParts>()
                     {
                         mParts_Face_TimeP_Red
                         , mParts_Face_TimeH1_Red
@@ -1581,19 +1581,19 @@ namespace ObvaLix
                         , mParts_Face_TimeS0_Red
                     });
 
-                    mHand_Function.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_FuncHand_White);
-                    mHand_Function.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_FuncHand_White);
-                    mHand_Function.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_FuncHand_White);
+                    mHand_Function.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_FuncHand_White);
+                    mHand_Function.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_FuncHand_White);
+                    mHand_Function.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_FuncHand_White);
 
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
 
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
 
-                    mBody_Buttons.Add(WatchMode.CasioMenu_TimeAndPlace, new List<wParts>() { mParts_Body_Button1 });
+                    mBody_Buttons.Add(WatchMode.DordarioMenu_TimeAndPlace, new List<wParts>() { mParts_Body_Button1 });
                     break;
 
                 case WatchMode.BtOnGuidance:

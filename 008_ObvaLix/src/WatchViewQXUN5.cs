@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Collections.Generic;
 using Xamarin.Forms;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using CultureInfo = System.Globalization.CultureInfo;
 
@@ -198,10 +198,10 @@ namespace ObvaLix
         private static readonly Dictionary<WatchMode, double> mMaxOpacities
             = new Dictionary<WatchMode, double>
             {
-            { WatchMode.CasioMenu_GuideTop_Preconnect, 1d },
-            { WatchMode.CasioMenu_GuideTop_Postconnect, 1d },
-            { WatchMode.CasioMenu_WorldTimeTop, 1d },
-            { WatchMode.CasioMenu_Utility, 1d },
+            { WatchMode.DordarioMenu_GuideTop_Preconnect, 1d },
+            { WatchMode.DordarioMenu_GuideTop_Postconnect, 1d },
+            { WatchMode.DordarioMenu_WorldTimeTop, 1d },
+            { WatchMode.DordarioMenu_Utility, 1d },
             };
 
         /// <summary>
@@ -388,15 +388,15 @@ namespace ObvaLix
             // per-mode maps stay null.
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_MissionStamp:
-                case WatchMode.CasioMenu_ActivityTop:
-                case WatchMode.CasioMenu_StatusTop:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_TimeAndPlace:
-                case WatchMode.CasioMenu_CountdownAlarm:
-                case WatchMode.CasioMenu_Utility:
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_MissionStamp:
+                case WatchMode.DordarioMenu_ActivityTop:
+                case WatchMode.DordarioMenu_StatusTop:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchMode.DordarioMenu_Utility:
                 case WatchMode.AdjustHand_Select:
                 case WatchMode.AdjustHand_Execute_Hand1:
                 case WatchMode.AdjustHand_Execute_Hand1_2:
@@ -420,7 +420,7 @@ namespace ObvaLix
 
                 default:
                     mCurrentWatchMode = aWatchMode;
-                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
                     mModeChangeDigitArrayMap = new Dictionary<WatchMode, PartAndView[]>();
                     mDSTImageMap = new Dictionary<WatchMode, PartAndView>();
 
@@ -429,28 +429,28 @@ namespace ObvaLix
                     InitWatchParts(mCurrentWatchMode);
                     switch (mCurrentWatchMode)
                     {
-                        case WatchMode.CasioMenu:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                        case WatchMode.DordarioMenu:
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             CreateParts_simple(mParts_Face_BaseLayer);
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
-                            InitWatch_forCasioMenu();
+                            InitWatch_forDordarioMenu();
                             break;
                         case WatchMode.AdjustHand:
                             // In hand-adjust mode the body is drawn at half opacity, whatever
                             // mParts_Body_Bg.Opacity says.
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = 0.5 };
                             CreateParts_simple(mParts_Face_BaseLayer);
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             InitWatch_forAdjustHand();
                             break;
                         case WatchMode.BtOnGuidance:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             CreateParts_simple(mParts_Face_BaseLayer);
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             InitWatch_forBlutoothOn();
                             break;
                         default:
-                            mWatchBody = new CasioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
+                            mWatchBody = new DordarioImage { Source = GetImageSource(mParts_Body_Bg), Opacity = mParts_Body_Bg.Opacity };
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             InitWatch(mCurrentWatchMode);
                             break;
@@ -513,7 +513,7 @@ namespace ObvaLix
 
             PartAndView val;
             // Only the world-time page shows the world city's DST mark.
-            if (mDSTImageMap.TryGetValue(WatchMode.CasioMenu_WorldTimeTop, out val))
+            if (mDSTImageMap.TryGetValue(WatchMode.DordarioMenu_WorldTimeTop, out val))
             {
                 ChangeAlternativeImage(val, aCity.CityTimeInfo.Dst);
             }
@@ -529,7 +529,7 @@ namespace ObvaLix
             foreach (var map in mDSTImageMap)
             {
                 // World-top以外は全て表示するが、World-topは表示しない。
-                if (map.Key == WatchMode.CasioMenu_WorldTimeTop) { continue; }
+                if (map.Key == WatchMode.DordarioMenu_WorldTimeTop) { continue; }
 
                 ChangeAlternativeImage(map.Value, dst);
             }
@@ -551,11 +551,11 @@ namespace ObvaLix
             ChangeDigitArrayImage(aWatchMode, mHomeCityDateTime, mWorldCityDateTime);
         }
 
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
             switch (mCurrentWatchMode)
             {
-                case WatchMode.CasioMenu:
+                case WatchMode.DordarioMenu:
                     break;
 
                 default:
@@ -579,7 +579,7 @@ namespace ObvaLix
             InitDigitArrayIndex(aWatchMode);
         }
 
-        internal override void FadeCasioMenuMode(WatchMode aWatchMode, double aProgress)
+        internal override void FadeDordarioMenuMode(WatchMode aWatchMode, double aProgress)
         {
             // Hand angles are copied before fading so both hand sets point the same way while they
             // cross-fade.
@@ -682,96 +682,96 @@ namespace ObvaLix
             mCurrentWatchDisplayMode = aWatchMode;
         }
 
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
             mModeChangeListMap = new Dictionary<WatchMode, List<PartAndView>>();
-            CreateParts(WatchMode.CasioMenu, mFace_MojibanLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_MojibanLayer);
 
             // Each call creates a separate view for its mode, even when two modes resolve to the
             // same part. The fade logic tells them apart by view, not by part.
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_TokijiLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_TokijiLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_TokijiLayer);
 
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Base);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Base);
 
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_LCD_Digital);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_LCD_Digital);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_LCD_Digital);
 
-            CasioImage ccGuidance_h = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
-            CasioImage connect_h = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
-            CasioImage mission_h = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeHour12);
-            CasioImage worldTime_h = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-            CasioImage utility_h = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12);
+            DordarioImage ccGuidance_h = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
+            DordarioImage connect_h = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
+            DordarioImage mission_h = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeHour12);
+            DordarioImage worldTime_h = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+            DordarioImage utility_h = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12);
 
-            CasioImage ccGuidance_m = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
-            CasioImage connect_m = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
-            CasioImage mission_m = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeMinute);
-            CasioImage worldTime_m = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-            CasioImage utility_m = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute);
+            DordarioImage ccGuidance_m = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
+            DordarioImage connect_m = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
+            DordarioImage mission_m = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeMinute);
+            DordarioImage worldTime_m = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+            DordarioImage utility_m = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute);
 
-            CasioImage ccGuidance_s = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
-            CasioImage connect_s = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
-            CasioImage mission_s = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mHand_HomeTimeSecond);
-            CasioImage worldTime_s = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);
-            CasioImage utility_s = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeSecond);
+            DordarioImage ccGuidance_s = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
+            DordarioImage connect_s = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
+            DordarioImage mission_s = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mHand_HomeTimeSecond);
+            DordarioImage worldTime_s = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);
+            DordarioImage utility_s = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeSecond);
 
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_EffectLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_EffectLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mFace_EffectLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_EffectLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_EffectLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_EffectLayer);
 
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_MissionStamp, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mBody_Buttons);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_MissionStamp, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mBody_Buttons);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mBody_Buttons);
 
-            var ccGuidance_handset = new Dictionary<HandType, CasioImage>
+            var ccGuidance_handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Hour12, ccGuidance_h },
                 { HandType.Minute, ccGuidance_m },
                 { HandType.Second, ccGuidance_s },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, ccGuidance_handset);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, ccGuidance_handset);
 
-            var connect_handset = new Dictionary<HandType, CasioImage>
+            var connect_handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Hour12, connect_h },
                 { HandType.Minute, connect_m },
                 { HandType.Second, connect_s },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, connect_handset);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, connect_handset);
 
-            var worldTime_handset = new Dictionary<HandType, CasioImage>
+            var worldTime_handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Hour12, worldTime_h },
                 { HandType.Minute, worldTime_m },
                 { HandType.Second, worldTime_s },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, worldTime_handset);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, worldTime_handset);
 
-            var mission_handset = new Dictionary<HandType, CasioImage>
+            var mission_handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Hour12, mission_h },
                 { HandType.Minute, mission_m },
                 { HandType.Second, mission_s },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_MissionStamp, mission_handset);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_MissionStamp, mission_handset);
 
-            var utility_handset = new Dictionary<HandType, CasioImage>
+            var utility_handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Hour12, utility_h },
                 { HandType.Minute, utility_m },
                 { HandType.Second, utility_s },
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, utility_handset);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, utility_handset);
 
             // The DST mark starts hidden in every mode until a city is applied.
             ChangeAlternativeImage(mDSTImageMap, false);
@@ -786,19 +786,19 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mFace_TokijiLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mFace_TokijiLayer);
 
-            CasioImage select_h = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
-            CasioImage execute12_h = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12);
-            CasioImage execute3_h = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
+            DordarioImage select_h = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
+            DordarioImage execute12_h = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeHour12);
+            DordarioImage execute3_h = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeHour12);
 
-            CasioImage select_m = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
-            CasioImage execute12_m = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute);
-            CasioImage execute3_m = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
+            DordarioImage select_m = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
+            DordarioImage execute12_m = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeMinute);
+            DordarioImage execute3_m = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeMinute);
 
-            CasioImage select_s = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
-            CasioImage execute12_s = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond);
-            CasioImage execute3_s = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
+            DordarioImage select_s = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
+            DordarioImage execute12_s = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2, mHand_HomeTimeSecond);
+            DordarioImage execute3_s = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand3, mHand_HomeTimeSecond);
 
-            var select_handset = new Dictionary<HandType, CasioImage>
+            var select_handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Hour12, select_h },
                 { HandType.Minute, select_m },
@@ -806,7 +806,7 @@ namespace ObvaLix
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, select_handset);
 
-            var execute12_handset = new Dictionary<HandType, CasioImage>
+            var execute12_handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Hour12, execute12_h },
                 { HandType.Minute, execute12_m },
@@ -814,7 +814,7 @@ namespace ObvaLix
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1_2, execute12_handset);
 
-            var execute3_handset = new Dictionary<HandType, CasioImage>
+            var execute3_handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Hour12, execute3_h },
                 { HandType.Minute, execute3_m },
@@ -834,13 +834,13 @@ namespace ObvaLix
             CreateParts(WatchMode.BtOnGuidance, mFace_TokijiLayer);
             CreatePartsFromList(WatchMode.BtOnGuidance, mFace_LCD_Digital);
 
-            CasioImage btGuide_h = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
-            CasioImage btGuide_m = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
-            CasioImage btGuide_s = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
+            DordarioImage btGuide_h = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeHour12);
+            DordarioImage btGuide_m = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeMinute);
+            DordarioImage btGuide_s = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
 
             CreateParts(WatchMode.BtOnGuidance, mFace_EffectLayer);
 
-            var btGuidance_handset = new Dictionary<HandType, CasioImage>
+            var btGuidance_handset = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.Hour12, btGuide_h },
                 { HandType.Minute, btGuide_m },
@@ -955,7 +955,7 @@ namespace ObvaLix
             // the PartAndView[12] built in AppendModeChangeDigitList.
             int[] idxAr = new int[12];
 
-            if (aWatchMode == WatchMode.CasioMenu_WorldTimeTop)
+            if (aWatchMode == WatchMode.DordarioMenu_WorldTimeTop)
             {
                 if (Is24HourClock)
                 {
@@ -1123,7 +1123,7 @@ namespace ObvaLix
                     string imageName;
                     if (mPartsResources.TryGetValue(partsId, out imageName))
                     {
-                        var image = aPart.View as CasioImage;
+                        var image = aPart.View as DordarioImage;
                         if (image != null)
                         {
                             image.Source = imageName;
@@ -1134,13 +1134,13 @@ namespace ObvaLix
             }
         }
 
-        protected override CasioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreateParts(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             // A part that is not a WPartsQXUN5 produces no view, and null is returned.
             WPartsQXUN5 wParts = GetParts(aWatchMode, aPartMap) as WPartsQXUN5;
             if (wParts != null)
             {
-                CasioImage image = CreatePartsImage(wParts);
+                DordarioImage image = CreatePartsImage(wParts);
                 base.AddChildrenRelativeWatchBody(wParts, image);
                 AppendModeChangeDigitList(aWatchMode, wParts, image);
                 return image;
@@ -1166,7 +1166,7 @@ namespace ObvaLix
             }
         }
 
-        protected override CasioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
+        protected override DordarioImage CreatePartsAndSetModChgLst(WatchMode aWatchMode, Dictionary<WatchMode, wParts> aPartMap)
         {
             WPartsQXUN5 watchParts = GetParts(aWatchMode, aPartMap) as WPartsQXUN5;
             if (watchParts != null)
@@ -1215,7 +1215,7 @@ namespace ObvaLix
             imageList.Add(partView);
         }
 
-        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXUN5 aPart, CasioImage aImage)
+        private void AppendModeChangeDigitList(WatchMode aWatchMode, WPartsQXUN5 aPart, DordarioImage aImage)
         {
             // DST parts go into mDSTImageMap, one per mode, instead of the digit array.
             // Dictionary.Add throws if a mode registers a second DST part.
@@ -1251,14 +1251,14 @@ namespace ObvaLix
         {
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu:
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_White);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_White);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_MissionStamp, mParts_Face_Tokiji_White);
-                    mFace_TokijiLayer.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_Tokiji_White);
+                case WatchMode.DordarioMenu:
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Face_Tokiji_White);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Face_Tokiji_White);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Face_Tokiji_White);
+                    mFace_TokijiLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_Tokiji_White);
 
                     // Only the world-time page gets the red LCD base.
-                    mFace_LCD_Base.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Face_LCD_Red);
+                    mFace_LCD_Base.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Face_LCD_Red);
 
                     var worldTIme = new List<wParts>()
                     {
@@ -1272,27 +1272,27 @@ namespace ObvaLix
                         mParts_Face_TimeS1_Red,
                         mParts_Face_TimeS0_Red
                     };
-                    mFace_LCD_Digital.Add(WatchMode.CasioMenu_WorldTimeTop, worldTIme);
+                    mFace_LCD_Digital.Add(WatchMode.DordarioMenu_WorldTimeTop, worldTIme);
 
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
 
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
 
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_MissionStamp, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
 
-                    mFace_EffectLayer.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Face_GuideR_Red);
+                    mFace_EffectLayer.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Face_GuideR_Red);
 
                     // Only MissionStamp gets a button overlay.
-                    mBody_Buttons.Add(WatchMode.CasioMenu_MissionStamp,new List<wParts>{ mParts_Body_Button3 });
+                    mBody_Buttons.Add(WatchMode.DordarioMenu_MissionStamp,new List<wParts>{ mParts_Body_Button3 });
                     break;
                 case WatchMode.BtOnGuidance:
                     mFace_TokijiLayer.Add(WatchMode.BtOnGuidance, mParts_Face_Tokiji_White);

@@ -1,4 +1,4 @@
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using System;
 using System.Collections.Generic;
@@ -174,11 +174,11 @@ namespace ObvaLix
         /// </summary>
         private static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>()
         {
-            { WatchMode.CasioMenu_GuideTop_Preconnect, 1.0 },
-            { WatchMode.CasioMenu_GuideTop_Postconnect, 1.0 },
-            { WatchMode.CasioMenu_StatusTop, 1.0 },
-            { WatchMode.CasioMenu_WorldTimeTop, 1.0 },
-            { WatchMode.CasioMenu_Utility, 1.0 }
+            { WatchMode.DordarioMenu_GuideTop_Preconnect, 1.0 },
+            { WatchMode.DordarioMenu_GuideTop_Postconnect, 1.0 },
+            { WatchMode.DordarioMenu_StatusTop, 1.0 },
+            { WatchMode.DordarioMenu_WorldTimeTop, 1.0 },
+            { WatchMode.DordarioMenu_Utility, 1.0 }
         };
 
         /// <summary>
@@ -655,16 +655,16 @@ namespace ObvaLix
                 // These menu, hand-adjust and guide sub-modes are only ever shown inside a view
                 // built for their parent mode, so a view built directly for one of them creates no
                 // parts at all and leaves mCurrentWatchMode unset.
-                case WatchMode.CasioMenu_GuideTop_Preconnect:
-                case WatchMode.CasioMenu_GuideTop_Postconnect:
-                case WatchMode.CasioMenu_MissionStamp:
-                case WatchMode.CasioMenu_ActivityTop:
-                case WatchMode.CasioMenu_StatusTop:
-                case WatchMode.CasioMenu_DivingLogTop:
-                case WatchMode.CasioMenu_WorldTimeTop:
-                case WatchMode.CasioMenu_TimeAndPlace:
-                case WatchMode.CasioMenu_CountdownAlarm:
-                case WatchMode.CasioMenu_Utility:
+                case WatchMode.DordarioMenu_GuideTop_Preconnect:
+                case WatchMode.DordarioMenu_GuideTop_Postconnect:
+                case WatchMode.DordarioMenu_MissionStamp:
+                case WatchMode.DordarioMenu_ActivityTop:
+                case WatchMode.DordarioMenu_StatusTop:
+                case WatchMode.DordarioMenu_DivingLogTop:
+                case WatchMode.DordarioMenu_WorldTimeTop:
+                case WatchMode.DordarioMenu_TimeAndPlace:
+                case WatchMode.DordarioMenu_CountdownAlarm:
+                case WatchMode.DordarioMenu_Utility:
                 case WatchMode.AdjustHand_Select:
                 case WatchMode.AdjustHand_Execute_Hand1:
                 case WatchMode.AdjustHand_Execute_Hand1_2:
@@ -696,22 +696,22 @@ namespace ObvaLix
 
                     // A fresh per-view map; the InitWatch_for* methods below add one hand set per
                     // sub-mode to it.
-                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, CasioImage>>();
+                    mModeChangeHandSetMap = new Dictionary<WatchMode, Dictionary<HandType, DordarioImage>>();
 
                     // This must run before the parts are created. It adds the mode-specific
                     // entries to the per-mode dictionaries that the CreateParts calls then read.
                     InitWatchParts(mCurrentWatchMode);
                     switch (mCurrentWatchMode)
                     {
-                        case WatchMode.CasioMenu:
-                            mWatchBody = new CasioImage() { Source = GetImageSource(mParts_Body_Bg) };
+                        case WatchMode.DordarioMenu:
+                            mWatchBody = new DordarioImage() { Source = GetImageSource(mParts_Body_Bg) };
                             mWatchBody.Opacity = mParts_Body_Bg.Opacity;
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             CreateParts_simple(mParts_Face_BaseLayer);
-                            InitWatch_forCasioMenu();
+                            InitWatch_forDordarioMenu();
                             break;
                         case WatchMode.AdjustHand:
-                            mWatchBody = new CasioImage() { Source = GetImageSource(mParts_Body_Bg) };
+                            mWatchBody = new DordarioImage() { Source = GetImageSource(mParts_Body_Bg) };
                             // In hand-adjust mode the body is always drawn at half opacity,
                             // whatever the part's own Opacity is.
                             mWatchBody.Opacity = 0.5;
@@ -722,20 +722,20 @@ namespace ObvaLix
                         case WatchMode.GuideCategory:
                             // The guide screen uses its own body image in place of the normal
                             // background.
-                            mWatchBody = new CasioImage() { Source = GetImageSource(mParts_Body_Guide) };
+                            mWatchBody = new DordarioImage() { Source = GetImageSource(mParts_Body_Guide) };
                             AddChildrenOrigin(mParts_Body_Guide, mWatchBody);
                             CreateParts_simple(mParts_Face_BaseLayer);
                             InitWatch_forGuideCategory();
                             break;
                         case WatchMode.BtOnGuidance:
-                            mWatchBody = new CasioImage() { Source = GetImageSource(mParts_Body_Bg) };
+                            mWatchBody = new DordarioImage() { Source = GetImageSource(mParts_Body_Bg) };
                             mWatchBody.Opacity = mParts_Body_Bg.Opacity;
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             CreateParts_simple(mParts_Face_BaseLayer);
                             InitWatch_forBlutoothOn();
                             break;
                         default:
-                            mWatchBody = new CasioImage() { Source = GetImageSource(mParts_Body_Bg) };
+                            mWatchBody = new DordarioImage() { Source = GetImageSource(mParts_Body_Bg) };
                             mWatchBody.Opacity = mParts_Body_Bg.Opacity;
                             AddChildrenOrigin(mParts_Body_Bg, mWatchBody);
                             CreateParts_simple(mParts_Face_BaseLayer);
@@ -820,10 +820,10 @@ namespace ObvaLix
             }
         }
 
-        internal override void ChangeCasioMenuMode(WatchMode aWatchMode)
+        internal override void ChangeDordarioMenuMode(WatchMode aWatchMode)
         {
             //サブからメイン画面への切り替え
-            if (mCurrentWatchMode != WatchMode.CasioMenu) { return; }
+            if (mCurrentWatchMode != WatchMode.DordarioMenu) { return; }
 
             // Store previous display mode
             var aPreviousDisplayMode = mCurrentWatchDisplayMode;
@@ -852,7 +852,7 @@ namespace ObvaLix
         }
 
         //切り替え中の遷移
-        internal override void FadeCasioMenuMode(WatchMode aWatchMode, double aProgress)
+        internal override void FadeDordarioMenuMode(WatchMode aWatchMode, double aProgress)
         {
             // Hands are copied on every progress step so that the incoming images already match
             // the outgoing angles while they fade in.
@@ -875,7 +875,7 @@ namespace ObvaLix
             // for the same transition do no allocation.
             if (!(mWatchModeFrom == aDisplayModeFrom && mWatchModeTo == aDisplayModeTo))
             {
-                List<CasioImage> AimageFrom;
+                List<DordarioImage> AimageFrom;
                 mWatchModeFrom = aDisplayModeFrom;
                 mImageFrom = new Dictionary<int, View>();
                 if (mModeChangeImageListMap.TryGetValue(aDisplayModeFrom, out AimageFrom))
@@ -888,7 +888,7 @@ namespace ObvaLix
                         mImageFrom.Add(iv.GetHashCode(), iv);
                     }
                 }
-                List<CasioImage> AimageTo;
+                List<DordarioImage> AimageTo;
                 mWatchModeTo = aDisplayModeTo;
                 mImageTo = new Dictionary<int, View>();
                 if (mModeChangeImageListMap.TryGetValue(aDisplayModeTo, out AimageTo))
@@ -1022,7 +1022,7 @@ namespace ObvaLix
             CreatePartsFromList(aWatchMode, mBody_Buttons);
             CreateParts(aWatchMode, mFace_Base);
 
-            var aimageMap = new Dictionary<HandType, CasioImage>()
+            var aimageMap = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HAND_DATEWHEEL, imageDateWheel }
             };
@@ -1034,75 +1034,75 @@ namespace ObvaLix
         /// built once and shared by all five hand maps, so turning one of them turns it on every
         /// sub-mode.
         /// </summary>
-        protected override void InitWatch_forCasioMenu()
+        protected override void InitWatch_forDordarioMenu()
         {
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
-            var imageDateWheel = CreateParts(WatchMode.CasioMenu, mFace_DateWheel);
-            CreatePartsFromList(WatchMode.CasioMenu, mFace_MojibanLayer);
-            CreatePartsFromList(WatchMode.CasioMenu, mFace_FuncBaseLayer);
-            var imageHand_Function1 = CreateParts(WatchMode.CasioMenu, mHand_Function1);
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
+            var imageDateWheel = CreateParts(WatchMode.DordarioMenu, mFace_DateWheel);
+            CreatePartsFromList(WatchMode.DordarioMenu, mFace_MojibanLayer);
+            CreatePartsFromList(WatchMode.DordarioMenu, mFace_FuncBaseLayer);
+            var imageHand_Function1 = CreateParts(WatchMode.DordarioMenu, mHand_Function1);
 
             // Each call creates one image and records it under its sub-mode in
             // mModeChangeImageListMap, which FadeWatchMode reads.
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_WTBaseLayer);
-            CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_WTBaseLayer);
+            CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_WTBaseLayer);
 
-            CasioImage image_HAND_WORLDTIME_24H_1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeAP);
-            CasioImage image_HAND_WORLDTIME_24H_2 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeAP);
-            CasioImage image_HAND_WORLDTIME_24H_3 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop, mHand_WorldTimeAP);
-            CasioImage image_HAND_WORLDTIME_24H_4 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeAP);
-            CasioImage image_HAND_WORLDTIME_24H_5 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeAP);
+            DordarioImage image_HAND_WORLDTIME_24H_1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeAP);
+            DordarioImage image_HAND_WORLDTIME_24H_2 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeAP);
+            DordarioImage image_HAND_WORLDTIME_24H_3 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop, mHand_WorldTimeAP);
+            DordarioImage image_HAND_WORLDTIME_24H_4 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeAP);
+            DordarioImage image_HAND_WORLDTIME_24H_5 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeAP);
 
-            CasioImage image_HAND_WORLDTIME_H_1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);
-            CasioImage image_HAND_WORLDTIME_H_2 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);
-            CasioImage image_HAND_WORLDTIME_H_3 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop, mHand_WorldTimeHour12);
-            CasioImage image_HAND_WORLDTIME_H_4 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeHour12);
-            CasioImage image_HAND_WORLDTIME_H_5 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeHour12);
+            DordarioImage image_HAND_WORLDTIME_H_1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeHour12);
+            DordarioImage image_HAND_WORLDTIME_H_2 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeHour12);
+            DordarioImage image_HAND_WORLDTIME_H_3 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop, mHand_WorldTimeHour12);
+            DordarioImage image_HAND_WORLDTIME_H_4 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeHour12);
+            DordarioImage image_HAND_WORLDTIME_H_5 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeHour12);
 
-            CasioImage image_HAND_WORLDTIME_M_1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);
-            CasioImage image_HAND_WORLDTIME_M_2 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);
-            CasioImage image_HAND_WORLDTIME_M_3 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop, mHand_WorldTimeMinute);
-            CasioImage image_HAND_WORLDTIME_M_4 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_WorldTimeMinute);
-            CasioImage image_HAND_WORLDTIME_M_5 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_WorldTimeMinute);
+            DordarioImage image_HAND_WORLDTIME_M_1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_WorldTimeMinute);
+            DordarioImage image_HAND_WORLDTIME_M_2 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_WorldTimeMinute);
+            DordarioImage image_HAND_WORLDTIME_M_3 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop, mHand_WorldTimeMinute);
+            DordarioImage image_HAND_WORLDTIME_M_4 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_WorldTimeMinute);
+            DordarioImage image_HAND_WORLDTIME_M_5 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_WorldTimeMinute);
 
-            CreateParts(WatchMode.CasioMenu, mFace_24hBaseLayer);
-            var imageHand_HomeTime24_1 = CreateParts(WatchMode.CasioMenu, mHand_HomeTimeHour24);
-            CreateParts(WatchMode.CasioMenu, mFace_TokijiLayer);
+            CreateParts(WatchMode.DordarioMenu, mFace_24hBaseLayer);
+            var imageHand_HomeTime24_1 = CreateParts(WatchMode.DordarioMenu, mHand_HomeTimeHour24);
+            CreateParts(WatchMode.DordarioMenu, mFace_TokijiLayer);
 
-            CasioImage image_HAND_HOMETIME_H_1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
-            CasioImage image_HAND_HOMETIME_H_2 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
-            CasioImage image_HAND_HOMETIME_H_3 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop, mHand_HomeTimeHour12);
-            CasioImage image_HAND_HOMETIME_H_4 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeHour12);
-            CasioImage image_HAND_HOMETIME_H_5 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeHour12);
+            DordarioImage image_HAND_HOMETIME_H_1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeHour12);
+            DordarioImage image_HAND_HOMETIME_H_2 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeHour12);
+            DordarioImage image_HAND_HOMETIME_H_3 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop, mHand_HomeTimeHour12);
+            DordarioImage image_HAND_HOMETIME_H_4 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeHour12);
+            DordarioImage image_HAND_HOMETIME_H_5 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeHour12);
 
-            CasioImage image_HAND_HOMETIME_M_1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
-            CasioImage image_HAND_HOMETIME_M_2 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
-            CasioImage image_HAND_HOMETIME_M_3 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop, mHand_HomeTimeMinute);
-            CasioImage image_HAND_HOMETIME_M_4 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeMinute);
-            CasioImage image_HAND_HOMETIME_M_5 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeMinute);
+            DordarioImage image_HAND_HOMETIME_M_1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeMinute);
+            DordarioImage image_HAND_HOMETIME_M_2 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeMinute);
+            DordarioImage image_HAND_HOMETIME_M_3 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop, mHand_HomeTimeMinute);
+            DordarioImage image_HAND_HOMETIME_M_4 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeMinute);
+            DordarioImage image_HAND_HOMETIME_M_5 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeMinute);
 
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mFace_EffectLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mFace_EffectLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_StatusTop, mFace_EffectLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mFace_EffectLayer);
-            CreatePartsFromListAndSetModChgLst(WatchMode.CasioMenu_Utility, mFace_EffectLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mFace_EffectLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mFace_EffectLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_StatusTop, mFace_EffectLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mFace_EffectLayer);
+            CreatePartsFromListAndSetModChgLst(WatchMode.DordarioMenu_Utility, mFace_EffectLayer);
 
-            CasioImage image_HAND_HOMETIME_S_1 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
-            CasioImage image_HAND_HOMETIME_S_2 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
-            CasioImage image_HAND_HOMETIME_S_3 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_StatusTop, mHand_HomeTimeSecond);
-            CasioImage image_HAND_HOMETIME_S_4 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_WorldTimeTop, mHand_HomeTimeSecond);
-            CasioImage image_HAND_HOMETIME_S_5 = CreatePartsAndSetModChgLst(WatchMode.CasioMenu_Utility, mHand_HomeTimeSecond);
+            DordarioImage image_HAND_HOMETIME_S_1 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Preconnect, mHand_HomeTimeSecond);
+            DordarioImage image_HAND_HOMETIME_S_2 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_GuideTop_Postconnect, mHand_HomeTimeSecond);
+            DordarioImage image_HAND_HOMETIME_S_3 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_StatusTop, mHand_HomeTimeSecond);
+            DordarioImage image_HAND_HOMETIME_S_4 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_WorldTimeTop, mHand_HomeTimeSecond);
+            DordarioImage image_HAND_HOMETIME_S_5 = CreatePartsAndSetModChgLst(WatchMode.DordarioMenu_Utility, mHand_HomeTimeSecond);
 
             // Guide buttons are only created under StatusTop, and no entry for them exists in
             // mBody_Buttons, so this call can produce nothing for that mode.
-            CreatePartsFromList(WatchMode.CasioMenu_StatusTop, mBody_Buttons);
+            CreatePartsFromList(WatchMode.DordarioMenu_StatusTop, mBody_Buttons);
 
             // Every sub-mode map must hold all nine HandTypes, because CopyHandsRotation and the
             // AdJustHands methods look up hands by type.
-            var aimageMap_CasioMenu_GuideTop_Preconnect = new Dictionary<HandType, CasioImage>
+            var aimageMap_DordarioMenu_GuideTop_Preconnect = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.HAND_DATEWHEEL,imageDateWheel },
                 { HandType.HAND_WORLDTIME_24H, image_HAND_WORLDTIME_24H_1},
@@ -1114,9 +1114,9 @@ namespace ObvaLix
                 { HandType.HAND_MINUTE, image_HAND_HOMETIME_M_1 },
                 { HandType.HAND_SECOND, image_HAND_HOMETIME_S_1 }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Preconnect, aimageMap_CasioMenu_GuideTop_Preconnect);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, aimageMap_DordarioMenu_GuideTop_Preconnect);
 
-            var aimageMap_CasioMenu_GuideTop_Postconnect = new Dictionary<HandType, CasioImage>()
+            var aimageMap_DordarioMenu_GuideTop_Postconnect = new Dictionary<HandType, DordarioImage>()
             {
                { HandType.HAND_DATEWHEEL, imageDateWheel },
                 { HandType.HAND_WORLDTIME_24H, image_HAND_WORLDTIME_24H_2},
@@ -1128,9 +1128,9 @@ namespace ObvaLix
                 { HandType.HAND_MINUTE, image_HAND_HOMETIME_M_2 },
                 { HandType.HAND_SECOND, image_HAND_HOMETIME_S_2 }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_GuideTop_Postconnect, aimageMap_CasioMenu_GuideTop_Postconnect);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, aimageMap_DordarioMenu_GuideTop_Postconnect);
 
-            var aimageMap_CasioMenu_WorldTimeTop = new Dictionary<HandType, CasioImage>()
+            var aimageMap_DordarioMenu_WorldTimeTop = new Dictionary<HandType, DordarioImage>()
             {
                  { HandType.HAND_DATEWHEEL, imageDateWheel },
                 { HandType.HAND_WORLDTIME_24H, image_HAND_WORLDTIME_24H_4},
@@ -1142,8 +1142,8 @@ namespace ObvaLix
                 { HandType.HAND_MINUTE, image_HAND_HOMETIME_M_4 },
                 { HandType.HAND_SECOND, image_HAND_HOMETIME_S_4 }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_WorldTimeTop, aimageMap_CasioMenu_WorldTimeTop);
-            var aimageMap_CasioMenu_StatusTop = new Dictionary<HandType, CasioImage>()
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_WorldTimeTop, aimageMap_DordarioMenu_WorldTimeTop);
+            var aimageMap_DordarioMenu_StatusTop = new Dictionary<HandType, DordarioImage>()
             {
                  { HandType.HAND_DATEWHEEL, imageDateWheel },
                 { HandType.HAND_WORLDTIME_24H, image_HAND_WORLDTIME_24H_3},
@@ -1155,8 +1155,8 @@ namespace ObvaLix
                 { HandType.HAND_MINUTE, image_HAND_HOMETIME_M_3 },
                 { HandType.HAND_SECOND, image_HAND_HOMETIME_S_3 }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_StatusTop, aimageMap_CasioMenu_StatusTop);
-            var aimageMap_CasioMenu_Utility = new Dictionary<HandType, CasioImage>()
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_StatusTop, aimageMap_DordarioMenu_StatusTop);
+            var aimageMap_DordarioMenu_Utility = new Dictionary<HandType, DordarioImage>()
             {
                  { HandType.HAND_DATEWHEEL, imageDateWheel },
                 { HandType.HAND_WORLDTIME_24H, image_HAND_WORLDTIME_24H_5},
@@ -1168,7 +1168,7 @@ namespace ObvaLix
                 { HandType.HAND_MINUTE, image_HAND_HOMETIME_M_5 },
                 { HandType.HAND_SECOND, image_HAND_HOMETIME_S_5 }
             };
-            mModeChangeHandSetMap.Add(WatchMode.CasioMenu_Utility, aimageMap_CasioMenu_Utility);
+            mModeChangeHandSetMap.Add(WatchMode.DordarioMenu_Utility, aimageMap_DordarioMenu_Utility);
         }
         /// <summary>
         /// Builds one full copy of the switchable parts for each of the five adjust poses. Here the
@@ -1177,13 +1177,13 @@ namespace ObvaLix
         /// </summary>
         protected override void InitWatch_forAdjustHand()
         {
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
 
-            CasioImage image_HAND_DATEWHEEL_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_DateWheel);
-            CasioImage image_HAND_DATEWHEEL_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mFace_DateWheel);
-            CasioImage image_HAND_DATEWHEEL_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mFace_DateWheel);
-            CasioImage image_HAND_DATEWHEEL_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_DateWheel);
-            CasioImage image_HAND_DATEWHEEL_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_DateWheel);
+            DordarioImage image_HAND_DATEWHEEL_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_DateWheel);
+            DordarioImage image_HAND_DATEWHEEL_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mFace_DateWheel);
+            DordarioImage image_HAND_DATEWHEEL_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mFace_DateWheel);
+            DordarioImage image_HAND_DATEWHEEL_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_DateWheel);
+            DordarioImage image_HAND_DATEWHEEL_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_DateWheel);
 
             // The dial and effect layers are built once under AdjustHand and shared by every pose,
             // so they never fade.
@@ -1194,11 +1194,11 @@ namespace ObvaLix
             CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_FuncBaseLayer);
             CreatePartsFromListAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_FuncBaseLayer);
 
-            CasioImage image_HAND_FUNCTION_1_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function1);
-            CasioImage image_HAND_FUNCTION_1_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_Function1);
-            CasioImage image_HAND_FUNCTION_1_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function1);
-            CasioImage image_HAND_FUNCTION_1_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_Function1);
-            CasioImage image_HAND_FUNCTION_1_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_Function1);
+            DordarioImage image_HAND_FUNCTION_1_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_Function1);
+            DordarioImage image_HAND_FUNCTION_1_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_Function1);
+            DordarioImage image_HAND_FUNCTION_1_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_Function1);
+            DordarioImage image_HAND_FUNCTION_1_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_Function1);
+            DordarioImage image_HAND_FUNCTION_1_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_Function1);
 
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_WTBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mFace_WTBaseLayer);
@@ -1206,23 +1206,23 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_WTBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_WTBaseLayer);
 
-            CasioImage image_HAND_WORLDTIME_24H_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeAP);
-            CasioImage image_HAND_WORLDTIME_24H_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeAP);
-            CasioImage image_HAND_WORLDTIME_24H_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeAP);
-            CasioImage image_HAND_WORLDTIME_24H_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeAP);
-            CasioImage image_HAND_WORLDTIME_24H_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeAP);
+            DordarioImage image_HAND_WORLDTIME_24H_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeAP);
+            DordarioImage image_HAND_WORLDTIME_24H_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeAP);
+            DordarioImage image_HAND_WORLDTIME_24H_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeAP);
+            DordarioImage image_HAND_WORLDTIME_24H_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeAP);
+            DordarioImage image_HAND_WORLDTIME_24H_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeAP);
 
-            CasioImage image_HAND_WORLDTIME_H_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeHour12);
-            CasioImage image_HAND_WORLDTIME_H_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeHour12);
-            CasioImage image_HAND_WORLDTIME_H_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeHour12);
-            CasioImage image_HAND_WORLDTIME_H_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeHour12);
-            CasioImage image_HAND_WORLDTIME_H_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeHour12);
+            DordarioImage image_HAND_WORLDTIME_H_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeHour12);
+            DordarioImage image_HAND_WORLDTIME_H_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeHour12);
+            DordarioImage image_HAND_WORLDTIME_H_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeHour12);
+            DordarioImage image_HAND_WORLDTIME_H_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeHour12);
+            DordarioImage image_HAND_WORLDTIME_H_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeHour12);
 
-            CasioImage image_HAND_WORLDTIME_M_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeMinute);
-            CasioImage image_HAND_WORLDTIME_M_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeMinute);
-            CasioImage image_HAND_WORLDTIME_M_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeMinute);
-            CasioImage image_HAND_WORLDTIME_M_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeMinute);
-            CasioImage image_HAND_WORLDTIME_M_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeMinute);
+            DordarioImage image_HAND_WORLDTIME_M_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_WorldTimeMinute);
+            DordarioImage image_HAND_WORLDTIME_M_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_WorldTimeMinute);
+            DordarioImage image_HAND_WORLDTIME_M_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_WorldTimeMinute);
+            DordarioImage image_HAND_WORLDTIME_M_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_WorldTimeMinute);
+            DordarioImage image_HAND_WORLDTIME_M_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_WorldTimeMinute);
 
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_24hBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mFace_24hBaseLayer);
@@ -1230,11 +1230,11 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_24hBaseLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_24hBaseLayer);
 
-            CasioImage image_HAND_HOMETIME_24H_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour24);
-            CasioImage image_HAND_HOMETIME_24H_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeHour24);
-            CasioImage image_HAND_HOMETIME_24H_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour24);
-            CasioImage image_HAND_HOMETIME_24H_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeHour24);
-            CasioImage image_HAND_HOMETIME_24H_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeHour24);
+            DordarioImage image_HAND_HOMETIME_24H_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour24);
+            DordarioImage image_HAND_HOMETIME_24H_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeHour24);
+            DordarioImage image_HAND_HOMETIME_24H_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour24);
+            DordarioImage image_HAND_HOMETIME_24H_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeHour24);
+            DordarioImage image_HAND_HOMETIME_24H_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeHour24);
 
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mFace_TokijiLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mFace_TokijiLayer);
@@ -1242,27 +1242,27 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mFace_TokijiLayer);
             CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mFace_TokijiLayer);
 
-            CasioImage image_HAND_HOMETIME_12H_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
-            CasioImage image_HAND_HOMETIME_12H_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeHour12);
-            CasioImage image_HAND_HOMETIME_12H_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
-            CasioImage image_HAND_HOMETIME_12H_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeHour12);
-            CasioImage image_HAND_HOMETIME_12H_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeHour12);
+            DordarioImage image_HAND_HOMETIME_12H_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeHour12);
+            DordarioImage image_HAND_HOMETIME_12H_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeHour12);
+            DordarioImage image_HAND_HOMETIME_12H_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeHour12);
+            DordarioImage image_HAND_HOMETIME_12H_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeHour12);
+            DordarioImage image_HAND_HOMETIME_12H_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeHour12);
 
-            CasioImage image_HAND_HOMETIME_MINUTE_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
-            CasioImage image_HAND_HOMETIME_MINUTE_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeMinute);
-            CasioImage image_HAND_HOMETIME_MINUTE_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
-            CasioImage image_HAND_HOMETIME_MINUTE_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeMinute);
-            CasioImage image_HAND_HOMETIME_MINUTE_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeMinute);
+            DordarioImage image_HAND_HOMETIME_MINUTE_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeMinute);
+            DordarioImage image_HAND_HOMETIME_MINUTE_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeMinute);
+            DordarioImage image_HAND_HOMETIME_MINUTE_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeMinute);
+            DordarioImage image_HAND_HOMETIME_MINUTE_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeMinute);
+            DordarioImage image_HAND_HOMETIME_MINUTE_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeMinute);
 
             CreatePartsFromList(WatchMode.AdjustHand, mFace_EffectLayer);
 
-            CasioImage image_HAND_HOMETIME_SECOND_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
-            CasioImage image_HAND_HOMETIME_SECOND_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeSecond);
-            CasioImage image_HAND_HOMETIME_SECOND_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
-            CasioImage image_HAND_HOMETIME_SECOND_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeSecond);
-            CasioImage image_HAND_HOMETIME_SECOND_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeSecond);
+            DordarioImage image_HAND_HOMETIME_SECOND_1 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Select, mHand_HomeTimeSecond);
+            DordarioImage image_HAND_HOMETIME_SECOND_2 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand1_2_3_6, mHand_HomeTimeSecond);
+            DordarioImage image_HAND_HOMETIME_SECOND_3 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand4, mHand_HomeTimeSecond);
+            DordarioImage image_HAND_HOMETIME_SECOND_4 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand5_7_8, mHand_HomeTimeSecond);
+            DordarioImage image_HAND_HOMETIME_SECOND_5 = CreatePartsAndSetModChgLst(WatchMode.AdjustHand_Execute_Hand9, mHand_HomeTimeSecond);
 
-            var aimageMap_AdjustHand_ExecuteHand2_3_4_6 = new Dictionary<HandType, CasioImage>()
+            var aimageMap_AdjustHand_ExecuteHand2_3_4_6 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HAND_DATEWHEEL,image_HAND_DATEWHEEL_1 },
                 { HandType.HAND_WORLDTIME_24H, image_HAND_WORLDTIME_24H_1},
@@ -1277,7 +1277,7 @@ namespace ObvaLix
             // This is the map for AdjustHand_Select; it holds the "_1" images.
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Select, aimageMap_AdjustHand_ExecuteHand2_3_4_6);
 
-            var aimageMap_AdjustHand_ExecuteHand1_2_3_6 = new Dictionary<HandType, CasioImage>()
+            var aimageMap_AdjustHand_ExecuteHand1_2_3_6 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HAND_DATEWHEEL,image_HAND_DATEWHEEL_2 },
                 { HandType.HAND_WORLDTIME_24H, image_HAND_WORLDTIME_24H_2},
@@ -1291,7 +1291,7 @@ namespace ObvaLix
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand1_2_3_6, aimageMap_AdjustHand_ExecuteHand1_2_3_6);
 
-            var aimageMap_AdjustHand_ExecuteHand4 = new Dictionary<HandType, CasioImage>()
+            var aimageMap_AdjustHand_ExecuteHand4 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HAND_DATEWHEEL,image_HAND_DATEWHEEL_3},
                 { HandType.HAND_WORLDTIME_24H, image_HAND_WORLDTIME_24H_3},
@@ -1305,7 +1305,7 @@ namespace ObvaLix
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand4, aimageMap_AdjustHand_ExecuteHand4);
 
-            var aimageMap_AdjustHand_ExecuteHand5_7_8 = new Dictionary<HandType, CasioImage>()
+            var aimageMap_AdjustHand_ExecuteHand5_7_8 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HAND_DATEWHEEL,image_HAND_DATEWHEEL_4},
                 { HandType.HAND_WORLDTIME_24H, image_HAND_WORLDTIME_24H_4},
@@ -1318,7 +1318,7 @@ namespace ObvaLix
                 { HandType.HAND_SECOND, image_HAND_HOMETIME_SECOND_4 }
             };
             mModeChangeHandSetMap.Add(WatchMode.AdjustHand_Execute_Hand5_7_8, aimageMap_AdjustHand_ExecuteHand5_7_8);
-            var aimageMap_AdjustHand_ExecuteHand9 = new Dictionary<HandType, CasioImage>()
+            var aimageMap_AdjustHand_ExecuteHand9 = new Dictionary<HandType, DordarioImage>()
             {
                 { HandType.HAND_DATEWHEEL,image_HAND_DATEWHEEL_5},
                 { HandType.HAND_WORLDTIME_24H, image_HAND_WORLDTIME_24H_5},
@@ -1338,7 +1338,7 @@ namespace ObvaLix
         /// </summary>
         protected override void InitWatch_forGuideCategory()
         {
-            mModeChangeImageListMap = new Dictionary<WatchMode, List<CasioImage>>();
+            mModeChangeImageListMap = new Dictionary<WatchMode, List<DordarioImage>>();
 
             var imageDateWheel = CreateParts(WatchMode.GuideCategory, mFace_DateWheel);
             CreatePartsFromList(WatchMode.GuideCategory, mFace_MojibanLayer);
@@ -1362,7 +1362,7 @@ namespace ObvaLix
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_StopWatch, mFace_Base);
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_Timer, mFace_Base);
             CreatePartsAndSetModChgLst(WatchMode.GuideCate_Alarm, mFace_Base);
-            var aimageMap = new Dictionary<HandType, CasioImage>
+            var aimageMap = new Dictionary<HandType, DordarioImage>
             {
                 { HandType.HAND_DATEWHEEL,imageDateWheel }
             };
@@ -1394,7 +1394,7 @@ namespace ObvaLix
             CreatePartsFromList(WatchMode.BtOnGuidance, mFace_EffectLayer);
             var image_HAND_HOMETIME_S = CreateParts(WatchMode.BtOnGuidance, mHand_HomeTimeSecond);
 
-            var aimageMap = new Dictionary<HandType, CasioImage>()
+            var aimageMap = new Dictionary<HandType, DordarioImage>()
             {
                { HandType.HAND_DATEWHEEL, imageDateWheel},
                 { HandType.HAND_WORLDTIME_24H, image_HAND_WORLDTIME_24H},
@@ -1455,37 +1455,37 @@ namespace ObvaLix
         {
             switch (aWatchMode)
             {
-                case WatchMode.CasioMenu:
-                    mFace_WTBaseLayer.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Win_WTBase_Back_Red);
-                    mHand_WorldTimeAP.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeAP_Red);
-                    mHand_WorldTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red);
-                    mHand_WorldTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red);
+                case WatchMode.DordarioMenu:
+                    mFace_WTBaseLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Win_WTBase_Back_Red);
+                    mHand_WorldTimeAP.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeAP_Red);
+                    mHand_WorldTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeHour12_Red);
+                    mHand_WorldTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_WorldTimeMinute_Red);
 
                     // Keyed by CasioMenu itself, because the menu creates this layer once under
                     // that mode.
-                    mFace_24hBaseLayer.Add(WatchMode.CasioMenu, mParts_Face_HomeTimeHour24);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_StatusTop, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeHour12.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_StatusTop, mParts_Hand_HomeTimeMinute_White);
-                    mHand_HomeTimeMinute.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
+                    mFace_24hBaseLayer.Add(WatchMode.DordarioMenu, mParts_Face_HomeTimeHour24);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_StatusTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeHour12.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeHour12_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_StatusTop, mParts_Hand_HomeTimeMinute_White);
+                    mHand_HomeTimeMinute.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeMinute_White);
 
                     // The Preconnect screen shows only the connect marker. The three empty lists
                     // that follow give the other sub-modes no overlay.
-                    mFace_EffectLayer.Add(WatchMode.CasioMenu_GuideTop_Preconnect, new List<wParts>()
+                    mFace_EffectLayer.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, new List<wParts>()
                 { mParts_Face_GuideC_Red });
-                    mFace_EffectLayer.Add(WatchMode.CasioMenu_GuideTop_Postconnect, new List<wParts>());
-                    mFace_EffectLayer.Add(WatchMode.CasioMenu_StatusTop, new List<wParts>());
-                    mFace_EffectLayer.Add(WatchMode.CasioMenu_WorldTimeTop, new List<wParts>());
+                    mFace_EffectLayer.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, new List<wParts>());
+                    mFace_EffectLayer.Add(WatchMode.DordarioMenu_StatusTop, new List<wParts>());
+                    mFace_EffectLayer.Add(WatchMode.DordarioMenu_WorldTimeTop, new List<wParts>());
 
 
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_StatusTop, mParts_Hand_HomeTimeSecond_White);
-                    mHand_HomeTimeSecond.Add(WatchMode.CasioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Preconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_GuideTop_Postconnect, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_StatusTop, mParts_Hand_HomeTimeSecond_White);
+                    mHand_HomeTimeSecond.Add(WatchMode.DordarioMenu_WorldTimeTop, mParts_Hand_HomeTimeSecond_White);
                     break;
                 case WatchMode.BtOnGuidance:
 

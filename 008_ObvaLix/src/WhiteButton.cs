@@ -6,12 +6,12 @@ namespace ObvaLix
     /// Rounded button that shows an icon and a label over a full-size background shape, and dims to
     /// 70% opacity while pressed.
     /// </summary>
-    public class WhiteButton : CasioCompoundControl
+    public class WhiteButton : DordarioCompoundControl
     {
         StackLayout mLayout;
-        CasioImage mImage;
-        CasioLabel mLabel;
-        CasioShapeView mBoxFrame;
+        DordarioImage mImage;
+        DordarioLabel mLabel;
+        DordarioShapeView mBoxFrame;
         public string Text
         {
             set { this.mLabel.Text = value; }
@@ -39,7 +39,7 @@ namespace ObvaLix
 
         public WhiteButton()
         {
-            mBoxFrame = new CasioShapeView() {
+            mBoxFrame = new DordarioShapeView() {
                 BorderWidth = 0.0,
                 CornerRadius=2.0f
             };
@@ -51,13 +51,13 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutFlags(mBoxFrame, AbsoluteLayoutFlags.All);
             this.Children.Add(mBoxFrame);
 
-            mImage = new CasioImage()
+            mImage = new DordarioImage()
             {              
                 VerticalOptions = Xamarin.Forms.LayoutOptions.Center,
 
             }; 
 
-            mLabel = new CasioLabel()
+            mLabel = new DordarioLabel()
             {               
                 VerticalOptions = Xamarin.Forms.LayoutOptions.Center,
                 HorizontalTextAlignment = TextAlignment.Center,

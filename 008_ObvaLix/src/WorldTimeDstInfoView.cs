@@ -1,25 +1,25 @@
 using System;
 using System.Globalization;
-using CASIO_Lib;
+using DORDARIO_Lib;
 using BraroVex;
 using SkiaSharp;
 using Xamarin.Forms;
 
 namespace ObvaLix
 {
-    class WorldTimeDstInfoView : ContentView, ICasioClockView
+    class WorldTimeDstInfoView : ContentView, IDordarioClockView
     {
         private readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");
 
         private City mCity;
-        private CasioLabel mSummertimeRange;
+        private DordarioLabel mSummertimeRange;
         private WorldTimeDSTButton mSummertimeButton;
 
         private DateTime mLastUpdateTime = DateTime.MinValue;
 
         private CityConstants.DstSetting mLastDstSetting;
 
-        private static readonly string FONT_NAME = CasioLabel.HELVETICA_NEUE_REGULAR;
+        private static readonly string FONT_NAME = DordarioLabel.HELVETICA_NEUE_REGULAR;
         private static readonly double TEXT_SIZE = 11.0;
         private static readonly double BOTTOM_MARGIN = 15.0;
 
@@ -39,12 +39,12 @@ namespace ObvaLix
         public WorldTimeDstInfoView(double width, bool isChina)
         {
             InputTransparent = true;
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             var utils = DependencyService.Get<IDependencyUtils>();
 
             double descent = utils.GetFontMetricsDescent(FONT_NAME, TEXT_SIZE);
 
-            CasioLabel summertimeLabel = new CasioLabel()
+            DordarioLabel summertimeLabel = new DordarioLabel()
             {
                 DesignFont = FONT_NAME,
                 FontSize = TEXT_SIZE,
@@ -54,7 +54,7 @@ namespace ObvaLix
             };
             AbsoluteLayout.SetLayoutBounds(summertimeLabel, new Rectangle(15, 0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
-            mSummertimeRange = new CasioLabel()
+            mSummertimeRange = new DordarioLabel()
             {
                 DesignFont = FONT_NAME,
                 FontSize = TEXT_SIZE,

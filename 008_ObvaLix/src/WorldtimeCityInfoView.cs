@@ -1,11 +1,11 @@
 using System;
 using Xamarin.Forms;
 using BraroVex;
-using CASIO_Lib;
+using DORDARIO_Lib;
 
 namespace ObvaLix
 {
-    internal class WorldtimeCityInfoView : ContentView, ICasioClockView
+    internal class WorldtimeCityInfoView : ContentView, IDordarioClockView
     {
         public enum InfoViewType
         {
@@ -57,13 +57,13 @@ namespace ObvaLix
 
         public WorldTimeDstInfoView DstInfoView { get; private set; }
         private AbsoluteLayout mLayout;
-        private CasioLabel mCityCaption;
-        private CasioLabel mCountryCaption;
-        private CasioDateView mDateView;
-        private CasioDigitalClockView mClockView;
-        private CasioLabel mTimezoneLabel;
-        private CasioImage mDstIndicator;
-        private CasioImage mTopBorder;
+        private DordarioLabel mCityCaption;
+        private DordarioLabel mCountryCaption;
+        private DordarioDateView mDateView;
+        private DordarioDigitalClockView mClockView;
+        private DordarioLabel mTimezoneLabel;
+        private DordarioImage mDstIndicator;
+        private DordarioImage mTopBorder;
         private bool mNeedsLayout = true;
         private static readonly double CITY_NAME_TEXT_MIN_SIZE = 20.0;
         private static readonly double TIMEZONE_LEFT_MARGIN = 15.0;
@@ -76,40 +76,40 @@ namespace ObvaLix
         public WorldtimeCityInfoView(double width, bool isChina)
         {
             InputTransparent = true;
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_WORLD_INFO_BACKGROUND);
 
             string strImage = theme.GetImageString(AppTheme.IMAGE_WORLD_INFO_TOP_BAR);
             if (!string.IsNullOrEmpty(strImage))
             {
-                mTopBorder = new CasioImage()
+                mTopBorder = new DordarioImage()
                 {
                     Source = strImage
                 };
             }
 
-            mCityCaption = new CasioLabel()
+            mCityCaption = new DordarioLabel()
             {
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_CITY_VIEW),
                 FontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_CITY_NAME),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_WORLD_AREA_TEXT),
                 MinimumFontSize = CITY_NAME_TEXT_MIN_SIZE,
                 MaxLines = 1,
-                Ellipsize = CasioLabel.CasioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
                 AutomationId = "ATLabel_City"
             };
 
-            mCountryCaption = new CasioLabel()
+            mCountryCaption = new DordarioLabel()
             {
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_CITY_VIEW),
                 FontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_COUNTRY_NAME),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_WORLD_AREA_TEXT),
                 MaxLines = 1,
-                Ellipsize = CasioLabel.CasioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
                 AutomationId = "ATLabel_Country"
             };
 
-            mDateView = new CasioDateView()
+            mDateView = new DordarioDateView()
             {
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_CITY_VIEW),
                 FontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_DATE),
@@ -117,7 +117,7 @@ namespace ObvaLix
                 AutomationId = "ATLabel_Date"
             };
 
-            mClockView = new CasioDigitalClockView()
+            mClockView = new DordarioDigitalClockView()
             {
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_CITY_VIEW_TIME),
                 FontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_DEFAULT_MODE_CLOCK),
@@ -131,7 +131,7 @@ namespace ObvaLix
             // built.
             LayoutClockView();
 
-            mTimezoneLabel = new CasioLabel()
+            mTimezoneLabel = new DordarioLabel()
             {
                 DesignFont = theme.GetDesignFont(AppTheme.FONT_CITY_VIEW_UTC),
                 FontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_TIMEZONE),
@@ -150,7 +150,7 @@ namespace ObvaLix
                 mTimezoneLabel.TextColor = Color.Black;
                 strImage = "cmn_st_icon_dst";
             }
-            mDstIndicator = new CasioImage()
+            mDstIndicator = new DordarioImage()
             {
                 Aspect = Aspect.AspectFit,
                 Source = strImage,
@@ -182,7 +182,7 @@ namespace ObvaLix
         /// </summary>
         public static double GetViewHeight(InfoViewType type)
         {
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
 
             double cityFontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_CITY_NAME);
 
@@ -230,7 +230,7 @@ namespace ObvaLix
             base.LayoutChildren(x, y, width, height);
             // A size change also sets the flag, so a flag that is already pending is kept by the
             // OR.
-            mNeedsLayout |= !CasioViewUtils.IsSameSize(mOldWidth, mOldHeight, width, height);
+            mNeedsLayout |= !DordarioViewUtils.IsSameSize(mOldWidth, mOldHeight, width, height);
             LayoutViews();
             mOldWidth = width;
             mOldHeight = height;
@@ -266,7 +266,7 @@ namespace ObvaLix
             mDateView.IsVisible = false;
             DstInfoView.IsVisible = false;
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             mClockView.FontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_DEFAULT_MODE_CLOCK);
             mClockView.SecondFontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_DEFAULT_MODE_CLOCK_SECOND);
             var topBarFrame = Rectangle.Zero;
@@ -325,7 +325,7 @@ namespace ObvaLix
             mDateView.IsVisible = true;
             DstInfoView.IsVisible = true;
 
-            CasioTheme theme = App.Model.AppTheme();
+            DordarioTheme theme = App.Model.AppTheme();
             mClockView.FontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_SELECTED_MODE_CLOCK);
             mClockView.SecondFontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_SELECTED_MODE_CLOCK_SECOND);
             var topBarFrame = Rectangle.Zero;
@@ -460,8 +460,8 @@ namespace ObvaLix
             if (null != mClockView)
             {
                 // update clock offset
-                CasioLabel hour = mClockView.HourView;
-                CasioLabel second = mClockView.SecondView;
+                DordarioLabel hour = mClockView.HourView;
+                DordarioLabel second = mClockView.SecondView;
 
                 // Top alignment makes the margin below the only thing that sets the vertical
                 // position of the seconds.

@@ -1,9 +1,9 @@
 using Android.App;
 using Android.Content;
 using Android.Runtime;
-using CASIO_Lib;
-using CASIO_Lib.Droid;
-using CASIO_Lib.GravityMaster;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Droid;
+using DORDARIO_Lib.GravityMaster;
 using SyvoVik.GravityMaster.Native;
 using SyvoVik.GarreZo;
 using SyvoVik.GarreZo.Native;
@@ -13,7 +13,7 @@ using SyvoVik.StepTracker;
 using SyvoVik.StepTracker.Native;
 using Android.Widget;
 using System.Collections.Generic;
-using CasioEventLogger;
+using DordarioEventLogger;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -28,7 +28,7 @@ using Android.OS;
 using Android.Views;
 using Android.Net;
 using Xamarin.Forms.Platform.Android;
-using Log = CASIO_Lib.Log;
+using Log = DORDARIO_Lib.Log;
 
 namespace ObvaLix.Droid
 {
@@ -124,7 +124,7 @@ namespace ObvaLix.Droid
         /// <summary>
         /// UTCに設定する都市情報
         /// </summary>
-        private CASIO_Lib.City mUTCCity;
+        private DORDARIO_Lib.City mUTCCity;
 
         /// <summary>
         /// UTCに設定する都市
@@ -134,11 +134,11 @@ namespace ObvaLix.Droid
         /// <summary>
         /// LifeCycleログ
         /// </summary>
-        private readonly CasioEventLog mEventLog4LifeCycle = new CasioEventLog
+        private readonly DordarioEventLog mEventLog4LifeCycle = new DordarioEventLog
         {
             Source = "OS",
             Target = "MyApplication",
-            Level = CasioEventLogLevel.Info
+            Level = DordarioEventLogLevel.Info
         };
 
         /// <summary>
@@ -273,11 +273,11 @@ namespace ObvaLix.Droid
 
             mEventLog4LifeCycle.Info.Clear();
             mEventLog4LifeCycle.Info["LifeCycle"] = "==V====V====V====V====V==";
-            CasioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
+            DordarioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
 
             mEventLog4LifeCycle.Info.Clear();
             mEventLog4LifeCycle.Info["LifeCycle"] = "OnCreate";
-            CasioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
+            DordarioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
 
             ViewUtils.Init(ApplicationContext);
 
@@ -319,18 +319,18 @@ namespace ObvaLix.Droid
                 ActivityManager activityManager = GetSystemService(ActivityService) as ActivityManager;
 
                 // 診断ログ
-                var eventLog = new CasioEventLog
+                var eventLog = new DordarioEventLog
                 {
                     Source = "MyApplication",
                     Target = "none",
-                    Level = CasioEventLogLevel.Info
+                    Level = DordarioEventLogLevel.Info
                 };
                 string[] diagnosticTextArray = global::Xamarin.Forms.DependencyService.Get<IDependencyUtils>().GetDiagnosticText().Split('\n');
                 foreach (var diagnosticText in diagnosticTextArray)
                 {
                     eventLog.Info.Clear();
                     eventLog.Info["Diag"] = diagnosticText;
-                    CasioEventLoggerUtil.GetLogger().AddEventLog(eventLog);
+                    DordarioEventLoggerUtil.GetLogger().AddEventLog(eventLog);
                 }
 
                 // On API 28 and later, if the app is background-restricted, library init is
@@ -404,7 +404,7 @@ namespace ObvaLix.Droid
 
             mEventLog4LifeCycle.Info.Clear();
             mEventLog4LifeCycle.Info["LifeCycle"] = "OnTerminate";
-            CasioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
+            DordarioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
 
             UnregisterSystemEventReceiver();
 
@@ -417,7 +417,7 @@ namespace ObvaLix.Droid
 
             mEventLog4LifeCycle.Info.Clear();
             mEventLog4LifeCycle.Info["LifeCycle"] = "==^====^====^====^====^==";
-            CasioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
+            DordarioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
         }
 
         /// <summary>
@@ -428,7 +428,7 @@ namespace ObvaLix.Droid
             mLog.Debug("MyApplication", string.Format("OnLowMemory()"));
             mEventLog4LifeCycle.Info.Clear();
             mEventLog4LifeCycle.Info["LifeCycle"] = "OnLowMemory";
-            CasioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
+            DordarioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
 
             base.OnLowMemory();
         }
@@ -450,7 +450,7 @@ namespace ObvaLix.Droid
             mEventLog4LifeCycle.Info["Importance"] = string.Format("{0}", info.Importance);
             mEventLog4LifeCycle.Info["Lru"] = string.Format("{0}", info.Lru);
             mEventLog4LifeCycle.Info["ImportanceReasonCode"] = string.Format("{0}", info.ImportanceReasonCode);
-            CasioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
+            DordarioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
             base.OnTrimMemory(level);
         }
 
@@ -760,18 +760,18 @@ namespace ObvaLix.Droid
         private static void HandleExceptions(object sender, UnhandledExceptionEventArgs e)
         {
             Exception ex = e.ExceptionObject as Exception;
-            CASIO_Lib.Analytics.Instance.SendEventTracker("Exception", ex.GetType().Name, ex.Message + "|ST: " + ex.StackTrace, 0L);
+            DORDARIO_Lib.Analytics.Instance.SendEventTracker("Exception", ex.GetType().Name, ex.Message + "|ST: " + ex.StackTrace, 0L);
             Log.Debug("MyApplication", string.Format("HandleExceptions() Name={0}", ex.GetType().Name));
-            CasioEventLog eventLog = new CasioEventLog
+            DordarioEventLog eventLog = new DordarioEventLog
             {
                 Source = "MyApplication",
                 Target = "none",
-                Level = CasioEventLogLevel.Error
+                Level = DordarioEventLogLevel.Error
             };
             eventLog.Info["HandleExceptions"] = ex.GetType().Name ?? "";
             eventLog.Info["Message"] = ex.Message ?? "";
             eventLog.Info["StackTrace"] = ex.StackTrace ?? "";
-            CasioEventLoggerUtil.GetLogger().AddEventLog(eventLog);
+            DordarioEventLoggerUtil.GetLogger().AddEventLog(eventLog);
         }
 
         int INativeAppInterface.HandleCommand(NativeAppCommand cmd, object args)
@@ -820,7 +820,7 @@ namespace ObvaLix.Droid
             // repeated resumes from adding a second window.
             if (IsDemoEscapeButtonActive && mDemoEscapeButton == null)
             {
-                CasioTheme theme = App.Model.AppTheme();
+                DordarioTheme theme = App.Model.AppTheme();
                 global::Xamarin.Forms.Color buttonBgColor = theme.GetBackgroundColor(AppTheme.COLOR_UNSET_BUTTON);
                 global::Xamarin.Forms.Color buttonTextColor = theme.GetTextColor(AppTheme.COLOR_UNSET_BUTTON);
 
@@ -850,7 +850,7 @@ namespace ObvaLix.Droid
                 int px25 = ViewUtils.DpToPixels(25);
                 // Places the button below the status bar and navigation bar height plus 5 dp, all
                 // converted to pixels from the top-right corner.
-                int offset = ViewUtils.DpToPixels((int)(BraroVex.CasioViewConstants.STATUS_BAR_HEIGHT + BraroVex.CasioViewConstants.NAVIGATION_BAR_HEIGHT + 5));
+                int offset = ViewUtils.DpToPixels((int)(BraroVex.DordarioViewConstants.STATUS_BAR_HEIGHT + BraroVex.DordarioViewConstants.NAVIGATION_BAR_HEIGHT + 5));
                 mDemoEscapeButton = new LinearLayout(this.ApplicationContext);
                 mDemoEscapeButton.ContentDescription = "ATButton_Unset";
                 mDemoEscapeButton.Orientation = global::Android.Widget.Orientation.Horizontal;
@@ -978,7 +978,7 @@ namespace ObvaLix.Droid
             mEventLog4LifeCycle.Info.Clear();
             mEventLog4LifeCycle.Info["Activity"] = activity.ComponentName.ClassName;
             mEventLog4LifeCycle.Info["LifeCycle"] = "OnActivityCreated";
-            CasioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
+            DordarioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
 
             if (IsFlightLogActivity(activity))
             {
@@ -1015,7 +1015,7 @@ namespace ObvaLix.Droid
             mEventLog4LifeCycle.Info.Clear();
             mEventLog4LifeCycle.Info["Activity"] = activity.ComponentName.ClassName;
             mEventLog4LifeCycle.Info["LifeCycle"] = "OnActivityDestroyed";
-            CasioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
+            DordarioEventLoggerUtil.GetLogger().AddEventLog(mEventLog4LifeCycle);
 
             // MainActivity or MainActivityImpl
             if (activity is MainActivity)
@@ -1155,7 +1155,7 @@ namespace ObvaLix.Droid
         /// Only one pending watch identifier is kept. A second request before OnWatchConnection
         /// overwrites the first.
         /// </summary>
-        private void OnConnectionWaited(object sender, CASIO_Lib.Native.ConnectionWaitedEventArgs e)
+        private void OnConnectionWaited(object sender, DORDARIO_Lib.Native.ConnectionWaitedEventArgs e)
         {
             mConnectionWaitedWatchIdentifier = e.Watch.Identifier;
             mExtGMLibrary.ConnectionOperationPopup(
@@ -1167,12 +1167,12 @@ namespace ObvaLix.Droid
 
         }
 
-        private void OnMissionStampUpdated(object sender, CASIO_Lib.Native.OnMissionStampUpdatedEventArgs e)
+        private void OnMissionStampUpdated(object sender, DORDARIO_Lib.Native.OnMissionStampUpdatedEventArgs e)
         {
             // Acts only for long-range satellite time-adjustment connections with at least one
             // stamp, and only while GPS or network location is enabled. Only the first stamp is
             // forwarded.
-            if (e.KindOfConnection == CASIO_Lib.Native.KindOfConnection.LongRangeSatelliteTimeAdjustmentConnection && e.StampList.Count > 0)
+            if (e.KindOfConnection == DORDARIO_Lib.Native.KindOfConnection.LongRangeSatelliteTimeAdjustmentConnection && e.StampList.Count > 0)
             {
                 global::Android.Locations.LocationManager lm = (global::Android.Locations.LocationManager)ApplicationContext.GetSystemService(LocationService);
                 bool GPS = lm.IsProviderEnabled(global::Android.Locations.LocationManager.GpsProvider);
@@ -1215,9 +1215,9 @@ namespace ObvaLix.Droid
             NotificationsManager.NotifyMessage(sb.ToString(), NotificationsManager.NotifyType.KonashiUnconnected);
         }
 
-        private void OnConnectionStateUpdated(object sender, CASIO_Lib.Native.ConnectionStateUpdateEventArgs e)
+        private void OnConnectionStateUpdated(object sender, DORDARIO_Lib.Native.ConnectionStateUpdateEventArgs e)
         {
-            if (e.ConnectionState == CASIO_Lib.Native.ConnectionState.Disconnected)
+            if (e.ConnectionState == DORDARIO_Lib.Native.ConnectionState.Disconnected)
             {
                 // ダイアログを閉じる
                 mExtGMLibrary.DismissConnectionOperationPopup();
@@ -1227,9 +1227,9 @@ namespace ObvaLix.Droid
         /// <summary>
         /// BLEの状態(CASIO_Lib.Native.BLEManagerState)
         /// </summary>
-        private void OnBLEManagerStateUpdated(object sender, CASIO_Lib.Native.BLEManagerStateUpdateEventArgs e)
+        private void OnBLEManagerStateUpdated(object sender, DORDARIO_Lib.Native.BLEManagerStateUpdateEventArgs e)
         {
-            if (e.BLEManagerState == CASIO_Lib.Native.BLEManagerState.Off)
+            if (e.BLEManagerState == DORDARIO_Lib.Native.BLEManagerState.Off)
             {
                 // ダイアログを閉じる
                 mExtGMLibrary.DismissConnectionOperationPopup();
@@ -1240,14 +1240,14 @@ namespace ObvaLix.Droid
         /// <param name="screenName"> 付けたい名前を指定する。</param>
         public void SendGoogleAnalyticsScreenName(string screenName)
         {
-            CASIO_Lib.Analytics.Instance.SendScreenTracker(screenName);
+            DORDARIO_Lib.Analytics.Instance.SendScreenTracker(screenName);
         }
 
         /// <summary>
         /// Runs only when the sender is an AndroidBLEManager. It always unregisters the StepTracker
         /// service, whatever external object is being disposed.
         /// </summary>
-        private void MBLEManager_OnExternalObjectDisposing(object sender, CASIO_Lib.Native.OnExternalObjectDisposingEventArgs e)
+        private void MBLEManager_OnExternalObjectDisposing(object sender, DORDARIO_Lib.Native.OnExternalObjectDisposingEventArgs e)
         {
             var mng = sender as AndroidBLEManager;
             if (mng != null)
@@ -1262,23 +1262,23 @@ namespace ObvaLix.Droid
         /// </summary>
         /// <param name="kind">CASIO_Lib.Native.KindOfConnection</param>
         /// <returns>ConnectionType</returns>
-        private ConnectionType ConvertConnectionFromConnectionType(CASIO_Lib.Native.KindOfConnection kind)
+        private ConnectionType ConvertConnectionFromConnectionType(DORDARIO_Lib.Native.KindOfConnection kind)
         {
             switch (kind)
             {
-                case CASIO_Lib.Native.KindOfConnection.OrdinaryConnection:
+                case DORDARIO_Lib.Native.KindOfConnection.OrdinaryConnection:
                     return ConnectionType.TimeSignal;
 
-                case CASIO_Lib.Native.KindOfConnection.FrogManSurveyConnection:
+                case DORDARIO_Lib.Native.KindOfConnection.FrogManSurveyConnection:
                     return ConnectionType.TimeSignailFg636b;
 
-                case CASIO_Lib.Native.KindOfConnection.CAD4169ProQXConnection:
+                case DORDARIO_Lib.Native.KindOfConnection.CAD4169ProQXConnection:
                     return ConnectionType.TimeSignalCad4169ProGbdH1000;
 
-                case CASIO_Lib.Native.KindOfConnection.CAD4225TERToughMagMotionConnection:
+                case DORDARIO_Lib.Native.KindOfConnection.CAD4225TERToughMagMotionConnection:
                     return ConnectionType.TimeSignalCad4255;
 
-                case CASIO_Lib.Native.KindOfConnection.LongRangeSatelliteTimeAdjustmentConnection:
+                case DORDARIO_Lib.Native.KindOfConnection.LongRangeSatelliteTimeAdjustmentConnection:
                     return ConnectionType.LongRangeSatelliteTimeAdjustment;
 
                 default:
@@ -1295,14 +1295,14 @@ namespace ObvaLix.Droid
                 // ActiveNetworkInfo is null when offline, which reads as not validated. This path
                 // only runs below API 23, so connectivity counts as validated once connected.
                 bool isValidated = (context.GetSystemService(ConnectivityService) as ConnectivityManager).ActiveNetworkInfo?.IsConnected ?? false; // NET_CAPABILITY_VALIDATED
-                CasioEventLog log = new CasioEventLog
+                DordarioEventLog log = new DordarioEventLog
                 {
                     Source = "ConnectivityManager",
                     Target = "MyNetworkReceiver",
-                    Level = (isValidated) ? CasioEventLogLevel.Info : CasioEventLogLevel.Warn
+                    Level = (isValidated) ? DordarioEventLogLevel.Info : DordarioEventLogLevel.Warn
                 };
                 log.Info["InternetValidated"] = $"{isValidated}";
-                CasioEventLoggerUtil.GetLogger().AddEventLog(log);
+                DordarioEventLoggerUtil.GetLogger().AddEventLog(log);
             }
         }
 
@@ -1321,11 +1321,11 @@ namespace ObvaLix.Droid
             private void AddEventLog(string method, Network network)
             {
                 ConnectivityManager connectivityManager = Application.Context.GetSystemService(Context.ConnectivityService) as ConnectivityManager;
-                CasioEventLog log = new CasioEventLog
+                DordarioEventLog log = new DordarioEventLog
                 {
                     Source = "ConnectivityManager",
                     Target = "MyNetworkCallback",
-                    Level = CasioEventLogLevel.Info
+                    Level = DordarioEventLogLevel.Info
                 };
                 log.Info["method"] = method;
                 log.Info["network"] = (network != null) ? network.ToString() : null;
@@ -1342,7 +1342,7 @@ namespace ObvaLix.Droid
                         }
                     }
                 }
-                CasioEventLoggerUtil.GetLogger().AddEventLog(log);
+                DordarioEventLoggerUtil.GetLogger().AddEventLog(log);
 
                 List<Network> validatedNetworks = new List<Network>();
                 foreach (var n in connectivityManager.GetAllNetworks())
@@ -1362,10 +1362,10 @@ namespace ObvaLix.Droid
                 // same log object is reused, so its entries are cleared first so that transport
                 // keys do not leak into this second entry.
                 bool isValidated = validatedNetworks.Count > 0; // NET_CAPABILITY_VALIDATED
-                log.Level = (isValidated) ? CasioEventLogLevel.Info : CasioEventLogLevel.Warn;
+                log.Level = (isValidated) ? DordarioEventLogLevel.Info : DordarioEventLogLevel.Warn;
                 log.Info.Clear();
                 log.Info["InternetValidated"] = $"{isValidated}";
-                CasioEventLoggerUtil.GetLogger().AddEventLog(log);
+                DordarioEventLoggerUtil.GetLogger().AddEventLog(log);
             }
         }
 
@@ -1373,11 +1373,11 @@ namespace ObvaLix.Droid
         {
             public override void OnReceive(Context context, Intent intent)
             {
-                CasioEventLog log = new CasioEventLog
+                DordarioEventLog log = new DordarioEventLog
                 {
                     Source = "OS",
                     Target = "SystemEventReceiver",
-                    Level = CasioEventLogLevel.Info
+                    Level = DordarioEventLogLevel.Info
                 };
                 PowerManager powerManager = PowerManager.FromContext(context);
                 switch (intent.Action)
@@ -1398,17 +1398,17 @@ namespace ObvaLix.Droid
                         break;
                 }
                 log.Info["IsInteractive"] = $"{powerManager.IsInteractive}";
-                CasioEventLoggerUtil.GetLogger().AddEventLog(log);
+                DordarioEventLoggerUtil.GetLogger().AddEventLog(log);
             }
         }
 
         public class MyVmViolationListener : Java.Lang.Object, StrictMode.IOnVmViolationListener
         {
-            private CasioEventLog mEventLog = new CasioEventLog
+            private DordarioEventLog mEventLog = new DordarioEventLog
             {
                 Source = "OS",
                 Target = "MyApplication",
-                Level = CasioEventLogLevel.Error
+                Level = DordarioEventLogLevel.Error
             };
 
             public void OnVmViolation(global::Android.OS.Strictmode.Violation v)
@@ -1419,7 +1419,7 @@ namespace ObvaLix.Droid
                 // The violation is treated as both a Java Throwable and a .NET Exception, since
                 // each cast gives a different property.
                 mEventLog.Info["StackTrace"] = (v as Exception).StackTrace;
-                CasioEventLoggerUtil.GetLogger().AddEventLog(mEventLog);
+                DordarioEventLoggerUtil.GetLogger().AddEventLog(mEventLog);
 
                 global::Android.Util.Log.Error("MyApplication", v as Java.Lang.Throwable, "OnVmViolation");
             }

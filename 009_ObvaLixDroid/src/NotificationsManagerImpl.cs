@@ -9,11 +9,11 @@ namespace ObvaLix.Droid
         public void Notify(int id, string text, bool isBigText, bool isPlaySound)
         {
             // Vibration is the default, so the watch beeps only when sound is requested.
-            CASIO_Lib.Native.NotifyMessageType nmt = CASIO_Lib.Native.NotifyMessageType.SINGLE_VIBRATION; //振動のみ
-            if (isPlaySound) nmt = CASIO_Lib.Native.NotifyMessageType.BEEP_SOUND; //再生のみ
+            DORDARIO_Lib.Native.NotifyMessageType nmt = DORDARIO_Lib.Native.NotifyMessageType.SINGLE_VIBRATION; //振動のみ
+            if (isPlaySound) nmt = DORDARIO_Lib.Native.NotifyMessageType.BEEP_SOUND; //再生のみ
             // Only the text and the sound choice reach the watch; id and isBigText are not passed
             // on.
-            CASIO_Lib.LibraryUtils.Instance.NotifyMessage(text, nmt);
+            DORDARIO_Lib.LibraryUtils.Instance.NotifyMessage(text, nmt);
         }
     }
 }
