@@ -201,7 +201,7 @@ namespace ObvaLix
 
 		private async void PrivicyLabel_Clicked()
 		{
-			string strMessage = AppResources.display_casio_site;
+			string strMessage = AppResources.display_dordario_site;
 			// Opens the browser only after the user confirms; cancelling leaves the page
 			// unchanged.
 			bool confirm = await DisplayAlert(null, strMessage,

@@ -1452,7 +1452,7 @@ namespace ObvaLix
             // taps the user then cancels.
             an.ActionShowWebGuide();
 
-            string msg = AppResources.display_casio_site;
+            string msg = AppResources.display_dordario_site;
 
             // DisplayAlert returns true for the accept button (ok) and false for cancel. Only ok
             // opens the site.

@@ -251,7 +251,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 
 		// The analytics event fires before this prompt, so it is logged even when the user cancels
 		// and no page opens.
-		var answer = await DisplayAlert(null, AppResources.display_casio_site, AppResources.ok, AppResources.cancel);
+		var answer = await DisplayAlert(null, AppResources.display_dordario_site, AppResources.ok, AppResources.cancel);
 		if(answer == false) {
 			return;
 		}

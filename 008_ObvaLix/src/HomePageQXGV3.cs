@@ -27,7 +27,7 @@ namespace ObvaLix
         public TimePlaceData LastTimePlaceData => cdv;
         private bool IsExecHomeMenuOnTPCompleted { get; set; }
 
-        protected override string ScreenNameForAnalytics { get => AppResources.sr_gshock_home; }
+        protected override string ScreenNameForAnalytics { get => AppResources.sr_garrezo_home; }
 
         private bool mIsFirstTime = true;
         protected override string GetTimeConnectPopupMessage

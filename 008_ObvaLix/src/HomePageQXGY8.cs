@@ -21,7 +21,7 @@ namespace ObvaLix
         private HomeStopWatchCardQXGY8 mStopWatchCard;
         private static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");
 
-        protected override string ScreenNameForAnalytics => AppResources.sr_gshock_home;
+        protected override string ScreenNameForAnalytics => AppResources.sr_garrezo_home;
         protected override string BackgroundSourceName => "qx_sa8_bg";
         public override bool IsVisiblePageContent
         {

@@ -29,7 +29,7 @@ namespace ObvaLix
 
         private static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");
 
-        protected override string   ScreenNameForAnalytics  => AppResources.sr_gshock_home;
+        protected override string   ScreenNameForAnalytics  => AppResources.sr_garrezo_home;
         protected override string   BackgroundSourceName    => "qx_sa8_bg";
         public override bool        IsVisiblePageContent
         {

@@ -14,7 +14,7 @@ namespace ObvaLix
 	// =================================================================
 	internal sealed partial class HomePageQXST8 : HomePage
 	{
-		protected override string ScreenNameForAnalytics { get { return AppResources.sr_gshock_home; } }
+		protected override string ScreenNameForAnalytics { get { return AppResources.sr_garrezo_home; } }
 		protected override string BackgroundSourceName { get { return "qx_st8_bg"; } }
 
 		protected override List<CardItem> CreateCardItems()

@@ -9,7 +9,7 @@ namespace ObvaLix
 {
     internal sealed class HomePageQXSV3 : HomePage
     {
-        protected override string ScreenNameForAnalytics => AppResources.sr_gshock_home;
+        protected override string ScreenNameForAnalytics => AppResources.sr_garrezo_home;
 
         protected override string BackgroundSourceName => "qx_sv3_bg";
 

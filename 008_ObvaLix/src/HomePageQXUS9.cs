@@ -10,7 +10,7 @@ namespace ObvaLix
 {
 	sealed class HomePageQXUS9 : HomePage
 	{
-		protected override string ScreenNameForAnalytics { get { return AppResources.sr_gshock_home; } }
+		protected override string ScreenNameForAnalytics { get { return AppResources.sr_garrezo_home; } }
 		protected override string BackgroundSourceName { get { return "qx_sv3_bg"; } }
 
         HomeStatusCardQXUS9 mStatusCard;

@@ -106,7 +106,7 @@ namespace ObvaLix
             // The order of texts and checkeds matters: index 0 is the data-use consent and index 1
             // is marketing, and the click and result handlers read them by these indexes.
             string[] texts = new[]{
-                ObvaLix.Resx.AppResources.i_agree_that_casio_uses_my_personal_data_related_to_use_of_this_app_and_connected_watch,
+                ObvaLix.Resx.AppResources.i_agree_that_dordario_uses_my_personal_data_related_to_use_of_this_app_and_connected_watch,
                 ObvaLix.Resx.AppResources.i_agree_to_receive_casios_information_materials_about_casios_products_and_services,
             };
             bool[] checkeds = new[] {

@@ -82,7 +82,7 @@ namespace ObvaLix.Droid
                 {
                     var dialog = new Android.App.AlertDialog.Builder(Context)
                         .SetTitle(AppResources.rating_request)
-                        .SetMessage(AppResources.thank_you_for_using_gshock_connected_please_rate_the_app_if_you_can)
+                        .SetMessage(AppResources.thank_you_for_using_garrezo_connected_please_rate_the_app_if_you_can)
                         .SetCancelable(false)
                         .SetPositiveButton(AppResources.rate, (EventHandler<DialogClickEventArgs>)((sender, args) =>
                         {
@@ -113,7 +113,7 @@ namespace ObvaLix.Droid
                 {
                     var dialog = new Android.App.AlertDialog.Builder(Context)
                         .SetTitle(AppResources.rating_request)
-                        .SetMessage(AppResources.thank_you_for_using_gshock_connected_please_rate_the_app_if_you_can)
+                        .SetMessage(AppResources.thank_you_for_using_garrezo_connected_please_rate_the_app_if_you_can)
                         .SetCancelable(false)
                         .SetPositiveButton(AppResources.rate, (EventHandler<DialogClickEventArgs>)((sender, args) =>
                         {
