@@ -252,7 +252,7 @@ namespace ObvaLix
 			{
 				Source = "SettingsAboutPage",
 				Target = "none",
-				Level = DordarioEventLogLevel.info
+				Level = DordarioEventLogLevel.Info
 			};
 			string diag = service.GetDiagnosticText();
 			// Each line of the diagnostic text becomes its own event, so a text of three lines
@@ -278,7 +278,7 @@ namespace ObvaLix
 				new DateTime(2000, 1, 1),
 				DateTime.Now,
 				strBuilder.ToString(),
-				l => (l.Level == DordarioEventLogLevel.info || l.Level == DordarioEventLogLevel.debug || l.Level == DordarioEventLogLevel.error),
+				l => (l.Level == DordarioEventLogLevel.Info || l.Level == DordarioEventLogLevel.Debug || l.Level == DordarioEventLogLevel.Error),
 				() =>
 				{
 					// The completion callback may run off the UI thread, so hiding the overlay is

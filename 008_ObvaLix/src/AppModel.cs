@@ -567,7 +567,7 @@ using System.Globalization;
 			DordarioEventLogger.DordarioEventLog log = new DordarioEventLogger.DordarioEventLog ();
 			log.Source = "AppModel";
 			log.Target = "(none)";
-			log.Level = DordarioEventLogger.DordarioEventLogLevel.INFO;
+			log.Level = DordarioEventLogger.DordarioEventLogLevel.Info;
 			log.Wathes.Add (watchLogInfo);
 			log.Info ["Method"] = "OnConnectionStateUpdated";
 			log.Info ["KindOfConnection"] = string.Format ("{0}", e.KindOfConnection);

@@ -1,0 +1,10 @@
+namespace DordarioEventLogger
+{
+	public enum DordarioEventLogLevel
+	{
+		Debug,
+		Info,
+		Warn,
+		Error
+	}
+}

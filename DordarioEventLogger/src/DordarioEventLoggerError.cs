@@ -1,0 +1,8 @@
+namespace DordarioEventLogger
+{
+	public enum DordarioEventLoggerError
+	{
+		OK,
+		Failed
+	}
+}
