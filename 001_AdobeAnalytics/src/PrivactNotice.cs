@@ -10,5 +10,7 @@ namespace AdobeAnalytics
 		public bool Marketing;
 
 		public bool LocationInfo;
+
+		public bool Development;
 	}
 }

@@ -28,6 +28,9 @@ namespace AdobeAnalytics
 		CountDownAlarmSetting,
 		STWTargetLastTimeSetting,
 		CorrectSensor,
-		ModeCustomizeSetting
+		ModeCustomizeSetting,
+		Interval,
+		StopWatch,
+		Profile
 	}
 }

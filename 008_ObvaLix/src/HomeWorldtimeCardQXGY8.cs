@@ -621,7 +621,7 @@ namespace ObvaLix
                 connectingWatch.WriteSwapHTWTCity();
 
                 var aAnalytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-                aAnalytics.ActionStartBLECommunication(connectingWatch.ModelName, AdobeAnalytics.ReasonOfConnection.ManualConnect, "event108");
+                aAnalytics.ActionStartBLECommunication(connectingWatch.ModelName, AdobeAnalytics.ReasonOfConnection.SwapHTWTCity, "event108");
             }
         }
 

@@ -718,7 +718,7 @@ namespace ObvaLix
                 connectingWatch.WriteSwapHTWTCity();
 
                 var adobeAnalytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-                adobeAnalytics.ActionStartBLECommunication(connectingWatch.ModelName, AdobeAnalytics.ReasonOfConnection.ChangeTimeZoneSetting, "event108");
+                adobeAnalytics.ActionStartBLECommunication(connectingWatch.ModelName, AdobeAnalytics.ReasonOfConnection.SwapHTWTCity, "event108");
             }
         }
 

@@ -680,7 +680,7 @@ namespace ObvaLix
                 watch.WriteSwapHTWTCity();
 
                 var adobe = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-                adobe.ActionStartBLECommunication(watch.ModelName, AdobeAnalytics.ReasonOfConnection.kEditSetting, "event108");
+                adobe.ActionStartBLECommunication(watch.ModelName, AdobeAnalytics.ReasonOfConnection.SwapHTWTCity, "event108");
             }
         }
 

@@ -643,7 +643,7 @@ namespace ObvaLix
                 var adobeInstance = AdobeMobileAnalytics.Instance;
                 adobeInstance.ActionStartBLECommunication(
                     watch.ModelName,
-                    ReasonOfConnection.Operation,
+                    ReasonOfConnection.SwapHTWTCity,
                     "event108");
             }
         }

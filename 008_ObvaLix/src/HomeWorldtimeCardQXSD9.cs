@@ -609,7 +609,7 @@ namespace ObvaLix
                 watch.WriteSwapHTWTCity();
 
                 var analytics = AdobeMobileAnalytics.Instance;
-                analytics.ActionStartBLECommunication(watch.ModelName, ReasonOfConnection.DataTransmission3AllSettings, EventId: "event108");
+                analytics.ActionStartBLECommunication(watch.ModelName, ReasonOfConnection.SwapHTWTCity, eventStr: "event108");
             }
         }
 
@@ -641,7 +641,7 @@ namespace ObvaLix
                     var ht_wt_cities = new Dictionary<string, string>();
                     ht_wt_cities.Add("after_ht_city", watch.HTCity.CityName);
                     ht_wt_cities.Add("after_wt_city", watch.WTCity.CityName);
-                    analytics.ActionSuccessBLECommunication(EventId: "event118");
+                    analytics.ActionSuccessBLECommunication(eventStr: "event118");
                     analytics.TrackState(AdobeAnalytics.AdobeTrackState.SPageTimezoneSettings, ht_wt_cities);
                 }
                 else

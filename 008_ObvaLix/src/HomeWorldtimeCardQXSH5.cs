@@ -624,7 +624,7 @@ namespace ObvaLix
                 watch.WriteSwapHTWTCity();
 
                 var tracker = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-                tracker.ActionStartBLECommunication(watch.ModelName, AdobeAnalytics.ReasonOfConnection.Home, "event108");
+                tracker.ActionStartBLECommunication(watch.ModelName, AdobeAnalytics.ReasonOfConnection.SwapHTWTCity, "event108");
             }
         }
 

@@ -729,7 +729,7 @@ namespace ObvaLix
                 watch.WriteSwapHTWTCity();
 
                 var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-                analytics.ActionStartBLECommunication(watch.ModelName, AdobeAnalytics.ReasonOfConnection.World,
+                analytics.ActionStartBLECommunication(watch.ModelName, AdobeAnalytics.ReasonOfConnection.SwapHTWTCity,
                                                       "event108");
             }
         }

@@ -683,7 +683,7 @@ namespace ObvaLix
                 connectingWatch.WriteSwapHTWTCity();
 
                 var analytics = AdobeMobileAnalytics.Instance;
-                analytics.ActionStartBLECommunication(connectingWatch.ModelName, ReasonOfConnection.WatchSetting, "event108");
+                analytics.ActionStartBLECommunication(connectingWatch.ModelName, ReasonOfConnection.SwapHTWTCity, "event108");
             }
         }
 

@@ -630,7 +630,7 @@ namespace ObvaLix
                 watch.WriteSwapHTWTCity();
                 AdobeAnalytics.AdobeMobileAnalytics analytics;
                 analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-                analytics.ActionStartBLECommunication(watch.ModelName, AdobeAnalytics.ReasonOfConnection.WorldTimeSwap, "event108");
+                analytics.ActionStartBLECommunication(watch.ModelName, AdobeAnalytics.ReasonOfConnection.SwapHTWTCity, "event108");
             }
         }
 

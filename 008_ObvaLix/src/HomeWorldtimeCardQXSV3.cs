@@ -648,7 +648,7 @@ namespace ObvaLix
                 connecting.WriteSwapHTWTCity();
 
                 var adobe = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-                adobe.ActionStartBLECommunication(connecting.ModelName, AdobeAnalytics.ReasonOfConnection.WorldTime, "event108");
+                adobe.ActionStartBLECommunication(connecting.ModelName, AdobeAnalytics.ReasonOfConnection.SwapHTWTCity, "event108");
             }
         }
 

@@ -691,7 +691,7 @@ namespace ObvaLix
                 watch.WriteSwapHTWTCity();
 
                 AdobeMobileAnalytics mAdobeAnalytics = AdobeMobileAnalytics.Instance;
-                mAdobeAnalytics.ActionStartBLECommunication(watch.ModelName, ReasonOfConnection.WORLDTIME_SETTING, "event108");
+                mAdobeAnalytics.ActionStartBLECommunication(watch.ModelName, ReasonOfConnection.SwapHTWTCity, "event108");
             }
         }
 

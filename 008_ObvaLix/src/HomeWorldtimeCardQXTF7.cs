@@ -641,7 +641,7 @@ namespace ObvaLix {
 
                 // AA計測
                 AdobeMobileAnalytics instance = AdobeMobileAnalytics.Instance;
-                instance.ActionStartBLECommunication(watch.ModelName, ReasonOfConnection.WorldTimeTransmission, "event108");
+                instance.ActionStartBLECommunication(watch.ModelName, ReasonOfConnection.SwapHTWTCity, "event108");
             }
         }
 

@@ -687,7 +687,7 @@ namespace ObvaLix
                 watch.WriteSwapHTWTCity();
 
                 AdobeAnalytics.AdobeMobileAnalytics.Instance.ActionStartBLECommunication(watch.ModelName,
-                                                                                         AdobeAnalytics.ReasonOfConnection.WriteWatchSetting,
+                                                                                         AdobeAnalytics.ReasonOfConnection.SwapHTWTCity,
                                                                                          "event108");
             }
         }

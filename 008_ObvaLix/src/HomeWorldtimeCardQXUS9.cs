@@ -732,7 +732,7 @@ namespace ObvaLix
 				watch.WriteSwapHTWTCity();
 
 				var analytics = AdobeMobileAnalytics.Instance;
-				analytics.ActionStartBLECommunication(watch.ModelName, ReasonOfConnection.BluetoothConnectWrite, "event108");
+				analytics.ActionStartBLECommunication(watch.ModelName, ReasonOfConnection.SwapHTWTCity, "event108");
 			}
 		}
 

@@ -123,7 +123,7 @@ namespace ObvaLix
             {
                 // The self-check list is tracked as an analytics state before its page opens.
                 var analytics = AdobeMobileAnalytics.Instance;
-                analytics.TrackState(AdobeAnalyticsContext.ADBStateGuidanceSelfCheckList);
+                analytics.TrackState(AdobeTrackState.ADBStateGuidanceSelfCheckList);
                 // This page is built with the watch passed to this method, unlike the other pages
                 // here.
                 SettingsGuidanceSelfCheckListPage page = new SettingsGuidanceSelfCheckListPage(aWatch);

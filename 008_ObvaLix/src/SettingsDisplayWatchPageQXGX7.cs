@@ -339,7 +339,7 @@ namespace ObvaLix
                     if (mWatch != null)
                     {
                         mWatch.WriteCharacteristic(mSensorData);
-                        analytics.ActionStartBLECommunication(mWatch.ModelName, ReasonOfConnection.SettingDisplayTime, "event108");
+                        analytics.ActionStartBLECommunication(mWatch.ModelName, ReasonOfConnection.SensorSetting, "event108");
                     }
                     else
                     {
@@ -682,7 +682,7 @@ namespace ObvaLix
                 mWatch.WriteCharacteristic(mBasicData);
 
                 AdobeMobileAnalytics analytics = AdobeMobileAnalytics.Instance;
-                analytics.ActionStartBLECommunication(mWatch.ModelName, ReasonOfConnection.SettingTimeAndAlarm, "event108");
+                analytics.ActionStartBLECommunication(mWatch.ModelName, ReasonOfConnection.BasicSetting, "event108");
             };
 
             AbsoluteLayout absLayout = new AbsoluteLayout();

@@ -281,7 +281,7 @@ namespace ObvaLix
             if (e.Result == WatchConstants.GattResult.Success)
             {
                 analytics.ActionSuccessBLECommunication(eventStr: "event118");
-                analytics.TrackState(AdobeAnalytics.AdobeTrackState.success);
+                analytics.TrackState(AdobeAnalytics.AdobeTrackState.Success);
             }
             else
             {
@@ -311,7 +311,7 @@ namespace ObvaLix
                         // The sensor write starts only after the basic write has been
                         // acknowledged, so the two writes never overlap.
                         mWatch.WriteCharacteristic(mSensorData);
-                        analytics.ActionStartBLECommunication(mWatch.ModelName, AdobeAnalytics.ReasonOfConnection.writeWatchAlarmSettings, eventStr: "event108");
+                        analytics.ActionStartBLECommunication(mWatch.ModelName, AdobeAnalytics.ReasonOfConnection.SensorSetting, eventStr: "event108");
                     }
                     else
                     {
@@ -572,7 +572,7 @@ namespace ObvaLix
                 mWatch.WriteCharacteristic(mBasicData);
 
                 var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-                analytics.ActionStartBLECommunication(mWatch.ModelName, AdobeAnalytics.ReasonOfConnection.syncWatchSettings5, eventStr: "event108");
+                analytics.ActionStartBLECommunication(mWatch.ModelName, AdobeAnalytics.ReasonOfConnection.BasicSetting, eventStr: "event108");
             };
 
             var layoutBox = new AbsoluteLayout

@@ -293,7 +293,7 @@ namespace ObvaLix
                         // The sensor Change values were copied into mSensorData when the send
                         // button was clicked, so this write carries the user's choices.
                         mWatch.WriteCharacteristic(mSensorData);
-                        analytics.ActionStartBLECommunication(mWatch.ModelName, AdobeAnalytics.ReasonOfConnection.SettingsDisplayTime);
+                        analytics.ActionStartBLECommunication(mWatch.ModelName, AdobeAnalytics.ReasonOfConnection.SensorSetting);
                     }
                     else
                     {
@@ -551,7 +551,7 @@ namespace ObvaLix
                 mWatch.WriteCharacteristic(mBasicData);
 
                 var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-                analytics.ActionStartBLECommunication(mWatch.ModelName, AdobeAnalytics.ReasonOfConnection.Setting);
+                analytics.ActionStartBLECommunication(mWatch.ModelName, AdobeAnalytics.ReasonOfConnection.BasicSetting);
             };
 
             var layer = new AbsoluteLayout();

@@ -770,7 +770,7 @@ namespace ObvaLix
 					Watch.WriteCharacteristic (mWatchData);
 
 					var analyticsInstance = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-					analyticsInstance.ActionStartBLECommunication(Watch.ModelName, AdobeAnalytics.ReasonOfConnection.SendDataToMyCustomMode);
+					analyticsInstance.ActionStartBLECommunication(Watch.ModelName, AdobeAnalytics.ReasonOfConnection.ModeCustomizeSetting);
 				}
 			}
 		}

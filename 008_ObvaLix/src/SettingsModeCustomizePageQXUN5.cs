@@ -925,7 +925,7 @@ namespace ObvaLix
 
                     // analytics
                     var analytics = AdobeMobileAnalytics.Instance;
-                    analytics.ActionStartBLECommunication(Watch.ModelName, ReasonOfConnection.SendSettingToWatch, "event108");
+                    analytics.ActionStartBLECommunication(Watch.ModelName, ReasonOfConnection.ModeCustomizeSetting, "event108");
                 }
             }
         }

@@ -415,7 +415,7 @@ namespace ObvaLix
 
                 //Adobe Tag Analyticsの計測 E108 BLE 情報送信依頼（MetaWatch）
                 AdobeMobileAnalytics eventLogger108 = AdobeMobileAnalytics.Instance;
-                eventLogger108.ActionStartBLECommunication(mWatch.ModelName, ReasonOfConnection.AfterBoot, "event108");
+                eventLogger108.ActionStartBLECommunication(mWatch.ModelName, ReasonOfConnection.CountDownAlarmSetting, "event108");
             };
 			AbsoluteLayout.SetLayoutFlags(mSendWatchButton, AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.WidthProportional);
 			AbsoluteLayout.SetLayoutBounds(mSendWatchButton, new Rectangle(0, 1, 1, AbsoluteLayout.AutoSize));

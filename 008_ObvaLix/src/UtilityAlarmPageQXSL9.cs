@@ -387,7 +387,7 @@ namespace ObvaLix
 
                     AdobeAnalytics.AdobeMobileAnalytics adobeAnalytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
                     adobeAnalytics.ActionStartBLECommunication(mWatch.ModelName,
-                        AdobeAnalytics.ReasonOfConnection.SettingUTILITYAlarm,
+                        AdobeAnalytics.ReasonOfConnection.CountDownAlarmSetting,
                         "event108");
                 };
 

@@ -421,7 +421,7 @@ namespace ObvaLix
                 mWatch.WriteCharacteristic(mCountDownAlarmData);
 
                 var aAdobeDCD = AdobeMobileAnalytics.Instance;
-                aAdobeDCD.ActionStartBLECommunication(mWatch.ModelName, ReasonOfConnection.AlarmOperation, "event108");
+                aAdobeDCD.ActionStartBLECommunication(mWatch.ModelName, ReasonOfConnection.CountDownAlarmSetting, "event108");
             };
             AbsoluteLayout.SetLayoutFlags(mSendWatchButton, AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.WidthProportional);
             AbsoluteLayout.SetLayoutBounds(mSendWatchButton, new Rectangle(0, 1.0d, 1.0d, AbsoluteLayout.AutoSize));
