@@ -25,7 +25,21 @@ namespace SyvoVik
             /// <summary>
             /// Fallback value for a model outside this list.
             /// </summary>
-            Unknown
+            Unknown,
+            MUDMAN,
+            COMMODORE,
+            RISEMAN,
+            CAPTAIN,
+            BURGMAN,
+            RANGEMAN,
+            MASTERMARINER,
+            AVIATION,
+            MENSING_WATCH,
+            MUDMASTER,
+            RANGEMAN3,
+            GBD100,
+            GPR_H1000,
+            GSQ_S110
         };
     }
 }

@@ -15,7 +15,6 @@ namespace ObvaLix
 	using SyvoVik;
 	using SyvoVik.FrogMan.Native;
 	using SyvoVik.GravityMaster.Native;
-	using SyvoVik.MeasureMonitor;
 	using SyvoVik.StepTracker.Native;
 	using ObvaLix.Resx;
 	using Realms;

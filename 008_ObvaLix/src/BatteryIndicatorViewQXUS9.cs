@@ -6,7 +6,6 @@ using ObvaLix.Resx;
 using Realms;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using SyvoVik.Utils;
 
 namespace ObvaLix
 {

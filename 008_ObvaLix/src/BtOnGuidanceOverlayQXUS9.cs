@@ -3,7 +3,6 @@ using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using SyvoVik.Utils;
 
 namespace ObvaLix
 {

@@ -13,7 +13,6 @@ using AdobeAnalytics;
 using ObvaLix.Resx;
 using Xamarin.Forms.Internals;
 using ObvaLix.Manager;
-using SyvoVik.Utils;
 
 namespace ObvaLix
 {

@@ -101,7 +101,7 @@ namespace ObvaLix
                 case DORDARIO_Lib.CountryCode.JP:
                     return SyvoVik.Common.Native.CountryCode.JP;
                 default:
-                    return SyvoVik.Common.Native.CountryCode.Unknown;
+                    return SyvoVik.Common.Native.CountryCode.UNKNOWN;
 
             }
         }

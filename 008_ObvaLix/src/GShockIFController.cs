@@ -41,7 +41,7 @@ namespace ObvaLix {
                 if (targetWatchIdentifier == null) {
                     targetWatchIdentifier = "virtual_watch_identifier";
                 }
-                mGSExtLibIF.OnWatchStatusResults(SyvoVik.GarreZo.Native.ConnectionStatus.CONNECTED, targetWatchIdentifier);
+                mGSExtLibIF.OnWatchStatusResults(SyvoVik.GarreZo.Native.ConnectionStatus.Connected, targetWatchIdentifier);
             }
             else {
                 // Simulation always uses the fixed identifier, even when one is given.
@@ -52,12 +52,12 @@ namespace ObvaLix {
                 Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
                     var connectionState = mDordarioLibIF.GetWatchStatus(targetWatchIdentifier);
                     // Any state other than Connected or Connecting is reported as DISCONNECTED.
-                    var connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.DISCONNECTED;
+                    var connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.Disconnected;
                     if (connectionState == DORDARIO_Lib.Native.ConnectionState.Connected) {
-                        connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.CONNECTED;
+                        connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.Connected;
                     }
                     else if (connectionState == DORDARIO_Lib.Native.ConnectionState.Connecting) {
-                        connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.CONNECTING;
+                        connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.Connecting;
                     }
                     mGSExtLibIF.OnWatchStatusResults(connectionStatus, targetWatchIdentifier);
                 });

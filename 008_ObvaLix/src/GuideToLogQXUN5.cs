@@ -1,7 +1,6 @@
 using DORDARIO_Lib;
 using DORDARIO_Lib.Worldtime;
 using BraroVex;
-using SyvoVik.Lib;
 using ObvaLix.Resx;
 using System.Collections.Generic;
 using Xamarin.Forms;

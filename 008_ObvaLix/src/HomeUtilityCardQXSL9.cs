@@ -2,7 +2,6 @@ using System;
 using DORDARIO_Lib;
 using BraroVex;
 using DordarioEventLogger;
-using SyvoVik.Extensions;
 using Xamarin.Forms;
 
 namespace ObvaLix

@@ -320,7 +320,7 @@ namespace ObvaLix
                     status = MissionLogState.OtherSport_Triathlon;
                     break;
                 case MissionLogCommand.Stop:
-                    status = MissionLogState.PostExercise;
+                    status = MissionLogState.Stop;
                     break;
                 default:
                     status = MissionLogState.NotMeasured;
@@ -385,7 +385,7 @@ namespace ObvaLix
                 }
 
                 // RP + run = wait connect
-                mGSExtLibIF.UpdateWatchStatus(ConnectionStatus.WaitConnect, identifier);
+                mGSExtLibIF.UpdateWatchStatus(ConnectionStatus.Connecting, identifier);
                 return;
             }
 
@@ -412,7 +412,7 @@ namespace ObvaLix
             }
             else if (status == ConnectionState.Confirming)
             {
-                connectionStatus = SyvoVik.MudMaster.Native.ConnectionStatus.WaitConnect;
+                connectionStatus = SyvoVik.MudMaster.Native.ConnectionStatus.Connecting;
             }
 
             // result
@@ -481,7 +481,7 @@ namespace ObvaLix
             // listed.
             switch (data.Distance)
             {
-                case DistanceUnit.Miles:
+                case DistanceUnit.Feet:
                     distance = 1;
                     break;
                 default:
@@ -494,7 +494,7 @@ namespace ObvaLix
             // The watch takes 1 for inch and 0 for any other barometer unit.
             switch (data.Barometer)
             {
-                case BarometerUnit.Inch:
+                case BarometerUnit.InchesOfMercury:
                     barometer = 1;
                     break;
                 default:
@@ -507,7 +507,7 @@ namespace ObvaLix
             // The watch takes 1 for Fahrenheit and 0 for any other temperature unit.
             switch (data.Temperature)
             {
-                case TemperatureUnit.F:
+                case TemperatureUnit.Fahrenheit:
                     temperature = 1;
                     break;
                 default:

@@ -269,7 +269,7 @@ namespace ObvaLix
 
             ConnectionState state = mDordarionLibIF.GetWatchStatus(watchIdentifier);
             // Any library state other than Connected or Connecting maps to UnConnected.
-            SyvoVik.StepTracker.Native.ConnectionStatus status = SyvoVik.StepTracker.Native.ConnectionStatus.UnConnected;
+            SyvoVik.StepTracker.Native.ConnectionStatus status = SyvoVik.StepTracker.Native.ConnectionStatus.Disconnected;
             if (state == ConnectionState.Connected)
             {
                 status = SyvoVik.StepTracker.Native.ConnectionStatus.Connected;

@@ -16,11 +16,11 @@ namespace ObvaLix
             switch (watchModel)
             {
                 case DORDARIO_Lib.WatchConstants.WatchModel.FrogMan:
-                    return CommonConstants.WatchName.FROGMAN;
+                    return CommonConstants.WatchName.GPW_2000;
                 case DORDARIO_Lib.WatchConstants.WatchModel.Mudman:
                     return CommonConstants.WatchName.MUDMAN;
                 case DORDARIO_Lib.WatchConstants.WatchModel.Gravitymaster:
-                    return CommonConstants.WatchName.GRAVITYMASTER;
+                    return CommonConstants.WatchName.GG_B100;
                 case DORDARIO_Lib.WatchConstants.WatchModel.Commodore:
                     return CommonConstants.WatchName.COMMODORE;
                 case DORDARIO_Lib.WatchConstants.WatchModel.Riseman:
@@ -48,7 +48,7 @@ namespace ObvaLix
                 case DORDARIO_Lib.WatchConstants.WatchModel.Gbd100:
                     return CommonConstants.WatchName.GBD100;
                 default:
-                    return CommonConstants.WatchName.OTHERS;
+                    return CommonConstants.WatchName.Unknown;
             }
         }
     }

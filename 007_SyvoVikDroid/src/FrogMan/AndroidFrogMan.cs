@@ -7,7 +7,7 @@ using Java.Util;
 using SyvoVik.FrogMan.Native;
 using Xamarin.Forms;
 using System.Collections.Generic;
-using CommonConstants;
+using static SyvoVik.CommonConstants;
 using Android.Content;
 
 namespace SyvoVik.Droid.FrogMan
@@ -270,13 +270,13 @@ namespace SyvoVik.Droid.FrogMan
             // NoBindOrNotConnect is 0. Any value not listed here stays at 0.
             switch (results)
             {
-                case ConnectionStatus.Connect:
+                case ConnectionStatus.Connected:
                     status = 2;
                     break;
-                case ConnectionStatus.Disconnect:
+                case ConnectionStatus.Disconnected:
                     status = 1;
                     break;
-                case ConnectionStatus.NoBindOrNotConnect:
+                case ConnectionStatus.Unpaired:
                     status = 0;
                     break;
             }

@@ -458,7 +458,7 @@ public class AndroidQXGV1 : IQXGV1{
         String countryCode = WatchIFReceptor.Instance.ExecHomeMenuOnTPCountryCode(
              ConvertNativeWatchIdentifier(watchIdentifier));
         if (countryCode == null) {
-            return CountryCode.OTH;
+            return CountryCode.OTHER;
         }
         switch (countryCode) {
             case "CN":
@@ -468,9 +468,9 @@ public class AndroidQXGV1 : IQXGV1{
             case "KR":
                 return CountryCode.KR;
             case "OTH":
-                return CountryCode.OTH;
+                return CountryCode.OTHER;
         }
-        return CountryCode.UNDEFINED;
+        return CountryCode.UNKNOWN;
     }
 
     public void OnReminderSettingListResults(List<RMData_S> rMDataList) {

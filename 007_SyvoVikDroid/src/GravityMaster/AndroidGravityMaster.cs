@@ -288,17 +288,17 @@ namespace SyvoVik.Droid.GravityMaster
                 // A missing code is treated as "other", while any code not listed here maps to
                 // NOT_SET.
                 case null:
-                    return CountryCode.OTH;
+                    return CountryCode.OTHER;
                 case "CN":
-                    return CountryCode.CHN;
+                    return CountryCode.CN;
                 case "TW":
-                    return CountryCode.TWN;
+                    return CountryCode.TW;
                 case "KR":
-                    return CountryCode.KOR;
+                    return CountryCode.KR;
                 case "OTH":
-                    return CountryCode.OTH;
+                    return CountryCode.OTHER;
                 default:
-                    return CountryCode.NOT_SET;
+                    return CountryCode.UNKNOWN;
             }
         }
 

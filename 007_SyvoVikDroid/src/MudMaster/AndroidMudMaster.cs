@@ -419,10 +419,10 @@ namespace SyvoVik.Droid.MudMaster
             int nativeResults;
             switch (results)
             {
-                case ConnectionStatus.Success:
+                case ConnectionStatus.Connected:
                     nativeResults = 1;
                     break;
-                case ConnectionStatus.Unathenticated:
+                case ConnectionStatus.Connecting:
                     nativeResults = 2;
                     break;
                 default:

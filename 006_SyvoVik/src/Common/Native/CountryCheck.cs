@@ -11,7 +11,10 @@ namespace SyvoVik.Common.Native
         TW,
         KR,
         OTHER,
-        UNKNOWN
+        UNKNOWN,
+        AU,
+        US,
+        JP
     };
 
     public interface ICountryCheck

@@ -130,7 +130,8 @@ namespace SyvoVik.FrogMan.Native
     {
         Disconnected,
         Connecting,
-        Connected
+        Connected,
+        Unpaired
     }
 
     public interface IFrogMan

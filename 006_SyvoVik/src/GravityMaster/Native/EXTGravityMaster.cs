@@ -29,7 +29,12 @@ namespace SyvoVik.GravityMaster.Native
         Reconnect = 1,
         FindMe = 2,
         AutoTimeConnection = 3,
-        ReconnectForGetCurrentTime = 4
+        ReconnectForGetCurrentTime = 4,
+        TimeSignal = 5,
+        TimeSignailFg636b = 6,
+        TimeSignalCad4169ProGbdH1000 = 7,
+        TimeSignalCad4255 = 8,
+        LongRangeSatelliteTimeAdjustment = 9
     }
 
     /*

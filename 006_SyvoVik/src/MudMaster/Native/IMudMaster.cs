@@ -13,6 +13,7 @@ namespace SyvoVik.MudMaster.Native
 		public string ScreenName { get; set; }
     }
 
+#if OTHER_VERSION // another version of these request args; the callers use the ones in MudMasterEX.cs
 	/// <summary>
 	/// Carries no data; the handler is expected to query the current watch count itself.
 	/// </summary>
@@ -51,6 +52,7 @@ namespace SyvoVik.MudMaster.Native
 		public string WatchIdentifier { get; set; }
 	}
 
+#endif
     // Define Watch interface
     public interface IMudMaster
     {

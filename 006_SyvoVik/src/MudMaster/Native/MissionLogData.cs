@@ -16,5 +16,8 @@ namespace SyvoVik.MudMaster.Native
         Start,
         Continue,
         Stop,
+        NotMeasured,
+        OtherSport_Running,
+        OtherSport_Triathlon,
     }
 }

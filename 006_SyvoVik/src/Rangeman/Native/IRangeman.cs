@@ -15,6 +15,7 @@ namespace SyvoVik.Rangeman.Native
     }
 
     // Custom event arguments
+#if OTHER_VERSION // another version of these request args; the callers use the one-class files beside this one
     public class SendTideDataRequestEventArgs : EventArgs
     {
         public TideData TideData { get; set; }
@@ -61,6 +62,7 @@ namespace SyvoVik.Rangeman.Native
 	{
 		public string WatchIdentifier { get; set; }
 	}
+#endif
 
     // Define Watch interface
     public interface IRangeman

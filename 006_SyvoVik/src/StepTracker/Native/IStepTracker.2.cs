@@ -17,6 +17,7 @@ namespace SyvoVik.StepTracker.Native
 	}
 
 	// Custom event arguments
+#if OTHER_VERSION // another version of these request args; the callers use the ones in IStepTracker.cs
 	public class IntervalTimerDataRequestEventArgs : EventArgs
 	{
 		public string WatchIdentifier { get; set; }
@@ -40,6 +41,7 @@ namespace SyvoVik.StepTracker.Native
 		public string WatchIdentifier { get; set; }
 	}
 
+#endif
     // Define Watch interface
     public interface IStepTracker
     {
