@@ -15,7 +15,6 @@ namespace ObvaLix
 	using SyvoVik;
 	using SyvoVik.FrogMan.Native;
 	using SyvoVik.GravityMaster.Native;
-	using SyvoVik.MeasureMonitor;
 	using SyvoVik.StepTracker.Native;
 	using ObvaLix.Resx;
 	using Realms;
@@ -567,7 +566,7 @@ using System.Globalization;
 			DordarioEventLogger.DordarioEventLog log = new DordarioEventLogger.DordarioEventLog ();
 			log.Source = "AppModel";
 			log.Target = "(none)";
-			log.Level = DordarioEventLogger.DordarioEventLogLevel.INFO;
+			log.Level = DordarioEventLogger.DordarioEventLogLevel.Info;
 			log.Wathes.Add (watchLogInfo);
 			log.Info ["Method"] = "OnConnectionStateUpdated";
 			log.Info ["KindOfConnection"] = string.Format ("{0}", e.KindOfConnection);
