@@ -87,31 +87,19 @@ namespace Com.Dordario.Obvalix2.Ext.Rangeman.Xamarin {
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.dordario.obvalix2.ext.rangeman.xamarin']/interface[@name='WatchIFReceptor.IsDisplayedOutput']"
 		[global::Android.Runtime.Register ("com/dordario/obvalix2/ext/rangeman/xamarin/WatchIFReceptor$IsDisplayedOutput", "", "Com.Dordario.Obvalix2.Ext.Rangeman.Xamarin.WatchIFReceptor/IIsDisplayedOutputInvoker")]
-		public interface IIsDisplayedOutput : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
-
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.rangeman.xamarin']/interface[@name='WatchIFReceptor.IsDisplayedOutput']/method[@name='setIsDisplayed' and count(parameter)=1 and parameter[1][@type='boolean']]"
-			[Register ("setIsDisplayed", "(Z)V", "GetSetIsDisplayed_ZHandler:Com.Dordario.Obvalix2.Ext.Rangeman.Xamarin.WatchIFReceptor/IIsDisplayedOutputInvoker, BindingLibrary.Droid.GravityMaster")]
-			void SetIsDisplayed (bool p0);
+		public partial interface IIsDisplayedOutput : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
 
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.dordario.obvalix2.ext.rangeman.xamarin']/interface[@name='WatchIFReceptor.LatestActivityDataOutput']"
 		[global::Android.Runtime.Register ("com/dordario/obvalix2/ext/rangeman/xamarin/WatchIFReceptor$LatestActivityDataOutput", "", "Com.Dordario.Obvalix2.Ext.Rangeman.Xamarin.WatchIFReceptor/ILatestActivityDataOutputInvoker")]
-		public interface ILatestActivityDataOutput : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
-
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.rangeman.xamarin']/interface[@name='WatchIFReceptor.LatestActivityDataOutput']/method[@name='onLatestActivityData' and count(parameter)=3 and parameter[1][@type='java.util.Date'] and parameter[2][@type='java.lang.String[]'] and parameter[3][@type='java.lang.String[]']]"
-			[Register ("onLatestActivityData", "(Ljava/util/Date;[Ljava/lang/String;[Ljava/lang/String;)V", "GetOnLatestActivityData_Ljava_util_Date_arrayLjava_lang_String_arrayLjava_lang_String_Handler:Com.Dordario.Obvalix2.Ext.Rangeman.Xamarin.WatchIFReceptor/ILatestActivityDataOutputInvoker, BindingLibrary.Droid.GravityMaster")]
-			void OnLatestActivityData (global::Java.Util.Date? p0, string?[]? p1, string?[]? p2);
+		public partial interface ILatestActivityDataOutput : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
 
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.dordario.obvalix2.ext.rangeman.xamarin']/interface[@name='WatchIFReceptor.RMWTideAppDateCallback']"
 		[global::Android.Runtime.Register ("com/dordario/obvalix2/ext/rangeman/xamarin/WatchIFReceptor$RMWTideAppDateCallback", "", "Com.Dordario.Obvalix2.Ext.Rangeman.Xamarin.WatchIFReceptor/IRMWTideAppDateCallbackInvoker")]
-		public interface IRMWTideAppDateCallback : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
-
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.rangeman.xamarin']/interface[@name='WatchIFReceptor.RMWTideAppDateCallback']/method[@name='onTideAppDateResults' and count(parameter)=7 and parameter[1][@type='java.util.Date'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='boolean'] and parameter[6][@type='java.util.Date'] and parameter[7][@type='java.util.Date']]"
-			[Register ("onTideAppDateResults", "(Ljava/util/Date;IIIZLjava/util/Date;Ljava/util/Date;)V", "GetOnTideAppDateResults_Ljava_util_Date_IIIZLjava_util_Date_Ljava_util_Date_Handler:Com.Dordario.Obvalix2.Ext.Rangeman.Xamarin.WatchIFReceptor/IRMWTideAppDateCallbackInvoker, BindingLibrary.Droid.GravityMaster")]
-			void OnTideAppDateResults (global::Java.Util.Date? p0, int p1, int p2, int p3, bool p4, global::Java.Util.Date? p5, global::Java.Util.Date? p6);
+		public partial interface IRMWTideAppDateCallback : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
 
 		}
 

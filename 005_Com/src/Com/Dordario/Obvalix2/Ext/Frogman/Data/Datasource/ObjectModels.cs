@@ -74,16 +74,6 @@ namespace Com.Dordario.Obvalix2.Ext.Frogman.Data.Datasource.Demo {
 
 	}
 }
-namespace Com.Dordario.Obvalix2.Ext.Frogman.Data.Datasource.Tide {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.dordario.obvalix2.ext.frogman.data.datasource.tide']/interface[@name='FMWTideGraphSourceOutput']"
-	[global::Android.Runtime.Register ("com/dordario/obvalix2/ext/frogman/data/datasource/tide/FMWTideGraphSourceOutput", "", "Com.Dordario.Obvalix2.Ext.Frogman.Data.Datasource.Tide.IFMWTideGraphSourceOutputInvoker")]
-	public interface IFMWTideGraphSourceOutput : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.frogman.data.datasource.tide']/interface[@name='FMWTideGraphSourceOutput']/method[@name='setFMWPortEntityList' and count(parameter)=1 and parameter[1][@type='java.util.List&lt;com.dordario.obvalix2.ext.frogman.domain.entity.FMWPortEntity&gt;']]"
-		[global::Android.Runtime.Register ("setFMWPortEntityList", "(Ljava/util/List;)V", "GetSetFMWPortEntityList_Ljava_util_List_Handler:Com.Dordario.Obvalix2.Ext.Frogman.Data.Datasource.Tide.IFMWTideGraphSourceOutputInvoker, BindingLibrary.Droid.GravityMaster")]
-		void SetFMWPortEntityList (global::System.Collections.IList p0);
-
-	}
-}
 namespace Com.Dordario.Obvalix2.Ext.Frogman.Domain.Usecase {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.dordario.obvalix2.ext.frogman.domain.usecase']/interface[@name='DivingDetailSearchMapViewUseCaseOutput']"
 	[global::Android.Runtime.Register ("com/dordario/obvalix2/ext/frogman/domain/usecase/DivingDetailSearchMapViewUseCaseOutput", "", "Com.Dordario.Obvalix2.Ext.Frogman.Domain.Usecase.IDivingDetailSearchMapViewUseCaseOutputInvoker")]
@@ -314,16 +304,6 @@ namespace Com.Dordario.Obvalix2.Ext.Gravitymaster.Domain.Usecase {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.gravitymaster.domain.usecase']/interface[@name='WatchIFReceptorUseCaseOutput']/method[@name='setMissionStamp' and count(parameter)=1 and parameter[1][@type='com.dordario.obvalix2.ext.gravitymaster.xamarin.WatchIFReceptor.MissionStamp']]"
 		[global::Android.Runtime.Register ("setMissionStamp", "(Lcom/dordario/obvalix2/ext/gravitymaster/xamarin/WatchIFReceptor$MissionStamp;)V", "GetSetMissionStamp_Lcom_dordario_obvalix2_ext_gravitymaster_xamarin_WatchIFReceptor_MissionStamp_Handler:Com.Dordario.Obvalix2.Ext.Gravitymaster.Domain.Usecase.IWatchIFReceptorUseCaseOutputInvoker, BindingLibrary.Droid.GravityMaster")]
 		void SetMissionStamp (global::Com.Dordario.Obvalix2.Ext.Gravitymaster.Xamarin.WatchIFReceptor.MissionStamp p0);
-
-	}
-}
-namespace Com.Dordario.Obvalix2.Ext.Gravitymaster.Domain.Usecase.Common {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.dordario.obvalix2.ext.gravitymaster.domain.usecase.common']/interface[@name='MakeGPXfileOutput']"
-	[global::Android.Runtime.Register ("com/dordario/obvalix2/ext/gravitymaster/domain/usecase/common/MakeGPXfileOutput", "", "Com.Dordario.Obvalix2.Ext.Gravitymaster.Domain.Usecase.Common.IMakeGPXfileOutputInvoker")]
-	public interface IMakeGPXfileOutput : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable {
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.gravitymaster.domain.usecase.common']/interface[@name='MakeGPXfileOutput']/method[@name='finishOutputGPXfile' and count(parameter)=2 and parameter[1][@type='boolean'] and parameter[2][@type='android.net.Uri']]"
-		[global::Android.Runtime.Register ("finishOutputGPXfile", "(ZLandroid/net/Uri;)V", "GetFinishOutputGPXfile_ZLandroid_net_Uri_Handler:Com.Dordario.Obvalix2.Ext.Gravitymaster.Domain.Usecase.Common.IMakeGPXfileOutputInvoker, BindingLibrary.Droid.GravityMaster")]
-		void FinishOutputGPXfile (bool p0, global::Android.Net.Uri p1);
 
 	}
 }

@@ -6,7 +6,7 @@ namespace Com.Dordario.Obvalix2.Ext.Gravitymaster.Presentation.Presenter.Stampde
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.dordario.obvalix2.ext.gravitymaster.presentation.presenter.stampdetail']/interface[@name='GroupDetailOutput']"
 	[global::Android.Runtime.Register ("com/dordario/obvalix2/ext/gravitymaster/presentation/presenter/stampdetail/GroupDetailOutput", DoNotGenerateAcw=true)]
-	public interface IGroupDetailOutput : global::Java.Interop.IJavaObject
+	public interface IGroupDetailOutput : global::Android.Runtime.IJavaObject
 	{
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.gravitymaster.presentation.presenter.stampdetail']/interface[@name='GroupDetailOutput']/method[@name='closeInput' and count(parameter)=0]"
 		[Register ("closeInput", "()V", "GetCloseInputHandler:Com.Dordario.Obvalix2.Ext.Gravitymaster.Presentation.Presenter.Stampdetail.IGroupDetailOutputInvoker, BindingLibrary.Droid.GravityMaster, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null")]

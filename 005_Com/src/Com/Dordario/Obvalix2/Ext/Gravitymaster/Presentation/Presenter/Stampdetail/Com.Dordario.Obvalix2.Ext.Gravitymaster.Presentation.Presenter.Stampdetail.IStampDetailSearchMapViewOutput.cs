@@ -9,7 +9,7 @@ namespace Com.Dordario.Obvalix2.Ext.Gravitymaster.Presentation.Presenter.Stampde
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.dordario.obvalix2.ext.gravitymaster.presentation.presenter.stampdetail']/interface[@name='StampDetailSearchMapViewOutput']"
 	[global::Android.Runtime.Register ("com/dordario/obvalix2/ext/gravitymaster/presentation/presenter/stampdetail/StampDetailSearchMapViewOutput", DoNotGenerateAcw=true)]
-	public interface IStampDetailSearchMapViewOutput : global::Java.Interop.IJavaObject
+	public interface IStampDetailSearchMapViewOutput : global::Android.Runtime.IJavaObject
 	{
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.gravitymaster.presentation.presenter.stampdetail']/interface[@name='StampDetailSearchMapViewOutput']/method[@name='onError' and count(parameter)=1 and parameter[1][@type='java.lang.Throwable']]"
 		[Register ("onError", "(Ljava/lang/Throwable;)V", "GetOnError_Ljava_lang_Throwable_Handler:Com.Dordario.Obvalix2.Ext.Gravitymaster.Presentation.Presenter.Stampdetail.IStampDetailSearchMapViewOutputInvoker, BindingLibrary.Droid.GravityMaster, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null")]

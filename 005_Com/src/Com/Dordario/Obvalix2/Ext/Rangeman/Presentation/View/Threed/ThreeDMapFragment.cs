@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Dordario.Obvalix2.Ext.Rangeman.Presentation.View.Threed {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.dordario.obvalix2.ext.rangeman.presentation.view.threed']/class[@name='ThreeDMapFragment']"

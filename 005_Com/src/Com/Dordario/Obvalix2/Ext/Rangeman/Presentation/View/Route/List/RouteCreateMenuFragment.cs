@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Dordario.Obvalix2.Ext.Rangeman.Presentation.View.Route.List {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.dordario.obvalix2.ext.rangeman.presentation.view.route.list']/class[@name='RouteCreateMenuFragment']"

@@ -1,0 +1,170 @@
+// Stands in for Java.Interop: the peer members through which generated bindings reach Java.
+// There is no JVM behind it: a call into Java returns null, 0 or false.
+using System;
+
+namespace Java.Interop
+{
+	public interface IJavaPeerable : IDisposable
+	{
+	}
+
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method)]
+	public sealed class JavaTypeParametersAttribute : Attribute
+	{
+		public JavaTypeParametersAttribute (string[] typeParameters) { TypeParameters = typeParameters; }
+		public string[] TypeParameters { get; }
+	}
+
+	public struct JniObjectReference
+	{
+		public JniObjectReference (IntPtr handle) { Handle = handle; }
+		public JniObjectReference (IntPtr handle, JniObjectReferenceType type) { Handle = handle; }
+		public IntPtr Handle { get; }
+		public bool IsValid { get { return Handle != IntPtr.Zero; } }
+	}
+
+	public enum JniObjectReferenceType
+	{
+		Invalid,
+		Local,
+		Global,
+		WeakGlobal,
+	}
+
+	public struct JniArgumentValue
+	{
+		readonly long mValue;
+
+		public JniArgumentValue (bool value) { mValue = value ? 1 : 0; }
+		public JniArgumentValue (sbyte value) { mValue = value; }
+		public JniArgumentValue (char value) { mValue = value; }
+		public JniArgumentValue (short value) { mValue = value; }
+		public JniArgumentValue (int value) { mValue = value; }
+		public JniArgumentValue (long value) { mValue = value; }
+		public JniArgumentValue (float value) { mValue = BitConverter.SingleToInt32Bits (value); }
+		public JniArgumentValue (double value) { mValue = BitConverter.DoubleToInt64Bits (value); }
+		public JniArgumentValue (IntPtr value) { mValue = (long) value; }
+		public JniArgumentValue (JniObjectReference value) { mValue = (long) value.Handle; }
+		public JniArgumentValue (IJavaPeerable value) { mValue = value is Android.Runtime.IJavaObject o ? (long) o.Handle : 0; }
+	}
+
+	public class JniType
+	{
+		public JniType (string name) { Name = name; }
+		public string Name { get; }
+		public JniObjectReference PeerReference { get { return new JniObjectReference (); } }
+	}
+
+	public class JniPeerMembers
+	{
+		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType) : this (jniPeerTypeName, managedPeerType, false)
+		{
+		}
+
+		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType, bool isInterface)
+		{
+			JniPeerTypeName = jniPeerTypeName;
+			ManagedPeerType = managedPeerType;
+			JniPeerType = new JniType (jniPeerTypeName);
+			InstanceMethods = new JniInstanceMethods ();
+			StaticMethods = new JniStaticMethods ();
+			InstanceFields = new JniInstanceFields ();
+			StaticFields = new JniStaticFields ();
+		}
+
+		public string JniPeerTypeName { get; }
+		public Type ManagedPeerType { get; }
+		public JniType JniPeerType { get; }
+		public JniInstanceMethods InstanceMethods { get; }
+		public JniStaticMethods StaticMethods { get; }
+		public JniInstanceFields InstanceFields { get; }
+		public JniStaticFields StaticFields { get; }
+
+		public sealed unsafe class JniInstanceMethods
+		{
+			public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters) { return new JniObjectReference (Java.Lang.Object.NewPeerHandle ()); }
+			public void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
+			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+			public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+			public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return new JniObjectReference (); }
+			public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return new JniObjectReference (); }
+			public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return new JniObjectReference (); }
+			public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return false; }
+			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return false; }
+			public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
+			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
+			public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
+			public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
+			public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
+		}
+
+		public sealed unsafe class JniStaticMethods
+		{
+			public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { }
+			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) { return new JniObjectReference (); }
+			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) { return false; }
+			public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) { return 0; }
+			public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) { return 0; }
+			public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) { return 0; }
+			public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) { return 0; }
+		}
+
+		public sealed class JniInstanceFields
+		{
+			public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) { return new JniObjectReference (); }
+			public bool GetBooleanValue (string encodedMember, IJavaPeerable self) { return false; }
+			public int GetInt32Value (string encodedMember, IJavaPeerable self) { return 0; }
+			public long GetInt64Value (string encodedMember, IJavaPeerable self) { return 0; }
+			public float GetSingleValue (string encodedMember, IJavaPeerable self) { return 0; }
+			public double GetDoubleValue (string encodedMember, IJavaPeerable self) { return 0; }
+			public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) { }
+			public void SetValue (string encodedMember, IJavaPeerable self, bool value) { }
+			public void SetValue (string encodedMember, IJavaPeerable self, int value) { }
+			public void SetValue (string encodedMember, IJavaPeerable self, long value) { }
+			public void SetValue (string encodedMember, IJavaPeerable self, float value) { }
+			public void SetValue (string encodedMember, IJavaPeerable self, double value) { }
+		}
+
+		public sealed class JniStaticFields
+		{
+			public JniObjectReference GetObjectValue (string encodedMember) { return new JniObjectReference (); }
+			public bool GetBooleanValue (string encodedMember) { return false; }
+			public int GetInt32Value (string encodedMember) { return 0; }
+			public long GetInt64Value (string encodedMember) { return 0; }
+			public void SetValue (string encodedMember, JniObjectReference value) { }
+			public void SetValue (string encodedMember, bool value) { }
+			public void SetValue (string encodedMember, int value) { }
+			public void SetValue (string encodedMember, long value) { }
+		}
+	}
+
+	public static class EventHelper
+	{
+		public static void AddEventHandler<TInterface, TImplementor> (ref WeakReference implementor, Func<TImplementor> creator, Action<TInterface> setListener, Action<TImplementor> add)
+			where TImplementor : Java.Lang.Object, TInterface
+		{
+			var impl = implementor?.Target as TImplementor;
+			if (impl == null) {
+				impl = creator ();
+				implementor = new WeakReference (impl, true);
+				setListener (impl);
+			}
+			add (impl);
+		}
+
+		public static void RemoveEventHandler<TInterface, TImplementor> (ref WeakReference implementor, Func<TImplementor, bool> empty, Action<TInterface> unsetListener, Action<TImplementor> remove)
+			where TImplementor : Java.Lang.Object, TInterface
+		{
+			var impl = implementor?.Target as TImplementor;
+			if (impl == null)
+				return;
+			remove (impl);
+			if (empty (impl)) {
+				unsetListener (default (TInterface));
+				impl.Dispose ();
+				implementor = null;
+			}
+		}
+	}
+}
