@@ -5,7 +5,7 @@ using Android.Runtime;
 
 namespace Android.Content
 {
-	public class Context : Java.Lang.Object
+	public partial class Context : Java.Lang.Object
 	{
 		public Context ()
 		{
@@ -38,14 +38,14 @@ namespace Android.Content
 		}
 	}
 
-	public interface ISharedPreferences : IJavaObject
+	public partial interface ISharedPreferences : IJavaObject
 	{
 	}
 }
 
 namespace Android.App
 {
-	public class Activity : Android.Content.ContextWrapper
+	public partial class Activity : Android.Content.ContextWrapper
 	{
 		public Activity ()
 		{
