@@ -1,0 +1,340 @@
+// Stands in for Android.Bluetooth and the watch on the other end: one watch that answers a scan,
+// connects, keeps what is written to each characteristic and answers a read with it.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Java.Util;
+
+namespace Android.Bluetooth
+{
+	public enum ProfileState
+	{
+		Disconnected = 0,
+		Connecting = 1,
+		Connected = 2,
+		Disconnecting = 3,
+	}
+
+	public enum GattStatus
+	{
+		Success = 0,
+		Failure = 257,
+	}
+
+	public enum State
+	{
+		Off = 10,
+		On = 12,
+	}
+
+	public sealed class BluetoothManager : Java.Lang.Object
+	{
+		public BluetoothAdapter Adapter { get { return BluetoothAdapter.DefaultAdapter; } }
+	}
+
+	public sealed class BluetoothAdapter : Java.Lang.Object
+	{
+		public static BluetoothAdapter DefaultAdapter { get; } = new BluetoothAdapter ();
+
+		public bool IsEnabled { get { return true; } }
+
+		public State State { get { return State.On; } }
+
+		public Android.Bluetooth.LE.BluetoothLeScanner BluetoothLeScanner { get; } = new Android.Bluetooth.LE.BluetoothLeScanner ();
+
+		public BluetoothDevice GetRemoteDevice (string address)
+		{
+			return address == BluetoothDevice.Watch.Address ? BluetoothDevice.Watch : null;
+		}
+	}
+
+	public sealed class BluetoothDevice : Java.Lang.Object
+	{
+		/// <summary>
+		/// The one watch in range. Its name and address can be set with ANDROID_WATCH_NAME and
+		/// ANDROID_WATCH_ADDRESS.
+		/// </summary>
+		internal static readonly BluetoothDevice Watch = new BluetoothDevice (
+			Environment.GetEnvironmentVariable ("ANDROID_WATCH_NAME") ?? "WATCH",
+			Environment.GetEnvironmentVariable ("ANDROID_WATCH_ADDRESS") ?? "00:00:00:00:00:01");
+
+		readonly Dictionary<UUID, Dictionary<UUID, byte[]>> mStore = new Dictionary<UUID, Dictionary<UUID, byte[]>> ();
+
+		BluetoothDevice (string name, string address)
+		{
+			Name = name;
+			Address = address;
+		}
+
+		public string Name { get; }
+
+		public string Address { get; }
+
+		public BluetoothGatt ConnectGatt (Context context, bool autoConnect, BluetoothGattCallback callback)
+		{
+			var gatt = new BluetoothGatt (this, callback);
+			Looper.MainLooper.Post (() => callback.OnConnectionStateChange (gatt, GattStatus.Success, ProfileState.Connected));
+			return gatt;
+		}
+
+		internal byte[] Read (UUID service, UUID characteristic)
+		{
+			lock (mStore)
+				return mStore.TryGetValue (service, out var values) && values.TryGetValue (characteristic, out var value) ? value : new byte [0];
+		}
+
+		internal void Write (UUID service, UUID characteristic, byte[] value)
+		{
+			lock (mStore) {
+				if (!mStore.TryGetValue (service, out var values))
+					mStore [service] = values = new Dictionary<UUID, byte[]> ();
+				values [characteristic] = value?.ToArray () ?? new byte [0];
+			}
+		}
+	}
+
+	public abstract class BluetoothGattCallback : Java.Lang.Object
+	{
+		public virtual void OnConnectionStateChange (BluetoothGatt gatt, [GeneratedEnum] GattStatus status, [GeneratedEnum] ProfileState newState) { }
+		public virtual void OnServicesDiscovered (BluetoothGatt gatt, [GeneratedEnum] GattStatus status) { }
+		public virtual void OnCharacteristicRead (BluetoothGatt gatt, BluetoothGattCharacteristic characteristic, [GeneratedEnum] GattStatus status) { }
+		public virtual void OnCharacteristicWrite (BluetoothGatt gatt, BluetoothGattCharacteristic characteristic, [GeneratedEnum] GattStatus status) { }
+		public virtual void OnCharacteristicChanged (BluetoothGatt gatt, BluetoothGattCharacteristic characteristic) { }
+		public virtual void OnDescriptorWrite (BluetoothGatt gatt, BluetoothGattDescriptor descriptor, [GeneratedEnum] GattStatus status) { }
+		public virtual void OnMtuChanged (BluetoothGatt gatt, int mtu, [GeneratedEnum] GattStatus status) { }
+	}
+
+	public sealed class BluetoothGatt : Java.Lang.Object
+	{
+		readonly BluetoothGattCallback mCallback;
+		readonly Dictionary<UUID, BluetoothGattService> mServices = new Dictionary<UUID, BluetoothGattService> ();
+		readonly HashSet<BluetoothGattCharacteristic> mNotifying = new HashSet<BluetoothGattCharacteristic> ();
+
+		internal BluetoothGatt (BluetoothDevice device, BluetoothGattCallback callback)
+		{
+			Device = device;
+			mCallback = callback;
+		}
+
+		public BluetoothDevice Device { get; }
+
+		public IList<BluetoothGattService> Services { get { return mServices.Values.ToList (); } }
+
+		public bool DiscoverServices ()
+		{
+			Looper.MainLooper.Post (() => mCallback.OnServicesDiscovered (this, GattStatus.Success));
+			return true;
+		}
+
+		/// <summary>
+		/// The watch offers whatever service the app asks for.
+		/// </summary>
+		public BluetoothGattService GetService (UUID uuid)
+		{
+			if (!mServices.TryGetValue (uuid, out var service))
+				mServices [uuid] = service = new BluetoothGattService (uuid, GattServiceType.Primary);
+			return service;
+		}
+
+		public bool ReadCharacteristic (BluetoothGattCharacteristic characteristic)
+		{
+			characteristic.SetValue (Device.Read (characteristic.Service.Uuid, characteristic.Uuid));
+			Looper.MainLooper.Post (() => mCallback.OnCharacteristicRead (this, characteristic, GattStatus.Success));
+			return true;
+		}
+
+		public bool WriteCharacteristic (BluetoothGattCharacteristic characteristic)
+		{
+			var value = characteristic.GetValue ();
+			Device.Write (characteristic.Service.Uuid, characteristic.Uuid, value);
+			Looper.MainLooper.Post (() => {
+				mCallback.OnCharacteristicWrite (this, characteristic, GattStatus.Success);
+				if (mNotifying.Contains (characteristic))
+					mCallback.OnCharacteristicChanged (this, characteristic);
+			});
+			return true;
+		}
+
+		public bool SetCharacteristicNotification (BluetoothGattCharacteristic characteristic, bool enable)
+		{
+			if (enable)
+				mNotifying.Add (characteristic);
+			else
+				mNotifying.Remove (characteristic);
+			return true;
+		}
+
+		public bool WriteDescriptor (BluetoothGattDescriptor descriptor)
+		{
+			Looper.MainLooper.Post (() => mCallback.OnDescriptorWrite (this, descriptor, GattStatus.Success));
+			return true;
+		}
+
+		public bool RequestMtu (int mtu)
+		{
+			Looper.MainLooper.Post (() => mCallback.OnMtuChanged (this, mtu, GattStatus.Success));
+			return true;
+		}
+
+		public void Disconnect ()
+		{
+			Looper.MainLooper.Post (() => mCallback.OnConnectionStateChange (this, GattStatus.Success, ProfileState.Disconnected));
+		}
+
+		public void Close ()
+		{
+		}
+	}
+
+	public enum GattServiceType
+	{
+		Primary = 0,
+		Secondary = 1,
+	}
+
+	public class BluetoothGattService : Java.Lang.Object
+	{
+		readonly Dictionary<UUID, BluetoothGattCharacteristic> mCharacteristics = new Dictionary<UUID, BluetoothGattCharacteristic> ();
+
+		public BluetoothGattService (UUID uuid, [GeneratedEnum] GattServiceType serviceType)
+		{
+			Uuid = uuid;
+		}
+
+		public UUID Uuid { get; }
+
+		public IList<BluetoothGattCharacteristic> Characteristics { get { return mCharacteristics.Values.ToList (); } }
+
+		public BluetoothGattCharacteristic GetCharacteristic (UUID uuid)
+		{
+			if (!mCharacteristics.TryGetValue (uuid, out var characteristic))
+				mCharacteristics [uuid] = characteristic = new BluetoothGattCharacteristic (uuid, this);
+			return characteristic;
+		}
+	}
+
+	public class BluetoothGattCharacteristic : Java.Lang.Object
+	{
+		readonly Dictionary<UUID, BluetoothGattDescriptor> mDescriptors = new Dictionary<UUID, BluetoothGattDescriptor> ();
+		byte[] mValue = new byte [0];
+
+		internal BluetoothGattCharacteristic (UUID uuid, BluetoothGattService service)
+		{
+			Uuid = uuid;
+			Service = service;
+		}
+
+		public UUID Uuid { get; }
+
+		public BluetoothGattService Service { get; }
+
+		public byte[] GetValue () { return mValue; }
+
+		public bool SetValue (byte[] value)
+		{
+			mValue = value ?? new byte [0];
+			return true;
+		}
+
+		public BluetoothGattDescriptor GetDescriptor (UUID uuid)
+		{
+			if (!mDescriptors.TryGetValue (uuid, out var descriptor))
+				mDescriptors [uuid] = descriptor = new BluetoothGattDescriptor (uuid, this);
+			return descriptor;
+		}
+	}
+
+	public class BluetoothGattDescriptor : Java.Lang.Object
+	{
+		public static readonly byte[] EnableNotificationValue = { 1, 0 };
+		public static readonly byte[] DisableNotificationValue = { 0, 0 };
+		byte[] mValue = new byte [0];
+
+		internal BluetoothGattDescriptor (UUID uuid, BluetoothGattCharacteristic characteristic)
+		{
+			Uuid = uuid;
+			Characteristic = characteristic;
+		}
+
+		public UUID Uuid { get; }
+
+		public BluetoothGattCharacteristic Characteristic { get; }
+
+		public byte[] GetValue () { return mValue; }
+
+		public bool SetValue (byte[] value)
+		{
+			mValue = value ?? new byte [0];
+			return true;
+		}
+	}
+}
+
+namespace Android.Bluetooth.LE
+{
+	public enum ScanCallbackType
+	{
+		AllMatches = 1,
+	}
+
+	public enum ScanFailure
+	{
+		AlreadyStarted = 1,
+	}
+
+	public sealed class ScanResult : Java.Lang.Object
+	{
+		internal ScanResult (BluetoothDevice device)
+		{
+			Device = device;
+		}
+
+		public BluetoothDevice Device { get; }
+
+		public int Rssi { get { return -50; } }
+	}
+
+	public abstract class ScanCallback : Java.Lang.Object
+	{
+		public virtual void OnScanResult ([GeneratedEnum] ScanCallbackType callbackType, ScanResult result) { }
+		public virtual void OnBatchScanResults (IList<ScanResult> results) { }
+		public virtual void OnScanFailed ([GeneratedEnum] ScanFailure errorCode) { }
+	}
+
+	public sealed class BluetoothLeScanner : Java.Lang.Object
+	{
+		public void StartScan (ScanCallback callback)
+		{
+			Looper.MainLooper.Post (() => callback.OnScanResult (ScanCallbackType.AllMatches, new ScanResult (BluetoothDevice.Watch)));
+		}
+
+		public void StopScan (ScanCallback callback)
+		{
+		}
+	}
+}
+
+namespace Java.Util
+{
+	public sealed class UUID : Java.Lang.Object
+	{
+		readonly Guid mValue;
+
+		UUID (Guid value)
+		{
+			mValue = value;
+		}
+
+		public static UUID FromString (string name)
+		{
+			return new UUID (Guid.Parse (name));
+		}
+
+		public override bool Equals (object obj) { return obj is UUID other && other.mValue == mValue; }
+		public override int GetHashCode () { return mValue.GetHashCode (); }
+		public override string ToString () { return mValue.ToString (); }
+	}
+}
