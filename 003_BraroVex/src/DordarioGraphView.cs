@@ -10,7 +10,10 @@ namespace BraroVex
         {
             adjust,
             charge,
-            adjust_home
+            adjust_home,
+            AdjustAndTemp,
+            Day,
+            Pre
         };
 
         readonly double GRAPH_HEIGHT = 132;

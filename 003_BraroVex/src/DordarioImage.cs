@@ -22,7 +22,8 @@ namespace BraroVex
         public enum FilterMode
         {
             SrcIn = 1,
-            SrcAtop = 2
+            SrcAtop = 2,
+            Multiply = 3
         }
 
         public enum MaskAnimationMode
@@ -36,6 +37,7 @@ namespace BraroVex
             None = 0,
             FitWidth = 1<<0,
             FitHeight = 1<<1,
+            Fit = FitWidth | FitHeight,
         }
 
         public DordarioImage()

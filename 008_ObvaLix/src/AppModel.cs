@@ -341,7 +341,7 @@ using System.Globalization;
 			{
 				if (mNavigation != null && mNavigation.IsUserInteractionEnable && mNavigation.CountPages > 0) {
 					DordarioContentPage page = mNavigation.PageAt(mNavigation.CountPages - 1);
-					bool isAppeared = page.State == DordarioContentPage.PageState.APPEARED;
+					bool isAppeared = page.State == DordarioContentPage.PageState.Appeared;
 					if (IsDemoMode) {
 						return isAppeared;
 					}

@@ -182,7 +182,7 @@ namespace ObvaLix
             // frame. Together the two frames read as one rounded card.
             var mTopBoxFrame = new DordarioShapeView()
             {
-                Shape = DordarioShapeView.ShapeType.ROUNDRECTANGLE,
+                Shape = DordarioShapeView.ShapeType.RoundRect,
                 BackgroundColor = lAppTheme.GetBackgroundColor(AppTheme.COLOR_POPUP),
                 BorderWidth = 0,
                 Corner = new[] { true, true, false, false },
@@ -217,7 +217,7 @@ namespace ObvaLix
 
             var mBottomBoxFrame = new DordarioShapeView()
             {
-                Shape = DordarioShapeView.ShapeType.ROUNDRECTANGLE,
+                Shape = DordarioShapeView.ShapeType.RoundRect,
                 BorderWidth = 0,
                 Corner = new[] { false, false, true, true },
                 CornerRadius = 4,

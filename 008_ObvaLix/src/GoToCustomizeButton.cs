@@ -75,7 +75,7 @@ namespace ObvaLix
 
 			//-- 時計設置背景--
 			this.mBoxFrame = new DordarioShapeView();
-			mBoxFrame.Shape = DordarioShapeView.ShapeType.RECT;
+			mBoxFrame.Shape = DordarioShapeView.ShapeType.Rectangle;
 			mBoxFrame.BorderWidth = 0;
 			mBoxFrame.CornerRadius = 2.0f;
 			AbsoluteLayout.SetLayoutBounds(mBoxFrame, new Rectangle(0, 0, 1, 1));

@@ -164,7 +164,7 @@ namespace ObvaLix
         DordarioCheckboxContainer fCheckBox = new DordarioCheckboxContainer
         {
           AutomationId = "ATCheckbox_Cate" + (int)cate,
-          StateMode = CheckBoxMode.Selected,
+          StateMode = CheckBoxMode.RadioButton,
           RadioGroup = this,
         };
         fCheckBox.Children.Add(fLabel);

@@ -201,7 +201,7 @@ namespace ObvaLix
 
                     DordarioCheckboxContainer checkBoxContainer = new DordarioCheckboxContainer() ;
                     checkBoxContainer.AutomationId = "ATCheckbox_Cate" + ( int )item ;
-                    checkBoxContainer.StateMode = CheckBoxMode.CHECKBOX_RADIO ;
+                    checkBoxContainer.StateMode = CheckBoxMode.RadioButton ;
                     checkBoxContainer.RadioGroup = this ;
                     checkBoxContainer.Children.Add( label ) ;
 

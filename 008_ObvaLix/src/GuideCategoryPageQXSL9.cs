@@ -149,7 +149,7 @@ namespace ObvaLix
 				var checkbox = new DordarioCheckboxContainer
 				{
 					AutomationId = "ATCheckbox_Cate" + ((int)cate),
-					StateMode = CheckBoxMode.Radio,
+					StateMode = CheckBoxMode.RadioButton,
 					RadioGroup = this
 				};
 				checkbox.Children.Add(label);

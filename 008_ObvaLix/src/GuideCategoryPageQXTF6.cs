@@ -193,7 +193,7 @@ namespace ObvaLix
 				var workCategory = new DordarioCheckboxContainer()
 				{
 					AutomationId = "ATCheckbox_Cate" + (int)cateId,
-					StateMode = CheckBoxMode.Radio,
+					StateMode = CheckBoxMode.RadioButton,
 					RadioGroup = this
 				};
 				workCategory.Children.Add(workCateLabel);

@@ -80,7 +80,7 @@ namespace ObvaLix
 			var imgBackground = new DordarioImage()
 			{
 				Aspect = Aspect.AspectFit,
-				FitSize = DordarioImage.FitSizeFlags.Width,
+				FitSize = DordarioImage.FitSizeFlags.FitWidth,
 				Source = "qx_mz1_guide_bg02"
 			};
 			// The order of Children.Add sets the drawing order, so the background must be added

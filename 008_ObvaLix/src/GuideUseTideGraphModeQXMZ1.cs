@@ -77,7 +77,7 @@ internal class GuideUseTideGraphModeQXMZ1 : GuideSubPage
 
         var bgImg = new DordarioImage() {
             Aspect = Aspect.AspectFit,
-            FitSize = DordarioImage.FitSizeFlags.Width,
+            FitSize = DordarioImage.FitSizeFlags.FitWidth,
             Source = "qx_mz1_guide_bg02"
         };
         // The background image goes in first so the description label added next draws over it.

@@ -1054,7 +1054,7 @@ namespace ObvaLix
                 intervalNameLabel.DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6;
                 intervalNameLabel.TextColor = Color.FromRgb(81, 81, 84);
                 intervalNameLabel.MaxLines = 1;
-                intervalNameLabel.Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail;
+                intervalNameLabel.Ellipsize = DordarioLabel.DordarioLabelTruncate.End;
                 mIntervalNameLabel = intervalNameLabel;
 
                 Children.Add(mIntervalNameLabel);

@@ -934,7 +934,7 @@ namespace ObvaLix
 		internal void PlayPointerLabelAnimationIfReady(bool connectingAnimation, bool verifyUnknownPoint = true)
 		{
 			// No alerts or animations are started while the page is hiding.
-			if (mOwner.State == DordarioContentPage.PageState.Hiding)
+			if (mOwner.State == DordarioContentPage.PageState.Disappearing)
 			{
 				return;
 			}
@@ -950,7 +950,7 @@ namespace ObvaLix
 					//仮データがあり
 					mOwner.Navigation.IsUserInteractionEnable = false;
 					Xamarin.Forms.Device.BeginInvokeOnMainThread(async () => {
-						if (mOwner.State == DordarioContentPage.PageState.Hiding)
+						if (mOwner.State == DordarioContentPage.PageState.Disappearing)
 						{
 							return;
 						}
@@ -969,7 +969,7 @@ namespace ObvaLix
 						bool result = await mOwner.DisplayAlert(null, log, AppResources.yes, AppResources.no);
 						// The page may start hiding while the alert is open, so its state is
 						// checked again.
-						if (mOwner.State == DordarioContentPage.PageState.Hiding)
+						if (mOwner.State == DordarioContentPage.PageState.Disappearing)
 						{
 							return;
 						}
@@ -1271,7 +1271,7 @@ namespace ObvaLix
 			{
 				mIsPointerLabelAnimAborted = true;
 				mPointerLabelAnimName = null;
-				if (mOwner.State == DordarioContentPage.PageState.Using && CardNavigation.CurrentCard == this)
+				if (mOwner.State == DordarioContentPage.PageState.Appeared && CardNavigation.CurrentCard == this)
 				{
 					PlayPointerLabelAnimationIfReady(false);
 				}
@@ -1319,7 +1319,7 @@ namespace ObvaLix
 			// not repeat next time.
 			App.Model.SaveLastMissionStamp(mWatchProvider.GetWatch(), mMissionStamp);
 
-			if (mOwner.State == DordarioContentPage.PageState.Using || mOwner.State == DordarioContentPage.PageState.Waking)
+			if (mOwner.State == DordarioContentPage.PageState.Appeared || mOwner.State == DordarioContentPage.PageState.Appearing)
 			{
 				PlayPointerLabelAnimationIfReady(false);
 			}
@@ -1396,7 +1396,7 @@ namespace ObvaLix
 			if (!CardNavigation.IsVisibleCardContent)
 				return;
 
-			if (mOwner.State != DordarioContentPage.PageState.Using && mOwner.State != DordarioContentPage.PageState.Waking)
+			if (mOwner.State != DordarioContentPage.PageState.Appeared && mOwner.State != DordarioContentPage.PageState.Appearing)
 				return;
 
 			DisplayMode oldDisplayMode = mDisplayMode;

@@ -1477,7 +1477,7 @@ namespace ObvaLix
 				mIsPointerLabelAnimAborted = true;
 				mPointerLabelAnimName = null;
 
-				if (mOwner.State == DordarioContentPage.PageState.Shown && CardNavigation.CurrentCard == this) {
+				if (mOwner.State == DordarioContentPage.PageState.Appeared && CardNavigation.CurrentCard == this) {
 					PlayPointerLabelAnimationIfReady (false);
 				}
 			} else {
@@ -1517,7 +1517,7 @@ namespace ObvaLix
 			mIsMapAnimationPrepared = false;
 			App.Model.SaveLastMissionStamp (mWatchProvider.GetWatch (), mMissionStamp);
 
-			if ( mOwner.State == DordarioContentPage.PageState.Shown || mOwner.State == DordarioContentPage.PageState.Showing )
+			if ( mOwner.State == DordarioContentPage.PageState.Appeared || mOwner.State == DordarioContentPage.PageState.Appearing )
 			{
 				PlayPointerLabelAnimationIfReady (false);
 			}
@@ -1591,7 +1591,7 @@ namespace ObvaLix
 				return;
 			}
 			
-			if (mOwner.State != DordarioContentPage.PageState.Shown && mOwner.State != DordarioContentPage.PageState.Showing) {
+			if (mOwner.State != DordarioContentPage.PageState.Appeared && mOwner.State != DordarioContentPage.PageState.Appearing) {
 				return;
 			}
 			DisplayMode prevMode = mDisplayMode;

@@ -1091,7 +1091,7 @@ namespace ObvaLix
         internal void PlayPointerLabelAnimationIfReady(bool connectingAnimation, bool verifyUnknownPoint = true)
         {
             // Dialogs and animations must not start on a page being torn down.
-            if (mOwner.State == DordarioContentPage.PageState.Disposing)
+            if (mOwner.State == DordarioContentPage.PageState.Disappearing)
             {
                 return;
             }
@@ -1111,7 +1111,7 @@ namespace ObvaLix
                     mOwner.Navigation.IsUserInteractionEnable = false;
                     Device.BeginInvokeOnMainThread(async () =>
                     {
-                        if (mOwner.State == DordarioContentPage.PageState.Disposing)
+                        if (mOwner.State == DordarioContentPage.PageState.Disappearing)
                         {
                             return;
                         }
@@ -1132,7 +1132,7 @@ namespace ObvaLix
                                 AppResources.yes, AppResources.no);
                         // The page may have been disposed while the alert was awaited, so the
                         // state is checked again before touching views.
-                        if (mOwner.State == DordarioContentPage.PageState.Disposing)
+                        if (mOwner.State == DordarioContentPage.PageState.Disappearing)
                         {
                             return;
                         }
@@ -1542,7 +1542,7 @@ namespace ObvaLix
             {
                 mIsPointerLabelAnimAborted = true;
                 mPointerLabelAnimName = null;
-                if (mOwner.State == DordarioContentPage.PageState.Active
+                if (mOwner.State == DordarioContentPage.PageState.Appeared
                     && CardNavigation.CurrentCard == this)
                 {
                     PlayPointerLabelAnimationIfReady(false);
@@ -1601,8 +1601,8 @@ namespace ObvaLix
             App.Model.SaveLastMissionStamp(mWatchProvider.GetWatch(), mMissionStamp);
 
             // The label animation is requested only while the page is active or on standby.
-            if (mOwner.State == DordarioContentPage.PageState.Active
-                || mOwner.State == DordarioContentPage.PageState.Standby)
+            if (mOwner.State == DordarioContentPage.PageState.Appeared
+                || mOwner.State == DordarioContentPage.PageState.Appearing)
             {
                 PlayPointerLabelAnimationIfReady(false);
             }
@@ -1693,8 +1693,8 @@ namespace ObvaLix
             {
                 return;
             }
-            if (mOwner.State != DordarioContentPage.PageState.Active
-                && mOwner.State != DordarioContentPage.PageState.Standby)
+            if (mOwner.State != DordarioContentPage.PageState.Appeared
+                && mOwner.State != DordarioContentPage.PageState.Appearing)
             {
                 return;
             }

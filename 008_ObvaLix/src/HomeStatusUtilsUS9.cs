@@ -46,7 +46,7 @@ namespace ObvaLix
             if (identifier == null) return 0;
             List<WatchStatus> status = data.WatchStatusList(identifier);
             // AdjustAndTemp is computed from the same adjustment history as Adjust.
-            DordarioGraphView.GraphState calcType = (type == DordarioGraphView.GraphState.AdjustAndTemp) ? DordarioGraphView.GraphState.Adjust : type;
+            DordarioGraphView.GraphState calcType = (type == DordarioGraphView.GraphState.AdjustAndTemp) ? DordarioGraphView.GraphState.adjust : type;
             if (status.Count > 1) status = CorrectStatusList(status, calcType, today);
             int result = status.Count;
             return result;
@@ -72,15 +72,15 @@ namespace ObvaLix
             int maxCount = 0;
             switch (type)
             {
-                case DordarioGraphView.GraphState.Adjust:
+                case DordarioGraphView.GraphState.adjust:
                 case DordarioGraphView.GraphState.AdjustAndTemp:
                     maxCount = MAX_ADJUST_COUNT;
                     break;
-                case DordarioGraphView.GraphState.Charge:
+                case DordarioGraphView.GraphState.charge:
                     maxCount = MAX_CHARGE_COUNT;
                     break;
             }
-            DordarioGraphView.GraphState calcType = (type == DordarioGraphView.GraphState.AdjustAndTemp) ? DordarioGraphView.GraphState.Adjust : type;
+            DordarioGraphView.GraphState calcType = (type == DordarioGraphView.GraphState.AdjustAndTemp) ? DordarioGraphView.GraphState.adjust : type;
             // Correction runs only for two or more records; a single record is used as stored,
             // without gap filling.
             if (status.Count > 1) status = CorrectStatusList(status, calcType, today);
@@ -92,7 +92,7 @@ namespace ObvaLix
 
             switch (type)
             {
-                case DordarioGraphView.GraphState.Charge:
+                case DordarioGraphView.GraphState.charge:
                     // Reduction
                     ScalePitch charge_horizontal_pitch_enum = GetChargeHorizontalScalePitch(index);
                     // Only the month pitches occur here, so interval is 5 up to 120 days, 10 up to
@@ -139,7 +139,7 @@ namespace ObvaLix
                         }
                     }
                     break;
-                case DordarioGraphView.GraphState.Adjust:
+                case DordarioGraphView.GraphState.adjust:
                 case DordarioGraphView.GraphState.AdjustAndTemp:
 
                     if (index > 0)
@@ -276,8 +276,8 @@ namespace ObvaLix
             int ind = statusList.Count - 1;
             if (ind < 0) return tmpStatusList;
 
-            int data = (type == DordarioGraphView.GraphState.Adjust) ? statusList[ind].SelfAdjust : statusList[ind].SelfCharge;
-            int skipNum = (type == DordarioGraphView.GraphState.Adjust) ? 0 : -1;
+            int data = (type == DordarioGraphView.GraphState.adjust) ? statusList[ind].SelfAdjust : statusList[ind].SelfCharge;
+            int skipNum = (type == DordarioGraphView.GraphState.adjust) ? 0 : -1;
 
             // Trailing entries at the oldest end whose value is -1 (and, for Adjust, also 0) are
             // dropped so the filled history starts at the oldest meaningful record. For Charge
@@ -286,7 +286,7 @@ namespace ObvaLix
             {
                 ind--;
                 if (ind < 0) break;
-                data = (type == DordarioGraphView.GraphState.Adjust) ? statusList[ind].SelfAdjust : statusList[ind].SelfCharge;
+                data = (type == DordarioGraphView.GraphState.adjust) ? statusList[ind].SelfAdjust : statusList[ind].SelfCharge;
             }
             if(statusList.Count - 1 > ind)
             {
@@ -298,7 +298,7 @@ namespace ObvaLix
             // has one point; Charge gets an empty list.
             if (statusList.Count == 0)
             {
-                if (type == DordarioGraphView.GraphState.Adjust)
+                if (type == DordarioGraphView.GraphState.adjust)
                 {
                     string t_date = today.Year.ToString();
                     string t_month = today.Month.ToString();
@@ -333,7 +333,7 @@ namespace ObvaLix
                 // the empty case is used.
                 if (dateDiff < 0)
                 {
-                    if (type == DordarioGraphView.GraphState.Adjust)
+                    if (type == DordarioGraphView.GraphState.adjust)
                     {
                         string t_date = today.Year.ToString();
                         string t_month = today.Month.ToString();
@@ -441,14 +441,14 @@ namespace ObvaLix
         {
             StatusData data = StatusData.Instance;
             List<WatchStatus> status = data.WatchStatusList(identifier);
-            DordarioGraphView.GraphState calcType = (type == DordarioGraphView.GraphState.AdjustAndTemp) ? DordarioGraphView.GraphState.Adjust : type;
+            DordarioGraphView.GraphState calcType = (type == DordarioGraphView.GraphState.AdjustAndTemp) ? DordarioGraphView.GraphState.adjust : type;
             if (status.Count > 1) status = CorrectStatusList(status, calcType, today);
 
             switch (type)
             {
                 // Charge uses 8 labels: weak at the bottom, strong at the top and 6 blanks
                 // between.
-                case DordarioGraphView.GraphState.Charge:
+                case DordarioGraphView.GraphState.charge:
                     strings.Add(AppResources.weak);
                     for (int i = 0; i < 6; i++)
                     {
@@ -457,7 +457,7 @@ namespace ObvaLix
                     strings.Add(AppResources.strong);
 
                     break;
-                case DordarioGraphView.GraphState.Adjust:
+                case DordarioGraphView.GraphState.adjust:
                 case DordarioGraphView.GraphState.AdjustAndTemp:
                     int MaxIndex = MAX_ADJUST_COUNT;
                     int index = Math.Min(MaxIndex, status.Count);

@@ -73,7 +73,7 @@ namespace ObvaLix
                 TextColor = casioTheme.GetTextColor(AppTheme.COLOR_WORLD_AREA_TEXT),
                 MinimumFontSize = 20.0,
                 MaxLines = 1,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.END
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End
             };
             Rectangle cityCaptionRecte = new Rectangle(15.0, 16.0, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
             AbsoluteLayout.SetLayoutFlags(mCityCaption, AbsoluteLayoutFlags.None);

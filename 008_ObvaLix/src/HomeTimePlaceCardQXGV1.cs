@@ -325,7 +325,7 @@ namespace ObvaLix
             // is exiting or another card is current is dropped.
             NeedsUpdateViewVisibilities = false;
 
-            if (Owner.State == DordarioContentPage.PageState.Exit
+            if (Owner.State == DordarioContentPage.PageState.Disappeared
 				|| CardNavigation.CurrentCard != this)
             {
                 return;

@@ -315,7 +315,7 @@ namespace ObvaLix
 
 			NeedsUpdateViewVisibilities = false;
 			// 画面の遷移状態を確認
-			if (Owner.State == DordarioContentPage.PageState.INACTIVE ||  // 非表示あるいは遷移中
+			if (Owner.State == DordarioContentPage.PageState.Disappeared ||  // 非表示あるいは遷移中
 			   CardNavigation.CurrentCard != this)  // 非表示
 			{
 				return;

@@ -293,7 +293,7 @@ namespace ObvaLix
             // page is hidden or another card is current is dropped, not deferred.
             NeedsUpdateViewVisibilities = false;
 
-            if (Owner.State == DordarioContentPage.PageState.PageHidden
+            if (Owner.State == DordarioContentPage.PageState.Disappeared
                 || CardNavigation.CurrentCard != this)
             {
                 return;

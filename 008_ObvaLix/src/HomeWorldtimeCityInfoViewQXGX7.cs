@@ -75,7 +75,7 @@ namespace ObvaLix
                 TextColor = captionColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1
             };
             Caption.Text =  isHometime ? Resx.AppResources.home_time_big : Resx.AppResources.world_time_big;
@@ -92,7 +92,7 @@ namespace ObvaLix
                 TextColor = cityNameColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1
             };
             CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";

@@ -82,7 +82,7 @@ namespace ObvaLix
                 TextColor = cityNameTextColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.DordarioLabelTruncateTail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1,
                 DesignFont = DordarioLabel.ROBOTO_MEDIUM,
             };

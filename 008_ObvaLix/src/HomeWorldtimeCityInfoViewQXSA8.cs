@@ -93,7 +93,7 @@ namespace ObvaLix
                 TextColor = cityNameColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.DordarioLabelTruncateHead,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.Start,
                 MaxLines = 1,
                 DesignFont = DordarioLabel.ROBOTO_MEDIUM
             };

@@ -78,7 +78,7 @@ namespace ObvaLix
                 TextColor = cityNameColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.MARQUEE,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.MarqueeRepeat,
                 MaxLines = 1
             };
             this.CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";

@@ -81,7 +81,7 @@ namespace ObvaLix
 				TextColor = cityNameColor,
 				HorizontalTextAlignment = TextAlignment.Center,
 				VerticalTextAlignment = TextAlignment.Start,
-				Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
 				MaxLines = 1,
 			};
 			CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";

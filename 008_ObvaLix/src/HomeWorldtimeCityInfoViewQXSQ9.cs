@@ -103,7 +103,7 @@ namespace ObvaLix
 				TextColor = aCityNameColor,
 				HorizontalTextAlignment = TextAlignment.Center,
 				VerticalTextAlignment = TextAlignment.Start,
-				Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
+				Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
 				MaxLines = 1
 			};
 

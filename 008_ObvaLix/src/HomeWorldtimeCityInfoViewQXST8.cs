@@ -70,7 +70,7 @@ namespace ObvaLix
                 TextColor = cityNameTextColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1,
             };
             CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";

@@ -82,7 +82,7 @@ namespace ObvaLix
                 TextColor = cityNameColor,
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.TruncationEnd,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1,
             };
             CityNameLabel.AutomationId = isHometime ? "ATLabel_HTCity" : "ATLabel_WTCity";

@@ -179,7 +179,7 @@ namespace ObvaLix
                 DesignFont = DordarioLabel.HIRA_KAKU_PRO_N_W6,
                 FontSize = FONTSIZE,
                 Margin = new Thickness(42, 0, 42, 0),
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
             };
 
             DordarioSeparator separator1 = new DordarioSeparator();

@@ -697,7 +697,7 @@ namespace ObvaLix
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_CELL_SUBTEXT),
                 Style = SettingsStyle.SettingCellStatusStyle(),
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.TruncatingTail
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End
             };
 
             return label;

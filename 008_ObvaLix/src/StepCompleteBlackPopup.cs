@@ -114,7 +114,7 @@ namespace ObvaLix
                 BackgroundColor = Color.FromRgb(124, 125, 125),
                 BorderWidth = 1.0,
                 Corner = new bool[] { true, true, true, true },
-                Shape = DordarioShapeView.ShapeType.ROUNDRECT
+                Shape = DordarioShapeView.ShapeType.RoundRect
             });
             this.mLayout.Children.Add(lPopupLayout = new AbsoluteLayout() { BackgroundColor = Color.FromRgb(0, 0, 0) });
             this.PopupLayout(lPopupLayout);

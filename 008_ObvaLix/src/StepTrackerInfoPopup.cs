@@ -138,7 +138,7 @@ namespace ObvaLix
             {
                 BackgroundColor = Color.White,
                 CornerRadius = 0.0f,
-                Shape = DordarioShapeView.ShapeType.ROUNDRECT,
+                Shape = DordarioShapeView.ShapeType.RoundRect,
             };
 
             DordarioImageButton CancleButton = new DordarioImageButton()

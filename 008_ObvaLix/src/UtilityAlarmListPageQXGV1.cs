@@ -501,7 +501,7 @@ namespace ObvaLix
                 FontSize = 18.0,
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1,
             };
             return optionLabel;

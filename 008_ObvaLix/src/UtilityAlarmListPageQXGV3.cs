@@ -509,7 +509,7 @@ namespace ObvaLix
                 FontSize = 18,
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalTextAlignment = TextAlignment.End,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.Tail,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 MaxLines = 1
             };
 

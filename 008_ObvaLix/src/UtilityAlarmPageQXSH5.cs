@@ -435,7 +435,7 @@ namespace ObvaLix
 				{
 					AutomationId = "ATCheckbox_Tab" + i,
 					BackgroundColor = Color.FromRgb(32, 32, 32),
-					StateMode = CheckBoxMode.SingleSelect,
+					StateMode = CheckBoxMode.RadioButton,
 					RadioGroup = this,
 					Children =
 					{
@@ -1211,7 +1211,7 @@ namespace ObvaLix
 					mButtonSchedule[i] = new DordarioCheckboxContainer()
 					{
 						AutomationId = "ATCheckbox_Button" + i,
-						StateMode = CheckBoxMode.MultiSelect,
+						StateMode = CheckBoxMode.CHECK_BOX,
 						RadioGroup = this,
 						IsChecked = false,
 						Children =

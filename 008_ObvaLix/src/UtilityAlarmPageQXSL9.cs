@@ -293,7 +293,7 @@ namespace ObvaLix
                     BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                     Source = ImageOfSendWatch(theme, mWatch.WatchModel),
                     FontSize = 14,
-                    NonJapaneseFontFamily = mIsNonJapaneseFontFamily ? BraroVex.DordarioLabel.DordarioLabelFontFamily.ShantellSans : BraroVex.DordarioLabel.DordarioLabelFontFamily.Default,
+                    NonJapaneseFontFamily = mIsNonJapaneseFontFamily ? BraroVex.DordarioLabel.DordarioLabelFontFamily.ShantellSans : BraroVex.DordarioLabel.DordarioLabelFontFamily.NONE,
                     TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
                     Text = ObvaLix.Resx.AppResources.send_setting_to_watch,
                     IsVisible = false
@@ -443,7 +443,7 @@ namespace ObvaLix
                 {
                     AutomationId = "ATCheckbox_Tab" + i,
                     BackgroundColor = Color.FromRgb(32, 32, 32),
-                    StateMode = BraroVex.CheckBoxMode.VariousState,
+                    StateMode = BraroVex.CheckBoxMode.RadioButton,
                     RadioGroup = this,
                     Children = {
                             tabLine,

@@ -91,7 +91,7 @@ namespace ObvaLix
 
                 this.mButtonSchedule[i] = new DordarioCheckboxContainer() {
                     AutomationId = "ATCheckbox_Button" + i,
-                    StateMode = CheckBoxMode.AutoState,
+                    StateMode = CheckBoxMode.CHECK_BOX,
                     RadioGroup = this,
                     IsChecked = false,
                 };

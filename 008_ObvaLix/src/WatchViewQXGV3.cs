@@ -1457,7 +1457,7 @@ namespace ObvaLix
 				HeightRequest = 66.0,
 				Opacity = 0.0,
 
-				Shape = DordarioShapeView.ShapeType.Rounded,
+				Shape = DordarioShapeView.ShapeType.RoundRect,
 				CornerRadius = 5.0f
 			};
 

@@ -95,7 +95,7 @@ namespace ObvaLix
                 TextColor = theme.GetTextColor(AppTheme.COLOR_WORLD_AREA_TEXT),
                 MinimumFontSize = CITY_NAME_TEXT_MIN_SIZE,
                 MaxLines = 1,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 AutomationId = "ATLabel_City"
             };
 
@@ -105,7 +105,7 @@ namespace ObvaLix
                 FontSize = theme.GetSize(AppTheme.SIZE_WORLD_INFO_COUNTRY_NAME),
                 TextColor = theme.GetTextColor(AppTheme.COLOR_WORLD_AREA_TEXT),
                 MaxLines = 1,
-                Ellipsize = DordarioLabel.DordarioLabelTruncate.END,
+                Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
                 AutomationId = "ATLabel_Country"
             };
 

@@ -195,7 +195,7 @@ namespace ObvaLix
         private void FinishAnimation()
         {
             // If the page is no longer showing, nothing plays and mFinishAction is never invoked.
-            if (mOwner.State != DordarioContentPage.PageState.SHOWING)
+            if (mOwner.State != DordarioContentPage.PageState.Appeared)
             {
                 return;
             }

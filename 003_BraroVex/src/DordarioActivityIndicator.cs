@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace BraroVex
+{
+    /// <summary>
+    /// Waiting indicator of DordarioNavigationBar.
+    /// </summary>
+    public class DordarioActivityIndicator : ActivityIndicator
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.ObjectModel;
+
+namespace BraroVex
+{
+    /// <summary>
+    /// Spans of a DordarioFormattedString.
+    /// </summary>
+    public class DordarioSpanCollection : ObservableCollection<DordarioSpan>
+    {
+    }
+}
