@@ -4,14 +4,17 @@ using Xamarin.Forms;
 namespace BraroVex
 {
     /// <summary>
-    /// Popup shown as an overlay of DordarioNavigationPage. ExecOk and ExecCancel raise their event
-    /// and then erase the popup; ExecErased erases it and raises OnErased.
+    /// Popup shown as an overlay of DordarioNavigationPage; it fades in when shown and out when
+    /// erased. ExecOk and ExecCancel raise their event and then erase the popup; ExecErased erases
+    /// it and raises OnErased.
     /// </summary>
     public class DordarioPopupBase : AbsoluteLayout, IDordarioOverlay
     {
         public event EventHandler OnOK;
         public event EventHandler OnCancel;
         public event EventHandler OnErased;
+
+        private static readonly uint ANIMATION_LENGTH = 200;
 
         private DordarioNavigationPage mNavigation;
 
@@ -46,7 +49,21 @@ namespace BraroVex
         {
             var navigation = mNavigation;
             mNavigation = null;
-            navigation?.HideOverlay(this);
+            if (navigation != null) {
+                HideAnimation();
+                navigation.HideOverlay(this);
+            }
+        }
+
+        protected virtual void ShowAnimation()
+        {
+            Opacity = 0;
+            this.FadeTo(1, ANIMATION_LENGTH);
+        }
+
+        protected virtual void HideAnimation()
+        {
+            this.FadeTo(0, ANIMATION_LENGTH);
         }
 
         /// <summary>
@@ -72,6 +89,7 @@ namespace BraroVex
         {
             mNavigation = aNavigation;
             aParent.Children.Add(this);
+            ShowAnimation();
         }
     }
 }
