@@ -208,7 +208,7 @@ namespace ObvaLix
                 BackgroundColor = aTheme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 FontSize = 14,
                 TextColor = aTheme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
-                Source = GarrezoAppPage.ImageOfSendWatch(aTheme, WatchConstants.WatchModel.QX_SA8),
+                Source = GarrezoAppPage.ImageOfSendWatch(aTheme, WatchConstants.WatchModel.QXSA8),
                 Text = AppResources.send_setting_to_watch,
                 IsVisible = false,
             };

@@ -220,7 +220,7 @@ namespace ObvaLix
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 FontSize = 14,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
-                Source = GarrezoAppPage.ImageOfSendWatch(theme, WatchConstants.WatchModel.QXSH5WT),
+                Source = GarrezoAppPage.ImageOfSendWatch(theme, WatchConstants.WatchModel.QXSH5),
                 Text = AppResources.send_setting_to_watch,
                 IsVisible = false
             };

@@ -141,7 +141,7 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mDescriptionLabel, new Rectangle(15, 1, contentsWidth, mOblong == false ? 131 : 151));
             // Send icon uses the GAW450Gray3 image, the model this screen set reports in its
             // connection guide.
-            mSendButton = new DordarioButton { AutomationId = "ATButton_Send", Style = SettingsStyle.SettingButtonStyle(), Spacing = 15, BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH), FontSize = 14, TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH), Source = GarrezoAppPage.ImageOfSendWatch(theme, WatchModel.GAW450Gray3), Text = Resx.AppResources.send_setting_to_watch, IsVisible = false };
+            mSendButton = new DordarioButton { AutomationId = "ATButton_Send", Style = SettingsStyle.SettingButtonStyle(), Spacing = 15, BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH), FontSize = 14, TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH), Source = GarrezoAppPage.ImageOfSendWatch(theme, WatchModel.QXSQ9), Text = Resx.AppResources.send_setting_to_watch, IsVisible = false };
             AbsoluteLayout.SetLayoutFlags(mSendButton, AbsoluteLayoutFlags.XProportional | AbsoluteLayoutFlags.WidthProportional | AbsoluteLayoutFlags.YProportional);
             AbsoluteLayout.SetLayoutBounds(mSendButton, new Rectangle(0, 1, 1, AbsoluteLayout.AutoSize));
             mSendButton.Clicked += SendButton_Clicked;

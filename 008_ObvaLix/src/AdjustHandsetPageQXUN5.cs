@@ -132,7 +132,7 @@ namespace ObvaLix
                 BackgroundColor = theme.GetBackgroundColor(AppTheme.COLOR_SEND_WATCH),
                 FontSize = 14,
                 TextColor = theme.GetTextColor(AppTheme.COLOR_SEND_WATCH),
-                Source = GarrezoAppPage.ImageOfSendWatch(theme, WatchModel.QXUN5W2AJR),
+                Source = GarrezoAppPage.ImageOfSendWatch(theme, WatchModel.QXUN5),
                 Text = AppResources.send_setting_to_watch,
                 IsVisible = false
             };

@@ -78,24 +78,24 @@ namespace ObvaLix
                 // Both flags are set before the two reads are issued, and cleared as the responses
                 // come in.
                 mReadCharacteristicFlags = READ_FLAG_NAME_DATA | READ_FLAG_SETTING_DATA;
-                mWatch.ReadCharacteristic(WatchConstants.GattTarget.GATT_TARGET_COUNT_DOWN_ALARM_NAME_DATA, mCountDownAlarmNo);
-                mWatch.ReadCharacteristic(WatchConstants.GattTarget.GATT_TARGET_COUNT_DOWN_ALARM_SETTING_DATA, mCountDownAlarmNo);
+                mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmTitle, mCountDownAlarmNo);
+                mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting, mCountDownAlarmNo);
             }
         }
 
         private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
             // Responses for other GATT targets arrive through the same event and are ignored here.
-            if (e.Target != WatchConstants.GattTarget.GATT_TARGET_COUNT_DOWN_ALARM_NAME_DATA
-                && e.Target != WatchConstants.GattTarget.GATT_TARGET_COUNT_DOWN_ALARM_SETTING_DATA)
+            if (e.Target != WatchConstants.GattTarget.CountDownAlarmTitle
+                && e.Target != WatchConstants.GattTarget.CountDownAlarmSetting)
             {
                 return;
             }
             if (mWatch != null)
             {
-                if (e.Result == WatchConstants.GattResult.GATT_RESULT_SUCCESS)
+                if (e.Result == WatchConstants.GattResult.Success)
                 {
-                    if (e.Target == WatchConstants.GattTarget.GATT_TARGET_COUNT_DOWN_ALARM_NAME_DATA)
+                    if (e.Target == WatchConstants.GattTarget.CountDownAlarmTitle)
                     {
                         // Alarm numbers run 1 to 5 on the watch, while the arrays are indexed 0 to
                         // 4, so alarm 3 is stored in slot 2.
@@ -105,7 +105,7 @@ namespace ObvaLix
                         // in either order.
                         mReadCharacteristicFlags &= ~READ_FLAG_NAME_DATA;
                     }
-                    else if (e.Target == WatchConstants.GattTarget.GATT_TARGET_COUNT_DOWN_ALARM_SETTING_DATA)
+                    else if (e.Target == WatchConstants.GattTarget.CountDownAlarmSetting)
                     {
                         mCountDownAlarmSettingData[mCountDownAlarmNo - 1] = new WatchSettingForCountDownAlarmData(e.Value);
                         mReadCharacteristicFlags &= ~READ_FLAG_SETTING_DATA;
@@ -122,8 +122,8 @@ namespace ObvaLix
                         if (mCountDownAlarmNo <= COUNT_DOWN_ALARM_QUANTITY)
                         {
                             mReadCharacteristicFlags = READ_FLAG_NAME_DATA | READ_FLAG_SETTING_DATA;
-                            mWatch.ReadCharacteristic(WatchConstants.GattTarget.GATT_TARGET_COUNT_DOWN_ALARM_NAME_DATA, mCountDownAlarmNo);
-                            mWatch.ReadCharacteristic(WatchConstants.GattTarget.GATT_TARGET_COUNT_DOWN_ALARM_SETTING_DATA, mCountDownAlarmNo);
+                            mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmTitle, mCountDownAlarmNo);
+                            mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting, mCountDownAlarmNo);
                         }
                         else
                         {
@@ -404,7 +404,7 @@ namespace ObvaLix
 
             }
         }
-        internal CountDownAlarmSetType SetType { set; get; } = CountDownAlarmSetType.COUNT_DOWN_ALARM_SET_TYPE_NONE;
+        internal CountDownAlarmSetType SetType { set; get; } = CountDownAlarmSetType.OneTime;
         private bool mAlarmSwitch = true;
         public AlarmButtonQXSL9()
         {
@@ -504,15 +504,15 @@ namespace ObvaLix
 
             switch (SetType)
             {
-                case CountDownAlarmSetType.COUNT_DOWN_ALARM_SET_TYPE_NONE:
+                case CountDownAlarmSetType.OneTime:
                     // COUNT_DOWN_ALARM_SET_TYPE_NONE clears the date text. An unlisted type keeps
                     // whatever text the label had before.
                     mInformation.Text = "";
                     break;
-                case CountDownAlarmSetType.COUNT_DOWN_ALARM_SET_TYPE_DAILY:
+                case CountDownAlarmSetType.Daily:
                     mInformation.Text = AppResources.daily_a;
                     break;
-                case CountDownAlarmSetType.COUNT_DOWN_ALARM_SET_TYPE_DATE:
+                case CountDownAlarmSetType.Schedule:
                     mInformation.Text = CreateDateString(StartYear, StartMonth, StartDay,
                         IsRepeatEveryYear, IsRepeatEveryMonth, IsRepeatEveryDay);
                     break;

@@ -9,8 +9,6 @@ using System.Threading.Tasks;
 
 namespace ObvaLix
 {
-	using DORDARIO_Lib.MtgbPartner;
-	using DORDARIO_Lib.MudmasterPartner;
 	using Events;
 	using SyvoVik;
 	using SyvoVik.FrogMan.Native;
@@ -22,9 +20,7 @@ namespace ObvaLix
 	using GravityMaster = SyvoVik.GravityMaster.GravityMaster;
 	using StepTracker = SyvoVik.StepTracker.StepTracker;
 	using Xamarin.Forms;
-	using DORDARIO_Lib.WatchFace.Native;
 	using ObvaLix.Resources.v1_4;
-    using DORDARIO_Lib.WatchFace;
 using System.Globalization;
 
 	public sealed class AppModel : IDisposable
@@ -346,7 +342,7 @@ using System.Globalization;
 						return isAppeared;
 					}
 					switch (mBLEManager.ConnectionState) {
-					case ConnectionState.IDLE:
+					case ConnectionState.Disconnected:
 						return isAppeared;
 					case ConnectionState.CONNECTED:
 						return isAppeared && (mBLEManager.KindOfConnection == KindOfConnection.PAIRING_TRUE || mBLEManager.KindOfConnection == KindOfConnection.PAIRING_FALSE);
@@ -601,7 +597,7 @@ using System.Globalization;
 				switch (e.ConnectionState) {
 				case ConnectionState.CONNECTED:
 					break;
-				case ConnectionState.IDLE:
+				case ConnectionState.Disconnected:
 				case ConnectionState.CONNECTING:
 					return;
 				}
@@ -616,7 +612,7 @@ using System.Globalization;
 				switch (e.ConnectionState) {
 				case ConnectionState.CONNECTED:
 					break;
-				case ConnectionState.IDLE:
+				case ConnectionState.Disconnected:
 				case ConnectionState.CONNECTING:
 					return;
 				}
@@ -646,7 +642,7 @@ using System.Globalization;
 				mIsDisconnectedForUpdateWatchSoft = false;
                 OnConnectedToWatch(e.Watch, e.KindOfConnection);
 				break;
-			case ConnectionState.IDLE:
+			case ConnectionState.Disconnected:
 				mIsDisconnectedForUpdateWatchSoft = false;
                 // ダイジタルアテンション
                 App.ProcessDigitalAttentionNextConnected = true;
@@ -673,7 +669,7 @@ using System.Globalization;
 					if (mConnectionState == ConnectionState.CONNECTING) {
 						OnFailedToConnectWatch (e.Watch);
 					}
-                    else if (mConnectionState == ConnectionState.IDLE) 
+                    else if (mConnectionState == ConnectionState.Disconnected) 
                     {
                         GravityMaster.Instance.DismissConnectionOperationPopup();
                     }
@@ -738,7 +734,7 @@ using System.Globalization;
 			mUpdateWatchTimer = null;
 			mIsDisconnectedForUpdateWatchSoft = false;
 			OnFailedToConnectWatch (mAirDataConnection.Watch);
-			mConnectionState = ConnectionState.IDLE;
+			mConnectionState = ConnectionState.Disconnected;
 		}
 
 		private async void OnAirDataUpdateAsked(object sender, OnAirDataUpdateAskedEventArgs e)
@@ -1088,7 +1084,7 @@ using System.Globalization;
 				return;
 			}
 
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
 				if (connectingWatch != null) {
 					mBasicData = new WatchSettingForBasicData (e.Value);
@@ -1100,7 +1096,7 @@ using System.Globalization;
 
 			var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
 			bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				var kind = mKindOfConnection.Equals (KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
 				analytics.ActionFinishBLEConnection (kind, optin);
 
@@ -1117,7 +1113,7 @@ using System.Globalization;
 				return;
 			}
 
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
 				if (connectingWatch != null) {
 					mBasicData = new WatchSettingForBasicData (e.Value);
@@ -1129,7 +1125,7 @@ using System.Globalization;
 
 			var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
 			bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				var kind = mKindOfConnection.Equals (KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
 				analytics.ActionFinishBLEConnection (kind, optin);
 			} else {
@@ -1146,7 +1142,7 @@ using System.Globalization;
 				return;
 			}
 
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
 				if (connectingWatch != null) {
 					mBasicData = new WatchSettingForBasicData (e.Value);
@@ -1158,7 +1154,7 @@ using System.Globalization;
 
 			var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
 			bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				var kind = mKindOfConnection.Equals (KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
 				analytics.ActionFinishBLEConnection (kind, optin);
 			} else {
@@ -1175,7 +1171,7 @@ using System.Globalization;
 				return;
 			}
 
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
 				if (connectingWatch != null) {
 					mBasicData = new WatchSettingForBasicData (e.Value);
@@ -1186,7 +1182,7 @@ using System.Globalization;
 
 			var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
 			bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				var kind = mKindOfConnection.Equals (KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
 				analytics.ActionFinishBLEConnection (kind, optin);
 			} else {
@@ -1209,7 +1205,7 @@ using System.Globalization;
                 return;
             }
 
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
                 if (connectingWatch != null)
@@ -1223,7 +1219,7 @@ using System.Globalization;
 
             var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
             bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 var kind = mKindOfConnection.Equals(KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
                 analytics.ActionFinishBLEConnection(kind, optin);
@@ -1249,7 +1245,7 @@ using System.Globalization;
                 return;
             }
 
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
                 if (connectingWatch != null)
@@ -1271,7 +1267,7 @@ using System.Globalization;
                     {
                         var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
                         bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-                        if (e.Result == WatchConstants.GattResult.SUCCESS)
+                        if (e.Result == WatchConstants.GattResult.Success)
                         {
                             var kind = mKindOfConnection.Equals(KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
                             analytics.ActionFinishBLEConnection(kind, optin);
@@ -2176,7 +2172,7 @@ using System.Globalization;
             var connectionState = mBLEManager.ConnectionState;
             switch (connectionState)
             {
-            case ConnectionState.IDLE:
+            case ConnectionState.Disconnected:
                 // 定刻通知から起動時
                 if (AppSettings.Instance.IsSteptrackStepCompleteNotificationClick && !"".Equals(AppSettings.Instance.SteptrackLastPushWatchIdentifier))
                 {
@@ -2421,7 +2417,7 @@ using System.Globalization;
                 var connectionState = mBLEManager.ConnectionState;
                 switch (connectionState)
                 {
-                    case ConnectionState.IDLE:
+                    case ConnectionState.Disconnected:
                         {
 							DordarioContentPage page = null;
                             foreach (RegisteredWatch w in mBLEManager.RegisteredWatches)
@@ -2459,7 +2455,7 @@ using System.Globalization;
                 var connectionState = mBLEManager.ConnectionState;
                 switch (connectionState)
                 {
-                    case ConnectionState.IDLE:
+                    case ConnectionState.Disconnected:
                         {
                             // On iOS, when the notification belongs to the last connected watch,
                             // only the step card is shown and the stack stays as it is.

@@ -8,9 +8,9 @@ namespace ObvaLix {
     /// </summary>
     internal class BtOnGuidancePageQXGV1 : BtOnGuidancePage {
         protected override string ScreenNameForAnalytics =>
-            Resx.AppResources.sr_bton_guide_new_ + DORDARIO_Lib.WatchUtils.GetShortModelName(WatchConstants.WatchModel.NEW);
+            Resx.AppResources.sr_bton_guide_new_ + DORDARIO_Lib.WatchUtils.GetShortModelName(WatchConstants.WatchModel.QXGV1);
 
-        protected override WatchConstants.WatchModel WatchModel => WatchConstants.WatchModel.NEW;
+        protected override WatchConstants.WatchModel WatchModel => WatchConstants.WatchModel.QXGV1;
 
         protected override string GuideTitle => Resx.AppResources.hold_3_s;
 

@@ -37,7 +37,7 @@ namespace ObvaLix
         protected AnimConnectGuideView AnimConnectGuideView { get; set; }
 
         public DordarioClockUpdater ClockUpdater { get; private set; }
-        protected virtual WatchConstants.WatchModel WatchModel => WatchConstants.WatchModel.UNKNOWN;
+        protected virtual WatchConstants.WatchModel WatchModel => WatchConstants.WatchModel.Unknown;
         protected virtual WatchView.WatchMode WatchMode => WatchView.WatchMode.BtOnGuidance;
 
         protected virtual string GuideTitle => string.Empty;

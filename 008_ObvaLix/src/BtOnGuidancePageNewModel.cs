@@ -24,7 +24,7 @@ namespace ObvaLix
         /// </summary>
         protected override WatchConstants.WatchModel WatchModel
         {
-            get { return WatchConstants.WatchModel.QXG_V3; }
+            get { return WatchConstants.WatchModel.QXGV3; }
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace ObvaLix
         }
 
         /// <summary> 対象機種 </summary>
-        protected override WatchConstants.WatchModel WatchModel { get { return WatchConstants.WatchModel.QXG_N4; } }
+        protected override WatchConstants.WatchModel WatchModel { get { return WatchConstants.WatchModel.QXGN4; } }
 
         /// <summary> 【OK】ボタン表示用 ガイダンス名称 </summary>
         protected override string GuideTitle { get { return AppResources.hold_2_s; } }

@@ -14,7 +14,7 @@ namespace ObvaLix
     /// </summary>
     class BtOnGuidancePageQXSD9 : BtOnGuidancePage
     {
-        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.ECB20;
+        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXSD9;
 
         protected override string ScreenNameForAnalytics
         {

@@ -19,14 +19,14 @@ namespace ObvaLix
         {
             get
             {
-                return AppResources.sr_bton_guide_new_ + WatchUtils.GetShortModelName(WatchConstants.WatchModel.QXSH5WT);
+                return AppResources.sr_bton_guide_new_ + WatchUtils.GetShortModelName(WatchConstants.WatchModel.QXSH5);
             }
         }
 
         /// <summary>
         /// 機種種別を返します。
         /// </summary>
-        protected override WatchConstants.WatchModel WatchModel { get { return WatchConstants.WatchModel.QXSH5WT; } }
+        protected override WatchConstants.WatchModel WatchModel { get { return WatchConstants.WatchModel.QXSH5; } }
         
         /// <summary>
         /// ガイドのタイトルを返します。

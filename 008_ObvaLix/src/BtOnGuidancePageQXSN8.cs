@@ -19,12 +19,12 @@ namespace ObvaLix
     {
         protected override string ScreenNameForAnalytics
         {
-            get { return Resx.AppResources.sr_bton_guide_new_ + WatchUtils.GetShortModelName(WatchModel.GA110XX8AJF); }
+            get { return Resx.AppResources.sr_bton_guide_new_ + WatchUtils.GetShortModelName(WatchModel.QXSN8); }
         }
 
         protected override WatchModel WatchModel
         {
-            get { return WatchModel.GA110XX8AJF; }
+            get { return WatchModel.QXSN8; }
         }
 
         protected override string GuideTitle

@@ -16,12 +16,12 @@ namespace ObvaLix
 
         protected override string ScreenNameForAnalytics
         {
-            get { return Resx.AppResources.sr_bton_guide_new_ + WatchUtils.GetShortModelName(WatchModel.GAW450Gray3); }
+            get { return Resx.AppResources.sr_bton_guide_new_ + WatchUtils.GetShortModelName(WatchModel.QXSQ9); }
         }
 
         protected override WatchModel WatchModel
         {
-            get { return WatchModel.GAW450Gray3; }
+            get { return WatchModel.QXSQ9; }
         }
 
         protected override string GuideTitle

@@ -13,7 +13,7 @@ namespace ObvaLix
     internal class BtOnGuidancePageQXUN5 : BtOnGuidancePage
     {
         // 機種
-        readonly WatchModel mWatchModel                   = WatchModel.QXUN5W2AJR;
+        readonly WatchModel mWatchModel                   = WatchModel.QXUN5;
 
         // BtOnGuidancePage クラスの要請
         protected override string ScreenNameForAnalytics      => AppResources.sr_bton_guide_new_ + WatchUtils.GetShortModelName(mWatchModel);

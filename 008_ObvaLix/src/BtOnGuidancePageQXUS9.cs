@@ -22,7 +22,7 @@ namespace ObvaLix
      */
     sealed class BtOnGuidancePageQXUS9 : BtOnGuidancePage
     {
-        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.DW_H5600_2AJR;
+        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXUS9;
         private HomeGuideUsageButton mShowGuideButton;
 
         protected override string ScreenNameForAnalytics => AppResources.sr_bton_guide_new_ + WatchUtils.GetShortModelName(mWatchModel);

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using System;
 using System.Collections.Generic;
-using DORDARIO_Lib.DeviceDB;
 using DORDARIO_Lib;
 using BraroVex;
 using System.Linq;

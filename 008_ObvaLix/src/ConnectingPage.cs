@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using DORDARIO_Lib;
 using DORDARIO_Lib.Native;
-using DORDARIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
@@ -54,25 +54,25 @@ namespace ObvaLix
 		{
 			switch (aWatchModel)
 			{
-				case WatchModel.GA_110: return new ConnectingPageQXSB1(name) { WatchModel = aWatchModel };
-				case WatchModel.GA_200: return new ConnectingPageQXST8(name) { WatchModel = aWatchModel };
-				case WatchModel.GA_400: return new ConnectingPageQXSA8(name) { WatchModel = aWatchModel };
-				case WatchModel.AWG_M100: return new ConnectingPageQXGX7(name) { WatchModel = aWatchModel };
-				case WatchModel.AWG_M520: return new ConnectingPageQXGV1(name) { WatchModel = aWatchModel };
-				case WatchModel.EQB_500: return new ConnectingPageQXSV3(name) { WatchModel = aWatchModel };
-				case WatchModel.EQB_1000: return new ConnectingPageQXUS9(name) { WatchModel = aWatchModel };
-				case WatchModel.GBA_400: return new ConnectingPageQXSH5(name) { WatchModel = aWatchModel };
-				case WatchModel.GBX_100: return new ConnectingPageQXGY8(name) { WatchModel = aWatchModel };
-				case WatchModel.EQS_900: return new ConnectingPageQXGV3(name) { WatchModel = aWatchModel };
-				case WatchModel.GBD_H1000: return new ConnectingPageQXSQ9(name) { WatchModel = aWatchModel };
-				case WatchModel.MRG_G2000: return new ConnectingPageQXSL9(name) { WatchModel = aWatchModel };
-				case WatchModel.MTG_B2000XB: return new ConnectingPageQXSD9(name) { WatchModel = aWatchModel };
-				case WatchModel.GM_B2100: return new ConnectingPageQXSN8(name) { WatchModel = aWatchModel };
-				case WatchModel.GMW_B5000: return new ConnectingPageQXGN4(name) { WatchModel = aWatchModel };
-				case WatchModel.GW_M5610: return new ConnectingPageQXMZ1(name) { WatchModel = aWatchModel };
-				case WatchModel.MTG_B3000: return new ConnectingPageQXTF6(name) { WatchModel = aWatchModel };
-				case WatchModel.MTG_B3000D: return new ConnectingPageQXTF7(name) { WatchModel = aWatchModel };
-				case WatchModel.GCW_B5000: return new ConnectingPageQXUN5(name) { WatchModel = aWatchModel };
+				case WatchModel.QXSB1: return new ConnectingPageQXSB1(name) { WatchModel = aWatchModel };
+				case WatchModel.QXST8: return new ConnectingPageQXST8(name) { WatchModel = aWatchModel };
+				case WatchModel.QXSA8: return new ConnectingPageQXSA8(name) { WatchModel = aWatchModel };
+				case WatchModel.QXGX7: return new ConnectingPageQXGX7(name) { WatchModel = aWatchModel };
+				case WatchModel.QXGV1: return new ConnectingPageQXGV1(name) { WatchModel = aWatchModel };
+				case WatchModel.QXSV3: return new ConnectingPageQXSV3(name) { WatchModel = aWatchModel };
+				case WatchModel.QXUS9: return new ConnectingPageQXUS9(name) { WatchModel = aWatchModel };
+				case WatchModel.QXSH5: return new ConnectingPageQXSH5(name) { WatchModel = aWatchModel };
+				case WatchModel.QXGY8: return new ConnectingPageQXGY8(name) { WatchModel = aWatchModel };
+				case WatchModel.QXGV3: return new ConnectingPageQXGV3(name) { WatchModel = aWatchModel };
+				case WatchModel.QXSQ9: return new ConnectingPageQXSQ9(name) { WatchModel = aWatchModel };
+				case WatchModel.QXSL9: return new ConnectingPageQXSL9(name) { WatchModel = aWatchModel };
+				case WatchModel.QXSD9: return new ConnectingPageQXSD9(name) { WatchModel = aWatchModel };
+				case WatchModel.QXSN8: return new ConnectingPageQXSN8(name) { WatchModel = aWatchModel };
+				case WatchModel.QXGN4: return new ConnectingPageQXGN4(name) { WatchModel = aWatchModel };
+				case WatchModel.QXMZ1: return new ConnectingPageQXMZ1(name) { WatchModel = aWatchModel };
+				case WatchModel.QXTF6: return new ConnectingPageQXTF6(name) { WatchModel = aWatchModel };
+				case WatchModel.QXTF7: return new ConnectingPageQXTF7(name) { WatchModel = aWatchModel };
+				case WatchModel.QXUN5: return new ConnectingPageQXUN5(name) { WatchModel = aWatchModel };
 				default: return new ConnectingPageQXMZ1(name) { WatchModel = aWatchModel };
 			}
 		}
@@ -341,14 +341,14 @@ namespace ObvaLix
 			switch (e.AirData)
 			{
 				case AirData.Rom:
-					if (e.Watch.WatchModel == WatchModel.GA_400 ||
-						e.Watch.WatchModel == WatchModel.GBX_100 ||
-						e.Watch.WatchModel == WatchModel.GM_B2100 ||
-						e.Watch.WatchModel == WatchModel.GMW_B5000)
+					if (e.Watch.WatchModel == WatchModel.QXSA8 ||
+						e.Watch.WatchModel == WatchModel.QXGY8 ||
+						e.Watch.WatchModel == WatchModel.QXSN8 ||
+						e.Watch.WatchModel == WatchModel.QXGN4)
 					{
 						MessageConfirm = AppResources.confirmation_message_of_the_watch_rom_update_2;
 					}
-					else if (e.Watch.WatchModel == WatchModel.AWG_M100)
+					else if (e.Watch.WatchModel == WatchModel.QXGX7)
 					{
 						MessageConfirm = AppResources.confirmation_message_of_the_watch_rom_update_4;
 					}

@@ -11,7 +11,7 @@ namespace ObvaLix
         /// This field is declared with new meaning, so it shadows the base member. Base-class code
         /// does not see this value.
         /// </summary>
-        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.GW_B5600_1;
+        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXGV1;
         #endregion
 
         #region Properties

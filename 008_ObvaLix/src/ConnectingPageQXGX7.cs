@@ -1,4 +1,3 @@
-using DORDARIO_Lib.ResourceManager;
 using ObvaLix.Util;
 using System;
 using Xamarin.Forms;
@@ -16,7 +15,7 @@ namespace ObvaLix
         }
         #endregion
 
-        private readonly DORDARIO_Lib.WatchConstants.WatchModel mWatchModel = DORDARIO_Lib.WatchConstants.WatchModel.QxgX7;
+        private readonly DORDARIO_Lib.WatchConstants.WatchModel mWatchModel = DORDARIO_Lib.WatchConstants.WatchModel.QXGX7;
 
         public ConnectingPageQXGX7(String name) : base(name)
         {

@@ -7,7 +7,7 @@ namespace ObvaLix {
         /// <summary>
         /// Fixes this page to the QX-SA8 model value.
         /// </summary>
-        readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.qx_sa8_5f;
+        readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXSA8;
         /// <summary>
         /// Returns an empty source, so no logo image is set for this page.
         /// </summary>

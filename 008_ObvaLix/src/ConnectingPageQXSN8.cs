@@ -11,7 +11,7 @@ namespace ObvaLix
     {
 
         protected override ImageSource ImageLogoSource { get { return "cmn_gshock_title_logo_disabled"; } }
-        readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.GA110XX8AJF;
+        readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXSN8;
 
         public ConnectingPageQXSN8(String name) : base(name)
         {

@@ -1,4 +1,4 @@
-using DORDARIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 
 using Xamarin.Forms;
 

@@ -10,7 +10,7 @@ namespace ObvaLix
     sealed class ConnectingPageQXUN5 : ConnectingPage
     {
         // MTB-598
-        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.GW_B5600;
+        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXUN5;
 
         //--------------------------------------------------------------
         // コンストラクタ

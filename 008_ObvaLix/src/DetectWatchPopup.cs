@@ -20,7 +20,7 @@ namespace ObvaLix
 
         protected virtual string ModelName
         {
-            get { return WatchUtils.GetShortModelName(WatchConstants.WatchModel.GMB_2100); }
+            get { return WatchUtils.GetShortModelName(WatchConstants.WatchModel.QXSB1); }
         }
 
         protected virtual double TopMaginOfImage
@@ -96,61 +96,61 @@ namespace ObvaLix
         {
             switch (aWatchModel)
             {
-                case WatchConstants.WatchModel.GMB_2100:
+                case WatchConstants.WatchModel.QXSB1:
                     return new DetectWatchPopupQXSB1();
 
-                case WatchConstants.WatchModel.GST_B300:
+                case WatchConstants.WatchModel.QXST8:
                     return new DetectWatchPopupQXST8();
 
-                case WatchConstants.WatchModel.GST_B200:
+                case WatchConstants.WatchModel.QXSA8:
                     return new DetectWatchPopupQXSA8();
 
-                case WatchConstants.WatchModel.GWG_B1000:
+                case WatchConstants.WatchModel.QXGX7:
                     return new DetectWatchPopupQXGX7();
 
-                case WatchConstants.WatchModel.GW_B5600:
+                case WatchConstants.WatchModel.QXGV1:
                     return new DetectWatchPopupQXGV1();
 
-                case WatchConstants.WatchModel.GMW_B5000:
+                case WatchConstants.WatchModel.QXSV3:
                     return new DetectWatchPopupQXSV3();
 
-                case WatchConstants.WatchModel.DW_B5600:
+                case WatchConstants.WatchModel.QXUS9:
                     return new DetectWatchPopupQXUS9();
 
-                case WatchConstants.WatchModel.GWB5000:
+                case WatchConstants.WatchModel.QXSH5:
                     return new DetectWatchPopupQXSH5();
 
-                case WatchConstants.WatchModel.GW_B5600_M2601:
+                case WatchConstants.WatchModel.QXGY8:
                     return new DetectWatchPopupQXGY8();
 
-                case WatchConstants.WatchModel.GW_B5600HR:
+                case WatchConstants.WatchModel.QXGV3:
                     return new DetectWatchPopupQXGV3();
 
-                case WatchConstants.WatchModel.GMWB5000GS:
+                case WatchConstants.WatchModel.QXSQ9:
                     return new DetectWatchPopupQXSQ9();
 
-                case WatchConstants.WatchModel.GWB5600AR:
+                case WatchConstants.WatchModel.QXSL9:
                     return new DetectWatchPopupQXSL9();
 
-                case WatchConstants.WatchModel.G_B001:
+                case WatchConstants.WatchModel.QXSD9:
                     return new DetectWatchPopupQXSD9();
 
-                case WatchConstants.WatchModel.GBD_H2000:
+                case WatchConstants.WatchModel.QXSN8:
                     return new DetectWatchPopupQXSN8();
 
-                case WatchConstants.WatchModel.GBD_200:
+                case WatchConstants.WatchModel.QXGN4:
                     return new DetectWatchPopupQXGN4();
 
-                case WatchConstants.WatchModel.GW_M5610_GROUP:
+                case WatchConstants.WatchModel.QXMZ1:
                     return new DetectWatchPopupQXMZ1();
 
-                case WatchConstants.WatchModel.GMD_B800_GROUP:
+                case WatchConstants.WatchModel.QXTF6:
                     return new DetectWatchPopupQXTF6();
 
-                case WatchConstants.WatchModel.GMD_S5600_TB:
+                case WatchConstants.WatchModel.QXTF7:
                     return new DetectWatchPopupQXTF7();
 
-                case WatchConstants.WatchModel.GB_X6900BTG:
+                case WatchConstants.WatchModel.QXUN5:
                     return new DetectWatchPopupQXUN5();
 
                 default:

@@ -10,7 +10,7 @@ namespace ObvaLix
     internal sealed class DetectWatchPopupQXGN4 : DetectWatchPopup
     {
         /// <summary> 機種 </summary>
-        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXG_N4;
+        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXGN4;
 
         /// <summary>
         /// ブランド名画像

@@ -6,7 +6,7 @@ namespace ObvaLix
     {
 #pragma warning disable 108
         #region Watch Model
-        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.GW_B5600_1;
+        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXGV1;
         #endregion
 
         #region Properties

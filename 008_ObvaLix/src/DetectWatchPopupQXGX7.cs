@@ -8,7 +8,7 @@ namespace ObvaLix {
         /// <summary>
         /// 対象モデル
         /// </summary>
-        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QX_GX7;
+        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXGX7;
         /// <summary>
         /// ポップアップ内に画像表示されるブランド名のロゴの名前を取得
         /// </summary>

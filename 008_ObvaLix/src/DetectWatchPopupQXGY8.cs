@@ -44,7 +44,7 @@ namespace ObvaLix
             }
         }
 
-        private readonly DORDARIO_Lib.WatchConstants.WatchModel mWatchModel = DORDARIO_Lib.WatchConstants.WatchModel.GmwB5000;
+        private readonly DORDARIO_Lib.WatchConstants.WatchModel mWatchModel = DORDARIO_Lib.WatchConstants.WatchModel.QXGY8;
 
         public DetectWatchPopupQXGY8()
         {

@@ -7,7 +7,7 @@ namespace ObvaLix
         /// <summary>
         /// Model the popup names; ModelName is derived from it.
         /// </summary>
-        readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.qx_sa8_5f;
+        readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXSA8;
         protected override string BrandLogName { get => "cmn_gshock_title_logo_pop"; }
         protected override string ModelName { get => WatchUtils.GetShortModelName(mWatchModel); }
         /// <summary>

@@ -10,7 +10,7 @@ namespace ObvaLix
     /// </summary>
     sealed class DetectWatchPopupQXSN8 : DetectWatchPopup
     {
-        private readonly WatchModel mWatchModel = WatchModel.GA110XX8AJF;
+        private readonly WatchModel mWatchModel = WatchModel.QXSN8;
 
         protected override string BrandLogName { get { return "cmn_gshock_title_logo_pop"; } }
         protected override string ModelName { get { return WatchUtils.GetShortModelName(mWatchModel); } }

@@ -13,7 +13,7 @@ namespace ObvaLix
         /// Watch model
         /// </summary>
         readonly WatchConstants.WatchModel mWatchModel
-            = WatchConstants.WatchModel.QXSQ29;
+            = WatchConstants.WatchModel.QXSQ9;
 
         /// <summary>
         /// Logo resource name used in the watch-detection popup.

@@ -1,5 +1,5 @@
 using DORDARIO_Lib;
-using DORDARIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 
 namespace ObvaLix
 {

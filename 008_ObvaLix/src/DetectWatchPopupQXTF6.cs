@@ -12,6 +12,6 @@ namespace ObvaLix
         /// </summary>
         protected override string BrandLogName => "cmn_garrezo_title_logo_pop";
         protected override double TopMaginOfImage => 42;
-        protected override string ModelName => WatchUtils.GetShortModelName(WatchConstants.WatchModel.QFXTF6);
+        protected override string ModelName => WatchUtils.GetShortModelName(WatchConstants.WatchModel.QXTF6);
     }
 }

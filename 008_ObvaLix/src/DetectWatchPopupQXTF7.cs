@@ -9,7 +9,7 @@ namespace ObvaLix
 	class DetectWatchPopupQXTF7 : DetectWatchPopup
 	{
 		protected override string BrandLogName => "cmn_garrezo_title_logo_pop";
-		protected override string ModelName => WatchUtils.GetShortModelName(WatchConstants.WatchModel.QX_TF7);
+		protected override string ModelName => WatchUtils.GetShortModelName(WatchConstants.WatchModel.QXTF7);
 		protected override double TopMaginOfImage => 42.0;
 		public DetectWatchPopupQXTF7() : base() { }
 	}

@@ -11,7 +11,7 @@ namespace ObvaLix
     sealed class DetectWatchPopupQXUN5 : DetectWatchPopup
     {
         // MTB-598
-        readonly DORDARIO_Lib.WatchConstants.WatchModel mWatchModel = DORDARIO_Lib.WatchConstants.WatchModel.GW_B5600;
+        readonly DORDARIO_Lib.WatchConstants.WatchModel mWatchModel = DORDARIO_Lib.WatchConstants.WatchModel.QXUN5;
 
         #region **** プロパティ ****
 

@@ -145,7 +145,7 @@ namespace ObvaLix
 
             // Demo mode always reports Connected without consulting BLE, substituting the
             // placeholder identifier when none is given.
-            if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.Demo)
+            if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.DEMO)
             {
                 if (identifier == null)
                 {
@@ -155,7 +155,7 @@ namespace ObvaLix
                 mGSExtLibIF.OnWatchStatus(ConnectionStatus.Connected, identifier);
                 return;
             }
-            else if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.DebugStub || identifier == null)
+            else if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.HawaiiQaMode || identifier == null)
             {
                 identifier = "virtual_watch_identifier";
             }
@@ -173,11 +173,11 @@ namespace ObvaLix
             // Disconnected and every other state besides Connected and Connecting collapse to
             // Unpaired.
             var status = ConnectionStatus.Unpaired;
-            if (state == ConnectionState.Connected)
+            if (state == ConnectionState.CONNECTED)
             {
                 status = ConnectionStatus.Connected;
             }
-            else if (state == ConnectionState.Connecting)
+            else if (state == ConnectionState.CONNECTING)
             {
                 status = ConnectionStatus.Connecting;
             }

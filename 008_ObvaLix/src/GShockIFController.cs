@@ -37,7 +37,7 @@ namespace ObvaLix {
             var targetWatchIdentifier = args.WatchIdentifier;
             // Demo mode answers CONNECTED at once without querying the watch. Both demo and
             // simulation fall back to a fixed identifier when needed.
-            if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.Demo) {
+            if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.DEMO) {
                 if (targetWatchIdentifier == null) {
                     targetWatchIdentifier = "virtual_watch_identifier";
                 }
@@ -45,7 +45,7 @@ namespace ObvaLix {
             }
             else {
                 // Simulation always uses the fixed identifier, even when one is given.
-                if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.Simulation || targetWatchIdentifier == null) {
+                if (DORDARIO_Lib.Library.Instance.RunningMode == DORDARIO_Lib.RunningMode.HawaiiQaMode || targetWatchIdentifier == null) {
                     targetWatchIdentifier = "virtual_watch_identifier";
                 }
 
@@ -53,10 +53,10 @@ namespace ObvaLix {
                     var connectionState = mDordarioLibIF.GetWatchStatus(targetWatchIdentifier);
                     // Any state other than Connected or Connecting is reported as DISCONNECTED.
                     var connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.DISCONNECTED;
-                    if (connectionState == DORDARIO_Lib.Native.ConnectionState.Connected) {
+                    if (connectionState == DORDARIO_Lib.Native.ConnectionState.CONNECTED) {
                         connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.CONNECTED;
                     }
-                    else if (connectionState == DORDARIO_Lib.Native.ConnectionState.Connecting) {
+                    else if (connectionState == DORDARIO_Lib.Native.ConnectionState.CONNECTING) {
                         connectionStatus = SyvoVik.GarreZo.Native.ConnectionStatus.CONNECTING;
                     }
                     mGSExtLibIF.OnWatchStatusResults(connectionStatus, targetWatchIdentifier);

@@ -90,7 +90,7 @@ namespace ObvaLix
             SetGuideContent(categoryContents);
 
             // GuideView
-            var watchView = WatchView.Create( WatchConstants.WatchModel.GW_B5600_1, WatchView.WatchMode.GuideDetail_Connect);
+            var watchView = WatchView.Create( WatchConstants.WatchModel.QXGV1, WatchView.WatchMode.GuideDetail_Connect);
             // Both the watch and the guide image are centred on the same line, y = 316. The watch
             // is taller (424 against 350), so its top sits 37 units higher.
             AbsoluteLayout.SetLayoutBounds(watchView, new Rectangle(0.5, new WatchTopYpos(316, 424).y, 224, 424));

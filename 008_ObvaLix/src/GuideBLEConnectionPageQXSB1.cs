@@ -94,7 +94,7 @@ namespace ObvaLix
             //
             // 時計本体の初期化
             //
-            mWatchView = WatchView.Create(WatchModel.WatchQXSB1, WatchView.WatchMode.GuideDetail_Connect);
+            mWatchView = WatchView.Create(WatchModel.QXSB1, WatchView.WatchMode.GuideDetail_Connect);
             // Uses the same centre Y (316) as the background image but a height of 480 instead of
             // 420. The watch and the background therefore get different top offsets.
             AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(0.5, new WatchTopYpos(316, 480).y, 292, 480));

@@ -71,7 +71,7 @@ namespace ObvaLix
 				}
 			};
 
-			mWatchView = WatchView.Create(DORDARIO_Lib.WatchConstants.WatchModel.QX_SV3, WatchView.WatchMode.GuideDetail_Connect);
+			mWatchView = WatchView.Create(DORDARIO_Lib.WatchConstants.WatchModel.QXSV3, WatchView.WatchMode.GuideDetail_Connect);
 			{
 				// The watch is 500 high around the same centre 316, so its top is 66 minus both
 				// bar heights.

@@ -52,7 +52,7 @@ namespace ObvaLix
 					}
 				},
 			};
-			mWatchView = WatchView.Create(WatchConstants.WatchModel.QX_TF7, WatchView.WatchMode.GuideDetail_Connect);
+			mWatchView = WatchView.Create(WatchConstants.WatchModel.QXTF7, WatchView.WatchMode.GuideDetail_Connect);
 			// Top is 192 - 490 / 2 = -53, so the 490-high watch view is centred on y = 192 and
 			// starts above the layout top.
 			AbsoluteLayout.SetLayoutBounds(mWatchView,

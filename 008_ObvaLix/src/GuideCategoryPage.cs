@@ -25,57 +25,57 @@ namespace ObvaLix
         {
             switch ( aWatchModel )
             {
-            case WatchConstants.WatchModel.GW9400 :
+            case WatchConstants.WatchModel.QXSB1 :
                 return new GuideCategoryPageQXSB1(aShowType);
 
-            case WatchConstants.WatchModel.GPR_B1000 :
+            case WatchConstants.WatchModel.QXST8 :
                 return new GuideCategoryPageQXST8(aShowType);
 
-            case WatchConstants.WatchModel.GW6900 :
-            case WatchConstants.WatchModel.GWF_D1000 :
+            case WatchConstants.WatchModel.Eternital00 :
+            case WatchConstants.WatchModel.QXSA8 :
                 return new GuideCategoryPageQXSA8(aShowType);
 
-            case WatchConstants.WatchModel.GWG_100 :
+            case WatchConstants.WatchModel.QXGX7 :
                 return new GuideCategoryPageQXGX7(aShowType);
 
-            case WatchConstants.WatchModel.GWG_1000 :
+            case WatchConstants.WatchModel.QXGV1 :
                 return new GuideCategoryPageQXGV1(aShowType);
 
-            case WatchConstants.WatchModel.GW5000 :
+            case WatchConstants.WatchModel.QXSV3 :
                 return new GuideCategoryPageQXSV3(aShowType);
 
-            case WatchConstants.WatchModel.GB6900 :
+            case WatchConstants.WatchModel.QXUS9 :
                 return new GuideCategoryPageQXUS9(aShowType);
 
-            case WatchConstants.WatchModel.G_SHOCK_STORE :
+            case WatchConstants.WatchModel.QXSH5 :
                 return new GuideCategoryPageQXSH5(aShowType);
 
-            case WatchConstants.WatchModel.OCW_S3400 :
-            case WatchConstants.WatchModel.OCW_T200S :
+            case WatchConstants.WatchModel.Bushido4 :
+            case WatchConstants.WatchModel.QXGY8 :
                 return new GuideCategoryPageQXGY8(aShowType);
 
-            case WatchConstants.WatchModel.OCW_G2000 :
+            case WatchConstants.WatchModel.QXGV3 :
                 return new GuideCategoryPageQXGV3(aShowType);
 
-            case WatchConstants.WatchModel.GMW_B5000 :
+            case WatchConstants.WatchModel.QXSQ9 :
                 return new GuideCategoryPageQXSQ9(aShowType);
 
-            case WatchConstants.WatchModel.GST_B400 :
+            case WatchConstants.WatchModel.QXSL9 :
                 return new GuideCategoryPageQXSL9(aShowType);
 
-            case WatchConstants.WatchModel.GA_2100 :
+            case WatchConstants.WatchModel.QXSD9 :
                 return new GuideCategoryPageQXSD9(aShowType);
 
-            case WatchConstants.WatchModel.GWR_B1000 :
+            case WatchConstants.WatchModel.QXMZ1 :
                 return new GuideCategoryPageQXMZ1(aShowType, defaultTab);
 
-            case WatchConstants.WatchModel.GPR_H1000 :
+            case WatchConstants.WatchModel.QXTF6 :
                 return new GuideCategoryPageQXTF6(aShowType );
 
-            case WatchConstants.WatchModel.GG_B100 :
+            case WatchConstants.WatchModel.QXTF7 :
                 return new GuideCategoryPageQXTF7(aShowType );
 
-            case WatchConstants.WatchModel.GBA_900 :
+            case WatchConstants.WatchModel.QXUN5 :
                 return new GuideCategoryPageQXUN5(aShowType );
             }
             return new GuideCategoryPageQXMZ1(aShowType, defaultTab);

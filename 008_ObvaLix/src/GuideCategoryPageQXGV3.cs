@@ -310,7 +310,7 @@ namespace ObvaLix
       };
 
       //ウォッチビュー
-      mWatchView = WatchView.Create(WatchModel.QX_GV, WatchView.WatchMode.GuideCategory);
+      mWatchView = WatchView.Create(WatchModel.QXGV3, WatchView.WatchMode.GuideCategory);
       // The watch view is 224 wide and 424 high and is centered by its proportional X, so its top
       // uses the 424 height instead of the image's 432.
       AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(0.5, CalcWatchTopYpos(VIEWER_CENTER_Y, VIEWER_HEIGHT), 224.0, VIEWER_HEIGHT));

@@ -299,7 +299,7 @@ namespace ObvaLix
             // The watch view is 460 high, the same as DetailViewHeight, and it is centred on the
             // same Y of 316 as the category images. The callout offsets therefore line up with
             // both.
-            mWatchView = WatchView.Create(WatchConstants.WatchModel.Qx_Gy8, WatchView.WatchMode.GuideCategory);
+            mWatchView = WatchView.Create(WatchConstants.WatchModel.QXGY8, WatchView.WatchMode.GuideCategory);
             AbsoluteLayout.SetLayoutBounds(mWatchView,
                 new Rectangle(0.5, CalcWatchTopYpos(316.0, 460.0), 244.0, 460.0));
             AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.XProportional);

@@ -245,7 +245,7 @@ namespace ObvaLix
                     LayoutFlags = AbsoluteLayoutFlags.XProportional } } };
             // The watch body is positioned from its own size, so its centre matches the tab images
             // even if BODY_HEIGHT is not 470.
-            mWatchView = WatchView.Create(WatchConstants.WatchModel.MZ1, WatchView.WatchMode.GuideCategory);
+            mWatchView = WatchView.Create(WatchConstants.WatchModel.QXMZ1, WatchView.WatchMode.GuideCategory);
             var w = mWatchView.BODY_WIDTH;
             var h = mWatchView.BODY_HEIGHT;
             AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.XProportional);
@@ -401,7 +401,7 @@ namespace ObvaLix
                 AutomationId = "ATButton_WorldTimeDetail1",
                 CaptionAutomationId = "ATLabel_WorldTimeDetail1",
                 Module = "5623",
-                Model = WatchConstants.WatchModel.MZ1
+                Model = WatchConstants.WatchModel.QXMZ1
             };
             lwBtn.Clicked += OpenSite_Clicked;
             mDetailLayouts[CateId.WorldTime].Children.Add(lwBtn);
@@ -490,7 +490,7 @@ namespace ObvaLix
                 AutomationId = "ATButton_TideGraphDetail1",
                 CaptionAutomationId = "ATLabel_TideGraphDetail1",
                 Module = "5623",
-                Model = WatchConstants.WatchModel.MZ1
+                Model = WatchConstants.WatchModel.QXMZ1
             };
             tgBtn.Clicked += OpenSite_Clicked;
             mDetailLayouts[CateId.TideGraph].Children.Add(tgBtn);
@@ -588,7 +588,7 @@ namespace ObvaLix
                 AutomationId = "ATButton_StopWatchDetail1",
                 CaptionAutomationId = "ATLabel_StopWatchDetail1",
                 Module = "5623",
-                Model = WatchConstants.WatchModel.MZ1
+                Model = WatchConstants.WatchModel.QXMZ1
             };
             swBtn.Clicked += OpenSite_Clicked;
             mDetailLayouts[CateId.StopWatch].Children.Add(swBtn);
@@ -686,7 +686,7 @@ namespace ObvaLix
                 AutomationId = "ATButton_TimerDetail1",
                 CaptionAutomationId = "ATLabel_TimerDetail1",
                 Module = "5623",
-                Model = WatchConstants.WatchModel.MZ1
+                Model = WatchConstants.WatchModel.QXMZ1
             };
             tmBtn.Clicked += OpenSite_Clicked;
             mDetailLayouts[CateId.Timer].Children.Add(tmBtn);
@@ -786,7 +786,7 @@ namespace ObvaLix
                 AutomationId = "ATButton_AlarmDetail1",
                 CaptionAutomationId = "ATLabel_AlarmDetail1",
                 Module = "5623",
-                Model = WatchConstants.WatchModel.MZ1
+                Model = WatchConstants.WatchModel.QXMZ1
             };
             alBtn.Clicked += OpenSite_Clicked;
             mDetailLayouts[CateId.Alarm].Children.Add(alBtn);
@@ -869,7 +869,7 @@ namespace ObvaLix
                 AutomationId = "ATButton_DiveDetail1",
                 CaptionAutomationId = "ATLabel_DiveDetail1",
                 Module = "5623",
-                Model = WatchConstants.WatchModel.MZ1
+                Model = WatchConstants.WatchModel.QXMZ1
             };
             dvBtn.Clicked += OpenSite_Clicked;
             mDetailLayouts[CateId.Dive].Children.Add(dvBtn);

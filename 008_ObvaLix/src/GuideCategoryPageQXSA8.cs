@@ -282,7 +282,7 @@ namespace ObvaLix
                     } }
             };
 
-            mWatchView = WatchView.Create(WatchConstants.WatchModel.GSW_H1000, WatchView.WatchMode.GuideCategory);
+            mWatchView = WatchView.Create(WatchConstants.WatchModel.QXSA8, WatchView.WatchMode.GuideCategory);
             // The live watch view is centred on the same line (316) as the guide pictures, but it
             // is 250 wide and 470 high, so its top is computed with 470 and not 432. X is
             // proportional (0.5 = centred), while Y and the size are absolute.

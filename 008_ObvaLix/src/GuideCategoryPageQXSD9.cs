@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using BraroVex;
 using ObvaLix.Pages;
 using ObvaLix.Resx;
-using DORDARIO_Lib.Analytics;
+using static DORDARIO_Lib.Analytics;
 using Xamarin.Forms;
 
 namespace ObvaLix

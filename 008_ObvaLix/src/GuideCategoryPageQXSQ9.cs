@@ -57,7 +57,7 @@ namespace ObvaLix
 
             // The watch view is 450 high and centred on the same Y of 316 as the 390-high guide
             // images. Both stay vertically centred on one point even though their heights differ.
-            base.mWatchView = WatchView.Create(WatchConstants.WatchModel.Display_G3, WatchView.WatchMode.GuideCategory);
+            base.mWatchView = WatchView.Create(WatchConstants.WatchModel.QXSQ9, WatchView.WatchMode.GuideCategory);
             AbsoluteLayout.SetLayoutBounds(base.mWatchView, new Rectangle(0.5, CalcWatchTopYpos(316, 450), 270, 450));
             AbsoluteLayout.SetLayoutFlags(base.mWatchView, AbsoluteLayoutFlags.PositionProportional);
 

@@ -313,7 +313,7 @@ namespace ObvaLix
 
             // 時計表示情報初期化 //
             WatchView watch = WatchView.Create(
-                WatchConstants.WatchModel.GW_B5600_CHN_H, 
+                WatchConstants.WatchModel.QXST8, 
                 WatchView.WatchMode.GuideCategory);
             // The watch view is 480 high and centred on 316, so its top is 316 - 240 - 63 = 13
             // minus the navigation bar height on Android, and 20 lower again on iOS; x is

@@ -196,7 +196,7 @@ namespace ObvaLix
 			// The watch view is 500 high, not 380, but it is still centred at 316. The images and
 			// the watch therefore share a centre, and all offsets in the Layout methods are
 			// measured from that centre.
-			mWatchView = WatchView.Create(DORDARIO_Lib.WatchConstants.WatchModel.Model_QXSV3, WatchView.WatchMode.GuideCategory);
+			mWatchView = WatchView.Create(DORDARIO_Lib.WatchConstants.WatchModel.QXSV3, WatchView.WatchMode.GuideCategory);
 			AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(0.5, CalcWatchTopYpos(316, 500), 266, 500));
 			AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.XProportional);
 

@@ -356,7 +356,7 @@ namespace ObvaLix
                 };
             // The watch view is 270 x 490, not the 290 x 470 used for the pictures. Passing 490 to
             // CalcWatchTopYpos keeps it on the same centre line as the pictures.
-            mWatchView = WatchView.Create(WatchConstants.WatchModel.QX_TF7, WatchView.WatchMode.GuideCategory);
+            mWatchView = WatchView.Create(WatchConstants.WatchModel.QXTF7, WatchView.WatchMode.GuideCategory);
             AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(0.5, CalcWatchTopYpos(WATCH_CENTER_ABSOLUTE_Y, 490), 270, 490));
             AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.XProportional);
             // Scratch map from balloon id to view. SetLabels fills it, the LayoutGuideLabels
@@ -1357,7 +1357,7 @@ namespace ObvaLix
             var linkButton = new OpenWebSiteButton{AutomationId = "ATButton_TideGraphDetail1"
                 , CaptionAutomationId = "ATLabel_TideGraphDetail1"
                 , Module = "5657"
-                , Model = WatchConstants.WatchModel.QX_TF7};
+                , Model = WatchConstants.WatchModel.QXTF7};
             linkButton.Clicked += ViewDetailGuideButton_Clicked;
             mDetailLayouts[CateId.WatchMode1].Children.Add(linkButton);
 
@@ -1459,7 +1459,7 @@ namespace ObvaLix
             var linkButton = new OpenWebSiteButton{AutomationId = "ATButton_TideGraphDetail1"
                 , CaptionAutomationId = "ATLabel_TideGraphDetail1"
                 , Module = "5657"
-                , Model = WatchConstants.WatchModel.QX_TF7};
+                , Model = WatchConstants.WatchModel.QXTF7};
             linkButton.Clicked += ViewDetailGuideButton_Clicked;
             mDetailLayouts[CateId.WatchMode2].Children.Add(linkButton);
 
@@ -1561,7 +1561,7 @@ namespace ObvaLix
             var linkButton = new OpenWebSiteButton{AutomationId = "ATButton_TideGraphDetail1"
                 , CaptionAutomationId = "ATLabel_TideGraphDetail1"
                 , Module = "5657"
-                , Model = WatchConstants.WatchModel.QX_TF7};
+                , Model = WatchConstants.WatchModel.QXTF7};
             linkButton.Clicked += ViewDetailGuideButton_Clicked;
             mDetailLayouts[CateId.WatchMode3].Children.Add(linkButton);
 
@@ -1662,7 +1662,7 @@ namespace ObvaLix
             var linkButton = new OpenWebSiteButton{AutomationId = "ATButton_TideGraphDetail1"
                 , CaptionAutomationId = "ATLabel_TideGraphDetail1"
                 , Module = "5657"
-                , Model = WatchConstants.WatchModel.QX_TF7};
+                , Model = WatchConstants.WatchModel.QXTF7};
             linkButton.Clicked += ViewDetailGuideButton_Clicked;
             mDetailLayouts[CateId.WatchMode4].Children.Add(linkButton);
 
@@ -1739,7 +1739,7 @@ namespace ObvaLix
             var linkButton = new OpenWebSiteButton{AutomationId = "ATButton_TideGraphDetail1"
                 , CaptionAutomationId = "ATLabel_TideGraphDetail1"
                 , Module = "5657"
-                , Model = WatchConstants.WatchModel.QX_TF7};
+                , Model = WatchConstants.WatchModel.QXTF7};
             linkButton.Clicked += ViewDetailGuideButton_Clicked;
             mDetailLayouts[CateId.WorldTime].Children.Add(linkButton);
 
@@ -1812,7 +1812,7 @@ namespace ObvaLix
             var linkButton = new OpenWebSiteButton{AutomationId = "ATButton_TideGraphDetail1"
                 , CaptionAutomationId = "ATLabel_TideGraphDetail1"
                 , Module = "5657"
-                , Model = WatchConstants.WatchModel.QX_TF7};
+                , Model = WatchConstants.WatchModel.QXTF7};
             linkButton.Clicked += ViewDetailGuideButton_Clicked;
             mDetailLayouts[CateId.StopWatch].Children.Add(linkButton);
             mDetailLabels.Add(LabelId.StopWatch_BlnMode, view1);
@@ -1873,7 +1873,7 @@ namespace ObvaLix
             var linkButton = new OpenWebSiteButton{AutomationId = "ATButton_TideGraphDetail1"
                 , CaptionAutomationId = "ATLabel_TideGraphDetail1"
                 , Module = "5657"
-                , Model = WatchConstants.WatchModel.QX_TF7};
+                , Model = WatchConstants.WatchModel.QXTF7};
             linkButton.Clicked += ViewDetailGuideButton_Clicked;
             mDetailLayouts[CateId.Timer].Children.Add(linkButton);
 
@@ -1935,7 +1935,7 @@ namespace ObvaLix
                 AutomationId = "ATButton_TideGraphDetail1"
                 , CaptionAutomationId = "ATLabel_TideGraphDetail1"
                 , Module = "5657"
-                , Model = WatchConstants.WatchModel.QX_TF7};
+                , Model = WatchConstants.WatchModel.QXTF7};
             linkButton.Clicked += ViewDetailGuideButton_Clicked;
             mDetailLayouts[CateId.Alarm].Children.Add(linkButton);
 

@@ -223,7 +223,7 @@ internal sealed class GuideCategoryPageQXUN5 : GuideCategoryPage
 				AutomationId = "ATButton_DiveDetail1",
 				CaptionAutomationId = "ATLabel_DiveDetail1",
 				Module = "5635",
-				Model = WatchModel.QWM_100
+				Model = WatchModel.QXUN5
 			};
 			label_button4.Clicked += OpenSite_Clicked;
 			mDetailLayouts[CateId.WorldTime].Children.Add(label_button4);

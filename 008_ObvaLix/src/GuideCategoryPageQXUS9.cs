@@ -192,7 +192,7 @@ namespace ObvaLix
 			// The live watch view is created in GuideCategory mode. Its per-tab look comes from
 			// mWatchModes, which the base class reads by index, so that array must stay in the
 			// same order as mCategories.
-			mWatchView = WatchView.Create(WatchConstants.WatchModel.QX_US9, WatchView.WatchMode.GuideCategory);
+			mWatchView = WatchView.Create(WatchConstants.WatchModel.QXUS9, WatchView.WatchMode.GuideCategory);
 
 			// This view is 270 by 425 and centred on the same Y of 316 as the 290 by 382 guide
 			// images. Because the heights differ, its top edge lies higher than theirs: with the
@@ -353,7 +353,7 @@ namespace ObvaLix
 			{
 				AutomationId        = "ATButton_TideGraphDetail1",
 				CaptionAutomationId = "ATLabel_TideGraphDetail1",
-				Model               = WatchConstants.WatchModel.QX_US9,
+				Model               = WatchConstants.WatchModel.QXUS9,
 				Module              = "5636"
 			};
 			detailGuideBtn.Clicked += ViewDetailGuideButton_Clicked;
@@ -450,7 +450,7 @@ namespace ObvaLix
 			{
 				AutomationId        = "ATButton_TideGraphDetail1",
 				CaptionAutomationId = "ATLabel_TideGraphDetail1",
-				Model               = WatchConstants.WatchModel.QX_US9,
+				Model               = WatchConstants.WatchModel.QXUS9,
 				Module              = "5636"
 			};
 			detailGuideBtn.Clicked += ViewDetailGuideButton_Clicked;
@@ -542,7 +542,7 @@ namespace ObvaLix
 			{
 				AutomationId        = "ATButton_TideGraphDetail1",
 				CaptionAutomationId = "ATLabel_TideGraphDetail1",
-				Model               = WatchConstants.WatchModel.QX_US9,
+				Model               = WatchConstants.WatchModel.QXUS9,
 				Module              = "5636"
 			};
 			detailGuideBtn.Clicked += ViewDetailGuideButton_Clicked;
@@ -634,7 +634,7 @@ namespace ObvaLix
 			{
 				AutomationId        = "ATButton_TideGraphDetail1",
 				CaptionAutomationId = "ATLabel_TideGraphDetail1",
-				Model               = WatchConstants.WatchModel.QX_US9,
+				Model               = WatchConstants.WatchModel.QXUS9,
 				Module              = "5636"
 			};
 			detailGuideBtn.Clicked += ViewDetailGuideButton_Clicked;

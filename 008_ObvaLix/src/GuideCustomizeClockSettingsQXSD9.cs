@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DORDARIO_Lib.Analytics;
+using static DORDARIO_Lib.Analytics;
 using BraroVex;
 using ObvaLix.Pages;
 using ObvaLix.Resx;

@@ -99,7 +99,7 @@ namespace ObvaLix
 		/// </summary>
 		private Layout InitializeContentLayout()
 		{
-			mWatchView = WatchView.Create(WatchConstants.WatchModel.HC_QXS_B1, WatchView.WatchMode.GuideDetail_DispHomeTimePos);
+			mWatchView = WatchView.Create(WatchConstants.WatchModel.QXSB1, WatchView.WatchMode.GuideDetail_DispHomeTimePos);
 			// The watch view and the guide background are both centred at Y 316, so the guide
 			// lines stay lined up with the watch. The watch is 480 tall and the background is 420
 			// tall.

@@ -102,7 +102,7 @@ namespace ObvaLix
 
             // The watch drawing and the guide image share WatchCenterY, so the two heights (424
             // and 365) stay centred on the same line.
-            var guideWatch = WatchView.Create(WatchConstants.WatchModel.QX_GV1, WatchView.WatchMode.GuideDetail_TimeRecept);
+            var guideWatch = WatchView.Create(WatchConstants.WatchModel.QXGV1, WatchView.WatchMode.GuideDetail_TimeRecept);
             // 112 is half the 224 width, so the watch is centred horizontally on WatchCenterX.
             var watchLeftPosX = this.WatchCenterX - 112;
             var watchTopPosY = CalcWatchTopYpos(this.WatchCenterY, 424);

@@ -62,7 +62,7 @@ namespace ObvaLix
 				};
 			SetGuideContent( guideWidget );
 
-			var watchView = WatchView.Create( WatchConstants.WatchModel.GW_MS3100B, WatchView.WatchMode.GuideDetail_TimeRecept );
+			var watchView = WatchView.Create( WatchConstants.WatchModel.QXGV3, WatchView.WatchMode.GuideDetail_TimeRecept );
 			{
 				// 112 is half of the 224 width, which centres the watch on WatchCenterX (X = -52).
 				double watchPosX = WatchCenterX - 112;

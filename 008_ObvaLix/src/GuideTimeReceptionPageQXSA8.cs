@@ -86,7 +86,7 @@ namespace ObvaLix
                 } }
             };
 
-            mWatchView = WatchView.Create(WatchConstants.WatchModel.FOURTH_GEN, WatchView.WatchMode.GuideDetail_TimeRecept);
+            mWatchView = WatchView.Create(WatchConstants.WatchModel.QXSA8, WatchView.WatchMode.GuideDetail_TimeRecept);
             // Gives -125 as left, half the 250 width to the left of the origin, so the view is
             // centered on x = 0 when the layout uses no proportional flags.
             double left = 0f - (250f / 2f) - 0f;

@@ -8,7 +8,6 @@ using ObvaLix.Resx;
 
 using static ObvaLix.GuideCategoryPage;
 using DORDARIO_Lib;
-using DORDARIO_Lib.QR;
 
 namespace ObvaLix
 {
@@ -83,7 +82,7 @@ namespace ObvaLix
         private Layout InitializeContentLayout()
         {
             // Watchメインセットアップ
-            mWatchView = WatchView.Create(DORDARIO_Lib.WatchConstants.WatchModel.QX_SB1_BLACK, WatchView.WatchMode.GuideDetail_TimeRecept);
+            mWatchView = WatchView.Create(DORDARIO_Lib.WatchConstants.WatchModel.QXSB1, WatchView.WatchMode.GuideDetail_TimeRecept);
             // The negative X moves the 292-wide watch partly off the left edge, which leaves the
             // right side free for the balloons.
             Xamarin.Forms.AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(mWatchPosX, mWatchPosY, 292, 480));

@@ -100,7 +100,7 @@ namespace ObvaLix
             };
             SetGuideContent(cateIdDict);
             // ウォッチビュー
-            var watch = WatchView.Create(WatchConstants.WatchModel.GBDH1000, WatchView.WatchMode.GuideDetail_TimeRecept);
+            var watch = WatchView.Create(WatchConstants.WatchModel.QXSH5, WatchView.WatchMode.GuideDetail_TimeRecept);
             // Adding 61.5 back cancels the offset inside CalcWatchTopYpos, so the watch top is 316
             // - 245 - bars, centering the 490-high watch on 316 minus the bar heights. With
             // XProportional, X 0.5 centers it horizontally while Y stays absolute.

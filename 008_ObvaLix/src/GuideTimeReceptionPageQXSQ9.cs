@@ -81,7 +81,7 @@ namespace ObvaLix
                 }
             };
 
-            mWatchView = WatchView.Create(WatchConstants.WatchModel.GA_B2100_QXSQ9, WatchView.WatchMode.GuideDetail_TimeRecept);
+            mWatchView = WatchView.Create(WatchConstants.WatchModel.QXSQ9, WatchView.WatchMode.GuideDetail_TimeRecept);
 
             // The 450-high watch view centred at 146 has its top at -79; XProportional with X 0.5
             // centres it horizontally.

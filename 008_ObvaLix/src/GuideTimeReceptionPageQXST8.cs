@@ -82,7 +82,7 @@ namespace ObvaLix
                 };
                 SetGuideContent(guideContents);
                 // 電波受信設定
-                var watchView = WatchView.Create(WatchConstants.WatchModel.QX_ST8, WatchView.WatchMode.GuideDetail_TimeRecept);
+                var watchView = WatchView.Create(WatchConstants.WatchModel.QXST8, WatchView.WatchMode.GuideDetail_TimeRecept);
                 // The watch view uses the same 316 centre as the guide image but is 480 tall, so
                 // its top edge sits 30 higher than the image's (240 vs 210 above centre).
                 AbsoluteLayout.SetLayoutBounds(watchView, new Rectangle(0.5, new WatchTopYpos(316, 480).y, 292, 480));

@@ -60,7 +60,7 @@ namespace ObvaLix {
 				} }
 			};
 
-			mWatchView = WatchView.Create(WatchConstants.WatchModel.GW_MW5610, WatchView.WatchMode.GuideDetail_TimeRecept);
+			mWatchView = WatchView.Create(WatchConstants.WatchModel.QXSV3, WatchView.WatchMode.GuideDetail_TimeRecept);
 			// The watch is 500 tall around centre 180, so its top is above the content area and
 			// only its lower part shows.
 			var watchTopY = CalcWatchTopYpos(180, 500);

@@ -92,7 +92,7 @@ namespace ObvaLix
 
 
         // ウォッチ部分を作成
-        mWatchView = WatchView.Create(WatchConstants.WatchModel.CASIOWATCH_QXTF6, WatchView.WatchMode.GuideDetail_TimeRecept);
+        mWatchView = WatchView.Create(WatchConstants.WatchModel.QXTF6, WatchView.WatchMode.GuideDetail_TimeRecept);
         // The watch body is 504 tall, so its top is -102 and its center sits at Y 150, the same
         // anchor the labels use.
         double watchTopYpos = CalcWatchTopYpos(150, 504);

@@ -72,7 +72,7 @@ namespace ObvaLix
                     }
                 };
 
-            mWatchView = WatchView.Create(WatchConstants.WatchModel.AWR, WatchView.WatchMode.GuideDetail_TimeRecept);
+            mWatchView = WatchView.Create(WatchConstants.WatchModel.QXTF7, WatchView.WatchMode.GuideDetail_TimeRecept);
             // Gives 5, so the 490-high watch view is centred on the same 250 line that the labels
             // measure from.
             var watchTop = CalcWatchTopYpos(250, 490);

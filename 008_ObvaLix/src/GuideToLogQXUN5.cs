@@ -1,5 +1,4 @@
 using DORDARIO_Lib;
-using DORDARIO_Lib.Worldtime;
 using BraroVex;
 using SyvoVik.Lib;
 using ObvaLix.Resx;

@@ -1171,7 +1171,7 @@ namespace ObvaLix
                     connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                     // The reply arrives in ConnectingWatch_OnUpdatedResponse. The button stays
                     // disabled until then.
-                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.AutomaticLedLight, -1);
+                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.SensorData, -1);
                 }
                 else
                 {
@@ -1718,7 +1718,7 @@ namespace ObvaLix
             // NoData.
             if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.AutomaticLedLight)
+                if (e.Target == WatchConstants.GattTarget.SensorData)
                 {
                     // Stored before the state change, because GPSModeRead immediately calls
                     // UpdateGPSMode, which reads it.

@@ -371,7 +371,7 @@ namespace ObvaLix
             /// </summary>
             private bool mIsNoData = true;
             private bool mAlarmSwitch = true;
-            private CountDownAlarmSetType mSetType = CountDownAlarmSetType.Time;
+            private CountDownAlarmSetType mSetType = CountDownAlarmSetType.OneTime;
             private bool mIsFirstCount = true;
             /// <summary>
             /// Called with the 1-based alarm number and false when a countdown first turns into a
@@ -506,7 +506,7 @@ namespace ObvaLix
                 // Time type: only the time of day is compared, with no day rollover. Once today's
                 // target minute has passed, the row counts up until midnight, and after that it
                 // counts down again.
-                if (mSetType == CountDownAlarmSetType.Time)
+                if (mSetType == CountDownAlarmSetType.OneTime)
                 {
                     // The target has zero seconds and now keeps its seconds. Example: target 7:30
                     // at 7:29:15 leaves 0:00:45, shown as "00'45".
@@ -547,7 +547,7 @@ namespace ObvaLix
                         targetTs.Hours,
                         targetTs.Minutes);
                 }
-                else if (mSetType == CountDownAlarmSetType.Day)
+                else if (mSetType == CountDownAlarmSetType.Daily)
                 {
                     DateTime t = new DateTime(
                         aDateTime.Year,
@@ -578,7 +578,7 @@ namespace ObvaLix
                         t.Hour,
                         t.Minute);
                 }
-                else if (mSetType == CountDownAlarmSetType.Date)
+                else if (mSetType == CountDownAlarmSetType.Schedule)
                 {
                     // Date type with any repeat flag set. Every combination of flags has its own
                     // way of finding the next occurrence, and only some of them can count up.
@@ -1625,9 +1625,9 @@ namespace ObvaLix
                     // alarms 2–5.
                     mCountDownAlarmNo = 1;
                     mReadCharacteristicFlags = 3;
-                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.CountdownAlarmNameD202423,
+                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmTitle,
                         mCountDownAlarmNo);
-                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.CountdownAlarmSettingD202524,
+                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting,
                         mCountDownAlarmNo);
                 }
             }
@@ -1755,8 +1755,8 @@ namespace ObvaLix
         /// <param name="e">EventArgs</param>
         private void ConnectingWatch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
-            if (e.Target != WatchConstants.GattTarget.CountdownAlarmNameD202423
-                && e.Target != WatchConstants.GattTarget.CountdownAlarmSettingD202524)
+            if (e.Target != WatchConstants.GattTarget.CountDownAlarmTitle
+                && e.Target != WatchConstants.GattTarget.CountDownAlarmSetting)
             {
                 return;
             }
@@ -1769,14 +1769,14 @@ namespace ObvaLix
                 // DataReading.
                 if (e.Result == WatchConstants.GattResult.Success)
                 {
-                    if (e.Target == WatchConstants.GattTarget.CountdownAlarmNameD202423)
+                    if (e.Target == WatchConstants.GattTarget.CountDownAlarmTitle)
                     {
                         App.Model.SetCountDownAlarmNameData(
                             mCountDownAlarmNo - 1,
                             new WatchCountDownAlarmNameData(e.Value));
                         mReadCharacteristicFlags &= ~(1 << 0);
                     }
-                    else if (e.Target == WatchConstants.GattTarget.CountdownAlarmSettingD202524)
+                    else if (e.Target == WatchConstants.GattTarget.CountDownAlarmSetting)
                     {
                         App.Model.SetCountDownAlarmData(
                             mCountDownAlarmNo - 1,
@@ -1792,10 +1792,10 @@ namespace ObvaLix
                         {
                             mReadCharacteristicFlags = 3;
                             connectingWatch.ReadCharacteristic(
-                                WatchConstants.GattTarget.CountdownAlarmNameD202423,
+                                WatchConstants.GattTarget.CountDownAlarmTitle,
                                 mCountDownAlarmNo);
                             connectingWatch.ReadCharacteristic(
-                                WatchConstants.GattTarget.CountdownAlarmSettingD202524,
+                                WatchConstants.GattTarget.CountDownAlarmSetting,
                                 mCountDownAlarmNo);
                         }
                         else

@@ -506,11 +506,11 @@ namespace ObvaLix
 
 			var theme = App.Model.AppTheme();
 
-            // An unknown country, CountryCode.None, is treated the same as China. In that case the
+            // An unknown country, CountryCode.Unknown, is treated the same as China. In that case the
             // map, coordinates and marker get opacity 0.
             mIsChina=
-                mLocationManager.GetCountryCode() == CountryCode.CHINA 
-                || mLocationManager.GetCountryCode() == CountryCode.None;
+                mLocationManager.GetCountryCode() == CountryCode.CN 
+                || mLocationManager.GetCountryCode() == CountryCode.Unknown;
             
             var watch = mWatchProvider.GetWatch();
             if (isPageTransition)

@@ -904,7 +904,7 @@ namespace ObvaLix
             DordarioTheme theme = App.Model.AppTheme();
             // The country is checked on every appearance, so the China/Taiwan dimming follows the
             // current location rather than the location when the card was built.
-            mIsChina = mLocationManager.GetCountryCode() == CountryCode.China || mLocationManager.GetCountryCode() == CountryCode.Taiwan;
+            mIsChina = mLocationManager.GetCountryCode() == CountryCode.CN || mLocationManager.GetCountryCode() == CountryCode.TW;
 
             IWatch watch = mWatchProvider.GetWatch();
 

@@ -133,7 +133,7 @@ namespace ObvaLix
 
             // China and Hong Kong suppress the map: ShowMapView leaves both map images at opacity
             // 0, the fade animation skips them, and mMapView2 is hidden in layout.
-            mIsChina = (mLocationManager.GetCountryCode() == CountryCode.China || mLocationManager.GetCountryCode() == CountryCode.HongKong);
+            mIsChina = (mLocationManager.GetCountryCode() == CountryCode.CN || mLocationManager.GetCountryCode() == CountryCode.HK);
 			mSouthView.UpdateLayout(mIsChina);
             mNorthView.UpdateLayout(mIsChina);
             IWatch watch;

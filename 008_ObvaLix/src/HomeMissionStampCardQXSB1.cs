@@ -74,7 +74,7 @@ namespace ObvaLix
 			Log.Debug("", "HomeMissionStampCardQXSB1.OnAppearingStarted({0})", isPageTransition);
 			base.OnAppearingStarted(isPageTransition);
 
-			mIsChina = mLocationManager.GetCountryCode() == CountryCode.CHINA || mLocationManager.GetCountryCode() == CountryCode.TAIWAN;
+			mIsChina = mLocationManager.GetCountryCode() == CountryCode.CN || mLocationManager.GetCountryCode() == CountryCode.TW;
 
 			mSouthView.UpdateLayout(mIsChina);
 			mNorthView.UpdateLayout(mIsChina);

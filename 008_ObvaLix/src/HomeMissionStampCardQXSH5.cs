@@ -99,7 +99,7 @@ namespace ObvaLix
 
 			// China and Hong Kong hide the map tiles and target animation; this is checked again
 			// each time the card appears.
-			mIsChina = mLocationManager.GetCountryCode () == CountryCode.CHINA ||
+			mIsChina = mLocationManager.GetCountryCode () == CountryCode.CN ||
 				mLocationManager.GetCountryCode () == CountryCode.HK;
 
 			mSouthView.UpdateLayout (mIsChina);

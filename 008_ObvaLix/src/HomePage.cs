@@ -96,33 +96,33 @@ namespace ObvaLix
         {
             switch (watch.WatchModel)
             {
-                case WatchConstants.WatchModel.GMW_B5000: return new HomePageQXSB1(watch, isNewWatch);
-                case WatchConstants.WatchModel.GBA_400: return new HomePageQXST8(watch, isNewWatch);
-                case WatchConstants.WatchModel.GBD_200:
-                case WatchConstants.WatchModel.GBD_H1000: return new HomePageQXSA8(watch, isNewWatch);
-                case WatchConstants.WatchModel.GWA_1000:
+                case WatchConstants.WatchModel.QXSB1: return new HomePageQXSB1(watch, isNewWatch);
+                case WatchConstants.WatchModel.QXST8: return new HomePageQXST8(watch, isNewWatch);
+                case WatchConstants.WatchModel.Eternital00:
+                case WatchConstants.WatchModel.QXSA8: return new HomePageQXSA8(watch, isNewWatch);
+                case WatchConstants.WatchModel.QXGX7:
                     return new HomePageQXGX7(watch, isNewWatch);
-                case WatchConstants.WatchModel.GWF_1000:
+                case WatchConstants.WatchModel.QXGV1:
                     return new HomePageQXGV1(watch, isNewWatch);
-                case WatchConstants.WatchModel.GBA_800: return new HomePageQXSV3(watch, isNewWatch);
-                case WatchConstants.WatchModel.GMW_B5000_2: return new HomePageQXUS9(watch, isNewWatch);
-                case WatchConstants.WatchModel.GBD_H1000RT: return new HomePageQXSH5(watch, isNewWatch);
-                case WatchConstants.WatchModel.GBX_100:
-                case WatchConstants.WatchModel.GBX_100TT:
+                case WatchConstants.WatchModel.QXSV3: return new HomePageQXSV3(watch, isNewWatch);
+                case WatchConstants.WatchModel.QXUS9: return new HomePageQXUS9(watch, isNewWatch);
+                case WatchConstants.WatchModel.QXSH5: return new HomePageQXSH5(watch, isNewWatch);
+                case WatchConstants.WatchModel.Bushido4:
+                case WatchConstants.WatchModel.QXGY8:
                     return new HomePageQXGY8(watch, isNewWatch);
-                case WatchConstants.WatchModel.GWF_D1000:
+                case WatchConstants.WatchModel.QXGV3:
                     return new HomePageQXGV3(watch, isNewWatch);
-                case WatchConstants.WatchModel.GBD_H2000: return new HomePageQXSQ9(watch, isNewWatch);
-                case WatchConstants.WatchModel.GBE_100: return new HomePageQXSL9(watch, isNewWatch);
-                case WatchConstants.WatchModel.MTG_B3000:
+                case WatchConstants.WatchModel.QXSQ9: return new HomePageQXSQ9(watch, isNewWatch);
+                case WatchConstants.WatchModel.QXSL9: return new HomePageQXSL9(watch, isNewWatch);
+                case WatchConstants.WatchModel.QXSD9:
                     return new HomePageQXSD9(watch, isNewWatch);
-                case WatchConstants.WatchModel.GMW_B5000_3:
+                case WatchConstants.WatchModel.QXUN5:
                     return new HomePageQXUN5(watch, isNewWatch);
-                case WatchConstants.WatchModel.GWR_B1000:
+                case WatchConstants.WatchModel.QXMZ1:
                     return new HomePageQXMZ1(watch, isNewWatch);
-                case WatchConstants.WatchModel.MRG_G2000:
+                case WatchConstants.WatchModel.QXTF6:
                     return new HomePageQXTF6(watch, isNewWatch);
-                case WatchConstants.WatchModel.GPR_100:
+                case WatchConstants.WatchModel.QXTF7:
                     return new HomePageQXTF7(watch, isNewWatch);
                 default:
                     return new HomePageQXMZ1(watch, isNewWatch);
@@ -752,7 +752,7 @@ namespace ObvaLix
         protected void OnConnectionStateUpdated(object sender, ConnectionStateUpdateEventArgs e)
         {
             var state = e.ConnectionState;
-            if (state == ConnectionState.Connected || state == ConnectionState.Disconnected)
+            if (state == ConnectionState.CONNECTED || state == ConnectionState.Disconnected)
             {
                 if (this.mDisconnectOverlay != null)
                 {
@@ -1002,7 +1002,7 @@ namespace ObvaLix
             this.SettingsNavigationEnabled = true;
             
             // The settings button stays visible in demo mode but is disabled.
-            var isSettingEnabled = Library.Instance.RunningMode != RunningMode.DemoMode;
+            var isSettingEnabled = Library.Instance.RunningMode != RunningMode.DEMO;
             
             if(this.IsUseNavigationBar){
                 var rightButton = this.NavigationBar.RightButton; 

@@ -152,7 +152,7 @@ namespace ObvaLix
             UpdateData();
 
             // An unknown country code is treated the same as China.
-            bool isChina = mLocationManager.GetCountryCode() == CountryCode.China || mLocationManager.GetCountryCode() == CountryCode.Unknown;
+            bool isChina = mLocationManager.GetCountryCode() == CountryCode.CN || mLocationManager.GetCountryCode() == CountryCode.Unknown;
             OnIsDisplayedResult(isChina);
 
             var tabLayout = CardNavigation as CardNavigationControlQXGV1;

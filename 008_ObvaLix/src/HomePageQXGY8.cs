@@ -227,7 +227,7 @@ namespace ObvaLix
         {
             // Country codes Japan and China both set mIsChina; the step tracker, interval and
             // stopwatch cards are hidden in those areas.
-            mIsChina = mLocationManager.GetCountryCode() == CountryCode.Japan || mLocationManager.GetCountryCode() == CountryCode.China;
+            mIsChina = mLocationManager.GetCountryCode() == CountryCode.JP || mLocationManager.GetCountryCode() == CountryCode.CN;
             mStepTrackerCard.UpdateDisplayed(!mIsChina);
 
             mIntervalCard.UpdateDisplayed(!mIsChina);

@@ -74,7 +74,7 @@ namespace ObvaLix
 			var startConnectedAnimation = InnerUpdateView ();
 			CardNavigation.OnAppearingStarted ();
 
-			var isCNC = mLocationManager.GetCountryCode() == CountryCode.Cn || mLocationManager.GetCountryCode() == CountryCode.HkMoTw;
+			var isCNC = mLocationManager.GetCountryCode() == CountryCode.CN || mLocationManager.GetCountryCode() == CountryCode.HkMoTw;
 			OnIsDisplayedResult (isCNC);
 
 			if (CardNavigation.CurrentCard is HomeWorldtimeCardQXTF7)

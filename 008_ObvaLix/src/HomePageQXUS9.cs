@@ -378,7 +378,7 @@ namespace ObvaLix
 			{
 				base.UpdateConnected(aIsConnected);
 
-				mLeftIndicator.IsEnabled = Library.Instance.RunningMode != RunningMode.Demo;
+				mLeftIndicator.IsEnabled = Library.Instance.RunningMode != RunningMode.DEMO;
 				mLeftIndicator.IsConnected = aIsConnected;
 				mBatteryIndicator.IsVisible = aIsConnected;
 

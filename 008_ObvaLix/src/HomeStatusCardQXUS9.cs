@@ -1274,7 +1274,7 @@ namespace ObvaLix
         {
             // Checks only run in live mode with a BLE connection. Demo mode skips them and writes
             // demo data instead.
-            if (!App.Model.IsDemoMode && mBLEManager.ConnectionState == ConnectionState.Connected)
+            if (!App.Model.IsDemoMode && mBLEManager.ConnectionState == ConnectionState.CONNECTED)
             {
                 AdobeMobileAnalytics analytics = AdobeMobileAnalytics.Instance;
                 analytics.TrackAction(AdobeTrackAction.DeviceCommunicationStart, new Dictionary<string, string>());

@@ -963,12 +963,12 @@ namespace ObvaLix
                 // Outside demo mode, at most one of these runs per appearance: the walkthrough
                 // check for QX_SA8, then for QX_SN8, then the Bluetooth-off popup. Each first
                 // hides the map prompt.
-                if (!App.Model.IsCalledTFPageForQXSA8 && (Watch.WatchModel == WatchConstants.WatchModel.QX_SA8))
+                if (!App.Model.IsCalledTFPageForQXSA8 && (Watch.WatchModel == WatchConstants.WatchModel.QXSA8))
                 {
                     HideMapSettingMessage();
                     App.Model.IsCalledTFPageForQXSA8 = OneceCallTFPage();
                 }
-                else if (!App.Model.IsCalledTFPageForQXSN8 && (Watch.WatchModel == WatchConstants.WatchModel.QX_SN8))
+                else if (!App.Model.IsCalledTFPageForQXSN8 && (Watch.WatchModel == WatchConstants.WatchModel.QXSN8))
                 {
                     HideMapSettingMessage();
                     App.Model.IsCalledTFPageForQXSN8 = OneceCallTFPage();
@@ -1072,11 +1072,11 @@ namespace ObvaLix
                     }
                     if (!ret && !App.Model.IsCalledDialogForQXSA8)
                     {
-                        if (Watch.WatchModel == WatchConstants.WatchModel.QX_SA8)
+                        if (Watch.WatchModel == WatchConstants.WatchModel.QXSA8)
                         {
                             CardNavigation.Owner.ShowFirstTimeDialogQXSA8(Watch.Identifier);//使い方ダイアログを表示
                         }
-                        else if (Watch.WatchModel == WatchConstants.WatchModel.QX_SN8)
+                        else if (Watch.WatchModel == WatchConstants.WatchModel.QXSN8)
                         {
                             CardNavigation.Owner.ShowFirstTimeDialogQXSA8(Watch.Identifier);
                         }
@@ -1105,11 +1105,11 @@ namespace ObvaLix
                     }
                     if (!ret && !App.Model.IsCalledDialogForQXSA8)
                     {
-                        if (Watch.WatchModel == WatchConstants.WatchModel.QX_SA8)
+                        if (Watch.WatchModel == WatchConstants.WatchModel.QXSA8)
                         {
                             CardNavigation.Owner.ShowFirstTimeDialogQXSA8(Watch.Identifier);//使い方ダイアログを表示
                         }
-                        else if (Watch.WatchModel == WatchConstants.WatchModel.QX_SN8)
+                        else if (Watch.WatchModel == WatchConstants.WatchModel.QXSN8)
                         {
                             CardNavigation.Owner.ShowFirstTimeDialogQXSA8(Watch.Identifier);
                         }
@@ -1367,11 +1367,11 @@ namespace ObvaLix
                         // 初回起動ダイアログを表示
                         if (!isShown && !App.Model.IsCalledDialogForQXSA8)
                         {
-                            if (Watch.WatchModel == WatchConstants.WatchModel.QX_SA8)
+                            if (Watch.WatchModel == WatchConstants.WatchModel.QXSA8)
                             {
                                 CardNavigation.Owner.ShowFirstTimeDialogQXSA8(Watch.Identifier);
                             }
-                            else if (Watch.WatchModel == WatchConstants.WatchModel.QX_SN8)
+                            else if (Watch.WatchModel == WatchConstants.WatchModel.QXSN8)
                             {
                                 CardNavigation.Owner.ShowFirstTimeDialogQXSA8(Watch.Identifier);
                             }
@@ -1382,11 +1382,11 @@ namespace ObvaLix
                     {
                         if (!App.Model.IsCalledDialogForQXSA8)
                         {
-                            if (Watch.WatchModel == WatchConstants.WatchModel.QX_SA8)
+                            if (Watch.WatchModel == WatchConstants.WatchModel.QXSA8)
                             {
                                 CardNavigation.Owner.ShowFirstTimeDialogQXSA8(Watch.Identifier);
                             }
-                            else if (Watch.WatchModel == WatchConstants.WatchModel.QX_SN8)
+                            else if (Watch.WatchModel == WatchConstants.WatchModel.QXSN8)
                             {
                                 CardNavigation.Owner.ShowFirstTimeDialogQXSA8(Watch.Identifier);
                             }

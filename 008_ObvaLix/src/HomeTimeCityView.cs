@@ -410,12 +410,12 @@ namespace ObvaLix
             string captionText = "";
             double opacity = 0.0;
             DstPeriod dstPeriod = mCity.DstPeriod;
-            if (CityConstants.DstPeriodType.NoDst == dstPeriod.Type)
+            if (CityConstants.DstPeriodType.Off == dstPeriod.Type)
             {
                 captionText = AppResources.no_dst;
                 opacity = 0.5;
             }
-            else if (CityConstants.DstPeriodType.Dst == dstPeriod.Type)
+            else if (CityConstants.DstPeriodType.PERMANENT == dstPeriod.Type)
             {
                 captionText = AppResources.dst;
                 opacity = 0.5;
@@ -429,7 +429,7 @@ namespace ObvaLix
                 captionText = string.Format("{0} {2} {1}", beginText, endText, '/');
                 // A dated period is shown at full opacity only when the city follows it
                 // automatically; a manual on/off setting dims it to 0.5.
-                if (mCity.DstSetting == CityConstants.DstSetting.Auto)
+                if (mCity.DstSetting == CityConstants.DstSetting.NoSetting)
                 {
                     opacity = 1.0;
                 }
@@ -448,13 +448,13 @@ namespace ObvaLix
 
             switch (mCity.DstSetting)
             {
-                case CityConstants.DstSetting.Auto:
+                case CityConstants.DstSetting.NoSetting:
                     buttonText = AppResources.auto;
                     break;
-                case CityConstants.DstSetting.On:
+                case CityConstants.DstSetting.Enabled:
                     buttonText = AppResources.on_a;
                     break;
-                case CityConstants.DstSetting.Off:
+                case CityConstants.DstSetting.Disabled:
                     buttonText = AppResources.off_a;
                     break;
             }

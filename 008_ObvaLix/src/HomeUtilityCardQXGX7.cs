@@ -546,19 +546,19 @@ namespace ObvaLix
 		private void UpdateAlarmDescription()
 		{
 			/* AlarmInfo1 ----------- */
-			mAlarmInfoView1.Description.Text = mAlarmInfo1.AlarmCondition == AlarmCondition.InActive ? AppResources.off_a : CreateTimeString(mAlarmInfo1.Hour, mAlarmInfo1.Minute);
+			mAlarmInfoView1.Description.Text = mAlarmInfo1.AlarmCondition == AlarmCondition.OFF ? AppResources.off_a : CreateTimeString(mAlarmInfo1.Hour, mAlarmInfo1.Minute);
 			mAlarmInfoView1.LayoutDescription(mAlarmInfoView1.Width, mAlarmInfoView1.Height);
 
 			/* AlarmInfo2 ----------- */
-			mAlarmInfoView2.Description.Text = mAlarmInfo2.AlarmCondition == AlarmCondition.InActive ? AppResources.off_a : CreateTimeString(mAlarmInfo2.Hour, mAlarmInfo2.Minute);
+			mAlarmInfoView2.Description.Text = mAlarmInfo2.AlarmCondition == AlarmCondition.OFF ? AppResources.off_a : CreateTimeString(mAlarmInfo2.Hour, mAlarmInfo2.Minute);
 			mAlarmInfoView2.LayoutDescription(mAlarmInfoView2.Width, mAlarmInfoView2.Height);
 
 			/* AlarmInfo3 ----------- */
-			mAlarmInfoView3.Description.Text = mAlarmInfo3.AlarmCondition == AlarmCondition.InActive ? AppResources.off_a : CreateTimeString(mAlarmInfo3.Hour, mAlarmInfo3.Minute);
+			mAlarmInfoView3.Description.Text = mAlarmInfo3.AlarmCondition == AlarmCondition.OFF ? AppResources.off_a : CreateTimeString(mAlarmInfo3.Hour, mAlarmInfo3.Minute);
 			mAlarmInfoView3.LayoutDescription(mAlarmInfoView3.Width, mAlarmInfoView3.Height);
 
 			/* AlarmInfo4 ----------- */
-			mAlarmInfoView4.Description.Text = mAlarmInfo4.AlarmCondition == AlarmCondition.InActive ? AppResources.off_a : CreateTimeString(mAlarmInfo4.Hour, mAlarmInfo4.Minute);
+			mAlarmInfoView4.Description.Text = mAlarmInfo4.AlarmCondition == AlarmCondition.OFF ? AppResources.off_a : CreateTimeString(mAlarmInfo4.Hour, mAlarmInfo4.Minute);
 			mAlarmInfoView4.LayoutDescription(mAlarmInfoView4.Width, mAlarmInfoView4.Height);
 		}
 

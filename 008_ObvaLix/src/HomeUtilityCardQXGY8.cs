@@ -531,7 +531,7 @@ namespace ObvaLix
                     // The handler is subscribed before the read is issued, so the response cannot
                     // arrive before anyone is listening.
                     cWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse; // スリープ中は繋がっていない可能性もあるので、Disconnectにはしない
-                    cWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingAlarm, -1);
+                    cWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM, -1);
                 }
                 else
                 {
@@ -616,7 +616,7 @@ namespace ObvaLix
 
             if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.WatchSettingAlarm)
+                if (e.Target == WatchConstants.GattTarget.WatchSettingForALM)
                 {
                     // The whole setting block is replaced by the newly read value. Entries 1 to 5
                     // are cached for UpdateAlarmDescription.
@@ -669,23 +669,23 @@ namespace ObvaLix
         {
             // An alarm that is off shows the off text in the smaller font. Any other condition
             // shows its time, for example "7:05".
-            mAlarmInfoView1.Description.Text = (mAlarmInfo1.AlarmCondition == AlarmCondition.ALM_CONDITION_OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo1.Hour, mAlarmInfo1.Minute);
+            mAlarmInfoView1.Description.Text = (mAlarmInfo1.AlarmCondition == AlarmCondition.OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo1.Hour, mAlarmInfo1.Minute);
             mAlarmInfoView1.Description.FontSize = ConverttoFontSize(mAlarmInfo1.AlarmCondition);
             mAlarmInfoView1.LayoutDescription(mAlarmInfoView1.Width, mAlarmInfoView1.Height);
 
-            mAlarmInfoView2.Description.Text = (mAlarmInfo2.AlarmCondition == AlarmCondition.ALM_CONDITION_OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo2.Hour, mAlarmInfo2.Minute);
+            mAlarmInfoView2.Description.Text = (mAlarmInfo2.AlarmCondition == AlarmCondition.OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo2.Hour, mAlarmInfo2.Minute);
             mAlarmInfoView2.Description.FontSize = ConverttoFontSize(mAlarmInfo2.AlarmCondition);
             mAlarmInfoView2.LayoutDescription(mAlarmInfoView2.Width, mAlarmInfoView2.Height);
 
-            mAlarmInfoView3.Description.Text = (mAlarmInfo3.AlarmCondition == AlarmCondition.ALM_CONDITION_OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo3.Hour, mAlarmInfo3.Minute);
+            mAlarmInfoView3.Description.Text = (mAlarmInfo3.AlarmCondition == AlarmCondition.OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo3.Hour, mAlarmInfo3.Minute);
             mAlarmInfoView3.Description.FontSize = ConverttoFontSize(mAlarmInfo3.AlarmCondition);
             mAlarmInfoView3.LayoutDescription(mAlarmInfoView3.Width, mAlarmInfoView3.Height);
 
-            mAlarmInfoView4.Description.Text = (mAlarmInfo4.AlarmCondition == AlarmCondition.ALM_CONDITION_OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo4.Hour, mAlarmInfo4.Minute);
+            mAlarmInfoView4.Description.Text = (mAlarmInfo4.AlarmCondition == AlarmCondition.OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo4.Hour, mAlarmInfo4.Minute);
             mAlarmInfoView4.Description.FontSize = ConverttoFontSize(mAlarmInfo4.AlarmCondition);
             mAlarmInfoView4.LayoutDescription(mAlarmInfoView4.Width, mAlarmInfoView4.Height);
 
-            mAlarmInfoView5.Description.Text = (mAlarmInfo5.AlarmCondition == AlarmCondition.ALM_CONDITION_OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo5.Hour, mAlarmInfo5.Minute);
+            mAlarmInfoView5.Description.Text = (mAlarmInfo5.AlarmCondition == AlarmCondition.OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo5.Hour, mAlarmInfo5.Minute);
             mAlarmInfoView5.Description.FontSize = ConverttoFontSize(mAlarmInfo5.AlarmCondition);
             mAlarmInfoView5.LayoutDescription(mAlarmInfoView5.Width, mAlarmInfoView5.Height);
 
@@ -700,7 +700,7 @@ namespace ObvaLix
         {
             // The off text is set at 15, which is smaller than the 18 used for times, so it fits
             // the 51-unit value box.
-            return aCondition == AlarmCondition.ALM_CONDITION_OFF ? 15 : 18;
+            return aCondition == AlarmCondition.OFF ? 15 : 18;
         }
         public string CreateTimeString(uint aHour, uint aMin)
         {

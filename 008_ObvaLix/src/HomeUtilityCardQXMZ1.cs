@@ -167,7 +167,7 @@ namespace ObvaLix
                     // stays at NoData.
                     lConnectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                     // Read the first alarm of the watch
-                    lConnectingWatch.ReadCharacteristic(WatchConstants.GattTarget.TargetAlarm1, -1);
+                    lConnectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM, -1);
                 }
                 else
                 {
@@ -220,7 +220,7 @@ namespace ObvaLix
             ConnectingWatch lConnectingWatch = mWatchProvider.GetWatch() as ConnectingWatch;
             if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.TargetAlarm1)
+                if (e.Target == WatchConstants.GattTarget.WatchSettingForALM)
                 {
                     mALMData = new WatchSettingForALMData(e.Value);
                     // Only alarm number 1 from the read data is shown on the card.
@@ -228,7 +228,7 @@ namespace ObvaLix
                     
                     if (lConnectingWatch != null)
                     {
-                        lConnectingWatch.ReadCharacteristic(WatchConstants.GattTarget.TargetTimer1, -1);
+                        lConnectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForTMR, -1);
                         // AlarmRead changes no view, so the panels keep their no-data look until
                         // the timer response arrives and both values are shown together.
                         SetDataRetrievalState(DataRetrievalState.AlarmRead);
@@ -238,7 +238,7 @@ namespace ObvaLix
                         SetDataRetrievalState(DataRetrievalState.Error);
                     }
                 }
-                else if (e.Target == WatchConstants.GattTarget.TargetTimer1)
+                else if (e.Target == WatchConstants.GattTarget.WatchSettingForTMR)
                 {
                     mTMRData = new WatchSettingForTMRData(e.Value);
                     SetDataRetrievalState(DataRetrievalState.TimerRead);
@@ -292,7 +292,7 @@ namespace ObvaLix
 
         private string CreateTimeString(AlarmCondition aCondition, uint aHour, uint aMin)
         {
-            if (aCondition == AlarmCondition.Off)
+            if (aCondition == AlarmCondition.OFF)
             {
                 return AppResources.off_a;
             }

@@ -342,7 +342,7 @@ namespace ObvaLix
                     SetDataRetrievalState(DataRetrievalState.NoData);
                     // Alarm設定の読み込み
                     watchConnected.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
-                    watchConnected.ReadCharacteristic(WatchConstants.GattTarget.SETTING_ALARM, -1);
+                    watchConnected.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM, -1);
                 }
                 else
                 {
@@ -419,11 +419,11 @@ namespace ObvaLix
             ConnectingWatch watch = mWatchProvider.GetWatch() as ConnectingWatch;
             // Results other than SUCCESS are ignored here. In that case the state stays NoData and
             // the handler stays attached, waiting for a later response.
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 // The handler only acts on the alarm setting target. A successful response for any
                 // other target is treated as an error, and the handler is detached.
-                if (e.Target == WatchConstants.GattTarget.SETTING_ALARM)
+                if (e.Target == WatchConstants.GattTarget.WatchSettingForALM)
                 {
                     // All five alarm entries are taken from this one alarm setting payload,
                     // numbered 1 to 5.

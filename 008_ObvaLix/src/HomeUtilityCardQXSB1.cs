@@ -164,7 +164,7 @@ namespace ObvaLix
                 connectedWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                 // The timer is not requested here; the handler asks for it only after the alarm
                 // reply arrives, so the two reads always run alarm first, then timer.
-                connectedWatch.ReadCharacteristic(WatchConstants.GattTarget.TIMESET_ALM, -1);
+                connectedWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM, -1);
             }
             else
             {
@@ -206,9 +206,9 @@ namespace ObvaLix
             
             // Responses that do not report success are ignored, so the state stays where it was
             // and the handler stays subscribed.
-            if (e.Result == DORDARIO_Lib.WatchConstants.GattResult.SATISFACTION_SUCCESS)
+            if (e.Result == DORDARIO_Lib.WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.TIMESET_ALM)
+                if (e.Target == WatchConstants.GattTarget.WatchSettingForALM)
                 {
                     mALMData = new WatchSettingForALMData(e.Value);
                     // Only alarm number 1 is shown on the card.
@@ -218,7 +218,7 @@ namespace ObvaLix
                         // The timer read is issued before the state changes to AlarmRead, and
                         // AlarmRead leaves the descriptions hidden until the timer reply completes
                         // the pair.
-                        watch.ReadCharacteristic(WatchConstants.GattTarget.TMR_SET, -1);
+                        watch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForTMR, -1);
                         SetDataRetrievalState(DataRetrievalState.AlarmRead);
                     }
                     else
@@ -230,7 +230,7 @@ namespace ObvaLix
                     // is still received.
                     return;
                 }
-                else if(e.Target == WatchConstants.GattTarget.TMR_SET)
+                else if(e.Target == WatchConstants.GattTarget.WatchSettingForTMR)
                 {
                     mTMRData = new WatchSettingForTMRData(e.Value);
                     // TimerRead is the only state that shows and fills both descriptions, so it
@@ -267,7 +267,7 @@ namespace ObvaLix
 		{
             // An unused alarm shows the off text at the small size; any other condition shows its
             // time, e.g. 7 and 5 give "7:05".
-            mAlarmInfoView.Description.Text = (mAlarmInfo.AlarmCondition == AlarmCondition.NOT_USE) ? ConverToString(mAlarmInfo) : CreateTimeString(mAlarmInfo.Hour, mAlarmInfo.Minute);
+            mAlarmInfoView.Description.Text = (mAlarmInfo.AlarmCondition == AlarmCondition.OFF) ? ConverToString(mAlarmInfo) : CreateTimeString(mAlarmInfo.Hour, mAlarmInfo.Minute);
             mAlarmInfoView.Description.FontSize = ConverttoFontSize(mAlarmInfo);
             mAlarmInfoView.LayoutDescription(mAlarmInfoView.Width, mAlarmInfoView.Height);
         }
@@ -296,9 +296,9 @@ namespace ObvaLix
         {
             switch (aAlarmInfo.AlarmCondition)
             {
-                case AlarmCondition.NOT_USE:
+                case AlarmCondition.OFF:
                     return AppResources.off_a; // 使用しない
-                case AlarmCondition.ALARM_1:
+                case AlarmCondition.On:
                     return AppResources.on_a; // 使用する
                 default:
                     return AppResources.off_a;
@@ -309,9 +309,9 @@ namespace ObvaLix
         {
             switch (aAlarmInfo.AlarmCondition)
             {
-                case AlarmCondition.NOT_USE:
+                case AlarmCondition.OFF:
                     return 18; // 使用しない
-                case AlarmCondition.ALARM_1:
+                case AlarmCondition.On:
                     return 36; // 使用する
                 default:
                     return 18;

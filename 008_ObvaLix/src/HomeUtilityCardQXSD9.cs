@@ -378,7 +378,7 @@ namespace ObvaLix
                 connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
 
                 //Gattリクエスト
-                connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.ALMData, -1);
+                connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM, -1);
             }
             else
             {
@@ -463,7 +463,7 @@ namespace ObvaLix
             // 送信成功かどうかを結果にて判定する
             if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.ALMData)
+                if (e.Target == WatchConstants.GattTarget.WatchSettingForALM)
                 {
                     // The alarm infos must be filled here, before the TimerRead state is reached.
                     // UpdateAlarmDescription reads all five of them without a null check.
@@ -479,7 +479,7 @@ namespace ObvaLix
                     {
                         // The timer read is chained from the alarm response, so both blocks are
                         // read one after the other over the same connection.
-                        connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.TMRData, -1);
+                        connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForTMR, -1);
                         SetDataRetrievalState(DataRetrievalState.AlarmRead);
                     }
                     else
@@ -489,7 +489,7 @@ namespace ObvaLix
                         SetDataRetrievalState(DataRetrievalState.Error);
                     }
                 }
-                else if (e.Target == WatchConstants.GattTarget.TMRData)
+                else if (e.Target == WatchConstants.GattTarget.WatchSettingForTMR)
                 {
                     mTMRData = new WatchSettingForTMRData(e.Value);
 
@@ -537,19 +537,19 @@ namespace ObvaLix
 
         private void UpdateAlarmDescription()
         {
-            mAlarmInfoView1.Description.Text = (mAlarmInfo1.AlarmCondition == AlarmCondition.Off) ? AppResources.off_a : CreateTimeString(mAlarmInfo1.Hour, mAlarmInfo1.Minute);
+            mAlarmInfoView1.Description.Text = (mAlarmInfo1.AlarmCondition == AlarmCondition.OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo1.Hour, mAlarmInfo1.Minute);
             mAlarmInfoView1.LayoutDescription(mAlarmInfoView1.Width, mAlarmInfoView1.Height);
 
-            mAlarmInfoView2.Description.Text = (mAlarmInfo2.AlarmCondition == AlarmCondition.Off) ? AppResources.off_a : CreateTimeString(mAlarmInfo2.Hour, mAlarmInfo2.Minute);
+            mAlarmInfoView2.Description.Text = (mAlarmInfo2.AlarmCondition == AlarmCondition.OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo2.Hour, mAlarmInfo2.Minute);
             mAlarmInfoView2.LayoutDescription(mAlarmInfoView2.Width, mAlarmInfoView2.Height);
 
-            mAlarmInfoView3.Description.Text = (mAlarmInfo3.AlarmCondition == AlarmCondition.Off) ? AppResources.off_a : CreateTimeString(mAlarmInfo3.Hour, mAlarmInfo3.Minute);
+            mAlarmInfoView3.Description.Text = (mAlarmInfo3.AlarmCondition == AlarmCondition.OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo3.Hour, mAlarmInfo3.Minute);
             mAlarmInfoView3.LayoutDescription(mAlarmInfoView3.Width, mAlarmInfoView3.Height);
 
-            mAlarmInfoView4.Description.Text = (mAlarmInfo4.AlarmCondition == AlarmCondition.Off) ? AppResources.off_a : CreateTimeString(mAlarmInfo4.Hour, mAlarmInfo4.Minute);
+            mAlarmInfoView4.Description.Text = (mAlarmInfo4.AlarmCondition == AlarmCondition.OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo4.Hour, mAlarmInfo4.Minute);
             mAlarmInfoView4.LayoutDescription(mAlarmInfoView4.Width, mAlarmInfoView4.Height);
 
-            mAlarmInfoView5.Description.Text = (mAlarmInfo5.AlarmCondition == AlarmCondition.Off) ? AppResources.off_a : CreateTimeString(mAlarmInfo5.Hour, mAlarmInfo5.Minute);
+            mAlarmInfoView5.Description.Text = (mAlarmInfo5.AlarmCondition == AlarmCondition.OFF) ? AppResources.off_a : CreateTimeString(mAlarmInfo5.Hour, mAlarmInfo5.Minute);
             mAlarmInfoView5.LayoutDescription(mAlarmInfoView5.Width, mAlarmInfoView5.Height);
 
             // The time signal has no block of its own. Its on/off text is taken from alarm 1's

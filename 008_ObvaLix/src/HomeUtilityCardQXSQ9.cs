@@ -296,7 +296,7 @@ namespace ObvaLix
 					// when the timer read succeeds or an unknown target answers. Failed responses
 					// leave it attached.
 					connectedWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
-					connectedWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALMData);
+					connectedWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM);
 				}
 				else
 				{
@@ -361,7 +361,7 @@ namespace ObvaLix
 			if (e.Result == WatchConstants.GattResult.Success)
 			{
 				//Alarm
-				if (e.Target == WatchConstants.GattTarget.WatchSettingForALMData)
+				if (e.Target == WatchConstants.GattTarget.WatchSettingForALM)
 				{
 					mALMData = new WatchSettingForALMData(e.Value);
 					// Only alarm index 1 is shown on the card.
@@ -369,7 +369,7 @@ namespace ObvaLix
 
 					if (connectedWatch != null)
 					{
-						connectedWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForTMRData);
+						connectedWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForTMR);
 						// AlarmRead changes no visibility. The descriptions stay hidden until the
 						// timer data also arrives, so both panels appear together.
 						SetDataRetrievalState(DataRetrievalState.AlarmRead);
@@ -380,7 +380,7 @@ namespace ObvaLix
 					}
 				}
 				//Timer
-				else if (e.Target == WatchConstants.GattTarget.WatchSettingForTMRData)
+				else if (e.Target == WatchConstants.GattTarget.WatchSettingForTMR)
 				{
 					mTMRData = new WatchSettingForTMRData(e.Value);
 					SetDataRetrievalState(DataRetrievalState.TimerRead);
@@ -416,7 +416,7 @@ namespace ObvaLix
 		{
 			// When the alarm is off, a text label at 18pt is shown instead of the time. Any other
 			// condition shows the hour and minute at 36pt.
-			mAlarmInfoView.Description.Text = (mAlarmInfo.AlarmCondition == AlarmCondition.Off) ? ConverToString(mAlarmInfo) : CreateTimeString(mAlarmInfo.Hour, mAlarmInfo.Minute);
+			mAlarmInfoView.Description.Text = (mAlarmInfo.AlarmCondition == AlarmCondition.OFF) ? ConverToString(mAlarmInfo) : CreateTimeString(mAlarmInfo.Hour, mAlarmInfo.Minute);
 			mAlarmInfoView.Description.FontSize = ConverttoFontSize(mAlarmInfo);
 			mAlarmInfoView.LayoutDescription(mAlarmInfoView.Width, mAlarmInfoView.Height);
 		}
@@ -443,7 +443,7 @@ namespace ObvaLix
 			
 			switch (aAlarmInfo.AlarmCondition)
 			{
-				case AlarmCondition.Off:
+				case AlarmCondition.OFF:
 					stringAlarm = Resx.AppResources.off_a;
 					break;
 				case AlarmCondition.On:
@@ -463,7 +463,7 @@ namespace ObvaLix
 
 			switch (aAlarmInfo.AlarmCondition)
 			{
-				case AlarmCondition.Off:
+				case AlarmCondition.OFF:
 					fontsize = 18.0;
 					break;
 				case AlarmCondition.On:

@@ -132,7 +132,7 @@ namespace ObvaLix
                 {
                     SetDataRetrievalState(DataRetrievalState.NoData);
                     connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
-                    connectingWatch.ReadCharacteristic(DORDARIO_Lib.WatchConstants.GattTarget.DaldCsWr, -1);
+                    connectingWatch.ReadCharacteristic(DORDARIO_Lib.WatchConstants.GattTarget.WatchSettingForALM, -1);
                 }
                 else
                 {
@@ -218,14 +218,14 @@ namespace ObvaLix
 
             switch (e.Target)
             {
-                case DORDARIO_Lib.WatchConstants.GattTarget.DaldCsWr:
+                case DORDARIO_Lib.WatchConstants.GattTarget.WatchSettingForALM:
                     mALMData = new DORDARIO_Lib.WatchSettingForALMData(e.Value);
                     // Only the alarm with index 1 is shown on the card. This is also the value the
                     // description reads when TimerRead is reached.
                     mAlarmInfo = mALMData.GetAlarmInfo(1);
                     if (null != watch)
                     {
-                        watch.ReadCharacteristic(DORDARIO_Lib.WatchConstants.GattTarget.TmrCsWr, -1);
+                        watch.ReadCharacteristic(DORDARIO_Lib.WatchConstants.GattTarget.WatchSettingForTMR, -1);
                         // AlarmRead leaves the descriptions hidden. Alarm and timer text become
                         // visible together only once the timer data has arrived.
                         SetDataRetrievalState(DataRetrievalState.AlarmRead);
@@ -236,7 +236,7 @@ namespace ObvaLix
                     }
                     break;
 
-                case DORDARIO_Lib.WatchConstants.GattTarget.TmrCsWr:
+                case DORDARIO_Lib.WatchConstants.GattTarget.WatchSettingForTMR:
                     mTMRData = new DORDARIO_Lib.WatchSettingForTMRData(e.Value);
                     // Switching to TimerRead fills in both descriptions, so mAlarmInfo must
                     // already hold a value from the earlier alarm response.
@@ -275,7 +275,7 @@ namespace ObvaLix
             // Off shows the word "off" at the smaller size. Any other state shows the time. An
             // unexpected condition therefore shows a time at size 18, because ConverttoFontSize
             // falls back to 18.
-            mAlarmInfoView.Description.Text = (DORDARIO_Lib.AlarmCondition.AlarmOFF == mAlarmInfo.AlarmCondition)
+            mAlarmInfoView.Description.Text = (DORDARIO_Lib.AlarmCondition.OFF == mAlarmInfo.AlarmCondition)
                 ? ConverToString(mAlarmInfo) : CreateTimeString(mAlarmInfo.Hour, mAlarmInfo.Minute);
             mAlarmInfoView.Description.FontSize = ConverttoFontSize(mAlarmInfo);
             // The vertical position depends on the font size just set, so the layout has to be
@@ -306,11 +306,11 @@ namespace ObvaLix
         {
             switch (aAlarmInfo.AlarmCondition)
             {
-                case DORDARIO_Lib.AlarmCondition.AlarmOFF:
+                case DORDARIO_Lib.AlarmCondition.OFF:
                 {
                     return AppResources.off_a;
                 }
-                case DORDARIO_Lib.AlarmCondition.AlarmON:
+                case DORDARIO_Lib.AlarmCondition.On:
                 {
                     return AppResources.on_a;
                 }
@@ -326,11 +326,11 @@ namespace ObvaLix
         {
             switch (aAlarmInfo.AlarmCondition)
             {
-                case DORDARIO_Lib.AlarmCondition.AlarmOFF:
+                case DORDARIO_Lib.AlarmCondition.OFF:
                 {
                     return 18;
                 }
-                case DORDARIO_Lib.AlarmCondition.AlarmON:
+                case DORDARIO_Lib.AlarmCondition.On:
                 {
                     return 36;
                 }

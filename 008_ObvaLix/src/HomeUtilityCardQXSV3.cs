@@ -261,7 +261,7 @@ namespace ObvaLix
                     // 腕時計データ取得ハンドラ設定
                     watch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                     // アラーム情報 読込
-                    watch.ReadCharacteristic(WatchConstants.GattTarget.WatchSetting_ALM);
+                    watch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM);
                 }
                 else
                 {
@@ -300,9 +300,9 @@ namespace ObvaLix
             // Only Off and Every are mapped; any other condition falls back to the Off text.
             switch (aAlarmInfo.AlarmCondition)
             {
-                case AlarmCondition.Off:    // OFF
+                case AlarmCondition.OFF:    // OFF
                     return AppResources.off_a;      // OFF
-                case AlarmCondition.Every:  // 毎日
+                case AlarmCondition.On:  // 毎日
                     return AppResources.on_a;       // ON
             }
             return AppResources.off_a;  // OFF
@@ -312,10 +312,10 @@ namespace ObvaLix
         {
             switch (aAlarmInfo.AlarmCondition)
             {
-                case AlarmCondition.Off:    // OFF
+                case AlarmCondition.OFF:    // OFF
                     // Off is shown as text, not a time, so it uses the smaller size.
                     return 18;      // 36*0.5（デザインは36だがレイアウトで0.5スケールしているため、結果的に18）
-                case AlarmCondition.Every:  // 毎日
+                case AlarmCondition.On:  // 毎日
                     return 36;
             }
             return 18;  // OFF
@@ -338,7 +338,7 @@ namespace ObvaLix
 
             // Off shows the word; any other condition shows the alarm time. mAlarmInfo must be set
             // before this runs.
-            var text = (mAlarmInfo.AlarmCondition == AlarmCondition.Off) ? ConverToString(mAlarmInfo) : CreateTimeString(mAlarmInfo.Hour, mAlarmInfo.Minute);
+            var text = (mAlarmInfo.AlarmCondition == AlarmCondition.OFF) ? ConverToString(mAlarmInfo) : CreateTimeString(mAlarmInfo.Hour, mAlarmInfo.Minute);
             mAlarmInfoView.SetDescription(text, ConverttoFontSize(mAlarmInfo));
         }
 
@@ -423,9 +423,9 @@ namespace ObvaLix
             var watch = Watch as ConnectingWatch;
             // Non-success results are ignored: the state stays where it was and the handler stays
             // attached.
-            if (e.Result == WatchConstants.GattResult.Gatt_Success)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.WatchSetting_ALM)
+                if (e.Target == WatchConstants.GattTarget.WatchSettingForALM)
                 {
                     mALMData = new WatchSettingForALMData(e.Value);
                     // Set before the timer read starts, so the alarm is ready when TimerRead draws
@@ -435,7 +435,7 @@ namespace ObvaLix
                     {
                         // The timer read is chained here, after the alarm response, so the two
                         // reads never overlap.
-                        watch.ReadCharacteristic(WatchConstants.GattTarget.WatchSetting_TMR);
+                        watch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForTMR);
                         SetDataRetrievalState(DataRetrievalState.AlarmRead);
                     }
                     else
@@ -445,7 +445,7 @@ namespace ObvaLix
                         SetDataRetrievalState(DataRetrievalState.Error);
                     }
                 }
-                else if (e.Target == WatchConstants.GattTarget.WatchSetting_TMR)
+                else if (e.Target == WatchConstants.GattTarget.WatchSettingForTMR)
                 {
                     mTMRData = new WatchSettingForTMRData(e.Value);
                     // The state is set before detaching, so descriptions are drawn even if the

@@ -507,7 +507,7 @@ namespace ObvaLix
                 tConWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                 // First of two reads: the 4-byte target carries the alarm and signal settings. The
                 // timer read is started from the response handler.
-                tConWatch.ReadCharacteristic(WatchConstants.GattTarget.TargetSet4Byte, -1);
+                tConWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM, -1);
             }
             // Not connecting
             else
@@ -596,7 +596,7 @@ namespace ObvaLix
 
             if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.TargetSet4Byte)
+                if (e.Target == WatchConstants.GattTarget.WatchSettingForALM)
                 {
                     // The data is parsed from the raw characteristic value. The five cached alarm
                     // infos are refreshed from the new object.
@@ -612,7 +612,7 @@ namespace ObvaLix
                     {
                         // The timer read is requested before the state changes. AlarmRead does not
                         // alter visibility, so the order has no visible effect.
-                        tConWatch.ReadCharacteristic(WatchConstants.GattTarget.TargetSet5Byte, -1);
+                        tConWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForTMR, -1);
                         this.SetDataRetrievalState(DataRetrievalState.AlarmRead);
                     }
                     else
@@ -620,7 +620,7 @@ namespace ObvaLix
                         this.SetDataRetrievalState(DataRetrievalState.Error);
                     }
                 }
-                else if (e.Target == WatchConstants.GattTarget.TargetSet5Byte)
+                else if (e.Target == WatchConstants.GattTarget.WatchSettingForTMR)
                 {
                     this.mTMRData = new WatchSettingForTMRData(e.Value);
                     // Sets the state before unsubscribing. This switch both shows all descriptions

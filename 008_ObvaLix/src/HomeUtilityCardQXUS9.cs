@@ -231,7 +231,7 @@ namespace ObvaLix
                     // before the handler is attached.
                     connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                     // Get settings
-                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.ALM, -1);
+                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM, -1);
                 }
                 else
                 {
@@ -289,9 +289,9 @@ namespace ObvaLix
             // read was in progress.
             ConnectingWatch connectingWatch = Watch as ConnectingWatch;
             // A failed read changes neither the state nor the subscription.
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.ALM)
+                if (e.Target == WatchConstants.GattTarget.WatchSettingForALM)
                 {
                     mALMData = new WatchSettingForALMData(e.Value);
                     mAlarmInfo = mALMData.GetAlarmInfo(1);
@@ -300,7 +300,7 @@ namespace ObvaLix
                     {
                         // The timer is read only after the alarm has arrived, so the two requests
                         // never overlap.
-                        connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.TMR, -1);
+                        connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForTMR, -1);
                         SetDataRetrievalState(DataRetrievalState.AlarmRead);
                     }
                     else
@@ -308,7 +308,7 @@ namespace ObvaLix
                         SetDataRetrievalState(DataRetrievalState.Error);
                     }
                 }
-                else if (e.Target == WatchConstants.GattTarget.TMR)
+                else if (e.Target == WatchConstants.GattTarget.WatchSettingForTMR)
                 {
                     mTMRData = new WatchSettingForTMRData(e.Value);
                     SetDataRetrievalState(DataRetrievalState.TimerRead);
@@ -350,7 +350,7 @@ namespace ObvaLix
         private void UpdateAlarmDescription()
         {
             Log.Debug("", "HomeUtilityCardQXUS9.UpdateAlarmDescription()");
-            var description = mAlarmInfo.AlarmCondition == AlarmCondition.ALARM_OFF ? ConverToString(mAlarmInfo) : CreateTimeString(mAlarmInfo.Hour, mAlarmInfo.Minute);
+            var description = mAlarmInfo.AlarmCondition == AlarmCondition.OFF ? ConverToString(mAlarmInfo) : CreateTimeString(mAlarmInfo.Hour, mAlarmInfo.Minute);
             mAlarmInfoView.SetDescription(description, ConverttoFontSize(mAlarmInfo));
         }
 
@@ -380,9 +380,9 @@ namespace ObvaLix
         {
             switch (aAlarmInfo.AlarmCondition)
             {
-                case AlarmCondition.ALARM_OFF:
+                case AlarmCondition.OFF:
                     return AppResources.off_a;
-                case AlarmCondition.ALARM_ON:
+                case AlarmCondition.On:
                     return AppResources.on_a;
                 default:
                     return AppResources.off_a;
@@ -397,9 +397,9 @@ namespace ObvaLix
         {
             switch (aAlarmInfo.AlarmCondition)
             {
-                case AlarmCondition.ALARM_OFF:
+                case AlarmCondition.OFF:
                     return 18;
-                case AlarmCondition.ALARM_ON:
+                case AlarmCondition.On:
                     return 36;
                 default:
                     return 18;

@@ -631,7 +631,7 @@ namespace ObvaLix
         /// </summary>
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
-            if (e.Target == WatchConstants.GattTarget.Time)
+            if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity)
             {
                 var connectingWatch = Watch as ConnectingWatch;
                 if (connectingWatch != null)
@@ -641,7 +641,7 @@ namespace ObvaLix
 
                 if (mOverlay != null)
                 {
-                    bool hasSucceed = (e.Result == WatchConstants.GattResult.Succeed);
+                    bool hasSucceed = (e.Result == WatchConstants.GattResult.Success);
                     // The overlay finishes its hide animation before the card animates back.
                     // Success is passed to the overlay as a flag.
                     mOverlay.RequestHide(() => {
@@ -654,7 +654,7 @@ namespace ObvaLix
 
                 var aAnalytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
 
-                if (e.Result == WatchConstants.GattResult.Succeed)
+                if (e.Result == WatchConstants.GattResult.Success)
                 {
                     // These reads assume the watch is still connected when the write succeeds.
                     var newWorldTime = new System.Collections.Generic.Dictionary<string, string>();

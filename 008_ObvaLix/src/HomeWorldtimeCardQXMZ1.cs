@@ -725,7 +725,7 @@ namespace ObvaLix
         void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             // Responses for other GATT targets are ignored.
-            if (e.Target == WatchConstants.GattTarget.CityExchange)
+            if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity)
             {
                 if (Watch as ConnectingWatch is ConnectingWatch connectingWatch)
                 {

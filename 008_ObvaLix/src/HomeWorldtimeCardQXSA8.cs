@@ -688,7 +688,7 @@ namespace ObvaLix
         {
             // Only write responses for the watch settings target end the send. The handler
             // unsubscribes itself so repeated sends do not stack handlers.
-            if (e.Target == WatchConstants.GattTarget.kWatchSettings)
+            if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity)
             {
                 var watch = Watch as ConnectingWatch;
                 if (watch != null)
@@ -698,7 +698,7 @@ namespace ObvaLix
 
                 if (mOverlay != null)
                 {
-                    bool isSuccess = (e.Result == WatchConstants.GattResult.kSuccess);
+                    bool isSuccess = (e.Result == WatchConstants.GattResult.Success);
                     // The overlay shows success or failure before hiding. The finish animation
                     // runs only after that and only if the overlay still exists. If the card
                     // disappeared first, OnDisappearingStarted has already cleared the overlay,
@@ -713,7 +713,7 @@ namespace ObvaLix
                 }
 
                 var adobe = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-                if (e.Result == WatchConstants.GattResult.kSuccess)
+                if (e.Result == WatchConstants.GattResult.Success)
                 {
                     var props = new Dictionary<string, string>();
                     // These props are built before event118 but are sent only with the state

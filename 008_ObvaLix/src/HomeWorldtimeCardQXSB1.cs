@@ -652,7 +652,7 @@ namespace ObvaLix
         {
             // Only the write response for this target ends the swap send. Other write responses
             // leave the handler attached.
-            if (e.Target == WatchConstants.GattTarget.WriteACMsgSetting)
+            if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity)
             {
                 var watch = Watch as ConnectingWatch;
                 if (watch != null)

@@ -634,7 +634,7 @@ namespace ObvaLix
         /// </summary>
         void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
-            if (e.Target != WatchConstants.GattTarget.Time) { return; }
+            if (e.Target != WatchConstants.GattTarget.WriteSwapHTWTCity) { return; }
 
             var watch = Watch as ConnectingWatch;
             if (watch != null)
@@ -644,7 +644,7 @@ namespace ObvaLix
 
             if (mOverlay != null)
             {
-                var isSuccess = e.Result == WatchConstants.GattResult.GATT_SUCCESS;
+                var isSuccess = e.Result == WatchConstants.GattResult.Success;
                 // The finish animation starts only after the overlay hides, whatever the result.
                 mOverlay.RequestHide(() => {
                     CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
@@ -656,7 +656,7 @@ namespace ObvaLix
             }
 
             var tracker = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            if (e.Result == WatchConstants.GattResult.GATT_SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 var trackerData = new Dictionary<string, string>();
                 // Only reached on success. If the watch is no longer a ConnectingWatch, watch is

@@ -738,7 +738,7 @@ namespace ObvaLix
         {
             // Only the WriteDstAdjust response ends the swap write. Responses for other targets
             // are ignored, and the handler stays subscribed until this one arrives.
-            if (e.Target == WatchConstants.GattTarget.WriteDstAdjust)
+            if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity)
             {
                 var watch = Watch as ConnectingWatch;
                 if (watch != null)

@@ -694,7 +694,7 @@ namespace ObvaLix
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             // スワップ都市送信
-            if (e.Target == WatchConstants.GattTarget.EXTRA_SWAP_HT_WT_CITY)
+            if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity)
             {
                 ConnectingWatch connectingWatch = Watch as ConnectingWatch;
                 if (connectingWatch != null)
@@ -706,7 +706,7 @@ namespace ObvaLix
                 // runs.
                 if (mOverlay != null)
                 {
-                    bool success = e.Result == WatchConstants.GattResult.GATT_SUCCESS;
+                    bool success = e.Result == WatchConstants.GattResult.Success;
                     // The finish animation starts only after the overlay has been hidden. The
                     // success flag goes to the overlay's hide.
                     mOverlay.RequestHide(() =>
@@ -719,7 +719,7 @@ namespace ObvaLix
 
                 // Analytics are reported whether or not the overlay still exists.
                 var analytics = AdobeMobileAnalytics.Instance;
-                if (e.Result == WatchConstants.GattResult.GATT_SUCCESS)
+                if (e.Result == WatchConstants.GattResult.Success)
                 {
                     Dictionary<string, string> dict = new Dictionary<string, string>();
                     dict.Add("after_ht_city", connectingWatch.HTCity.CityName);

@@ -640,7 +640,7 @@ namespace ObvaLix
         /// </summary>
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
-            if (e.Target == WatchConstants.GattTarget.Light)
+            if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity)
             {
                 var watch = Watch as ConnectingWatch;
                 if (watch != null)

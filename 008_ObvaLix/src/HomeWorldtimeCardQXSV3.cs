@@ -658,7 +658,7 @@ namespace ObvaLix
         /// </summary>
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
-            if (e.Target == WatchConstants.GattTarget.WorldConfigNotify)
+            if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity)
             {
                 var connecting = Watch as ConnectingWatch;
                 if (connecting != null)

@@ -701,7 +701,7 @@ namespace ObvaLix
         /// </summary>
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
-            if (e.Target == WatchConstants.GattTarget.WorldTimeSetting_HomeWorldCity)
+            if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity)
             {
                 var watch = Watch as ConnectingWatch;
                 if (watch != null)
@@ -710,7 +710,7 @@ namespace ObvaLix
                 }
                 if (mOverlay != null)
                 {
-                    bool isSuccessful = e.Result == WatchConstants.GattResult.Successful;
+                    bool isSuccessful = e.Result == WatchConstants.GattResult.Success;
                     // The overlay hides first, with a success or failure result, and the finish
                     // animation runs only after that, whatever the result.
                     mOverlay.RequestHide(() =>
@@ -724,7 +724,7 @@ namespace ObvaLix
                 }
 
                 AdobeMobileAnalytics mAdobeAnalytics = AdobeMobileAnalytics.Instance;
-                if (e.Result == WatchConstants.GattResult.Successful)
+                if (e.Result == WatchConstants.GattResult.Success)
                 {
                     Dictionary<string, string> additionalParameters = new Dictionary<string, string>();
                     // Reads the cities from the watch after the write. These are the values sent

@@ -649,7 +649,7 @@ namespace ObvaLix {
         void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             // Responses for other GATT targets are ignored and the listener stays attached.
-            if (e.Target == WatchConstants.GattTarget.HtWtCity) {
+            if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity) {
                 ConnectingWatch watch = Watch as ConnectingWatch;
                 if (watch != null) {
                     watch.OnWriteResponse -= Watch_OnWriteResponse;

@@ -695,7 +695,7 @@ namespace ObvaLix
         void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             // Replies for other write targets are ignored, and the handler stays attached.
-            if (e.Target == WatchConstants.GattTarget.SwapHTWTCity)
+            if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity)
             {
                 var watch = Watch as ConnectingWatch;
                 if (watch != null)

@@ -110,7 +110,7 @@ namespace ObvaLix
 				App.Model.HideTimeAdjustmentSynchronizingOverlay();
 				App.Model.IsSelfCheckSyncTime = false;
 				App.Model.IsSelfCheckSyncTimeComplete = true;
-				if (e.Result == Native.CurrentTimeStateUpdatedResult.Success)
+				if (e.Result == Native.CurrentTimeStateUpdatedResult.Succeeded)
 				{
 					CardNavigation.Owner.DisplayAlert(null, Resx.AppResources.the_watch_time_has_been_adjusted, Resx.AppResources.ok);
 				}
@@ -738,7 +738,7 @@ namespace ObvaLix
 
 		private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
 		{
-			if (e.Target == WatchConstants.GattTarget.Home_City_Time)
+			if (e.Target == WatchConstants.GattTarget.WriteSwapHTWTCity)
 			{
 				var watch = Watch as ConnectingWatch;
 				if (watch != null)

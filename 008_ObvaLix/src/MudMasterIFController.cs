@@ -377,7 +377,7 @@ namespace ObvaLix
             string identifier = args.WatchIdentifier;
             // In RP mode the status is always reported as WaitConnect, and the real connection is
             // never consulted.
-            if (Library.Instance.RunningMode == RunningMode.RP)
+            if (Library.Instance.RunningMode == RunningMode.DEMO)
             {
                 if (identifier == null)
                 {
@@ -391,7 +391,7 @@ namespace ObvaLix
 
             // In AP mode, or when no identifier is given, the virtual identifier is used. In that
             // case a real connecting watch matches only if its identifier equals it.
-            if (Library.Instance.RunningMode == RunningMode.AP || identifier == null)
+            if (Library.Instance.RunningMode == RunningMode.HawaiiQaMode || identifier == null)
             {
                 identifier = "virtual_watch_identifier";
             }
@@ -406,11 +406,11 @@ namespace ObvaLix
 
             ConnectionStatus connectionStatus = SyvoVik.MudMaster.Native.ConnectionStatus.Disconnected;
             // Any state other than Connected or Confirming is reported as Disconnected.
-            if (status == ConnectionState.Connected)
+            if (status == ConnectionState.CONNECTED)
             {
                 connectionStatus = SyvoVik.MudMaster.Native.ConnectionStatus.Connected;
             }
-            else if (status == ConnectionState.Confirming)
+            else if (status == ConnectionState.CONNECTING)
             {
                 connectionStatus = SyvoVik.MudMaster.Native.ConnectionStatus.WaitConnect;
             }

@@ -470,7 +470,7 @@ namespace ObvaLix
 
             // In this running mode the status is always Connected and the library is never
             // queried.
-            if (DORDARIO_Lib.Library.Instance.RunningMode == RunningMode.AdobeQaMode)
+            if (DORDARIO_Lib.Library.Instance.RunningMode == RunningMode.DEMO)
             {
                 string watchIdentifier1 = args.WatchIdentifier;
                 if (watchIdentifier1 == null)
@@ -495,11 +495,11 @@ namespace ObvaLix
                 // Any state other than Connected or Connecting is reported as Disconnected.
                 ConnectionStatus status = ConnectionStatus.Disconnected;
 
-                if (connectionState == DORDARIO_Lib.Native.ConnectionState.Connected)
+                if (connectionState == DORDARIO_Lib.Native.ConnectionState.CONNECTED)
                 {
                     status = ConnectionStatus.Connected;
                 }
-                else if (connectionState == DORDARIO_Lib.Native.ConnectionState.Connecting)
+                else if (connectionState == DORDARIO_Lib.Native.ConnectionState.CONNECTING)
                 {
                     status = ConnectionStatus.Connecting;
                 }
@@ -519,7 +519,7 @@ namespace ObvaLix
             SendAppDateIfNeeded();
             // Only a full disconnect fails the pending operations; intermediate states leave them
             // waiting.
-            if (e.ConnectionState == DORDARIO_Lib.Native.ConnectionState.Unconnected)
+            if (e.ConnectionState == DORDARIO_Lib.Native.ConnectionState.Disconnected)
             {
                 doDisconnectCallbacks();
             }
@@ -536,7 +536,7 @@ namespace ObvaLix
             // The watch's home-time info is preferred only while a link exists. After a
             // disconnect, ConnectingWatch may still be set, so the connection state is checked as
             // well.
-            if (watch != null && mBLEManager.ConnectionState != DORDARIO_Lib.Native.ConnectionState.Unconnected && watch.HTCityTimeInfo != null)
+            if (watch != null && mBLEManager.ConnectionState != DORDARIO_Lib.Native.ConnectionState.Disconnected && watch.HTCityTimeInfo != null)
             {
                 timeInfo = watch.HTCityTimeInfo;
             }

@@ -2,7 +2,7 @@ namespace ObvaLix
 {
 	using System;
 	using DORDARIO_Lib;
-	using DORDARIO_Lib.WatchConstants;
+	using static DORDARIO_Lib.WatchConstants;
 	using BraroVex;
 	using ObvaLix.Resx;
 	using Xamarin.Forms;
@@ -224,7 +224,7 @@ namespace ObvaLix
 					{
 						// A home city whose DST period type is Never has no summer time to set, so
 						// the line is greyed out rather than opening an empty screen.
-						if (watch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.Never)
+						if (watch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.Off)
 						{
 							this.lineSummerTime.IsEnabled = false;
 						}

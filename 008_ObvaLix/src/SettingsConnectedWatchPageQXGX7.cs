@@ -326,7 +326,7 @@ namespace ObvaLix
 					// Summer time is only editable when the home city's daylight-saving period is
 					// not of type ALWAYSHOT. A city that always observes summer time has nothing
 					// for the user to switch, so the line stays disabled.
-					if ((aWatch as ConnectingWatch).HTCity.DstPeriod.Type == CityConstants.DstPeriodType.ALWAYSHOT)
+					if ((aWatch as ConnectingWatch).HTCity.DstPeriod.Type == CityConstants.DstPeriodType.PERMANENT)
 					{
 						lineSummerTime.IsEnabled = false;
 					}

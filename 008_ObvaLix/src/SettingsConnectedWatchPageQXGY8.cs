@@ -24,7 +24,7 @@ namespace ObvaLix
         /// Model this page is fixed to; nothing on the page depends on the connected watch to
         /// choose it.
         /// </summary>
-        readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QX_GY8;
+        readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXGY8;
 
         public SettingsConnectedWatchPageQXGY8(IWatch watch) : base(watch)
         {

@@ -111,7 +111,7 @@ namespace ObvaLix
 			lineAdjustHandset.Clicked += (s, a) =>
 			{
 				// The model is fixed here, whatever watch is connected.
-				AdjustHandsetPage handset = AdjustHandsetPage.Create(WatchConstants.WatchModel.Model_GST_B500);
+				AdjustHandsetPage handset = AdjustHandsetPage.Create(WatchConstants.WatchModel.QXMZ1);
 				Navigation.Push(handset);
 			};
 

@@ -27,7 +27,7 @@ namespace ObvaLix
         /// The model passed to AdjustHandsetPage.Create, so the home-position page is built for
         /// this watch model rather than a generic one.
         /// </summary>
-        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXS_A8;
+        private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXSA8;
 
         public SettingsConnectedWatchPageQXSA8(IWatch watch) : base(watch) { }
 
@@ -265,7 +265,7 @@ namespace ObvaLix
                         // Summer time stays enabled only when the connected watch's home-time city
                         // has a daylight-saving period; a city with PeriodNone has nothing to set,
                         // so the line is greyed out even while connected.
-                        if (watch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.PeriodNone)
+                        if (watch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.Off)
                         {
                             lineSummerTime.IsEnabled = false;
                         }

@@ -241,7 +241,7 @@ namespace ObvaLix
                     // in whatever state it had before. A null watch disables it.
                     if (connectingWatch != null)
                     {
-                        if (connectingWatch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.NO_SUMMER_TIME)
+                        if (connectingWatch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.Off)
                         {
                             lineSummerTime.IsEnabled = false;
                         }

@@ -30,7 +30,7 @@ namespace ObvaLix
         /// <summary>
         /// The model passed to the home-position adjustment page.
         /// </summary>
-        readonly WatchModel mWatchModel = WatchModel.GA_2100;
+        readonly WatchModel mWatchModel = WatchModel.QXSH5;
 
         /// <summary>
         /// コンストラクタ

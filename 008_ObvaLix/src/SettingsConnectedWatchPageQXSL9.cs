@@ -156,7 +156,7 @@ namespace ObvaLix
 			lineAdjustHandset.Clicked += (s, a) =>
 			{
 				// Transition to the target view
-				var page = AdjustHandsetPage.Create(DORDARIO_Lib.WatchConstants.WatchModel.GWRB1000_1AJF);
+				var page = AdjustHandsetPage.Create(DORDARIO_Lib.WatchConstants.WatchModel.QXSL9);
 				Navigation.Push(page);
 			};
 

@@ -134,7 +134,7 @@ namespace ObvaLix
             lineAdjustHandset.Clicked += (s, a) =>
             {
                 // The hand position page is created for a fixed model rather than from aWatch.
-                var page = AdjustHandsetPage.Create(WatchConstants.WatchModel.QA_GALVORIO);
+                var page = AdjustHandsetPage.Create(WatchConstants.WatchModel.QXST8);
                 Navigation.Push(page);                
             };
 

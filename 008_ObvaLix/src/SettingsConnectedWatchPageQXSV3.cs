@@ -217,7 +217,7 @@ namespace ObvaLix
                     // above.
                     if (aWatch is ConnectingWatch watch)
                     {
-                        if (watch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.None)
+                        if (watch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.Off)
                         {
                             lineSummerTime.IsEnabled = false;
                         }

@@ -17,7 +17,7 @@ namespace ObvaLix
 		/// <summary>
 		/// Fixed model passed to AdjustHandsetPage.Create for this watch type.
 		/// </summary>
-		readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.S209a3;
+		readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXUS9;
 
 		public SettingsConnectedWatchPageQXUS9(IWatch watch) : base(watch)
         {
@@ -189,7 +189,7 @@ namespace ObvaLix
 				{
 					// Summer time can't be set while the home city has no daylight-saving period,
 					// so its line is disabled.
-					if(watch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.Unset_Dst)
+					if(watch.HTCity.DstPeriod.Type == CityConstants.DstPeriodType.Off)
 					{
 						lineSummerTime.IsEnabled = false;
 					}

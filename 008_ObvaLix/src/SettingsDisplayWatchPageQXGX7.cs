@@ -136,7 +136,7 @@ namespace ObvaLix
                 // a known starting point.
                 SetDataRetrievalState(DataRetrievalState.NoData);
                 mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-                mWatch.ReadCharacteristic(WatchConstants.GattTarget.BasicData);
+                mWatch.ReadCharacteristic(WatchConstants.GattTarget.BASIC);
             }
             else
             {
@@ -174,7 +174,7 @@ namespace ObvaLix
         {
             if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.BasicData)
+                if (e.Target == WatchConstants.GattTarget.BASIC)
                 {
                     // The settings object is built only from the first response. Later BasicData
                     // reads reuse it and ignore e.Value, so re-reading on the same page does not
@@ -326,7 +326,7 @@ namespace ObvaLix
             bool write2ndRequest = false;
             if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.BasicData)
+                if (e.Target == WatchConstants.GattTarget.BASIC)
                 {
                     HideSettingButtonAnimation(mSendWatchButton);
                     mSettingButtonVisible = false;
@@ -391,7 +391,7 @@ namespace ObvaLix
                 // On failure the model objects are rolled back to the confirmed values. A later
                 // send then starts from what the watch last accepted, and the user's pending
                 // Change values are kept.
-                if (e.Target == WatchConstants.GattTarget.BasicData)
+                if (e.Target == WatchConstants.GattTarget.BASIC)
                 {
                     mBasicData.DualTaskMode = mSelectDualTaskMode;
                     mBasicData.IsSet24H = mSelectIsSet24H;

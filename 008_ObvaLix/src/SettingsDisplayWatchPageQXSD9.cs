@@ -126,7 +126,7 @@ namespace ObvaLix
                     // Only the basic settings are requested here. The sensor read is chained from
                     // the handler once the basic response succeeds, so the two reads never
                     // overlap.
-                    mWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForBasicData);
+                    mWatch.ReadCharacteristic(WatchConstants.GattTarget.BASIC);
                 }
             }
             else
@@ -170,7 +170,7 @@ namespace ObvaLix
         {
             if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.WatchSettingForBasicData)                // GATTターゲット：WATCH_SETTING_FOR_BASIC_READ
+                if (e.Target == WatchConstants.GattTarget.BASIC)                // GATTターゲット：WATCH_SETTING_FOR_BASIC_READ
                 {
                     // The data object is built only from the first successful response. Later
                     // reads on this page reuse that object and ignore e.Value, so the stored
@@ -187,7 +187,7 @@ namespace ObvaLix
                     {
                         // The next step of the chain: after the basic data arrives, the sensor
                         // settings are requested from the same handler.
-                        mWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForSensor);
+                        mWatch.ReadCharacteristic(WatchConstants.GattTarget.SensorData);
                         SetDataRetrievalState(DataRetrievalState.BasicRead);
                     }
                     else
@@ -197,7 +197,7 @@ namespace ObvaLix
                         SetDataRetrievalState(DataRetrievalState.Error);
                     }
                 }
-                else if (e.Target == WatchConstants.GattTarget.WatchSettingForSensor)
+                else if (e.Target == WatchConstants.GattTarget.SensorData)
                 {
                     if (mSensorData == null)
                     {
@@ -295,7 +295,7 @@ namespace ObvaLix
 
             if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.WatchSettingForBasicData)        // GATTターゲット：WATCH_SETTING_FOR_BASIC_WRITE
+                if (e.Target == WatchConstants.GattTarget.BASIC)        // GATTターゲット：WATCH_SETTING_FOR_BASIC_WRITE
                 {
                     HideSettingButtonAnimation(mSendWatchButton);
                     mSettingButtonVisible = false;
@@ -329,7 +329,7 @@ namespace ObvaLix
                         }, writeCompleted);
                     }
                 }
-                else if (e.Target == WatchConstants.GattTarget.WatchSettingForSensor)
+                else if (e.Target == WatchConstants.GattTarget.SensorData)
                 {
                     // Both writes have now succeeded, so the overlay can be hidden as a completed
                     // operation.

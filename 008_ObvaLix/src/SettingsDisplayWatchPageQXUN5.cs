@@ -124,7 +124,7 @@ namespace ObvaLix
                 // only after the sensor read or an unexpected target, or when the page starts
                 // disappearing.
                 mWatch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-                mWatch.ReadCharacteristic(WatchConstants.GattTarget.CHARACTERISTIC_BASIC);
+                mWatch.ReadCharacteristic(WatchConstants.GattTarget.BASIC);
             }
             else
             {
@@ -163,9 +163,9 @@ namespace ObvaLix
         /// </summary>
         private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
-            if (e.Result == WatchConstants.GattResult.GATT_SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.CHARACTERISTIC_BASIC)
+                if (e.Target == WatchConstants.GattTarget.BASIC)
                 {
                     //保存
                     if (mBasicData == null)
@@ -181,7 +181,7 @@ namespace ObvaLix
 
                     if (mWatch != null)
                     {
-                        mWatch.ReadCharacteristic(WatchConstants.GattTarget.CHARACTERISTIC_SENSOR);
+                        mWatch.ReadCharacteristic(WatchConstants.GattTarget.SensorData);
                         SetDataRetrievalState(DataRetrievalState.BasicRead);
                     }
                     else
@@ -189,7 +189,7 @@ namespace ObvaLix
                         SetDataRetrievalState(DataRetrievalState.Error);
                     }
                 }
-                else if (e.Target == WatchConstants.GattTarget.CHARACTERISTIC_SENSOR)
+                else if (e.Target == WatchConstants.GattTarget.SensorData)
                 {
                     //保存
                     if (mSensorData == null)
@@ -266,7 +266,7 @@ namespace ObvaLix
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            if (e.Result == WatchConstants.GattResult.GATT_SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 analytics.ActionSuccessBLECommunication();
                 analytics.TrackState(AdobeAnalytics.AdobeTrackState.WatchSettingSuccess);
@@ -276,9 +276,9 @@ namespace ObvaLix
                 analytics.ActionFailedBLECommunication();
             }
             bool showStartTimeAindicatorAlert = false;
-            if (e.Result == WatchConstants.GattResult.GATT_SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.CHARACTERISTIC_BASIC)
+                if (e.Target == WatchConstants.GattTarget.BASIC)
                 {
                     // After the basic write succeeds the button is hidden at once and the basic
                     // Select value is updated. That way a later comparison sees the 24h choice as
@@ -314,7 +314,7 @@ namespace ObvaLix
                         }, showStartTimeAindicatorAlert);
                     }
                 }
-                else if (e.Target == WatchConstants.GattTarget.CHARACTERISTIC_SENSOR)
+                else if (e.Target == WatchConstants.GattTarget.SensorData)
                 {
                     // The flag is passed to RequestHide, so only a completed sensor write asks the
                     // overlay for that extra step. Failures and the basic-only path pass false.

@@ -35,11 +35,11 @@ namespace ObvaLix
             Tuple.Create(CustomizeFunctionMode.Barometer, true),
             Tuple.Create(CustomizeFunctionMode.Temperature, true),
             Tuple.Create(CustomizeFunctionMode.Recall, true),
-            Tuple.Create(CustomizeFunctionMode.Sunriseset, true),
+            Tuple.Create(CustomizeFunctionMode.SunriseSunset, true),
             Tuple.Create(CustomizeFunctionMode.Stopwatch, true),
             Tuple.Create(CustomizeFunctionMode.Timer, true),
             Tuple.Create(CustomizeFunctionMode.Alarm, true),
-            Tuple.Create(CustomizeFunctionMode.Worldtime, true),
+            Tuple.Create(CustomizeFunctionMode.WorldTime, true),
         };
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace ObvaLix
         /// </summary>
         private static readonly Tuple<CustomizeDisplayMode, bool>[] DisplayModes = new Tuple<CustomizeDisplayMode, bool>[]
         {
-            Tuple.Create(CustomizeDisplayMode.DayOfWeek, true),
+            Tuple.Create(CustomizeDisplayMode.DayDate, true),
             Tuple.Create(CustomizeDisplayMode.BarometricGraphDate, true),
             Tuple.Create(CustomizeDisplayMode.HourMinSec, true),
             Tuple.Create(CustomizeDisplayMode.StepCountToday, true),
@@ -100,14 +100,14 @@ namespace ObvaLix
             { CustomizeFunctionMode.Barometer, ObvaLix.Resx.AppResources.mode_barometor },
             { CustomizeFunctionMode.Temperature, ObvaLix.Resx.AppResources.mode_temperature },
             { CustomizeFunctionMode.Recall, ObvaLix.Resx.AppResources.mode_recall },
-            { CustomizeFunctionMode.Sunriseset, ObvaLix.Resx.AppResources.mode_sunrise },
+            { CustomizeFunctionMode.SunriseSunset, ObvaLix.Resx.AppResources.mode_sunrise },
             { CustomizeFunctionMode.Stopwatch, ObvaLix.Resx.AppResources.mode_stopwatch },
             { CustomizeFunctionMode.Timer, ObvaLix.Resx.AppResources.mode_timer },
             { CustomizeFunctionMode.Alarm, ObvaLix.Resx.AppResources.mode_alarm },
-            { CustomizeFunctionMode.Worldtime, ObvaLix.Resx.AppResources.mode_worldtime },
+            { CustomizeFunctionMode.WorldTime, ObvaLix.Resx.AppResources.mode_worldtime },
         };
         private readonly Dictionary<CustomizeDisplayMode, string> DisplayModeNames = new Dictionary<CustomizeDisplayMode, string> {
-            { CustomizeDisplayMode.DayOfWeek, ObvaLix.Resx.AppResources.day_date },
+            { CustomizeDisplayMode.DayDate, ObvaLix.Resx.AppResources.day_date },
             { CustomizeDisplayMode.YearMonthDay, ObvaLix.Resx.AppResources.yy_mm_dd },
             { CustomizeDisplayMode.BarometricGraphDate, ObvaLix.Resx.AppResources.barometric_pressure_graph_date },
             { CustomizeDisplayMode.PressureGraph, ObvaLix.Resx.AppResources.barometric_pressure_graph },
@@ -280,7 +280,7 @@ namespace ObvaLix
                 // This first read is a plain load. The flag keeps its result from showing a
                 // write-result alert.
                 mIsReadingDataForVerify = false;
-                Watch.ReadCharacteristic(WatchConstants.GattTarget.Mode3, -1);
+                Watch.ReadCharacteristic(WatchConstants.GattTarget.PresetModeDisplay, -1);
             }
         }
 
@@ -706,7 +706,7 @@ namespace ObvaLix
 
         private void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
-            if (e.Target == WatchConstants.GattTarget.Mode3)
+            if (e.Target == WatchConstants.GattTarget.PresetModeDisplay)
             {
                 if (e.Result == WatchConstants.GattResult.Success)
                 {
@@ -738,14 +738,14 @@ namespace ObvaLix
 
         private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
-            if (e.Target == WatchConstants.GattTarget.Mode3)
+            if (e.Target == WatchConstants.GattTarget.PresetModeDisplay)
             {
                 if (e.Result == WatchConstants.GattResult.Success)
                 {
                     // A successful write is not reported yet. The settings are read back first,
                     // and Watch_OnUpdatedResponse shows the alert.
                     mIsReadingDataForVerify = true;
-                    Watch.ReadCharacteristic(WatchConstants.GattTarget.Mode3, -1);
+                    Watch.ReadCharacteristic(WatchConstants.GattTarget.PresetModeDisplay, -1);
                 }
                 else
                 {

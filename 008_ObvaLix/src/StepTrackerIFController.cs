@@ -254,7 +254,7 @@ namespace ObvaLix
             string watchIdentifier = args.WatchIdentifier;
             // In demo mode the watch always reports as connected, and no library status is
             // queried.
-            if (Library.Instance.RunningMode == RunningMode.Demo)
+            if (Library.Instance.RunningMode == RunningMode.DEMO)
             {
                 if (watchIdentifier == null)
                     watchIdentifier = "virtual_watch_identifier";
@@ -264,17 +264,17 @@ namespace ObvaLix
 
             // In read-only mode, or when no identifier is given, status is queried for the virtual
             // watch identifier.
-            if (Library.Instance.RunningMode == RunningMode.ReadOnly || watchIdentifier == null)
+            if (Library.Instance.RunningMode == RunningMode.HawaiiQaMode || watchIdentifier == null)
                 watchIdentifier = "virtual_watch_identifier";
 
             ConnectionState state = mDordarionLibIF.GetWatchStatus(watchIdentifier);
             // Any library state other than Connected or Connecting maps to UnConnected.
             SyvoVik.StepTracker.Native.ConnectionStatus status = SyvoVik.StepTracker.Native.ConnectionStatus.UnConnected;
-            if (state == ConnectionState.Connected)
+            if (state == ConnectionState.CONNECTED)
             {
                 status = SyvoVik.StepTracker.Native.ConnectionStatus.Connected;
             }
-            else if(state == ConnectionState.Connecting)
+            else if(state == ConnectionState.CONNECTING)
             {
                 status = SyvoVik.StepTracker.Native.ConnectionStatus.Connecting;
             }

@@ -72,16 +72,16 @@ namespace ObvaLix
                 // Both bits are set before the two reads are issued, so a reply that arrives early
                 // still finds its pending bit.
                 mReadCharacteristicFlags = 1 | 2;
-                mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountdownAlarmName, mCountDownAlarmNo);
+                mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmTitle, mCountDownAlarmNo);
 
-                mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountdownAlarmStatus, mCountDownAlarmNo);
+                mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting, mCountDownAlarmNo);
             }
         }
 
         private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
 
-            if ((e.Target != WatchConstants.GattTarget.CountdownAlarmName) && (e.Target != WatchConstants.GattTarget.CountdownAlarmStatus))
+            if ((e.Target != WatchConstants.GattTarget.CountDownAlarmTitle) && (e.Target != WatchConstants.GattTarget.CountDownAlarmSetting))
             {
                 return;
             }
@@ -90,7 +90,7 @@ namespace ObvaLix
             {
                 if (e.Result == WatchConstants.GattResult.Success)
                 {
-                    if (e.Target == WatchConstants.GattTarget.CountdownAlarmName)
+                    if (e.Target == WatchConstants.GattTarget.CountDownAlarmTitle)
                     {
                         // Alarms are read one at a time: mCountDownAlarmNo is 1-based (1..5), so
                         // slot mCountDownAlarmNo - 1 of the arrays receives the reply for the
@@ -101,7 +101,7 @@ namespace ObvaLix
                         // reply arrives first.
                         mReadCharacteristicFlags &= (~1);
                     }
-                    else if (e.Target == WatchConstants.GattTarget.CountdownAlarmStatus)
+                    else if (e.Target == WatchConstants.GattTarget.CountDownAlarmSetting)
                     {
                         mCountDownAlarmSettingData[mCountDownAlarmNo - 1] = new WatchSettingForCountDownAlarmData(e.Value);
                         mReadCharacteristicFlags &= (~2);
@@ -118,8 +118,8 @@ namespace ObvaLix
                         if(mCountDownAlarmNo <= 5)
                         {
                             mReadCharacteristicFlags = 1 | 2;
-                            mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountdownAlarmName, mCountDownAlarmNo);
-                            mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountdownAlarmStatus, mCountDownAlarmNo);
+                            mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmTitle, mCountDownAlarmNo);
+                            mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting, mCountDownAlarmNo);
                         }
                         else
                         {
@@ -407,7 +407,7 @@ namespace ObvaLix
             }
         }
 
-        internal CountDownAlarmSetType SetType { get; set; } = CountDownAlarmSetType.Once;
+        internal CountDownAlarmSetType SetType { get; set; } = CountDownAlarmSetType.OneTime;
 
         DordarioLabel mSwitch = null;
         DordarioLabel mCaption = null;
@@ -537,10 +537,10 @@ namespace ObvaLix
 
             switch (SetType)
             {
-                case CountDownAlarmSetType.Once:
+                case CountDownAlarmSetType.OneTime:
                     mInformation.Text = "";
                     break;
-                case CountDownAlarmSetType.EveryDay:
+                case CountDownAlarmSetType.Daily:
                     mInformation.Text = ObvaLix.Resx.AppResources.daily_a;
                     break;
                 // Any type other than Once or EveryDay is treated as having a start date.

@@ -311,7 +311,7 @@ namespace ObvaLix
                     // missed. It is detached again inside the handler once a successful reply
                     // arrives.
                     connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
-                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.ALARM_DATA);
+                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM);
                 }
                 else
                 {
@@ -387,11 +387,11 @@ namespace ObvaLix
             ConnectingWatch watch = mWatchProvider.GetWatch() as ConnectingWatch;
 
             // Any non-success result sends the user home and leaves the handler subscribed.
-            if (e.Result == WatchConstants.GattResult.GATT_SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 switch (e.Target)
                 {
-                    case WatchConstants.GattTarget.ALARM_DATA:
+                    case WatchConstants.GattTarget.WatchSettingForALM:
                         // The five alarm records must be extracted before switching state, because
                         // the AlarmRead state immediately reads them to build the labels.
                         mALMData = new WatchSettingForALMData(e.Value);

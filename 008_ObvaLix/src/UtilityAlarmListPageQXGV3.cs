@@ -172,7 +172,7 @@ namespace ObvaLix
                     // Subscribe before issuing the read so the response cannot arrive before the
                     // handler is attached.
                     connecting.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
-                    connecting.ReadCharacteristic(WatchConstants.GattTarget.TGTCHARALERM);                    
+                    connecting.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM);                    
                 }
                 else
                 {
@@ -230,9 +230,9 @@ namespace ObvaLix
             // arrives. The unsubscribe calls below are then skipped.
             var connecting = iwatch as ConnectingWatch;
 
-            if (e.Result == WatchConstants.GattResult.RESULT_OK)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
-                if (e.Target == WatchConstants.GattTarget.TGTCHARALERM)
+                if (e.Target == WatchConstants.GattTarget.WatchSettingForALM)
                 {
                     // Parse the raw characteristic bytes once, then cache the five alarms by index
                     // 1 to 5 for the labels.
@@ -291,11 +291,11 @@ namespace ObvaLix
 
         private void UpdateAlarmDescription()
         {
-            labelAlarm1.Text = (mAlarmInfo1.AlarmCondition == AlarmCondition.TYPE_OFF) ? ObvaLix.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo1.Hour, mAlarmInfo1.Minute);
-            labelAlarm2.Text = (mAlarmInfo2.AlarmCondition == AlarmCondition.TYPE_OFF) ? ObvaLix.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo2.Hour, mAlarmInfo2.Minute);
-            labelAlarm3.Text = (mAlarmInfo3.AlarmCondition == AlarmCondition.TYPE_OFF) ? ObvaLix.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo3.Hour, mAlarmInfo3.Minute);
-            labelAlarm4.Text = (mAlarmInfo4.AlarmCondition == AlarmCondition.TYPE_OFF) ? ObvaLix.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo4.Hour, mAlarmInfo4.Minute);
-            labelAlarm5.Text = (mAlarmInfo5.AlarmCondition == AlarmCondition.TYPE_OFF) ? ObvaLix.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo5.Hour, mAlarmInfo5.Minute);
+            labelAlarm1.Text = (mAlarmInfo1.AlarmCondition == AlarmCondition.OFF) ? ObvaLix.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo1.Hour, mAlarmInfo1.Minute);
+            labelAlarm2.Text = (mAlarmInfo2.AlarmCondition == AlarmCondition.OFF) ? ObvaLix.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo2.Hour, mAlarmInfo2.Minute);
+            labelAlarm3.Text = (mAlarmInfo3.AlarmCondition == AlarmCondition.OFF) ? ObvaLix.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo3.Hour, mAlarmInfo3.Minute);
+            labelAlarm4.Text = (mAlarmInfo4.AlarmCondition == AlarmCondition.OFF) ? ObvaLix.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo4.Hour, mAlarmInfo4.Minute);
+            labelAlarm5.Text = (mAlarmInfo5.AlarmCondition == AlarmCondition.OFF) ? ObvaLix.Resx.AppResources.off_a : CreateTimeString(mAlarmInfo5.Hour, mAlarmInfo5.Minute);
             // The time signal has no separate record. Its on/off state is taken from alarm 1's
             // Signal flag.
             labelSignal.Text = (mAlarmInfo1.Signal == true) ? ObvaLix.Resx.AppResources.on_a : ObvaLix.Resx.AppResources.off_a;

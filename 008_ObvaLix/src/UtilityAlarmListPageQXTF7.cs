@@ -245,7 +245,7 @@ namespace ObvaLix
                     // 接続イベント登録
                     connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                     // 情報取得開始
-                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WATCH_GATT_TARGET_SETTING_FOR_ALM);
+                    connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM);
                 }
                 else
                 {
@@ -312,10 +312,10 @@ namespace ObvaLix
             var connectingWatch = watch as ConnectingWatch;
             // Only a successful GATT result updates the page. Any failure hides the overlay and
             // returns to the home screen.
-            if (e.Result == WatchConstants.GattResult.GATT_RESULT_SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 // アラーム設定読み込みのレスポンス受信
-                if (e.Target == WatchConstants.GattTarget.WATCH_GATT_TARGET_SETTING_FOR_ALM)
+                if (e.Target == WatchConstants.GattTarget.WatchSettingForALM)
                 {
                     // 表示を更新
                     mALMData = new WatchSettingForALMData(e.Value);

@@ -86,7 +86,7 @@ namespace ObvaLix
             // Subscribes before reading so the response cannot be missed. The handler unsubscribes
             // itself once the mode customise response arrives.
             Watch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-            Watch.ReadCharacteristic(WatchConstants.GattTarget.GattTargetModeCustomize, -1);
+            Watch.ReadCharacteristic(WatchConstants.GattTarget.PresetModeDisplay, -1);
         }
 
         private void UpdateModeCustomizeAlarm()
@@ -107,14 +107,14 @@ namespace ObvaLix
         {
             // Other GATT responses may arrive on the same event. They are ignored, and the handler
             // stays subscribed.
-            if (e.Target != WatchConstants.GattTarget.GattTargetModeCustomize)
+            if (e.Target != WatchConstants.GattTarget.PresetModeDisplay)
             { 
                 return;
             }
 
             Watch.OnUpdatedResponse -= Watch_OnUpdatedResponse;
 
-            if (e.Result == WatchConstants.GattResult.GattResultSuccess)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 // The alarm is assumed unused until one of the 8 mode slots is found set to ALARM.
                 mEnableAlarm = false;
@@ -124,7 +124,7 @@ namespace ObvaLix
                 for (int i = 0; i < 8; i++)
                 {
                     var mode = setting.GetFunctionMode(i);
-                    if (mode == CustomizeFunctionMode.CustomizeFunctionModeALARM)
+                    if (mode == CustomizeFunctionMode.Alarm)
                     {
                         mEnableAlarm = true;
                         break;

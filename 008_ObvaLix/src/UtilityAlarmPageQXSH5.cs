@@ -787,8 +787,8 @@ namespace ObvaLix
 
 			var target = mCountDownAlarmData.CountDownAlarmNo;
 			mReadCharacteristicFlags = 3;
-			mWatch.ReadCharacteristic(WatchConstants.GattTarget.ContdownAlarmNameAlarm1, target);
-			mWatch.ReadCharacteristic(WatchConstants.GattTarget.ContdownAlarmAlarm1, target);
+			mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmTitle, target);
+			mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting, target);
 		}
 
 		/// <summary>
@@ -798,8 +798,8 @@ namespace ObvaLix
 		/// <param name="e">E.</param>
 		async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
 		{
-			if ((e.Target != WatchConstants.GattTarget.ContdownAlarmNameAlarm1) &&
-				(e.Target != WatchConstants.GattTarget.ContdownAlarmAlarm1))
+			if ((e.Target != WatchConstants.GattTarget.CountDownAlarmTitle) &&
+				(e.Target != WatchConstants.GattTarget.CountDownAlarmSetting))
 			{
 				return;
 			}
@@ -810,12 +810,12 @@ namespace ObvaLix
 			// the block below is not reached for that response.
 			if (e.Result == WatchConstants.GattResult.Success)
 			{
-				if (e.Target == WatchConstants.GattTarget.ContdownAlarmNameAlarm1)
+				if (e.Target == WatchConstants.GattTarget.CountDownAlarmTitle)
 				{
 					mCountDownAlarmNameData = new WatchCountDownAlarmNameData(e.Value);
 					mReadCharacteristicFlags &= ~1;
 				}
-				else if (e.Target == WatchConstants.GattTarget.ContdownAlarmAlarm1)
+				else if (e.Target == WatchConstants.GattTarget.CountDownAlarmSetting)
 				{
 					mCountDownAlarmData = new WatchSettingForCountDownAlarmData(e.Value);
 					mReadCharacteristicFlags &= ~2;
@@ -914,8 +914,8 @@ namespace ObvaLix
 		//　送信完了の処理
 		void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
 		{
-			if ((e.Target != WatchConstants.GattTarget.ContdownAlarmNameAlarm1) &&
-				(e.Target != WatchConstants.GattTarget.ContdownAlarmAlarm1))
+			if ((e.Target != WatchConstants.GattTarget.CountDownAlarmTitle) &&
+				(e.Target != WatchConstants.GattTarget.CountDownAlarmSetting))
 			{
 				return;
 			}
@@ -936,11 +936,11 @@ namespace ObvaLix
 			// removed only when the page disappears.
 			if (e.Result == WatchConstants.GattResult.Success)
 			{
-				if (e.Target == WatchConstants.GattTarget.ContdownAlarmNameAlarm1)
+				if (e.Target == WatchConstants.GattTarget.CountDownAlarmTitle)
 				{
 					mReadCharacteristicFlags &= ~1;
 				}
-				else if (e.Target == WatchConstants.GattTarget.ContdownAlarmAlarm1)
+				else if (e.Target == WatchConstants.GattTarget.CountDownAlarmSetting)
 				{
 					mReadCharacteristicFlags &= ~2;
 				}
@@ -957,8 +957,8 @@ namespace ObvaLix
 
 					var target = mCountDownAlarmData.CountDownAlarmNo;
 					mReadCharacteristicFlags = 3;
-					mWatch.ReadCharacteristic(WatchConstants.GattTarget.ContdownAlarmNameAlarm1, target);
-					mWatch.ReadCharacteristic(WatchConstants.GattTarget.ContdownAlarmAlarm1, target);
+					mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmTitle, target);
+					mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting, target);
 				}
 			}
 		}

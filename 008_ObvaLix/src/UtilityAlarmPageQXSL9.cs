@@ -305,7 +305,7 @@ namespace ObvaLix
                 mSendWatchButton.Clicked += async (s, a) =>
                 {
                     // UX Rule, set a very soon date and time is not allowed.
-                    if (mSelectAlarmInfo.CountDownAlarmSetType == DordarioLib.CountDownAlarmSetType.SchedulePeriod
+                    if (mSelectAlarmInfo.CountDownAlarmSetType == DordarioLib.CountDownAlarmSetType.Schedule
                         && mSelectAlarmInfo.IsCountDownAlarmOn)
                     {
                         // The watch's home-city time is used when a watch object exists, so the
@@ -507,7 +507,7 @@ namespace ObvaLix
             // was.
             schedule.Initialze((aStartYear, aStartMonth, aStartDay, aStartHour, aStartMinute, aIsEveryYear, aIsEveryMonth, aIsEveryDay, aIsPicker) =>
             {
-                mSelectAlarmInfo.CountDownAlarmSetType = DordarioLib.CountDownAlarmSetType.SchedulePeriod;
+                mSelectAlarmInfo.CountDownAlarmSetType = DordarioLib.CountDownAlarmSetType.Schedule;
                 if (aStartYear > 0)
                 {
                     mSelectAlarmInfo.StartYear = aStartYear;
@@ -684,7 +684,7 @@ namespace ObvaLix
                         CreateTimeString(mSelectAlarmInfo.StartHour, mSelectAlarmInfo.StartMinute);
                     break;
 
-                case DordarioLib.CountDownAlarmSetType.SchedulePeriod:
+                case DordarioLib.CountDownAlarmSetType.Schedule:
                     mTimeDetail.Text = CreateDateTimeString(mSelectAlarmInfo.StartYear,
                         mSelectAlarmInfo.StartMonth,
                         mSelectAlarmInfo.StartDay,
@@ -717,7 +717,7 @@ namespace ObvaLix
                                          mSelectAlarmInfo.StartMinute);
                     break;
 
-                case DordarioLib.CountDownAlarmSetType.SchedulePeriod:
+                case DordarioLib.CountDownAlarmSetType.Schedule:
                     var schedule = page as UtilityAlarmScheduleViewQXSL9;
                     schedule.UpdateSchedule(mSelectAlarmInfo.StartYear,
                                             mSelectAlarmInfo.StartMonth,
@@ -750,7 +750,7 @@ namespace ObvaLix
                     break;
 
                 case 2:
-                    setType = DordarioLib.CountDownAlarmSetType.SchedulePeriod;
+                    setType = DordarioLib.CountDownAlarmSetType.Schedule;
                     break;
             }
 
@@ -772,7 +772,7 @@ namespace ObvaLix
             {
                 index = 1;
             }
-            else if (aSetType == DordarioLib.CountDownAlarmSetType.SchedulePeriod)
+            else if (aSetType == DordarioLib.CountDownAlarmSetType.Schedule)
             {
                 index = 2;
             }

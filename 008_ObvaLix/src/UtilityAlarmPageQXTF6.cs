@@ -1,5 +1,5 @@
 using AdobeAnalytics;
-using DORDARIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 using ObvaLix.Resx;
 using System;
 using System.Collections.Generic;
@@ -345,7 +345,7 @@ namespace ObvaLix
 
             mSendWatchButton.Clicked += async (s, a) =>
             {
-                if (mSelectAlarmInfo.CountDownAlarmSetType == CountDownAlarmSetType.Alarm && mSelectAlarmInfo.IsCountDownAlarmOn)
+                if (mSelectAlarmInfo.CountDownAlarmSetType == CountDownAlarmSetType.Schedule && mSelectAlarmInfo.IsCountDownAlarmOn)
                 {
                     // The past-date check uses the watch's home-city time when a watch is held.
                     // Every field set to repeat is moved one step ahead of now, so only the fixed
@@ -490,7 +490,7 @@ namespace ObvaLix
                 // The first tab maps to the Schedule set type and the third to Alarm. The view
                 // names and the set-type names do not line up, and SetTypeToIndex and
                 // IndexToSetType rely on this mapping.
-                mSelectAlarmInfo.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
+                mSelectAlarmInfo.CountDownAlarmSetType = CountDownAlarmSetType.OneTime;
                 mSelectAlarmInfo.StartHour = aStartHour;
                 mSelectAlarmInfo.StartMinute = aStartMinute;
 
@@ -521,7 +521,7 @@ namespace ObvaLix
             var aScheduleView = new UtilityAlarmScheduleViewQXTF6();
             aScheduleView.Initialze((aStartYear, aStartMonth, aStartDay, aStartHour, aStartMinute, aIsEveryYear, aIsEveryMonth, aIsEveryDay, aIsPicker) =>
             {
-                mSelectAlarmInfo.CountDownAlarmSetType = CountDownAlarmSetType.Alarm;
+                mSelectAlarmInfo.CountDownAlarmSetType = CountDownAlarmSetType.Schedule;
                 // The schedule view passes zero for a year, month or day it did not change, and
                 // the stored value is kept in that case.
                 if (aStartYear > 0) mSelectAlarmInfo.StartYear = aStartYear;
@@ -666,13 +666,13 @@ namespace ObvaLix
         {
             switch (mSelectAlarmInfo.CountDownAlarmSetType)
             {
-                case CountDownAlarmSetType.Schedule:
+                case CountDownAlarmSetType.OneTime:
                     mTimeDetail.Text = CreateTimeString(mSelectAlarmInfo.StartHour, mSelectAlarmInfo.StartMinute);
                     break;
                 case CountDownAlarmSetType.Daily:
                     mTimeDetail.Text = AppResources.daily_a + ", " + CreateTimeString(mSelectAlarmInfo.StartHour, mSelectAlarmInfo.StartMinute);
                     break;
-                case CountDownAlarmSetType.Alarm:
+                case CountDownAlarmSetType.Schedule:
                     mTimeDetail.Text = CreateDateTimeString(mSelectAlarmInfo.StartYear, mSelectAlarmInfo.StartMonth, mSelectAlarmInfo.StartDay,
                                                             mSelectAlarmInfo.StartHour, mSelectAlarmInfo.StartMinute,
                                                             mSelectAlarmInfo.IsRepeatEveryYear, mSelectAlarmInfo.IsRepeatEveryMonth, mSelectAlarmInfo.IsRepeatEveryDay);
@@ -686,7 +686,7 @@ namespace ObvaLix
             var aTab = mTabPage[SetTypeToIndex(mSelectAlarmInfo.CountDownAlarmSetType)];
             switch (mSelectAlarmInfo.CountDownAlarmSetType)
             {
-                case CountDownAlarmSetType.Schedule:
+                case CountDownAlarmSetType.OneTime:
                     var aScheduleView = aTab as UtilityAlarmOneTimeViewQXTF6;
                     aScheduleView.UpdateSchedule(mSelectAlarmInfo.StartHour, mSelectAlarmInfo.StartMinute);
                     break;
@@ -694,7 +694,7 @@ namespace ObvaLix
                     var aDailyView = aTab as UtilityAlarmDailyViewQXTF6;
                     aDailyView.UpdateSchedule(mSelectAlarmInfo.StartHour, mSelectAlarmInfo.StartMinute);
                     break;
-                case CountDownAlarmSetType.Alarm:
+                case CountDownAlarmSetType.Schedule:
                     var aAlarmView = aTab as UtilityAlarmScheduleViewQXTF6;
                     aAlarmView.UpdateSchedule(mSelectAlarmInfo.StartYear, mSelectAlarmInfo.StartMonth, mSelectAlarmInfo.StartDay,
                                               mSelectAlarmInfo.StartHour, mSelectAlarmInfo.StartMinute,
@@ -706,12 +706,12 @@ namespace ObvaLix
         private CountDownAlarmSetType IndexToSetType(int aIndex)
         {
             // An index outside 0 to 2 falls back to Schedule.
-            var rv_aType = CountDownAlarmSetType.Schedule;
+            var rv_aType = CountDownAlarmSetType.OneTime;
             switch (aIndex)
             {
-                case 0: rv_aType = CountDownAlarmSetType.Schedule; break;
+                case 0: rv_aType = CountDownAlarmSetType.OneTime; break;
                 case 1: rv_aType = CountDownAlarmSetType.Daily; break;
-                case 2: rv_aType = CountDownAlarmSetType.Alarm; break;
+                case 2: rv_aType = CountDownAlarmSetType.Schedule; break;
             }
 
             return (rv_aType);
@@ -721,7 +721,7 @@ namespace ObvaLix
         {
             var rv_aIndex = -1;
 
-            if (aSetType == CountDownAlarmSetType.Schedule)
+            if (aSetType == CountDownAlarmSetType.OneTime)
             {
                 rv_aIndex = 0;
             }
@@ -729,7 +729,7 @@ namespace ObvaLix
             {
                 rv_aIndex = 1;
             }
-            else if (aSetType == CountDownAlarmSetType.Alarm)
+            else if (aSetType == CountDownAlarmSetType.Schedule)
             {
                 rv_aIndex = 2;
             }
@@ -768,8 +768,8 @@ namespace ObvaLix
 
             mReadCharacteristicFlags = (1 << 0) | (1 << 1);
 
-            mWatch.ReadCharacteristic(GattTarget.PrptCountDownAlarmName, aCountDownAlarmNo);
-            mWatch.ReadCharacteristic(GattTarget.PrptSettingForCountDownAlarm, aCountDownAlarmNo);
+            mWatch.ReadCharacteristic(GattTarget.CountDownAlarmTitle, aCountDownAlarmNo);
+            mWatch.ReadCharacteristic(GattTarget.CountDownAlarmSetting, aCountDownAlarmNo);
         }
 
         //--------------------------------------------------
@@ -798,18 +798,18 @@ namespace ObvaLix
         private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e)
         {
             // Responses for other characteristics come through the same event and are ignored.
-            if (e.Target != GattTarget.PrptCountDownAlarmName && e.Target != GattTarget.PrptSettingForCountDownAlarm) return;
+            if (e.Target != GattTarget.CountDownAlarmTitle && e.Target != GattTarget.CountDownAlarmSetting) return;
 
             var aCompleteFlag = false;
             if (e.Result == GattResult.Success)
             {
-                if (e.Target == GattTarget.PrptCountDownAlarmName)
+                if (e.Target == GattTarget.CountDownAlarmTitle)
                 {
                     mCountDownAlarmNameData = new WatchCountDownAlarmNameData(e.Value);
 
                     mReadCharacteristicFlags &= ~(1 << 0);
                 }
-                else if (e.Target == GattTarget.PrptSettingForCountDownAlarm)
+                else if (e.Target == GattTarget.CountDownAlarmSetting)
                 {
                     mCountDownAlarmData = new WatchSettingForCountDownAlarmData(e.Value);
 
@@ -908,7 +908,7 @@ namespace ObvaLix
         {
             // The same filtering applies to write responses. Analytics are recorded for each of
             // the two writes separately.
-            if (e.Target != GattTarget.PrptCountDownAlarmName && e.Target != GattTarget.PrptSettingForCountDownAlarm) return;
+            if (e.Target != GattTarget.CountDownAlarmTitle && e.Target != GattTarget.CountDownAlarmSetting) return;
 
             AdobeMobileAnalytics aAdobeDCD = AdobeMobileAnalytics.Instance;
             if (e.Result == GattResult.Success)
@@ -923,11 +923,11 @@ namespace ObvaLix
 
             if (e.Result == GattResult.Success)
             {
-                if (e.Target == GattTarget.PrptCountDownAlarmName)
+                if (e.Target == GattTarget.CountDownAlarmTitle)
                 {
                     mReadCharacteristicFlags &= ~(1 << 0);
                 }
-                else if (e.Target == GattTarget.PrptSettingForCountDownAlarm)
+                else if (e.Target == GattTarget.CountDownAlarmSetting)
                 {
                     mReadCharacteristicFlags &= ~(1 << 1);
                 }
@@ -949,8 +949,8 @@ namespace ObvaLix
                     // the first read.
                     mReadCharacteristicFlags = (1 << 0) | (1 << 1);
 
-                    mWatch.ReadCharacteristic(GattTarget.PrptCountDownAlarmName, aCountDownAlarmNo);
-                    mWatch.ReadCharacteristic(GattTarget.PrptSettingForCountDownAlarm, aCountDownAlarmNo);
+                    mWatch.ReadCharacteristic(GattTarget.CountDownAlarmTitle, aCountDownAlarmNo);
+                    mWatch.ReadCharacteristic(GattTarget.CountDownAlarmSetting, aCountDownAlarmNo);
 
 
                 }

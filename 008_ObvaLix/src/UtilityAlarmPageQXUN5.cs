@@ -1,6 +1,5 @@
 using System;
 using DORDARIO_Lib;
-using DORDARIO_Lib.DORDARIO_WAVECEPTOR;
 using SyvoVik;
 using ObvaLix.Resx;
 using BraroVex;
@@ -82,7 +81,7 @@ private bool mEnableAlarm = true;
 
 		protected override void UpdateWatchData() {
 			Watch.OnUpdatedResponse += Watch_OnUpdatedResponse;
-			Watch.ReadCharacteristic(WatchConstants.GattTarget.GATT_ALARM_CFG_DATA);
+			Watch.ReadCharacteristic(WatchConstants.GattTarget.PresetModeDisplay);
 		}
 
 		/// <summary>
@@ -105,11 +104,11 @@ private bool mEnableAlarm = true;
 		/// the handler unsubscribes only once the alarm config read has answered.
 		/// </summary>
 		private async void Watch_OnUpdatedResponse(object sender, UpdatedResponseEventArgs e) {
-			if (e.Target != WatchConstants.GattTarget.GATT_ALARM_CFG_DATA) {
+			if (e.Target != WatchConstants.GattTarget.PresetModeDisplay) {
 				return;
 			}
 			Watch.OnUpdatedResponse -= Watch_OnUpdatedResponse;
-			if (e.Result == WatchConstants.GattResult.GATT_SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				// Starts as disabled and is re-enabled only if one of the watch's mode slots is
 				// Alarm; a layout without an alarm mode leaves the switch off and shows the
 				// customization note.

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 using BraroVex;
 using DORDARIO_Lib;
-using DORDARIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 using ObvaLix;
 
 namespace ObvaLix
@@ -703,41 +703,41 @@ namespace ObvaLix
         {
             switch (aWatchModel)
             {
-                case WatchModel.W_BLACK_MR_G_B1000:
+                case WatchModel.QXSB1:
                     return new WatchViewQXSB1(aWatchMode);
-                case WatchModel.W_BLACK_MR_G_B3000:
+                case WatchModel.QXST8:
                     return new WatchViewQXST8(aWatchMode);
-                case WatchModel.W_BLACK_MR_G_B3100:
-                case WatchModel.W_BLACK_MR_G_B3001:
+                case WatchModel.Eternital00:
+                case WatchModel.QXSA8:
                     return new WatchViewQXSA8(aWatchMode);
-                case WatchModel.W_BLACK_MRG_B1000:
+                case WatchModel.QXGX7:
                     return new WatchViewQXGX7(aWatchMode);
-                case WatchModel.W_BLACK_MRG_B2000:
+                case WatchModel.QXGV1:
                     return new WatchViewQXGV1(aWatchMode);
-                case WatchModel.W_BLACK_MRG_B2100:
+                case WatchModel.QXSV3:
                     return new WatchViewQXSV3(aWatchMode);
-                case WatchModel.W_BLACK_MRG_B5000:
+                case WatchModel.QXUS9:
                     return new WatchViewQXUS9(aWatchMode);
-                case WatchModel.W_BLACK_MR_G_B5000:
+                case WatchModel.QXSH5:
                     return new WatchViewQXSH5(aWatchMode);
-                case WatchModel.W_BLACK_MRG_B1100:
-                case WatchModel.W_BLACK_MRG_B2200:
+                case WatchModel.Bushido4:
+                case WatchModel.QXGY8:
                     return new WatchViewQXGY8(aWatchMode);
-                case WatchModel.W_BLACK_MRG_B2100B:
+                case WatchModel.QXGV3:
                     return new WatchViewQXGV3(aWatchMode);
-                case WatchModel.W_BLACK_MR_G_B1000_ME:
+                case WatchModel.QXSQ9:
                     return new WatchViewQXSQ9(aWatchMode);
-                case WatchModel.W_BLACK_MR_G_B1100_ME:
+                case WatchModel.QXSL9:
                     return new WatchViewQXSL9(aWatchMode);
-                case WatchModel.W_BLACK_MRG_B5000_ME:
+                case WatchModel.QXUN5:
                     return new WatchViewQXUN5(aWatchMode);
-                case WatchModel.W_BLACK_MR_G_B3000_LO:
+                case WatchModel.QXSD9:
                     return new WatchViewQXSD9(aWatchMode);
-                case WatchModel.W_BLACK_MR_G_B5000_DY:
+                case WatchModel.QXMZ1:
                     return new WatchViewQXMZ1(aWatchMode);
-                case WatchModel.W_BLACK_MR_G_B2000:
+                case WatchModel.QXTF6:
                     return new WatchViewQXTF6(aWatchMode);
-                case WatchModel.W_BLACK_MR_G_B2100:
+                case WatchModel.QXTF7:
                     return new WatchViewQXTF7(aWatchMode);
                 default:
                     return new WatchViewQXMZ1(aWatchMode);

@@ -132,12 +132,12 @@ namespace ObvaLix
             {
                 DstPeriod period = City.DstPeriod;
 
-                if (period.Type == CityConstants.DstPeriodType.NO_DST_SETTING)
+                if (period.Type == CityConstants.DstPeriodType.Off)
                 {
                     mSummertimeRange.Text = Resx.AppResources.no_dst;
                     mSummertimeRange.Opacity = 0.5;
                 }
-                else if (period.Type == CityConstants.DstPeriodType.EVER_DST)
+                else if (period.Type == CityConstants.DstPeriodType.PERMANENT)
                 {
                     mSummertimeRange.Text = Resx.AppResources.dst;
                     mSummertimeRange.Opacity = 0.5;
@@ -153,7 +153,7 @@ namespace ObvaLix
                     mSummertimeRange.Text = string.Format("{0} {2} {1}", strBeginDate, strEndDate, strSeparator);
                     // The range is shown at full strength only when it applies, that is under
                     // AUTO; a manual setting dims it.
-                    if (City.DstSetting == CityConstants.DstSetting.AUTO)
+                    if (City.DstSetting == CityConstants.DstSetting.NoSetting)
                     {
                         mSummertimeRange.Opacity = 1.0;
                     }
@@ -167,13 +167,13 @@ namespace ObvaLix
                 // shows "off".
                 switch (City.DstSetting)
                 {
-                    case CityConstants.DstSetting.AUTO:
+                    case CityConstants.DstSetting.NoSetting:
                         mSummertimeButton.Text = Resx.AppResources.auto;
                         break;
-                    case CityConstants.DstSetting.OFF:
+                    case CityConstants.DstSetting.Disabled:
                         mSummertimeButton.Text = Resx.AppResources.on_a;
                         break;
-                    case CityConstants.DstSetting.ON:
+                    case CityConstants.DstSetting.Enabled:
                         mSummertimeButton.Text = Resx.AppResources.off_a;
                         break;
                 }

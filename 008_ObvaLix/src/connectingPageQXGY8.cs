@@ -24,7 +24,7 @@ namespace ObvaLix
         /// <summary>
         /// Fixed model identifier for this screen; it is not referenced anywhere in this class.
         /// </summary>
-        private readonly DORDARIO_Lib.WatchConstants.WatchModel mWatchModel = DORDARIO_Lib.WatchConstants.WatchModel.GmwB5000;
+        private readonly DORDARIO_Lib.WatchConstants.WatchModel mWatchModel = DORDARIO_Lib.WatchConstants.WatchModel.QXGY8;
 
         public ConnectingPageQXGY8(string name) : base(name)
         {

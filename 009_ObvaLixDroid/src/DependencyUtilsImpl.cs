@@ -1490,7 +1490,7 @@ namespace ObvaLix.Droid
 
 		private void ShowFirstTimeDialog()
 		{
-			var watchModel = WatchConstants.WatchModel.None;
+			var watchModel = WatchConstants.WatchModel.Unknown;
 			var watch = App.Model.SelectedWatch;
 			if (watch != null) {
 				watchModel = watch.WatchModel;

@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Runtime;
 using DORDARIO_Lib;
 using DORDARIO_Lib.Droid;
-using DORDARIO_Lib.GravityMaster;
 using SyvoVik.GravityMaster.Native;
 using SyvoVik.GarreZo;
 using SyvoVik.GarreZo.Native;
@@ -1229,7 +1228,7 @@ namespace ObvaLix.Droid
         /// </summary>
         private void OnBLEManagerStateUpdated(object sender, DORDARIO_Lib.Native.BLEManagerStateUpdateEventArgs e)
         {
-            if (e.BLEManagerState == DORDARIO_Lib.Native.BLEManagerState.Off)
+            if (e.BLEManagerState == DORDARIO_Lib.Native.BLEManagerState.NOT_ENABLED)
             {
                 // ダイアログを閉じる
                 mExtGMLibrary.DismissConnectionOperationPopup();

@@ -1,7 +1,7 @@
 using System;
 using Android.Content;
 using Android.Views;
-using DORDARIO_Lib.WatchConstants;
+using static DORDARIO_Lib.WatchConstants;
 using SyvoVik;
 using SyvoVik.StepTracker;
 using ObvaLix;
