@@ -1,0 +1,24 @@
+using System;
+
+namespace DORDARIO_Lib
+{
+	/// <summary>
+	/// Phone finding: a watch asks the phone to ring (Start true) or to stop; InternalTrigger tells
+	/// a stop that the phone made itself.
+	/// </summary>
+	public class FindMeManager
+	{
+		public static readonly FindMeManager Instance = new FindMeManager();
+
+		private FindMeManager()
+		{
+		}
+
+		public event EventHandler<FindMeStateUpdateEventArgs> OnFindMeStateUpdated;
+
+		internal void UpdateFindMeState(bool aStart, bool aInternalTrigger)
+		{
+			OnFindMeStateUpdated?.Invoke(this, new FindMeStateUpdateEventArgs { Start = aStart, InternalTrigger = aInternalTrigger });
+		}
+	}
+}
