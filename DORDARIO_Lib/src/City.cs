@@ -45,11 +45,11 @@ namespace DORDARIO_Lib
 		}
 
 		/// <summary>
-		/// Summer time can be set only for a city whose zone keeps summer time.
+		/// Summer time can be set only for a city that keeps summer time this year.
 		/// </summary>
 		public bool EnabledDstSetting
 		{
-			get { return TimeZone.SupportsDaylightSavingTime; }
+			get { return DstPeriod.Type != CityConstants.DstPeriodType.Off; }
 		}
 
 		/// <summary>
