@@ -9,8 +9,6 @@ using System.Threading.Tasks;
 
 namespace ObvaLix
 {
-	using DORDARIO_Lib.MtgbPartner;
-	using DORDARIO_Lib.MudmasterPartner;
 	using Events;
 	using SyvoVik;
 	using SyvoVik.FrogMan.Native;
@@ -21,9 +19,7 @@ namespace ObvaLix
 	using GravityMaster = SyvoVik.GravityMaster.GravityMaster;
 	using StepTracker = SyvoVik.StepTracker.StepTracker;
 	using Xamarin.Forms;
-	using DORDARIO_Lib.WatchFace.Native;
 	using ObvaLix.Resources.v1_4;
-    using DORDARIO_Lib.WatchFace;
 using System.Globalization;
 
 	public sealed class AppModel : IDisposable
@@ -345,7 +341,7 @@ using System.Globalization;
 						return isAppeared;
 					}
 					switch (mBLEManager.ConnectionState) {
-					case ConnectionState.IDLE:
+					case ConnectionState.Disconnected:
 						return isAppeared;
 					case ConnectionState.CONNECTED:
 						return isAppeared && (mBLEManager.KindOfConnection == KindOfConnection.PAIRING_TRUE || mBLEManager.KindOfConnection == KindOfConnection.PAIRING_FALSE);
@@ -600,7 +596,7 @@ using System.Globalization;
 				switch (e.ConnectionState) {
 				case ConnectionState.CONNECTED:
 					break;
-				case ConnectionState.IDLE:
+				case ConnectionState.Disconnected:
 				case ConnectionState.CONNECTING:
 					return;
 				}
@@ -615,7 +611,7 @@ using System.Globalization;
 				switch (e.ConnectionState) {
 				case ConnectionState.CONNECTED:
 					break;
-				case ConnectionState.IDLE:
+				case ConnectionState.Disconnected:
 				case ConnectionState.CONNECTING:
 					return;
 				}
@@ -645,7 +641,7 @@ using System.Globalization;
 				mIsDisconnectedForUpdateWatchSoft = false;
                 OnConnectedToWatch(e.Watch, e.KindOfConnection);
 				break;
-			case ConnectionState.IDLE:
+			case ConnectionState.Disconnected:
 				mIsDisconnectedForUpdateWatchSoft = false;
                 // ダイジタルアテンション
                 App.ProcessDigitalAttentionNextConnected = true;
@@ -672,7 +668,7 @@ using System.Globalization;
 					if (mConnectionState == ConnectionState.CONNECTING) {
 						OnFailedToConnectWatch (e.Watch);
 					}
-                    else if (mConnectionState == ConnectionState.IDLE) 
+                    else if (mConnectionState == ConnectionState.Disconnected) 
                     {
                         GravityMaster.Instance.DismissConnectionOperationPopup();
                     }
@@ -737,7 +733,7 @@ using System.Globalization;
 			mUpdateWatchTimer = null;
 			mIsDisconnectedForUpdateWatchSoft = false;
 			OnFailedToConnectWatch (mAirDataConnection.Watch);
-			mConnectionState = ConnectionState.IDLE;
+			mConnectionState = ConnectionState.Disconnected;
 		}
 
 		private async void OnAirDataUpdateAsked(object sender, OnAirDataUpdateAskedEventArgs e)
@@ -1087,7 +1083,7 @@ using System.Globalization;
 				return;
 			}
 
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
 				if (connectingWatch != null) {
 					mBasicData = new WatchSettingForBasicData (e.Value);
@@ -1099,7 +1095,7 @@ using System.Globalization;
 
 			var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
 			bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				var kind = mKindOfConnection.Equals (KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
 				analytics.ActionFinishBLEConnection (kind, optin);
 
@@ -1116,7 +1112,7 @@ using System.Globalization;
 				return;
 			}
 
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
 				if (connectingWatch != null) {
 					mBasicData = new WatchSettingForBasicData (e.Value);
@@ -1128,7 +1124,7 @@ using System.Globalization;
 
 			var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
 			bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				var kind = mKindOfConnection.Equals (KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
 				analytics.ActionFinishBLEConnection (kind, optin);
 			} else {
@@ -1145,7 +1141,7 @@ using System.Globalization;
 				return;
 			}
 
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
 				if (connectingWatch != null) {
 					mBasicData = new WatchSettingForBasicData (e.Value);
@@ -1157,7 +1153,7 @@ using System.Globalization;
 
 			var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
 			bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				var kind = mKindOfConnection.Equals (KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
 				analytics.ActionFinishBLEConnection (kind, optin);
 			} else {
@@ -1174,7 +1170,7 @@ using System.Globalization;
 				return;
 			}
 
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
 				if (connectingWatch != null) {
 					mBasicData = new WatchSettingForBasicData (e.Value);
@@ -1185,7 +1181,7 @@ using System.Globalization;
 
 			var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
 			bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-			if (e.Result == WatchConstants.GattResult.SUCCESS) {
+			if (e.Result == WatchConstants.GattResult.Success) {
 				var kind = mKindOfConnection.Equals (KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
 				analytics.ActionFinishBLEConnection (kind, optin);
 			} else {
@@ -1208,7 +1204,7 @@ using System.Globalization;
                 return;
             }
 
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
                 if (connectingWatch != null)
@@ -1222,7 +1218,7 @@ using System.Globalization;
 
             var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
             bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 var kind = mKindOfConnection.Equals(KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
                 analytics.ActionFinishBLEConnection(kind, optin);
@@ -1248,7 +1244,7 @@ using System.Globalization;
                 return;
             }
 
-            if (e.Result == WatchConstants.GattResult.SUCCESS)
+            if (e.Result == WatchConstants.GattResult.Success)
             {
                 ConnectingWatch connectingWatch = mBLEManager.ConnectingWatch;
                 if (connectingWatch != null)
@@ -1270,7 +1266,7 @@ using System.Globalization;
                     {
                         var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
                         bool optin = mLibrary.PrivacySetting.OptionAdobeAnalytics;
-                        if (e.Result == WatchConstants.GattResult.SUCCESS)
+                        if (e.Result == WatchConstants.GattResult.Success)
                         {
                             var kind = mKindOfConnection.Equals(KindOfConnection.PAIRING_TRUE) ? AdobeAnalytics.KindOfConnection.PAIRING_TRUE : AdobeAnalytics.KindOfConnection.PAIRING_FALSE;
                             analytics.ActionFinishBLEConnection(kind, optin);
@@ -2175,7 +2171,7 @@ using System.Globalization;
             var connectionState = mBLEManager.ConnectionState;
             switch (connectionState)
             {
-            case ConnectionState.IDLE:
+            case ConnectionState.Disconnected:
                 // 定刻通知から起動時
                 if (AppSettings.Instance.IsSteptrackStepCompleteNotificationClick && !"".Equals(AppSettings.Instance.SteptrackLastPushWatchIdentifier))
                 {
@@ -2420,7 +2416,7 @@ using System.Globalization;
                 var connectionState = mBLEManager.ConnectionState;
                 switch (connectionState)
                 {
-                    case ConnectionState.IDLE:
+                    case ConnectionState.Disconnected:
                         {
 							DordarioContentPage page = null;
                             foreach (RegisteredWatch w in mBLEManager.RegisteredWatches)
@@ -2458,7 +2454,7 @@ using System.Globalization;
                 var connectionState = mBLEManager.ConnectionState;
                 switch (connectionState)
                 {
-                    case ConnectionState.IDLE:
+                    case ConnectionState.Disconnected:
                         {
                             // On iOS, when the notification belongs to the last connected watch,
                             // only the step card is shown and the stack stays as it is.
