@@ -27,14 +27,7 @@ namespace DORDARIO_Lib
 
 		private static void Write(string level, string category, string message, object[] args)
 		{
-			string text = message;
-			if (args != null && args.Length > 0) {
-				try {
-					text = string.Format(message, args);
-				} catch (FormatException) {
-					text = message + " " + string.Join(", ", args);
-				}
-			}
+			string text = (args == null || args.Length == 0) ? message : string.Format(message, args);
 			Console.WriteLine("{0} [{1}] {2}", level, category, text);
 		}
 	}
