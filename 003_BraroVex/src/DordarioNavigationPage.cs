@@ -158,7 +158,7 @@ namespace BraroVex
                     if (from != null) {
                         from.Frame.IsVisible = false;
                     }
-                }, aFinished);
+                }, false, aFinished);
             });
         }
 
@@ -342,12 +342,17 @@ namespace BraroVex
 
         private void Detach(PageEntry aEntry)
         {
+            Remove(aEntry);
+            aEntry.Page.Dispose();
+        }
+
+        private void Remove(PageEntry aEntry)
+        {
             mPages.Remove(aEntry);
             mPageLayer.Children.Remove(aEntry.Frame);
             if (aEntry.Background != null && !mPages.Exists(e => e.Background == aEntry.Background)) {
                 mBackgroundLayer.Children.Remove(aEntry.Background);
             }
-            aEntry.Page.Dispose();
         }
 
         private void PopTop(PageEntry aTo, bool aAnimated, PageTransitionAnimationCreator aCreator, Action aFinished)
@@ -361,7 +366,7 @@ namespace BraroVex
                 }
             }
             aTo.Frame.IsVisible = true;
-            Action start = () => Transit(from, aTo, aAnimated, aCreator, () => Detach(from), aFinished);
+            Action start = () => Transit(from, aTo, aAnimated, aCreator, () => Remove(from), true, aFinished);
             if (aAnimated && PopDelay > 0) {
                 Device.StartTimer(TimeSpan.FromMilliseconds(PopDelay), () => {
                     start();
@@ -373,9 +378,11 @@ namespace BraroVex
         }
 
         /// <summary>
-        /// Runs the lifecycle of both pages around the animation, then aCleanUp and aFinished.
+        /// Runs the lifecycle of both pages around the animation. aCleanUp runs before aFrom
+        /// finishes disappearing, so a popped page is already out of the stack then; it is
+        /// disposed afterwards when aDisposeFrom is set.
         /// </summary>
-        private void Transit(PageEntry aFrom, PageEntry aTo, bool aAnimated, PageTransitionAnimationCreator aCreator, Action aCleanUp, Action aFinished)
+        private void Transit(PageEntry aFrom, PageEntry aTo, bool aAnimated, PageTransitionAnimationCreator aCreator, Action aCleanUp, bool aDisposeFrom, Action aFinished)
         {
             bool interaction = IsUserInteractionEnable;
             IsUserInteractionEnable = false;
@@ -390,8 +397,11 @@ namespace BraroVex
                 }
                 done = true;
                 mFinishTransition = null;
-                aFrom?.Page.FinishDisappearing();
                 aCleanUp?.Invoke();
+                aFrom?.Page.FinishDisappearing();
+                if (aDisposeFrom) {
+                    aFrom.Page.Dispose();
+                }
                 aTo.Page.FinishAppearing();
                 IsUserInteractionEnable = interaction;
                 FinishTransition(aFinished);
