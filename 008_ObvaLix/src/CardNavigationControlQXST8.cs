@@ -453,7 +453,7 @@ namespace ObvaLix
         {
             this.StopWatchMoveAnimationTimer();
 
-            this.mAnimationTimer          =  new AnimationTimer(timeInterval: 16);
+            this.mAnimationTimer          =  new AnimationTimer(msec: 16);
             this.mAnimationTimer.Elapsed  += this.AnimationTimerEventHandler;
             this.mAnimationTimer.Start();
         }

@@ -11,6 +11,7 @@ using SyvoVik.Rangeman;
 using SyvoVik.Rangeman.Native;
 using ObvaLix.Resx;
 using Xamarin.Forms;
+using KindOfConnection = DORDARIO_Lib.Native.KindOfConnection;
 
 namespace ObvaLix
 {

@@ -771,7 +771,7 @@ namespace ObvaLix
             }
         }
 
-        void BLEManager_OnCurrentTimeStateUpdated(object sender, Native.OnCurrentTimeStateUpdatedEventArgs e)
+        void BLEManager_OnCurrentTimeStateUpdated(object sender, DORDARIO_Lib.Native.OnCurrentTimeStateUpdatedEventArgs e)
         {
             // Watch is dereferenced, so this handler expects a current watch. Only events for this
             // card's watch are handled.

@@ -101,7 +101,7 @@ namespace ObvaLix
 			InitContent();
 		}
 
-		private void BLEmanager_OnCurrentTimeStateUpdated(object sender, Native.OnCurrentTimeStateUpdatedEventArgs e)
+		private void BLEmanager_OnCurrentTimeStateUpdated(object sender, DORDARIO_Lib.Native.OnCurrentTimeStateUpdatedEventArgs e)
 		{
 			// Only a self-check sync for this same watch is handled. Events for other watches are
 			// ignored.

@@ -669,6 +669,11 @@ namespace ObvaLix
                 return mWatchBody;
             }
         }
+        /// <summary>
+        /// Layout flags a watch view is placed with: centred horizontally (X = 0.5) at an absolute Y.
+        /// </summary>
+        internal static readonly AbsoluteLayoutFlags DefaultLayoutFlags = AbsoluteLayoutFlags.XProportional;
+
         internal virtual double BODY_WIDTH
         {
             get { return 0; }
