@@ -112,7 +112,7 @@ namespace DORDARIO_Lib
 		{
 			Log.Debug(string.Empty, "BLEManager.RequestScanWatches()");
 			mDiscoveredWatches.Clear();
-			StartScanIfIdle();
+			RestartScan();
 		}
 
 		/// <summary>
@@ -121,7 +121,7 @@ namespace DORDARIO_Lib
 		public void RequestReconnectRegisteredWatches()
 		{
 			mIsReconnecting = true;
-			StartScanIfIdle();
+			RestartScan();
 		}
 
 		public void RequestCancelReconnectRegisteredWatches()
@@ -131,7 +131,7 @@ namespace DORDARIO_Lib
 
 		/// <summary>
 		/// Connects the watch: CONNECTING at once, then CONNECTED once its cities are read and its
-		/// time adjusted, or IDLE when the link fails. A new watch connects as PAIRING_TRUE and is
+		/// time adjusted, or Disconnected when the link fails. A new watch connects as PAIRING_TRUE and is
 		/// registered; a registered one connects as PAIRING_FALSE.
 		/// </summary>
 		public void ConnectWatch(string identifier)
@@ -191,7 +191,7 @@ namespace DORDARIO_Lib
 			}
 		}
 
-		/// <summary> The watch stays connected while its settings pages are open. </summary>
+		/// <summary> Marks the watch whose settings pages are open. </summary>
 		public void SetWatchSettingMode(string identifier)
 		{
 			mWatchSettingModeIdentifier = identifier;
@@ -202,21 +202,13 @@ namespace DORDARIO_Lib
 			mWatchSettingModeIdentifier = null;
 		}
 
-		public bool IsWatchSettingMode(string identifier)
-		{
-			return identifier != null && identifier == mWatchSettingModeIdentifier;
-		}
-
 		/// <summary>
-		/// The answer to OnAirDataUpdateAsked. This library keeps no over-the-air data to send, so
-		/// an accepted update completes with nothing written.
+		/// The answer to OnAirDataUpdateAsked. This library holds no over-the-air data and never
+		/// asks, so there is no update to start or cancel.
 		/// </summary>
 		public void SetAirDataUpdateAskResult(string identifier, AirData airData, bool update)
 		{
-			var watch = mConnectingWatch;
-			if (update && watch != null && watch.Identifier == identifier) {
-				PostToMainThread(() => OnAirDataUpdateCompleted(this, new OnAirDataUpdateCompletedEventArgs { Watch = watch, AirData = airData, Success = true }));
-			}
+			Log.Debug(string.Empty, "BLEManager.SetAirDataUpdateAskResult({0}, {1}, {2})", identifier, airData, update);
 		}
 
 		public void CancelAirDataUpdate(string identifier, AirData airData)
@@ -286,9 +278,6 @@ namespace DORDARIO_Lib
 				}
 				watch.OnDisconnected();
 				SetConnectionState(watch, ConnectionState.Disconnected);
-				if (mIsReconnecting) {
-					StartScanIfIdle();
-				}
 			});
 		}
 
@@ -399,6 +388,20 @@ namespace DORDARIO_Lib
 			return WatchConstants.WatchModel.Unknown;
 		}
 
+		/// <summary> The watch connected now, if it has the identifier. </summary>
+		internal static ConnectingWatch FindConnectingWatch(string identifier)
+		{
+			ConnectingWatch watch = Instance?.ConnectingWatch;
+			return (watch != null && watch.Identifier == identifier) ? watch : null;
+		}
+
+		/// <summary> The state of the watch with the identifier: Disconnected unless it is the connected one. </summary>
+		internal static ConnectionState GetWatchStatus(string identifier)
+		{
+			ConnectingWatch watch = FindConnectingWatch(identifier);
+			return (watch != null) ? watch.ConnectionState : ConnectionState.Disconnected;
+		}
+
 		internal static void PostToMainThread(Action action)
 		{
 			Device.BeginInvokeOnMainThread(action);
@@ -454,12 +457,15 @@ namespace DORDARIO_Lib
 			PostToMainThread(() => OnConnectionStateUpdated(this, args));
 		}
 
-		private void StartScanIfIdle()
+		/// <summary> A scan starts anew, so the watches in range are reported again. </summary>
+		private void RestartScan()
 		{
-			if (!mIsScanning && BLEManagerState == BLEManagerState.IDLE) {
-				mIsScanning = true;
-				StartScan();
+			if (BLEManagerState != BLEManagerState.IDLE) {
+				return;
 			}
+			StopScanIfRunning();
+			mIsScanning = true;
+			StartScan();
 		}
 
 		private void StopScanIfRunning()
