@@ -22,8 +22,12 @@ namespace DORDARIO_Lib.Droid
 			OnInitCompleted(this, EventArgs.Empty);
 		}
 
+		/// <summary> A service may run without the app: it gets the BLEManager that the app would create. </summary>
 		public void InitForService()
 		{
+			if (BLEManager.Instance == null) {
+				new AndroidBLEManager();
+			}
 			Init(Application.Context);
 		}
 	}

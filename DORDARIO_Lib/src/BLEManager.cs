@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using DORDARIO_Lib.Native;
 using Xamarin.Forms;
 
@@ -16,6 +17,9 @@ namespace DORDARIO_Lib
 	{
 		/// <summary> Identifier of the watch that demo mode shows. </summary>
 		public const string VIRTUAL_WATCH_IDENTIFIER = "virtual_watch_identifier";
+
+		/// <summary> The registry in the library's data folder: the last connected watch, then one line a watch. </summary>
+		private const string REGISTERED_WATCHES_FILE = "registered_watches";
 
 		/// <summary> A watch time further than this from the home city's time counts as different. </summary>
 		private static readonly TimeSpan TIME_DIFFERENCE_LIMIT = TimeSpan.FromSeconds(60);
@@ -55,6 +59,9 @@ namespace DORDARIO_Lib
 		protected BLEManager()
 		{
 			Instance = this;
+			if (RegisteredWatches.Count == 0) {
+				LoadRegisteredWatches();
+			}
 		}
 
 		/// <summary> The connected (or connecting) watch; in demo mode, the virtual watch. </summary>
@@ -84,7 +91,15 @@ namespace DORDARIO_Lib
 			get { return RegisteredWatch.sRegisteredWatches; }
 		}
 
-		public RegisteredWatch LastConnectedWatch { get; set; }
+		public RegisteredWatch LastConnectedWatch
+		{
+			get { return mLastConnectedWatch; }
+			set {
+				mLastConnectedWatch = value;
+				SaveRegisteredWatches();
+			}
+		}
+		private RegisteredWatch mLastConnectedWatch;
 
 		public ConnectionState ConnectionState
 		{
@@ -374,7 +389,53 @@ namespace DORDARIO_Lib
 				registered.HTCity = watch.HTCity;
 				registered.WTCity = watch.WTCity;
 				registered.LastUpdatedTime = DateTime.UtcNow;
+				SaveRegisteredWatches();
 			}
+		}
+
+		/// <summary>
+		/// Keeps the registry: for each watch its identifier, model, nickname, cities, last update
+		/// (UTC ticks), time adjustment history and last sensor setting, tab-separated.
+		/// </summary>
+		internal void SaveRegisteredWatches()
+		{
+			var lines = new List<string> { mLastConnectedWatch?.Identifier ?? string.Empty };
+			lock (RegisteredWatches) {
+				foreach (RegisteredWatch watch in RegisteredWatches) {
+					lines.Add(string.Join("\t", watch.Identifier, watch.WatchModel, watch.NickName ?? string.Empty,
+						Convert.ToBase64String(ConnectingWatch.EncodeCities(watch.HTCity, watch.WTCity)),
+						watch.LastUpdatedTime.Ticks, string.Join("|", watch.TimeAdjustmentHistories),
+						(watch.mSensorData != null) ? Convert.ToBase64String(watch.mSensorData) : string.Empty));
+				}
+			}
+			try {
+				Directory.CreateDirectory(Library.DataFolder);
+				File.WriteAllLines(Path.Combine(Library.DataFolder, REGISTERED_WATCHES_FILE), lines);
+			} catch (IOException ex) {
+				Log.Warn("BLEManager", "SaveRegisteredWatches: {0}", ex.Message);
+			}
+		}
+
+		private void LoadRegisteredWatches()
+		{
+			string path = Path.Combine(Library.DataFolder, REGISTERED_WATCHES_FILE);
+			if (!File.Exists(path)) {
+				return;
+			}
+			string[] lines = File.ReadAllLines(path);
+			for (int i = 1; i < lines.Length; i++) {
+				string[] fields = lines[i].Split('\t');
+				var watch = new RegisteredWatch(fields[0], (WatchConstants.WatchModel)Enum.Parse(typeof(WatchConstants.WatchModel), fields[1]));
+				List<City> cities = ConnectingWatch.DecodeCities(Convert.FromBase64String(fields[3]));
+				watch.NickName = fields[2];
+				watch.HTCity = (cities.Count > 0) ? cities[0] : null;
+				watch.WTCity = (cities.Count > 1) ? cities[1] : null;
+				watch.LastUpdatedTime = new DateTime(long.Parse(fields[4]), DateTimeKind.Utc);
+				watch.TimeAdjustmentHistories.AddRange(fields[5].Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries));
+				watch.mSensorData = (fields[6].Length > 0) ? Convert.FromBase64String(fields[6]) : null;
+				RegisteredWatches.Add(watch);
+			}
+			mLastConnectedWatch = GetRegisteredWatch(lines[0]);
 		}
 
 		/// <summary> The model a watch advertises in its name, e.g. "GW-B5600". </summary>
@@ -432,6 +493,7 @@ namespace DORDARIO_Lib
 				if (success) {
 					mDifferentTimeStates[watch.Identifier] = false;
 					GetRegisteredWatch(watch.Identifier)?.TimeAdjustmentHistories.Insert(0, watch.HTCityTimeInfo.DateTime.ToString("yyyy/MM/dd/HH:mm", CultureInfo.InvariantCulture));
+					SaveRegisteredWatches();
 				}
 				if (notify) {
 					OnCurrentTimeStateUpdated(this, new OnCurrentTimeStateUpdatedEventArgs {

@@ -311,6 +311,7 @@ namespace DORDARIO_Lib
 			RegisteredWatch registered = mManager.GetRegisteredWatch(Identifier);
 			if (registered != null) {
 				registered.mSensorData = value;
+				mManager.SaveRegisteredWatches();
 			}
 		}
 
@@ -339,7 +340,7 @@ namespace DORDARIO_Lib
 		/// Cities on the watch, up to the first missing one: for each, its number, DST setting,
 		/// latitude, longitude and name bytes (the last three rebuild a free-set city).
 		/// </summary>
-		private static byte[] EncodeCities(params City[] cities)
+		internal static byte[] EncodeCities(params City[] cities)
 		{
 			using (var stream = new MemoryStream())
 			using (var writer = new BinaryWriter(stream, Encoding.UTF8)) {
@@ -360,7 +361,7 @@ namespace DORDARIO_Lib
 			}
 		}
 
-		private static List<City> DecodeCities(byte[] value)
+		internal static List<City> DecodeCities(byte[] value)
 		{
 			var cities = new List<City>();
 			if (value == null) {

@@ -140,6 +140,15 @@ namespace ObvaLix.Tests
 			Assert.Equal(htCityNo, again.WTCity.CityNo);
 			mManager.DisconnectWatch(again.Identifier);
 			Pump();
+
+			// A new process reads the registry back from the library's data folder.
+			RegisteredWatch.sRegisteredWatches.Clear();
+			var restarted = new AndroidBLEManager();
+			RegisteredWatch kept = restarted.GetRegisteredWatch(found.Identifier);
+			Assert.Equal(wtCityNo, kept.HTCity.CityNo);
+			Assert.Equal(htCityNo, kept.WTCity.CityNo);
+			Assert.Equal(2, kept.TimeAdjustmentHistories.Count);
+			Assert.Same(kept, restarted.LastConnectedWatch);
 		}
 
 		[Fact]

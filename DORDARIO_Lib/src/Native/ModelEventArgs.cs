@@ -152,7 +152,7 @@ namespace DORDARIO_Lib.Native
 		public WatchDataTransmitProgressState ProgressState { get; set; }
 
 		/// <summary> Percent done, 0 to 100. </summary>
-		public int Progress { get; set; }
+		public uint Progress { get; set; }
 	}
 
 	/// <summary> A transfer ended; Value holds the bytes received. </summary>
