@@ -350,3 +350,17 @@ namespace Android.Widget
 		}
 	}
 }
+
+namespace Android.Widget
+{
+	public class ScrollView : FrameLayout
+	{
+		public ScrollView (Android.Content.Context context) : base (context)
+		{
+		}
+
+		public ScrollView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

@@ -254,6 +254,14 @@ namespace Android.Runtime
 		}
 	}
 
+	public static class CharSequence
+	{
+		public static IntPtr ToLocalJniHandle (Java.Lang.ICharSequence value)
+		{
+			return value == null ? IntPtr.Zero : value.Handle;
+		}
+	}
+
 	public static class Extensions
 	{
 		public static TResult JavaCast<TResult> (this IJavaObject instance) where TResult : class, IJavaObject

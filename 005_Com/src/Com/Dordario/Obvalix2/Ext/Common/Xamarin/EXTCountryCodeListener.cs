@@ -7,7 +7,7 @@ namespace Com.Dordario.Obvalix2.Ext.Common.Xamarin
 {
     // Metadata.xml XPath interface reference: path="/api/package[@name='com.dordario.obvalix2.ext.common.xamarin']/interface[@name='EXTCountryCodeListener']"
     [Register("com/dordario/obvalix2/ext/common/xamarin/EXTCountryCodeListener", "", "Com.Dordario.Obvalix2.Ext.Common.Xamarin.IEXTCountryCodeListenerInvoker")]
-    internal interface IEXTCountryCodeListener : global::Android.Runtime.IJavaObject
+    public interface IEXTCountryCodeListener : global::Android.Runtime.IJavaObject
     {
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.common.xamarin']/interface[@name='EXTCountryCodeListener']/method[@name='setCountryCode' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"

@@ -53,7 +53,7 @@ namespace Com.Dordario.Obvalix2.Ext.Frogman.Util
         {
         }
 
-        public static FrogmanApplication Instance
+        public static unsafe FrogmanApplication Instance
         {
             [Register("getInstance", "()Lcom/dordario/obvalix2/ext/frogman/util/FrogmanApplication;", "")]
             get
@@ -64,7 +64,7 @@ namespace Com.Dordario.Obvalix2.Ext.Frogman.Util
             }
         }
 
-        public static bool IsChina
+        public static unsafe bool IsChina
         {
             // Each read calls into Java and nothing is cached, so the value reflects the library
             // state at the moment of the call.
@@ -75,7 +75,7 @@ namespace Com.Dordario.Obvalix2.Ext.Frogman.Util
             }
         }
 
-        public static bool IsInitialized
+        public static unsafe bool IsInitialized
         {
             [Register("isInitialized", "()Z", "")]
             get

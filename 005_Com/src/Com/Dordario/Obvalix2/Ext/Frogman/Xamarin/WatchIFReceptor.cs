@@ -243,7 +243,7 @@ namespace Com.Dordario.Obvalix2.Ext.Frogman.Xamarin
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.dordario.obvalix2.ext.frogman.xamarin']/class[@name='WatchIFReceptor']"
 		[Register (".ctor", "()V", "")]
-		public WatchIFReceptor () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe WatchIFReceptor () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle that is already set means this object is being built around an existing
 			// Java peer, for example during runtime activation. Creating a second Java object here

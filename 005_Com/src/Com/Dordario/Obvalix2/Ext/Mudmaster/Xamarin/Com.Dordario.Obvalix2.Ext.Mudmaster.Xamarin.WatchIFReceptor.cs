@@ -218,7 +218,7 @@ namespace Com.Dordario.Obvalix2.Ext.Mudmaster.Xamarin {
 
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dordario.obvalix2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor.AltPointHeadData']/constructor[@name='WatchIFReceptor.AltPointHeadData' and count(parameter)=0]"
 			[Register (".ctor", "()V", "")]
-			public AltPointHeadData () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe AltPointHeadData () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// Handle is already set when the Java side is constructing this object and the
 				// runtime activates its managed peer. Going on would create a second Java instance
@@ -555,7 +555,7 @@ namespace Com.Dordario.Obvalix2.Ext.Mudmaster.Xamarin {
 
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dordario.obvalix2.ext.mudmaster.xamarin']/class[@name='WatchIFReceptor.AltitudeHourLog']/constructor[@name='WatchIFReceptor.AltitudeHourLog' and count(parameter)=0]"
 			[Register (".ctor", "()V", "")]
-			public AltitudeHourLog () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe AltitudeHourLog () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// Same activation check as AltPointHeadData: skip creation when the Java side
 				// already made this object.

@@ -77,7 +77,7 @@ namespace Com.Dordario.Obvalix2.Ext.Mudmaster.Xamarin
 		/// Every read makes a fresh JNI call to getInstance. If a managed peer already exists for
 		/// the returned Java object, that peer is reused.
 		/// </summary>
-		public static global::Com.Dordario.Obvalix2.Ext.Mudmaster.Xamarin.WatchIFReceptor Instance {
+		public static unsafe global::Com.Dordario.Obvalix2.Ext.Mudmaster.Xamarin.WatchIFReceptor Instance {
 			[Register ("getInstance", "()Lcom/dordario/obvalix2/ext/mudmaster/xamarin/WatchIFReceptor;", "")]
 			get {
 				const string __id = "getInstance.()Lcom/dordario/obvalix2/ext/mudmaster/xamarin/WatchIFReceptor;";

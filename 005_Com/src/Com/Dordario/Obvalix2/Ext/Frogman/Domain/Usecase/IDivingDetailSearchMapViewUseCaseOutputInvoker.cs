@@ -103,7 +103,7 @@ namespace Com.Dordario.Obvalix2.Ext.Frogman.Domain.Usecase {
 			if (id_onError_Ljava_lang_Throwable_ == IntPtr.Zero)
 				id_onError_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "onError", "(Ljava/lang/Throwable;)V");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onError_Ljava_lang_Throwable_, __args);
 		}
 

@@ -148,7 +148,7 @@ namespace Com.Dordario.Obvalix2.Ext.Gravitymaster.Domain.Usecase {
 		/// <summary>
 		/// Read-only on the managed side: only getLastStampId is bound.
 		/// </summary>
-		public virtual int LastStampId {
+		public virtual unsafe int LastStampId {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.gravitymaster.domain.usecase']/class[@name='WatchIFReceptorUseCase']/method[@name='getLastStampId' and count(parameter)=0]"
 			[Register ("getLastStampId", "()I", "GetGetLastStampIdHandler")] get {
 				const string __id = "getLastStampId.()I";
@@ -174,7 +174,7 @@ namespace Com.Dordario.Obvalix2.Ext.Gravitymaster.Domain.Usecase {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.gravitymaster.domain.usecase']/class[@name='WatchIFReceptorUseCase']/method[@name='existsGroup' and count(parameter)=0]"
 		[Register ("existsGroup", "()Z", "GetExistsGroupHandler")]
-		public virtual bool ExistsGroup ()
+		public virtual unsafe bool ExistsGroup ()
 		{
 			const string __id = "existsGroup.()Z";
 			return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
@@ -198,7 +198,7 @@ namespace Com.Dordario.Obvalix2.Ext.Gravitymaster.Domain.Usecase {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dordario.obvalix2.ext.gravitymaster.domain.usecase']/class[@name='WatchIFReceptorUseCase']/method[@name='initializeDemoData' and count(parameter)=0]"
 		[Register ("initializeDemoData", "()V", "GetInitializeDemoDataHandler")]
-		public virtual void InitializeDemoData ()
+		public virtual unsafe void InitializeDemoData ()
 		{
 			const string __id = "initializeDemoData.()V";
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);

@@ -3,7 +3,6 @@ using System.Text;
 using Android.Runtime;
 using Java.Interop;
 using Com.Dordario.Obvalix2.Ext.Frogman.Data.Datasource.Demo;
-using Com.Dordario.Obvalix2.Ext.Frogman.Data.Datasource.Impl;
 
 namespace Com.Dordario.Obvalix2.Ext.Frogman.Data.Datasource.Demo
 {

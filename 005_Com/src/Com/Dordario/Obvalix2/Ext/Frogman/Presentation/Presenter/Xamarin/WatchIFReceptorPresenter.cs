@@ -82,13 +82,13 @@ namespace Com.Dordario.Obvalix2.Ext.Frogman.Presentation.Presenter.Xamarin
 		/// arguments.
 		/// </summary>
 		[Register("getWatchStatus", "()V", "")]
-		public static void GetWatchStatus()
+		public static unsafe void GetWatchStatus()
 		{
 			WatchIFReceptorPresenter._members.StaticMethods.InvokeVoidMethod("getWatchStatus.()V", null);
 		}
 
 		[Register("importData", "()V", "")]
-		public static void ImportData()
+		public static unsafe void ImportData()
 		{
 			WatchIFReceptorPresenter._members.StaticMethods.InvokeVoidMethod("importData.()V", null);
 		}

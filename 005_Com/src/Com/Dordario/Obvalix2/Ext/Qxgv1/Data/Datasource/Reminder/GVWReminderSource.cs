@@ -19,7 +19,7 @@ namespace Com.Dordario.Obvalix2.Ext.Qxgv1.Data.Datasource.Reminder
         /// Maps to isFirstTime/setFirstTime. Each access is a separate JNI call, so a read right
         /// after a write returns whatever the Java side stored.
         /// </summary>
-        public virtual bool FirstTime
+        public virtual unsafe bool FirstTime
         {
             [Register("isFirstTime", "()Z", "GetIsFirstTimeHandler")]
             get
@@ -46,7 +46,7 @@ namespace Com.Dordario.Obvalix2.Ext.Qxgv1.Data.Datasource.Reminder
         /// Same pattern as FirstTime, bound to the isFirstTimeForGstB400/setFirstTimeForGstB400
         /// pair.
         /// </summary>
-        public virtual bool FirstTimeForGstB400
+        public virtual unsafe bool FirstTimeForGstB400
         {
             [Register("isFirstTimeForGstB400", "()Z", "GetIsFirstTimeForGstB400Handler")]
             get

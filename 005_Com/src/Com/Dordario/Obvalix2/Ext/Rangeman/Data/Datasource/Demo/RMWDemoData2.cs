@@ -620,7 +620,7 @@ namespace Com.Dordario.Obvalix2.Ext.Rangeman.Data.Datasource.Demo
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dordario.obvalix2.ext.rangeman.data.datasource.demo']/class[@name='RMWDemoData2']/constructor[@name='RMWDemoData2' and count(parameter)=0]"
 		[Register(".ctor", "()V", "")]
-		public RMWDemoData2() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe RMWDemoData2() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The empty signature selects the Java no-argument constructor.
 			const string __id = "()V";

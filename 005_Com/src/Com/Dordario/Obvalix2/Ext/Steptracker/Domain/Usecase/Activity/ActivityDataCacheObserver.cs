@@ -34,7 +34,7 @@ namespace Com.Dordario.Obvalix2.Ext.Steptracker.Domain.Usecase.Activity {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dordario.obvalix2.ext.steptracker.domain.usecase.activity']/class[@name='ActivityDataCacheObserver']/constructor[@name='ActivityDataCacheObserver' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public ActivityDataCacheObserver () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe ActivityDataCacheObserver () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle that is already set means the Java peer exists, for example when Java
 			// created the object, so creating another must be skipped.

@@ -34,7 +34,7 @@ namespace Com.Dordario.Obvalix2.Ext.Steptracker.Domain.Usecase.Activity {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dordario.obvalix2.ext.steptracker.domain.usecase.activity']/class[@name='ActivityDataUseCase']/constructor[@name='ActivityDataUseCase' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public ActivityDataUseCase () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe ActivityDataUseCase () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skips creating a Java object when the peer is already attached.
 			if (Handle != IntPtr.Zero)

@@ -46,7 +46,7 @@ namespace Com.Dordario.Obvalix2.Ext.Steptracker.Domain.Usecase.Util {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dordario.obvalix2.ext.steptracker.domain.usecase.util']/class[@name='DataConverter']/constructor[@name='DataConverter' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public DataConverter () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe DataConverter () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle that is already set means a subclass or Java-side activation created the
 			// peer, so a second Java object must not be made.

@@ -1,5 +1,5 @@
 using Android.Runtime;
-using Com.Dordario.Obvalix2.Ext.Qxgv1.Xamarin.WatchIFReceptor;
+using static Com.Dordario.Obvalix2.Ext.Qxgv1.Xamarin.WatchIFReceptor;
 using Java.Interop;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 using Com.Dordario.Obvalix2.Ext.Rangeman.Data.Datasource.Route.Detail;
 
 namespace Com.Dordario.Obvalix2.Ext.Rangeman.Data.Datasource.Route.Detail {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using Android.Runtime;
+using Java.Interop;
 using Com.Dordario.Obvalix2.Ext.Rangeman.Data.Datasource.Route.List;
 
 namespace Com.Dordario.Obvalix2.Ext.Rangeman.Data.Datasource.Route.List {

@@ -34,7 +34,7 @@ namespace Com.Dordario.Obvalix2.Ext.Steptracker.Domain.Usecase.Activity.Detail {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dordario.obvalix2.ext.steptracker.domain.usecase.activity.detail']/class[@name='ActivityDetailUseCase']/constructor[@name='ActivityDetailUseCase' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public ActivityDetailUseCase () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe ActivityDetailUseCase () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
