@@ -4,6 +4,8 @@ using Com.Amap.Api.Maps.Model.Animation;
 
 namespace Com.Autonavi.Amap.Mapcore.Interfaces
 {
+	using Animation = global::Com.Amap.Api.Maps.Model.Animation.Animation;
+
 	/// <summary>
 	/// Info window settings are exposed only as methods, with no getters. The current values can't
 	/// be read back through this interface.

@@ -30,7 +30,7 @@ namespace Com.Autonavi.Base.Amap.Mapcore.Message {
 		{
 		}
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.autonavi.base.amap.mapcore.message']/class[@name='AbstractGestureMapMessage']/method[@name='getType' and count(parameter)=0]"
-		public override int Type {
+		public override unsafe int Type {
 			[Register ("getType", "()I", "GetGetTypeHandler")]
 			get { return _members.InstanceMethods.InvokeAbstractInt32Method ("getType.()I", this, null); }
 		}
