@@ -21,9 +21,21 @@ namespace DORDARIO_Lib
 		public event EventHandler<OnSettingDataResultsEventArgs> OnSettingDataResults = delegate { };
 		public event EventHandler<OnSendIntervalTimerDataEventArgs> OnSendIntervalTimerData = delegate { };
 		public event EventHandler<OnSendStopWatchDataEventArgs> OnSendStopWatchData = delegate { };
+		public event EventHandler<OnSendStepTrackerDataResultsEventArgs> OnSendStepTrackerDataResults = delegate { };
+		public event EventHandler<OnSendStopWatchLogDataEventArgs> OnSendStopWatchLogData = delegate { };
 
+		/// <summary> The step history (AllHistory) and the stopwatch log (ST) that the watch sends are handed on. </summary>
 		private StepTrackerIF()
 		{
+			WatchDataManager.Instance.OnWatchDataTransmitCompleted += (sender, e) => {
+				if (e.WatchData == WatchData.AllHistory) {
+					OnSendStepTrackerDataResults(this, new OnSendStepTrackerDataResultsEventArgs {
+						Results = e.Success, Watch = e.Watch, WatchDataForExercise = e.Success ? new WatchDataForExercise(e.Value) : null });
+				} else if (e.WatchData == WatchData.ST) {
+					OnSendStopWatchLogData(this, new OnSendStopWatchLogDataEventArgs {
+						Results = e.Success, Watch = e.Watch, WatchDataForSplit = e.Success ? new WatchDataForSplit(e.Value) : null });
+				}
+			};
 		}
 
 		/// <summary> Sends the interval timer to the watch. </summary>

@@ -179,6 +179,48 @@ namespace ObvaLix.Tests
 		}
 
 		[Fact]
+		public void TheStepTrackersIntervalTimerGoesToTheWatchAndBack()
+		{
+			ConnectingWatch watch = Connect(ScanOne().Identifier);
+			var data = new IntervalData { SetCount = 3, Item1Id = 1, Item1Val = "00:01:30", Item2Id = 2, Item2Val = "00:00:45" };
+			bool? sent = null;
+			IntervalData read = default(IntervalData);
+			StepTrackerIF.Instance.OnIntervalTimerDataResults += (sender, e) => sent = e.Results;
+			StepTrackerIF.Instance.OnSendIntervalTimerData += (sender, e) => read = e.IntervalData;
+
+			StepTrackerIF.Instance.GetIntervalTimerData(data, watch.Identifier);
+			StepTrackerIF.Instance.ReadIntervalTimerData(watch.Identifier);
+			Pump();
+
+			Assert.True(sent);
+			Assert.Equal(3, read.SetCount);
+			Assert.Equal("00:00:45", read.Item2Val);
+			Assert.Equal(ConnectionState.CONNECTED, StepTrackerIF.Instance.GetWatchStatus(watch.Identifier));
+			mManager.DisconnectWatch(watch.Identifier);
+			Pump();
+		}
+
+		[Fact]
+		public void AReminderIsKeptInTheSlotOfItsNumber()
+		{
+			ConnectingWatch watch = Connect(ScanOne().Identifier);
+			var name = new WatchReminderNameData { ReminderNo = 2, ReminderNameBinary = new byte[] { 0x41, 0x42 } };
+			var setting = new WatchSettingForReminderData { ReminderNo = 2, IsReminderOn = true };
+			List<ReminderData> reminders = null;
+			GShockIF.Instance.OnReminderSettingListResults += (sender, e) => reminders = e.ReminderList;
+
+			GShockIF.Instance.SendReminderSetting(name, setting);
+			GShockIF.Instance.RequestRemiderSettingList();
+			Pump();
+
+			Assert.Equal(new[] { 1, 2, 3, 4, 5 }, reminders.Select(r => r.ReminderNameData.ReminderNo));
+			Assert.True(reminders[1].SettingForReminderData.IsReminderOn);
+			Assert.Equal(new byte[] { 0x41, 0x42 }, reminders[1].ReminderNameData.ReminderNameBinary);
+			mManager.DisconnectWatch(watch.Identifier);
+			Pump();
+		}
+
+		[Fact]
 		public void DemoModeShowsAVirtualWatchThatKeepsWhatIsWritten()
 		{
 			Library.Instance.SetRunningMode(RunningMode.DEMO, WatchConstants.WatchModel.QXSD9);

@@ -42,6 +42,24 @@ namespace DORDARIO_Lib.Native
 		public StopWatchData StopWatchData { get; set; }
 	}
 
+	public class OnSendStepTrackerDataResultsEventArgs : EventArgs
+	{
+		public bool Results { get; set; }
+
+		public IWatch Watch { get; set; }
+
+		public WatchDataForExercise WatchDataForExercise { get; set; }
+	}
+
+	public class OnSendStopWatchLogDataEventArgs : EventArgs
+	{
+		public bool Results { get; set; }
+
+		public IWatch Watch { get; set; }
+
+		public WatchDataForSplit WatchDataForSplit { get; set; }
+	}
+
 	public class OnSendProfileSettingResultsEventArgs : EventArgs
 	{
 		public bool Results { get; set; }
