@@ -364,3 +364,47 @@ namespace Android.Widget
 		}
 	}
 }
+
+namespace Android.OS
+{
+	public class ConditionVariable : Java.Lang.Object
+	{
+		readonly System.Threading.ManualResetEventSlim mEvent;
+
+		public ConditionVariable ()
+		{
+			mEvent = new System.Threading.ManualResetEventSlim (false);
+		}
+
+		public ConditionVariable (bool state)
+		{
+			mEvent = new System.Threading.ManualResetEventSlim (state);
+		}
+
+		public void Open () { mEvent.Set (); }
+		public void Close () { mEvent.Reset (); }
+		public void Block () { mEvent.Wait (); }
+		public bool Block (long timeoutMs) { return mEvent.Wait (TimeSpan.FromMilliseconds (timeoutMs)); }
+	}
+}
+
+namespace Android.Util
+{
+	/// <summary>
+	/// Writes log lines to the console, as logcat would show them.
+	/// </summary>
+	public static class Log
+	{
+		public static int Debug (string tag, string msg) { return Write ("D", tag, msg); }
+		public static int Info (string tag, string msg) { return Write ("I", tag, msg); }
+		public static int Warn (string tag, string msg) { return Write ("W", tag, msg); }
+		public static int Error (string tag, string msg) { return Write ("E", tag, msg); }
+		public static int Verbose (string tag, string msg) { return Write ("V", tag, msg); }
+
+		static int Write (string level, string tag, string msg)
+		{
+			Console.Error.WriteLine (level + "/" + tag + ": " + msg);
+			return 0;
+		}
+	}
+}

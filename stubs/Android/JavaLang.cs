@@ -122,6 +122,9 @@ namespace Java.Lang
 	{
 		readonly bool mValue;
 
+		public static readonly Boolean True = new Boolean (true);
+		public static readonly Boolean False = new Boolean (false);
+
 		public Boolean (bool value) { mValue = value; }
 
 		public bool BooleanValue () { return mValue; }

@@ -101,6 +101,7 @@ namespace Java.Util
 
 		public static Calendar GetInstance () { return new Calendar (TimeZoneInfo.Local); }
 		public static Calendar GetInstance (TimeZone zone) { return new Calendar (zone.Info); }
+		public static Calendar GetInstance (TimeZone zone, Locale locale) { return new Calendar (zone.Info); }
 
 		public long TimeInMillis {
 			get { return new DateTimeOffset (TimeZoneInfo.ConvertTimeToUtc (DateTime.SpecifyKind (mLocal, DateTimeKind.Unspecified), mZone)).ToUnixTimeMilliseconds (); }

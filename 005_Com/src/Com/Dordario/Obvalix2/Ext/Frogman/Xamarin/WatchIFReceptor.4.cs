@@ -63,6 +63,146 @@ namespace Com.Dordario.Obvalix2.Ext.Frogman.Xamarin {
 			}
 
 			protected TideData (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+			[Register ("CityName")]
+			public string CityName {
+				get {
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("CityName.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
+				}
+				set {
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("CityName.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
+				}
+			}
+
+			[Register ("date")]
+			public global::Java.Util.Date Date {
+				get {
+					return global::Java.Lang.Object.GetObject<global::Java.Util.Date> (_members.InstanceFields.GetObjectValue ("date.Ljava/util/Date;", this).Handle, JniHandleOwnership.TransferLocalRef);
+				}
+				set {
+					IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+					try {
+						_members.InstanceFields.SetValue ("date.Ljava/util/Date;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
+				}
+			}
+
+			[Register ("dstDiff")]
+			public int DstDiff {
+				get {
+					return _members.InstanceFields.GetInt32Value ("dstDiff.I", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("dstDiff.I", this, value);
+				}
+			}
+
+			[Register ("dstRule")]
+			public int DstRule {
+				get {
+					return _members.InstanceFields.GetInt32Value ("dstRule.I", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("dstRule.I", this, value);
+				}
+			}
+
+			[Register ("dstStatus")]
+			public bool DstStatus {
+				get {
+					return _members.InstanceFields.GetBooleanValue ("dstStatus.Z", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("dstStatus.Z", this, value);
+				}
+			}
+
+			[Register ("highTideHour")]
+			public int HighTideHour {
+				get {
+					return _members.InstanceFields.GetInt32Value ("highTideHour.I", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("highTideHour.I", this, value);
+				}
+			}
+
+			[Register ("highTideMinute")]
+			public int HighTideMinute {
+				get {
+					return _members.InstanceFields.GetInt32Value ("highTideMinute.I", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("highTideMinute.I", this, value);
+				}
+			}
+
+			[Register ("latitude")]
+			public double Latitude {
+				get {
+					return _members.InstanceFields.GetDoubleValue ("latitude.D", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("latitude.D", this, value);
+				}
+			}
+
+			[Register ("longitude")]
+			public double Longitude {
+				get {
+					return _members.InstanceFields.GetDoubleValue ("longitude.D", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("longitude.D", this, value);
+				}
+			}
+
+			[Register ("portId")]
+			public int PortId {
+				get {
+					return _members.InstanceFields.GetInt32Value ("portId.I", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("portId.I", this, value);
+				}
+			}
+
+			[Register ("portListId")]
+			public int PortListId {
+				get {
+					return _members.InstanceFields.GetInt32Value ("portListId.I", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("portListId.I", this, value);
+				}
+			}
+
+			[Register ("timeDiff")]
+			public long TimeDiff {
+				get {
+					return _members.InstanceFields.GetInt64Value ("timeDiff.J", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("timeDiff.J", this, value);
+				}
+			}
+
+			[Register ("pointType")]
+			public int PointType {
+				get {
+					return _members.InstanceFields.GetInt32Value ("pointType.I", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("pointType.I", this, value);
+				}
+			}
 		}
 
 		[Register ("com/dordario/obvalix2/ext/frogman/xamarin/WatchIFReceptor$TopDivingLog", DoNotGenerateAcw=true)]
@@ -86,6 +226,81 @@ namespace Com.Dordario.Obvalix2.Ext.Frogman.Xamarin {
 			}
 
 			protected TopDivingLog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+			[Register ("latitude")]
+			public double Latitude {
+				get {
+					return _members.InstanceFields.GetDoubleValue ("latitude.D", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("latitude.D", this, value);
+				}
+			}
+
+			[Register ("longitude")]
+			public double Longitude {
+				get {
+					return _members.InstanceFields.GetDoubleValue ("longitude.D", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("longitude.D", this, value);
+				}
+			}
+
+			[Register ("tideName")]
+			public string TideName {
+				get {
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("tideName.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
+				}
+				set {
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("tideName.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
+				}
+			}
+
+			[Register ("totalTime")]
+			public int TotalTime {
+				get {
+					return _members.InstanceFields.GetInt32Value ("totalTime.I", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("totalTime.I", this, value);
+				}
+			}
+
+			[Register ("totalDive")]
+			public int TotalDive {
+				get {
+					return _members.InstanceFields.GetInt32Value ("totalDive.I", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("totalDive.I", this, value);
+				}
+			}
+
+			[Register ("allPointCount")]
+			public int AllPointCount {
+				get {
+					return _members.InstanceFields.GetInt32Value ("allPointCount.I", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("allPointCount.I", this, value);
+				}
+			}
+
+			[Register ("pointType")]
+			public int PointType {
+				get {
+					return _members.InstanceFields.GetInt32Value ("pointType.I", this);
+				}
+				set {
+					_members.InstanceFields.SetValue ("pointType.I", this, value);
+				}
+			}
 		}
 
 		internal partial class IWatchIFReceptorOutputInvoker {
