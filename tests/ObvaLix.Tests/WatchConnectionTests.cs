@@ -152,6 +152,29 @@ namespace ObvaLix.Tests
 		}
 
 		[Fact]
+		public void ACountdownAlarmIsReadAndWrittenInItsSlot()
+		{
+			ConnectingWatch watch = Connect(ScanOne().Identifier);
+			UpdatedResponseEventArgs response = null;
+			watch.OnUpdatedResponse += (sender, e) => response = e;
+
+			watch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting, 4);
+			Pump();
+			var alarm = new WatchSettingForCountDownAlarmData(response.Value);
+			Assert.Equal(4, alarm.CountDownAlarmNo);
+			alarm.StartHour = 7;
+			Written(watch, () => watch.WriteCharacteristic(alarm));
+			watch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting, 4);
+			Pump();
+			Assert.Equal(7, new WatchSettingForCountDownAlarmData(response.Value).StartHour);
+			watch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting, 3);
+			Pump();
+			Assert.Equal(0, new WatchSettingForCountDownAlarmData(response.Value).StartHour);
+			mManager.DisconnectWatch(watch.Identifier);
+			Pump();
+		}
+
+		[Fact]
 		public void AReadOrWriteWithoutTheLinkFails()
 		{
 			ConnectingWatch watch = Connect(ScanOne().Identifier);
