@@ -50,13 +50,13 @@ namespace ObvaLix
         }
 
         /// <summary>
-        /// Applies the show or hide animation at position p (0 to 1).
+        /// Applies the show or hide animation at position (0 to 1).
         /// </summary>
-        public virtual void AnimatePageCard(double p)
+        public virtual void AnimatePageCard(double position)
         {
             foreach (var animation in mPageCardAnimations.ToArray())
             {
-                animation.Animate(p);
+                animation.Animate(position);
             }
         }
 
@@ -69,29 +69,29 @@ namespace ObvaLix
             mPageCardAnimations.Clear();
         }
 
-        public virtual void OnTransitionAnimationFinished(bool willAppear)
+        public virtual void OnTransitionAnimationFinished(bool visibleContentElement)
         {
             mPageCardAnimations.Clear();
         }
 
-        public virtual void SetElementVisibilities(bool isVisible, bool isPageTransition = false)
+        public virtual void SetElementVisibilities(bool visible, bool forceUpdateView = false)
         {
             foreach (var element in Elements)
             {
                 if (element.View != null)
                 {
-                    element.View.IsVisible = isVisible;
+                    element.View.IsVisible = visible;
                 }
             }
         }
 
-        public virtual void SetElementEnabled(bool isEnabled)
+        public virtual void SetElementEnabled(bool enabled)
         {
             foreach (var element in Elements)
             {
                 if (element.View != null)
                 {
-                    element.View.IsEnabled = isEnabled;
+                    element.View.IsEnabled = enabled;
                 }
             }
         }
@@ -103,7 +103,7 @@ namespace ObvaLix
         {
         }
 
-        public virtual void OnAppearingStarted(bool isPageTransition = false)
+        public virtual void OnAppearingStarted(bool changeEnabled = false)
         {
         }
 
@@ -111,7 +111,7 @@ namespace ObvaLix
         {
         }
 
-        public virtual void OnDisappearingStarted(bool isPageTransition = false)
+        public virtual void OnDisappearingStarted(bool changeEnabled = false)
         {
         }
 

@@ -54,9 +54,9 @@ namespace ObvaLix
                 SizeChanged += (sender, e) => UpdateLine();
             }
 
-            public void LineWidth(double aWidth)
+            public void LineWidth(double w)
             {
-                mLineWidth = aWidth;
+                mLineWidth = w;
                 UpdateLine();
             }
 
@@ -76,36 +76,36 @@ namespace ObvaLix
         }
 
         /// <summary>
-        /// Gives the time of one city of the watch to the clock updater.
+        /// Gives the time of one city of the watch (HT or WT, read at each tick) to the clock
+        /// updater.
         /// </summary>
-        class CityTimeProvider : IDordarioTimeProvider
+        class WatchCityTimeProvider : IDordarioTimeProvider
         {
             readonly Func<City> mCity;
 
-            public CityTimeProvider(Func<City> aCity)
+            public WatchCityTimeProvider(Func<City> aCity)
             {
                 mCity = aCity;
             }
 
             public DateTime GetTime()
             {
-                var city = mCity();
-                return (city != null) ? city.CityTimeInfo.DateTime : DateTime.Now;
+                return new RawTimeProvider(mCity()).GetTime();
             }
         }
 
         /// <summary>
-        /// Sets each registered clock view to the time of its city on every clock update.
+        /// Sets each registered clock view to the time of its provider on every clock update.
         /// </summary>
-        class CityClocks : IDordarioWorldtimeWatchView
+        class Clocks : IDordarioWorldtimeWatchView
         {
-            public readonly Dictionary<IDordarioClockView, City> Clocks = new Dictionary<IDordarioClockView, City>();
+            public readonly Dictionary<IDordarioClockView, IDordarioTimeProvider> Providers = new Dictionary<IDordarioClockView, IDordarioTimeProvider>();
 
             public void Update(DateTime hometime, DateTime worldtime)
             {
-                foreach (var pair in Clocks.ToArray())
+                foreach (var pair in Providers.ToArray())
                 {
-                    pair.Key.Update((pair.Value != null) ? pair.Value.CityTimeInfo.DateTime : hometime);
+                    pair.Key.Update(pair.Value.GetTime());
                 }
             }
         }
@@ -140,7 +140,6 @@ namespace ObvaLix
         public double WATCH_HEIGHT => WatchView.BODY_HEIGHT;
 
         public View BackgroundView { get; private set; }
-        protected Size BackgroundViewSize { get; set; } = Size.Zero;
 
         public View LeftBorder { get; protected set; }
         public View RightBorder { get; protected set; }
@@ -179,7 +178,7 @@ namespace ObvaLix
         protected string mCardAnimationName;
 
         readonly IWatchProvider mWatchProvider;
-        readonly CityClocks mCityClocks = new CityClocks();
+        readonly Clocks mClocks = new Clocks();
         readonly List<CardAnimation> mSwipeCardAnimations = new List<CardAnimation>();
 
         bool mIsSwiping;
@@ -209,17 +208,25 @@ namespace ObvaLix
             Children.Add(WatchView);
 
             ClockUpdater = new DordarioClockUpdater(
-                new CityTimeProvider(() => GetCity(true)),
-                new CityTimeProvider(() => GetCity(false)));
+                new WatchCityTimeProvider(() => GetCity(true)),
+                new WatchCityTimeProvider(() => GetCity(false)));
             ClockUpdater.RegisterWatch(WatchView);
-            ClockUpdater.RegisterWatch(mCityClocks);
+            ClockUpdater.RegisterWatch(mClocks);
 
             foreach (var item in CardItems)
             {
                 item.CardNavigation = this;
             }
 
+            // Each view that CreateTabs adds takes taps; FindTab tells which tab a tap is on.
+            var firstTabView = Children.Count;
             CreateTabs();
+            for (var i = firstTabView; i < Children.Count; i++)
+            {
+                var tap = new TapGestureRecognizer();
+                tap.Tapped += (sender, e) => OnTabTapped((View)sender);
+                Children[i].GestureRecognizers.Add(tap);
+            }
 
             var pan = new PanGestureRecognizer();
             pan.PanUpdated += OnPanUpdated;
@@ -247,13 +254,21 @@ namespace ObvaLix
         /// </summary>
         public void RegisterClock(IDordarioClockView aClock, City aCity)
         {
-            mCityClocks.Clocks[aClock] = aCity;
-            aClock.Update((aCity != null) ? aCity.CityTimeInfo.DateTime : DateTime.Now);
+            RegisterClock(aClock, new RawTimeProvider(aCity));
+        }
+
+        /// <summary>
+        /// Keeps aClock at the time of aTimeProvider while the clock updater runs.
+        /// </summary>
+        public void RegisterClock(IDordarioClockView aClock, IDordarioTimeProvider aTimeProvider)
+        {
+            mClocks.Providers[aClock] = aTimeProvider;
+            aClock.Update(aTimeProvider.GetTime());
         }
 
         public void UnregisterClock(IDordarioClockView aClock)
         {
-            mCityClocks.Clocks.Remove(aClock);
+            mClocks.Providers.Remove(aClock);
         }
 
         public void StartClockUpdater()
@@ -282,11 +297,11 @@ namespace ObvaLix
         /// <summary>
         /// Lets the card lay out its elements for the content area and places them.
         /// </summary>
-        public void LayoutContents(CardItem aItem)
+        public void LayoutContents(CardItem card)
         {
             var area = Owner.Navigation.ContentsArea;
-            aItem.LayoutContents(area.Width, area.Height);
-            foreach (var element in aItem.Elements)
+            card.LayoutContents(area.Width, area.Height);
+            foreach (var element in card.Elements)
             {
                 if (element.View != null)
                 {
@@ -476,12 +491,24 @@ namespace ObvaLix
                 {
                     return;
                 }
-                StopWatchMoveAnimationTimer();
-                mSwipeCardAnimations.Clear();
-                TransitionAnimPosition = 0;
-                // On arrival CardIndex is already the new card, and PrevCardIndex the old one.
+                // The position stays at its end: the watch's spring, driven by its timer from
+                // TransitionAnimPosition, keeps settling there. On arrival CardIndex is already
+                // the new card, and PrevCardIndex the old one.
                 SetCardIndexImplNoAnim((aTarget >= 1) ? CardIndex : mSwipeFromIndex, false);
             });
+        }
+
+        void OnTabTapped(View aView)
+        {
+            if (!IsFlickEnable || mIsSwiping || this.AnimationIsRunning(SWIPE_ANIM_NAME))
+            {
+                return;
+            }
+            var index = FindTab(aView.Bounds.Center);
+            if (index >= 0)
+            {
+                SetCardIndex((uint)index);
+            }
         }
 
         void OnPanUpdated(object sender, PanUpdatedEventArgs e)
@@ -602,7 +629,7 @@ namespace ObvaLix
         {
             ResetAnimation();
             ClockUpdater.Dispose();
-            mCityClocks.Clocks.Clear();
+            mClocks.Providers.Clear();
             foreach (var item in CardItems)
             {
                 item.Dispose();

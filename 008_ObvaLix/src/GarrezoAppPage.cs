@@ -293,6 +293,10 @@ namespace ObvaLix
                 return;
             }
             mTimeAdjustmentSynchronizingOverlay = new TimeAdjustmentSynchronizingOverlay();
+            AbsoluteLayout.SetLayoutFlags(mTimeAdjustmentSynchronizingOverlay, AbsoluteLayoutFlags.None);
+            AbsoluteLayout.SetLayoutBounds(mTimeAdjustmentSynchronizingOverlay, new Rectangle(0, 0, Navigation.Width, Navigation.Height));
+            mTimeAdjustmentSynchronizingOverlay.LayoutContent(Navigation.Width, Navigation.Height);
+            mTimeAdjustmentSynchronizingOverlay.OnOK += (sender, e) => mTimeAdjustmentSynchronizingOverlay = null;
             Navigation.ShowOverlay(mTimeAdjustmentSynchronizingOverlay);
         }
 
@@ -415,11 +419,16 @@ namespace ObvaLix
         #region Watch read and write results
 
         /// <summary>
-        /// Tells the user that a read failed. Returns true when the user asks to read again.
+        /// Called after every read response. A successful read returns true at once; a failed one
+        /// tells the user and returns false, and the caller leaves the page.
         /// </summary>
         protected async Task<bool> DisplayReadResponseAlert(WatchConstants.GattResult aResult)
         {
-            return await DisplayAlert(null, AppResources.failed_to_read, AppResources.retry, AppResources.cancel);
+            if (aResult == WatchConstants.GattResult.Success) {
+                return true;
+            }
+            await DisplayAlert(null, AppResources.failed_to_read, AppResources.ok);
+            return false;
         }
 
         protected Task DisplayWriteResponseAlert(WatchConstants.GattResult aResult)
@@ -528,7 +537,7 @@ namespace ObvaLix
         /// <summary>
         /// Icon of the "send to watch" buttons: the watch's shape.
         /// </summary>
-        public static ImageSource ImageOfSendWatch(DordarioTheme aTheme, WatchConstants.WatchModel aWatchModel)
+        public static ImageSource ImageOfSendWatch(IDordarioTheme aTheme, WatchConstants.WatchModel aWatchModel)
         {
             return aTheme.GetImageString(AppTheme.IMAGE_SEND_WATCH_ANALOG);
         }
@@ -537,7 +546,7 @@ namespace ObvaLix
         /// Icon of a model in the model lists: the square 5600 case for the 5600 and 5000 lines,
         /// otherwise the round case.
         /// </summary>
-        public static ImageSource ImageOfWatchModel(DordarioTheme aTheme, WatchConstants.WatchModel aWatchModel)
+        public static ImageSource ImageOfWatchModel(IDordarioTheme aTheme, WatchConstants.WatchModel aWatchModel)
         {
             string name = aWatchModel.ToString();
             bool isSquare = name.Contains("5600") || name.Contains("5000");

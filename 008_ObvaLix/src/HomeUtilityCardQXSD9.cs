@@ -659,7 +659,7 @@ namespace ObvaLix
 				var tabChangeAnimation = new CardAnimation(
 					start: 0,
 					end: 400.0 / MENU_SWITCH_ANIM_MSEC, // スワイプと同じ400msで移動するアニメーションを0.0-1.0に正規化
-					action: p =>
+					callBack: p =>
 					{
 						foreach (var v in infoViews)
 						{

@@ -136,6 +136,24 @@ namespace ObvaLix
             }
         }
 
+        /// <summary>
+        /// Adds the card's show animation to the page's connected animation of aDuration ms.
+        /// </summary>
+        internal void AddConnectedAnimation(Animation aAnimation, uint aDuration)
+        {
+            InitTransitionAnimations(true, true);
+            aAnimation.Add(0, 1, new Animation(AnimatePageCard, 0, 1, Easing.Linear, () => OnTransitionAnimationFinished(true)));
+        }
+
+        /// <summary>
+        /// The page's connected animation stopped: the card is shown as it ends.
+        /// </summary>
+        internal void OnConnectedAnimationAborted()
+        {
+            InitTransitionAnimations(true, false);
+            OnTransitionAnimationFinished(true);
+        }
+
         protected override void DisposeItem()
         {
             base.DisposeItem();

@@ -7,6 +7,7 @@ using BraroVex;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using AdobeAnalytics;
+using Native = DORDARIO_Lib.Native;
 
 namespace ObvaLix
 {
@@ -101,7 +102,7 @@ namespace ObvaLix
 			InitContent();
 		}
 
-		private void BLEmanager_OnCurrentTimeStateUpdated(object sender, DORDARIO_Lib.Native.OnCurrentTimeStateUpdatedEventArgs e)
+		private void BLEmanager_OnCurrentTimeStateUpdated(object sender, Native.OnCurrentTimeStateUpdatedEventArgs e)
 		{
 			// Only a self-check sync for this same watch is handled. Events for other watches are
 			// ignored.

@@ -156,7 +156,7 @@ namespace ObvaLix
                             // res stays false, so the base back handling still runs.
                             var index = (uint)Navigation.PageIndex(pageHome);
                             Navigation.RemovePage(pageHome);
-                            Navigation.InsertPage(HomePage.Create(mBLEManager.LastConnectedWatch), index, AppModel.CreateBackgroundView());
+                            Navigation.InsertPage(HomePage.Create(mBLEManager.LastConnectedWatch, false), index, AppModel.CreateBackgroundView());
                         }
                     }
                     else

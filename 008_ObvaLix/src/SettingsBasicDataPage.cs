@@ -120,6 +120,7 @@ namespace ObvaLix
             return new StackLayout
             {
                 Style = SettingsStyle.SettingCellSingleStyle(),
+                Orientation = StackOrientation.Horizontal,
                 Children =
                 {
                     new DordarioLabel

@@ -61,6 +61,7 @@ namespace ObvaLix
             line.Children.Add(new StackLayout
             {
                 Style = SettingsStyle.SettingCellSingleStyle(),
+                Orientation = StackOrientation.Horizontal,
                 InputTransparent = true,
                 Children =
                 {

@@ -33,7 +33,7 @@ namespace ObvaLix
             var layout = new StackLayout { Spacing = 0 };
 
             IWatch watch = App.Model.IsConnected ? BLEManager.Instance.ConnectingWatch : (IWatch)BLEManager.Instance.LastConnectedWatch;
-            if (watch != null && !App.Model.IsDemoMode)
+            if (watch != null)
             {
                 var lineWatch = SettingsConnectedWatchPage.CreateLineButton(watch.ModelName, "ConnectedWatch");
                 lineWatch.Clicked += (s, e) => Navigation.Push(SettingsConnectedWatchPage.Create(watch), true);

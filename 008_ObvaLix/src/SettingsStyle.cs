@@ -11,7 +11,7 @@ namespace ObvaLix
     {
         public static Style SettingGroupTitleStyle()
         {
-            return new Style(typeof(DordarioLabel))
+            return new Style(typeof(Label))
             {
                 Setters =
                 {
@@ -47,7 +47,7 @@ namespace ObvaLix
 
         public static Style SettingLineSeparatorStyle()
         {
-            return new Style(typeof(DordarioSeparator))
+            return new Style(typeof(BoxView))
             {
                 Setters =
                 {
@@ -58,11 +58,10 @@ namespace ObvaLix
 
         public static Style SettingCellSingleStyle()
         {
-            return new Style(typeof(StackLayout))
+            return new Style(typeof(Layout))
             {
                 Setters =
                 {
-                    new Setter { Property = StackLayout.OrientationProperty, Value = StackOrientation.Horizontal },
                     new Setter { Property = VisualElement.HeightRequestProperty, Value = 44d },
                     new Setter { Property = Layout.PaddingProperty, Value = new Thickness(15, 0) },
                 }
@@ -71,7 +70,7 @@ namespace ObvaLix
 
         public static Style SettingCellNameStyle()
         {
-            return new Style(typeof(DordarioLabel))
+            return new Style(typeof(Label))
             {
                 Setters =
                 {
@@ -85,7 +84,7 @@ namespace ObvaLix
 
         public static Style SettingCellStatusStyle()
         {
-            return new Style(typeof(DordarioLabel))
+            return new Style(typeof(Label))
             {
                 Setters =
                 {
@@ -99,7 +98,7 @@ namespace ObvaLix
 
         public static Style SettingCellImageStyle()
         {
-            return new Style(typeof(DordarioImage))
+            return new Style(typeof(Image))
             {
                 Setters =
                 {
@@ -112,11 +111,11 @@ namespace ObvaLix
 
         public static Style SettingCellIndicatorStyle(IDordarioTheme aTheme)
         {
-            return new Style(typeof(DordarioImage))
+            return new Style(typeof(Image))
             {
                 Setters =
                 {
-                    new Setter { Property = Image.SourceProperty, Value = aTheme.GetImageString(AppTheme.IMAGE_SETTING_INDICATOR) },
+                    new Setter { Property = Image.SourceProperty, Value = (ImageSource)aTheme.GetImageString(AppTheme.IMAGE_SETTING_INDICATOR) },
                     new Setter { Property = VisualElement.WidthRequestProperty, Value = 8d },
                     new Setter { Property = VisualElement.HeightRequestProperty, Value = 13d },
                     new Setter { Property = View.VerticalOptionsProperty, Value = LayoutOptions.Center },
@@ -126,7 +125,7 @@ namespace ObvaLix
 
         public static Style DescriptionTextStyle()
         {
-            return new Style(typeof(DordarioLabel))
+            return new Style(typeof(Label))
             {
                 Setters =
                 {
@@ -138,7 +137,7 @@ namespace ObvaLix
 
         public static Style SettingButtonStyle()
         {
-            return new Style(typeof(DordarioButton))
+            return new Style(typeof(Button))
             {
                 Setters =
                 {

@@ -6,13 +6,15 @@ using ObvaLix.Resx;
 namespace ObvaLix
 {
     /// <summary>
-    /// Root page of the navigation. It shows the splash picture over the whole screen and, once it
-    /// has appeared, leads on: to the terms of use on the first run, to the privacy notice while it
-    /// is not answered, and otherwise to the first page. It is created inside the AppModel
-    /// constructor, while App.Model is still null, so it builds its content on appearing.
+    /// Root page of the navigation. Once it has appeared it shows the splash picture over the whole
+    /// screen and leads on: to the terms of use on the first run, to the privacy notice while it
+    /// is not answered, and otherwise to the first page.
     /// </summary>
     internal class SplashPage : GarrezoAppPage
     {
+        private bool mIsAppeared;
+        private bool mIsLedOn;
+
         protected override string ScreenNameForAnalytics
         {
             get { return AppResources.sr_splash; }
@@ -21,32 +23,48 @@ namespace ObvaLix
         public SplashPage()
         {
             ExpandContentToNavigationBar = true;
-        }
-
-        protected override void OnAppearingStarted()
-        {
-            base.OnAppearingStarted();
-
             NavigationBar.LeftButton.IsVisible = false;
             NavigationBar.BackgroundColor = Color.Transparent;
-
-            if (Content == null) {
-                var layout = new AbsoluteLayout();
-                var image = new DordarioImage() {
-                    Aspect = Aspect.AspectFill,
-                    Source = "cmn_background"
-                };
-                layout.Children.Add(image);
-                AbsoluteLayout.SetLayoutFlags(image, AbsoluteLayoutFlags.None);
-                AbsoluteLayout.SetLayoutBounds(image, new Rectangle(0, 0, App.Model.Navigation.ContentsArea.Width,
-                    DependencyService.Get<IDependencyUtils>().GetSplashScreenHeight()));
-                Content = layout;
-            }
         }
 
+        /// <summary>
+        /// The first appearance runs inside the AppModel constructor, so the lead-on waits for the
+        /// main loop, when App.Model is set.
+        /// </summary>
         protected override void OnAppearingFinished()
         {
             base.OnAppearingFinished();
+            mIsAppeared = true;
+            Device.BeginInvokeOnMainThread(LeadOn);
+        }
+
+        public override void OnSizeChanged()
+        {
+            base.OnSizeChanged();
+            Device.BeginInvokeOnMainThread(LeadOn);
+        }
+
+        /// <summary>
+        /// Runs once, when the page has appeared and the navigation has its size: the next pages
+        /// lay themselves out in Navigation.ContentsArea as they are built.
+        /// </summary>
+        private void LeadOn()
+        {
+            if (mIsLedOn || !mIsAppeared || App.Model == null || Navigation == null || Navigation.ContentsArea.Width <= 0) {
+                return;
+            }
+            mIsLedOn = true;
+
+            var layout = new AbsoluteLayout();
+            var image = new DordarioImage() {
+                Aspect = Aspect.AspectFill,
+                Source = "cmn_background"
+            };
+            layout.Children.Add(image);
+            AbsoluteLayout.SetLayoutFlags(image, AbsoluteLayoutFlags.None);
+            AbsoluteLayout.SetLayoutBounds(image, new Rectangle(0, 0, Navigation.ContentsArea.Width,
+                DependencyService.Get<IDependencyUtils>().GetSplashScreenHeight()));
+            Content = layout;
 
             if (!AppSettings.Instance.IsEulaAgreed) {
                 Navigation.Push(new PrivacyPolicyPage(), false);

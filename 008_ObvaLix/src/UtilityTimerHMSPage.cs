@@ -28,6 +28,7 @@ namespace ObvaLix
         private Picker mHourPicker;
         private Picker mMinutePicker;
         private Picker mSecondPicker;
+        private StackLayout mPickers;
         private DordarioButton mSendWatchButton;
 
         public UtilityTimerHMSPage() : this(null, null)
@@ -68,15 +69,15 @@ namespace ObvaLix
             mHourPicker.IsVisible = mHasHour;
             mSecondPicker.IsVisible = mHasSecond;
 
-            var aPickers = new StackLayout
+            mPickers = new StackLayout
             {
                 Orientation = StackOrientation.Horizontal,
                 HorizontalOptions = LayoutOptions.Center,
                 IsVisible = false,
                 Children = { mHourPicker, mMinutePicker, mSecondPicker }
             };
-            AbsoluteLayout.SetLayoutFlags(aPickers, AbsoluteLayoutFlags.XProportional);
-            AbsoluteLayout.SetLayoutBounds(aPickers, new Rectangle(0.5, 60.0d, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
+            AbsoluteLayout.SetLayoutFlags(mPickers, AbsoluteLayoutFlags.XProportional);
+            AbsoluteLayout.SetLayoutBounds(mPickers, new Rectangle(0.5, 60.0d, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize));
 
             // 送信ボタン
             mSendWatchButton = new DordarioButton
@@ -96,7 +97,7 @@ namespace ObvaLix
 
             Content = new AbsoluteLayout
             {
-                Children = { aPickers, mSendWatchButton }
+                Children = { mPickers, mSendWatchButton }
             };
         }
 
@@ -112,7 +113,7 @@ namespace ObvaLix
             aPicker.SelectedIndexChanged += (s, a) =>
             {
                 // Only after the first read, when the pickers hold the watch's values.
-                if (mTMRData != null && ((View)mHourPicker.Parent).IsVisible)
+                if (mTMRData != null && mPickers.IsVisible)
                 {
                     mSendWatchButton.IsVisible = true;
                 }
@@ -165,7 +166,7 @@ namespace ObvaLix
                 mHourPicker.SelectedIndex = (int)mTMRData.Hour;
                 mMinutePicker.SelectedIndex = (int)mTMRData.Minute;
                 mSecondPicker.SelectedIndex = (int)mTMRData.Second;
-                ((View)mHourPicker.Parent).IsVisible = true;
+                mPickers.IsVisible = true;
                 mSendWatchButton.IsVisible = false;
 
                 mTimerResultCallback?.Invoke(mTMRData);

@@ -80,6 +80,8 @@ namespace ObvaLix
             FaceTimeRight,
             FaceDate,
             Connect,
+            DayNight,
+            DayNightHand,
             Outer = 99
         }
 
@@ -616,6 +618,7 @@ namespace ObvaLix
             AdjustHand_Execute_Hand6_8_10,
             AdjustHand_Execute_Hand9,
             BtOnGuidance,
+            BtOnGuidance_ContactRegiMode,
             GuideCategory,
             GuideCate_WorldTime,
             GuideCate_StopWatch,
