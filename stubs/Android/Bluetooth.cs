@@ -18,6 +18,13 @@ namespace Android.Bluetooth
 		Disconnecting = 3,
 	}
 
+	public enum Bond
+	{
+		None = 10,
+		Bonding = 11,
+		Bonded = 12,
+	}
+
 	public enum GattStatus
 	{
 		Success = 0,
@@ -30,9 +37,26 @@ namespace Android.Bluetooth
 		On = 12,
 	}
 
+	public enum ProfileType
+	{
+		Gatt = 7,
+		GattServer = 8,
+	}
+
 	public sealed class BluetoothManager : Java.Lang.Object
 	{
 		public BluetoothAdapter Adapter { get { return BluetoothAdapter.DefaultAdapter; } }
+
+		public ProfileState GetConnectionState (BluetoothDevice device, [GeneratedEnum] ProfileType profile)
+		{
+			return device.IsConnected ? ProfileState.Connected : ProfileState.Disconnected;
+		}
+
+		public IList<BluetoothDevice> GetDevicesMatchingConnectionStates ([GeneratedEnum] ProfileType profile, int[] states)
+		{
+			var state = BluetoothDevice.Watch.IsConnected ? ProfileState.Connected : ProfileState.Disconnected;
+			return Array.IndexOf (states, (int) state) >= 0 ? new List<BluetoothDevice> { BluetoothDevice.Watch } : new List<BluetoothDevice> ();
+		}
 	}
 
 	public sealed class BluetoothAdapter : Java.Lang.Object
@@ -58,8 +82,8 @@ namespace Android.Bluetooth
 		/// ANDROID_WATCH_ADDRESS.
 		/// </summary>
 		internal static readonly BluetoothDevice Watch = new BluetoothDevice (
-			Environment.GetEnvironmentVariable ("ANDROID_WATCH_NAME") ?? "WATCH",
-			Environment.GetEnvironmentVariable ("ANDROID_WATCH_ADDRESS") ?? "00:00:00:00:00:01");
+			System.Environment.GetEnvironmentVariable ("ANDROID_WATCH_NAME") ?? "WATCH",
+			System.Environment.GetEnvironmentVariable ("ANDROID_WATCH_ADDRESS") ?? "00:00:00:00:00:01");
 
 		readonly Dictionary<UUID, Dictionary<UUID, byte[]>> mStore = new Dictionary<UUID, Dictionary<UUID, byte[]>> ();
 
@@ -73,9 +97,14 @@ namespace Android.Bluetooth
 
 		public string Address { get; }
 
+		internal bool IsConnected { get; set; }
+
+		public Bond BondState { get { return Bond.None; } }
+
 		public BluetoothGatt ConnectGatt (Context context, bool autoConnect, BluetoothGattCallback callback)
 		{
 			var gatt = new BluetoothGatt (this, callback);
+			IsConnected = true;
 			Looper.MainLooper.Post (() => callback.OnConnectionStateChange (gatt, GattStatus.Success, ProfileState.Connected));
 			return gatt;
 		}
@@ -181,6 +210,7 @@ namespace Android.Bluetooth
 
 		public void Disconnect ()
 		{
+			Device.IsConnected = false;
 			Looper.MainLooper.Post (() => mCallback.OnConnectionStateChange (this, GattStatus.Success, ProfileState.Disconnected));
 		}
 

@@ -133,7 +133,7 @@ namespace Android.Content
 		/// </summary>
 		internal static string DataRoot {
 			get {
-				return mDataRoot ??= Environment.GetEnvironmentVariable ("ANDROID_DATA_DIR")
+				return mDataRoot ??= System.Environment.GetEnvironmentVariable ("ANDROID_DATA_DIR")
 					?? Path.Combine (Path.GetTempPath (), "android-data", Android.App.Application.Context?.PackageName ?? "app");
 			}
 		}
@@ -147,6 +147,106 @@ namespace Android.Content
 		public virtual Java.IO.File CacheDir { get { return Dir ("cache"); } }
 
 		public virtual Android.Content.Res.AssetManager Assets { get { return Android.Content.Res.AssetManager.Instance; } }
+
+		public const string ActivityService = "activity";
+		public const string BluetoothService = "bluetooth";
+		public const string ConnectivityService = "connectivity";
+		public const string LocationService = "location";
+		public const string NotificationService = "notification";
+		public const string PowerService = "power";
+		public const string WindowService = "window";
+
+		static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter)> mReceivers = new List<(BroadcastReceiver, IntentFilter)> ();
+		static readonly Dictionary<string, Java.Lang.Object> mServices = new Dictionary<string, Java.Lang.Object> ();
+
+		public virtual Android.Content.Res.Resources Resources { get { return Android.Content.Res.Resources.System; } }
+
+		public virtual Android.Content.PM.PackageManager PackageManager { get { return HostPackageManager.Instance; } }
+
+		public virtual ContentResolver ContentResolver { get; } = new ContentResolver ();
+
+		public virtual Android.Content.PM.ApplicationInfo ApplicationInfo { get { return new Android.Content.PM.ApplicationInfo { Label = Android.App.Application.Context?.GetType ().Assembly.GetName ().Name }; } }
+
+		public virtual Android.Content.PM.Permission CheckSelfPermission (string permission)
+		{
+			return Android.Content.PM.Permission.Granted;
+		}
+
+		public virtual Java.IO.File GetDir (string name, FileCreationMode mode)
+		{
+			return Dir ("app_" + name);
+		}
+
+		/// <summary>
+		/// The system's managers, one of each kind.
+		/// </summary>
+		public virtual Java.Lang.Object GetSystemService (string name)
+		{
+			lock (mServices) {
+				if (!mServices.TryGetValue (name, out var service)) {
+					switch (name) {
+					case ActivityService: service = new Android.App.ActivityManager (); break;
+					case BluetoothService: service = new Android.Bluetooth.BluetoothManager (); break;
+					case ConnectivityService: service = new Android.Net.ConnectivityManager (); break;
+					case LocationService: service = new Android.Locations.LocationManager (); break;
+					case NotificationService: service = new Android.App.NotificationManager (); break;
+					default: return null;
+					}
+					mServices [name] = service;
+				}
+				return service;
+			}
+		}
+
+		/// <summary>
+		/// Starts the activity that the intent names and runs its lifecycle up to resumed.
+		/// </summary>
+		public virtual void StartActivity (Intent intent)
+		{
+			if (intent.Component != null && typeof (Android.App.Activity).IsAssignableFrom (intent.Component))
+				Looper.MainLooper.Post (() => Android.App.Launcher.StartActivity (intent));
+		}
+
+		/// <summary>
+		/// Starts the service that the intent names: OnCreate once, then OnStartCommand.
+		/// </summary>
+		public virtual ComponentName StartService (Intent intent)
+		{
+			if (intent.Component == null || !typeof (Android.App.Service).IsAssignableFrom (intent.Component))
+				return null;
+			Looper.MainLooper.Post (() => Android.App.Launcher.StartService (intent));
+			return new ComponentName (intent.Component);
+		}
+
+		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
+		{
+			if (receiver != null) {
+				lock (mReceivers)
+					mReceivers.Add ((receiver, filter));
+			}
+			return null;
+		}
+
+		public virtual void UnregisterReceiver (BroadcastReceiver receiver)
+		{
+			lock (mReceivers)
+				mReceivers.RemoveAll (r => r.Receiver == receiver);
+		}
+
+		/// <summary>
+		/// Delivers the intent on the main thread to each registered receiver whose filter names its
+		/// action, and to the receiver class that the intent names.
+		/// </summary>
+		public virtual void SendBroadcast (Intent intent)
+		{
+			List<BroadcastReceiver> targets;
+			lock (mReceivers)
+				targets = mReceivers.Where (r => r.Filter.Matches (intent)).Select (r => r.Receiver).ToList ();
+			if (intent.Component != null && typeof (BroadcastReceiver).IsAssignableFrom (intent.Component))
+				targets.Add ((BroadcastReceiver) Activator.CreateInstance (intent.Component));
+			foreach (var receiver in targets)
+				Looper.MainLooper.Post (() => receiver.OnReceive (this, intent));
+		}
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
 		{
@@ -315,6 +415,18 @@ namespace Android.App
 		{
 		}
 
+		public virtual void OnLowMemory ()
+		{
+		}
+
+		public virtual void OnTrimMemory ([GeneratedEnum] TrimMemory level)
+		{
+		}
+
+		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig)
+		{
+		}
+
 		public void RegisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback)
 		{
 			mCallbacks.Add (callback);
@@ -346,6 +458,35 @@ namespace Android.App
 	public partial class Activity
 	{
 		public Application Application { get; internal set; }
+
+		public Intent Intent { get; set; } = new Intent ();
+
+		public ComponentName ComponentName { get { return new ComponentName (GetType ()); } }
+
+		public bool IsDestroyed { get; private set; }
+
+		public Android.Views.Window Window { get; } = new Android.Views.Window ();
+
+		public Android.Views.IWindowManager WindowManager { get { return Android.Views.WindowManager.Instance; } }
+
+		public void SetContentView (int layoutResID)
+		{
+		}
+
+		public T FindViewById<T> (int id) where T : Android.Views.View
+		{
+			return null;
+		}
+
+		public Android.Views.View FindViewById (int id)
+		{
+			return null;
+		}
+
+		public virtual void OnBackPressed ()
+		{
+			Finish ();
+		}
 
 		public bool IsFinishing { get; private set; }
 
@@ -391,7 +532,7 @@ namespace Android.App
 		internal void PerformResume () { OnResume (); }
 		internal void PerformPause () { OnPause (); }
 		internal void PerformStop () { OnStop (); }
-		internal void PerformDestroy () { OnDestroy (); }
+		internal void PerformDestroy () { OnDestroy (); IsDestroyed = true; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class)]
@@ -414,6 +555,7 @@ namespace Android.App
 		public string Icon { get; set; }
 		public string Theme { get; set; }
 		public bool MainLauncher { get; set; }
+		public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
 		public bool NoHistory { get; set; }
 		public bool Exported { get; set; }
 	}
@@ -454,6 +596,29 @@ namespace Android.App
 			Activity.PerformDestroy ();
 			Looper.MainLooper.RunPending ();
 		}
+
+		internal static void StartActivity (Intent intent)
+		{
+			var activity = (Activity) Create (intent.Component);
+			activity.Application = Application;
+			activity.Intent = intent;
+			activity.PerformCreate (null);
+			activity.PerformStart ();
+			activity.PerformResume ();
+		}
+
+		internal static void StartService (Intent intent)
+		{
+			if (!mServices.TryGetValue (intent.Component, out var service)) {
+				service = (Service) Create (intent.Component);
+				mServices [intent.Component] = service;
+				service.OnCreate ();
+			}
+			service.OnStartCommand (intent, 0, ++mStartId);
+		}
+
+		static readonly Dictionary<Type, Service> mServices = new Dictionary<Type, Service> ();
+		static int mStartId;
 
 		static object Create (Type type)
 		{

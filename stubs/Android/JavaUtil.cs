@@ -214,6 +214,9 @@ namespace Java.IO
 		}
 	}
 
+	/// <summary>
+	/// A path of this machine's file system.
+	/// </summary>
 	public class File : Java.Lang.Object
 	{
 		public File (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
@@ -226,8 +229,51 @@ namespace Java.IO
 			AbsolutePath = System.IO.Path.GetFullPath (path);
 		}
 
+		public File (File parent, string child) : this (System.IO.Path.Combine (parent.Path, child))
+		{
+		}
+
 		public string Path { get; }
 		public string AbsolutePath { get; }
+		public string Name { get { return System.IO.Path.GetFileName (Path); } }
+
+		public bool Exists () { return System.IO.File.Exists (Path) || System.IO.Directory.Exists (Path); }
+
+		public bool Mkdirs ()
+		{
+			if (System.IO.Directory.Exists (Path))
+				return false;
+			System.IO.Directory.CreateDirectory (Path);
+			return true;
+		}
+
+		public bool Delete ()
+		{
+			if (System.IO.File.Exists (Path)) {
+				System.IO.File.Delete (Path);
+				return true;
+			}
+			return false;
+		}
+
+		public override string ToString () { return Path; }
+	}
+
+	public class FileNotFoundException : IOException
+	{
+		public FileNotFoundException (string message) : base (message)
+		{
+		}
+	}
+
+	/// <summary>
+	/// Writes to a file of this machine.
+	/// </summary>
+	public class FileOutputStream : System.IO.FileStream
+	{
+		public FileOutputStream (File file) : base (file.Path, System.IO.FileMode.Create)
+		{
+		}
 	}
 }
 

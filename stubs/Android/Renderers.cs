@@ -107,6 +107,38 @@ namespace Xamarin.Forms.Platform.Android
 		}
 	}
 
+	public interface IImageSourceHandler
+	{
+		System.Threading.Tasks.Task<global::Android.Graphics.Bitmap> LoadImageAsync (ImageSource imagesource, Context context, System.Threading.CancellationToken cancelationToken = default (System.Threading.CancellationToken));
+	}
+
+	/// <summary>
+	/// Loads no pixels: the host has no screen to show an image on.
+	/// </summary>
+	public sealed class FileImageSourceHandler : IImageSourceHandler
+	{
+		public System.Threading.Tasks.Task<global::Android.Graphics.Bitmap> LoadImageAsync (ImageSource imagesource, Context context, System.Threading.CancellationToken cancelationToken = default (System.Threading.CancellationToken))
+		{
+			return System.Threading.Tasks.Task.FromResult<global::Android.Graphics.Bitmap> (null);
+		}
+	}
+
+	public sealed class StreamImagesourceHandler : IImageSourceHandler
+	{
+		public System.Threading.Tasks.Task<global::Android.Graphics.Bitmap> LoadImageAsync (ImageSource imagesource, Context context, System.Threading.CancellationToken cancelationToken = default (System.Threading.CancellationToken))
+		{
+			return System.Threading.Tasks.Task.FromResult<global::Android.Graphics.Bitmap> (null);
+		}
+	}
+
+	public sealed class ImageLoaderSourceHandler : IImageSourceHandler
+	{
+		public System.Threading.Tasks.Task<global::Android.Graphics.Bitmap> LoadImageAsync (ImageSource imagesource, Context context, System.Threading.CancellationToken cancelationToken = default (System.Threading.CancellationToken))
+		{
+			return System.Threading.Tasks.Task.FromResult<global::Android.Graphics.Bitmap> (null);
+		}
+	}
+
 	public interface IVisualElementRenderer
 	{
 		VisualElement Element { get; }
@@ -154,6 +186,11 @@ namespace Xamarin.Forms.Platform.Android
 		{
 		}
 
+		[Obsolete ("This constructor is obsolete as of version 2.5. Please use VisualElementRenderer(Context) instead.")]
+		protected VisualElementRenderer () : base (Forms.Context)
+		{
+		}
+
 		public TElement Element { get; private set; }
 
 		VisualElement IVisualElementRenderer.Element { get { return Element; } }
@@ -189,6 +226,11 @@ namespace Xamarin.Forms.Platform.Android
 		{
 		}
 
+		[Obsolete ("This constructor is obsolete as of version 2.5. Please use ViewRenderer(Context) instead.")]
+		protected ViewRenderer () : base (Forms.Context)
+		{
+		}
+
 		public TNativeView Control { get; private set; }
 
 		protected void SetNativeControl (TNativeView control)
@@ -202,11 +244,21 @@ namespace Xamarin.Forms.Platform.Android
 		protected ViewRenderer (Context context) : base (context)
 		{
 		}
+
+		[Obsolete ("This constructor is obsolete as of version 2.5. Please use ViewRenderer(Context) instead.")]
+		protected ViewRenderer () : base (Forms.Context)
+		{
+		}
 	}
 
 	public class ListViewRenderer : ViewRenderer<ListView, global::Android.Widget.ListView>
 	{
 		public ListViewRenderer (Context context) : base (context)
+		{
+		}
+
+		[Obsolete ("This constructor is obsolete as of version 2.5. Please use ListViewRenderer(Context) instead.")]
+		public ListViewRenderer () : base (Forms.Context)
 		{
 		}
 
@@ -221,6 +273,11 @@ namespace Xamarin.Forms.Platform.Android
 	public class ScrollViewRenderer : global::Android.Views.ViewGroup, IVisualElementRenderer
 	{
 		public ScrollViewRenderer (Context context) : base (context)
+		{
+		}
+
+		[Obsolete ("This constructor is obsolete as of version 2.5. Please use ScrollViewRenderer(Context) instead.")]
+		public ScrollViewRenderer () : base (Forms.Context)
 		{
 		}
 
