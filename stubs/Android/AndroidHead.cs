@@ -110,6 +110,7 @@ namespace Android.App
 		public virtual void Show ()
 		{
 			IsShowing = true;
+			mOnShowListener?.OnShow (this);
 		}
 
 		public virtual void Dismiss ()

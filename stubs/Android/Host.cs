@@ -92,14 +92,6 @@ namespace Android.OS
 
 	public class Handler : Java.Lang.Object
 	{
-		public Handler ()
-		{
-		}
-
-		public Handler (Looper looper)
-		{
-		}
-
 		public bool Post (Action action)
 		{
 			Looper.MainLooper.Post (action);
@@ -190,6 +182,8 @@ namespace Android.Content
 					case ConnectivityService: service = new Android.Net.ConnectivityManager (); break;
 					case LocationService: service = new Android.Locations.LocationManager (); break;
 					case NotificationService: service = new Android.App.NotificationManager (); break;
+					case PowerService: service = new PowerManager (); break;
+					case WindowService: service = Android.Views.WindowManager.Instance; break;
 					default: return null;
 					}
 					mServices [name] = service;

@@ -87,12 +87,6 @@ namespace Java.Lang
 			}
 			mHandle = IntPtr.Zero;
 		}
-
-		public static implicit operator Object (string value) { return value == null ? null : new String (value); }
-		public static implicit operator Object (bool value) { return new Boolean (value); }
-		public static implicit operator Object (int value) { return new Integer (value); }
-		public static implicit operator Object (long value) { return new Long (value); }
-		public static implicit operator Object (double value) { return new Double (value); }
 	}
 
 	public interface ICharSequence : IJavaObject, IEnumerable<char>
@@ -113,9 +107,6 @@ namespace Java.Lang
 	public abstract class Number : Object
 	{
 		public abstract double DoubleValue ();
-		public int IntValue () { return (int) DoubleValue (); }
-		public long LongValue () { return (long) DoubleValue (); }
-		public float FloatValue () { return (float) DoubleValue (); }
 	}
 
 	public sealed class Boolean : Object
@@ -144,7 +135,6 @@ namespace Java.Lang
 		public override string ToString () { return mValue.ToString (); }
 		public override bool Equals (object obj) { return obj is Integer other && other.mValue == mValue; }
 		public override int GetHashCode () { return mValue; }
-		public static Integer ValueOf (int value) { return new Integer (value); }
 		public static explicit operator int (Integer value) { return value.mValue; }
 	}
 

@@ -155,9 +155,6 @@ namespace Java.Util
 
 		public static Locale Default { get { var c = System.Globalization.CultureInfo.CurrentCulture; return new Locale (c.TwoLetterISOLanguageName, c.Name.Contains ("-") ? c.Name.Substring (c.Name.IndexOf ('-') + 1) : ""); } }
 		public static Locale Uk { get { return new Locale ("en", "GB"); } }
-		public static Locale Us { get { return new Locale ("en", "US"); } }
-		public static Locale English { get { return new Locale ("en"); } }
-		public static Locale Japan { get { return new Locale ("ja", "JP"); } }
 
 		public string Language { get; }
 		public string Country { get; }
