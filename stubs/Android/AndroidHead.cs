@@ -46,9 +46,6 @@ namespace Android.App
 	public sealed class ServiceAttribute : Attribute
 	{
 		public string Label { get; set; }
-		public string Name { get; set; }
-		public bool Enabled { get; set; }
-		public bool Exported { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true)]
@@ -60,10 +57,6 @@ namespace Android.App
 		}
 
 		public string[] Actions { get; }
-		public string[] Categories { get; set; }
-		public string DataScheme { get; set; }
-		public string DataHost { get; set; }
-		public int Priority { get; set; }
 	}
 
 	public abstract class Service : ContextWrapper
@@ -118,16 +111,7 @@ namespace Android.App
 			IsShowing = false;
 		}
 
-		public void Cancel ()
-		{
-			Dismiss ();
-		}
-
 		public void SetCancelable (bool flag)
-		{
-		}
-
-		public void SetCanceledOnTouchOutside (bool cancel)
 		{
 		}
 
@@ -167,7 +151,6 @@ namespace Android.App
 			public Builder SetTitle (string title) { return this; }
 			public Builder SetMessage (string message) { return this; }
 			public Builder SetCancelable (bool cancelable) { return this; }
-			public Builder SetView (Android.Views.View view) { return this; }
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { return this; }
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { return this; }
 			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { return this; }
@@ -322,7 +305,6 @@ namespace Android.Content
 
 	public interface IDialogInterface : IJavaObject
 	{
-		void Cancel ();
 		void Dismiss ();
 	}
 
@@ -336,7 +318,6 @@ namespace Android.Content
 	{
 		public string Name { get; set; }
 		public bool Enabled { get; set; }
-		public bool Exported { get; set; }
 	}
 
 	public abstract class BroadcastReceiver : Java.Lang.Object
@@ -354,26 +335,10 @@ namespace Android.Content
 
 	public class IntentFilter : Java.Lang.Object
 	{
-		readonly List<string> mActions = new List<string> ();
-
-		public IntentFilter ()
-		{
-		}
-
 		public IntentFilter (string action)
 		{
-			mActions.Add (action);
 		}
 
-		public void AddAction (string action)
-		{
-			mActions.Add (action);
-		}
-
-		internal bool Matches (Intent intent)
-		{
-			return intent?.Action != null && mActions.Contains (intent.Action);
-		}
 	}
 
 	public class ActivityNotFoundException : Java.Lang.Exception

@@ -76,12 +76,11 @@ namespace Android.Content
 		/// </summary>
 		public Type Component { get; }
 
-		public ActivityFlags Flags { get; private set; }
+		ActivityFlags mFlags;
 
-		public Intent AddFlags (ActivityFlags flags) { Flags |= flags; return this; }
-		public Intent SetFlags (ActivityFlags flags) { Flags = flags; return this; }
+		public Intent AddFlags (ActivityFlags flags) { mFlags |= flags; return this; }
+		public Intent SetFlags (ActivityFlags flags) { mFlags = flags; return this; }
 		public Intent SetType (string type) { Type = type; return this; }
-		public Intent SetAction (string action) { Action = action; return this; }
 		public Intent SetData (Android.Net.Uri data) { Data = data; return this; }
 
 		public ClipData ClipData { get; set; }
@@ -92,16 +91,7 @@ namespace Android.Content
 		public Intent PutExtra (string name, bool value) { mExtras [name] = value; return this; }
 		public Intent PutExtra (string name, IParcelable value) { mExtras [name] = value; return this; }
 
-		public bool HasExtra (string name) { return mExtras.ContainsKey (name); }
-		public string GetStringExtra (string name) { return mExtras.TryGetValue (name, out var v) ? v as string : null; }
 		public int GetIntExtra (string name, int defaultValue) { return mExtras.TryGetValue (name, out var v) && v is int i ? i : defaultValue; }
-		public long GetLongExtra (string name, long defaultValue) { return mExtras.TryGetValue (name, out var v) && v is long l ? l : defaultValue; }
-		public bool GetBooleanExtra (string name, bool defaultValue) { return mExtras.TryGetValue (name, out var v) && v is bool b ? b : defaultValue; }
-
-		public static Intent CreateChooser (Intent target, string title)
-		{
-			return target;
-		}
 	}
 
 	public interface IParcelable : IJavaObject
@@ -348,11 +338,7 @@ namespace Android.Graphics
 		public void MoveTo (float x, float y) { }
 		public void LineTo (float x, float y) { }
 		public void Close () { }
-		public void Reset () { }
-		public void AddRect (RectF rect, Direction dir) { }
-		public void AddRoundRect (RectF rect, float rx, float ry, Direction dir) { }
 		public void AddCircle (float x, float y, float radius, Direction dir) { }
-		public void ArcTo (RectF oval, float startAngle, float sweepAngle) { }
 
 		public sealed class Direction : Java.Lang.Enum
 		{
@@ -539,8 +525,6 @@ namespace Android.Views
 
 		public bool VerticalScrollBarEnabled { get; set; }
 
-		public int MeasuredWidth { get; private set; }
-
 		public int MeasuredHeight { get; private set; }
 
 		public float GetX () { return mX; }
@@ -569,7 +553,6 @@ namespace Android.Views
 		/// </summary>
 		public void Measure (int widthMeasureSpec, int heightMeasureSpec)
 		{
-			MeasuredWidth = MeasureSpec.GetSize (widthMeasureSpec);
 			MeasuredHeight = MeasureSpec.GetSize (heightMeasureSpec);
 			OnMeasure (widthMeasureSpec, heightMeasureSpec);
 		}
@@ -594,10 +577,6 @@ namespace Android.Views
 		}
 
 		public void SetLayerType (LayerType layerType, Android.Graphics.Paint paint)
-		{
-		}
-
-		public void SetOnTouchListener (IOnTouchListener listener)
 		{
 		}
 
@@ -646,7 +625,6 @@ namespace Android.Views
 		public static class MeasureSpec
 		{
 			public static int GetSize (int measureSpec) { return measureSpec & 0x3fffffff; }
-			public static MeasureSpecMode GetMode (int measureSpec) { return (MeasureSpecMode) (measureSpec & unchecked ((int) 0xc0000000)); }
 			public static int MakeMeasureSpec (int size, MeasureSpecMode mode) { return (size & 0x3fffffff) | (int) mode; }
 		}
 	}
@@ -697,7 +675,6 @@ namespace Android.Views
 			mChildren.Add (child);
 		}
 
-		public void RemoveAllViews () { mChildren.Clear (); }
 
 		public class LayoutParams : Java.Lang.Object
 		{
@@ -966,7 +943,6 @@ namespace Android.Widget
 		{
 		}
 
-		public void SetImageBitmap (Android.Graphics.Bitmap bm) { }
 		public void SetImageResource (int resId) { }
 	}
 
@@ -1136,7 +1112,6 @@ namespace Android.Graphics.Drawables
 
 		public void SetColor (int argb) { }
 		public void SetCornerRadii (float[] radii) { }
-		public void SetCornerRadius (float radius) { }
 		public void SetStroke (int width, int color) { }
 	}
 }

@@ -148,7 +148,6 @@ namespace Android.Content
 		public const string PowerService = "power";
 		public const string WindowService = "window";
 
-		static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter)> mReceivers = new List<(BroadcastReceiver, IntentFilter)> ();
 		static readonly Dictionary<string, Java.Lang.Object> mServices = new Dictionary<string, Java.Lang.Object> ();
 
 		public virtual Android.Content.Res.Resources Resources { get { return Android.Content.Res.Resources.System; } }
@@ -202,44 +201,15 @@ namespace Android.Content
 		}
 
 		/// <summary>
-		/// Starts the service that the intent names: OnCreate once, then OnStartCommand.
+		/// The host sends no system broadcasts, so a receiver registered here hears nothing.
 		/// </summary>
-		public virtual ComponentName StartService (Intent intent)
-		{
-			if (intent.Component == null || !typeof (Android.App.Service).IsAssignableFrom (intent.Component))
-				return null;
-			Looper.MainLooper.Post (() => Android.App.Launcher.StartService (intent));
-			return new ComponentName (intent.Component);
-		}
-
 		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
 		{
-			if (receiver != null) {
-				lock (mReceivers)
-					mReceivers.Add ((receiver, filter));
-			}
 			return null;
 		}
 
 		public virtual void UnregisterReceiver (BroadcastReceiver receiver)
 		{
-			lock (mReceivers)
-				mReceivers.RemoveAll (r => r.Receiver == receiver);
-		}
-
-		/// <summary>
-		/// Delivers the intent on the main thread to each registered receiver whose filter names its
-		/// action, and to the receiver class that the intent names.
-		/// </summary>
-		public virtual void SendBroadcast (Intent intent)
-		{
-			List<BroadcastReceiver> targets;
-			lock (mReceivers)
-				targets = mReceivers.Where (r => r.Filter.Matches (intent)).Select (r => r.Receiver).ToList ();
-			if (intent.Component != null && typeof (BroadcastReceiver).IsAssignableFrom (intent.Component))
-				targets.Add ((BroadcastReceiver) Activator.CreateInstance (intent.Component));
-			foreach (var receiver in targets)
-				Looper.MainLooper.Post (() => receiver.OnReceive (this, intent));
 		}
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
@@ -532,26 +502,16 @@ namespace Android.App
 	[AttributeUsage (AttributeTargets.Class)]
 	public sealed class ApplicationAttribute : Attribute
 	{
-		public string Name { get; set; }
-		public string Label { get; set; }
-		public string Icon { get; set; }
-		public string Theme { get; set; }
-		public bool AllowBackup { get; set; }
-		public bool Debuggable { get; set; }
-		public bool LargeHeap { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class)]
 	public sealed class ActivityAttribute : Attribute
 	{
-		public string Name { get; set; }
 		public string Label { get; set; }
-		public string Icon { get; set; }
 		public string Theme { get; set; }
 		public bool MainLauncher { get; set; }
 		public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
 		public bool NoHistory { get; set; }
-		public bool Exported { get; set; }
 	}
 
 	/// <summary>
@@ -600,19 +560,6 @@ namespace Android.App
 			activity.PerformStart ();
 			activity.PerformResume ();
 		}
-
-		internal static void StartService (Intent intent)
-		{
-			if (!mServices.TryGetValue (intent.Component, out var service)) {
-				service = (Service) Create (intent.Component);
-				mServices [intent.Component] = service;
-				service.OnCreate ();
-			}
-			service.OnStartCommand (intent, 0, ++mStartId);
-		}
-
-		static readonly Dictionary<Type, Service> mServices = new Dictionary<Type, Service> ();
-		static int mStartId;
 
 		static object Create (Type type)
 		{

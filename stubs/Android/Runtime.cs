@@ -89,7 +89,6 @@ namespace Android.Runtime
 	public static class JNIEnv
 	{
 		public static IntPtr NewString (string text) { return IntPtr.Zero; }
-		public static IntPtr NewString (Java.Lang.ICharSequence text) { return IntPtr.Zero; }
 		public static string GetString (IntPtr value, JniHandleOwnership transfer) { return null; }
 		public static void DeleteLocalRef (IntPtr jobject) { }
 		public static void DeleteGlobalRef (IntPtr jobject) { }
@@ -102,7 +101,6 @@ namespace Android.Runtime
 		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) { return IntPtr.Zero; }
 		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) { return IntPtr.Zero; }
 		public static IntPtr GetStaticFieldID (IntPtr kls, string name, string signature) { return IntPtr.Zero; }
-		public static IntPtr FindClass (string classname) { return IntPtr.Zero; }
 		public static string GetJniName (Type type)
 		{
 			var registers = (RegisterAttribute[]) Attribute.GetCustomAttributes (type, typeof (RegisterAttribute), false);
@@ -123,14 +121,6 @@ namespace Android.Runtime
 		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return false; }
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod) { return 0; }
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return 0; }
-		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod) { return 0; }
-		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return 0; }
-		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) { return 0; }
-		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return 0; }
-		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod) { return 0; }
-		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return 0; }
-		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) { }
-		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { }
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod) { return IntPtr.Zero; }
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return IntPtr.Zero; }
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) { return false; }
@@ -144,7 +134,6 @@ namespace Android.Runtime
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, IntPtr val) { }
 
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type) { return null; }
-		public static T[] GetArray<T> (IntPtr array_ptr) { return null; }
 		public static IntPtr NewArray<T> (T[] array) { return IntPtr.Zero; }
 		public static IntPtr NewArray (IJavaObject[] array) { return IntPtr.Zero; }
 		public static void CopyArray<T> (IntPtr src, T[] dest) { }
