@@ -2,6 +2,7 @@
 // Each peer gets a handle of its own; there is no JVM behind it.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using Android.Runtime;
 using Java.Interop;
@@ -12,6 +13,7 @@ namespace Java.Lang
 	{
 		static long mLastHandle;
 		static readonly Dictionary<IntPtr, WeakReference> mPeers = new Dictionary<IntPtr, WeakReference> ();
+		static int mSweepAt = 1024;
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Object", typeof (Object));
 
 		IntPtr mHandle;
@@ -53,6 +55,12 @@ namespace Java.Lang
 			if (value == IntPtr.Zero || PeekObject (value) != null)
 				return;
 			lock (mPeers) {
+				// Peers that were collected leave their entries behind; they are swept now and then.
+				if (mPeers.Count >= mSweepAt) {
+					foreach (var dead in mPeers.Where (p => !p.Value.IsAlive).Select (p => p.Key).ToList ())
+						mPeers.Remove (dead);
+					mSweepAt = Math.Max (1024, mPeers.Count * 2);
+				}
 				mPeers [value] = new WeakReference (this);
 			}
 		}
