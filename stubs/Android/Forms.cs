@@ -126,8 +126,8 @@ namespace Xamarin.Forms.Platform.Android
 		public SizeRequest GetNativeSize (VisualElement view, double widthConstraint, double heightConstraint)
 		{
 			// Text is measured at half an em a character, one line high; other views have no size of their own.
-			double fontSize = view is Label label ? label.FontSize : view is Button button ? button.FontSize : 0;
-			string text = view is Label l ? l.Text : view is Button b ? b.Text : null;
+			double fontSize = view is IFontElement font ? font.FontSize : 0;
+			string text = view is Label l ? l.Text : view is Button b ? b.Text : view is InputView input ? input.Text ?? input.Placeholder : null;
 			if (string.IsNullOrEmpty (text))
 				return new SizeRequest (new Size (0, fontSize * 1.2));
 			double width = Math.Min (text.Length * fontSize * 0.5, double.IsInfinity (widthConstraint) ? double.MaxValue : widthConstraint);
