@@ -2,6 +2,7 @@
 // Each peer gets a handle of its own; there is no JVM behind it.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using Android.Runtime;
 using Java.Interop;
@@ -12,6 +13,7 @@ namespace Java.Lang
 	{
 		static long mLastHandle;
 		static readonly Dictionary<IntPtr, WeakReference> mPeers = new Dictionary<IntPtr, WeakReference> ();
+		static int mSweepAt = 1024;
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Object", typeof (Object));
 
 		IntPtr mHandle;
@@ -53,6 +55,12 @@ namespace Java.Lang
 			if (value == IntPtr.Zero || PeekObject (value) != null)
 				return;
 			lock (mPeers) {
+				// Peers that were collected leave their entries behind; they are swept now and then.
+				if (mPeers.Count >= mSweepAt) {
+					foreach (var dead in mPeers.Where (p => !p.Value.IsAlive).Select (p => p.Key).ToList ())
+						mPeers.Remove (dead);
+					mSweepAt = Math.Max (1024, mPeers.Count * 2);
+				}
 				mPeers [value] = new WeakReference (this);
 			}
 		}
@@ -87,12 +95,6 @@ namespace Java.Lang
 			}
 			mHandle = IntPtr.Zero;
 		}
-
-		public static implicit operator Object (string value) { return value == null ? null : new String (value); }
-		public static implicit operator Object (bool value) { return new Boolean (value); }
-		public static implicit operator Object (int value) { return new Integer (value); }
-		public static implicit operator Object (long value) { return new Long (value); }
-		public static implicit operator Object (double value) { return new Double (value); }
 	}
 
 	public interface ICharSequence : IJavaObject, IEnumerable<char>
@@ -113,9 +115,6 @@ namespace Java.Lang
 	public abstract class Number : Object
 	{
 		public abstract double DoubleValue ();
-		public int IntValue () { return (int) DoubleValue (); }
-		public long LongValue () { return (long) DoubleValue (); }
-		public float FloatValue () { return (float) DoubleValue (); }
 	}
 
 	public sealed class Boolean : Object
@@ -144,7 +143,6 @@ namespace Java.Lang
 		public override string ToString () { return mValue.ToString (); }
 		public override bool Equals (object obj) { return obj is Integer other && other.mValue == mValue; }
 		public override int GetHashCode () { return mValue; }
-		public static Integer ValueOf (int value) { return new Integer (value); }
 		public static explicit operator int (Integer value) { return value.mValue; }
 	}
 
