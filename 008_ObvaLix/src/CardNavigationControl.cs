@@ -389,14 +389,22 @@ namespace ObvaLix
             }
             if (animate && index != CardIndex)
             {
-                InitCardIndexAnimated(index, CardIndex, false);
-                mSwipeFromIndex = PrevCardIndex;
-                RunSwipe(1);
+                SwipeTo(index);
             }
             else
             {
                 SetCardIndexImplNoAnim(index, true);
             }
+        }
+
+        /// <summary>
+        /// Moves to card index as a whole swipe does.
+        /// </summary>
+        void SwipeTo(uint index)
+        {
+            mSwipeFromIndex = CardIndex;
+            InitCardIndexAnimated(index, CardIndex, false);
+            RunSwipe(1);
         }
 
         /// <summary>
@@ -414,7 +422,8 @@ namespace ObvaLix
         }
 
         /// <summary>
-        /// Shows card index at once (force: without the show animation).
+        /// Shows card index at once (force: a switch that is no swipe's end). At a swipe's end
+        /// index is already CardIndex, and the card hidden is the one at PrevCardIndex.
         /// </summary>
         protected virtual void SetCardIndexImplNoAnim(uint index, bool force = false)
         {
@@ -423,7 +432,7 @@ namespace ObvaLix
                 Owner.AbortAnimation(mCardAnimationName);
                 mCardAnimationName = null;
             }
-            var prevIndex = CardIndex;
+            var prevIndex = (!force && index == CardIndex) ? PrevCardIndex : CardIndex;
             CardIndex = index;
             var nextCard = CardItems[(int)index];
             var prevCard = CardItems[(int)prevIndex];
@@ -505,9 +514,9 @@ namespace ObvaLix
                 return;
             }
             var index = FindTab(aView.Bounds.Center);
-            if (index >= 0)
+            if (index >= 0 && index != CardIndex)
             {
-                SetCardIndex((uint)index);
+                SwipeTo((uint)index);
             }
         }
 

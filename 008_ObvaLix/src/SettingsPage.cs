@@ -2,7 +2,6 @@ using System;
 using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace ObvaLix
@@ -46,7 +45,7 @@ namespace ObvaLix
             var linePrivacy = SettingsConnectedWatchPage.CreateLineButton(AppResources.change_agreement_to_privacy_notice, "PrivacyNotice");
             linePrivacy.Clicked += (s, e) => Navigation.Push(new PrivacyNoticeWithdrawPage(), true);
 
-            var lineVersion = SettingsConnectedWatchPage.CreateLineButton(AppResources.version + " " + AppInfo.VersionString, "Version");
+            var lineVersion = SettingsConnectedWatchPage.CreateLineButton(AppResources.version, "Version");
             lineVersion.Clicked += (s, e) => Navigation.Push(new AboutSimpleDiagnosticPage(), true);
 
             AddGroup(layout, theme, AppResources.app, lineDemo, linePrivacy, lineVersion);

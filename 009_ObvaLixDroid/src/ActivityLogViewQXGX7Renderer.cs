@@ -9,7 +9,6 @@ namespace ObvaLix.Droid {
     using Android.Views;
     using Android.Widget;
     using Xamarin.Forms.Platform.Android;
-    using FText = Xamarin.Forms.Text;
 
 
     /// <summary>

@@ -50,6 +50,7 @@ using Layout = Android.Text.Layout;
 using Log = DORDARIO_Lib.Log;
 using StringBuilder = System.Text.StringBuilder;
 using Thread = System.Threading.Thread;
+using LocationManager = Android.Locations.LocationManager;
 
 namespace ObvaLix.Droid
 {

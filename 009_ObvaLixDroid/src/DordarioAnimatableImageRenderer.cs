@@ -11,7 +11,7 @@ namespace ObvaLix.Droid {
     using Android.Views;
     using Android.Widget;
     using Xamarin.Forms.Platform.Android;
-    using FText = Xamarin.Forms.Text;
+    using BraroVex;
 
 
     /// <summary>

@@ -200,6 +200,22 @@ namespace ObvaLix.Droid
 
 			public override int ItemCount => PclListView.ItemSource.Count;
 
+			/// <summary>
+			/// A row holds the cell's own view beside the up mark, the drag mark and the thumb that
+			/// starts a drag.
+			/// </summary>
+			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+			{
+				var rootView = LayoutInflater.From(Context).Inflate(Resource.Layout.editable_list_cell_droid, parent, false);
+				var cell = PclListView.ItemTemplate.CreateContent() as DordarioEditableListCell;
+				var contentView = ListRenderer.CellImpl.CreateView(Context, parent, PclListView, cell);
+				rootView.FindViewById<ViewGroup>(Resource.Id.ContentView).AddView(contentView);
+				var thumbView = rootView.FindViewById<Android.Widget.ImageView>(Resource.Id.ThumbImage);
+				thumbView.SetImageResource(ListRenderer.mThumbResId);
+				thumbView.SetOnTouchListener(ListRenderer.mThumbTouchListener);
+				return new ListViewCellHolder(rootView, contentView, ListRenderer.CellImpl);
+			}
+
 			public DordarioEditableListCell.CellData CellDataOfId(string id)
 			{
 				foreach (DordarioEditableListCell.CellData cellData in PclListView.ItemSource)

@@ -28,6 +28,8 @@ using Android.Views;
 using Android.Net;
 using Xamarin.Forms.Platform.Android;
 using Log = DORDARIO_Lib.Log;
+using Activity = Android.App.Activity;
+using BraroVex;
 
 namespace ObvaLix.Droid
 {
@@ -884,7 +886,7 @@ namespace ObvaLix.Droid
         {
             if (AppEventHandler != null)
             {
-                AppEventHandler(NativeAppEvent.CloseDemoEscapeButton, null);
+                AppEventHandler(NativeAppEvent.DemoEscapeButtonClick, null);
             }
         }
 
@@ -1211,7 +1213,7 @@ namespace ObvaLix.Droid
             sb.AppendLine();
             sb.Append(Resx.AppResources.point_memory_performed);
 
-            NotificationsManager.NotifyMessage(sb.ToString(), NotificationsManager.NotifyType.KonashiUnconnected);
+            NotificationsManager.NotifyMessage(sb.ToString(), NotificationsManager.NotifyType.MissionStump);
         }
 
         private void OnConnectionStateUpdated(object sender, DORDARIO_Lib.Native.ConnectionStateUpdateEventArgs e)

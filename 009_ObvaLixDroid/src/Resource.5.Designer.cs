@@ -987,6 +987,10 @@ namespace ObvaLix.Droid
 
 			public const int walk_through_c_fragment = 2130969065;
 
+			public const int cell_switch_droid = 2130969066;
+
+			public const int editable_list_cell_droid = 2130969067;
+
 			static Layout()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1032,6 +1036,8 @@ namespace ObvaLix.Droid
 			public const int foreground_gshock = 2130903041;
 
 			public const int icon = 2130903042;
+
+			public const int ic_status = 2130903043;
 
 			static Mipmap()
 			{

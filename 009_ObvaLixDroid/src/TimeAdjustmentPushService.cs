@@ -3,6 +3,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Util;
+using Log = Android.Util.Log;
 using AndroidX.Core.App;
 using DORDARIO_Lib;
 using DORDARIO_Lib.Droid;
