@@ -144,6 +144,11 @@ namespace BraroVex
             Push(aPage, true);
         }
 
+        public void Push(DordarioContentPage aPage, View aBackground)
+        {
+            Push(aPage, aBackground, true, null);
+        }
+
         public void Push(DordarioContentPage aPage, bool animeated, PageTransitionAnimationCreator aTransitionAnimationCreator = null, Action aFinished = null, bool aForce = false)
         {
             Push(aPage, Top?.Background, animeated, aTransitionAnimationCreator, aFinished, aForce);

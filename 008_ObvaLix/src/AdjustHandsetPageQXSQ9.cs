@@ -4,7 +4,6 @@ using BraroVex;
 using Xamarin.Forms;
 using static DORDARIO_Lib.WatchConstants;
 using static BraroVex.DordarioLabel;
-using static ObvaLix.DeviceInformation;
 using static ObvaLix.WatchView;
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,6 +1,6 @@
 using DORDARIO_Lib;
 using BraroVex;
-using WatchView;
+using static ObvaLix.WatchView;
 using Xamarin.Forms;
 using ObvaLix.Resx;
 using static DORDARIO_Lib.WatchConstants;

@@ -44,22 +44,22 @@ namespace ObvaLix
 				// The line grows downward from a fixed top at (27, 21). With v going from 0.1 to
 				// 1.0, its height goes from 7.7 to 77.
 				AbsoluteLayout.SetLayoutBounds(this.mLineView, new Rectangle(27, 21, 1, 77 * v));
-			}, 900, timeStart: 400, timeEnd: 400, valueStart: 0.1, valueEnd: 1.0, easing: Easing.CubicOut);
+			}, 900, 400, 400, 0.1, 1.0, Easing.CubicOut);
 
 			AnimUtils.AddAnimation(anim, v =>
 			{
 				this.mLineView.Opacity = v;
-			}, 900, timeStart: 400, timeEnd: 400, valueStart: 0.0, valueEnd: 1.0, easing: Easing.Linear);
+			}, 900, 400, 400, 0.0, 1.0, Easing.Linear);
 
 			AnimUtils.AddAnimation(anim, v =>
 			{
 				this.mConnectImage.Scale = v;
-			}, 900, timeStart: 200, timeEnd: 200, valueStart: 0.5, valueEnd: 1.0, easing: Easing.CubicOut);
+			}, 900, 200, 200, 0.5, 1.0, Easing.CubicOut);
 
 			AnimUtils.AddAnimation(anim, v =>
 			{
 				this.mConnectImage.Opacity = v;
-			}, 900, timeStart: 300, timeEnd: 700, valueStart: 0.0, valueEnd: 1.0, easing: Easing.Linear);
+			}, 900, 300, 700, 0.0, 1.0, Easing.Linear);
 
 			if (aBalloon != null)
 			{
@@ -69,7 +69,7 @@ namespace ObvaLix
 				AnimUtils.AddAnimation(anim, v =>
 				{
 					aBalloon.Opacity = v;
-				}, 900, timeStart: 600, timeEnd: 400, valueStart: 0, valueEnd: 1.0, easing: Easing.Linear);
+				}, 900, 600, 400, 0, 1.0, Easing.Linear);
 			}
 
 			// The whole guide runs as one 900 ms animation, updated every 20 ms.

@@ -11,7 +11,7 @@ namespace ObvaLix
         /// For example, total 1500, offset 300 and length 700 give 0.2 to 0.667. aTotalTime must be
         /// nonzero.
         /// </summary>
-        public static void AddAnimation(Animation aAnimation, Action<double> aAnimCallback, double aTotalTime, double aOffset, double aAnimTime, double aStartVal, double aEndVal, Easing aEasing)
+        public static void AddAnimation(Animation aAnimation, Action<double> aAnimCallback, double aTotalTime, double aOffset, double aAnimTime, double aStartVal, double aEndVal, Easing aEasing = null)
         {
             var duration = aAnimTime / aTotalTime;
             var offset = aOffset / aTotalTime;
@@ -21,7 +21,7 @@ namespace ObvaLix
             aAnimation.Add(start, end, animation);
         }
 
-        public static void AddLoopAnimation(Animation aAnimation, Action<double> aAnimCallback, double aTotalTime, double aAnimTime, double aStartVal, double aEndVal, Easing aEasing)
+        public static void AddLoopAnimation(Animation aAnimation, Action<double> aAnimCallback, double aTotalTime, double aAnimTime, double aStartVal, double aEndVal, Easing aEasing = null)
         {
             AddLoopAnimation(aAnimation, aAnimCallback, aTotalTime, 0, aAnimTime, aAnimTime, aStartVal, aEndVal, aEasing);
         }

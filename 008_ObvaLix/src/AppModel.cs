@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 
 namespace ObvaLix
 {
-	using Events;
 	using SyvoVik;
 	using SyvoVik.FrogMan.Native;
 	using SyvoVik.GravityMaster.Native;
@@ -19,7 +18,6 @@ namespace ObvaLix
 	using GravityMaster = SyvoVik.GravityMaster.GravityMaster;
 	using StepTracker = SyvoVik.StepTracker.StepTracker;
 	using Xamarin.Forms;
-	using ObvaLix.Resources.v1_4;
 using System.Globalization;
 
 	public sealed class AppModel : IDisposable
@@ -2797,8 +2795,8 @@ using System.Globalization;
 
 		private void MNativeAppInterface_AppEventHandler (NativeAppEvent eventId, System.EventArgs eventArgs)
 		{
-			// Leaving the app while it is interactive ends demo mode without popping pages.
-			if (eventId == NativeAppEvent.SUSPEND_APP && mNavigation.IsUserInteractionEnable) {
+			// The demo escape button, tapped while the app is interactive, ends demo mode.
+			if (eventId == NativeAppEvent.DemoEscapeButtonClick && mNavigation.IsUserInteractionEnable) {
 				EscapeDemoMode (true);
 			}
 		}

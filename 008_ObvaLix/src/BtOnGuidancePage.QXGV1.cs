@@ -29,7 +29,7 @@ namespace ObvaLix {
             var lContentLayout = base.InitContentLayout();
             // On first registration there is no watch name to show, so the label is reused for an
             // explanation and the guide button is hidden.
-            if (mShowType == ShowType.FirstWatch) {
+            if (mShowType == ShowType.ModalSlideUp) {
                 mWatchNameLabel.Text = Resx.AppResources.this_operation_requires_connection_with_your_watch;
                 mWatchNameLabel.FontSize = 13;
                 mWatchNameLabel.TextColor = Color.FromRgb(0x1A, 0x1A, 0x1A);

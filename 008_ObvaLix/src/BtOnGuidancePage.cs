@@ -536,7 +536,7 @@ namespace ObvaLix
         /// </summary>
         public IWatch GetWatch()
         {
-            var watch = BLEManager.Instance.ConnectingWatch;
+            IWatch watch = BLEManager.Instance.ConnectingWatch;
             if (watch == null)
             {
                 watch = BLEManager.Instance.LastConnectedWatch;

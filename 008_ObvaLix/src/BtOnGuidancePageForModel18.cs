@@ -8,7 +8,7 @@ using AdobeAnalytics;
 namespace ObvaLix
 {
 	// QXGX-7用BLEオン案内ページ
-	internal sealed class BtOnGuidancePageForModel18 : BtOnGuidancePage
+	internal sealed class BtOnGuidancePageQXGX7 : BtOnGuidancePage
 	{
         /// <summary>アクセス解析用の画面名</summary>
         protected override String ScreenNameForAnalytics
@@ -48,7 +48,7 @@ namespace ObvaLix
 
         /// <summary>QXGX-7用BLEオン案内ページ</summary>
         /// <param name="aShowType">表示種別</param>
-		public BtOnGuidancePageForModel18(ShowType aShowType, IWatch aWatch)
+		public BtOnGuidancePageQXGX7(ShowType aShowType, IWatch aWatch)
             : base(aShowType, aWatch)
         {
         }
@@ -59,7 +59,7 @@ namespace ObvaLix
             // call.
             var aLayout = base.InitContentLayout();
 
-            if(mShowType == ShowType.FOR_SETTING)
+            if(mShowType == ShowType.ModalSlideUp)
             {
                 mWatchNameLabel.Text = Resx.AppResources.this_operation_requires_connection_with_your_watch;
                 mWatchNameLabel.FontSize = 13;

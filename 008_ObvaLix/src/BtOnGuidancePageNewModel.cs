@@ -1,6 +1,6 @@
 using Xamarin.Forms;
 using DORDARIO_Lib;
-using BraroVex.DordarioLabel;
+using static BraroVex.DordarioLabel;
 using ObvaLix.Resx;
 
 namespace ObvaLix
@@ -8,7 +8,7 @@ namespace ObvaLix
     /// <summary>
     /// 画面：BT入切ガイダンス画面 [QXG-V3]
     /// </summary>
-    internal class BtOnGuidancePageNewModel : BtOnGuidancePage
+    internal class BtOnGuidancePageQXGV3 : BtOnGuidancePage
     {
         /// <summary>
         /// アナリティクス用スクリーン名を取得する
@@ -66,7 +66,7 @@ namespace ObvaLix
         /// </summary>
         /// <param name="aShowType">表示タイプ</param>
         /// <param name="aWatch">時計オブジェクト</param>
-        public BtOnGuidancePageNewModel(ShowType aShowType, IWatch aWatch)
+        public BtOnGuidancePageQXGV3(ShowType aShowType, IWatch aWatch)
             : base(aShowType, aWatch)
         {
         }
@@ -86,7 +86,7 @@ namespace ObvaLix
 
             // In the BT-off case the watch-name label shows the connection-required message
             // instead.
-            if (mShowType == ShowType.ForBTOFF)
+            if (mShowType == ShowType.ModalSlideUp)
             {
                 // 通信中メッセージ
                 mWatchNameLabel.Text = AppResources.this_operation_requires_connection_with_your_watch;

@@ -47,7 +47,7 @@ namespace ObvaLix
             Layout rev = base.InitContentLayout();
             // For ShowType C the watch name label is reused for the connection-required message
             // and the guide button is hidden; for A the base page sets these.
-            if (mShowType == ShowType.C)//プリフィックスCの場合Aの場合は、ベース側で生成済み
+            if (mShowType == ShowType.ModalSlideUp)//プリフィックスCの場合Aの場合は、ベース側で生成済み
             {
                 mWatchNameLabel.Text = AppResources.this_operation_requires_connection_with_your_watch;
                 mWatchNameLabel.FontSize = 13;
@@ -72,7 +72,7 @@ namespace ObvaLix
             mWatchView.Is24HourClock = is24h;
             mWatchView.AdjustHomeCity(ht);
             // The battery level is always shown as unknown on this guidance screen.
-            mWatchView.AdjustBatteryLevel(BatteryLevel.UnKnown);
+            mWatchView.AdjustBatteryLevel(WatchConstants.BatteryLevel.Unknown);
 
             return rev;
         }

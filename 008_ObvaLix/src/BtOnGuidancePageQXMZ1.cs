@@ -15,6 +15,8 @@ namespace ObvaLix
 	/// </summary>
 	class BtOnGuidancePageQXMZ1 : BtOnGuidancePage
 	{
+		private const WatchConstants.WatchModel WATCH_MODEL = WatchConstants.WatchModel.QXMZ1;
+
 		private HomeGuideUsageButton mShowGuideButton;
 
 		private HomeGuideUsageButton mPurposeGuideButton;

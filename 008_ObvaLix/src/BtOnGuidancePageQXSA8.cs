@@ -38,7 +38,7 @@ namespace ObvaLix
             // In SendWatch mode the label explains that a connection is needed. The guide button
             // is hidden. The label's top margin is 94 minus PlatformMargin, so the sum with the
             // platform offset stays at 94.
-            if (mShowType == ShowType.SendWatch)
+            if (mShowType == ShowType.ModalSlideUp)
             {
                 mWatchNameLabel.Text = AppResources.this_operation_requires_connection_with_your_watch;
                 mWatchNameLabel.FontSize = 13;

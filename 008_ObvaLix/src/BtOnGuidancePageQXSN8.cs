@@ -5,7 +5,6 @@ using Xamarin.Forms;
 using static DORDARIO_Lib.WatchConstants;
 using static BraroVex.DordarioLabel;
 using static DordarioEventLogger.Constants;
-using static ObvaLix.DeviceInformation;
 using static ObvaLix.WatchView;
 
 
@@ -59,7 +58,7 @@ namespace ObvaLix
 
             // In Set24H mode the page only asks for a connection, so the watch name is replaced by
             // that notice and the guide button is hidden.
-            if (mShowType == ShowType.Set24H)
+            if (mShowType == ShowType.ModalSlideUp)
             {
                 mWatchNameLabel.Text = Resx.AppResources.this_operation_requires_connection_with_your_watch;
                 mWatchNameLabel.FontSize = 13;

@@ -2,7 +2,6 @@ using static DordarioEventLogger.Constants;
 using DORDARIO_Lib;
 using Xamarin.Forms;
 using static DORDARIO_Lib.WatchConstants;
-using static ObvaLix.DeviceInformation;
 using static BraroVex.DordarioLabel;
 using static ObvaLix.WatchView;
 

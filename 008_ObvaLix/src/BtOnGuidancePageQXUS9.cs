@@ -7,12 +7,10 @@ using Xamarin.Forms;
 using DordarioEventLogger;
 using DORDARIO_Lib;
 using BraroVex;
-using BraroVex.Resources;
 using Xamarin.Essentials;
 using AdobeAnalytics;
 using ObvaLix.Resx;
 using Xamarin.Forms.Internals;
-using ObvaLix.Manager;
 
 namespace ObvaLix
 {
@@ -50,7 +48,7 @@ namespace ObvaLix
                 HeightRequest = sh
             };
 
-            if (mShowType == ShowType.InitialGuide)
+            if (mShowType == ShowType.ModalSlideUp)
             {
                 View backgroundView = AppModel.CreateBackgroundView();
                 AbsoluteLayout.SetLayoutFlags(backgroundView, AbsoluteLayoutFlags.SizeProportional);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DORDARIO;
 using DORDARIO_Lib;
 using BraroVex;
 using Xamarin.Forms;

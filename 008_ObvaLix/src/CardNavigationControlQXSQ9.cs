@@ -282,7 +282,7 @@ namespace ObvaLix
 			double watchDy = card.WatchBounds.Y - prevCard.WatchBounds.Y;
 
             // Initialize spring
-            mSpring = new Spring(Dt: 0.06, Friction: 0.5, X: 0.0, V: 0.0);
+            mSpring = new Spring(K: 0.06, friction: 0.5, X: 0.0, Y: 0.0);
 
             mWatchAnimation = new CardAnimation(
 				start: 0,

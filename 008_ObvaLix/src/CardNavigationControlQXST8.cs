@@ -127,7 +127,7 @@ namespace ObvaLix
                 if (this.mCardAnimationName != null)
                 {
                     Log.Debug(category: "", message: "***** CardNavigationControlQXST8.InitCardIndexAnimated: AbortAnimation - 1");
-                    this.Owner.AbortAnimation(animName: this.mCardAnimationName);
+                    this.Owner.AbortAnimation(name: this.mCardAnimationName);
                     this.mCardAnimationName = null;
                 }
                 nextCard.SetElementVisibilities(visible: false, forceUpdateView: false);
@@ -249,9 +249,9 @@ namespace ObvaLix
             this.mSpring = new Spring(K: 0.06, friction: 0.5, X: 0, Y: 0);
 
             // ウォッチ移動アニメーション
-            this.mWatchAnimation = new CardAnimation(startValue: 0,
-                                                     endValue: 400.0 / CardNavigationControl.SwipeAnimDuration,
-                                                     onTransition: p =>
+            this.mWatchAnimation = new CardAnimation(start: 0,
+                                                     end: 400.0 / CardNavigationControl.SwipeAnimDuration,
+                                                     callBack: p =>
                                                                    {
                                                                        var now   = DateTime.Now;
                                                                        var nowms = now.TimeOfDay.TotalMilliseconds;
@@ -278,10 +278,10 @@ namespace ObvaLix
                                                                            this.mWatchAnimationCount++;
                                                                        }
                                                                    },
-                                                     startAction: 0,
-                                                     lastAction: 1,
+                                                     from: 0,
+                                                     to: 1,
                                                      easing: Easing.Linear,
-                                                     onAnimationInit: () =>
+                                                     originAction: () =>
                                                                       {
                                                                           var now = DateTime.Now;
                                                                           // The tick clock and count restart here, and the
@@ -293,7 +293,7 @@ namespace ObvaLix
                                                                           this.WatchView.TranslationX = dst.X + (prevCard.WatchBounds.X - watchRect.X);
                                                                           this.WatchView.TranslationY = dst.Y + (prevCard.WatchBounds.Y - watchRect.Y);
                                                                       },
-                                                     onAnimationEnd: () =>
+                                                     finishAction: () =>
                                                                      {
                                                                          // At the end, one more step is taken toward the full
                                                                          // distance, and whatever position that step gives is
@@ -330,43 +330,43 @@ namespace ObvaLix
             // The move is measured from the current X. InitializeLayout sets the final X and
             // resets the translation to zero.
             var backgroundMoveX = endX - this.BackgroundView.X;
-            var backgroundMove = new CardAnimation(startValue: 0,
-                                                   endValue: 400.0 / CardNavigationControl.SwipeAnimDuration,
-                                                   onTransition: x => { this.BackgroundView.TranslationX = x; },
-                                                   startAction: 0, lastAction: backgroundMoveX,
+            var backgroundMove = new CardAnimation(start: 0,
+                                                   end: 400.0 / CardNavigationControl.SwipeAnimDuration,
+                                                   callBack: x => { this.BackgroundView.TranslationX = x; },
+                                                   from: 0, to: backgroundMoveX,
                                                    easing: Easing.CubicOut);
             this.AddSwipeCardAnimation(animation: backgroundMove);
 
             // タブ移動アニメーション
-            var tabMove = new CardAnimation(startValue: 0,
-                                            endValue: 400.0 / CardNavigationControl.SwipeAnimDuration,
-                                            onTransition: x =>
+            var tabMove = new CardAnimation(start: 0,
+                                            end: 400.0 / CardNavigationControl.SwipeAnimDuration,
+                                            callBack: x =>
                                                           {
                                                               foreach (var tab in this.Tabs)
                                                               {
                                                                   tab.TranslationX = x;
                                                               }
                                                           },
-                                            startAction: 0, lastAction: this.mTabDx, easing: Easing.CubicInOut);
+                                            from: 0, to: this.mTabDx, easing: Easing.CubicInOut);
             this.AddSwipeCardAnimation(animation: tabMove);
 
             // タブのアルファアニメーション
-            var tabAlpha = new CardAnimation(startValue: 0,
-                                             endValue: 400.0 / SwipeAnimDuration,
-                                             onTransition: p =>
+            var tabAlpha = new CardAnimation(start: 0,
+                                             end: 400.0 / SwipeAnimDuration,
+                                             callBack: p =>
                                                            {
                                                                // With p running 0 to 0.6, the next tab fades from
                                                                // 0.4 to 1.0 and the previous one from 1.0 to 0.4.
                                                                nextTab.Opacity = 0.4f + p;
                                                                prevTab.Opacity = 1.0f - p;
                                                            },
-                                             startAction: 0, lastAction: 0.6);
+                                             from: 0, to: 0.6);
             this.AddSwipeCardAnimation(animation: tabAlpha);
 
             // ボーダー、エッジのアニメーション
-            var borderAnimation = new CardAnimation(startValue: 0,
-                                                    endValue: 400.0 / CardNavigationControl.SwipeAnimDuration,
-                                                    onTransition: p =>
+            var borderAnimation = new CardAnimation(start: 0,
+                                                    end: 400.0 / CardNavigationControl.SwipeAnimDuration,
+                                                    callBack: p =>
                                                                   {
                                                                       foreach (var tuple in this.mBorderElements)
                                                                       {
@@ -400,8 +400,8 @@ namespace ObvaLix
                                                                               tuple.Item1.TranslationX = diffX * p;
                                                                           }
                                                                       }
-                                                                  }, startAction: 0, lastAction: 1,
-                                                    easing: Easing.Linear, needEvenOddAdjustment: true);
+                                                                  }, from: 0, to: 1,
+                                                    easing: Easing.Linear, rapidlyChangedOutsideOfDurationRange: true);
             this.AddSwipeCardAnimation(animation: borderAnimation);
 
             // Only an animated switch plays the outgoing page animation. Without animation the
@@ -436,9 +436,9 @@ namespace ObvaLix
                                                                                                        }));
                 
                 this.mCardAnimationName = this.Owner.StartAnimation(animation: a,
-                                                                    length: duration,
+                                                                    duration: duration,
                                                                     easing: Easing.Linear,
-                                                                    callback: null, rate: 16);
+                                                                    finished: null, rate: 16);
             }
             else
             {
@@ -453,7 +453,7 @@ namespace ObvaLix
         {
             this.StopWatchMoveAnimationTimer();
 
-            this.mAnimationTimer          =  new AnimationTimer(timeInterval: 16);
+            this.mAnimationTimer          =  new AnimationTimer(msec: 16);
             this.mAnimationTimer.Elapsed  += this.AnimationTimerEventHandler;
             this.mAnimationTimer.Start();
         }
@@ -508,7 +508,7 @@ namespace ObvaLix
             if (this.mCardAnimationName != null)
             {
                 Log.Debug(category: "", message: "***** CardNavigationControlQXST8.SetCardIndexImplNoAnim: AbortAnimation - 2");
-                this.Owner.AbortAnimation(animName: this.mCardAnimationName);
+                this.Owner.AbortAnimation(name: this.mCardAnimationName);
                 this.mCardAnimationName = null;
             }
 
@@ -621,9 +621,9 @@ namespace ObvaLix
                                                              }
                                                          }));
                     this.mCardAnimationName = this.Owner.StartAnimation(animation: a,
-                                                                        length: duration,
+                                                                        duration: duration,
                                                                         easing: Easing.Linear,
-                                                                        callback: null, rate: 16);
+                                                                        finished: null, rate: 16);
 
                     return;
                 }
@@ -672,9 +672,9 @@ namespace ObvaLix
                                                              }
                                                          }));
                     this.mCardAnimationName = this.Owner.StartAnimation(animation: a,
-                                                                        length: duration,
+                                                                        duration: duration,
                                                                         easing: Easing.Linear,
-                                                                        callback: null, rate: 16);
+                                                                        finished: null, rate: 16);
                 }
             }
         }

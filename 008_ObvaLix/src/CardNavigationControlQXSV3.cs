@@ -399,7 +399,7 @@ namespace ObvaLix
                         // 前後ページの表示要素を再表示して、前のページを非表示にする
                         if (!aNotAnimate)
                         {
-                            prevCard.OnTransitionAnimationFinished();
+                            prevCard.OnTransitionAnimationFinished(false);
                         }
                         prevCard.SetElementVisibilities(false);
 

@@ -7,6 +7,7 @@ using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
 using AdobeAnalytics;
+using KindOfConnection = DORDARIO_Lib.Native.KindOfConnection;
 
 namespace ObvaLix
 {

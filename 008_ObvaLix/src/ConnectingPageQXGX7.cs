@@ -1,4 +1,3 @@
-using ObvaLix.Util;
 using System;
 using Xamarin.Forms;
 

@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using DORDARIO;
 using DORDARIO_Lib;
 using BraroVex;
 

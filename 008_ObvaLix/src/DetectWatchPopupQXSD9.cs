@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 
-using DORDARIO;
 using BraroVex;
 using DORDARIO_Lib;
 

@@ -1,6 +1,5 @@
 using System;
 using Xamarin.Forms;
-using Version = ObvaLix.GarrezoUtility.Version;
 
 namespace ObvaLix
 {

@@ -8,6 +8,7 @@ using SyvoVik.FrogMan.Native;
 using AdobeAnalytics;
 using DORDARIO_Lib;
 using DORDARIO_Lib.Native;
+using TideData = SyvoVik.FrogMan.Native.TideData;
 
 namespace ObvaLix
 {

@@ -128,7 +128,7 @@ namespace ObvaLix
 
             const double windowPosX = 140, windowPosY = 171;
             // Uses the same 316 centre line as the watch image, measured below the bars.
-            const double detailAreaHeight = 316 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - DordarioViewConstants.STATUS_BAR_HEIGHT;
+            double detailAreaHeight = 316 - DordarioViewConstants.NAVIGATION_BAR_HEIGHT - DordarioViewConstants.STATUS_BAR_HEIGHT;
 
             var BlnDisconnect = (GuideBalloonView)DictionaryExtensions.GetValueOrDefault(mDetailLabels, LabelId.BlnDisconnect);
             var blnDisconnectWidth = BlnDisconnect.GetWidth();

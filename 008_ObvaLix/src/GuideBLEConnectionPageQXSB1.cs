@@ -1,7 +1,5 @@
 using BraroVex;
 using DORDARIO_Lib;
-using ObvaLix.Analytics;
-using ObvaLix.CellView;
 using ObvaLix.Resx;
 using System.Collections.Generic;
 using Xamarin.Forms;

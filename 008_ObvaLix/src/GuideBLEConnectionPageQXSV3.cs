@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {

@@ -479,7 +479,7 @@ namespace ObvaLix
         /// Does nothing when the same index is chosen again, so reselecting a category neither
         /// restarts the fade nor calls KeepConnection.
         /// </summary>
-        protected void SwitchCategory(int aSelectIndex, bool aAnimate)
+        protected void SwitchCategory(int aSelectIndex, bool aAnimate = false)
         {
             if (aSelectIndex != mCateSelectIndex)
             {

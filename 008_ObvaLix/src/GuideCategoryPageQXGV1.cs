@@ -320,7 +320,7 @@ namespace ObvaLix
 			LayoutGuideLabels_StopWatch();
 			LayoutGuideLabels_Timer();
 			// The time mode category starts selected once every category's callouts are in place.
-			SwitchCategorySelector(CateId.WatchMode);
+			SwitchCategorySelector(mCategories.IndexOf(CateId.WatchMode));
 			// The dictionary is dropped once every callout has been placed, so SetLabels must run
 			// before LayoutLabels, and no code may read mDetailLabels after this point. Calling
 			// SetLabels a second time would fail, because mDetailLabels is no longer there to add

@@ -5,7 +5,6 @@ using Xamarin.Forms;
 
 using ObvaLix.Resx;
 
-using WatchView = BraroVex.WatchView;
 using DORDARIO_Lib;
 
 namespace ObvaLix

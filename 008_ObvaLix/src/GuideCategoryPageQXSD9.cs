@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BraroVex;
-using ObvaLix.Pages;
 using ObvaLix.Resx;
 using static DORDARIO_Lib.Analytics;
 using Xamarin.Forms;

@@ -2,7 +2,6 @@ using BraroVex;
 using DORDARIO_Lib;
 using SyvoVik;
 using ObvaLix.Resx;
-using ObvaLix.Common;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;

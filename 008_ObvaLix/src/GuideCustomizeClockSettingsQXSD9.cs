@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using static DORDARIO_Lib.Analytics;
 using BraroVex;
-using ObvaLix.Pages;
 using ObvaLix.Resx;
 using Xamarin.Forms;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {

@@ -5,6 +5,7 @@ using BraroVex;
 using DORDARIO_Lib;
 using SyvoVik;
 using ObvaLix.Resx;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {
@@ -146,13 +147,13 @@ namespace ObvaLix
             var lblNavigation1 = CreateLineGroup(App.Model.Navigation.ContentsArea.Width, AppResources.guide_start_navigation, "ATLabel_NavigationLabel1");
             DetailLayouts()[CateId.Detail].Children.Add(lblNavigation1);
 
-            var line2 = CreateLineDescription("qx_gx7_guide01_img01", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_1, "ATImage_Line1", AppResources.short_press_the_crown_to_display_the_gps_menu, "ATLabel_Line1", needsLine:true, needsNumber:true);
+            var line2 = CreateLineDescription("qx_gx7_guide01_img01", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_1, "ATImage_Line1", AppResources.short_press_the_crown_to_display_the_gps_menu, "ATLabel_Line1", beginSeparator: true);
             DetailLayouts()[CateId.Detail].Children.Add(line2);
 
-            var line3 = CreateLineDescription("qx_gx7_guide01_img02", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_2, "ATImage_Line2", AppResources.select_navigation, "ATLabel_Line2", needsNumber: true);
+            var line3 = CreateLineDescription("qx_gx7_guide01_img02", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_2, "ATImage_Line2", AppResources.select_navigation, "ATLabel_Line2");
             DetailLayouts()[CateId.Detail].Children.Add(line3);
 
-            var line4 = CreateLineDescription("qx_gx7_guide01_img03", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_3, "ATImage_Line3", AppResources.navigation_starts, "ATLabel_Line3", needsNumber: true);
+            var line4 = CreateLineDescription("qx_gx7_guide01_img03", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_3, "ATImage_Line3", AppResources.navigation_starts, "ATLabel_Line3");
             DetailLayouts()[CateId.Detail].Children.Add(line4);
 
             var lblOr = new DordarioLabel
@@ -166,7 +167,7 @@ namespace ObvaLix
             DetailLayouts()[CateId.Detail].Children.Add(lblOr);
 
             // This step passes no number text, unlike the three steps before it.
-            var line5 = CreateLineDescription("qx_gx7_guide01_img04", App.Model.Navigation.ContentsArea.Width, null, "ATImage_Line4", AppResources.press_and_hold_the_crown_for_2_seconds_to_start_navigation, "ATLabel_Line4", needsLine:true, needsNumber: true);
+            var line5 = CreateLineDescription("qx_gx7_guide01_img04", App.Model.Navigation.ContentsArea.Width, null, "ATImage_Line4", AppResources.press_and_hold_the_crown_for_2_seconds_to_start_navigation, "ATLabel_Line4", beginSeparator: true);
             DetailLayouts()[CateId.Detail].Children.Add(line5);
 
             // NAVIGATION
@@ -286,16 +287,16 @@ namespace ObvaLix
             lblPointMemorySetting.Margin = new Thickness(15, 30, 15, 15);
             DetailLayouts()[CateId.Detail].Children.Add(lblPointMemorySetting);
 
-            var line6 = CreateLineDescription("qx_gx7_guide01_img06", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_1, "ATImage_Line6", AppResources.select_setting_from_the_gps_menu, "ATLabel_Line6", needsNumber:true, needsLine: true);
+            var line6 = CreateLineDescription("qx_gx7_guide01_img06", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_1, "ATImage_Line6", AppResources.select_setting_from_the_gps_menu, "ATLabel_Line6", beginSeparator: true);
             DetailLayouts()[CateId.Detail].Children.Add(line6);
 
-            var line7 = CreateLineDescription("qx_gx7_guide01_img07", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_2, "ATImage_Line7", AppResources.guide_select_goal, "ATLabel_Line7", needsNumber: true);
+            var line7 = CreateLineDescription("qx_gx7_guide01_img07", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_2, "ATImage_Line7", AppResources.guide_select_goal, "ATLabel_Line7");
             DetailLayouts()[CateId.Detail].Children.Add(line7);
 
-            var line8 = CreateLineDescription("qx_gx7_guide01_img08", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_3, "ATImage_Line8", AppResources.select_point_recall, "ATLabel_Line8", needsNumber: true);
+            var line8 = CreateLineDescription("qx_gx7_guide01_img08", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_3, "ATImage_Line8", AppResources.select_point_recall, "ATLabel_Line8");
             DetailLayouts()[CateId.Detail].Children.Add(line8);
 
-            var line9 = CreateLineDescription("qx_gx7_guide01_img09", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_4, "ATImage_Line9", AppResources.select_the_goal_point, "ATLabel_Line9", needsNumber: true);
+            var line9 = CreateLineDescription("qx_gx7_guide01_img09", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_4, "ATImage_Line9", AppResources.select_the_goal_point, "ATLabel_Line9");
             DetailLayouts()[CateId.Detail].Children.Add(line9);
 
             // 詳細

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using DORDARIO_Lib;
 using BraroVex;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {

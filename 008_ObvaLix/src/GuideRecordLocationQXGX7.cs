@@ -3,6 +3,7 @@ using BraroVex;
 using Xamarin.Forms;
 using ObvaLix.Resx;
 using System;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using BraroVex;
 using ObvaLix.Resx;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {
@@ -99,14 +100,14 @@ namespace ObvaLix
 			};
 			mDetailLayouts[CateId.Detail].Children.Add(lblDescription);
 
-			var lineGroup1 = CreateLineGroupMZ1(App.Model.Navigation.ContentsArea.Width, AppResources.guide_registering_a_location_point, "ATLabel_NavigationTitle1");
+			var lineGroup1 = CreateLineGroupForMZ1(App.Model.Navigation.ContentsArea.Width, AppResources.guide_registering_a_location_point, "ATLabel_NavigationTitle1");
 			mDetailLayouts[CateId.Detail].Children.Add(lineGroup1);
 			var line1 = CreateLineDescription("qx_mz1_guide02_img01", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_1, "ATImage_Line1", AppResources.guide_press_and_hold_for_2_seconds_to_switch_to_the_basic_watch_mode, "ATLabel_Line1", false, true);
 			mDetailLayouts[CateId.Detail].Children.Add(line1);
 			var line2 = CreateLineDescription("qx_mz1_guide02_img02", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_2, "ATImage_Line2", AppResources.guide_press_and_hold_for_5_seconds_registers_the_current_location, "ATLabel_Line2", false, true);
 			mDetailLayouts[CateId.Detail].Children.Add(line2);
 
-			var lineGroup2 = CreateLineGroupMZ1(App.Model.Navigation.ContentsArea.Width, AppResources.guide_using_the_location_indicator, "ATLabel_NavigationTitle2");
+			var lineGroup2 = CreateLineGroupForMZ1(App.Model.Navigation.ContentsArea.Width, AppResources.guide_using_the_location_indicator, "ATLabel_NavigationTitle2");
 			mDetailLayouts[CateId.Detail].Children.Add(lineGroup2);
 			// The second procedure starts with the same button action as the first, so steps 1 and
 			// 2 reuse those images and texts under new automation ids.
@@ -119,13 +120,13 @@ namespace ObvaLix
 			var line6 = CreateLineDescription("qx_mz1_guide02_img04", App.Model.Navigation.ContentsArea.Width, AppResources.guide_number_4, "ATImage_Line6", AppResources.guide_displays_the_distance_to_the_registered_location_on_the_lcd, "ATLabel_Line6", false, true);
 			mDetailLayouts[CateId.Detail].Children.Add(line6);
 
-			var lineGroup3 = CreateLineGroupMZ1(App.Model.Navigation.ContentsArea.Width, AppResources.guide_this_function_closes_automatically_after_3_minutes_the_location, "ATLabel_NavigationTitle3");
+			var lineGroup3 = CreateLineGroupForMZ1(App.Model.Navigation.ContentsArea.Width, AppResources.guide_this_function_closes_automatically_after_3_minutes_the_location, "ATLabel_NavigationTitle3");
 			mDetailLayouts[CateId.Detail].Children.Add(lineGroup3);
 			// The closing notes are text-only rows built by another guide page's helper, so they
 			// carry no step image.
-			var line7 = GuideToLogQXMZ1.CreateLineDescription2(AppResources.guide_the_watch_and_smartphone_must_be_close, "ATLabel_Line7");
+			var line7 = CreateLineDescription(App.Model.Navigation.ContentsArea.Width, AppResources.guide_the_watch_and_smartphone_must_be_close, "ATLabel_Line7");
 			mDetailLayouts[CateId.Detail].Children.Add(line7);
-			var line8 = GuideToLogQXMZ1.CreateLineDescription2(AppResources.guide_turn_the_positioning_information_service_of_the_smartphone_on, "ATLabel_Line8");
+			var line8 = CreateLineDescription(App.Model.Navigation.ContentsArea.Width, AppResources.guide_turn_the_positioning_information_service_of_the_smartphone_on, "ATLabel_Line8");
 			mDetailLayouts[CateId.Detail].Children.Add(line8);
 
 			// Each LabelId may be added only once. Dictionary.Add throws on a repeated key, so

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using BraroVex;
 using ObvaLix.Resx;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {

@@ -181,16 +181,16 @@ namespace ObvaLix
         /// </summary>
         /// <param name="tapped_control">tapped control.</param>
         /// <param name="next_page">Next page.</param>
-        protected void OnTapAction(DordarioCompoundControl tapped_control, DordarioContentPage next_page)
+        protected void OnTapAction(DordarioCompoundControl tapped_control, DordarioContentPage next_page = null)
         {
             // A null next page means going back one page. Any other page is pushed on top.
             if (next_page == null)
             {
-                _ = Navigation.Pop(true, null, null);
+                Navigation.Pop(true, null, null);
             }
             else
             {
-                _ = Navigation.Push(next_page, true, null, null, false);
+                Navigation.Push(next_page, true, null, null, false);
             }
         }
 
@@ -201,7 +201,7 @@ namespace ObvaLix
         /// title at the top and the description at the bottom. Without one it is 42 tall, with the
         /// title centered vertically.
         /// </summary>
-        protected Layout CreateLineGroup(double aWidth, string aTitle, string aTitleAutomationId, string aDescription, string aDescriptionAutomationId)
+        protected Layout CreateLineGroup(double aWidth, string aTitle, string aTitleAutomationId, string aDescription = null, string aDescriptionAutomationId = null)
         {
             DordarioLabel titleLabel = new DordarioLabel()
             {
@@ -264,11 +264,11 @@ namespace ObvaLix
         /// 折りたたみ可能なラベル作成MZ1用
         /// </summary>
         /// <returns>Layout.</returns>
-        protected Layout CreateLineGroupForMZ1(double aWidth, string aTitle, string aTitleAutomationId, string aDescription = null, string aDescriptionAutomationId = null)
+        protected Layout CreateLineGroupForMZ1(double aWidth, string aTitle, string groupNo, string aDescription = null, string aDescriptionAutomationId = null)
         {
             DordarioLabel titleLabel = new DordarioLabel()
             {
-                AutomationId = aTitleAutomationId,
+                AutomationId = groupNo,
                 Text = aTitle,
                 VerticalTextAlignment = TextAlignment.Center,
                 Margin = new Thickness(15, 0, 15, 0),
@@ -318,7 +318,7 @@ namespace ObvaLix
         /// 折りたたみ可能なラベル作成SD9用
         /// </summary>
         /// <returns>Layout.</returns>
-        protected Layout CreateLineGroupSD9(double aWidth, string aTitle, string aTitleAutomationId, string aDescription, string aDescriptionAutomationId)
+        protected Layout CreateLineGroupSD9(double aWidth, string aTitle, string aTitleAutomationId, string aDescription = null, string aDescriptionAutomationId = null)
         {
             IDependencyUtils mDependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 
@@ -375,7 +375,7 @@ namespace ObvaLix
         /// <summary>
         /// 折りたたみ可能なラベル作成UN5用
         /// </summary>
-        protected Layout CreateLineGroupUN5(double aWidth, string aTitle, string aTitleAutomationId, string aDescription, string aDescriptionAutomationId)
+        protected Layout CreateLineGroupUN5(double aWidth, string aTitle, string aTitleAutomationId, string aDescription = null, string aDescriptionAutomationId = null)
         {
             IDependencyUtils mDependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 
@@ -433,13 +433,13 @@ namespace ObvaLix
         /// <summary>
         /// 折りたたんだ時に表示される概要を作成
         /// </summary>
-        protected Layout CreateLineDescription(double aLineWidth, string aDescription, string aDescriptionAutomationId)
+        protected Layout CreateLineDescription(double aLineWidth, string aDescription, string noteNo)
         {
             IDependencyUtils mDependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 
             var descriptionLabel = new DordarioLabel
             {
-                AutomationId = aDescriptionAutomationId,
+                AutomationId = noteNo,
                 Text = aDescription,
                 Margin = new Thickness(15, 0),
                 FontSize = 12,
@@ -473,13 +473,13 @@ namespace ObvaLix
         /// <summary>
         /// 折りたたんだ時に表示される概要を作成
         /// </summary>
-        protected Layout CreateLineDescription(string aImage, double aLineWidth, string aDescription, string aDescriptionAutomationId)
+        protected Layout CreateLineDescription(string aImage, double aLineWidth, string aDescription, string detailNo)
         {
             IDependencyUtils mDependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 
             var descriptionLabel = new DordarioLabel
             {
-                AutomationId = aDescriptionAutomationId,
+                AutomationId = detailNo,
                 Text = aDescription,
                 Margin = new Thickness(130, 0, 15, 0),
                 FontSize = 12,
@@ -533,7 +533,7 @@ namespace ObvaLix
         /// A picture-and-text block with an optional small red badge title and optional separators
         /// at the top and bottom. Each separator adds 0.5 to the height.
         /// </summary>
-        protected Layout CreateLineDescription(string aImage, double aLineWidth, string aTitle, string aTitleAutomationId, string aDescription, string aDescriptionAutomationId, bool beginSeparator, bool endSeparator)
+        protected Layout CreateLineDescription(string aImage, double aLineWidth, string aTitle, string aTitleAutomationId, string aDescription, string aDescriptionAutomationId, bool beginSeparator = false, bool endSeparator = false)
         {
             IDependencyUtils mDependencyUtils = DependencyService.Get<IDependencyUtils>(DependencyFetchTarget.GlobalInstance);
 

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using Rectangle = Xamarin.Forms.Rectangle;
 using Point = Xamarin.Forms.Point;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {

@@ -50,7 +50,7 @@ namespace ObvaLix
 
         // ガイドView
         private WatchView mWatchView;
-        private Layout mBaseLayout;
+        private AbsoluteLayout mBaseLayout;
         private readonly Dictionary<CateId, AbsoluteLayout> mDetailLayouts;
         private Dictionary<LabelId, View> mDetailLabels;//ラベル格納用ディクショナリ
         private Dictionary<CateId, View> mDetailBackground;//背景格納用ディクショナリ、ページPOP時にページ表示を一時的に消すため

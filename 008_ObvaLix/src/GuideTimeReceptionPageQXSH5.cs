@@ -2,6 +2,7 @@ using DORDARIO_Lib;
 using BraroVex;
 using System.Collections.Generic;
 using Xamarin.Forms;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {

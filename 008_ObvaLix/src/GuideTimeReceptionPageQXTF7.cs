@@ -3,6 +3,7 @@ using BraroVex;
 using ObvaLix.Resx;
 using System.Collections.Generic;
 using Xamarin.Forms;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {

@@ -4,6 +4,7 @@ using Xamarin.Forms.Xaml;
 using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {

@@ -1,6 +1,7 @@
 using BraroVex;
 using ObvaLix.Resx;
 using Xamarin.Forms;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix
 {

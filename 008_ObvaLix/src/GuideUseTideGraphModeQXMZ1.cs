@@ -6,6 +6,7 @@ using Xamarin.Forms.Xaml;
 
 using DORDARIO_Lib;
 using BraroVex;
+using static ObvaLix.GuideCategoryPage;
 
 namespace ObvaLix {
 //BEGIN NAMESPACE

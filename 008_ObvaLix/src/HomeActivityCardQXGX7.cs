@@ -11,6 +11,9 @@ using SyvoVik.Rangeman;
 using SyvoVik.Rangeman.Native;
 using ObvaLix.Resx;
 using Xamarin.Forms;
+using KindOfConnection = DORDARIO_Lib.Native.KindOfConnection;
+using LogData = SyvoVik.Rangeman.Native.LogData;
+using PointMemoryData = SyvoVik.Rangeman.Native.PointMemoryData;
 
 namespace ObvaLix
 {

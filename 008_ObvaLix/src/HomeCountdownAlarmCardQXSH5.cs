@@ -2063,7 +2063,7 @@ namespace ObvaLix
                 var anim = new CardAnimation(
                     start: 0.0 / PageShowAnimDuration,
                     end: 500.0 / PageShowAnimDuration,
-                    animator: delegate (double p)
+                    callBack: delegate (double p)
                     {
                         for (int i = 0; i < 5; i++)
                         {
@@ -2072,16 +2072,16 @@ namespace ObvaLix
 
                         mSignalBackgroundView.TranslationX = p;
                     },
-                    valueFrom: -App.Model.Navigation.ContentsArea.Width,
-                    valueTo: 0,
+                    from: -App.Model.Navigation.ContentsArea.Width,
+                    to: 0,
                     easing: Easing.Linear,
-                    executeBefore: delegate 
+                    originAction: delegate 
                     {
                     },
-                    executeAfter: delegate 
+                    finishAction: delegate 
                     {
                     },
-                    animate: false);
+                    rapidlyChangedOutsideOfDurationRange: false);
                 AddPageCardAnimation(anim);
 
                 // The row contents fade in from 100 ms to 600 ms, after the backgrounds have
@@ -2089,7 +2089,7 @@ namespace ObvaLix
                 var anim02 = new CardAnimation(
                     start: 100.0 / PageShowAnimDuration,
                     end: 600.0 / PageShowAnimDuration,
-                    animator: delegate (double p)
+                    callBack: delegate (double p)
                     {
                         for (int i = 0; i < 5; i++)
                         {
@@ -2098,16 +2098,16 @@ namespace ObvaLix
 
                         mSignalInfoView.Opacity = p;
                     },
-                    valueFrom: 0,
-                    valueTo: 1,
+                    from: 0,
+                    to: 1,
                     easing: Easing.Linear,
-                    executeBefore: delegate
+                    originAction: delegate
                     {
                     },
-                    executeAfter: delegate
+                    finishAction: delegate
                     {
                     },
-                    animate: false);
+                    rapidlyChangedOutsideOfDurationRange: false);
                 AddPageCardAnimation(anim02);
 
                 CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_Utility);
@@ -2115,16 +2115,16 @@ namespace ObvaLix
                 var anim03 = new CardAnimation(
                     start: 0.0 / PageShowAnimDuration,
                     end: 400.0 / PageShowAnimDuration,
-                    animator: (double p) =>
+                    callBack: (double p) =>
                     {
                         CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, p);
                     },
-                    valueFrom: 0.0,
-                    valueTo: 1.0,
+                    from: 0.0,
+                    to: 1.0,
                     easing: Easing.Linear,
-                    executeBefore: null,
-                    executeAfter: null,
-                    animate: false);
+                    originAction: null,
+                    finishAction: null,
+                    rapidlyChangedOutsideOfDurationRange: false);
                 AddPageCardAnimation(anim03);
             }
             else
@@ -2132,7 +2132,7 @@ namespace ObvaLix
                 var anim = new CardAnimation(
                     start: 0.0,
                     end: 1.0,
-                    animator: (double p) =>
+                    callBack: (double p) =>
                     {
                         for (int i = 0; i < 5; i++)
                         {
@@ -2143,8 +2143,8 @@ namespace ObvaLix
                         mSignalBackgroundView.Opacity = p;
                         mSignalInfoView.Opacity = p;
                     },
-                    valueFrom: 1.0,
-                    valueTo: 0.0);
+                    from: 1.0,
+                    to: 0.0);
                 AddPageCardAnimation(anim);
             }
         }

@@ -344,7 +344,7 @@ namespace ObvaLix
 
         private void MShowGuideButton_Clicked(object sender, EventArgs e)
         {
-            Owner.Navigation.Push(GuideCategoryPage.Create(Watch), animated: true);
+            Owner.Navigation.Push(GuideCategoryPage.Create(Watch), true);
         }
     }
 }

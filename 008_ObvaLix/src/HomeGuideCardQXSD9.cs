@@ -1,6 +1,5 @@
 using System;
 using Xamarin.Forms;
-using Dordario;
 using BraroVex;
 using DORDARIO_Lib;
 using ObvaLix.Resx;

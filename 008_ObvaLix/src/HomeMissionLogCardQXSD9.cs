@@ -605,7 +605,7 @@ namespace ObvaLix
                     }
                     else
                     {
-                        var t = App.Model.ShowTimeAdjustmentDialog();
+                        var t = App.Model.ShowTimeAdjustmentDialog(false);
                     }
 
                     }

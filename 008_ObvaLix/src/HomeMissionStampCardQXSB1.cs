@@ -13,6 +13,7 @@ using ObvaLix.Resx;
 using Rectangle = Xamarin.Forms.Rectangle;
 using Point = Xamarin.Forms.Point;
 using Xamarin.Forms;
+using KindOfConnection = DORDARIO_Lib.Native.KindOfConnection;
 
 namespace ObvaLix
 {

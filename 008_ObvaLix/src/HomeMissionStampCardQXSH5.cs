@@ -9,11 +9,10 @@ using DORDARIO_Lib.Native;
 using BraroVex;
 using SyvoVik.GravityMaster;
 using SyvoVik.GravityMaster.Native;
-using ObvaLix.Content.Home;
-using ObvaLix.Content.IframeCount;
 using ObvaLix.Resx;
 using Xamarin.Forms;
 using WatchViewConstants = DORDARIO_Lib.WatchConstants;
+using KindOfConnection = DORDARIO_Lib.Native.KindOfConnection;
 
 namespace ObvaLix
 {

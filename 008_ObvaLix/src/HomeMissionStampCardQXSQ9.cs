@@ -11,6 +11,7 @@ using SyvoVik.GravityMaster.Native;
 using DORDARIO_Lib.Native;
 using BraroVex;
 using ObvaLix.Resx;
+using KindOfConnection = DORDARIO_Lib.Native.KindOfConnection;
 
 namespace ObvaLix
 {

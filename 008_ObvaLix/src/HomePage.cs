@@ -364,7 +364,7 @@ namespace ObvaLix
         public void UpdateView()
         {
             this.AbortAllAnimations();
-            if (this.State == PageState.Outside)
+            if (this.State == PageState.Disappeared)
             {
                 return;
             }
@@ -648,17 +648,16 @@ namespace ObvaLix
                 switch(this.State)
                 {
                     case PageState.Disappearing:
-                    case PageState.BeforeAppearing:
+                    case PageState.Initialized:
                     case PageState.Appearing:
                         {
                             return false;
                         }
-                    case PageState.AfterAppearing:
+                    case PageState.Appeared:
                         {
                             return this.mAppearingAnimation == null;
                         }
-                    case PageState.BeforeDisappearing:
-                    case PageState.Outside:
+                    case PageState.Disappeared:
                         default:
                             {
                                 return true;

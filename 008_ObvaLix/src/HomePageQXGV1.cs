@@ -258,7 +258,7 @@ namespace ObvaLix
                         {
                             // Re-checked after the delay because the page may have been left or
                             // locked by another animation during the wait.
-                            if (State == PageState.Foreground && IsUserInteractionEnable)
+                            if (State == PageState.Appeared && IsUserInteractionEnable)
                             {
                                 QueryUnknownDataFixIfNecessary();
                             }
@@ -400,7 +400,7 @@ namespace ObvaLix
 
                 // The dialog is awaited, so the page may have left the foreground meanwhile; the
                 // update is then not started.
-                if (executeUpdate && State == PageState.Foreground)
+                if (executeUpdate && State == PageState.Appeared)
                 {
                     // Hide any previous overlay first so the reference to it is not lost.
                     HideLoadingOverlay();

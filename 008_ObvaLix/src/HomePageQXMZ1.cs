@@ -262,7 +262,7 @@ namespace ObvaLix
                 CardNavigation.StopClockUpdater();
 
                 mAppearingAnimName = StartAnimation(mAppearingAnimation, mAppearingAnimDuration,
-                                                    onFinished: () =>
+                                                    finished: () =>
                                                     {
                                                         mAppearingAnimName = null;
                                                         mAppearingAnimation = null;
@@ -281,7 +281,7 @@ namespace ObvaLix
                                                             mLayout.Children.Remove(mWatchMask);
                                                             mWatchMask = null;
                                                         }
-                                                    }, finishedFrame: 30);
+                                                    }, rate: 30);
             }
             else
             {

@@ -182,7 +182,7 @@ namespace ObvaLix
 
                     // Pointer labels start only after the watch and map animation has completed,
                     // with the unit animation enabled.
-                    mMissionStampCard.PlayPointerLabelAnimationIfReady(useUnitAnimation: true, resetAlpha: true);
+                    mMissionStampCard.PlayPointerLabelAnimationIfReady(connectingAnimation: true, verifyUnknownPoint: true);
                 }, 30);
             }
             else
@@ -195,7 +195,7 @@ namespace ObvaLix
                 {
                     // Map の Pointer アニメの復帰
                     // 地図のPointerのアニメーションは、watch and map animation の完了後に入る
-                    mMissionStampCard.PlayPointerLabelAnimationIfReady(useUnitAnimation: false, resetAlpha: true);
+                    mMissionStampCard.PlayPointerLabelAnimationIfReady(connectingAnimation: false, verifyUnknownPoint: true);
                 }
             }
         }

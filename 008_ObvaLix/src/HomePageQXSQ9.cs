@@ -174,7 +174,7 @@ namespace ObvaLix
                     }
 
                     // ポインタランプも開始する
-                    mMissionStampCard.PlayPointerLabelAnimationIfReady(immediately: true, checkStateOfPower: true);
+                    mMissionStampCard.PlayPointerLabelAnimationIfReady(connectingAnimation: true, verifyUnknownPoint: true);
                 }, 30);
             }
             else {
@@ -186,7 +186,7 @@ namespace ObvaLix
 
                 // ポインタランプも開始する
                 if (CardNavigation.CurrentCard is HomeMissionStampCardQXSQ9) {
-                    mMissionStampCard.PlayPointerLabelAnimationIfReady(immediately: false, checkStateOfPower: true);
+                    mMissionStampCard.PlayPointerLabelAnimationIfReady(connectingAnimation: false, verifyUnknownPoint: true);
                 }
             }
         }

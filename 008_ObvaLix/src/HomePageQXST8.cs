@@ -1,3 +1,4 @@
+using BraroVex;
 using DORDARIO_Lib;
 using ObvaLix.Resx;
 using Xamarin.Forms;

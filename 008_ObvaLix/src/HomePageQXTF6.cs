@@ -1,3 +1,4 @@
+using BraroVex;
 using Xamarin.Forms;
 using System.Collections.Generic;
 using DordarioEventLogger;

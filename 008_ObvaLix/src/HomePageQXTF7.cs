@@ -201,7 +201,7 @@ namespace ObvaLix
 						Device.BeginInvokeOnMainThread(() =>
 						{
 							// The page may have been destroyed while waiting off the main thread.
-							if (State == PageState.Destroyed)
+							if (State == PageState.Disposed)
 							{
 								return;
 							}

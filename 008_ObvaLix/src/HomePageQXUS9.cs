@@ -178,7 +178,7 @@ namespace ObvaLix
 						{
 							// The page state is checked again on the main thread because the page
 							// may have changed state during the wait.
-							if (State != PageState.RAPEL)
+							if (State != PageState.Disposed)
 							{
                 				var page = new WalkthroughPageQXUS9(true);
                                 Navigation.Push(page, AppModel.CreateBackgroundView(), false, null, null, false);

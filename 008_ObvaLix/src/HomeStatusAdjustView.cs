@@ -286,7 +286,7 @@ namespace ObvaLix
                             dt = dt.AddMinutes(w.HTCity.CityTimeInfo.TimeZone);
                             // The battery meter only appears for a connected watch; a registered
                             // watch gets level -1 and a hidden meter.
-                            mChargeLayout.Update(dt, HomeStatusUtils.CreateBatteryLevel(w.BatteryLevel));
+                            mChargeLayout.Update(dt, HomeStatusUtilsUS9.CreateBatteryLevel4Mini(w.BatteryLevel));
                             mChargeLayout.IsBatteryMeterVisible = true;
                         }
                         else

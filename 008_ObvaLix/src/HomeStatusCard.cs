@@ -8,6 +8,7 @@ using DORDARIO_Lib;
 using DORDARIO_Lib.Native;
 using DordarioEventLogger;
 using ObvaLix.Resx;
+using KindOfConnection = DORDARIO_Lib.Native.KindOfConnection;
 
 namespace ObvaLix
 {
@@ -126,10 +127,10 @@ namespace ObvaLix
                             break;
                     }
                     List<double> adjustSt = new List<double>();
-                    HomeStatusUtils.CreateGraphEdgePoint(Watch.Identifier, adjustSt, DordarioGraphView.GraphState.Day, dt);
+                    HomeStatusUtilsUS9.CreateGraphEdgePoint(Watch.Identifier, adjustSt, DordarioGraphView.GraphState.Day, dt);
                     List<string> adjustVerticalLabel = new List<string>();
-                    HomeStatusUtils.CreateVerticalLabelStrings(Watch.Identifier, adjustVerticalLabel, DordarioGraphView.GraphState.Day, dt);
-                    int adjustCounts = HomeStatusUtils.StatusCount(Watch.Identifier, DordarioGraphView.GraphState.Day, dt);
+                    HomeStatusUtilsUS9.CreateVerticalLabelStrings(Watch.Identifier, adjustVerticalLabel, DordarioGraphView.GraphState.Day, dt);
+                    int adjustCounts = HomeStatusUtilsUS9.StatusCount(Watch.Identifier, DordarioGraphView.GraphState.Day, dt);
                     mAdjustmentGraph.TotalDataCount = adjustCounts;
                     mAdjustmentGraph.GraphData = adjustSt;
                     mAdjustmentGraph.VerticalPeriodLabelText = adjustVerticalLabel;
@@ -137,7 +138,7 @@ namespace ObvaLix
                     if (mode == DisplayMode.Connected)
                     {
                         WatchConstants.BatteryLevel batteryLevel = (Watch as ConnectingWatch).BatteryLevel;
-                        int level = HomeStatusUtils.CreateBatteryLevel4Mini(batteryLevel);
+                        int level = HomeStatusUtilsUS9.CreateBatteryLevel4Mini(batteryLevel);
                         mChargedBatteryMeter.BatteryLevel = level;
                     }
                     // The graph is cleared after new data is set so the next StartAnimation or
@@ -233,11 +234,11 @@ namespace ObvaLix
                             dt = DateTime.Now;
                             break;
                     }
-                    HomeStatusUtils.CreateGraphEdgePoint(Watch.Identifier, si, DordarioGraphView.GraphState.Day, dt);
+                    HomeStatusUtilsUS9.CreateGraphEdgePoint(Watch.Identifier, si, DordarioGraphView.GraphState.Day, dt);
                     // The first edge point of the day graph is sent as the self-adjust value.
                     contextData.Add("self_adjust", si[0].ToString());
                     WatchConstants.BatteryLevel batteryLevel = (Watch as ConnectingWatch).BatteryLevel;
-                    contextData.Add("battery_info", HomeStatusUtils.CreateBatteryLevel4Mini(batteryLevel).ToString());
+                    contextData.Add("battery_info", HomeStatusUtilsUS9.CreateBatteryLevel4Mini(batteryLevel).ToString());
 
                     List<SelfUpdateStatus> selfUpdateStatus = mModel.SelfUpdateStatusList(Watch.Identifier);
                     // An empty string is reported when there is no self-update record, so the key

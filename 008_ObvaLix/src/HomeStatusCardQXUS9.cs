@@ -1426,7 +1426,7 @@ namespace ObvaLix
 
                 // Runs started from page appearance pass true and are logged as Manual. The run at
                 // the end of the START animation passes false and is logged as Automatic.
-                AppSettings.SelfCheckLog.CheckType checkType = (showOverlay) ? AppSettings.SelfCheckLog.CheckType.Manual : AppSettings.SelfCheckLog.CheckType.Automatic;
+                AppSettings.SelfCheckLog.CheckType checkType = (showOverlay) ? AppSettings.SelfCheckLog.CheckType.Self : AppSettings.SelfCheckLog.CheckType.Auto;
 
                 {
                     // mShowOverlay records whether this run may queue overlays. The per-check

@@ -11,13 +11,14 @@ using BraroVex;
 using SyvoVik.MudMaster;
 using SyvoVik.MudMaster.Native;
 using Xamarin.Forms;
+using KindOfConnection = DORDARIO_Lib.Native.KindOfConnection;
 
 namespace ObvaLix
 {
     /// <summary>
     /// 歩数計Card
     /// </summary>
-    internal sealed class HomeStepTrackerCardQXSD9 : CardItemSD9
+    internal sealed class HomeStepTrackerCardQXSD9 : CardItemMZ1
     {
         /// <summary>
         /// Shared across instances as a small state machine: -2 means no step-data result has

@@ -21,13 +21,14 @@ using AdobeAnalytics;
 
 using SyvoVik.MudMaster;
 using SyvoVik.MudMaster.Native;
+using KindOfConnection = DORDARIO_Lib.Native.KindOfConnection;
 
 namespace ObvaLix
 {
 	/// <summary>
 	///     GSHOCK+の Top画面歩数・消費カロリーカード
 	/// </summary>
-	internal sealed class HomeStepTrackerCardQXUN5 : CardItemUN5
+	internal sealed class HomeStepTrackerCardQXUN5 : CardItemMZ1
 	{
         /// <summary>
         /// Shared across instances as a pending goal-popup value: -2 means nothing has been

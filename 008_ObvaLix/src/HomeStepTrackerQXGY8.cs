@@ -34,9 +34,9 @@ namespace ObvaLix
         private STTotalView mTotalKcalView;
         private LastUpdateView mLastUpdateView;
         private DordarioCompoundControl mAllActivityButton;
-        private StepProgressViewQXSA8 mTodayProgress;
+        private StepProgressViewQXSD9 mTodayProgress;
         private DordarioAnimatableImage mGoalImage;
-        private StepProgressViewQXSA8[] mWeekProgress;
+        private StepProgressViewQXSD9[] mWeekProgress;
         private DordarioCompoundControl mTodayActTapButton;
 
         private DateTime mTime = DateTime.Today;
@@ -173,8 +173,8 @@ namespace ObvaLix
             // The bars are scaled in percent of the goal, with the maximum stretched so the goal
             // mark falls at GoalXRatio of the bar. For example, a ratio of 0.5 gives a maximum of
             // 200, so 100 percent lands halfway.
-            int lMax = (int)(100 / StepProgressViewQXSA8.ProgressTypeAParams.GoalXRatio);
-            mTodayProgress = new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeA)
+            int lMax = (int)(100 / StepProgressViewQXSD9.ProgressTypeAParams.GoalXRatio);
+            mTodayProgress = new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeA)
             {
                 AutomationId = "ATView_TodayProgress",
                 MaxValue = lMax,
@@ -188,38 +188,38 @@ namespace ObvaLix
             };
             Elements.Add(new CardItemElement { View = mGoalImage });
 
-            mWeekProgress = new StepProgressViewQXSA8[]
+            mWeekProgress = new StepProgressViewQXSD9[]
             {
-                new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+                new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
                 {
                     AutomationId = "ATView_OneDayProgress1",
                 },
-                new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+                new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
                 {
                     AutomationId = "ATView_OneDayProgress2",
                 },
-                new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+                new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
                 {
                     AutomationId = "ATView_OneDayProgress3",
                 },
-                new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+                new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
                 {
                     AutomationId = "ATView_OneDayProgress4",
                 },
-                new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+                new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
                 {
                     AutomationId = "ATView_OneDayProgress5",
                 },
-                new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+                new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
                 {
                     AutomationId = "ATView_OneDayProgress6",
                 },
-                new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+                new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
                 {
                     AutomationId = "ATView_OneDayProgress7",
                 },
             };
-            foreach(StepProgressViewQXSA8 item in mWeekProgress)
+            foreach(StepProgressViewQXSD9 item in mWeekProgress)
             {
                 item.MaxValue = lMax;
                 item.AnimationPosition = 0;
@@ -409,7 +409,7 @@ namespace ObvaLix
             Rectangle lAllActivityButtonBounds = new Rectangle(parentWidth - 15 - 100, lTop, 100, 44);
             FindElement(mAllActivityButton).Bounds = lAllActivityButtonBounds;
 
-            Size lTodayProgressSize = StepProgressViewQXSA8.ProgressTypeAParams.DesiredSize;
+            Size lTodayProgressSize = StepProgressViewQXSD9.ProgressTypeAParams.DesiredSize;
             // Today's bar is anchored by its bottom edge at y 338, plus the status bar adjustment.
             Rectangle lTodayProgressBounds = new Rectangle(0, 338 - lTodayProgressSize.Height + lDiffTop, lTodayProgressSize.Width, lTodayProgressSize.Height);
             FindElement(mTodayProgress).Bounds = lTodayProgressBounds;
@@ -423,7 +423,7 @@ namespace ObvaLix
             Rectangle lGoalImageBounds = new Rectangle(lTodayProgressBounds.X + lTodayGoalCoord.X - lGoalImageSize.Width + 2, lTodayProgressBounds.Y + lTodayGoalCoord.Y - lGoalImageSize.Height + 1, lGoalImageSize.Width, lGoalImageSize.Height);
             FindElement(mGoalImage).Bounds = lGoalImageBounds;
 
-            Size lOneDayProgressSize = StepProgressViewQXSA8.ProgressTypeBParams.DesiredSize;
+            Size lOneDayProgressSize = StepProgressViewQXSD9.ProgressTypeBParams.DesiredSize;
             // The daily bars start below today's bar, raised by the rise of a 20 degree slope
             // across the full width, plus 21 + 13 + 21 points. For example, on a 375-wide screen,
             // tan 20° ≈ 0.364 raises them by about 136 + 55 points. Each following day is 34
@@ -431,7 +431,7 @@ namespace ObvaLix
             double lAngle = 20.0d / 180.0d * Math.PI;
             double lWeeklyProgressPos = lTodayProgressBounds.Y + lTodayProgressBounds.Height - parentWidth * Math.Tan(lAngle) - 21 - 13 - 21;
             Rectangle lOneDayProgressBounds = new Rectangle(parentWidth - lOneDayProgressSize.Width, lWeeklyProgressPos, lOneDayProgressSize.Width, lOneDayProgressSize.Height);
-            foreach (StepProgressViewQXSA8 item in mWeekProgress)
+            foreach (StepProgressViewQXSD9 item in mWeekProgress)
             {
                 FindElement(item).Bounds = lOneDayProgressBounds;
                 lOneDayProgressBounds = lOneDayProgressBounds.Offset(0, 34);
@@ -635,7 +635,7 @@ namespace ObvaLix
                 mAlertOverlay.OnCancel += delegate (object sender, EventArgs e) {
                     if (mAlertOverlay != null)
                     {
-                        CardNavigation.Owner.Navigation.HideOverlay((View)mAlertOverlay);
+                        CardNavigation.Owner.Navigation.HideOverlay(mAlertOverlay);
                         vUtils.ShowDisplayMapSetting(Watch.Identifier);
                     }
                     mAlertOverlay = null;
@@ -645,7 +645,7 @@ namespace ObvaLix
                 {
                     if (mAlertOverlay != null)
                     {
-                        CardNavigation.Owner.Navigation.HideOverlay((View)mAlertOverlay);
+                        CardNavigation.Owner.Navigation.HideOverlay(mAlertOverlay);
                         AppSettings.Instance.IsShowMapOfActivity = true;
                     }
                     mAlertOverlay = null;
@@ -748,7 +748,7 @@ namespace ObvaLix
                     {
                         lStepDataBackgrounddic = new Dictionary<string, string>();
                         string stepString = "";
-                        foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach (StepProgressViewQXSD9 item in mWeekProgress)
                         {
                             stepString += "," + item.CurrentValue.ToString();
                         }
@@ -946,7 +946,7 @@ namespace ObvaLix
             int currentTimeZone = lHomeCityTimeInfo == null ? 0 : lHomeCityTimeInfo.TimeZone;
 
             int lCount = 0;
-            foreach(StepProgressViewQXSA8 item in mWeekProgress)
+            foreach(StepProgressViewQXSD9 item in mWeekProgress)
             {
                 WeeklyCalenderData lItem = mStepTrackerDisplayData.WeeklyData[lCount];
 
@@ -1018,7 +1018,7 @@ namespace ObvaLix
         {
             DateTime lWeekDate = mTime.AddDays(-1);
             mTodayProgress.CurrentValue = 0;
-            foreach(StepProgressViewQXSA8 item in mWeekProgress)
+            foreach(StepProgressViewQXSD9 item in mWeekProgress)
             {
                 item.CurrentValue = 0;
                 item.Date = lWeekDate;
@@ -1095,7 +1095,7 @@ namespace ObvaLix
         private void HideElementsForTransitionAnimation()
         {
             mTodayProgress.Opacity = 0;
-            foreach (StepProgressViewQXSA8 item in mWeekProgress)
+            foreach (StepProgressViewQXSD9 item in mWeekProgress)
             {
                 item.Opacity = 0;
             }
@@ -1115,7 +1115,7 @@ namespace ObvaLix
             mLastUpdateView.Opacity = 0;
 
             mTodayProgress.Animate = 0;
-            foreach (StepProgressViewQXSA8 item in mWeekProgress)
+            foreach (StepProgressViewQXSD9 item in mWeekProgress)
             {
                 item.Animate = 0;
             }
@@ -1154,7 +1154,7 @@ namespace ObvaLix
                     0 / lDelta, 300 / lDelta,
                     delegate (double o) {
                         mTodayProgress.Opacity = o;
-                        foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach (StepProgressViewQXSD9 item in mWeekProgress)
                         {
                             item.Opacity = o;
                         }
@@ -1165,7 +1165,7 @@ namespace ObvaLix
                     0, 1, Easing.CubicOut,
                     delegate {
                         mTodayProgress.Opacity = 0;
-                        foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach (StepProgressViewQXSD9 item in mWeekProgress)
                         {
                             item.Opacity = 0;
                         }
@@ -1175,7 +1175,7 @@ namespace ObvaLix
                     },
                     delegate {
                         mTodayProgress.Opacity = 1;
-                        foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach (StepProgressViewQXSD9 item in mWeekProgress)
                         {
                             item.Opacity = 1;
                         }
@@ -1206,16 +1206,16 @@ namespace ObvaLix
                 CardAnimation lWeeklyAnimation = new CardAnimation(
                     200 / lDelta, 700 / lDelta,
                     delegate (double p) {
-                        foreach(StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach(StepProgressViewQXSD9 item in mWeekProgress)
                             item.Animate = p;
                     },
                     0, 1, Easing.CubicOut,
                     delegate {
-                        foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach (StepProgressViewQXSD9 item in mWeekProgress)
                             item.Animate = 0;
                     },
                     delegate {
-                        foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach (StepProgressViewQXSD9 item in mWeekProgress)
                             item.Animate = 1;
                     },
                     false);
@@ -1328,7 +1328,7 @@ namespace ObvaLix
                         foreach (View view in contentDisplayedViews)
                             view.Opacity = o * lDisplayedOpacity;
 
-                        foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach (StepProgressViewQXSD9 item in mWeekProgress)
                             item.Opacity = o;
                     },
                     1, 0, null,
@@ -1340,7 +1340,7 @@ namespace ObvaLix
                         foreach (View view in contentDisplayedViews)
                             view.Opacity = lDisplayedOpacity;
 
-                        foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach (StepProgressViewQXSD9 item in mWeekProgress)
                             item.Opacity = 1;
 
                         mShareLogButton.Opacity = lDisplayedOpacity;
@@ -1355,7 +1355,7 @@ namespace ObvaLix
                         foreach (View view in contentDisplayedViews)
                             view.Opacity = 0;
 
-                        foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach (StepProgressViewQXSD9 item in mWeekProgress)
                             item.Opacity = 0;
                     },
                     false);
@@ -1379,7 +1379,7 @@ namespace ObvaLix
                 double lDisplayedOpacity = mIsDisplayed ? (IsNoData ? 0.5 : 1) : 0;
 
                 mTodayProgress.Opacity = 1;
-                foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                foreach (StepProgressViewQXSD9 item in mWeekProgress)
                 {
                     item.Opacity = 1;
                 }
@@ -1397,7 +1397,7 @@ namespace ObvaLix
                 mTodayProgress.CurrentValue = mStepTrackerDisplayData.Steps * 100 / goal;
                 mTodayProgress.Animate = 1;
                 int lCount = 0;
-                foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                foreach (StepProgressViewQXSD9 item in mWeekProgress)
                 {
                     WeeklyCalenderData lItem = mStepTrackerDisplayData.WeeklyData[lCount];
 
@@ -1456,7 +1456,7 @@ namespace ObvaLix
             // 文字盤
             Animation lWatchAnimation = new Animation( (o) => {
                         mTodayProgress.Opacity = o;
-                        foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach (StepProgressViewQXSD9 item in mWeekProgress)
                             item.Opacity = o;
 
                         mTotalStepView.Opacity = o;
@@ -1472,7 +1472,7 @@ namespace ObvaLix
 
             // 一週間
             Animation lWeeklyAnimation = new Animation( (p) => {
-                        foreach (StepProgressViewQXSA8 item in mWeekProgress)
+                        foreach (StepProgressViewQXSD9 item in mWeekProgress)
                             item.Animate = p;
                     }, 0, 1, Easing.CubicOut);
             animations.Add(200d / duration, 700d / duration, lWeeklyAnimation);

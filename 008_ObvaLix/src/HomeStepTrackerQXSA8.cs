@@ -12,6 +12,7 @@ using Xamarin.Forms;
 using Point = Xamarin.Forms.Point;
 using Rectangle = Xamarin.Forms.Rectangle;
 using Size = Xamarin.Forms.Size;
+using KindOfConnection = DORDARIO_Lib.Native.KindOfConnection;
 
 namespace ObvaLix
 {
@@ -572,9 +573,9 @@ namespace ObvaLix
         STTotalView mTotalKcalView;
         LastUpdateView mLastUpdateView;
         DordarioCompoundControl mAllActivityButton;
-        StepProgressViewQXSA8 mTodayProgress;
+        StepProgressViewQXSD9 mTodayProgress;
         DordarioAnimatableImage mGoalImage;
-        StepProgressViewQXSA8[] mWeekProgress;
+        StepProgressViewQXSD9[] mWeekProgress;
         DordarioCompoundControl mTodayActTapButton;
         bool mIsAnimation;
         string mCountUpAnimName;
@@ -644,10 +645,10 @@ namespace ObvaLix
 
             // Progress values are percent of goal. MaxValue is set so that 100 lands at the goal
             // ratio. For example, a ratio of 0.8 gives a maximum of 125.
-            int maxValue = (int)(100 / StepProgressViewQXSA8.ProgressTypeAParams.GoalXRatio);
+            int maxValue = (int)(100 / StepProgressViewQXSD9.ProgressTypeAParams.GoalXRatio);
 
             // Today Progress
-            mTodayProgress = new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeA)
+            mTodayProgress = new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeA)
             {
                 AutomationId = "ATView_TodayProgress",
                 MaxValue = maxValue
@@ -669,32 +670,32 @@ namespace ObvaLix
             });
 
             // Week Progress
-            mWeekProgress = new StepProgressViewQXSA8[7];
-            mWeekProgress[0] = new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+            mWeekProgress = new StepProgressViewQXSD9[7];
+            mWeekProgress[0] = new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
             {
                 AutomationId = "ATView_OneDayProgress1",
             };
-            mWeekProgress[1] = new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+            mWeekProgress[1] = new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
             {
                 AutomationId = "ATView_OneDayProgress2",
             };
-            mWeekProgress[2] = new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+            mWeekProgress[2] = new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
             {
                 AutomationId = "ATView_OneDayProgress3",
             };
-            mWeekProgress[3] = new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+            mWeekProgress[3] = new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
             {
                 AutomationId = "ATView_OneDayProgress4",
             };
-            mWeekProgress[4] = new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+            mWeekProgress[4] = new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
             {
                 AutomationId = "ATView_OneDayProgress5",
             };
-            mWeekProgress[5] = new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+            mWeekProgress[5] = new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
             {
                 AutomationId = "ATView_OneDayProgress6",
             };
-            mWeekProgress[6] = new StepProgressViewQXSA8(StepProgressViewQXSA8.ProgressType.ProgressTypeB)
+            mWeekProgress[6] = new StepProgressViewQXSD9(StepProgressViewQXSD9.ProgressType.ProgressTypeB)
             {
                 AutomationId = "ATView_OneDayProgress7",
             };
@@ -909,7 +910,7 @@ namespace ObvaLix
             FindElement(mAllActivityButton).Bounds = allActivityRect;
 
             //Today Progress
-            Size progressAsize = StepProgressViewQXSA8.ProgressTypeAParams.DesiredSize;
+            Size progressAsize = StepProgressViewQXSD9.ProgressTypeAParams.DesiredSize;
             Rectangle progressArect = new Rectangle(0, 338 - progressAsize.Height + offsetY, progressAsize.Width, progressAsize.Height);
             FindElement(mTodayProgress).Bounds = progressArect;
 
@@ -924,7 +925,7 @@ namespace ObvaLix
             FindElement(mGoalImage).Bounds = goalRect;
 
             //Week Progress
-            Size progressBsize = StepProgressViewQXSA8.ProgressTypeBParams.DesiredSize;
+            Size progressBsize = StepProgressViewQXSD9.ProgressTypeBParams.DesiredSize;
             const double angle = 20 * Math.PI / 180;
             // The first weekly bar starts above the bottom of the today bar by the rise of a 20°
             // slope across the full width, plus 55. The seven bars then follow 34 apart.
@@ -1068,7 +1069,7 @@ namespace ObvaLix
                     }
                     else
                     {
-                        ret = App.Model.ShowTimeAdjustmentDialog();
+                        ret = App.Model.ShowTimeAdjustmentDialog(false);
                     }
                     if (!ret && !App.Model.IsCalledDialogForQXSA8)
                     {
@@ -1101,7 +1102,7 @@ namespace ObvaLix
                     }
                     else
                     {
-                        ret = App.Model.ShowTimeAdjustmentDialog();
+                        ret = App.Model.ShowTimeAdjustmentDialog(false);
                     }
                     if (!ret && !App.Model.IsCalledDialogForQXSA8)
                     {
@@ -1192,7 +1193,7 @@ namespace ObvaLix
                 mHomePage.DismissGlobalAlert();
                 mHomePage.DismissAlert();
                 App.Model.IsShouldReturnHomeFromTF = false;
-                CardNavigation.Owner.ShowWalkThroughQXSA8(true);
+                CardNavigation.Owner.ShowWalkThroughQXSA8(true, false);
                 AppSettings.Instance.SetFirstTimeWalkThrough(Watch.Identifier, false);
                 IsFirstShowTimeWalkThrough = true;
             }
@@ -1233,7 +1234,7 @@ namespace ObvaLix
                         {
                             dic = new Dictionary<string, string>();
                             String tmp = "";
-                            foreach (StepProgressViewQXSA8 day in mWeekProgress)
+                            foreach (StepProgressViewQXSD9 day in mWeekProgress)
                             {
                                 tmp = tmp + "," + day.CurrentValue.ToString();
                             }
@@ -1362,7 +1363,7 @@ namespace ObvaLix
                         }
                         else
                         {
-                            isShown = App.Model.ShowTimeAdjustmentDialog();
+                            isShown = App.Model.ShowTimeAdjustmentDialog(false);
                         }
                         // 初回起動ダイアログを表示
                         if (!isShown && !App.Model.IsCalledDialogForQXSA8)

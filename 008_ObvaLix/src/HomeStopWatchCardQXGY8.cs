@@ -238,7 +238,7 @@ namespace ObvaLix
 
             base.LayoutContents(parentWidth, parentHeight);
 
-	        var NaviHeight = DordarioViewConstants.STATUS_BAR_HEIGHT - 20f;
+	        var NaviHeight = (float)DordarioViewConstants.STATUS_BAR_HEIGHT - 20f;
 
             // Adding parentWidth places the watch one card-width to the right, which centres it
             // over the next card position. The watch centre sits at y = 200.

@@ -230,14 +230,14 @@ namespace ObvaLix
                 // slide runs from 0 to 500/600 ≈ 0.83 of the transition.
                 CardAnimation backgroundAnimation = new CardAnimation(
                    0, 500 / duration,
-                    move: delegate (double value)
+                    callBack: delegate (double value)
                     {
                         foreach (var v in views) { v.SetBackgroundAnimationPosition(value); }
                     },
-                    fromValue: 0,
-                    toValue: 1,
+                    from: 0,
+                    to: 1,
                     easing: null,
-                    beginCallback: delegate ()
+                    originAction: delegate ()
                     {
                         // Opacity is restored to 1 because the hide animation leaves the captions
                         // at 0.
@@ -246,11 +246,11 @@ namespace ObvaLix
                             v.SetBackgroundAnimationPosition(0); 
                         }
                     },
-                    endCallback: delegate ()
+                    finishAction: delegate ()
                     {
                         foreach (var v in views) { v.SetBackgroundAnimationPosition(1); }
                     },
-                    loop: false
+                    rapidlyChangedOutsideOfDurationRange: false
                     );
                 
                 AddPageCardAnimation(backgroundAnimation);
@@ -259,27 +259,27 @@ namespace ObvaLix
                 // in, and runs to the end.
                 CardAnimation fadeAnimation = new CardAnimation(
                    100 / duration, 1,
-                    move: delegate (double value)
+                    callBack: delegate (double value)
                     {
                         foreach (var v in views) 
                         { 
                             v.SetFadeAnimationPosition(value);
                         }
                     },
-                    fromValue: 0,
-                    toValue: 1,
+                    from: 0,
+                    to: 1,
                     easing: null,
-                    beginCallback: delegate ()
+                    originAction: delegate ()
                     {
                         foreach (var v in views) { 
                             v.SetFadeAnimationPosition(0); 
                         }
                     },
-                    endCallback: delegate ()
+                    finishAction: delegate ()
                     {
                         foreach (var v in views) { v.SetFadeAnimationPosition(1); }
                     },
-                    loop: false
+                    rapidlyChangedOutsideOfDurationRange: false
                     );
                 AddPageCardAnimation(fadeAnimation);
 
@@ -287,19 +287,19 @@ namespace ObvaLix
                 // first, in beginCallback, before any FadeCasioMenuMode step.
                 CardAnimation watchAnimation = new CardAnimation(
                    0, 400 / duration,
-                    move: delegate (double value)
+                    callBack: delegate (double value)
                     {
                         CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, value); 
                     },
-                    fromValue: 0,
-                    toValue: 1,
+                    from: 0,
+                    to: 1,
                     easing: Easing.Linear,
-                    beginCallback: delegate ()
+                    originAction: delegate ()
                     {
                         CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_Utility);
                     },
-                        endCallback: null,                     
-                    loop: false
+                        finishAction: null,                     
+                    rapidlyChangedOutsideOfDurationRange: false
                     );
                 AddPageCardAnimation(watchAnimation);
             }
@@ -311,22 +311,22 @@ namespace ObvaLix
                 // PageHideAnimDuration.
                 CardAnimation fadeAnimation = new CardAnimation(
                         0, 1,
-                        move: delegate (double value)
+                        callBack: delegate (double value)
                         {
                             foreach (var v in views) { v.Opacity = value;}
                         },
-                        fromValue: 1,
-                        toValue: 0,
+                        from: 1,
+                        to: 0,
                         easing: null,
-                        beginCallback: delegate ()
+                        originAction: delegate ()
                         {
                             foreach (var v in views) { v.Opacity = 1;}
                         },
-                        endCallback: delegate ()
+                        finishAction: delegate ()
                         {
                             foreach (var v in views) { v.Opacity = 0; }
                         },
-                        loop: false
+                        rapidlyChangedOutsideOfDurationRange: false
                         );
                 AddPageCardAnimation(fadeAnimation);
             }

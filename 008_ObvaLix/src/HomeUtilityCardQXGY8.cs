@@ -390,36 +390,36 @@ namespace ObvaLix
             // The page receives the cached setting data and the alarm number, 1 to 5. It reports
             // edited data back through AlarmResultCallback.
             page = new UtilityAlarmPage(mALMData, 1, AlarmResultCallback);
-            CardNavigation.Owner.Navigation.Push(page, animate: true);
+            CardNavigation.Owner.Navigation.Push(page, true);
         }
         private void MAlarmInfoView_Clicked2(object sender, System.EventArgs e)
         {
             UtilityAlarmPage page;
             page = new UtilityAlarmPage(mALMData, 2, AlarmResultCallback);
-            CardNavigation.Owner.Navigation.Push(page, animate: true);
+            CardNavigation.Owner.Navigation.Push(page, true);
         }
         private void MAlarmInfoView_Clicked3(object sender, System.EventArgs e)
         {
             UtilityAlarmPage page;
             page = new UtilityAlarmPage(mALMData, 3, AlarmResultCallback);
-            CardNavigation.Owner.Navigation.Push(page, animate: true);
+            CardNavigation.Owner.Navigation.Push(page, true);
         }
         private void MAlarmInfoView_Clicked4(object sender, System.EventArgs e)
         {
             UtilityAlarmPage page;
             page = new UtilityAlarmPage(mALMData, 4, AlarmResultCallback);
-            CardNavigation.Owner.Navigation.Push(page, animate: true);
+            CardNavigation.Owner.Navigation.Push(page, true);
         }
         private void MAlarmInfoView_Clicked5(object sender, System.EventArgs e)
         {
             UtilityAlarmPage page;
             page = new UtilityAlarmPage(mALMData, 5, AlarmResultCallback);
-            CardNavigation.Owner.Navigation.Push(page, animate: true);
+            CardNavigation.Owner.Navigation.Push(page, true);
         }
         private void MTimeSignalView_Clicked(object sender, System.EventArgs e)
         {
             UtilityTimeSignalPage page = new UtilityTimeSignalPage(mALMData, AlarmResultCallback);
-            CardNavigation.Owner.Navigation.Push(page, animate: true);
+            CardNavigation.Owner.Navigation.Push(page, true);
         }
 
         public override void LayoutContents(double parentWidth, double parentHeight)

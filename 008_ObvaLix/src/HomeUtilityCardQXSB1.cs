@@ -2,7 +2,6 @@ using System;
 using DORDARIO_Lib;
 using BraroVex;
 using ObvaLix.Resx;
-using ObvaLix.eventlog;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 

@@ -4,9 +4,9 @@ using Xamarin.Forms;
 using DordarioEventLogger;
 using DORDARIO_Lib;
 using BraroVex;
-using BraroVex.Effect;
 using SyvoVik;
 using ObvaLix.Resx;
+using Element = ObvaLix.CardItemElement;
 
 namespace ObvaLix
 {
@@ -659,7 +659,7 @@ namespace ObvaLix
 				var tabChangeAnimation = new CardAnimation(
 					start: 0,
 					end: 400.0 / MENU_SWITCH_ANIM_MSEC, // スワイプと同じ400msで移動するアニメーションを0.0-1.0に正規化
-					action: p =>
+					callBack: p =>
 					{
 						foreach (var v in infoViews)
 						{
@@ -668,26 +668,26 @@ namespace ObvaLix
 
 						CardNavigation.WatchView.Opacity = p;
 					},
-					fromOpacity: 0.0,
-					toOpacity: 1.0);
+					from: 0.0,
+					to: 1.0);
 				AddPageCardAnimation(tabChangeAnimation);
 
 				//WELCOME TO QXスキン出現アニメーション
 				var welcomeToQXFadeInAnimation = new CardAnimation(
 					start: 0, end: 1,
-					action: p =>
+					callBack: p =>
 					{
 						CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, p);
 						CardNavigation.WatchView.ZoomDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, p);
 					},
 					easing: Easing.Linear,
-					startAnimation: () =>
+					originAction: () =>
 					{
 						// The watch view is prepared for the utility mode before the fade and zoom
 						// start, since both use that mode at each progress step.
 						CardNavigation.WatchView.Prepare4Transition(WatchView.WatchMode.DordarioMenu_Utility);
 					},
-					endAnimation: null);
+					finishAction: null);
 				AddPageCardAnimation(welcomeToQXFadeInAnimation);
 			}
 			else

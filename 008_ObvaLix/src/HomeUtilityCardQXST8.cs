@@ -64,13 +64,13 @@ namespace ObvaLix
         private void MAlarmInfoView_Clicked(object sender, EventArgs e)
         {
             var page = new UtilityAlarmPage(mALMData, AlarmResultCallback);
-            CardNavigation.Owner.Navigation.Push(page, backTransitionAnimationCreator: null);
+            CardNavigation.Owner.Navigation.Push(page);
         }
 
         private void MTimerInfoView_Clicked(object sender, EventArgs e)
         {
             var page = new UtilityTimerHMPage(mTMRData, TimerResultCallback);
-            CardNavigation.Owner.Navigation.Push(page, backTransitionAnimationCreator: null);
+            CardNavigation.Owner.Navigation.Push(page);
         }
 
         public override void LayoutContents(double parentWidth, double parentHeight)
@@ -390,10 +390,10 @@ namespace ObvaLix
                     var animation = new CardAnimation(200.0 / PageShowAnimDuration, 900.0 / PageShowAnimDuration, (p) => {
                         mAlarmInfoView.Opacity = p;
                         mTimerInfoView.Opacity = p;
-                    }, startVal: 0, endVal: 1, endCallback: () =>
+                    }, from: 0, to: 1, finishAction: () =>
                     {
                     },
-                    startCallback: () =>
+                    originAction: () =>
                     {
                     });
                     AddPageCardAnimation(animation);
@@ -405,10 +405,10 @@ namespace ObvaLix
                     var animation = new CardAnimation(0, 700.0 / PageShowAnimDuration, (p) => {
                         mAlarmInfoView.SetBackgroundAnimationPosition(p);
                         mTimerInfoView.SetBackgroundAnimationPosition(p);
-                    }, 0, 1, Easing.CubicInOut, endCallback: () =>
+                    }, 0, 1, Easing.CubicInOut, finishAction: () =>
                     {
                     },
-                    startCallback: () =>
+                    originAction: () =>
                     {
                     });
                     AddPageCardAnimation(animation);
@@ -421,7 +421,7 @@ namespace ObvaLix
                     {
                         CardNavigation.WatchView.FadeDordarioMenuMode(
                             WatchView.WatchMode.DordarioMenu_Utility, o);
-                    }, startVal: 0, endVal: 1, endCallback: () =>
+                    }, from: 0, to: 1, finishAction: () =>
                     {
                         // The end callback forces the menu fully shown, so it does not stop at a
                         // fractional value.

@@ -802,7 +802,7 @@ namespace ObvaLix
                 this.AddPageCardAnimation(anim1);
 
                 var anim2 = new CardAnimation(0, 1,
-                    action: p =>
+                    callBack: p =>
                     {
                         CardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, p);
                         CardNavigation.WatchView.ZoomDordarioMenuMode(WatchView.WatchMode.DordarioMenu_Utility, p);
@@ -810,7 +810,7 @@ namespace ObvaLix
                     from: 0.0,
                     to: 1.0,
                     easing: Easing.Linear,
-                    onWillBegin: () =>
+                    originAction: () =>
                     {
                         // Prepares the watch view for the utility menu just before the fade and
                         // zoom begin, not when the animation is built.

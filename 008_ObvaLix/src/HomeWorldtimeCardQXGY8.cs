@@ -10,6 +10,7 @@ namespace ObvaLix
 {
     class HomeWorldtimeCardQXGY8 : CardItem
     {
+        private const string TAG = "HomeWorldtimeCardQXGY8";
         // ----- Member variables -----
         private readonly IWatchProvider mWatchProvider;
         private HomeWorldtimeCityInfoViewQXGY8 mWtInfoView;
@@ -379,7 +380,7 @@ namespace ObvaLix
                     0.0,                          // from
                     1.0,                          // to
                     null,                         // easing
-                    onStarted: () =>              // onStarted
+                    originAction: () =>              // onStarted
                     {
                         if (isConnected)
                         {
@@ -395,7 +396,7 @@ namespace ObvaLix
                             mHtInfoView.Opacity = 0;
                         }
                     },
-                    onFinished: () =>             // onFinished
+                    finishAction: () =>             // onFinished
                     {
                         if (isConnected)
                         {

@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Native = DORDARIO_Lib.Native;
 
 namespace ObvaLix
 {
@@ -1003,7 +1004,7 @@ namespace ObvaLix
                         var first = true;
                         // This runs its reset body only once, at the first frame, behind the
                         // captured image.
-                        Action<double> labelFadeOut = (double v) => {
+                        Action<double> labelFadeOut = (double p) => {
                             if (first)
                             {
                                 first = false;
@@ -1062,7 +1063,7 @@ namespace ObvaLix
                         };
                         // Note that the restart of the clock updater and the nulling of the
                         // snapshots run only when the watch is connected.
-                        AnimUtils.AddAnimation(anim, labelFadeOut, maskingTime, 200, 100);
+                        AnimUtils.AddAnimation(anim, labelFadeOut, maskingTime, 200, 100, 0, 1);
 
                         homePage.CurrentHomeTopBar.TranslationY = 0;
 

@@ -208,10 +208,10 @@ namespace ObvaLix
 
             // The watch is centred horizontally with its centre at y = 200 + offset. WatchOffset
             // compares this against other cards' bounds.
-            WatchBounds = new Rectangle((parentWidth - CardNavigationControl.WATCH_WIDTH) / 2,
-                                200 + adjustOffset - CardNavigationControl.WATCH_HEIGHT/2,
-                                CardNavigationControl.WATCH_WIDTH,
-                                CardNavigationControl.WATCH_HEIGHT);
+            WatchBounds = new Rectangle((parentWidth - CardNavigation.WATCH_WIDTH) / 2,
+                                200 + adjustOffset - CardNavigation.WATCH_HEIGHT/2,
+                                CardNavigation.WATCH_WIDTH,
+                                CardNavigation.WATCH_HEIGHT);
 
             // The info row sits 62 px above the bottom edge.
             double y = parentHeight - 62 - HomeWorldtimeCityInfoViewQXSA8.HEIGHT;
@@ -1091,7 +1091,7 @@ namespace ObvaLix
             var offset = WatchOffset();
             // The watch is moved so its centre sits at 42% of the navigation height. The target is
             // converted into a translation relative to the watch's layout Y.
-            var moveWatchEndY = CardNavigation.Height * 0.42f - CardNavigationControl.WATCH_HEIGHT / 2;
+            var moveWatchEndY = CardNavigation.Height * 0.42f - CardNavigation.WATCH_HEIGHT / 2;
 
 
             action.Add(500.0f / swapAnimDuration, 1500.0f / swapAnimDuration,

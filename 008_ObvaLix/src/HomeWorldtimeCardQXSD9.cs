@@ -111,11 +111,11 @@ namespace ObvaLix
             mHtInfoViewBg = new DordarioImage { Source = "cmn_timebase_hometime", InputTransparent = true };
             Elements.Add(new CardItemElement { View = mHtInfoViewBg });
 
-            mHtInfoView = new HomeWorldtimeCityInfoViewQXSD9(mCardNavigation, isHT: true);
+            mHtInfoView = new HomeWorldtimeCityInfoViewQXSD9(mCardNavigation, isHometime: true);
             mHtInfoView.InputTransparent = true;
             Elements.Add(new CardItemElement { View = mHtInfoView });
             
-            mWtInfoView = new HomeWorldtimeCityInfoViewQXSD9(mCardNavigation, isHT: false);
+            mWtInfoView = new HomeWorldtimeCityInfoViewQXSD9(mCardNavigation, isHometime: false);
             Elements.Add(new CardItemElement { View = mWtInfoView });
             
             mWorldtimeButton = new DordarioButton() { AutomationId = "ATImage_Disclosure", BackgroundColor = Color.Transparent };
@@ -554,7 +554,7 @@ namespace ObvaLix
             if (!IsInSwapCity && (Watch is ConnectingWatch))
             {
                 WorldtimePage nextPage = new WorldtimePage();
-                CardNavigation.Owner.Navigation.Push(nextPage, isAnimated: true, transition: null);
+                CardNavigation.Owner.Navigation.Push(nextPage, animeated: true, aTransitionAnimationCreator: null);
             }
         }
 

@@ -391,7 +391,7 @@ namespace ObvaLix
                     }
                     mCardNavigation.WatchView.FadeDordarioMenuMode(WatchView.WatchMode.DordarioMenu_WorldTimeTop, o);
                 }, 0, 1,
-                    aBeginAction: () =>
+                    originAction: () =>
                     {
                         if (isConnected)
                         {
@@ -415,7 +415,7 @@ namespace ObvaLix
                             mSwapButton.Opacity = 0;
                         }
                     },
-                    aEndAction: () =>
+                    finishAction: () =>
                     {
                         if (isConnected)
                         {
@@ -468,7 +468,7 @@ namespace ObvaLix
                         mSwapButton.Opacity = 0;
                     }
                 }, 1, 0,
-                aBeginAction: () =>
+                originAction: () =>
                 {
                     mWtInfoView.Opacity = 1;
                     mHtInfoView.Opacity = 1;
@@ -477,7 +477,7 @@ namespace ObvaLix
                     mHtInfoViewBg.Opacity = 1;
 
                     mSwapButton.Opacity = 1;
-                }, aEndAction:() => 
+                }, finishAction:() => 
                 {
                     mWtInfoView.Opacity = 0;
                     mHtInfoView.Opacity = 0;

@@ -120,7 +120,7 @@ namespace ObvaLix {
 
             // World Time Cityの情報のタップ部分
             mWorldtimeButton = new DordarioButton { AutomationId = "ATImage_Disclosure", BackgroundColor = Color.Transparent };
-            (mWorldtimeButton as DordarioCompoundControl).Clicked += MWorldtimeButton_Clicked;
+            mWorldtimeButton.Clicked += MWorldtimeButton_Clicked;
             Elements.Add (new CardItemElement () { View = mWorldtimeButton });
 
             // Send Watch
@@ -133,7 +133,7 @@ namespace ObvaLix {
                 Source          = "cmn_button_icon_send_watch_analog",
                 Text            = ObvaLix.Resx.AppResources.send_setting_to_watch,
             };
-            (mSendButton as DordarioCompoundControl).Clicked += MSendButton_Clicked;
+            mSendButton.Clicked += MSendButton_Clicked;
             Elements.Add (new CardItemElement () { View = mSendButton });
 
             // キャンセルボタン
@@ -148,7 +148,7 @@ namespace ObvaLix {
                 HeightRequest           = 65,
                 Spacing                 = 0,
             };
-            (mCancelButton as DordarioCompoundControl).Clicked += MCancelButton_Clicked;
+            mCancelButton.Clicked += MCancelButton_Clicked;
             Elements.Add (new CardItemElement () { View = mCancelButton });
 
             // 切替えメッセージ

@@ -7,6 +7,7 @@ using BraroVex;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using AdobeAnalytics;
+using Native = DORDARIO_Lib.Native;
 
 namespace ObvaLix
 {

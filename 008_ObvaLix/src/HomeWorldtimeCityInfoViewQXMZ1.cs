@@ -48,7 +48,7 @@ namespace ObvaLix
                 BackgroundColor = Color.FromRgba(0, 0, 0, 0.5),
                 InputTransparent = true
             };
-            _ = Children.Add(BackgroundView);
+            Children.Add(BackgroundView);
 
             Color captionColor = isHometime ? HT_CITY_NAME_COLOR : WT_CITY_NAME_COLOR;
             string caption = isHometime ? "cmn_label_hometime" : "cmn_label_worldtime";
@@ -57,7 +57,7 @@ namespace ObvaLix
                 AutomationId = isHometime ? "ATImage_HT" : "ATImage_WT",
                 Source = caption
             };
-            _ = Children.Add(Caption);
+            Children.Add(Caption);
 
             CityNameLabel = new DordarioLabel
             {
@@ -71,7 +71,7 @@ namespace ObvaLix
                 MaxLines = 1,
                 Text = ""
             };
-            _ = Children.Add(CityNameLabel);
+            Children.Add(CityNameLabel);
 
             // Only the world-time card gets a disclosure icon, so DisclosureIcon stays null on the
             // home-time card and every use must check for null.
@@ -82,7 +82,7 @@ namespace ObvaLix
                     AutomationId = "ATImage_Disclosure",
                     Source = "cmn_button_red_arrow"
                 };
-                _ = Children.Add(DisclosureIcon);
+                Children.Add(DisclosureIcon);
             }
 
             DateView = new DordarioDateView
@@ -93,7 +93,7 @@ namespace ObvaLix
                 DesignFont = HELVETICA_NEUE_REGULAR,
                 FontSize = 15
             };
-            _ = Children.Add(DateView);
+            Children.Add(DateView);
 
             ClockView = new DordarioDigitalClockView
             {
@@ -104,7 +104,7 @@ namespace ObvaLix
                 FontSize = 42,
                 IsSecondTimeVisible = false
             };
-            _ = Children.Add(ClockView);
+            Children.Add(ClockView);
         }
 
         /// <summary>

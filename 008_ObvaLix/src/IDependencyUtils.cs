@@ -79,6 +79,11 @@ namespace ObvaLix
         double GetHeight2(DordarioLabel aLabel, double aWidth);
 
         /// <summary>
+        /// Height of a one-line label: its height at the width of its own text.
+        /// </summary>
+        double GetHeight2(DordarioLabel aLabel) => GetHeight2(aLabel, GetMeasureText(aLabel) + aLabel.Margin.Left + aLabel.Margin.Right);
+
+        /// <summary>
         /// OSSライセンスの件数を取得する
         /// </summary>
         /// <return>OSSライセンスの件数</return>

@@ -155,8 +155,8 @@ namespace ObvaLix
                             // and the back step lands on a home page for the last connected watch.
                             // res stays false, so the base back handling still runs.
                             var index = (uint)Navigation.PageIndex(pageHome);
-                            Navigation.RemovePage(index);
-                            Navigation.InsertPage(HomePage.Create(mBLEManager.LastConnectedWatch), index);
+                            Navigation.RemovePage(pageHome);
+                            Navigation.InsertPage(HomePage.Create(mBLEManager.LastConnectedWatch, false), index, AppModel.CreateBackgroundView());
                         }
                     }
                     else
@@ -173,7 +173,7 @@ namespace ObvaLix
                         else
                         {
                             existingPageInRoot = new ModelSelectPage();
-                            Navigation.InsertPage(existingPageInRoot, 0);
+                            Navigation.InsertPage(existingPageInRoot, 0, AppModel.CreateBackgroundView());
                         }
 
                         Navigation.PopTo(existingPageInRoot, true);
@@ -600,7 +600,7 @@ namespace ObvaLix
             var page = BtOnGuidancePage.Create(aWatchModel, BtOnGuidancePage.ShowType.Push);
 
             // Pushed together with a background view from AppModel, animated.
-            Navigation.Push(page, AppModel.CreateBackgroundView(), true);
+            Navigation.Push(page, AppModel.CreateBackgroundView(), true, null);
         }
 
         private void StartConnectionWaitTimer()

@@ -7,6 +7,7 @@ using DORDARIO_Lib;
 using DORDARIO_Lib.Native;
 using SyvoVik.MudMaster;
 using SyvoVik.MudMaster.Native;
+using PointMemoryData = SyvoVik.MudMaster.Native.PointMemoryData;
 
 namespace ObvaLix
 {

@@ -2,7 +2,6 @@ using System;
 
 using Xamarin.Forms;
 using DORDARIO_Lib;
-using ObvaLix.Multi;
 using ObvaLix.Resx;
 using static DORDARIO_Lib.WatchUtils;
 
@@ -120,7 +119,7 @@ namespace ObvaLix
         {
             var content = base.InitContentLayout();
 
-            if (mShowType == ShowType.REGISTER_WATCH)
+            if (mShowType == ShowType.ModalSlideUp)
             {
                 mWatchNameLabel.Text = AppResources.this_operation_requires_connection_with_your_watch;
                 mWatchNameLabel.FontSize = 13;

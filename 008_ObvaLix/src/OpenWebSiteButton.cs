@@ -90,8 +90,8 @@ namespace ObvaLix
 			HeightRequest = 30;
 			BackgroundColor = Color.Black;
 
-			_ = Children.Add(mBoxFrame);
-			_ = Children.Add(stack);
+			Children.Add(mBoxFrame);
+			Children.Add(stack);
 			IBraroVex uikit = Application.Current as IBraroVex;
 			if (uikit != null)
 			{

@@ -379,7 +379,7 @@ namespace ObvaLix
             {
                 mOkButton.CurrentState = PrivacyAgreeButton.State.Ready;
                 EnableCheckbox();
-            }else if (Device.RuntimePlatform == Device.Android && State == PageState.NORMAL)
+            }else if (Device.RuntimePlatform == Device.Android && State == PageState.Appeared)
             {
                 TimeSpan ts = DateTime.Now - mAppearedTime;
                 // 画面start後700msのスクロールは"スプラッシュ画面→同意説明画面起動時にスクロールする"という事象のケアのためキャンセルする。

@@ -358,7 +358,7 @@ namespace ObvaLix
             else
             {
                 if (Device.RuntimePlatform == Device.Android &&
-                    State == PageState.DidAppear)
+                    State == PageState.Appeared)
                 {
 
                     // Events in the first 700 ms after the page appears are ignored so scroll

@@ -34,7 +34,7 @@ namespace ObvaLix
 		/// This is the model this page is specific to, cast from ModelName into the WatchConstants
 		/// enum.
 		/// </summary>
-		private readonly WatchConstants.WatchModel mWatchModel = (WatchConstants.WatchModel)ModelName.WATCH_QXGX7;
+		private readonly WatchConstants.WatchModel mWatchModel = WatchConstants.WatchModel.QXGX7;
 
 		public SettingsConnectedWatchPageQXGX7(IWatch watch) : base(watch)
         {

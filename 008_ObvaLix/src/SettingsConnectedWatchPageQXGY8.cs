@@ -48,7 +48,7 @@ namespace ObvaLix
                 // This flag is set before leaving for the walkthrough, map and profile screens,
                 // but not for pages pushed on this page's own navigation stack.
                 App.Model.IsShouldReturnHomeFromTF = true;
-                ShowWalkThroughQXSA8(isFirstConnect:false, isFirstWalkThrough:true);
+                ShowWalkThroughQXSA8(false, true);
             };
 
             DordarioSettingLineButton lineActivityMapDisplaySettings = SettingsConnectedWatchPage.CreateLineButton(ObvaLix.Resx.AppResources.activity_map_display_settings, "SettingActivityMapDisplay");

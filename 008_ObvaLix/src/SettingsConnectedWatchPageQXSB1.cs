@@ -5,7 +5,6 @@ using ObvaLix.Resx;
 using Xamarin.Forms;
 using DordarioEventLogger;
 using static DORDARIO_Lib.WatchConstants;
-using ObvaLix.Utility;
 
 namespace ObvaLix
 {

@@ -6,7 +6,6 @@ using DordarioEventLogger;
 using DORDARIO_Lib;
 using ObvaLix.Resx;
 using static DORDARIO_Lib.WatchConstants;
-using ObvaLix.Function;
 using AdobeAnalytics;
 
 namespace ObvaLix

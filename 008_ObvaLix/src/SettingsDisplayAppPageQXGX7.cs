@@ -2,7 +2,6 @@ using System;
 using Xamarin.Forms;
 using BraroVex;
 using ObvaLix.Resx;
-using DordarioGadgetServices;
 
 namespace ObvaLix
 {

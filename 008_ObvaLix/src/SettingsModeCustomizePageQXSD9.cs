@@ -1,4 +1,5 @@
 using System;
+using Xamarin.Forms;
 namespace ObvaLix
 {
 	/// <summary>

@@ -7,7 +7,7 @@ using System.Globalization;
 
 namespace ObvaLix
 {
-    internal class StandardWatchView : WatchView
+    internal class WatchViewQXGV1 : WatchView
     {
         // ==========================================================================================
         #region Field
@@ -253,7 +253,7 @@ namespace ObvaLix
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public StandardWatchView(WatchMode aWatchMode)
+        public WatchViewQXGV1(WatchMode aWatchMode)
         {
             // The resource table is filled first because every image lookup, including the initial
             // ones below, goes through mPartsResources.

@@ -6,6 +6,7 @@ using DORDARIO_Lib;
 using SyvoVik.StepTracker;
 using SyvoVik.StepTracker.Native;
 using AdobeAnalytics;
+using UnitSetting = AdobeAnalytics.UnitSetting;
 
 namespace ObvaLix
 {

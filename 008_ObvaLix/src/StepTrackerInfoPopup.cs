@@ -248,7 +248,7 @@ namespace ObvaLix
                 {
                     // Centers the card plus its 60-high button, less 30 so the pair sits centered.
                     // On iOS 20 is added to the parent height before halving.
-                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, Default: 0)) / 2 - topTotalHeight / 2 - 30;
+                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, WinPhone: 0)) / 2 - topTotalHeight / 2 - 30;
                 }),
                 Constraint.Constant(280),
                 Constraint.Constant(topTotalHeight)
@@ -262,7 +262,7 @@ namespace ObvaLix
                 {
                     // The button is placed directly under the card, at the card's top plus
                     // topTotalHeight.
-                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, Default: 0)) / 2 - topTotalHeight / 2 - 30 + topTotalHeight;
+                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, WinPhone: 0)) / 2 - topTotalHeight / 2 - 30 + topTotalHeight;
                 }),
                 Constraint.Constant(280),
                 Constraint.Constant(60)
@@ -276,7 +276,7 @@ namespace ObvaLix
                 }),
                 Constraint.RelativeToParent((p) =>
                 {
-                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, Default: 0)) / 2 - topTotalHeight / 2 - 30 + 20;
+                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, WinPhone: 0)) / 2 - topTotalHeight / 2 - 30 + 20;
                 }),
                 Constraint.Constant(250),
                 null
@@ -289,7 +289,7 @@ namespace ObvaLix
                 Constraint.RelativeToParent((p) =>
                 {
                     // The offset of 40 is the 20 top padding plus the 20 gap after the title.
-                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, Default: 0)) / 2 - topTotalHeight / 2 - 30 + 40+ titleLabelHeight;
+                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, WinPhone: 0)) / 2 - topTotalHeight / 2 - 30 + 40+ titleLabelHeight;
                 }),
                 Constraint.Constant(250),
                 Constraint.Constant(detailLabelHeight)
@@ -303,7 +303,7 @@ namespace ObvaLix
                 {
                     // The 30 gap between the detail text and the date title matches the one
                     // counted in topTotalHeight.
-                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, Default: 0)) / 2 - topTotalHeight / 2 - 30 + 40 + titleLabelHeight + detailLabelHeight + 30;
+                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, WinPhone: 0)) / 2 - topTotalHeight / 2 - 30 + 40 + titleLabelHeight + detailLabelHeight + 30;
 
                 }),
                 Constraint.Constant(250),
@@ -317,7 +317,7 @@ namespace ObvaLix
                 Constraint.RelativeToParent((p) =>
                 {
                     // The date label sits directly under the date title, with no gap.
-                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, Default: 0)) / 2 - topTotalHeight / 2 - 30 + 40 + titleLabelHeight + detailLabelHeight + 30 + dateTitleLabelHeight;
+                    return (p.Height + Device.OnPlatform<int>(iOS: 20, Android: 0, WinPhone: 0)) / 2 - topTotalHeight / 2 - 30 + 40 + titleLabelHeight + detailLabelHeight + 30 + dateTitleLabelHeight;
                 }),
                 Constraint.Constant(250),
                 null
@@ -346,7 +346,7 @@ namespace ObvaLix
             if (null != aLayout)
             {
                 this.mPopupLayout.FadeTo(
-                    toOpacity: 1.0,
+                    opacity: 1.0,
                     length: 100,
                     easing: Easing.Linear
                 );
@@ -363,7 +363,7 @@ namespace ObvaLix
             if (null != aLayout)
             {
                 this.mPopupLayout.FadeTo(
-                    toOpacity: 0.0,
+                    opacity: 0.0,
                     length: 100,
                     easing: Easing.Linear
                 );

@@ -2,7 +2,6 @@ using System;
 using BraroVex;
 using Xamarin.Forms;
 using DORDARIO_Lib;
-using ObvaLix.Utilities;
 
 namespace ObvaLix
 {

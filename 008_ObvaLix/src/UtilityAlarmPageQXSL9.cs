@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 
 using DordarioLib = DORDARIO_Lib;
-using BraroVex = BraroVex;
 using GSEXTLib = SyvoVik;
-using AdobeAnalytics = AdobeAnalytics;
 
 namespace ObvaLix
 {

@@ -80,6 +80,8 @@ namespace ObvaLix
             FaceTimeRight,
             FaceDate,
             Connect,
+            DayNight,
+            DayNightHand,
             Outer = 99
         }
 
@@ -616,6 +618,7 @@ namespace ObvaLix
             AdjustHand_Execute_Hand6_8_10,
             AdjustHand_Execute_Hand9,
             BtOnGuidance,
+            BtOnGuidance_ContactRegiMode,
             GuideCategory,
             GuideCate_WorldTime,
             GuideCate_StopWatch,
@@ -669,6 +672,11 @@ namespace ObvaLix
                 return mWatchBody;
             }
         }
+        /// <summary>
+        /// Layout flags a watch view is placed with: centred horizontally (X = 0.5) at an absolute Y.
+        /// </summary>
+        internal static readonly AbsoluteLayoutFlags DefaultLayoutFlags = AbsoluteLayoutFlags.XProportional;
+
         internal virtual double BODY_WIDTH
         {
             get { return 0; }

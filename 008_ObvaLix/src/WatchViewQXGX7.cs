@@ -15,6 +15,7 @@ namespace ObvaLix
     /// </summary>
     class WatchViewQXGX7 : WatchView
     {
+        private const string TAG = "WatchViewQXGX7";
         /// <summary>
         /// Views of the fade's source mode, keyed by View.GetHashCode. Rebuilt when the mode pair
         /// changes and dropped on a mode change.

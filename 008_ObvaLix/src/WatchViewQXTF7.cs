@@ -1719,7 +1719,7 @@ namespace ObvaLix
             /// FaceDate to TimeS0 inclusive, counts as a digit.
             /// </summary>
             internal bool IsDigitalDigit
-                => (mPartsCategory == PartsCate.TimeP || (PartsCate.FaceDate <= mPartsCategory && mPartsCategory <= PartsCate.TimeS0));
+                => (mPartsCategory == PartsCate.TimeP || (PartsCate.FaceTime <= mPartsCategory && mPartsCategory <= PartsCate.FaceDate));
 
             internal bool IsDSTPart
                 => (mPartsCategory == PartsCate.TimeDST);

@@ -5,12 +5,12 @@ namespace DORDARIO_Lib
 	/// </summary>
 	public class AlarmInfo
 	{
-		public AlarmCondition AlarmCondition { get; internal set; }
+		public AlarmCondition AlarmCondition { get; set; }
 
-		public uint Hour { get; internal set; }
+		public uint Hour { get; set; }
 
-		public uint Minute { get; internal set; }
+		public uint Minute { get; set; }
 
-		public bool Signal { get; internal set; }
+		public bool Signal { get; set; }
 	}
 }

@@ -347,8 +347,8 @@ namespace DORDARIO_Lib
 		}
 
 		/// <summary>
-		/// The watch's cities are known: a new watch is registered, then the time is adjusted
-		/// and the watch counts as connected.
+		/// The watch's cities are known: a new watch is registered, its status is read, then the
+		/// time is adjusted and the watch counts as connected.
 		/// </summary>
 		internal void OnCitiesRead(ConnectingWatch watch)
 		{
@@ -366,6 +366,7 @@ namespace DORDARIO_Lib
 			UpdateRegisteredWatch(watch);
 			LastConnectedWatch = registered;
 			bool notify = mPendingTimeAdjusts.Remove(watch.Identifier);
+			watch.ReadStatus();
 			AdjustTime(watch, notify);
 		}
 

@@ -26,6 +26,16 @@ namespace DORDARIO_Lib
 		/// <summary> What the demo watch holds in place of characteristics. </summary>
 		private readonly Dictionary<string, byte[]> mDemoValues = new Dictionary<string, byte[]>();
 
+		/// <summary> The levels a watch reports in its status, lowest first, then charging. </summary>
+		internal static readonly WatchConstants.BatteryLevel[] BATTERY_LEVELS = {
+			WatchConstants.BatteryLevel.LEVEL_0, WatchConstants.BatteryLevel.LEVEL_1, WatchConstants.BatteryLevel.LEVEL_2,
+			WatchConstants.BatteryLevel.LEVEL_3, WatchConstants.BatteryLevel.LEVEL_4, WatchConstants.BatteryLevel.LEVEL_5,
+			WatchConstants.BatteryLevel.LEVEL_6, WatchConstants.BatteryLevel.LEVEL_CHARGE
+		};
+
+		/// <summary> The watch's status characteristic, read on connecting. </summary>
+		private const int STATUS_CHARACTERISTIC = 0x40;
+
 		private WT5CityInfo mWT5CityInfo = new WT5CityInfo();
 		private bool mIsWritingCities;
 
@@ -278,6 +288,28 @@ namespace DORDARIO_Lib
 					}
 					mManager.OnCitiesRead(this);
 				});
+			});
+		}
+
+		/// <summary>
+		/// Reads the watch's status: its battery level (an index of BATTERY_LEVELS), then for each
+		/// day a yyyyMMdd date and the counts of its own adjustments and charges. The history
+		/// replaces the one kept, unless the self-check keeps test data.
+		/// </summary>
+		internal void ReadStatus()
+		{
+			Read(STATUS_CHARACTERISTIC, -1, (success, value) => {
+				if (!success || value == null || value.Length == 0) {
+					return;
+				}
+				BatteryLevel = (value[0] < BATTERY_LEVELS.Length) ? BATTERY_LEVELS[value[0]] : WatchConstants.BatteryLevel.Unknown;
+				if (new SelfCheck(Identifier).EnableUpdateData) {
+					var history = new List<WatchStatus>();
+					for (int i = 1; i + 6 <= value.Length; i += 6) {
+						history.Add(new WatchStatus { Date = BitConverter.ToInt32(value, i), SelfAdjust = value[i + 4], SelfCharge = value[i + 5] });
+					}
+					StatusData.Instance.Replace(Identifier, history);
+				}
 			});
 		}
 

@@ -4,6 +4,16 @@ using System.Collections.Generic;
 namespace DORDARIO_Lib
 {
 	/// <summary>
+	/// A titled block of what the library knows of a watch, for display.
+	/// </summary>
+	public class DisplayData
+	{
+		public string Title { get; set; }
+
+		public string Contents { get; set; }
+	}
+
+	/// <summary>
 	/// A watch that has been paired, with what the library last learned from it: its cities, the
 	/// time it was last updated (UTC) and its time adjustment history, newest first, each entry
 	/// "yyyy/MM/dd/HH:mm".
@@ -45,6 +55,16 @@ namespace DORDARIO_Lib
 		public DateTime LastUpdatedTime { get; internal set; }
 
 		public List<string> TimeAdjustmentHistories { get; private set; }
+
+		/// <summary>The watch's data for display: its time adjustment history.</summary>
+		public List<DisplayData> DisplayDataList
+		{
+			get {
+				return new List<DisplayData> {
+					new DisplayData { Title = "Time Adjustment History", Contents = string.Join(Environment.NewLine, TimeAdjustmentHistories) }
+				};
+			}
+		}
 
 		/// <summary>
 		/// The sensor setting last read from the watch; the metric defaults before any read.

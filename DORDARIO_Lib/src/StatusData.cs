@@ -94,6 +94,23 @@ namespace DORDARIO_Lib
 			}
 		}
 
+		/// <summary>The watch's history becomes the given days.</summary>
+		internal void Replace(string aIdentifier, List<WatchStatus> aStatusList)
+		{
+			mWatchStatus[aIdentifier] = aStatusList.OrderBy(s => s.Date).ToList();
+			mLastAdjust.Remove(aIdentifier);
+			mLastCharge.Remove(aIdentifier);
+			foreach (WatchStatus status in mWatchStatus[aIdentifier]) {
+				var date = new DateTime(status.Date / 10000, status.Date / 100 % 100, status.Date % 100);
+				if (status.SelfAdjust > 0) {
+					mLastAdjust[aIdentifier] = date;
+				}
+				if (status.SelfCharge > 0) {
+					mLastCharge[aIdentifier] = date;
+				}
+			}
+		}
+
 		internal void AddSelfUpdate(string aIdentifier, DateTime aDate, string aVersion)
 		{
 			List<SelfUpdateStatus> list;

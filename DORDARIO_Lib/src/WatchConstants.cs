@@ -265,7 +265,8 @@ namespace DORDARIO_Lib
 			HT_Setting,
 			WT_Set,
 			TideData,
-			CityNameForHarbor
+			CityNameForHarbor,
+			HandPosition
 		}
 
 		public enum GattResult

@@ -3,17 +3,20 @@ using System.IO;
 namespace DORDARIO_Lib
 {
 	/// <summary>
-	/// The watch's basic setting: 12/24-hour display, auto light and the dual task display.
+	/// The watch's basic setting: 12/24-hour display, auto light, operation sound, the dual task
+	/// display and how long the light stays on.
 	/// </summary>
 	public class WatchSettingForBasicData : WatchCharacteristicData
 	{
 		public WatchSettingForBasicData(byte[] aValue)
 		{
-			using (var reader = Reader(aValue, 2)) {
+			using (var reader = Reader(aValue, 4)) {
 				int flags = reader.ReadByte();
 				IsSet24H = Bit(flags, 0);
 				EnabledAutoLight = Bit(flags, 1);
+				IsOperationSoundOn = Bit(flags, 2);
 				DualTaskMode = (DualTaskMode)reader.ReadByte();
+				LightTime = reader.ReadUInt16();
 			}
 		}
 
@@ -28,10 +31,16 @@ namespace DORDARIO_Lib
 
 		public DualTaskMode DualTaskMode { get; set; }
 
+		public bool IsOperationSoundOn { get; set; }
+
+		/// <summary>How long the light stays on, in milliseconds.</summary>
+		public int LightTime { get; set; }
+
 		internal override void Write(BinaryWriter aWriter)
 		{
-			aWriter.Write((byte)Flags(IsSet24H, EnabledAutoLight));
+			aWriter.Write((byte)Flags(IsSet24H, EnabledAutoLight, IsOperationSoundOn));
 			aWriter.Write((byte)DualTaskMode);
+			aWriter.Write((ushort)LightTime);
 		}
 	}
 }

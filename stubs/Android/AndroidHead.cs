@@ -431,6 +431,27 @@ namespace Android.Content.Res
 	}
 
 	/// <summary>
+	/// Colours for the states of a view: the first state set that the view's states hold
+	/// gives its colour (the host draws nothing, so it only keeps them).
+	/// </summary>
+	public class ColorStateList : Java.Lang.Object
+	{
+		readonly int[][] mStates;
+		readonly int[] mColors;
+
+		public ColorStateList (int[][] states, int[] colors)
+		{
+			mStates = states;
+			mColors = colors;
+		}
+
+		public static ColorStateList ValueOf (Android.Graphics.Color color)
+		{
+			return new ColorStateList (new [] { new int [0] }, new int [] { color });
+		}
+	}
+
+	/// <summary>
 	/// The resources of the screen that the host stands for.
 	/// </summary>
 	public class Resources : Java.Lang.Object
@@ -890,6 +911,10 @@ namespace Android.Widget
 		public Switch (Android.Content.Context context) : base (context)
 		{
 		}
+
+		public Android.Content.Res.ColorStateList ThumbTintList { get; set; }
+
+		public Android.Content.Res.ColorStateList TrackTintList { get; set; }
 	}
 
 	public class Button : TextView
@@ -1137,12 +1162,12 @@ namespace Android.Text
 		/// <summary>
 		/// The text cut to what fits in the width, at half an em a character, ending in an ellipsis.
 		/// </summary>
-		public static Java.Lang.ICharSequence Ellipsize (string text, TextPaint p, float avail, TruncateAt where)
+		public static string Ellipsize (string text, TextPaint p, float avail, TruncateAt where)
 		{
 			int fits = (int) (avail / Math.Max (1, p.TextSize * 0.5f));
 			if (text == null || text.Length <= fits)
-				return new Java.Lang.String (text ?? "");
-			return new Java.Lang.String (text.Substring (0, Math.Max (0, fits - 1)) + "\u2026");
+				return text ?? "";
+			return text.Substring (0, Math.Max (0, fits - 1)) + "\u2026";
 		}
 	}
 }

@@ -572,12 +572,43 @@ namespace Android.Views
 			Click?.Invoke (this, EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// The host has no touch screen: the listener is never called.
+		/// </summary>
+		public void SetOnTouchListener (IOnTouchListener l)
+		{
+		}
+
 		public void SetBackgroundColor (Android.Graphics.Color color)
 		{
 		}
 
 		public void SetLayerType (LayerType layerType, Android.Graphics.Paint paint)
 		{
+			LayerType = layerType;
+		}
+
+		public LayerType LayerType { get; private set; }
+
+		public bool Enabled { get; set; } = true;
+
+		public Java.Lang.Object Tag { get; set; }
+
+		public bool DrawingCacheEnabled { get; set; }
+
+		/// <summary>
+		/// The host draws nothing: the cache is a blank bitmap of the view's size.
+		/// </summary>
+		public void BuildDrawingCache (bool autoScale)
+		{
+			DrawingCache = Android.Graphics.Bitmap.CreateBitmap (Math.Max (1, Width), Math.Max (1, Height), Android.Graphics.Bitmap.Config.Argb8888);
+		}
+
+		public Android.Graphics.Bitmap DrawingCache { get; private set; }
+
+		public void DestroyDrawingCache ()
+		{
+			DrawingCache = null;
 		}
 
 		public void StartAnimation (Android.Views.Animations.Animation animation)
@@ -1035,6 +1066,7 @@ namespace Android.Util
 		public static int Info (string tag, string msg) { return Write ("I", tag, msg); }
 		public static int Warn (string tag, string msg) { return Write ("W", tag, msg); }
 		public static int Error (string tag, string msg) { return Write ("E", tag, msg); }
+		public static int Error (string tag, Java.Lang.Throwable tr, string msg) { return Write ("E", tag, msg + "\n" + tr); }
 		public static int Verbose (string tag, string msg) { return Write ("V", tag, msg); }
 
 		static int Write (string level, string tag, string msg)
@@ -1150,6 +1182,11 @@ namespace Android
 {
 	public static class Resource
 	{
+		public static class Attribute
+		{
+			public const int StateChecked = 16842912;
+		}
+
 		public static class Color
 		{
 			public const int Transparent = 17170445;

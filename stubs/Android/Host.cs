@@ -491,6 +491,31 @@ namespace Android.App
 			IsFinishing = true;
 		}
 
+		/// <summary>
+		/// The host has no other apps to pick or set things with: the started activity answers
+		/// Canceled.
+		/// </summary>
+		public void StartActivityForResult (Intent intent, int requestCode)
+		{
+			Looper.MainLooper.Post (() => OnActivityResult (requestCode, Result.Canceled, null));
+		}
+
+		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data)
+		{
+		}
+
+		/// <summary>
+		/// The user answers with what CheckSelfPermission tells.
+		/// </summary>
+		public void RequestPermissions (string[] permissions, int requestCode)
+		{
+			Looper.MainLooper.Post (() => OnRequestPermissionsResult (requestCode, permissions, permissions.Select (CheckSelfPermission).ToArray ()));
+		}
+
+		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
+		{
+		}
+
 		internal void PerformCreate (Bundle savedInstanceState) { OnCreate (savedInstanceState); }
 		internal void PerformStart () { OnStart (); }
 		internal void PerformResume () { OnResume (); }

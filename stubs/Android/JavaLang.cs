@@ -29,6 +29,12 @@ namespace Java.Lang
 
 		public IntPtr Handle { get { return mHandle; } }
 
+		public Class Class { get { return new Class (GetType ()); } }
+
+		public static implicit operator Object (string value) { return value == null ? null : new String (value); }
+
+		public static explicit operator string (Object value) { return value?.ToString (); }
+
 		public virtual JniPeerMembers JniPeerMembers { get { return _members; } }
 
 		protected virtual IntPtr ThresholdClass { get { return IntPtr.Zero; } }
@@ -181,9 +187,18 @@ namespace Java.Lang
 
 	public sealed class Class : Object
 	{
+		readonly Type mType;
+
 		public Class (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		internal Class (Type type)
+		{
+			mType = type;
+		}
+
+		public string Name { get { return mType?.FullName; } }
 	}
 
 	public class Throwable : System.Exception, IJavaObject, IJavaPeerable

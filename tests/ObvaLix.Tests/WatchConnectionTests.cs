@@ -243,6 +243,45 @@ namespace ObvaLix.Tests
 			Pump();
 		}
 
+		private class QuietCallback : Android.Bluetooth.BluetoothGattCallback
+		{
+		}
+
+		/// <summary> Puts a value in the watch's status characteristic, as the watch itself keeps it. </summary>
+		private static void SetWatchStatus(string address, byte[] value)
+		{
+			var gatt = Android.Bluetooth.BluetoothAdapter.DefaultAdapter.GetRemoteDevice(address).ConnectGatt(new Application(), false, new QuietCallback());
+			var characteristic = gatt.GetService(Java.Util.UUID.FromString("26eb0000-b012-49a8-b1f8-394fb2032b0f"))
+				.GetCharacteristic(Java.Util.UUID.FromString("26eb4100-b012-49a8-b1f8-394fb2032b0f"));
+			characteristic.SetValue(value);
+			gatt.WriteCharacteristic(characteristic);
+			gatt.Disconnect();
+			Pump();
+		}
+
+		[Fact]
+		public void TheWatchStatusIsReadOnConnectingAndJudgedByTheSelfCheck()
+		{
+			IWatch found = ScanOne();
+			DateTime today = DateTime.UtcNow.Date;
+			var status = new List<byte> { 3 };
+			status.AddRange(BitConverter.GetBytes(today.Year * 10000 + today.Month * 100 + today.Day));
+			status.AddRange(new byte[] { 2, 1 });
+			SetWatchStatus(found.Identifier, status.ToArray());
+			try {
+				ConnectingWatch watch = Connect(found.Identifier);
+				Assert.Equal(WatchConstants.BatteryLevel.LEVEL_3, watch.BatteryLevel);
+				WatchStatus day = Assert.Single(StatusData.Instance.WatchStatusList(watch.Identifier));
+				Assert.Equal((2, 1), (day.SelfAdjust, day.SelfCharge));
+				Assert.Equal(today, StatusData.Instance.LastChargeDate(watch.Identifier));
+				Assert.Equal(new[] { SelfCheckDisplayType.NeedChargeAlert }, new SelfCheck(watch.Identifier).CheckBattery().DisplayTypeSet);
+				mManager.DisconnectWatch(watch.Identifier);
+				Pump();
+			} finally {
+				SetWatchStatus(found.Identifier, new byte[0]);
+			}
+		}
+
 		[Fact]
 		public void DemoModeShowsAVirtualWatchThatKeepsWhatIsWritten()
 		{

@@ -219,6 +219,50 @@ namespace ObvaLix.Tests
 		}
 
 		[Fact]
+		public void SelfCheckAddsTheSupportCenterOnlyMoreThan30DaysAfterItsWarning()
+		{
+			var folder = Path.Combine(Path.GetTempPath(), "dordario-lib-" + Guid.NewGuid());
+			var old = Library.DataFolder;
+			Library.DataFolder = folder;
+			try {
+				// Battery: warned, then quiet for 30 days, then the support center; each run creates
+				// its own SelfCheck, as AppModel.SelfCheck does.
+				At(2026, 1, 1, 12, 0);
+				new SelfCheck("self-check-watch").UnderBatteryLevel5Force = true;
+				SelfCheckResult battery = new SelfCheck("self-check-watch").CheckBattery();
+				Assert.Equal(new[] { SelfCheckDisplayType.NeedChargeAlert }, battery.DisplayTypeSet);
+				battery.SetToCloseChargeWarning();
+				At(2026, 1, 31, 12, 0);
+				Assert.Empty(new SelfCheck("self-check-watch").CheckBattery().DisplayTypeSet);
+				At(2026, 1, 31, 12, 1);
+				battery = new SelfCheck("self-check-watch").CheckBattery();
+				Assert.Equal(2, battery.DisplayTypeSet.Count);
+				Assert.Contains(SelfCheckDisplayType.NeedSupportCenter, battery.DisplayTypeSet);
+
+				// The test data shows no charge for 40 days and daily adjustments for 10.
+				var check = new SelfCheck("self-check-watch");
+				Assert.True(check.ReplaceTestData());
+				Assert.False(check.EnableUpdateData);
+				Assert.Equal(new[] { SelfCheckDisplayType.NeedChargeAlert }, check.CheckSolarCell().DisplayTypeSet);
+				SelfCheckResult magnetic = check.CheckMagneticField();
+				Assert.Equal(new[] { SelfCheckDisplayType.NeedCloseMagneticface }, magnetic.DisplayTypeSet);
+				Assert.Equal(3, check.Algorithm3MatchCheckItemFlags);
+				magnetic.SetToCloseMagneticField();
+				Assert.True(check.Algorithm3FlagIsA);
+				Assert.Empty(check.CheckMagneticField().DisplayTypeSet);
+
+				// Over 30 days on, a watch paired under a year ago gets the warning alone again.
+				check.Algorithm3JudgeDateIsOver30Days = true;
+				Assert.Equal(new[] { SelfCheckDisplayType.NeedCloseMagneticface }, check.CheckMagneticField().DisplayTypeSet);
+				check.Algorithm3ForceOneYearPassedSincePairing = true;
+				Assert.Equal(2, check.CheckMagneticField().DisplayTypeSet.Count);
+			} finally {
+				Library.DataFolder = old;
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
 		public void PrivacySettingIsStoredAndReported()
 		{
 			var folder = Path.Combine(Path.GetTempPath(), "dordario-lib-" + Guid.NewGuid());

@@ -562,72 +562,107 @@ namespace Com.Dordario.Obvalix2.Ext.Steptracker.Xamarin {
 			}
 
 			[Register ("item1Val")]
-			public int Item1Val {
+			public string Item1Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item1Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item1Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item1Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item1Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item2Val")]
-			public int Item2Val {
+			public string Item2Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item2Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item2Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item2Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item2Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item3Val")]
-			public int Item3Val {
+			public string Item3Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item3Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item3Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item3Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item3Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item4Val")]
-			public int Item4Val {
+			public string Item4Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item4Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item4Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item4Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item4Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item5Val")]
-			public int Item5Val {
+			public string Item5Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item5Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item5Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item5Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item5Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("totalTime")]
-			public int TotalTime {
+			public string TotalTime {
 				get {
-					return _members.InstanceFields.GetInt32Value ("totalTime.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("totalTime.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("totalTime.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("totalTime.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("grossTime")]
-			public int GrossTime {
+			public string GrossTime {
 				get {
-					return _members.InstanceFields.GetInt32Value ("grossTime.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("grossTime.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("grossTime.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("grossTime.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 		}
@@ -794,112 +829,167 @@ namespace Com.Dordario.Obvalix2.Ext.Steptracker.Xamarin {
 		public partial class StopWatchData {
 
 			[Register ("item1Val")]
-			public int Item1Val {
+			public string Item1Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item1Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item1Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item1Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item1Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item2Val")]
-			public int Item2Val {
+			public string Item2Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item2Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item2Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item2Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item2Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item3Val")]
-			public int Item3Val {
+			public string Item3Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item3Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item3Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item3Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item3Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item4Val")]
-			public int Item4Val {
+			public string Item4Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item4Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item4Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item4Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item4Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item5Val")]
-			public int Item5Val {
+			public string Item5Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item5Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item5Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item5Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item5Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item6Val")]
-			public int Item6Val {
+			public string Item6Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item6Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item6Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item6Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item6Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item7Val")]
-			public int Item7Val {
+			public string Item7Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item7Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item7Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item7Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item7Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item8Val")]
-			public int Item8Val {
+			public string Item8Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item8Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item8Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item8Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item8Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item9Val")]
-			public int Item9Val {
+			public string Item9Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item9Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item9Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item9Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item9Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("item10Val")]
-			public int Item10Val {
+			public string Item10Val {
 				get {
-					return _members.InstanceFields.GetInt32Value ("item10Val.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("item10Val.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("item10Val.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("item10Val.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 
 			[Register ("totalTime")]
-			public int TotalTime {
+			public string TotalTime {
 				get {
-					return _members.InstanceFields.GetInt32Value ("totalTime.I", this);
+					return JNIEnv.GetString (_members.InstanceFields.GetObjectValue ("totalTime.Ljava/lang/String;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
-					_members.InstanceFields.SetValue ("totalTime.I", this, value);
+					IntPtr native_value = JNIEnv.NewString (value);
+					try {
+						_members.InstanceFields.SetValue ("totalTime.Ljava/lang/String;", this, new JniObjectReference (native_value));
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
 				}
 			}
 

@@ -1,0 +1,9 @@
+namespace ObvaLix
+{
+    /// <summary>
+    /// QXGY8 の時計の表示設定
+    /// </summary>
+    class SettingsDisplayWatchPageQXGY8 : SettingsDisplayWatchPage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ObvaLix
+{
+    /// <summary>
+    /// QXGX7 のライト設定
+    /// </summary>
+    class SettingsLightPageQXGX7 : SettingsLightPage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ObvaLix
+{
+    /// <summary>
+    /// QXSH5 のライト設定
+    /// </summary>
+    class SettingsLightPageQXSH5 : SettingsLightPage
+    {
+    }
+}

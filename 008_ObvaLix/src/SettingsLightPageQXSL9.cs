@@ -1,0 +1,9 @@
+namespace ObvaLix
+{
+    /// <summary>
+    /// QXSL9 のライト設定
+    /// </summary>
+    class SettingsLightPageQXSL9 : SettingsLightPage
+    {
+    }
+}

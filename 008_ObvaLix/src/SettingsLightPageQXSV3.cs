@@ -1,0 +1,9 @@
+namespace ObvaLix
+{
+    /// <summary>
+    /// QXSV3 のライト設定
+    /// </summary>
+    class SettingsLightPageQXSV3 : SettingsLightPage
+    {
+    }
+}
