@@ -102,6 +102,9 @@ namespace ObvaLix
                 // 文言の下から上段タッチボタンまでの余白を取り、時計画像の中心を決める
                 double referenceY = (mOblong ? 45 : 25) + 60 + 128 + BACKFORE_BUTTON_HEIGHT;
                 Content = MakeDefaultView(referenceY);
+                // 押したまま外で離したときも送りを止める
+                mBackButton.Cancel += BackForeButton_Up;
+                mForeButton.Cancel += BackForeButton_Up;
                 mBackButton.Source = "cmn_button_arrow";
                 mBackButton.Rotation = 180;
                 mForeButton.Source = "cmn_button_arrow";

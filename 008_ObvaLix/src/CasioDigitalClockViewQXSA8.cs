@@ -19,7 +19,7 @@ namespace ObvaLix {
             public int Number { get; set; } = -1;
         }
 
-        public static readonly string ThemeKey = "CasioDigitalClockView";
+        public static readonly string ThemeKey = "DordarioDigitalClockView";
 
         static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");
         DateTime mTime = DateTime.Now;

@@ -73,7 +73,7 @@ namespace ObvaLix
             }
         }
 
-        public static readonly string ThemeKey = "CasioDigitalClockView";
+        public static readonly string ThemeKey = "DordarioDigitalClockView";
 
         protected void Initialize() {
             OnTimeChanged(mTime);

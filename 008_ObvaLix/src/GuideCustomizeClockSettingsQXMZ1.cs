@@ -19,7 +19,7 @@ namespace ObvaLix
 		protected override string ScreenNameForAnalytics {
 			get
 			{
-				return ScreenNameResources.guide_customizing_the_watch_settings;
+				return AppResources.guide_customizing_the_watch_settings;
 			}
 		}
 

@@ -39,7 +39,7 @@ namespace ObvaLix
 
 		private Dictionary<LabelId, View> mDetailLabels;
 
-        protected override string ScreenNameForAnalytics => Resx.ScreenNameResources.guide_return_to_registered_location;
+        protected override string ScreenNameForAnalytics => Resx.AppResources.guide_return_to_registered_location;
 
         public GuideReturnRecordPlaceQXMZ1()
 		{

@@ -1,5 +1,7 @@
 using System.IO;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ObvaLix.Droid.ActivityLogTestDataFile))]
+
 namespace ObvaLix.Droid
 {
 	public class ActivityLogTestDataFile : IActivityLogTestDataFile

@@ -1,3 +1,5 @@
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ObvaLix.ActivityLogViewQXGX7), typeof(ObvaLix.Droid.ActivityLogViewQXGX7Renderer))]
+
 namespace ObvaLix.Droid {
     using System;
     using System.ComponentModel;

@@ -52,6 +52,8 @@ using StringBuilder = System.Text.StringBuilder;
 using Thread = System.Threading.Thread;
 using LocationManager = Android.Locations.LocationManager;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ObvaLix.Droid.DependencyUtilsImpl))]
+
 namespace ObvaLix.Droid
 {
 	public class DependencyUtilsImpl : IDependencyUtils

@@ -1,3 +1,5 @@
+[assembly: Xamarin.Forms.ExportRenderer(typeof(BraroVex.DordarioAnimatableImage), typeof(ObvaLix.Droid.DordarioAnimatableImageRenderer))]
+
 namespace ObvaLix.Droid {
     using System;
     using System.Threading.Tasks;

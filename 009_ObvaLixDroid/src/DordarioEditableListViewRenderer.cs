@@ -8,6 +8,8 @@ using AndroidX.RecyclerView.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ObvaLix.DordarioEditableListView), typeof(ObvaLix.Droid.DordarioEditableListViewRenderer))]
+
 namespace ObvaLix.Droid
 {
 	/// <summary>

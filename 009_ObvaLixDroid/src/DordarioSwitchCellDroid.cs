@@ -6,6 +6,8 @@ using DORDARIO_Lib;
 using BraroVex.Droid;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ObvaLix.Droid.DordarioSwitchCellDroid))]
+
 namespace ObvaLix.Droid
 {
 	/// <summary>

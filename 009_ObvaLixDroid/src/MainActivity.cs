@@ -30,6 +30,7 @@ namespace ObvaLix.Droid
             base.OnCreate(savedInstanceState);
 
             global::Xamarin.Forms.Forms.Init(this, savedInstanceState);
+            BraroVex.Droid.DordarioPageDialogs.Init(this);
             LoadApplication(new App());
             App.Model.NativeAppInterface = (MyApplication)Application;
         }

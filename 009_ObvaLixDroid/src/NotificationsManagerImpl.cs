@@ -2,6 +2,8 @@ using Xamarin.Forms;
 
 using Android.Content;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ObvaLix.Droid.NotificationsManagerImpl))]
+
 namespace ObvaLix.Droid
 {
     public class NotificationsManagerImpl : INotificationsManager

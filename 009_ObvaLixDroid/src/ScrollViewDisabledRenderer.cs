@@ -6,6 +6,8 @@ using System.ComponentModel;
 using Xamarin.Forms.Platform.Android;
 using Measure = Android.Views.View.MeasureSpec;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ObvaLix.NoBarScrollView), typeof(ObvaLix.Droid.ScrollViewDisabledRenderer))]
+
 namespace ObvaLix.Droid
 {
     /// <summary>

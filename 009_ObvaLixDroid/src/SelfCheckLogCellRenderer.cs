@@ -4,6 +4,8 @@ using ObvaLix;
 using Xamarin.Forms.Platform.Android;
 using AListView = Android.Widget.ListView;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ObvaLix.NoSelectionListView), typeof(ObvaLix.Droid.SelfCheckLogCellRenderer))]
+
 namespace ObvaLix.Droid
 {
     /// <summary>

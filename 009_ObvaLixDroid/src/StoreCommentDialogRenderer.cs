@@ -10,6 +10,8 @@ using System.Globalization;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ObvaLix.StoreCommentDialog), typeof(ObvaLix.Droid.StoreCommentDialogRenderer))]
+
 namespace ObvaLix.Droid
 {
     /// <summary>

@@ -5,7 +5,7 @@ using DORDARIO_Lib.Native;
 namespace DORDARIO_Lib
 {
 	/// <summary>
-	/// The reminders of a G-SHOCK watch: five slots, each a title and a setting held in
+	/// The reminders of a watch: five slots, each a title and a setting held in
 	/// characteristics of their own after the GATT targets.
 	/// </summary>
 	public class GShockIF

@@ -123,15 +123,57 @@ namespace Android.App
 		IDialogInterfaceOnShowListener mOnShowListener;
 	}
 
+	/// <summary>
+	/// A dialog that keeps its texts and buttons; the user of the host (the host program or a
+	/// test) finds the dialogs shown in Showing and answers one with Click.
+	/// </summary>
 	public class AlertDialog : Dialog
 	{
+		const int ItemsHandler = int.MinValue;
+		static readonly List<AlertDialog> mShowing = new List<AlertDialog> ();
+		readonly Dictionary<int, EventHandler<DialogClickEventArgs>> mHandlers = new Dictionary<int, EventHandler<DialogClickEventArgs>> ();
+		readonly Dictionary<int, string> mButtons = new Dictionary<int, string> ();
+
 		AlertDialog (Context context) : base (context)
 		{
 		}
 
+		public static IReadOnlyList<AlertDialog> Showing { get { lock (mShowing) return mShowing.ToArray (); } }
+
+		public string Title { get; private set; }
+
+		public string Message { get; private set; }
+
+		public string[] Items { get; private set; }
+
+		/// <summary>
+		/// The button texts by DialogButtonType.
+		/// </summary>
+		public IReadOnlyDictionary<int, string> Buttons { get { return mButtons; } }
+
 		public override void Show ()
 		{
+			lock (mShowing)
+				mShowing.Add (this);
 			base.Show ();
+		}
+
+		public override void Dismiss ()
+		{
+			lock (mShowing)
+				mShowing.Remove (this);
+			base.Dismiss ();
+		}
+
+		/// <summary>
+		/// Taps a button (a DialogButtonType) or an item (its index), as Android does: the dialog
+		/// closes and the handler runs.
+		/// </summary>
+		public void Click (int which)
+		{
+			Dismiss ();
+			var handler = which >= 0 ? mHandlers [ItemsHandler] : mHandlers [which];
+			handler?.Invoke (this, new DialogClickEventArgs (which));
 		}
 
 		public Android.Widget.Button GetButton (int whichButton)
@@ -148,12 +190,27 @@ namespace Android.App
 				mDialog = new AlertDialog (context);
 			}
 
-			public Builder SetTitle (string title) { return this; }
-			public Builder SetMessage (string message) { return this; }
+			public Builder SetTitle (string title) { mDialog.Title = title; return this; }
+			public Builder SetMessage (string message) { mDialog.Message = message; return this; }
 			public Builder SetCancelable (bool cancelable) { return this; }
-			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { return this; }
-			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { return this; }
-			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { return this; }
+			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { return SetButton (DialogButtonType.Positive, text, handler); }
+			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { return SetButton (DialogButtonType.Negative, text, handler); }
+			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { return SetButton (DialogButtonType.Neutral, text, handler); }
+
+			public Builder SetItems (string[] items, EventHandler<DialogClickEventArgs> handler)
+			{
+				mDialog.Items = items;
+				mDialog.mHandlers [ItemsHandler] = handler;
+				return this;
+			}
+
+			Builder SetButton (DialogButtonType which, string text, EventHandler<DialogClickEventArgs> handler)
+			{
+				mDialog.mButtons [(int) which] = text;
+				mDialog.mHandlers [(int) which] = handler;
+				return this;
+			}
+
 			public AlertDialog Create () { return mDialog; }
 
 			public AlertDialog Show ()
@@ -188,6 +245,7 @@ namespace Android.App
 			public Builder SetSmallIcon (int icon) { return this; }
 			public Builder SetContentTitle (string title) { return this; }
 			public Builder SetContentText (string text) { return this; }
+			public Builder SetTicker (string tickerText) { return this; }
 			public Builder SetStyle (BigTextStyle style) { return this; }
 			public Builder SetAutoCancel (bool autoCancel) { return this; }
 			public Builder SetContentIntent (PendingIntent intent) { return this; }
@@ -337,8 +395,10 @@ namespace Android.Content
 	{
 		public IntentFilter (string action)
 		{
+			Action = action;
 		}
 
+		internal string Action { get; }
 	}
 
 	public class ActivityNotFoundException : Java.Lang.Exception
@@ -940,6 +1000,21 @@ namespace Android.Locations
 		{
 			return false;
 		}
+
+		public bool IsLocationEnabled { get { return false; } }
+
+		/// <summary>
+		/// No provider is enabled, so none knows a location.
+		/// </summary>
+		public Location GetLastKnownLocation (string provider)
+		{
+			return null;
+		}
+
+		public IList<string> GetProviders (bool enabledOnly)
+		{
+			return enabledOnly ? new List<string> () : new List<string> { GpsProvider, NetworkProvider };
+		}
 	}
 }
 
@@ -958,6 +1033,10 @@ namespace AndroidX.RecyclerView.Widget
 			public abstract void OnBindViewHolder (ViewHolder holder, int position);
 
 			public void NotifyItemMoved (int fromPosition, int toPosition)
+			{
+			}
+
+			public void NotifyItemChanged (int position)
 			{
 			}
 
@@ -1263,6 +1342,8 @@ namespace AndroidX.Core.App
 
 			public Builder SetContentTitle (string title) { return this; }
 			public Builder SetContentText (string text) { return this; }
+			public Builder SetTicker (string tickerText) { return this; }
+			public Builder SetOngoing (bool ongoing) { return this; }
 			public Builder SetSmallIcon (int icon) { return this; }
 			public Builder SetAutoCancel (bool autoCancel) { return this; }
 			public Builder SetContentIntent (Android.App.PendingIntent intent) { return this; }

@@ -201,11 +201,14 @@ namespace Android.Content
 		}
 
 		/// <summary>
-		/// The host sends no system broadcasts, so a receiver registered here hears nothing.
+		/// The host sends no system broadcasts, so a receiver registered here hears nothing. The
+		/// sticky battery broadcast tells a full battery.
 		/// </summary>
 		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
 		{
-			return null;
+			if (filter.Action != Intent.ActionBatteryChanged)
+				return null;
+			return new Intent (Intent.ActionBatteryChanged).PutExtra (Android.OS.BatteryManager.ExtraLevel, 100).PutExtra (Android.OS.BatteryManager.ExtraScale, 100);
 		}
 
 		public virtual void UnregisterReceiver (BroadcastReceiver receiver)

@@ -1,6 +1,10 @@
 // Stands in for Java.Interop: the peer members through which generated bindings reach Java.
-// There is no JVM behind it: a call into Java returns null, 0 or false.
+// There is no JVM behind it: a call into Java returns null, 0 or false; a class's getInstance()
+// gives its one instance, whose calls answer the same.
 using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Android.Runtime;
 
 namespace Java.Interop
 {
@@ -48,11 +52,31 @@ namespace Java.Interop
 		public JniArgumentValue (IJavaPeerable value) { mValue = value is Android.Runtime.IJavaObject o ? (long) o.Handle : 0; }
 	}
 
+	/// <summary>
+	/// A Java class: its reference names the peer members of the class's binding.
+	/// </summary>
 	public class JniType
 	{
+		static readonly Dictionary<IntPtr, JniPeerMembers> mClasses = new Dictionary<IntPtr, JniPeerMembers> ();
+		readonly IntPtr mHandle;
+
 		public JniType (string name) { Name = name; }
+
+		internal JniType (string name, JniPeerMembers members) : this (name)
+		{
+			mHandle = Java.Lang.Object.NewPeerHandle ();
+			lock (mClasses)
+				mClasses [mHandle] = members;
+		}
+
 		public string Name { get; }
-		public JniObjectReference PeerReference { get { return new JniObjectReference (); } }
+		public JniObjectReference PeerReference { get { return new JniObjectReference (mHandle); } }
+
+		internal static JniPeerMembers MembersOf (IntPtr handle)
+		{
+			lock (mClasses)
+				return mClasses.TryGetValue (handle, out var members) ? members : null;
+		}
 	}
 
 	public class JniPeerMembers
@@ -65,9 +89,9 @@ namespace Java.Interop
 		{
 			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
-			JniPeerType = new JniType (jniPeerTypeName);
+			JniPeerType = new JniType (jniPeerTypeName, this);
 			InstanceMethods = new JniInstanceMethods ();
-			StaticMethods = new JniStaticMethods ();
+			StaticMethods = new JniStaticMethods (this);
 			InstanceFields = new JniInstanceFields ();
 			StaticFields = new JniStaticFields ();
 		}
@@ -99,10 +123,44 @@ namespace Java.Interop
 			public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
 		}
 
+		static readonly Dictionary<Type, Java.Lang.Object> mSingletons = new Dictionary<Type, Java.Lang.Object> ();
+
+		/// <summary>
+		/// The class's one instance, as its getInstance() gives it; its methods answer nothing.
+		/// </summary>
+		internal IntPtr GetInstance ()
+		{
+			lock (mSingletons) {
+				if (!mSingletons.TryGetValue (ManagedPeerType, out var instance)) {
+					var ctor = ManagedPeerType.GetConstructor (BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new [] { typeof (IntPtr), typeof (JniHandleOwnership) }, null);
+					instance = (Java.Lang.Object) ctor.Invoke (new object [] { Java.Lang.Object.NewPeerHandle (), JniHandleOwnership.DoNotTransfer });
+					mSingletons [ManagedPeerType] = instance;
+				}
+				return instance.Handle;
+			}
+		}
+
 		public sealed unsafe class JniStaticMethods
 		{
+			readonly JniPeerMembers mMembers;
+
+			internal JniStaticMethods (JniPeerMembers members)
+			{
+				mMembers = members;
+			}
+
 			public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { }
-			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) { return new JniObjectReference (); }
+
+			/// <summary>
+			/// A class's getInstance() gives its one instance; any other call answers null.
+			/// </summary>
+			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters)
+			{
+				if (encodedMember != "getInstance.()L" + mMembers.JniPeerTypeName + ";")
+					return new JniObjectReference ();
+				return new JniObjectReference (mMembers.GetInstance ());
+			}
+
 			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) { return false; }
 			public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) { return 0; }
 			public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) { return 0; }

@@ -113,13 +113,26 @@ namespace Xamarin.Forms.Platform.Android
 	}
 
 	/// <summary>
-	/// Loads no pixels: the host has no screen to show an image on.
+	/// Loads the app's drawable of the source's name from Resources/drawable beside the app's
+	/// assembly; a drawable that the app doesn't ship gives null. The host has no screen, so only
+	/// the image's size is read.
 	/// </summary>
 	public sealed class FileImageSourceHandler : IImageSourceHandler
 	{
 		public System.Threading.Tasks.Task<global::Android.Graphics.Bitmap> LoadImageAsync (ImageSource imagesource, Context context, System.Threading.CancellationToken cancelationToken = default (System.Threading.CancellationToken))
 		{
-			return System.Threading.Tasks.Task.FromResult<global::Android.Graphics.Bitmap> (null);
+			var app = global::Android.App.Application.Context;
+			var dir = app != null ? System.IO.Path.GetDirectoryName (app.GetType ().Assembly.Location) : AppContext.BaseDirectory;
+			var path = System.IO.Path.Combine (dir, "Resources", "drawable", System.IO.Path.GetFileNameWithoutExtension (((FileImageSource) imagesource).File) + ".png");
+			if (!System.IO.File.Exists (path))
+				return System.Threading.Tasks.Task.FromResult<global::Android.Graphics.Bitmap> (null);
+			// A PNG's width and height stand big-endian at bytes 16 and 20 of its header.
+			var header = new byte [24];
+			using (var stream = System.IO.File.OpenRead (path))
+				stream.Read (header, 0, header.Length);
+			int width = header [16] << 24 | header [17] << 16 | header [18] << 8 | header [19];
+			int height = header [20] << 24 | header [21] << 16 | header [22] << 8 | header [23];
+			return System.Threading.Tasks.Task.FromResult (global::Android.Graphics.Bitmap.CreateBitmap (width, height, global::Android.Graphics.Bitmap.Config.Argb8888));
 		}
 	}
 

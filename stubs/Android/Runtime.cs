@@ -98,7 +98,12 @@ namespace Android.Runtime
 		public static string GetClassNameFromInstance (IntPtr jobject) { return null; }
 		public static bool IsInstanceOf (IntPtr jobject, IntPtr jclass) { return Java.Lang.Object.PeekObject (jobject) != null; }
 		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) { return IntPtr.Zero; }
-		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) { return IntPtr.Zero; }
+		static readonly IntPtr GetInstanceMethod = Java.Lang.Object.NewPeerHandle ();
+
+		/// <summary>
+		/// Only a class's getInstance() has an id: the other static methods answer nothing.
+		/// </summary>
+		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) { return name == "getInstance" ? GetInstanceMethod : IntPtr.Zero; }
 		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) { return IntPtr.Zero; }
 		public static IntPtr GetStaticFieldID (IntPtr kls, string name, string signature) { return IntPtr.Zero; }
 		public static string GetJniName (Type type)
@@ -121,7 +126,11 @@ namespace Android.Runtime
 		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return false; }
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod) { return 0; }
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return 0; }
-		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod) { return IntPtr.Zero; }
+		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod)
+		{
+			var members = Java.Interop.JniType.MembersOf (jclass);
+			return jmethod == GetInstanceMethod && members != null ? members.GetInstance () : IntPtr.Zero;
+		}
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return IntPtr.Zero; }
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) { return false; }
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return false; }

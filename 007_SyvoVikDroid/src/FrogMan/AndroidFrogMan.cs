@@ -10,6 +10,8 @@ using System.Collections.Generic;
 using static SyvoVik.CommonConstants;
 using Android.Content;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyvoVik.Droid.FrogMan.AndroidFrogMan))]
+
 namespace SyvoVik.Droid.FrogMan
 {
     public class AndroidFrogMan : IFrogMan

@@ -30,6 +30,8 @@ using WTData_S                 = SyvoVik.GarreZo.Native.WTData;
 using CityData_S               = SyvoVik.GarreZo.Native.CityData;
 using WTInfo_S                 = SyvoVik.GarreZo.Native.WTInfo;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyvoVik.Droid.GShock.AndroidQXGV1))]
+
 namespace SyvoVik.Droid.GShock {
 
 /// <summary>

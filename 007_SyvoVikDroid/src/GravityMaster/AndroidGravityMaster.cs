@@ -13,6 +13,8 @@ using Calendar = Java.Util.Calendar;
 using TimeZone = Java.Util.TimeZone;
 
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyvoVik.Droid.GravityMaster.AndroidGravityMaster))]
+
 namespace SyvoVik.Droid.GravityMaster
 {
     public class AndroidGravityMaster : IGravityMaster

@@ -4,6 +4,8 @@ using WatchIFReceptor = Com.Dordario.Obvalix2.Ext.Mudmaster.Xamarin.WatchIFRecep
 using SyvoVik.MudMaster.Native;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyvoVik.Droid.MudMaster.AndroidMudMaster))]
+
 namespace SyvoVik.Droid.MudMaster
 {
     /// <summary>

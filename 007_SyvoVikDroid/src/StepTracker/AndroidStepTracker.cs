@@ -8,6 +8,8 @@ using Xamarin.Forms;
 using WatchIFReceptor = Com.Dordario.Obvalix2.Ext.Steptracker.Xamarin.WatchIFReceptor;
 using AndroidContext = Android.Content.Context;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SyvoVik.Droid.StepTracker.AndroidStepTracker))]
+
 namespace SyvoVik.Droid.StepTracker
 {
     /// <summary>

@@ -174,24 +174,6 @@ namespace ObvaLix.Resx {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Guide customizing the watch settings.
-        /// </summary>
-        public static string guide_customizing_the_watch_settings {
-            get {
-                return ResourceManager.GetString("guide_customizing_the_watch_settings", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Guide return to registered location.
-        /// </summary>
-        public static string guide_return_to_registered_location {
-            get {
-                return ResourceManager.GetString("guide_return_to_registered_location", resourceCulture);
-            }
-        }
-        
-        /// <summary>
         ///   Looks up a localized string similar to Guide How to use tide graph mode.
         /// </summary>
         public static string guide_use_tide_graph_mode {
