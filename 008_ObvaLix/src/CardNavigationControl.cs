@@ -113,7 +113,7 @@ namespace ObvaLix
         public const double TAB_HEIGHT = 62;
         public const double TAB_TEXT_SIZE = 13;
         public const double UNFOCUS_ALPHA = 0.4;
-        public const double BORDER_OFFSET = 14;
+        public const double BORDER_OFFSET = 11;
         public static readonly Color FOCUS_COLOR = Color.White;
         public static readonly Color UNFOCUS_COLOR = Color.FromHex("#b4b4b4");
 

@@ -10,15 +10,24 @@ namespace BraroVex.Droid
     /// </summary>
     public static class DordarioPageDialogs
     {
+        private static readonly object sSubscriber = new object();
+        private static Context sContext;
         private static AlertDialog sAlert;
         private static AlertDialog sGlobalAlert;
         private static AlertDialog sActionSheet;
 
+        /// <summary>
+        /// Subscribes once; each call makes the dialogs show on the given activity.
+        /// </summary>
         public static void Init(Context context)
         {
-            MessagingCenter.Subscribe<DordarioContentPage, DordarioAlertArguments>(context, "Dordario.SendAlert", (page, args) => sAlert = ShowAlert(context, sAlert, args));
-            MessagingCenter.Subscribe<DordarioContentPage, DordarioShowAlertArguments>(context, "Dordario.ShowAlert", (page, args) => sGlobalAlert = ShowAlert(context, sGlobalAlert, args));
-            MessagingCenter.Subscribe<DordarioContentPage, DordarioActionSheetArguments>(context, "Dordario.ShowActionSheet", (page, args) => sActionSheet = ShowActionSheet(context, sActionSheet, args));
+            if (sContext == null)
+            {
+                MessagingCenter.Subscribe<DordarioContentPage, DordarioAlertArguments>(sSubscriber, "Dordario.SendAlert", (page, args) => sAlert = ShowAlert(sContext, sAlert, args));
+                MessagingCenter.Subscribe<DordarioContentPage, DordarioShowAlertArguments>(sSubscriber, "Dordario.ShowAlert", (page, args) => sGlobalAlert = ShowAlert(sContext, sGlobalAlert, args));
+                MessagingCenter.Subscribe<DordarioContentPage, DordarioActionSheetArguments>(sSubscriber, "Dordario.ShowActionSheet", (page, args) => sActionSheet = ShowActionSheet(sContext, sActionSheet, args));
+            }
+            sContext = context;
         }
 
         /// <summary>

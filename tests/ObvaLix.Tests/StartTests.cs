@@ -10,36 +10,75 @@ namespace ObvaLix.Tests
     /// <summary>
     /// Starts the app as the Android host does, the [Application] and the launcher activity of
     /// the Android head, on a clean data folder, and goes through its first run as a user does.
-    /// The app is started once in a process, so the first run is one test.
     /// </summary>
     public class StartTests
     {
-        /// <summary>
-        /// On a phone the app's assemblies are loaded before anything asks the DependencyService,
-        /// which looks for implementations only once; here other tests may ask first.
-        /// </summary>
-        [System.Runtime.CompilerServices.ModuleInitializer]
-        internal static void LoadAppAssemblies()
+        [Fact]
+        public void FirstRunLeadsFromTheTermsThroughThePrivacyNoticeAndPairingToTheHomePage()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ObvaLix.Droid.MainActivity).TypeHandle);
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SyvoVik.Droid.Rangeman.AndroidRangeman).TypeHandle);
+            RunApart(nameof(FirstRun), NewDataFolder());
         }
 
         [Fact]
-        public void FirstRunLeadsFromTheTermsThroughThePrivacyNoticeToTheModels()
+        public void AStartWithTheTermsAgreedButThePrivacyNoticeUnansweredShowsTheNotice()
         {
-            // The Android files, the Realm databases (in HOME) and the watch library's data (in
-            // XDG_DATA_HOME) all go to a new folder.
-            var data = Path.Combine(Path.GetTempPath(), "obvalix-start-" + Guid.NewGuid().ToString("N"));
+            var data = NewDataFolder();
+            RunApart(nameof(AgreeToTheTermsOnly), data);
+            RunApart(nameof(StartAgain), data);
+        }
+
+        /// <summary>
+        /// Xamarin.Forms, the Android host and the watch library keep their state in statics: the
+        /// app runs in a load context of its own, with its own copy of each, as in its own process.
+        /// </summary>
+        static void RunApart(string method, string data)
+        {
+            var type = new Apart().LoadFromAssemblyPath(typeof(StartTests).Assembly.Location).GetType(typeof(StartTests).FullName);
+            try
+            {
+                type.GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { data });
+            }
+            catch (System.Reflection.TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(e.InnerException);
+            }
+        }
+
+        class Apart : System.Runtime.Loader.AssemblyLoadContext
+        {
+            protected override System.Reflection.Assembly Load(System.Reflection.AssemblyName name)
+            {
+                var path = Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location), name.Name + ".dll");
+                return File.Exists(path) ? LoadFromAssemblyPath(path) : null;
+            }
+        }
+
+        static string NewDataFolder()
+        {
+            return Path.Combine(Path.GetTempPath(), "obvalix-start-" + Guid.NewGuid().ToString("N"));
+        }
+
+        /// <summary>
+        /// The Android files, the Realm databases (in HOME) and the watch library's data (in
+        /// XDG_DATA_HOME) all go to the data folder; the watch in range advertises QXST8.
+        /// </summary>
+        static void Start(string data)
+        {
             Environment.SetEnvironmentVariable("ANDROID_DATA_DIR", Path.Combine(data, "android"));
             Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(data, "home")).FullName);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(data, "xdg")).FullName);
-            Environment.SetEnvironmentVariable("ANDROID_WATCH_NAME", "QXSB1");
-
+            Environment.SetEnvironmentVariable("ANDROID_WATCH_NAME", "QXST8");
             Android.App.Launcher.Start(typeof(ObvaLix.Droid.MainActivity).Assembly);
             Pump();
+        }
 
-            // The terms of use, with the agree button covered until the text is read.
+        /// <summary>
+        /// The terms of use, with the agree button covered until the text is read (the cover is
+        /// tapped five times and the alert confirmed), then agreed.
+        /// </summary>
+        static void AgreeToTheTermsOnly(string data)
+        {
+            Start(data);
             var terms = Assert.IsType<PrivacyPolicyPage>(ShownPage());
             var web = Views(terms).OfType<WebView>().Single();
             Assert.Contains("<title>Terms of use</title>", ((HtmlWebViewSource)web.Source).Html);
@@ -56,6 +95,18 @@ namespace ObvaLix.Tests
             Pump();
 
             Assert.True(AppSettings.Instance.IsEulaAgreed);
+            Assert.IsType<PrivacyNoticeAgreementPage>(ShownPage());
+        }
+
+        static void StartAgain(string data)
+        {
+            Start(data);
+            Assert.IsType<PrivacyNoticeAgreementPage>(ShownPage());
+        }
+
+        static void FirstRun(string data)
+        {
+            AgreeToTheTermsOnly(data);
 
             // The privacy notice: read (scrolled), the optional consents left off, agreed.
             var notice = Assert.IsType<PrivacyNoticeAgreementPage>(ShownPage());
@@ -75,17 +126,22 @@ namespace ObvaLix.Tests
             Assert.False(AppSettings.Instance.IsOptionPermitMarketing);
             Assert.Equal("ObvaLix.ModelSelectPage", ShownPage().GetType().FullName);
 
-            // DEBUG
+            // A model is picked; the scan finds the watch in range (it advertises QXST8), which is
+            // registered from the popup, connected, and its home page shown.
             Views(ShownPage()).OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATButton_GM5000").OnClicked();
             Pump();
+            Assert.StartsWith("BtOnGuidancePage", ShownPage().GetType().Name);
             var popup = App.Model.Navigation.Descendants().OfType<View>().Single(v => v.GetType().Name.StartsWith("DetectWatchPopup"));
-            System.Console.WriteLine("DEBUG popup " + popup.GetType().Name);
+            Assert.Equal("DetectWatchPopupQXST8", popup.GetType().Name);
             popup.Descendants().OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATButton_RegistWatch").OnClicked();
-            for (int i = 0; i < 5; i++)
-            {
-                Pump();
-                System.Console.WriteLine("DEBUG " + i + " " + ShownPage().GetType().FullName + " dialogs=" + Android.App.AlertDialog.Showing.Count + " " + string.Join(" | ", Views(ShownPage()).Where(v => v.IsVisible).Select(v => v.GetType().Name + ":" + (v.GetType().GetProperty("Text")?.GetMethod?.Invoke(v, null) as string) + ":" + v.AutomationId)).Substring(0, 300));
-            }
+            Pump();
+            Assert.Equal("ConnectingPageQXST8", ShownPage().GetType().Name);
+            Pump();
+
+            var home = Assert.IsAssignableFrom<HomePage>(ShownPage());
+            Assert.Equal("HomePageQXST8", home.GetType().Name);
+            Assert.Equal(DORDARIO_Lib.WatchConstants.WatchModel.QXST8, home.Watch.WatchModel);
+            Assert.Single(DORDARIO_Lib.BLEManager.Instance.RegisteredWatches);
         }
 
         static void Pump()
