@@ -4,6 +4,7 @@ using System.Linq;
 using BraroVex;
 using Xamarin.Forms;
 using Xunit;
+using static ObvaLix.Tests.AppRun;
 
 namespace ObvaLix.Tests
 {
@@ -16,60 +17,15 @@ namespace ObvaLix.Tests
         [Fact]
         public void FirstRunLeadsFromTheTermsThroughThePrivacyNoticeAndPairingToTheHomePage()
         {
-            RunApart(nameof(FirstRun), NewDataFolder());
+            AppRun.Apart(typeof(StartTests), nameof(FirstRun), AppRun.NewDataFolder());
         }
 
         [Fact]
         public void AStartWithTheTermsAgreedButThePrivacyNoticeUnansweredShowsTheNotice()
         {
-            var data = NewDataFolder();
-            RunApart(nameof(AgreeToTheTermsOnly), data);
-            RunApart(nameof(StartAgain), data);
-        }
-
-        /// <summary>
-        /// Xamarin.Forms, the Android host and the watch library keep their state in statics: the
-        /// app runs in a load context of its own, with its own copy of each, as in its own process.
-        /// </summary>
-        static void RunApart(string method, string data)
-        {
-            var type = new Apart().LoadFromAssemblyPath(typeof(StartTests).Assembly.Location).GetType(typeof(StartTests).FullName);
-            try
-            {
-                type.GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { data });
-            }
-            catch (System.Reflection.TargetInvocationException e)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(e.InnerException);
-            }
-        }
-
-        class Apart : System.Runtime.Loader.AssemblyLoadContext
-        {
-            protected override System.Reflection.Assembly Load(System.Reflection.AssemblyName name)
-            {
-                var path = Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location), name.Name + ".dll");
-                return File.Exists(path) ? LoadFromAssemblyPath(path) : null;
-            }
-        }
-
-        static string NewDataFolder()
-        {
-            return Path.Combine(Path.GetTempPath(), "obvalix-start-" + Guid.NewGuid().ToString("N"));
-        }
-
-        /// <summary>
-        /// The Android files, the Realm databases (in HOME) and the watch library's data (in
-        /// XDG_DATA_HOME) all go to the data folder; the watch in range advertises QXST8.
-        /// </summary>
-        static void Start(string data)
-        {
-            Environment.SetEnvironmentVariable("ANDROID_DATA_DIR", Path.Combine(data, "android"));
-            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(data, "home")).FullName);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(data, "xdg")).FullName);
-            Environment.SetEnvironmentVariable("ANDROID_WATCH_NAME", "QXST8");
-            Android.App.Launcher.Start(typeof(ObvaLix.Droid.MainActivity).Assembly);
-            Pump();
+            var data = AppRun.NewDataFolder();
+            AppRun.Apart(typeof(StartTests), nameof(AgreeToTheTermsOnly), data);
+            AppRun.Apart(typeof(StartTests), nameof(StartAgain), data);
         }
 
         /// <summary>
@@ -104,7 +60,7 @@ namespace ObvaLix.Tests
             Assert.IsType<PrivacyNoticeAgreementPage>(ShownPage());
         }
 
-        static void FirstRun(string data)
+        internal static void FirstRun(string data)
         {
             AgreeToTheTermsOnly(data);
 
@@ -142,22 +98,6 @@ namespace ObvaLix.Tests
             Assert.Equal("HomePageQXST8", home.GetType().Name);
             Assert.Equal(DORDARIO_Lib.WatchConstants.WatchModel.QXST8, home.Watch.WatchModel);
             Assert.Single(DORDARIO_Lib.BLEManager.Instance.RegisteredWatches);
-        }
-
-        static void Pump()
-        {
-            Android.OS.Looper.MainLooper.Loop(TimeSpan.FromSeconds(1.5));
-        }
-
-        static DordarioContentPage ShownPage()
-        {
-            var navigation = App.Model.Navigation;
-            return navigation.PageAt(navigation.CountPages - 1);
-        }
-
-        static System.Collections.Generic.IEnumerable<View> Views(DordarioContentPage page)
-        {
-            return page.PageContent.Descendants().OfType<View>();
         }
     }
 }
