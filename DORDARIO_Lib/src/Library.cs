@@ -26,7 +26,7 @@ namespace DORDARIO_Lib
 		public static readonly Library Instance = new Library();
 
 		/// <summary>Where the library keeps its data.</summary>
-		internal static string DataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DORDARIO_Lib");
+		internal static string DataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "DORDARIO_Lib");
 
 		private const string PRIVACY_FILE = "privacy_setting";
 
