@@ -110,10 +110,15 @@ namespace ObvaLix
             }
         }
 
-        public const double TAB_HEIGHT = 62;
+        /// <summary>
+        /// The tab band: from its upper line (TAB_HEIGHT above the bottom) down to the centre line
+        /// BORDER_OFFSET above the bottom, the height of the 30 high edge images beside the
+        /// focused tab.
+        /// </summary>
+        public const double TAB_HEIGHT = 41;
+        public const double BORDER_OFFSET = 11;
         public const double TAB_TEXT_SIZE = 13;
         public const double UNFOCUS_ALPHA = 0.4;
-        public const double BORDER_OFFSET = 11;
         public static readonly Color FOCUS_COLOR = Color.White;
         public static readonly Color UNFOCUS_COLOR = Color.FromHex("#b4b4b4");
 
