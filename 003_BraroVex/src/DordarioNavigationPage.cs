@@ -257,6 +257,7 @@ namespace BraroVex
         public void HideOverlay(IDordarioOverlay aOverlay)
         {
             if (mOverlays.Remove(aOverlay)) {
+                aOverlay.OnCancel();
                 var view = aOverlay as View;
                 if (view != null) {
                     mRoot.Children.Remove(view);
@@ -366,7 +367,6 @@ namespace BraroVex
             // Overlays shown over the popped page go with it.
             foreach (var overlay in mOverlays.ToArray()) {
                 if (overlay.IsCancelAtPop()) {
-                    overlay.OnCancel();
                     HideOverlay(overlay);
                 }
             }
