@@ -75,13 +75,14 @@ namespace DORDARIO_Lib
 		}
 
 		/// <summary>
-		/// Forgets the watch.
+		/// Forgets the watch, also in the kept registry.
 		/// </summary>
 		public void Delete()
 		{
 			lock (sRegisteredWatches) {
 				sRegisteredWatches.Remove(this);
 			}
+			BLEManager.Instance?.SaveRegisteredWatches();
 		}
 
 		public override string ToString()

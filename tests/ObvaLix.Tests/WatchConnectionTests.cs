@@ -149,6 +149,11 @@ namespace ObvaLix.Tests
 			Assert.Equal(htCityNo, kept.WTCity.CityNo);
 			Assert.Equal(2, kept.TimeAdjustmentHistories.Count);
 			Assert.Same(kept, restarted.LastConnectedWatch);
+
+			// A deleted watch stays deleted in the next process.
+			kept.Delete();
+			RegisteredWatch.sRegisteredWatches.Clear();
+			Assert.Null(new AndroidBLEManager().GetRegisteredWatch(found.Identifier));
 		}
 
 		[Fact]
