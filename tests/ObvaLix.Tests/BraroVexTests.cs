@@ -10,8 +10,25 @@ namespace ObvaLix.Tests
     {
         public BraroVexTests()
         {
-            TestPlatform.Init();
+            Xamarin.Forms.Forms.Init(new Android.App.Application(), null);
             Application.Current = new TestApp();
+        }
+
+        class TestApp : Application, IBraroVex, IDordarioTheme
+        {
+            public static readonly Color TEXT = Color.FromRgb(1, 2, 3);
+            public static readonly Color BACKGROUND = Color.FromRgb(4, 5, 6);
+
+            public IDordarioTheme GetTheme() => this;
+            public DordarioContentPage CreateInstance(string aClassName) => (DordarioContentPage)Activator.CreateInstance(Type.GetType(aClassName));
+            public Color GetTextColor(string aThemeKey) => TEXT;
+            public Color GetBackgroundColor(string aThemeKey) => BACKGROUND;
+            public string GetDesignFont(string aThemeKey) => null;
+            public string GetImageString(string aThemeKey) => null;
+            public string GetText(string aThemeKey) => aThemeKey;
+            public BaseThemeColor GetBaseThemeColor(string aThemeKey) => BaseThemeColor.Dark;
+            public double GetSize(string aThemeKey) => 10;
+            public double GetOpacity(string aThemeKey) => 1;
         }
 
         class Page : DordarioContentPage
@@ -229,6 +246,7 @@ namespace ObvaLix.Tests
             Assert.Equal(2, navigation.CountPages);
 
             Assert.True(navigation.SendBackButtonPressed());
+            Android.OS.Looper.MainLooper.Loop(TimeSpan.FromSeconds(1));
             Assert.Equal(1, navigation.CountPages);
             Assert.False(navigation.SendBackButtonPressed());
         }
