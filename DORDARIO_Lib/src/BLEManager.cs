@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using DORDARIO_Lib.Internal;
 using DORDARIO_Lib.Native;
+using Realms;
 using Xamarin.Forms;
 
 namespace DORDARIO_Lib
@@ -18,8 +21,8 @@ namespace DORDARIO_Lib
 		/// <summary> Identifier of the watch that demo mode shows. </summary>
 		public const string VIRTUAL_WATCH_IDENTIFIER = "virtual_watch_identifier";
 
-		/// <summary> The registry in the library's data folder: the last connected watch, then one line a watch. </summary>
-		private const string REGISTERED_WATCHES_FILE = "registered_watches";
+		/// <summary> The registry: a Realm database in the library's data folder. </summary>
+		private const string REGISTERED_WATCHES_FILE = "registered_watches.realm";
 
 		/// <summary> A watch time further than this from the home city's time counts as different. </summary>
 		private static readonly TimeSpan TIME_DIFFERENCE_LIMIT = TimeSpan.FromSeconds(60);
@@ -396,22 +399,31 @@ namespace DORDARIO_Lib
 
 		/// <summary>
 		/// Keeps the registry: for each watch its identifier, model, nickname, cities, last update
-		/// (UTC ticks), time adjustment history and last sensor setting, tab-separated.
+		/// (UTC ticks), time adjustment history and last sensor setting, and which one was connected last.
 		/// </summary>
 		internal void SaveRegisteredWatches()
 		{
-			var lines = new List<string> { mLastConnectedWatch?.Identifier ?? string.Empty };
-			lock (RegisteredWatches) {
-				foreach (RegisteredWatch watch in RegisteredWatches) {
-					lines.Add(string.Join("\t", watch.Identifier, watch.WatchModel, watch.NickName ?? string.Empty,
-						Convert.ToBase64String(ConnectingWatch.EncodeCities(watch.HTCity, watch.WTCity)),
-						watch.LastUpdatedTime.Ticks, string.Join("|", watch.TimeAdjustmentHistories),
-						(watch.mSensorData != null) ? Convert.ToBase64String(watch.mSensorData) : string.Empty));
-				}
-			}
 			try {
 				Directory.CreateDirectory(Library.DataFolder);
-				File.WriteAllLines(Path.Combine(Library.DataFolder, REGISTERED_WATCHES_FILE), lines);
+				using (Realm realm = Realm.GetInstance(new RealmConfiguration(Path.Combine(Library.DataFolder, REGISTERED_WATCHES_FILE)))) {
+					realm.Write(() => {
+						realm.RemoveRange(realm.All<WatchRealmObject>());
+						lock (RegisteredWatches) {
+							foreach (RegisteredWatch watch in RegisteredWatches) {
+								realm.Add(new WatchRealmObject {
+									Identifier = watch.Identifier,
+									WatchModel = watch.WatchModel.ToString(),
+									NickName = watch.NickName,
+									Cities = Convert.ToBase64String(ConnectingWatch.EncodeCities(watch.HTCity, watch.WTCity)),
+									LastUpdatedTime = watch.LastUpdatedTime.Ticks,
+									TimeAdjustmentHistories = string.Join("|", watch.TimeAdjustmentHistories),
+									SensorData = (watch.mSensorData != null) ? Convert.ToBase64String(watch.mSensorData) : null,
+									IsLastConnected = watch == mLastConnectedWatch
+								});
+							}
+						}
+					});
+				}
 			} catch (IOException ex) {
 				Log.Warn("BLEManager", "SaveRegisteredWatches: {0}", ex.Message);
 			}
@@ -419,24 +431,22 @@ namespace DORDARIO_Lib
 
 		private void LoadRegisteredWatches()
 		{
-			string path = Path.Combine(Library.DataFolder, REGISTERED_WATCHES_FILE);
-			if (!File.Exists(path)) {
-				return;
+			using (Realm realm = Realm.GetInstance(new RealmConfiguration(Path.Combine(Library.DataFolder, REGISTERED_WATCHES_FILE)))) {
+				foreach (WatchRealmObject kept in realm.All<WatchRealmObject>().ToList()) {
+					var watch = new RegisteredWatch(kept.Identifier, (WatchConstants.WatchModel)Enum.Parse(typeof(WatchConstants.WatchModel), kept.WatchModel));
+					List<City> cities = ConnectingWatch.DecodeCities(Convert.FromBase64String(kept.Cities));
+					watch.NickName = kept.NickName;
+					watch.HTCity = (cities.Count > 0) ? cities[0] : null;
+					watch.WTCity = (cities.Count > 1) ? cities[1] : null;
+					watch.LastUpdatedTime = new DateTime(kept.LastUpdatedTime, DateTimeKind.Utc);
+					watch.TimeAdjustmentHistories.AddRange((kept.TimeAdjustmentHistories ?? string.Empty).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries));
+					watch.mSensorData = (kept.SensorData != null) ? Convert.FromBase64String(kept.SensorData) : null;
+					RegisteredWatches.Add(watch);
+					if (kept.IsLastConnected) {
+						mLastConnectedWatch = watch;
+					}
+				}
 			}
-			string[] lines = File.ReadAllLines(path);
-			for (int i = 1; i < lines.Length; i++) {
-				string[] fields = lines[i].Split('\t');
-				var watch = new RegisteredWatch(fields[0], (WatchConstants.WatchModel)Enum.Parse(typeof(WatchConstants.WatchModel), fields[1]));
-				List<City> cities = ConnectingWatch.DecodeCities(Convert.FromBase64String(fields[3]));
-				watch.NickName = fields[2];
-				watch.HTCity = (cities.Count > 0) ? cities[0] : null;
-				watch.WTCity = (cities.Count > 1) ? cities[1] : null;
-				watch.LastUpdatedTime = new DateTime(long.Parse(fields[4]), DateTimeKind.Utc);
-				watch.TimeAdjustmentHistories.AddRange(fields[5].Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries));
-				watch.mSensorData = (fields[6].Length > 0) ? Convert.FromBase64String(fields[6]) : null;
-				RegisteredWatches.Add(watch);
-			}
-			mLastConnectedWatch = GetRegisteredWatch(lines[0]);
 		}
 
 		/// <summary> The model a watch advertises in its name, e.g. "GW-B5600". </summary>
