@@ -221,17 +221,41 @@ namespace DORDARIO_Lib
 		}
 
 		/// <summary>
-		/// The answer to OnAirDataUpdateAsked. This library holds no over-the-air data and never
-		/// asks, so there is no update to start or cancel.
+		/// The answer to OnAirDataUpdateAsked: AirDataManager writes the data to the watch, or
+		/// goes on without.
 		/// </summary>
 		public void SetAirDataUpdateAskResult(string identifier, AirData airData, bool update)
 		{
 			Log.Debug(string.Empty, "BLEManager.SetAirDataUpdateAskResult({0}, {1}, {2})", identifier, airData, update);
+			AirDataManager.Instance.SetUpdateAskResult(identifier, airData, update);
 		}
 
 		public void CancelAirDataUpdate(string identifier, AirData airData)
 		{
 			Log.Debug(string.Empty, "BLEManager.CancelAirDataUpdate({0}, {1})", identifier, airData);
+			AirDataManager.Instance.Cancel(identifier, airData);
+		}
+
+		// ---- Raised for AirDataManager ----
+
+		internal void RaiseAirDataUpdateAsked(OnAirDataUpdateAskedEventArgs args)
+		{
+			PostToMainThread(() => OnAirDataUpdateAsked(this, args));
+		}
+
+		internal void RaiseAirDataCannotUpdated(OnAirDataCannotUpdatedEventArgs args)
+		{
+			PostToMainThread(() => OnAirDataCannotUpdated(this, args));
+		}
+
+		internal void RaiseAirDataWriteProgressUpdated(OnAirDataWriteProgressUpdatedEventArgs args)
+		{
+			PostToMainThread(() => OnAirDataWriteProgressUpdated(this, args));
+		}
+
+		internal void RaiseAirDataUpdateCompleted(OnAirDataUpdateCompletedEventArgs args)
+		{
+			PostToMainThread(() => OnAirDataUpdateCompleted(this, args));
 		}
 
 		// ---- The platform's side ----
@@ -350,8 +374,8 @@ namespace DORDARIO_Lib
 		}
 
 		/// <summary>
-		/// The watch's cities are known: a new watch is registered, its status is read, then the
-		/// time is adjusted and the watch counts as connected.
+		/// The watch's cities are known: a new watch is registered, its status is read, its air data
+		/// updated, then the time is adjusted and the watch counts as connected.
 		/// </summary>
 		internal void OnCitiesRead(ConnectingWatch watch)
 		{
@@ -370,7 +394,7 @@ namespace DORDARIO_Lib
 			LastConnectedWatch = registered;
 			bool notify = mPendingTimeAdjusts.Remove(watch.Identifier);
 			watch.ReadStatus();
-			AdjustTime(watch, notify);
+			AirDataManager.Instance.Update(watch, () => AdjustTime(watch, notify));
 		}
 
 		/// <summary> A CHECK_TIME read compared the watch's time with the home city's time. </summary>
