@@ -41,6 +41,8 @@ namespace ObvaLix
                 case WatchConstants.WatchModel.QXSL9: return new SettingsConnectedWatchPageQXSL9(aWatch);
                 case WatchConstants.WatchModel.QXTF6: return new SettingsConnectedWatchPageQXTF6(aWatch);
                 case WatchConstants.WatchModel.QXTF7: return new SettingsConnectedWatchPageQXTF7(aWatch);
+                case WatchConstants.WatchModel.QXSD9: return new SettingsConnectedWatchPageQXSD9(aWatch);
+                case WatchConstants.WatchModel.QXUN5: return new SettingsConnectedWatchPageQXUN5(aWatch);
                 case WatchConstants.WatchModel.QXMZ1:
                 default:
                     return new SettingsConnectedWatchPageQXMZ1(aWatch);

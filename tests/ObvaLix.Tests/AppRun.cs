@@ -44,15 +44,21 @@ namespace ObvaLix.Tests
         }
 
         /// <summary>
+        /// The model that the watch in range advertises; a test of another model sets it before
+        /// the start.
+        /// </summary>
+        internal static string WatchName = "QXST8";
+
+        /// <summary>
         /// The Android files, the Realm databases (in HOME) and the watch library's data (in
-        /// XDG_DATA_HOME) all go to the data folder; the watch in range advertises QXST8.
+        /// XDG_DATA_HOME) all go to the data folder; the watch in range advertises WatchName.
         /// </summary>
         internal static void Start(string data)
         {
             Environment.SetEnvironmentVariable("ANDROID_DATA_DIR", Path.Combine(data, "android"));
             Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(data, "home")).FullName);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(data, "xdg")).FullName);
-            Environment.SetEnvironmentVariable("ANDROID_WATCH_NAME", "QXST8");
+            Environment.SetEnvironmentVariable("ANDROID_WATCH_NAME", WatchName);
             Android.App.Launcher.Start(typeof(ObvaLix.Droid.MainActivity).Assembly);
             Pump();
         }

@@ -31,14 +31,14 @@ namespace ObvaLix.Tests
         /// <summary>
         /// A tap on a control of the app, which takes it only while the navigation takes input.
         /// </summary>
-        static void Tap(string id)
+        internal static void Tap(string id)
         {
             Assert.True(App.Model.Navigation.IsUserInteractionEnable);
             App.Model.Navigation.Descendants().OfType<DordarioCompoundControl>().Single(v => v.AutomationId == id).OnClicked();
             Pump();
         }
 
-        static void Send()
+        internal static void Send()
         {
             Assert.True(App.Model.Navigation.IsUserInteractionEnable);
             var send = Views(ShownPage()).OfType<Button>().Single(v => v.AutomationId == "ATButton_Send");
@@ -48,7 +48,7 @@ namespace ObvaLix.Tests
             Assert.False(send.IsVisible);
         }
 
-        static void Back()
+        internal static void Back()
         {
             App.Model.Navigation.SendBackButtonPressed();
             Pump();
@@ -57,7 +57,7 @@ namespace ObvaLix.Tests
         /// <summary>
         /// What the watch holds in the characteristic, read as the library reads it.
         /// </summary>
-        static byte[] ReadFromTheWatch(WatchConstants.GattTarget target)
+        internal static byte[] ReadFromTheWatch(WatchConstants.GattTarget target)
         {
             var watch = BLEManager.Instance.ConnectingWatch;
             byte[] value = null;

@@ -82,21 +82,21 @@ namespace ObvaLix.Tests
             Assert.False(AppSettings.Instance.IsOptionPermitMarketing);
             Assert.Equal("ObvaLix.ModelSelectPage", ShownPage().GetType().FullName);
 
-            // A model is picked; the scan finds the watch in range (it advertises QXST8), which is
+            // A model is picked; the scan finds the watch in range (it advertises WatchName), which is
             // registered from the popup, connected, and its home page shown.
             Views(ShownPage()).OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATButton_GM5000").OnClicked();
             Pump();
             Assert.StartsWith("BtOnGuidancePage", ShownPage().GetType().Name);
             var popup = App.Model.Navigation.Descendants().OfType<View>().Single(v => v.GetType().Name.StartsWith("DetectWatchPopup"));
-            Assert.Equal("DetectWatchPopupQXST8", popup.GetType().Name);
+            Assert.Equal("DetectWatchPopup" + WatchName, popup.GetType().Name);
             popup.Descendants().OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATButton_RegistWatch").OnClicked();
             Pump();
-            Assert.Equal("ConnectingPageQXST8", ShownPage().GetType().Name);
+            Assert.Equal("ConnectingPage" + WatchName, ShownPage().GetType().Name);
             Pump();
 
             var home = Assert.IsAssignableFrom<HomePage>(ShownPage());
-            Assert.Equal("HomePageQXST8", home.GetType().Name);
-            Assert.Equal(DORDARIO_Lib.WatchConstants.WatchModel.QXST8, home.Watch.WatchModel);
+            Assert.Equal("HomePage" + WatchName, home.GetType().Name);
+            Assert.Equal(WatchName, home.Watch.WatchModel.ToString());
             Assert.Single(DORDARIO_Lib.BLEManager.Instance.RegisteredWatches);
         }
     }

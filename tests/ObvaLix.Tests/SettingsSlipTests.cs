@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Linq;
+using BraroVex;
+using DORDARIO_Lib;
+using Xamarin.Forms;
+using Xunit;
+using static ObvaLix.Tests.AppRun;
+using static ObvaLix.Tests.SettingsTests;
+
+namespace ObvaLix.Tests
+{
+    /// <summary>
+    /// The settings of a paired watch as a new user goes through them: a model's own settings
+    /// pages, a deleted watch, the 12/24-hour display, the date formats and the diagnostic share.
+    /// </summary>
+    public class SettingsSlipTests
+    {
+        [Fact]
+        public void QXSD9SettingsOpenItsOwnPagesAndItsHandsAreSent()
+        {
+            AppRun.Apart(typeof(SettingsSlipTests), nameof(OpenTheQXSD9Settings), AppRun.NewDataFolder());
+        }
+
+        static void OpenTheQXSD9Settings(string data)
+        {
+            WatchName = "QXSD9";
+            StartTests.FirstRun(data);
+            // The settings button of QXSD9's home is on the top bar of the page.
+            Views(ShownPage()).OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATNavigationButton_Right").OnClicked();
+            Pump();
+            Tap("ATButton_ConnectedWatch");
+            Assert.Equal("SettingsConnectedWatchPageQXSD9", ShownPage().GetType().Name);
+            Tap("ATButton_WatchShowSettings");
+            Assert.Equal("SettingsDisplayWatchPageQXSD9", ShownPage().GetType().Name);
+            Back();
+            Tap("ATButton_ModeCustomize");
+            Assert.Equal("SettingsModeCustomizePageQXSD9", ShownPage().GetType().Name);
+            Back();
+
+            // The second hand of QXSD9 (its rectangle) moved one step forward and sent.
+            Tap("ATButton_AdjustHandset");
+            Assert.Equal("AdjustHandsetPageQXSD9", ShownPage().GetType().Name);
+            Tap("ATButton_Touch2");
+            var fore = Views(ShownPage()).OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATButton_Fore");
+            fore.OnDown();
+            fore.OnClicked();
+            Pump();
+            Send();
+            using (var reader = new BinaryReader(new MemoryStream(ReadFromTheWatch(WatchConstants.GattTarget.HandPosition))))
+            {
+                Assert.Equal(1, reader.ReadByte());
+                Assert.Equal(HandType.Rectangle, (HandType)reader.ReadUInt16());
+                Assert.Equal(1, reader.ReadInt16());
+            }
+        }
+    }
+}
