@@ -75,14 +75,19 @@ namespace DORDARIO_Lib
 		}
 
 		/// <summary>
-		/// Forgets the watch, also in the kept registry.
+		/// Forgets the watch, also in the kept registry; it is no longer the last connected one.
 		/// </summary>
 		public void Delete()
 		{
 			lock (sRegisteredWatches) {
 				sRegisteredWatches.Remove(this);
 			}
-			BLEManager.Instance?.SaveRegisteredWatches();
+			BLEManager manager = BLEManager.Instance;
+			if (manager != null && manager.LastConnectedWatch == this) {
+				manager.LastConnectedWatch = null;
+			} else {
+				manager?.SaveRegisteredWatches();
+			}
 		}
 
 		public override string ToString()

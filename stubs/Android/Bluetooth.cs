@@ -85,6 +85,11 @@ namespace Android.Bluetooth
 			System.Environment.GetEnvironmentVariable ("ANDROID_WATCH_NAME") ?? "WATCH",
 			System.Environment.GetEnvironmentVariable ("ANDROID_WATCH_ADDRESS") ?? "00:00:00:00:00:01");
 
+		/// <summary>
+		/// The host's user takes the watch out of range (or back): out of range it answers no scan.
+		/// </summary>
+		public static bool IsWatchInRange { get; set; } = true;
+
 		readonly Dictionary<UUID, Dictionary<UUID, byte[]>> mStore = new Dictionary<UUID, Dictionary<UUID, byte[]>> ();
 
 		BluetoothDevice (string name, string address)
@@ -338,7 +343,8 @@ namespace Android.Bluetooth.LE
 	{
 		public void StartScan (ScanCallback callback)
 		{
-			Looper.MainLooper.Post (() => callback.OnScanResult (ScanCallbackType.AllMatches, new ScanResult (BluetoothDevice.Watch)));
+			if (BluetoothDevice.IsWatchInRange)
+				Looper.MainLooper.Post (() => callback.OnScanResult (ScanCallbackType.AllMatches, new ScanResult (BluetoothDevice.Watch)));
 		}
 
 		public void StopScan (ScanCallback callback)

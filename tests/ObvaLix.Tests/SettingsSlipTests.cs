@@ -22,6 +22,12 @@ namespace ObvaLix.Tests
             AppRun.Apart(typeof(SettingsSlipTests), nameof(OpenTheQXSD9Settings), AppRun.NewDataFolder());
         }
 
+        [Fact]
+        public void DeletingTheOnlyWatchLeadsToTheModelSelectAndSettingsListNoWatch()
+        {
+            AppRun.Apart(typeof(SettingsSlipTests), nameof(DeleteTheOnlyWatch), AppRun.NewDataFolder());
+        }
+
         static void OpenTheQXSD9Settings(string data)
         {
             WatchName = "QXSD9";
@@ -53,6 +59,26 @@ namespace ObvaLix.Tests
                 Assert.Equal(HandType.Rectangle, (HandType)reader.ReadUInt16());
                 Assert.Equal(1, reader.ReadInt16());
             }
+        }
+
+        static void DeleteTheOnlyWatch(string data)
+        {
+            StartTests.FirstRun(data);
+            // The watch goes out of range and its link ends.
+            Android.Bluetooth.BluetoothDevice.IsWatchInRange = false;
+            BLEManager.Instance.DisconnectWatch(BLEManager.Instance.ConnectingWatch.Identifier);
+            Pump();
+            Tap("ATNavigationButton_Right");
+            Tap("ATButton_ConnectedWatch");
+            Tap("ATButton_DeletePairing");
+            Android.App.AlertDialog.Showing.Single().Click((int)Android.Content.DialogButtonType.Positive);
+            Pump();
+
+            Assert.Empty(BLEManager.Instance.RegisteredWatches);
+            Assert.Equal("ObvaLix.ModelSelectPage", ShownPage().GetType().FullName);
+            Tap("ATNavigationButton_Right");
+            Assert.Equal("SettingsPage", ShownPage().GetType().Name);
+            Assert.DoesNotContain(Views(ShownPage()), v => v.AutomationId == "ATButton_ConnectedWatch");
         }
     }
 }
