@@ -160,6 +160,8 @@ namespace ObvaLix
             if (success)
             {
                 mSendWatchButton.IsVisible = false;
+                // 接続時と同じく時計の 12/24 時間制をアプリにも保持する
+                AppSettings.Instance.SetIsSet24H(mWatch.Identifier, mBasicData.IsSet24H);
             }
             mLoadingOverlay.RequestHide(async () =>
             {

@@ -28,6 +28,12 @@ namespace ObvaLix.Tests
             AppRun.Apart(typeof(SettingsSlipTests), nameof(DeleteTheOnlyWatch), AppRun.NewDataFolder());
         }
 
+        [Fact]
+        public void TwentyFourHourSentFromTheSettingsIsKeptByTheApp()
+        {
+            AppRun.Apart(typeof(SettingsSlipTests), nameof(SendTwentyFourHour), AppRun.NewDataFolder());
+        }
+
         static void OpenTheQXSD9Settings(string data)
         {
             WatchName = "QXSD9";
@@ -79,6 +85,22 @@ namespace ObvaLix.Tests
             Tap("ATNavigationButton_Right");
             Assert.Equal("SettingsPage", ShownPage().GetType().Name);
             Assert.DoesNotContain(Views(ShownPage()), v => v.AutomationId == "ATButton_ConnectedWatch");
+        }
+
+        static void SendTwentyFourHour(string data)
+        {
+            WatchName = "QXSL9";
+            StartTests.FirstRun(data);
+            string identifier = BLEManager.Instance.ConnectingWatch.Identifier;
+            Assert.False(AppSettings.Instance.GetIsSet24H(identifier));
+            Tap("ATNavigationButton_Right");
+            Tap("ATButton_ConnectedWatch");
+            Tap("ATButton_WatchShowSettings");
+            Views(ShownPage()).OfType<Switch>().Single(v => v.AutomationId == "ATSwitch_Display24h").IsToggled = true;
+            Send();
+
+            Assert.True(new WatchSettingForBasicData(ReadFromTheWatch(WatchConstants.GattTarget.BASIC)).IsSet24H);
+            Assert.True(AppSettings.Instance.GetIsSet24H(identifier));
         }
     }
 }
