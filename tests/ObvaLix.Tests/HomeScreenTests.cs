@@ -21,7 +21,7 @@ namespace ObvaLix.Tests
             AppRun.Apart(typeof(HomeScreenTests), nameof(WorldTimeAndUtility), AppRun.NewDataFolder());
         }
 
-        static HomePage ShowCard(int index)
+        internal static HomePage ShowCard(int index)
         {
             var home = Assert.IsAssignableFrom<HomePage>(ShownPage());
             var tab = home.CardNavigation.Children.Single(v => v.AutomationId == "ATLabel_Tab" + index);
@@ -31,13 +31,13 @@ namespace ObvaLix.Tests
             return home;
         }
 
-        static T Find<T>(CardItem card, string id) where T : View
+        internal static T Find<T>(CardItem card, string id) where T : View
         {
             return card.Elements.SelectMany(e => new[] { e.View }.Concat(e.View.Descendants().OfType<View>()))
                 .OfType<T>().Single(v => v.AutomationId == id);
         }
 
-        static void Click(Button button)
+        internal static void Click(Button button)
         {
             ((IButtonController)button).SendClicked();
             Pump();

@@ -34,6 +34,12 @@ namespace ObvaLix.Tests
             AppRun.Apart(typeof(SettingsSlipTests), nameof(SendTwentyFourHour), AppRun.NewDataFolder());
         }
 
+        [Fact]
+        public void TheSummerTimeRangeOfACityShowsItsDates()
+        {
+            AppRun.Apart(typeof(SettingsSlipTests), nameof(ShowTheSummerTimeRange), AppRun.NewDataFolder());
+        }
+
         static void OpenTheQXSD9Settings(string data)
         {
             WatchName = "QXSD9";
@@ -101,6 +107,25 @@ namespace ObvaLix.Tests
 
             Assert.True(new WatchSettingForBasicData(ReadFromTheWatch(WatchConstants.GattTarget.BASIC)).IsSet24H);
             Assert.True(AppSettings.Instance.GetIsSet24H(identifier));
+        }
+
+        /// <summary>
+        /// New York, picked on the world time page, shows the dates of its summer time.
+        /// </summary>
+        static void ShowTheSummerTimeRange(string data)
+        {
+            StartTests.FirstRun(data);
+            var card = HomeScreenTests.ShowCard(1).CardNavigation.CurrentCard;
+            HomeScreenTests.Click(HomeScreenTests.Find<DordarioButton>(card, "ATImage_Disclosure"));
+            var worldtime = ShownPage();
+            Views(worldtime).OfType<SearchBar>().Single().Text = "New York";
+            var list = Views(worldtime).OfType<ListView>().Single();
+            var city = list.ItemsSource.Cast<City>().First(c => c.CityName == "New York");
+            list.SelectedItem = city;
+            Pump();
+
+            string range = Views(worldtime).OfType<Label>().Single(v => v.AutomationId == "ATLabel_DstRule").Text;
+            Assert.Equal(city.DstPeriod.Begin.ToString("yyyy/MM/dd") + " - " + city.DstPeriod.End.ToString("yyyy/MM/dd"), range);
         }
     }
 }
