@@ -411,14 +411,33 @@ namespace Android.Content
 
 	public class ClipData : Java.Lang.Object
 	{
-		public int ItemCount { get { return 0; } }
+		readonly List<Item> mItems = new List<Item> ();
 
-		public Item GetItemAt (int index) { throw new IndexOutOfRangeException (); }
+		public static ClipData NewPlainText (string label, string text)
+		{
+			var clip = new ClipData ();
+			clip.mItems.Add (new Item { Text = text });
+			return clip;
+		}
+
+		public int ItemCount { get { return mItems.Count; } }
+
+		public Item GetItemAt (int index) { return mItems [index]; }
 
 		public class Item : Java.Lang.Object
 		{
 			public Android.Net.Uri Uri { get; set; }
+
+			public string Text { get; set; }
 		}
+	}
+
+	/// <summary>
+	/// The phone's clipboard: it keeps the clip last put on it.
+	/// </summary>
+	public class ClipboardManager : Java.Lang.Object
+	{
+		public ClipData PrimaryClip { get; set; }
 	}
 }
 

@@ -92,6 +92,7 @@ namespace Android.Content
 		public Intent PutExtra (string name, IParcelable value) { mExtras [name] = value; return this; }
 
 		public int GetIntExtra (string name, int defaultValue) { return mExtras.TryGetValue (name, out var v) && v is int i ? i : defaultValue; }
+		public Java.Lang.Object GetParcelableExtra (string name) { return mExtras.TryGetValue (name, out var v) ? v as Java.Lang.Object : null; }
 	}
 
 	public interface IParcelable : IJavaObject

@@ -142,6 +142,7 @@ namespace Android.Content
 
 		public const string ActivityService = "activity";
 		public const string BluetoothService = "bluetooth";
+		public const string ClipboardService = "clipboard";
 		public const string ConnectivityService = "connectivity";
 		public const string LocationService = "location";
 		public const string NotificationService = "notification";
@@ -178,6 +179,7 @@ namespace Android.Content
 					switch (name) {
 					case ActivityService: service = new Android.App.ActivityManager (); break;
 					case BluetoothService: service = new Android.Bluetooth.BluetoothManager (); break;
+					case ClipboardService: service = new ClipboardManager (); break;
 					case ConnectivityService: service = new Android.Net.ConnectivityManager (); break;
 					case LocationService: service = new Android.Locations.LocationManager (); break;
 					case NotificationService: service = new Android.App.NotificationManager (); break;
@@ -192,12 +194,15 @@ namespace Android.Content
 		}
 
 		/// <summary>
-		/// Starts the activity that the intent names and runs its lifecycle up to resumed.
+		/// Starts the activity that the intent names and runs its lifecycle up to resumed; an
+		/// intent that names none goes to the system's chooser (Launcher.Chooser).
 		/// </summary>
 		public virtual void StartActivity (Intent intent)
 		{
 			if (intent.Component != null && typeof (Android.App.Activity).IsAssignableFrom (intent.Component))
 				Looper.MainLooper.Post (() => Android.App.Launcher.StartActivity (intent));
+			else if (intent.Component == null)
+				Android.App.Launcher.ToChooser (intent);
 		}
 
 		/// <summary>
@@ -551,6 +556,20 @@ namespace Android.App
 		public static Application Application { get; private set; }
 
 		public static Activity Activity { get; private set; }
+
+		static readonly List<Intent> mChooser = new List<Intent> ();
+
+		/// <summary>
+		/// The intents started that name no activity, as the system's chooser gets them: the
+		/// user of the host reads them here.
+		/// </summary>
+		public static IReadOnlyList<Intent> Chooser { get { lock (mChooser) return mChooser.ToArray (); } }
+
+		internal static void ToChooser (Intent intent)
+		{
+			lock (mChooser)
+				mChooser.Add (intent);
+		}
 
 		public static Activity Start (Assembly assembly)
 		{

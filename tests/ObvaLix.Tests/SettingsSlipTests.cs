@@ -40,6 +40,12 @@ namespace ObvaLix.Tests
             AppRun.Apart(typeof(SettingsSlipTests), nameof(ShowTheSummerTimeRange), AppRun.NewDataFolder());
         }
 
+        [Fact]
+        public void TheDiagnosticShareOpensThePrivacyPageCopiesTheAddressAndSharesTheZippedSummary()
+        {
+            AppRun.Apart(typeof(SettingsSlipTests), nameof(ShareTheDiagnostics), AppRun.NewDataFolder());
+        }
+
         static void OpenTheQXSD9Settings(string data)
         {
             WatchName = "QXSD9";
@@ -126,6 +132,48 @@ namespace ObvaLix.Tests
 
             string range = Views(worldtime).OfType<Label>().Single(v => v.AutomationId == "ATLabel_DstRule").Text;
             Assert.Equal(city.DstPeriod.Begin.ToString("yyyy/MM/dd") + " - " + city.DstPeriod.End.ToString("yyyy/MM/dd"), range);
+        }
+
+        static void ShareTheDiagnostics(string data)
+        {
+            StartTests.FirstRun(data);
+            Tap("ATNavigationButton_Right");
+            Tap("ATButton_Version");
+            Tap("ATButton_Share");
+            var share = ShownPage();
+            Assert.Equal("AboutSimpleDiagnosticSharePage", share.GetType().Name);
+
+            // The privacy notice, confirmed, is opened in the phone's browser.
+            var privacy = Views(share).OfType<Label>().Single(v => v.GestureRecognizers.Count > 0);
+            ((TapGestureRecognizer)privacy.GestureRecognizers[0]).SendTapped(privacy);
+            Pump();
+            Android.App.AlertDialog.Showing.Single().Click((int)Android.Content.DialogButtonType.Positive);
+            Pump();
+            var view = Android.App.Launcher.Chooser.Single();
+            Assert.Equal(Android.Content.Intent.ActionView, view.Action);
+            Assert.StartsWith("https://", view.Data.ToString());
+
+            // The support address is copied to the phone's clipboard.
+            Views(share).OfType<DordarioCompoundControl>().Single(v => v.AutomationId == null).OnClicked();
+            Pump();
+            var clipboard = (Android.Content.ClipboardManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.ClipboardService);
+            Assert.Equal("support@vendor.example", clipboard.PrimaryClip.GetItemAt(0).Text);
+
+            // Agree and next: the logs, with the diagnostic text, are exported to a zip that is
+            // shared through the system's chooser.
+            Views(share).OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATButton_Share").OnClicked();
+            Pump();
+            var send = Android.App.Launcher.Chooser.Last();
+            Assert.Equal(Android.Content.Intent.ActionSend, send.Action);
+            string uri = send.GetParcelableExtra(Android.Content.Intent.ExtraStream).ToString();
+            string path = uri.Substring(uri.IndexOf(".fileprovider/") + ".fileprovider/".Length);
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(path))
+            using (var reader = new StreamReader(zip.Entries.Single().Open()))
+            {
+                string text = reader.ReadToEnd();
+                Assert.StartsWith(Android.OS.Build.Model + "_" + Android.OS.Build.VERSION.Release + "_", text);
+                Assert.Contains("Diag==== Summary ===", text);
+            }
         }
     }
 }
