@@ -62,7 +62,7 @@ namespace ObvaLix.Tests
             Assert.Equal("SettingsModeCustomizePageQXSD9", ShownPage().GetType().Name);
             Back();
 
-            // The second hand of QXSD9 (its rectangle) moved one step forward and sent.
+            // The rectangle hand of QXSD9 (its second touch button) moved one step forward and sent.
             Tap("ATButton_AdjustHandset");
             Assert.Equal("AdjustHandsetPageQXSD9", ShownPage().GetType().Name);
             Tap("ATButton_Touch2");
