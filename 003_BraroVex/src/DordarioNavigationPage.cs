@@ -212,7 +212,6 @@ namespace BraroVex
                 return;
             }
             var entry = Attach(aPage, aBackground, aIndex);
-            entry.Frame.IsVisible = false;
             if (entry.Background != null) {
                 entry.Background.IsVisible = false;
             }
@@ -328,7 +327,9 @@ namespace BraroVex
 
         private PageEntry Attach(DordarioContentPage aPage, View aBackground, uint aIndex)
         {
+            // Hidden until Transit shows it.
             var frame = CreateLayer();
+            frame.IsVisible = false;
             frame.Children.Add(aPage.PageContent);
             frame.Children.Add(aPage.NavigationBar.Content);
             var entry = new PageEntry { Page = aPage, Frame = frame, Background = aBackground };
@@ -340,9 +341,6 @@ namespace BraroVex
                 mBackgroundLayer.Children.Add(aBackground);
             }
             aPage.Navigation = this;
-            if (Width > 0 && Height > 0) {
-                aPage.RequestSetSize(Width, Height);
-            }
             return entry;
         }
 
@@ -370,7 +368,6 @@ namespace BraroVex
                     HideOverlay(overlay);
                 }
             }
-            aTo.Frame.IsVisible = true;
             Action start = () => Transit(from, aTo, aAnimated, aCreator, () => Remove(from), true, aFinished);
             if (aAnimated && PopDelay > 0) {
                 Device.StartTimer(TimeSpan.FromMilliseconds(PopDelay), () => {
@@ -383,7 +380,8 @@ namespace BraroVex
         }
 
         /// <summary>
-        /// Runs the lifecycle of both pages around the animation. aCleanUp runs before aFrom
+        /// Runs the lifecycle of both pages around the animation. A page is laid out when it is
+        /// first shown, after StartAppearing has handed it its data. aCleanUp runs before aFrom
         /// finishes disappearing, so a popped page is already out of the stack then; it is
         /// disposed afterwards when aDisposeFrom is set.
         /// </summary>
@@ -393,6 +391,10 @@ namespace BraroVex
             IsUserInteractionEnable = false;
             aFrom?.Page.StartDisappearing();
             aTo.Page.StartAppearing();
+            if (aTo.Page.Width < 0 && Width > 0 && Height > 0) {
+                aTo.Page.RequestSetSize(Width, Height);
+            }
+            aTo.Frame.IsVisible = true;
             ShowBackground(aTo);
 
             bool done = false;
