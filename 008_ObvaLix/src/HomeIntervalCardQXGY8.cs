@@ -796,6 +796,8 @@ namespace ObvaLix
 					TextColor = Color.FromRgb(81, 81, 84),
 					MaxLines = 1,
 					Ellipsize = DordarioLabel.DordarioLabelTruncate.End,
+					// The cards are all laid out before this one first appears and is given its name.
+					Text = "",
 				};
 				Children.Add(mIntervalNameLabel);
 			}

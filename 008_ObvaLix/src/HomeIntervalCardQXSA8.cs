@@ -1055,6 +1055,8 @@ namespace ObvaLix
                 intervalNameLabel.TextColor = Color.FromRgb(81, 81, 84);
                 intervalNameLabel.MaxLines = 1;
                 intervalNameLabel.Ellipsize = DordarioLabel.DordarioLabelTruncate.End;
+                // The cards are all laid out before this one first appears and is given its name.
+                intervalNameLabel.Text = "";
                 mIntervalNameLabel = intervalNameLabel;
 
                 Children.Add(mIntervalNameLabel);
