@@ -63,7 +63,8 @@ namespace Realms
 		public void Save()
 		{
 			var tables = new JsonObject();
-			foreach (KeyValuePair<Type, IList> table in mTables) {
+			// A link's table may be made while the tables are written.
+			foreach (KeyValuePair<Type, IList> table in mTables.ToList()) {
 				var rows = new JsonArray();
 				foreach (object obj in table.Value) {
 					var row = new JsonObject();
