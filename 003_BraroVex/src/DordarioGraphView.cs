@@ -11,9 +11,7 @@ namespace BraroVex
             adjust,
             charge,
             adjust_home,
-            AdjustAndTemp,
-            Day,
-            Pre
+            AdjustAndTemp
         };
 
         readonly double GRAPH_HEIGHT = 132;

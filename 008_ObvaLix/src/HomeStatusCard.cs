@@ -127,10 +127,10 @@ namespace ObvaLix
                             break;
                     }
                     List<double> adjustSt = new List<double>();
-                    HomeStatusUtilsUS9.CreateGraphEdgePoint(Watch.Identifier, adjustSt, DordarioGraphView.GraphState.Day, dt);
+                    HomeStatusUtilsUS9.CreateGraphEdgePoint(Watch.Identifier, adjustSt, DordarioGraphView.GraphState.adjust, dt);
                     List<string> adjustVerticalLabel = new List<string>();
-                    HomeStatusUtilsUS9.CreateVerticalLabelStrings(Watch.Identifier, adjustVerticalLabel, DordarioGraphView.GraphState.Day, dt);
-                    int adjustCounts = HomeStatusUtilsUS9.StatusCount(Watch.Identifier, DordarioGraphView.GraphState.Day, dt);
+                    HomeStatusUtilsUS9.CreateVerticalLabelStrings(Watch.Identifier, adjustVerticalLabel, DordarioGraphView.GraphState.adjust, dt);
+                    int adjustCounts = HomeStatusUtilsUS9.StatusCount(Watch.Identifier, DordarioGraphView.GraphState.adjust, dt);
                     mAdjustmentGraph.TotalDataCount = adjustCounts;
                     mAdjustmentGraph.GraphData = adjustSt;
                     mAdjustmentGraph.VerticalPeriodLabelText = adjustVerticalLabel;
@@ -234,7 +234,7 @@ namespace ObvaLix
                             dt = DateTime.Now;
                             break;
                     }
-                    HomeStatusUtilsUS9.CreateGraphEdgePoint(Watch.Identifier, si, DordarioGraphView.GraphState.Day, dt);
+                    HomeStatusUtilsUS9.CreateGraphEdgePoint(Watch.Identifier, si, DordarioGraphView.GraphState.adjust, dt);
                     // The first edge point of the day graph is sent as the self-adjust value.
                     contextData.Add("self_adjust", si[0].ToString());
                     WatchConstants.BatteryLevel batteryLevel = (Watch as ConnectingWatch).BatteryLevel;
@@ -367,7 +367,7 @@ namespace ObvaLix
 
             mAdjustmentGraph = new DordarioHomeStatusGraphView()
             {
-                State = DordarioGraphView.GraphState.Day,
+                State = DordarioGraphView.GraphState.adjust,
                 GraphFrame = "cmn_status_graphline",
                 GraphMask = "cmn_status_graphmusk",
                 GraphTodayPoint = "cmn_graph_point_blk",

@@ -347,12 +347,12 @@ namespace ObvaLix
                                       : DateTime.Now;
 
                     var points = new List<double>();
-                    HomeStatusUtilsUS9.CreateGraphEdgePoint(Watch.Identifier, points, DordarioGraphView.GraphState.Pre, dateTime);
+                    HomeStatusUtilsUS9.CreateGraphEdgePoint(Watch.Identifier, points, DordarioGraphView.GraphState.adjust, dateTime);
 
                     var stringList = new List<string>();
-                    HomeStatusUtilsUS9.CreateVerticalLabelStrings(Watch.Identifier, stringList, DordarioGraphView.GraphState.Pre, dateTime);
+                    HomeStatusUtilsUS9.CreateVerticalLabelStrings(Watch.Identifier, stringList, DordarioGraphView.GraphState.adjust, dateTime);
 
-                    var moonPhas = HomeStatusUtilsUS9.StatusCount(Watch.Identifier, DordarioGraphView.GraphState.Pre, dateTime);
+                    var moonPhas = HomeStatusUtilsUS9.StatusCount(Watch.Identifier, DordarioGraphView.GraphState.adjust, dateTime);
 
                     if (mode == DisplayMode.Connected)
                     {
@@ -484,7 +484,7 @@ namespace ObvaLix
                                       : DateTime.Now;
 
                     var points = new List<double>();
-                    HomeStatusUtilsUS9.CreateGraphEdgePoint(Watch.Identifier, points, DordarioGraphView.GraphState.Pre, dateTime);
+                    HomeStatusUtilsUS9.CreateGraphEdgePoint(Watch.Identifier, points, DordarioGraphView.GraphState.adjust, dateTime);
 
                     // Only the first edge point is reported. This assumes CreateGraphEdgePoint
                     // adds at least one point.
