@@ -453,14 +453,20 @@ namespace BraroVex
             aTransition();
         }
 
+        /// <summary>
+        /// As with Xamarin.Forms, a navigation's completion runs when it has finished, after the
+        /// code that asked for it.
+        /// </summary>
         private void FinishTransition(Action aFinished)
         {
-            aFinished?.Invoke();
-            if (mFinishTransition == null && mPendings.Count > 0) {
-                var next = mPendings[0];
-                mPendings.RemoveAt(0);
-                next();
-            }
+            Device.BeginInvokeOnMainThread(() => {
+                aFinished?.Invoke();
+                if (mFinishTransition == null && mPendings.Count > 0) {
+                    var next = mPendings[0];
+                    mPendings.RemoveAt(0);
+                    next();
+                }
+            });
         }
     }
 }

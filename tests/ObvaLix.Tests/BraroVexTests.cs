@@ -222,6 +222,9 @@ namespace ObvaLix.Tests
 
             bool finished = false;
             navigation.PopTo(first, false, null, () => finished = true);
+            // The completion runs after the code that asked for the navigation.
+            Assert.False(finished);
+            Android.OS.Looper.MainLooper.RunPending();
             Assert.True(finished);
             Assert.Equal(1, navigation.CountPages);
             Assert.Equal(DordarioContentPage.PageState.Appeared, first.State);
