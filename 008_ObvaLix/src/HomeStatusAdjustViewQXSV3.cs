@@ -12,6 +12,8 @@ namespace ObvaLix
     /// </summary>
     internal class HomeStatusAdjustViewQXSV3 : HomeStatusAdjustView
     {
+        private static readonly System.Globalization.CultureInfo CULTUREINFO_US = new System.Globalization.CultureInfo("en-US");
+
         public HomeStatusAdjustViewQXSV3(bool aOblong, string aIdentifier, DateTime aToday)
         {
             mDateLabel = new DordarioLabel { AutomationId = "ATLabel_AdjustDate", FontSize = 20, Text = " " };
@@ -30,15 +32,43 @@ namespace ObvaLix
             HomeStatusUtilsUS9.CreateGraphEdgePoint(aIdentifier, points, aState, aToday);
             var labels = new List<string>();
             HomeStatusUtilsUS9.CreateVerticalLabelStrings(aIdentifier, labels, aState, aToday);
+            int count = HomeStatusUtilsUS9.StatusCount(aIdentifier, aState, aToday);
 
             return new DordarioGraphView
             {
                 State = aState,
-                TotalDataCount = HomeStatusUtilsUS9.StatusCount(aIdentifier, aState, aToday),
+                TotalDataCount = count,
                 GraphData = points,
                 VerticalPeriodLabelText = labels,
+                HorizontalPeriodLabelText = CreatePeriodLabels(aState, count, aToday),
                 InputTransparent = true
             };
+        }
+
+        /// <summary>
+        /// The date under each vertical line of the graph, today's last. The lines stand a day, two
+        /// days, a week or a month apart over 3 days, 6 days, 3 weeks or 3 months of adjustments,
+        /// and 10 days, a month or 3 months apart over 1, 4 or 12 months of charges.
+        /// </summary>
+        private static List<string> CreatePeriodLabels(DordarioGraphView.GraphState aState, int aCount, DateTime aToday)
+        {
+            int lines = 4;
+            int days;
+            if (aState == DordarioGraphView.GraphState.charge)
+            {
+                lines = (aCount <= 120) ? 4 : 5;
+                days = (aCount <= 120) ? 10 : (aCount <= 360) ? 30 : 90;
+            }
+            else
+            {
+                days = (aCount <= 4) ? 1 : (aCount <= 7) ? 2 : (aCount <= 22) ? 7 : 30;
+            }
+            var labels = new List<string>();
+            for (int i = lines - 1; i >= 0; i--)
+            {
+                labels.Add(aToday.AddDays(-i * days).ToString(AppResources.mmm_dd, CULTUREINFO_US));
+            }
+            return labels;
         }
 
         /// <summary>
