@@ -16,12 +16,13 @@ namespace ObvaLix.Tests
         /// Xamarin.Forms, the Android host and the watch library keep their state in statics: the
         /// app runs in a load context of its own, with its own copy of each, as in its own process.
         /// </summary>
-        internal static void Apart(Type testClass, string method, string data)
+        internal static void Apart(Type testClass, string method, string data, string model = "QXST8")
         {
             var type = new LoadContext().LoadFromAssemblyPath(testClass.Assembly.Location).GetType(testClass.FullName);
             try
             {
-                type.GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { data });
+                var run = type.GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+                run.Invoke(null, run.GetParameters().Length == 1 ? new object[] { data } : new object[] { data, model });
             }
             catch (System.Reflection.TargetInvocationException e)
             {
@@ -45,14 +46,14 @@ namespace ObvaLix.Tests
 
         /// <summary>
         /// The Android files, the Realm databases (in HOME) and the watch library's data (in
-        /// XDG_DATA_HOME) all go to the data folder; the watch in range advertises QXST8.
+        /// XDG_DATA_HOME) all go to the data folder; the watch in range advertises the model's name.
         /// </summary>
-        internal static void Start(string data)
+        internal static void Start(string data, string model = "QXST8")
         {
             Environment.SetEnvironmentVariable("ANDROID_DATA_DIR", Path.Combine(data, "android"));
             Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(data, "home")).FullName);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(data, "xdg")).FullName);
-            Environment.SetEnvironmentVariable("ANDROID_WATCH_NAME", "QXST8");
+            Environment.SetEnvironmentVariable("ANDROID_WATCH_NAME", model);
             Android.App.Launcher.Start(typeof(ObvaLix.Droid.MainActivity).Assembly);
             Pump();
         }

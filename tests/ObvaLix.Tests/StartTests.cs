@@ -32,9 +32,9 @@ namespace ObvaLix.Tests
         /// The terms of use, with the agree button covered until the text is read (the cover is
         /// tapped five times and the alert confirmed), then agreed.
         /// </summary>
-        static void AgreeToTheTermsOnly(string data)
+        static void AgreeToTheTermsOnly(string data, string model = "QXST8")
         {
-            Start(data);
+            Start(data, model);
             var terms = Assert.IsType<PrivacyPolicyPage>(ShownPage());
             var web = Views(terms).OfType<WebView>().Single();
             Assert.Contains("<title>Terms of use</title>", ((HtmlWebViewSource)web.Source).Html);
@@ -60,9 +60,9 @@ namespace ObvaLix.Tests
             Assert.IsType<PrivacyNoticeAgreementPage>(ShownPage());
         }
 
-        internal static void FirstRun(string data)
+        internal static void FirstRun(string data, string model = "QXST8")
         {
-            AgreeToTheTermsOnly(data);
+            AgreeToTheTermsOnly(data, model);
 
             // The privacy notice: read (scrolled), the optional consents left off, agreed.
             var notice = Assert.IsType<PrivacyNoticeAgreementPage>(ShownPage());
@@ -81,23 +81,28 @@ namespace ObvaLix.Tests
             Assert.True(AppModel.PrivacySetting.IsAnswered);
             Assert.False(AppSettings.Instance.IsOptionPermitMarketing);
             Assert.Equal("ObvaLix.ModelSelectPage", ShownPage().GetType().FullName);
+            Pair(model);
+            Assert.Single(DORDARIO_Lib.BLEManager.Instance.RegisteredWatches);
+        }
 
-            // A model is picked; the scan finds the watch in range (it advertises QXST8), which is
+        internal static void Pair(string model)
+        {
+            // A model is picked; the scan finds the watch in range (it advertises the model), which is
             // registered from the popup, connected, and its home page shown.
             Views(ShownPage()).OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATButton_GM5000").OnClicked();
             Pump();
             Assert.StartsWith("BtOnGuidancePage", ShownPage().GetType().Name);
             var popup = App.Model.Navigation.Descendants().OfType<View>().Single(v => v.GetType().Name.StartsWith("DetectWatchPopup"));
-            Assert.Equal("DetectWatchPopupQXST8", popup.GetType().Name);
+            Assert.Equal("DetectWatchPopup" + model, popup.GetType().Name, true);
             popup.Descendants().OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATButton_RegistWatch").OnClicked();
             Pump();
-            Assert.Equal("ConnectingPageQXST8", ShownPage().GetType().Name);
+            Assert.Equal("ConnectingPage" + model, ShownPage().GetType().Name, true);
             Pump();
 
-            var home = Assert.IsAssignableFrom<HomePage>(ShownPage());
-            Assert.Equal("HomePageQXST8", home.GetType().Name);
-            Assert.Equal(DORDARIO_Lib.WatchConstants.WatchModel.QXST8, home.Watch.WatchModel);
-            Assert.Single(DORDARIO_Lib.BLEManager.Instance.RegisteredWatches);
+            // The home page is the root; a model may show a first-time walkthrough over it.
+            var home = Assert.IsAssignableFrom<HomePage>(App.Model.Navigation.PageAt(0));
+            Assert.Equal("HomePage" + model, home.GetType().Name);
+            Assert.Equal(model, home.Watch.WatchModel.ToString());
         }
     }
 }

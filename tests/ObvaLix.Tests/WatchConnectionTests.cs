@@ -253,7 +253,7 @@ namespace ObvaLix.Tests
 		}
 
 		/// <summary> Puts a value in the watch's status characteristic, as the watch itself keeps it. </summary>
-		private static void SetWatchStatus(string address, byte[] value)
+		internal static void SetWatchStatus(string address, byte[] value)
 		{
 			var gatt = Android.Bluetooth.BluetoothAdapter.DefaultAdapter.GetRemoteDevice(address).ConnectGatt(new Application(), false, new QuietCallback());
 			var characteristic = gatt.GetService(Java.Util.UUID.FromString("26eb0000-b012-49a8-b1f8-394fb2032b0f"))
