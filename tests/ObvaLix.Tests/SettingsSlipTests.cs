@@ -48,8 +48,7 @@ namespace ObvaLix.Tests
 
         static void OpenTheQXSD9Settings(string data)
         {
-            WatchName = "QXSD9";
-            StartTests.FirstRun(data);
+            StartTests.FirstRun(data, "QXSD9");
             // The settings button of QXSD9's home is on the top bar of the page.
             Views(ShownPage()).OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATNavigationButton_Right").OnClicked();
             Pump();
@@ -101,8 +100,7 @@ namespace ObvaLix.Tests
 
         static void SendTwentyFourHour(string data)
         {
-            WatchName = "QXSL9";
-            StartTests.FirstRun(data);
+            StartTests.FirstRun(data, "QXSL9");
             string identifier = BLEManager.Instance.ConnectingWatch.Identifier;
             Assert.False(AppSettings.Instance.GetIsSet24H(identifier));
             Tap("ATNavigationButton_Right");
