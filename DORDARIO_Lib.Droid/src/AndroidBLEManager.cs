@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Android.App;
 using Android.Bluetooth;
 using Android.Bluetooth.LE;
+using Android.Content;
 using DORDARIO_Lib.Native;
 using Java.Util;
 
@@ -13,13 +14,16 @@ namespace DORDARIO_Lib.Droid
 	/// BluetoothGatt and reads and writes its characteristics one at a time, as GATT allows.
 	/// Each GATT target is one characteristic of the watch service; a slot of it (1 to 5) is a
 	/// characteristic of its own. It also keeps the extension modules' receptors that other
-	/// modules look up by name.
+	/// modules look up by name, and follows the adapter being turned off and on.
 	/// </summary>
 	public class AndroidBLEManager : BLEManager
 	{
 		/// <summary> The watch service; a characteristic is this UUID with the target and slot in its first group. </summary>
 		private const string SERVICE_UUID = "26eb0000-b012-49a8-b1f8-394fb2032b0f";
 		private const string CHARACTERISTIC_UUID_FORMAT = "26eb{0:x2}{1:x2}-b012-49a8-b1f8-394fb2032b0f";
+
+		/// <summary> The descriptor that turns a characteristic's notifications on. </summary>
+		private const string CLIENT_CONFIG_UUID = "00002902-0000-1000-8000-00805f9b34fb";
 
 		public event EventHandler<OnExternalObjectDisposingEventArgs> OnExternalObjectDisposing = delegate { };
 
@@ -41,6 +45,7 @@ namespace DORDARIO_Lib.Droid
 			if (mAdapter == null || !mAdapter.IsEnabled) {
 				SetBLEManagerState(BLEManagerState.NOT_ENABLED);
 			}
+			Application.Context?.RegisterReceiver(new AdapterStateReceiver(this), new IntentFilter(BluetoothAdapter.ActionStateChanged));
 		}
 
 		public Java.Lang.Object FindExternalObject(string name)
@@ -110,8 +115,7 @@ namespace DORDARIO_Lib.Droid
 			BluetoothGattCharacteristic characteristic = null;
 			bool sent = false;
 			if (mGatt != null && mGattIdentifier == request.Identifier) {
-				characteristic = mGatt.GetService(UUID.FromString(SERVICE_UUID))?.GetCharacteristic(UUID.FromString(
-					string.Format(CHARACTERISTIC_UUID_FORMAT, request.Characteristic + 1, Math.Max(request.Index, 0))));
+				characteristic = mGatt.GetService(UUID.FromString(SERVICE_UUID))?.GetCharacteristic(CharacteristicUuid(request.Characteristic, request.Index));
 			}
 			if (characteristic != null) {
 				if (request.Value == null) {
@@ -171,6 +175,11 @@ namespace DORDARIO_Lib.Droid
 			OnDeviceDisconnected(identifier);
 		}
 
+		private static UUID CharacteristicUuid(int characteristic, int index)
+		{
+			return UUID.FromString(string.Format(CHARACTERISTIC_UUID_FORMAT, characteristic + 1, Math.Max(index, 0)));
+		}
+
 		private class GattRequest
 		{
 			public string Identifier;
@@ -216,10 +225,28 @@ namespace DORDARIO_Lib.Droid
 
 			public override void OnServicesDiscovered(BluetoothGatt gatt, GattStatus status)
 			{
-				if (status == GattStatus.Success && gatt.GetService(UUID.FromString(SERVICE_UUID)) != null) {
-					mManager.OnDeviceConnected(mManager.mGattIdentifier);
+				BluetoothGattService service = gatt.GetService(UUID.FromString(SERVICE_UUID));
+				if (status == GattStatus.Success && service != null) {
+					// The watch asks to find the phone by notifying; the link counts once that is heard.
+					BluetoothGattCharacteristic findMe = service.GetCharacteristic(CharacteristicUuid(FIND_ME_CHARACTERISTIC, -1));
+					gatt.SetCharacteristicNotification(findMe, true);
+					BluetoothGattDescriptor config = findMe.GetDescriptor(UUID.FromString(CLIENT_CONFIG_UUID));
+					config.SetValue(BluetoothGattDescriptor.EnableNotificationValue);
+					gatt.WriteDescriptor(config);
 				} else {
 					gatt.Disconnect();
+				}
+			}
+
+			public override void OnDescriptorWrite(BluetoothGatt gatt, BluetoothGattDescriptor descriptor, GattStatus status)
+			{
+				mManager.OnDeviceConnected(mManager.mGattIdentifier);
+			}
+
+			public override void OnCharacteristicChanged(BluetoothGatt gatt, BluetoothGattCharacteristic characteristic)
+			{
+				if (characteristic.Uuid.Equals(CharacteristicUuid(FIND_ME_CHARACTERISTIC, -1))) {
+					mManager.OnDeviceNotified(mManager.mGattIdentifier, FIND_ME_CHARACTERISTIC, characteristic.GetValue());
 				}
 			}
 
@@ -231,6 +258,23 @@ namespace DORDARIO_Lib.Droid
 			public override void OnCharacteristicWrite(BluetoothGatt gatt, BluetoothGattCharacteristic characteristic, GattStatus status)
 			{
 				mManager.Complete(status == GattStatus.Success, null);
+			}
+		}
+
+		/// <summary> Bluetooth turned off or on: only an adapter that is on is usable. </summary>
+		private class AdapterStateReceiver : BroadcastReceiver
+		{
+			private readonly AndroidBLEManager mManager;
+
+			public AdapterStateReceiver(AndroidBLEManager manager)
+			{
+				mManager = manager;
+			}
+
+			public override void OnReceive(Context context, Intent intent)
+			{
+				var state = (State)intent.GetIntExtra(BluetoothAdapter.ExtraState, (int)State.Off);
+				mManager.SetBLEManagerState((state == State.On) ? BLEManagerState.IDLE : BLEManagerState.NOT_ENABLED);
 			}
 		}
 	}

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using DORDARIO_Lib.Internal;
 using DORDARIO_Lib.Native;
 using Realms;
@@ -26,6 +27,14 @@ namespace DORDARIO_Lib
 
 		/// <summary> A watch time further than this from the home city's time counts as different. </summary>
 		private static readonly TimeSpan TIME_DIFFERENCE_LIMIT = TimeSpan.FromSeconds(60);
+
+		/// <summary>
+		/// Where the watch tells why it connected (the name of its KindOfConnection; blank when the
+		/// phone connected it), read at connect, and asks to find the phone (1 to ring, 0 to stop),
+		/// which the platform hears as a notification.
+		/// </summary>
+		protected internal const int REASON_CHARACTERISTIC = 0x50;
+		protected internal const int FIND_ME_CHARACTERISTIC = 0x51;
 
 		public static BLEManager Instance { get; private set; }
 
@@ -57,6 +66,7 @@ namespace DORDARIO_Lib
 		private ConnectionState mConnectionState = ConnectionState.Disconnected;
 		private bool mIsScanning;
 		private bool mIsReconnecting;
+		private bool mIsConnectedByWatch;
 		private string mWatchSettingModeIdentifier;
 
 		protected BLEManager()
@@ -150,7 +160,8 @@ namespace DORDARIO_Lib
 		/// <summary>
 		/// Connects the watch: CONNECTING at once, then CONNECTED once its cities are read and its
 		/// time adjusted, or Disconnected when the link fails. A new watch connects as PAIRING_TRUE and is
-		/// registered; a registered one connects as PAIRING_FALSE.
+		/// registered; a registered one connects as PAIRING_FALSE, unless the watch tells at connect
+		/// the kind of connection that it made by itself.
 		/// </summary>
 		public void ConnectWatch(string identifier)
 		{
@@ -169,6 +180,7 @@ namespace DORDARIO_Lib
 			StopScanIfRunning();
 			mConnectingWatch = watch;
 			KindOfConnection = (GetRegisteredWatch(identifier) == null) ? KindOfConnection.PAIRING_TRUE : KindOfConnection.PAIRING_FALSE;
+			mIsConnectedByWatch = false;
 			SetConnectionState(watch, ConnectionState.CONNECTING);
 			ConnectDevice(identifier);
 		}
@@ -249,6 +261,11 @@ namespace DORDARIO_Lib
 				return;
 			}
 			BLEManagerState = state;
+			if (state != BLEManagerState.IDLE) {
+				StopScanIfRunning();
+			} else if (mIsReconnecting) {
+				RestartScan();
+			}
 			PostToMainThread(() => OnBLEManagerStateUpdated(this, new BLEManagerStateUpdateEventArgs { BLEManagerState = state }));
 		}
 
@@ -271,13 +288,34 @@ namespace DORDARIO_Lib
 			});
 		}
 
-		/// <summary> The link is up: the watch's cities are read before it counts as connected. </summary>
+		/// <summary>
+		/// The link is up: the watch's reason to connect and its cities are read before it counts
+		/// as connected.
+		/// </summary>
 		protected void OnDeviceConnected(string identifier)
 		{
 			PostToMainThread(() => {
 				var watch = mConnectingWatch;
 				if (watch != null && watch.Identifier == identifier) {
-					watch.ReadCities();
+					watch.Read(REASON_CHARACTERISTIC, -1, (success, value) => {
+						KindOfConnection kind;
+						if (success && value != null && Enum.TryParse(Encoding.UTF8.GetString(value), out kind)) {
+							KindOfConnection = kind;
+							mIsConnectedByWatch = true;
+						}
+						watch.ReadCities();
+					});
+				}
+			});
+		}
+
+		/// <summary> The watch changed a characteristic that the platform listens to: it asks to find the phone, or to stop. </summary>
+		protected void OnDeviceNotified(string identifier, int characteristic, byte[] value)
+		{
+			PostToMainThread(() => {
+				var watch = mConnectingWatch;
+				if (watch != null && watch.Identifier == identifier && characteristic == FIND_ME_CHARACTERISTIC && value != null && value.Length > 0) {
+					FindMeManager.Instance.UpdateFindMeState(value[0] != 0, true);
 				}
 			});
 		}
@@ -351,7 +389,8 @@ namespace DORDARIO_Lib
 
 		/// <summary>
 		/// The watch's cities are known: a new watch is registered, its status is read, then the
-		/// time is adjusted and the watch counts as connected.
+		/// time is adjusted and the watch counts as connected. A watch that connected by itself
+		/// keeps its clock, unless ForcedTimeAdjust asked for it: the app checks the time itself.
 		/// </summary>
 		internal void OnCitiesRead(ConnectingWatch watch)
 		{
@@ -370,7 +409,11 @@ namespace DORDARIO_Lib
 			LastConnectedWatch = registered;
 			bool notify = mPendingTimeAdjusts.Remove(watch.Identifier);
 			watch.ReadStatus();
-			AdjustTime(watch, notify);
+			if (mIsConnectedByWatch && !notify) {
+				SetConnectionState(watch, ConnectionState.CONNECTED);
+			} else {
+				AdjustTime(watch, notify);
+			}
 		}
 
 		/// <summary> A CHECK_TIME read compared the watch's time with the home city's time. </summary>

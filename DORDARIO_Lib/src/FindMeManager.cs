@@ -4,7 +4,7 @@ namespace DORDARIO_Lib
 {
 	/// <summary>
 	/// Phone finding: a watch asks the phone to ring (Start true) or to stop; InternalTrigger tells
-	/// a stop that the phone made itself.
+	/// that the request came from the watch over the library's own link.
 	/// </summary>
 	public class FindMeManager
 	{

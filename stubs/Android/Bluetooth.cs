@@ -1,8 +1,11 @@
 // Stands in for Android.Bluetooth and the watch on the other end: one watch that answers a scan,
-// connects, keeps what is written to each characteristic and answers a read with it.
+// connects, keeps what is written to each characteristic and answers a read with it. The phone's
+// user can turn the adapter off and on; the watch's user can make it connect for a reason and ask
+// to find the phone.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -34,7 +37,9 @@ namespace Android.Bluetooth
 	public enum State
 	{
 		Off = 10,
+		TurningOn = 11,
 		On = 12,
+		TurningOff = 13,
 	}
 
 	public enum ProfileType
@@ -61,11 +66,45 @@ namespace Android.Bluetooth
 
 	public sealed class BluetoothAdapter : Java.Lang.Object
 	{
+		public const string ActionStateChanged = "android.bluetooth.adapter.action.STATE_CHANGED";
+		public const string ExtraState = "android.bluetooth.adapter.extra.STATE";
+		public const string ExtraPreviousState = "android.bluetooth.adapter.extra.PREVIOUS_STATE";
+
 		public static BluetoothAdapter DefaultAdapter { get; } = new BluetoothAdapter ();
 
-		public bool IsEnabled { get { return true; } }
+		public bool IsEnabled { get { return State == State.On; } }
 
-		public State State { get { return State.On; } }
+		public State State { get; private set; } = State.On;
+
+		/// <summary>
+		/// Turns Bluetooth on, as the phone's user does; each step is broadcast as Android does.
+		/// </summary>
+		public bool Enable ()
+		{
+			return Switch (State.TurningOn, State.On);
+		}
+
+		/// <summary>
+		/// Turns Bluetooth off: the watch's link drops, and each step is broadcast.
+		/// </summary>
+		public bool Disable ()
+		{
+			return Switch (State.TurningOff, State.Off);
+		}
+
+		bool Switch (State step, State state)
+		{
+			if (State == state)
+				return false;
+			foreach (var next in new [] { step, state }) {
+				var previous = State;
+				State = next;
+				if (next == State.Off)
+					BluetoothDevice.Watch.Unlink (true);
+				Android.App.Application.Context?.SendBroadcast (new Intent (ActionStateChanged).PutExtra (ExtraState, (int) next).PutExtra (ExtraPreviousState, (int) previous));
+			}
+			return true;
+		}
 
 		public Android.Bluetooth.LE.BluetoothLeScanner BluetoothLeScanner { get; } = new Android.Bluetooth.LE.BluetoothLeScanner ();
 
@@ -85,7 +124,16 @@ namespace Android.Bluetooth
 			System.Environment.GetEnvironmentVariable ("ANDROID_WATCH_NAME") ?? "WATCH",
 			System.Environment.GetEnvironmentVariable ("ANDROID_WATCH_ADDRESS") ?? "00:00:00:00:00:01");
 
+		/// <summary>
+		/// Where, in the watch's service, it tells why it connected (the library's name of the
+		/// kind of connection) and asks to find the phone (1 to ring, 0 to stop).
+		/// </summary>
+		static readonly UUID Service = UUID.FromString ("26eb0000-b012-49a8-b1f8-394fb2032b0f");
+		static readonly UUID Reason = UUID.FromString ("26eb5100-b012-49a8-b1f8-394fb2032b0f");
+		static readonly UUID FindMe = UUID.FromString ("26eb5200-b012-49a8-b1f8-394fb2032b0f");
+
 		readonly Dictionary<UUID, Dictionary<UUID, byte[]>> mStore = new Dictionary<UUID, Dictionary<UUID, byte[]>> ();
+		BluetoothGatt mGatt;
 
 		BluetoothDevice (string name, string address)
 		{
@@ -105,8 +153,44 @@ namespace Android.Bluetooth
 		{
 			var gatt = new BluetoothGatt (this, callback);
 			IsConnected = true;
+			mGatt = gatt;
 			Looper.MainLooper.Post (() => callback.OnConnectionStateChange (gatt, GattStatus.Success, ProfileState.Connected));
 			return gatt;
+		}
+
+		/// <summary>
+		/// The watch connects by itself for the reason given, which it tells for this link only.
+		/// A link that is up is dropped first.
+		/// </summary>
+		public void ConnectFor (string reason)
+		{
+			if (IsConnected)
+				Unlink (true);
+			Write (Service, Reason, Encoding.UTF8.GetBytes (reason));
+			BluetoothAdapter.DefaultAdapter.BluetoothLeScanner.Advertise (this);
+		}
+
+		/// <summary>
+		/// The watch asks the connected phone to ring, or to stop ringing.
+		/// </summary>
+		public void FindPhone (bool start)
+		{
+			Write (Service, FindMe, new byte [] { (byte) (start ? 1 : 0) });
+			mGatt?.Notify (Service, FindMe);
+		}
+
+		/// <summary>
+		/// The link is gone, and with it the reason told for it; dropped by the watch's side,
+		/// the phone hears of it.
+		/// </summary>
+		internal void Unlink (bool dropped)
+		{
+			var gatt = mGatt;
+			IsConnected = false;
+			mGatt = null;
+			Write (Service, Reason, null);
+			if (dropped && gatt != null)
+				gatt.OnDropped ();
 		}
 
 		internal byte[] Read (UUID service, UUID characteristic)
@@ -210,8 +294,26 @@ namespace Android.Bluetooth
 
 		public void Disconnect ()
 		{
-			Device.IsConnected = false;
+			if (Device.IsConnected)
+				Device.Unlink (false);
+			OnDropped ();
+		}
+
+		internal void OnDropped ()
+		{
 			Looper.MainLooper.Post (() => mCallback.OnConnectionStateChange (this, GattStatus.Success, ProfileState.Disconnected));
+		}
+
+		/// <summary>
+		/// The watch changed a characteristic: a subscriber hears its new value.
+		/// </summary>
+		internal void Notify (UUID service, UUID uuid)
+		{
+			var characteristic = mNotifying.FirstOrDefault (c => c.Service.Uuid.Equals (service) && c.Uuid.Equals (uuid));
+			if (characteristic == null)
+				return;
+			characteristic.SetValue (Device.Read (service, uuid));
+			Looper.MainLooper.Post (() => mCallback.OnCharacteristicChanged (this, characteristic));
 		}
 
 		public void Close ()
@@ -336,13 +438,36 @@ namespace Android.Bluetooth.LE
 
 	public sealed class BluetoothLeScanner : Java.Lang.Object
 	{
+		readonly List<ScanCallback> mScans = new List<ScanCallback> ();
+
+		/// <summary>
+		/// The watch in range answers at once, and again whenever it advertises; with Bluetooth
+		/// off nothing is heard.
+		/// </summary>
 		public void StartScan (ScanCallback callback)
 		{
-			Looper.MainLooper.Post (() => callback.OnScanResult (ScanCallbackType.AllMatches, new ScanResult (BluetoothDevice.Watch)));
+			lock (mScans)
+				mScans.Add (callback);
+			Answer (callback, BluetoothDevice.Watch);
 		}
 
 		public void StopScan (ScanCallback callback)
 		{
+			lock (mScans)
+				mScans.Remove (callback);
+		}
+
+		internal void Advertise (BluetoothDevice device)
+		{
+			lock (mScans)
+				foreach (var callback in mScans)
+					Answer (callback, device);
+		}
+
+		static void Answer (ScanCallback callback, BluetoothDevice device)
+		{
+			if (BluetoothAdapter.DefaultAdapter.IsEnabled)
+				Looper.MainLooper.Post (() => callback.OnScanResult (ScanCallbackType.AllMatches, new ScanResult (device)));
 		}
 	}
 }

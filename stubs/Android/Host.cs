@@ -200,12 +200,18 @@ namespace Android.Content
 				Looper.MainLooper.Post (() => Android.App.Launcher.StartActivity (intent));
 		}
 
+		static readonly List<(BroadcastReceiver Receiver, string Action)> mReceivers = new List<(BroadcastReceiver, string)> ();
+
 		/// <summary>
-		/// The host sends no system broadcasts, so a receiver registered here hears nothing. The
-		/// sticky battery broadcast tells a full battery.
+		/// A receiver registered here hears the broadcasts sent with SendBroadcast (the host sends
+		/// its own, such as the Bluetooth adapter's state). The sticky battery broadcast tells a
+		/// full battery.
 		/// </summary>
 		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
 		{
+			if (receiver != null)
+				lock (mReceivers)
+					mReceivers.Add ((receiver, filter.Action));
 			if (filter.Action != Intent.ActionBatteryChanged)
 				return null;
 			return new Intent (Intent.ActionBatteryChanged).PutExtra (Android.OS.BatteryManager.ExtraLevel, 100).PutExtra (Android.OS.BatteryManager.ExtraScale, 100);
@@ -213,6 +219,18 @@ namespace Android.Content
 
 		public virtual void UnregisterReceiver (BroadcastReceiver receiver)
 		{
+			lock (mReceivers)
+				mReceivers.RemoveAll (r => r.Receiver == receiver);
+		}
+
+		/// <summary>
+		/// Each receiver registered for the intent's action gets it on the main thread.
+		/// </summary>
+		public virtual void SendBroadcast (Intent intent)
+		{
+			lock (mReceivers)
+				foreach (var (receiver, action) in mReceivers.Where (r => r.Action == intent.Action).ToList ())
+					Looper.MainLooper.Post (() => receiver.OnReceive (this, intent));
 		}
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)

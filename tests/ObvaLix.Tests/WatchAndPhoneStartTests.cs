@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using Android.App;
+using Android.Bluetooth;
+using BraroVex;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
+using ObvaLix.Resx;
+using Xunit;
+using static ObvaLix.Tests.AppRun;
+
+namespace ObvaLix.Tests
+{
+    /// <summary>
+    /// What the watch and the phone start by themselves, with the app running from its start: the
+    /// watch connects for a reason of its own and asks to find the phone, the phone's user turns
+    /// Bluetooth off and on, and the alarm service starts the weekly time adjustment check.
+    /// </summary>
+    public class WatchAndPhoneStartTests
+    {
+        [Fact]
+        public void AFindMeFromTheWatchShowsThePopupAndItsEndHidesIt()
+        {
+            AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(FindMe), AppRun.NewDataFolder());
+        }
+
+        [Fact]
+        public void BluetoothOffShowsItsPopupAndOnHidesItAndReconnects()
+        {
+            AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(BluetoothOffAndOn), AppRun.NewDataFolder());
+        }
+
+        static BluetoothDevice PairedWatch(string data)
+        {
+            StartTests.FirstRun(data);
+            return BluetoothAdapter.DefaultAdapter.GetRemoteDevice(BLEManager.Instance.ConnectingWatch.Identifier);
+        }
+
+        static void FindMe(string data)
+        {
+            BluetoothDevice watch = PairedWatch(data);
+
+            // The watch's button: it connects to find the phone, and asks; then it stops.
+            watch.ConnectFor(KindOfConnection.FIND_ME.ToString());
+            Pump();
+            Assert.Equal(ConnectionState.CONNECTED, BLEManager.Instance.ConnectionState);
+            Assert.Equal(KindOfConnection.FIND_ME, BLEManager.Instance.KindOfConnection);
+            watch.FindPhone(true);
+            Pump();
+            AlertDialog popup = Assert.Single(AlertDialog.Showing);
+            Assert.Equal(AppResources.findme, popup.Title);
+            watch.FindPhone(false);
+            Pump();
+            Assert.Empty(AlertDialog.Showing);
+            Assert.IsAssignableFrom<HomePage>(ShownPage());
+        }
+
+        static void BluetoothOffAndOn(string data)
+        {
+            PairedWatch(data);
+
+            // Off: the link drops, and the home page shows the popup.
+            BluetoothAdapter.DefaultAdapter.Disable();
+            Pump();
+            var home = Assert.IsAssignableFrom<HomePage>(ShownPage());
+            Assert.True(home.IsBtOffPopup());
+            Assert.Equal(BLEManagerState.NOT_ENABLED, BLEManager.Instance.BLEManagerState);
+            Assert.Null(BLEManager.Instance.ConnectingWatch);
+
+            // On again: the library scans, and connects the watch in range; its home page follows.
+            BluetoothAdapter.DefaultAdapter.Enable();
+            Pump();
+            Assert.Equal("ConnectingPageQXST8", ShownPage().GetType().Name);
+            Pump();
+            home = Assert.IsAssignableFrom<HomePage>(ShownPage());
+            Assert.False(home.IsBtOffPopup());
+            Assert.Equal(ConnectionState.CONNECTED, BLEManager.Instance.ConnectionState);
+            Assert.Equal(KindOfConnection.PAIRING_FALSE, BLEManager.Instance.KindOfConnection);
+        }
+    }
+}
