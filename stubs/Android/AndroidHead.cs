@@ -232,6 +232,10 @@ namespace Android.App
 
 	public class Notification : Java.Lang.Object
 	{
+		public string Title { get; internal set; }
+
+		public string Text { get; internal set; }
+
 		public class Builder : Java.Lang.Object
 		{
 			public Builder (Context context)
@@ -280,10 +284,42 @@ namespace Android.App
 		}
 	}
 
+	/// <summary>
+	/// A service's pending intent starts it when sent, and stays while the host holds it (NoCreate
+	/// finds it); the others send nothing.
+	/// </summary>
 	public sealed class PendingIntent : Java.Lang.Object
 	{
+		static readonly List<PendingIntent> mServices = new List<PendingIntent> ();
+		Context mContext;
+		Intent mIntent;
+		int mRequestCode;
+
 		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) { return new PendingIntent (); }
 		public static PendingIntent GetBroadcast (Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) { return new PendingIntent (); }
+		public static PendingIntent GetService (Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags)
+		{
+			var created = new PendingIntent { mContext = context, mIntent = intent, mRequestCode = requestCode };
+			lock (mServices) {
+				var kept = mServices.FirstOrDefault (p => p.IsSameAs (created));
+				if (kept == null && !flags.HasFlag (PendingIntentFlags.NoCreate))
+					mServices.Add (kept = created);
+				return kept;
+			}
+		}
+
+		public void Send ()
+		{
+			mContext?.StartService (mIntent);
+		}
+
+		/// <summary>
+		/// Android takes two pending intents of one request code and intent for the same.
+		/// </summary>
+		internal bool IsSameAs (PendingIntent other)
+		{
+			return other.mRequestCode == mRequestCode && other.mIntent?.Action == mIntent?.Action && other.mIntent?.Component == mIntent?.Component;
+		}
 	}
 
 	public class ActivityManager : Java.Lang.Object
@@ -668,9 +704,14 @@ namespace Android.OS
 	{
 		static readonly System.Diagnostics.Stopwatch mClock = System.Diagnostics.Stopwatch.StartNew ();
 
+		/// <summary>
+		/// How far the host's user has moved the clock on (AlarmManager.Pass).
+		/// </summary>
+		internal static long Passed;
+
 		public static long ElapsedRealtime ()
 		{
-			return mClock.ElapsedMilliseconds;
+			return mClock.ElapsedMilliseconds + Passed;
 		}
 	}
 
@@ -1336,19 +1377,21 @@ namespace AndroidX.Core.App
 	{
 		public class Builder : Java.Lang.Object
 		{
+			readonly Android.App.Notification mNotification = new Android.App.Notification ();
+
 			public Builder (Context context, string channelId)
 			{
 			}
 
-			public Builder SetContentTitle (string title) { return this; }
-			public Builder SetContentText (string text) { return this; }
+			public Builder SetContentTitle (string title) { mNotification.Title = title; return this; }
+			public Builder SetContentText (string text) { mNotification.Text = text; return this; }
 			public Builder SetTicker (string tickerText) { return this; }
 			public Builder SetOngoing (bool ongoing) { return this; }
 			public Builder SetSmallIcon (int icon) { return this; }
 			public Builder SetAutoCancel (bool autoCancel) { return this; }
 			public Builder SetContentIntent (Android.App.PendingIntent intent) { return this; }
 			public Builder SetStyle (Style style) { return this; }
-			public Android.App.Notification Build () { return new Android.App.Notification (); }
+			public Android.App.Notification Build () { return mNotification; }
 		}
 
 		public abstract class Style : Java.Lang.Object
@@ -1362,8 +1405,15 @@ namespace AndroidX.Core.App
 		}
 	}
 
+	/// <summary>
+	/// Keeps the notifications posted, by id, for the host's user to see in Active.
+	/// </summary>
 	public sealed class NotificationManagerCompat : Java.Lang.Object
 	{
+		static readonly Dictionary<int, Android.App.Notification> mActive = new Dictionary<int, Android.App.Notification> ();
+
+		public static IReadOnlyDictionary<int, Android.App.Notification> Active { get { lock (mActive) return new Dictionary<int, Android.App.Notification> (mActive); } }
+
 		public static NotificationManagerCompat From (Context context)
 		{
 			return new NotificationManagerCompat ();
@@ -1371,10 +1421,14 @@ namespace AndroidX.Core.App
 
 		public void Notify (int id, Android.App.Notification notification)
 		{
+			lock (mActive)
+				mActive [id] = notification;
 		}
 
 		public void Cancel (int id)
 		{
+			lock (mActive)
+				mActive.Remove (id);
 		}
 	}
 }

@@ -177,6 +177,7 @@ namespace Android.Content
 				if (!mServices.TryGetValue (name, out var service)) {
 					switch (name) {
 					case ActivityService: service = new Android.App.ActivityManager (); break;
+					case AlarmService: service = new Android.App.AlarmManager (); break;
 					case BluetoothService: service = new Android.Bluetooth.BluetoothManager (); break;
 					case ConnectivityService: service = new Android.Net.ConnectivityManager (); break;
 					case LocationService: service = new Android.Locations.LocationManager (); break;
@@ -607,7 +608,7 @@ namespace Android.App
 			activity.PerformResume ();
 		}
 
-		static object Create (Type type)
+		internal static object Create (Type type)
 		{
 			var ctor = type.GetConstructor (BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new [] { typeof (IntPtr), typeof (JniHandleOwnership) }, null);
 			return ctor != null ? ctor.Invoke (new object [] { Java.Lang.Object.NewPeerHandle (), JniHandleOwnership.DoNotTransfer }) : Activator.CreateInstance (type, true);

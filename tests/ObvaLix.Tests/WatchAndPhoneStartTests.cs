@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Android.App;
+using AndroidX.Core.App;
 using Android.Bluetooth;
 using BraroVex;
 using DORDARIO_Lib;
@@ -28,6 +30,12 @@ namespace ObvaLix.Tests
         public void BluetoothOffShowsItsPopupAndOnHidesItAndReconnects()
         {
             AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(BluetoothOffAndOn), AppRun.NewDataFolder());
+        }
+
+        [Fact]
+        public void AWeekAfterTheFirstCheckTheScheduledServicePostsTheNotification()
+        {
+            AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(WeeklyTimeAdjustmentCheck), AppRun.NewDataFolder());
         }
 
         static BluetoothDevice PairedWatch(string data)
@@ -76,6 +84,22 @@ namespace ObvaLix.Tests
             Assert.False(home.IsBtOffPopup());
             Assert.Equal(ConnectionState.CONNECTED, BLEManager.Instance.ConnectionState);
             Assert.Equal(KindOfConnection.PAIRING_FALSE, BLEManager.Instance.KindOfConnection);
+        }
+
+        static void WeeklyTimeAdjustmentCheck(string data)
+        {
+            PairedWatch(data);
+
+            // A day on, the alarm starts the check: the first one keeps its date and tells nothing.
+            AlarmManager.Pass(TimeSpan.FromDays(1));
+            Assert.Equal(DateTime.Now.ToString("yyyy/MM/dd", new CultureInfo("en-US")), AppSettings.Instance.TimeAdjustmentTimeForThai);
+            Assert.Empty(NotificationManagerCompat.Active);
+
+            // A week on. The wall clock that the check reads stays, so the first check's date is
+            // moved back instead.
+            AppSettings.Instance.TimeAdjustmentTimeForThai = DateTime.Now.AddDays(-8).ToString("yyyy/MM/dd", new CultureInfo("en-US"));
+            AlarmManager.Pass(TimeSpan.FromDays(7));
+            Assert.Equal(AppResources.an_operating_check_of_the_auto_time_adjustment_function_was_performed, Assert.Single(NotificationManagerCompat.Active).Value.Title);
         }
     }
 }
