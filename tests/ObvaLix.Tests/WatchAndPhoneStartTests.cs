@@ -21,6 +21,12 @@ namespace ObvaLix.Tests
     public class WatchAndPhoneStartTests
     {
         [Fact]
+        public void TheWatchsReasonToConnectIsReportedAndItsOffClockIsFoundAndSet()
+        {
+            AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(ReasonToConnect), AppRun.NewDataFolder());
+        }
+
+        [Fact]
         public void AFindMeFromTheWatchShowsThePopupAndItsEndHidesIt()
         {
             AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(FindMe), AppRun.NewDataFolder());
@@ -42,6 +48,28 @@ namespace ObvaLix.Tests
         {
             StartTests.FirstRun(data);
             return BluetoothAdapter.DefaultAdapter.GetRemoteDevice(BLEManager.Instance.ConnectingWatch.Identifier);
+        }
+
+        static void ReasonToConnect(string data)
+        {
+            BluetoothDevice watch = PairedWatch(data);
+
+            // An hour on, the watch's clock is off by as much, and it connects by itself for a
+            // reason on which the app checks its time (CHECK_TIME): the library left its clock,
+            // and finds it differs.
+            CityTimeInfo.UtcNow = () => DateTime.UtcNow.AddHours(1);
+            watch.ConnectFor(KindOfConnection.MDMR_ALONE.ToString());
+            Pump();
+            Assert.Equal(ConnectionState.CONNECTED, BLEManager.Instance.ConnectionState);
+            Assert.Equal(KindOfConnection.MDMR_ALONE, App.Model.LastKindOfConnection);
+            Assert.True(BLEManager.Instance.IsDifferentWatchTimeState(watch.Address));
+
+            // The sync that the app asks for sets the watch's clock.
+            BLEManager.Instance.ForcedTimeAdjust(watch.Address);
+            Pump();
+            BLEManager.Instance.ConnectingWatch.ReadCharacteristic(WatchConstants.GattTarget.CHECK_TIME);
+            Pump();
+            Assert.False(BLEManager.Instance.IsDifferentWatchTimeState(watch.Address));
         }
 
         static void FindMe(string data)
