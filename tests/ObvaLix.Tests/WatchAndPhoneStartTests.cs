@@ -1,0 +1,133 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using Android.App;
+using AndroidX.Core.App;
+using Android.Bluetooth;
+using BraroVex;
+using DORDARIO_Lib;
+using DORDARIO_Lib.Native;
+using ObvaLix.Resx;
+using Xunit;
+using static ObvaLix.Tests.AppRun;
+
+namespace ObvaLix.Tests
+{
+    /// <summary>
+    /// What the watch and the phone start by themselves, with the app running from its start: the
+    /// watch connects for a reason of its own and asks to find the phone, the phone's user turns
+    /// Bluetooth off and on, and the alarm service starts the weekly time adjustment check.
+    /// </summary>
+    public class WatchAndPhoneStartTests
+    {
+        [Fact]
+        public void TheWatchsReasonToConnectIsReportedAndItsOffClockIsFoundAndSet()
+        {
+            AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(ReasonToConnect), AppRun.NewDataFolder());
+        }
+
+        [Fact]
+        public void AFindMeFromTheWatchShowsThePopupAndItsEndHidesIt()
+        {
+            AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(FindMe), AppRun.NewDataFolder());
+        }
+
+        [Fact]
+        public void BluetoothOffShowsItsPopupAndOnHidesItAndReconnects()
+        {
+            AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(BluetoothOffAndOn), AppRun.NewDataFolder());
+        }
+
+        [Fact]
+        public void AWeekAfterTheFirstCheckTheScheduledServicePostsTheNotification()
+        {
+            AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(WeeklyTimeAdjustmentCheck), AppRun.NewDataFolder());
+        }
+
+        static BluetoothDevice PairedWatch(string data)
+        {
+            StartTests.FirstRun(data);
+            return BluetoothAdapter.DefaultAdapter.GetRemoteDevice(BLEManager.Instance.ConnectingWatch.Identifier);
+        }
+
+        static void ReasonToConnect(string data)
+        {
+            BluetoothDevice watch = PairedWatch(data);
+
+            // An hour on, the watch's clock is off by as much, and it connects by itself for a
+            // reason on which the app checks its time (CHECK_TIME): the library left its clock,
+            // and finds it differs.
+            CityTimeInfo.UtcNow = () => DateTime.UtcNow.AddHours(1);
+            watch.ConnectFor(KindOfConnection.MDMR_ALONE.ToString());
+            Pump();
+            Assert.Equal(ConnectionState.CONNECTED, BLEManager.Instance.ConnectionState);
+            Assert.Equal(KindOfConnection.MDMR_ALONE, App.Model.LastKindOfConnection);
+            Assert.True(BLEManager.Instance.IsDifferentWatchTimeState(watch.Address));
+
+            // The sync that the app asks for sets the watch's clock.
+            BLEManager.Instance.ForcedTimeAdjust(watch.Address);
+            Pump();
+            BLEManager.Instance.ConnectingWatch.ReadCharacteristic(WatchConstants.GattTarget.CHECK_TIME);
+            Pump();
+            Assert.False(BLEManager.Instance.IsDifferentWatchTimeState(watch.Address));
+        }
+
+        static void FindMe(string data)
+        {
+            BluetoothDevice watch = PairedWatch(data);
+
+            // The watch's button: it connects to find the phone, and asks; then it stops.
+            watch.ConnectFor(KindOfConnection.FIND_ME.ToString());
+            Pump();
+            Assert.Equal(ConnectionState.CONNECTED, BLEManager.Instance.ConnectionState);
+            Assert.Equal(KindOfConnection.FIND_ME, BLEManager.Instance.KindOfConnection);
+            watch.FindPhone(true);
+            Pump();
+            AlertDialog popup = Assert.Single(AlertDialog.Showing);
+            Assert.Equal(AppResources.findme, popup.Title);
+            watch.FindPhone(false);
+            Pump();
+            Assert.Empty(AlertDialog.Showing);
+            Assert.IsAssignableFrom<HomePage>(ShownPage());
+        }
+
+        static void BluetoothOffAndOn(string data)
+        {
+            PairedWatch(data);
+
+            // Off: the link drops, and the home page shows the popup.
+            BluetoothAdapter.DefaultAdapter.Disable();
+            Pump();
+            var home = Assert.IsAssignableFrom<HomePage>(ShownPage());
+            Assert.True(home.IsBtOffPopup());
+            Assert.Equal(BLEManagerState.NOT_ENABLED, BLEManager.Instance.BLEManagerState);
+            Assert.Null(BLEManager.Instance.ConnectingWatch);
+
+            // On again: the library scans, and connects the watch in range; its home page follows.
+            BluetoothAdapter.DefaultAdapter.Enable();
+            Pump();
+            Assert.Equal("ConnectingPageQXST8", ShownPage().GetType().Name);
+            Pump();
+            home = Assert.IsAssignableFrom<HomePage>(ShownPage());
+            Assert.False(home.IsBtOffPopup());
+            Assert.Equal(ConnectionState.CONNECTED, BLEManager.Instance.ConnectionState);
+            Assert.Equal(KindOfConnection.PAIRING_FALSE, BLEManager.Instance.KindOfConnection);
+        }
+
+        static void WeeklyTimeAdjustmentCheck(string data)
+        {
+            PairedWatch(data);
+
+            // A day on, the alarm starts the check: the first one keeps its date and tells nothing.
+            AlarmManager.Pass(TimeSpan.FromDays(1));
+            Assert.Equal(DateTime.Now.ToString("yyyy/MM/dd", new CultureInfo("en-US")), AppSettings.Instance.TimeAdjustmentTimeForThai);
+            Assert.Empty(NotificationManagerCompat.Active);
+
+            // A week on. The wall clock that the check reads stays, so the first check's date is
+            // moved back instead.
+            AppSettings.Instance.TimeAdjustmentTimeForThai = DateTime.Now.AddDays(-8).ToString("yyyy/MM/dd", new CultureInfo("en-US"));
+            AlarmManager.Pass(TimeSpan.FromDays(7));
+            Assert.Equal(AppResources.an_operating_check_of_the_auto_time_adjustment_function_was_performed, Assert.Single(NotificationManagerCompat.Active).Value.Title);
+        }
+    }
+}
