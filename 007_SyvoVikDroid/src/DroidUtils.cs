@@ -15,8 +15,15 @@ namespace SyvoVik.Droid
             return date.ToString(DateFormat, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// A null string (no date) gives DateTime.MinValue, the app's "no date".
+        /// </summary>
         public static DateTime DateTimeFromString(string date)
         {
+            if (date == null)
+            {
+                return DateTime.MinValue;
+            }
             return DateTime.ParseExact(date, DateFormat, CultureInfo.InvariantCulture);
         }
     }

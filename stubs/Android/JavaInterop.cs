@@ -1,6 +1,7 @@
 // Stands in for Java.Interop: the peer members through which generated bindings reach Java.
 // There is no JVM behind it: a call into Java returns null, 0 or false; a class's getInstance()
-// gives its one instance, whose calls answer the same.
+// gives its one instance, whose calls answer the same. The instance methods and fields, which reach
+// the extension modules' stand-in and keep the values of data objects, are in ExtensionModules.cs.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -50,6 +51,8 @@ namespace Java.Interop
 		public JniArgumentValue (IntPtr value) { mValue = (long) value; }
 		public JniArgumentValue (JniObjectReference value) { mValue = (long) value.Handle; }
 		public JniArgumentValue (IJavaPeerable value) { mValue = value is Android.Runtime.IJavaObject o ? (long) o.Handle : 0; }
+
+		internal long Value { get { return mValue; } }
 	}
 
 	/// <summary>
@@ -79,7 +82,7 @@ namespace Java.Interop
 		}
 	}
 
-	public class JniPeerMembers
+	public partial class JniPeerMembers
 	{
 		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType) : this (jniPeerTypeName, managedPeerType, false)
 		{
@@ -90,7 +93,7 @@ namespace Java.Interop
 			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
 			JniPeerType = new JniType (jniPeerTypeName, this);
-			InstanceMethods = new JniInstanceMethods ();
+			InstanceMethods = new JniInstanceMethods (this);
 			StaticMethods = new JniStaticMethods (this);
 			InstanceFields = new JniInstanceFields ();
 			StaticFields = new JniStaticFields ();
@@ -103,25 +106,6 @@ namespace Java.Interop
 		public JniStaticMethods StaticMethods { get; }
 		public JniInstanceFields InstanceFields { get; }
 		public JniStaticFields StaticFields { get; }
-
-		public sealed unsafe class JniInstanceMethods
-		{
-			public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters) { return new JniObjectReference (Java.Lang.Object.NewPeerHandle ()); }
-			public void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return new JniObjectReference (); }
-			public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return new JniObjectReference (); }
-			public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return new JniObjectReference (); }
-			public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return false; }
-			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return false; }
-			public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
-			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
-			public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
-			public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
-			public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
-		}
 
 		static readonly Dictionary<Type, Java.Lang.Object> mSingletons = new Dictionary<Type, Java.Lang.Object> ();
 
@@ -166,22 +150,6 @@ namespace Java.Interop
 			public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) { return 0; }
 			public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) { return 0; }
 			public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) { return 0; }
-		}
-
-		public sealed class JniInstanceFields
-		{
-			public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) { return new JniObjectReference (); }
-			public bool GetBooleanValue (string encodedMember, IJavaPeerable self) { return false; }
-			public int GetInt32Value (string encodedMember, IJavaPeerable self) { return 0; }
-			public long GetInt64Value (string encodedMember, IJavaPeerable self) { return 0; }
-			public float GetSingleValue (string encodedMember, IJavaPeerable self) { return 0; }
-			public double GetDoubleValue (string encodedMember, IJavaPeerable self) { return 0; }
-			public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) { }
-			public void SetValue (string encodedMember, IJavaPeerable self, bool value) { }
-			public void SetValue (string encodedMember, IJavaPeerable self, int value) { }
-			public void SetValue (string encodedMember, IJavaPeerable self, long value) { }
-			public void SetValue (string encodedMember, IJavaPeerable self, float value) { }
-			public void SetValue (string encodedMember, IJavaPeerable self, double value) { }
 		}
 
 		public sealed class JniStaticFields

@@ -1,5 +1,5 @@
 // Stands in for Mono.Android's Android.Runtime: the JNI surface that generated bindings call.
-// There is no JVM behind it: a call into Java returns null, 0 or false.
+// There is no JVM behind it: a call into Java returns null, 0 or false; a new string keeps its text.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -85,12 +85,13 @@ namespace Android.Runtime
 
 	/// <summary>
 	/// The JNI calls of the bindings. Handles are the managed peers' own handles; Java answers nothing.
+	/// A new string is a peer that keeps its text until its local reference is deleted.
 	/// </summary>
 	public static class JNIEnv
 	{
-		public static IntPtr NewString (string text) { return IntPtr.Zero; }
-		public static string GetString (IntPtr value, JniHandleOwnership transfer) { return null; }
-		public static void DeleteLocalRef (IntPtr jobject) { }
+		public static IntPtr NewString (string text) { return Java.Interop.ExtensionModules.NewString (text); }
+		public static string GetString (IntPtr value, JniHandleOwnership transfer) { return (Java.Lang.Object.PeekObject (value) as Java.Lang.String)?.ToString (); }
+		public static void DeleteLocalRef (IntPtr jobject) { Java.Interop.ExtensionModules.DeleteLocalRef (jobject); }
 		public static void DeleteGlobalRef (IntPtr jobject) { }
 		public static IntPtr NewGlobalRef (IntPtr jobject) { return jobject; }
 		public static IntPtr ToLocalJniHandle (IJavaObject value) { return value == null ? IntPtr.Zero : value.Handle; }

@@ -70,13 +70,6 @@ namespace ObvaLix.Tests
             Pump();
             Views(notice).OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATButton_Ok").OnClicked();
             Pump();
-            Assert.False(AppModel.PrivacySetting.IsAnswered);
-            // The GDPR library (Java, which answers nothing here) reports the consent stored.
-            var privacy = DependencyService.Get<SyvoVik.Common.Native.IPrivacy>();
-            var observer = (Com.Dordario.Obvalix2.Ext.Common.Gdpr.Xamarin.WatchIFReceptor.IEXTGdprConsentObserver)privacy.GetType()
-                .GetField("mObserver", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(privacy);
-            observer.SendDatabaseClearResults(true);
-            Pump();
 
             Assert.True(AppModel.PrivacySetting.IsAnswered);
             Assert.False(AppSettings.Instance.IsOptionPermitMarketing);
