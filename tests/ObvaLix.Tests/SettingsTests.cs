@@ -130,9 +130,8 @@ namespace ObvaLix.Tests
 
             // The demo mode: the list of models, shown with no permission to ask for (the phone
             // lets the app draw over others). Each of its models opens the home page of QXMZ1
-            // (HomePage.Create's default), whose mission stamp card waits on the FrogMan module's
-            // Java side, which answers nothing here; the demo is entered with the call that a
-            // model's line makes, for the paired model.
+            // (HomePage.Create's default); the demo is entered here with the call that a model's
+            // line makes, for the paired model.
             Tap("ATButton_DemoMode");
             Assert.Equal("SettingsDemoModePage", ShownPage().GetType().Name);
             Assert.Empty(Android.App.AlertDialog.Showing);
