@@ -100,13 +100,21 @@ namespace Java.Interop
 			{ Rangeman + ".sendHomeMenuData.(Ljava/lang/String;L" + Rangeman + "$WatchIFReceptorOutput;)V", a => Call (a [1], "setUnknownCount", 0) },
 			{ Steptracker + ".sendIntervalTimerData.(L" + Steptracker + "$IntervalData;Ljava/lang/String;Landroid/content/Context;)V", a => Hold (Steptracker + "$IntervalData" + a [1], a [0]) },
 			{ Steptracker + ".sendStopWatchData.(L" + Steptracker + "$StopWatchData;Ljava/lang/String;Landroid/content/Context;)V", a => Hold (Steptracker + "$StopWatchData" + a [1], a [0]) },
-			{ Steptracker + ".sendActivityHomeMenuData.(Ljava/lang/String;L" + Steptracker + "$WatchIFReceptorOutput;)V", a =>
-				Call (a [1], "setStepTrackerAllData", null, Held (Steptracker + "$IntervalData" + a [0]), Held (Steptracker + "$StopWatchData" + a [0]), null, null) },
+			{ Steptracker + ".sendActivityHomeMenuData.(Ljava/lang/String;L" + Steptracker + "$WatchIFReceptorOutput;)V", a => {
+				// No steps measured (no counts, no last update, the seven days of the week with no
+				// steps), with the interval timer and stopwatch that the app sent for the watch.
+				var steps = New (a [1], Steptracker + "$StepTrackerData");
+				var week = new JavaList ();
+				for (int i = 0; i < 7; i++)
+					week.Add (New (a [1], Steptracker + "$WeeklyCalenderData"));
+				Set (steps, "data", week);
+				Call (a [1], "setStepTrackerAllData", steps, Held (Steptracker + "$IntervalData" + a [0]), Held (Steptracker + "$StopWatchData" + a [0]), null, null);
+			} },
 			{ Qxgv1 + ".libraryInitialize.(L" + Qxgv1 + "$EXTQxgv1WatchIFObserver;Landroid/content/Context;)V", a => Hold (Qxgv1, a [0]) },
 			{ Qxgv1 + ".execHomeMenuOnTP.(Ljava/lang/String;Ljava/lang/String;)V", a => Post (Held (Qxgv1), "onHomeMenuOnTPResults", 0, null, 0.0, 0.0) },
 			{ Mudmaster + ".findStepTrackerLogAtDate.(Landroid/content/Context;Ljava/lang/String;L" + Mudmaster + "$EXTMudMasterStepTrackerTopObserver;Ljava/lang/String;)V", a => {
 				// The day asked for, with no steps, and no week.
-				var day = (IJavaPeerable) Activator.CreateInstance (Bound (a [2], Mudmaster + "$StepTrackerDailyData"));
+				var day = New (a [2], Mudmaster + "$StepTrackerDailyData");
 				Set (day, "date", a [3]);
 				Post (a [2], "didFindStepTrackerLog", day, Array.CreateInstance (Bound (a [2], Mudmaster + "$StepTrackerWeekData"), 0), null, 0L);
 			} },
@@ -210,6 +218,15 @@ namespace Java.Interop
 			return peer.GetType ().GetInterfaces ().Select (type => type.Assembly).Distinct ()
 				.SelectMany (assembly => assembly.GetTypes ())
 				.First (type => type.GetCustomAttributes<RegisterAttribute> (false).Any (r => r.Name == jniName));
+		}
+
+		/// <summary>
+		/// A new object of a Java class, as the module makes it, in its binding.
+		/// </summary>
+		static IJavaPeerable New (object peer, string jniName)
+		{
+			var ctor = Bound (peer, jniName).GetConstructor (BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new [] { typeof (IntPtr), typeof (JniHandleOwnership) }, null);
+			return (IJavaPeerable) ctor.Invoke (new object [] { Java.Lang.Object.NewPeerHandle (), JniHandleOwnership.TransferLocalRef });
 		}
 
 		/// <summary>
