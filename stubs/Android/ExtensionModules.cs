@@ -131,18 +131,21 @@ namespace Java.Interop
 			if (!typeName.StartsWith ("com/dordario/obvalix2/ext/") || !typeName.Contains ("/xamarin/WatchIFReceptor$"))
 				return null;
 			var name = encodedMember.Substring (0, encodedMember.IndexOf ('.'));
-			if (name.StartsWith ("set") && args.Length == 1)
-				Set (self, Property (name, 3), args [0]);
-			else if (name.StartsWith ("get") && args.Length == 0)
-				return Get (self, Property (name, 3));
-			else if (name.StartsWith ("is") && args.Length == 0)
-				return Get (self, Property (name, 2));
+			if (Property (name, "set") is string set && args.Length == 1)
+				Set (self, set, args [0]);
+			else if ((Property (name, "get") ?? Property (name, "is")) is string get && args.Length == 0)
+				return Get (self, get);
 			return null;
 		}
 
-		static string Property (string accessor, int prefix)
+		/// <summary>
+		/// The property of an accessor (getDate, setDate: date), or null.
+		/// </summary>
+		static string Property (string accessor, string prefix)
 		{
-			return char.ToLowerInvariant (accessor [prefix]) + accessor.Substring (prefix + 1);
+			if (accessor.Length <= prefix.Length || !accessor.StartsWith (prefix))
+				return null;
+			return char.ToLowerInvariant (accessor [prefix.Length]) + accessor.Substring (prefix.Length + 1);
 		}
 
 		/// <summary>
