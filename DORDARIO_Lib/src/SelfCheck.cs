@@ -196,7 +196,7 @@ namespace DORDARIO_Lib
 			List<WatchStatus> history = StatusData.Instance.WatchStatusList(mIdentifier);
 			DateTime today = Today;
 			bool? found = null;
-			if (history.Count > 0 && ToDate(history[0].Date) <= today - JUDGE_PERIOD) {
+			if (history.Count > 0 && ToDate(history.Last().Date) <= today - JUDGE_PERIOD) {
 				found = !history.Any(s => s.SelfCharge > 0 && ToDate(s.Date) > today - JUDGE_PERIOD);
 			}
 			return Judge(2, found, SelfCheckDisplayType.NeedChargeAlert,

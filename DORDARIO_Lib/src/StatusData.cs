@@ -26,7 +26,7 @@ namespace DORDARIO_Lib
 	}
 
 	/// <summary>
-	/// The status history that each watch reports, by watch identifier, oldest day first.
+	/// The status history that each watch reports, by watch identifier.
 	/// </summary>
 	public class StatusData
 	{
@@ -41,10 +41,11 @@ namespace DORDARIO_Lib
 		{
 		}
 
+		/// <summary>Newest first.</summary>
 		public List<WatchStatus> WatchStatusList(string aIdentifier)
 		{
 			List<WatchStatus> list;
-			return mWatchStatus.TryGetValue(aIdentifier ?? "", out list) ? list.ToList() : new List<WatchStatus>();
+			return mWatchStatus.TryGetValue(aIdentifier ?? "", out list) ? list.OrderByDescending(s => s.Date).ToList() : new List<WatchStatus>();
 		}
 
 		/// <summary>Newest first.</summary>
