@@ -8,10 +8,10 @@ using Xamarin.Forms.Platform.Android;
 namespace ObvaLix.Droid
 {
     /// <summary>
-    /// The launcher: starts Xamarin.Forms and shows the app. MyApplication starts the library
-    /// when this activity is created.
+    /// Starts Xamarin.Forms and shows the app; ObbDownloadActivity starts it. MyApplication starts
+    /// the library when this activity is created.
     /// </summary>
-    [Activity(MainLauncher = true, ScreenOrientation = ScreenOrientation.Portrait)]
+    [Activity(ScreenOrientation = ScreenOrientation.Portrait)]
     public class MainActivity : FormsAppCompatActivity
     {
         /// <summary>

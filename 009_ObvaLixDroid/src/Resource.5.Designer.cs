@@ -991,6 +991,8 @@ namespace ObvaLix.Droid
 
 			public const int editable_list_cell_droid = 2130969067;
 
+			public const int downloading = 2130969068;
+
 			static Layout()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

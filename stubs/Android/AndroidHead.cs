@@ -1,4 +1,4 @@
-// Stands in for the Mono.Android, AndroidX and expansion-file downloader types that the Android
+// Stands in for the Mono.Android and AndroidX types that the Android
 // head (009) and its implementations (007) name: services, receivers, dialogs, notifications,
 // drawing and views. Nothing is shown; a call that would reach the system answers null, 0 or false.
 using System;
@@ -594,7 +594,7 @@ namespace Android.OS
 	{
 	}
 
-	public sealed class Messenger : Java.Lang.Object
+	public sealed partial class Messenger : Java.Lang.Object
 	{
 	}
 
@@ -1107,78 +1107,6 @@ namespace AndroidX.Leanback.Widget
 	{
 		public VerticalGridView (Android.Content.Context context) : base (context)
 		{
-		}
-	}
-}
-
-namespace Google.Android.Vending.Expansion.Downloader
-{
-	public enum DownloaderClientState
-	{
-		Idle = 1,
-		FetchingUrl = 2,
-		Connecting = 3,
-		Downloading = 4,
-		Completed = 5,
-		PausedNetworkUnavailable = 6,
-		PausedByRequest = 7,
-		Failed = 16,
-		FailedUnlicensed = 15,
-		FailedFetchingUrl = 14,
-		FailedSdCardFull = 17,
-		FailedCanceled = 18,
-	}
-
-	public enum DownloaderServiceRequirement
-	{
-		NoDownloadRequired = 0,
-		LvlCheckRequired = 1,
-		DownloadRequired = 2,
-	}
-
-	public class DownloadProgressInfo : Java.Lang.Object
-	{
-		public long OverallTotal { get; set; }
-		public long OverallProgress { get; set; }
-		public long TimeRemaining { get; set; }
-		public float CurrentSpeed { get; set; }
-	}
-
-	public interface IDownloaderClient
-	{
-		void OnServiceConnected (Messenger m);
-		void OnDownloadStateChanged (DownloaderClientState newState);
-		void OnDownloadProgress (DownloadProgressInfo progress);
-	}
-
-	public interface IDownloaderService
-	{
-		void OnClientUpdated (Messenger clientMessenger);
-	}
-
-	public interface IDownloaderServiceConnection
-	{
-		void Connect (Context context);
-		void Disconnect (Context context);
-		Messenger GetMessenger ();
-	}
-
-	/// <summary>
-	/// The app ships its data with it here, so no expansion file is ever to be downloaded.
-	/// </summary>
-	public static class DownloaderClientMarshaller
-	{
-		public static DownloaderServiceRequirement StartDownloadServiceIfRequired (Context context, global::Android.App.PendingIntent notificationClient, Type serviceType)
-		{
-			return DownloaderServiceRequirement.NoDownloadRequired;
-		}
-	}
-
-	public static class DownloaderServiceMarshaller
-	{
-		public static IDownloaderService CreateProxy (Messenger messenger)
-		{
-			return null;
 		}
 	}
 }

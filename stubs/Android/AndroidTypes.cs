@@ -28,7 +28,7 @@ namespace Android.Content
 		}
 	}
 
-	public class Intent : Java.Lang.Object
+	public class Intent : Java.Lang.Object, IParcelable
 	{
 		public const string ActionSend = "android.intent.action.SEND";
 		public const string ActionView = "android.intent.action.VIEW";
@@ -59,6 +59,11 @@ namespace Android.Content
 		public Intent (Context packageContext, Type type)
 		{
 			Component = type;
+		}
+
+		public Intent (Context packageContext, Java.Lang.Class cls)
+		{
+			Component = cls.Type;
 		}
 
 		public Intent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
@@ -557,14 +562,21 @@ namespace Android.Views
 			OnMeasure (widthMeasureSpec, heightMeasureSpec);
 		}
 
+		public int Id { get; set; } = -1;
+
 		public T FindViewById<T> (int id) where T : View
 		{
-			return null;
+			return FindViewById (id) as T;
 		}
 
 		public View FindViewById (int id)
 		{
-			return null;
+			return FindViewTraversal (id);
+		}
+
+		internal virtual View FindViewTraversal (int id)
+		{
+			return id == Id ? this : null;
 		}
 
 		internal void PerformClick ()
@@ -699,6 +711,14 @@ namespace Android.Views
 		public View GetChildAt (int index) { return mChildren [index]; }
 
 		public void AddView (View child) { mChildren.Add (child); }
+
+		internal override View FindViewTraversal (int id)
+		{
+			var found = base.FindViewTraversal (id);
+			for (int i = 0; found == null && i < mChildren.Count; i++)
+				found = mChildren [i].FindViewTraversal (id);
+			return found;
+		}
 
 		public void AddView (View child, LayoutParams @params)
 		{

@@ -436,18 +436,22 @@ namespace Android.App
 
 		public Android.Views.IWindowManager WindowManager { get { return Android.Views.WindowManager.Instance; } }
 
+		/// <summary>
+		/// Inflates the app's layout file into the window (see LayoutFile).
+		/// </summary>
 		public void SetContentView (int layoutResID)
 		{
+			((Android.Views.ViewGroup) Window.DecorView).AddView (Android.Views.LayoutFile.Inflate (this, layoutResID));
 		}
 
 		public T FindViewById<T> (int id) where T : Android.Views.View
 		{
-			return null;
+			return Window.DecorView.FindViewById<T> (id);
 		}
 
 		public Android.Views.View FindViewById (int id)
 		{
-			return null;
+			return Window.DecorView.FindViewById (id);
 		}
 
 		public virtual void OnBackPressed ()
@@ -545,14 +549,22 @@ namespace Android.App
 	/// <summary>
 	/// Does what Android does at a start: creates the [Application] class and the
 	/// [Activity(MainLauncher = true)] activity of an assembly and calls their lifecycle methods.
+	/// As the activity manager can, it starts another [Activity] of the app by its class name.
 	/// </summary>
 	public static class Launcher
 	{
+		static readonly List<Activity> mStarted = new List<Activity> ();
+
 		public static Application Application { get; private set; }
 
 		public static Activity Activity { get; private set; }
 
-		public static Activity Start (Assembly assembly)
+		/// <summary>
+		/// The activities started, in order.
+		/// </summary>
+		public static IReadOnlyList<Activity> Started { get { return mStarted; } }
+
+		public static Activity Start (Assembly assembly, string activityName = null)
 		{
 			Looper.Prepare ();
 			var types = assembly.GetTypes ();
@@ -561,8 +573,11 @@ namespace Android.App
 			Application.Context = Application;
 			Application.OnCreate ();
 
-			var activityType = types.First (t => t.GetCustomAttribute<ActivityAttribute> (false)?.MainLauncher == true);
+			var activityType = activityName == null
+				? types.First (t => t.GetCustomAttribute<ActivityAttribute> (false)?.MainLauncher == true)
+				: types.First (t => t.IsDefined (typeof (ActivityAttribute), false) && (t.Name == activityName || t.FullName == activityName));
 			Activity = (Activity) Create (activityType);
+			mStarted.Add (Activity);
 			Activity.Application = Application;
 			Activity.PerformCreate (null);
 			Activity.PerformStart ();
@@ -582,6 +597,7 @@ namespace Android.App
 		internal static void StartActivity (Intent intent)
 		{
 			var activity = (Activity) Create (intent.Component);
+			mStarted.Add (activity);
 			activity.Application = Application;
 			activity.Intent = intent;
 			activity.PerformCreate (null);

@@ -199,6 +199,8 @@ namespace Java.Lang
 		}
 
 		public string Name { get { return mType?.FullName; } }
+
+		internal Type Type { get { return mType; } }
 	}
 
 	public class Throwable : System.Exception, IJavaObject, IJavaPeerable

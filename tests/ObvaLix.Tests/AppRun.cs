@@ -45,15 +45,17 @@ namespace ObvaLix.Tests
 
         /// <summary>
         /// The Android files, the Realm databases (in HOME) and the watch library's data (in
-        /// XDG_DATA_HOME) all go to the data folder; the watch in range advertises QXST8.
+        /// XDG_DATA_HOME) all go to the data folder; the watch in range advertises QXST8. The app
+        /// starts at MainActivity, behind the expansion-file download's licence check, unless
+        /// another activity is named (null: the launcher).
         /// </summary>
-        internal static void Start(string data)
+        internal static void Start(string data, string activity = "MainActivity")
         {
             Environment.SetEnvironmentVariable("ANDROID_DATA_DIR", Path.Combine(data, "android"));
             Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(data, "home")).FullName);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(data, "xdg")).FullName);
             Environment.SetEnvironmentVariable("ANDROID_WATCH_NAME", "QXST8");
-            Android.App.Launcher.Start(typeof(ObvaLix.Droid.MainActivity).Assembly);
+            Android.App.Launcher.Start(typeof(ObvaLix.Droid.MainActivity).Assembly, activity);
             Pump();
         }
 
