@@ -126,7 +126,7 @@ namespace Google.Android.Vending.Expansion.Downloader
 		/// Creates the service of the type, as Android does for startService, and lets it check the
 		/// licence on the main looper.
 		/// </summary>
-		internal static void Start (Context context, Type serviceType, int versionCode)
+		internal static void Start (Type serviceType, int versionCode)
 		{
 			var service = Running (serviceType);
 			if (service == null) {
@@ -198,7 +198,7 @@ namespace Google.Android.Vending.Expansion.Downloader
 			var recorded = DownloaderService.RecordOf (versionCode);
 			if (recorded == DownloaderClientState.Completed)
 				return DownloaderServiceRequirement.NoDownloadRequired;
-			DownloaderService.Start (context, serviceType, versionCode);
+			DownloaderService.Start (serviceType, versionCode);
 			return recorded == null ? DownloaderServiceRequirement.LvlCheckRequired : DownloaderServiceRequirement.DownloadRequired;
 		}
 

@@ -31,6 +31,7 @@ namespace ObvaLix.Tests
             Assert.Null(App.Model);
 
             dialog.Click((int)Android.Content.DialogButtonType.Positive);
+            Pump();
             Assert.True(started[1].IsFinishing);
             Assert.Equal(2, started.Count);
         }
