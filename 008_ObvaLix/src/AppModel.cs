@@ -218,6 +218,10 @@ using System.Globalization;
 			case WatchConstants.WatchModel.GST_B100:
 			case WatchConstants.WatchModel.GST_B300:
 			case WatchConstants.WatchModel.GST_B200:
+			case WatchConstants.WatchModel.QXSA8:
+			case WatchConstants.WatchModel.QXGY8:
+			case WatchConstants.WatchModel.QXSN8:
+			case WatchConstants.WatchModel.QXGN4:
 				changed = !(mAppTheme is AppThemeQXSA8);
 				mAppTheme = new AppThemeQXSA8();
 				break;
@@ -942,7 +946,11 @@ using System.Globalization;
 				if (watch.WatchModel == WatchConstants.WatchModel.GXW_56 ||
                 watch.WatchModel == WatchConstants.WatchModel.GST_B100 ||
                 watch.WatchModel == WatchConstants.WatchModel.GST_B300 ||
-                watch.WatchModel == WatchConstants.WatchModel.GST_B200) {
+                watch.WatchModel == WatchConstants.WatchModel.GST_B200 ||
+                watch.WatchModel == WatchConstants.WatchModel.QXSA8 ||
+                watch.WatchModel == WatchConstants.WatchModel.QXGY8 ||
+                watch.WatchModel == WatchConstants.WatchModel.QXSN8 ||
+                watch.WatchModel == WatchConstants.WatchModel.QXGN4) {
 					IsCalledTFPageForQXSA8 = false;
 					IsCalledTFPageForQXGY8 = false;
 					IsCalledTFPageForQXSN8 = false;

@@ -299,16 +299,22 @@ namespace DORDARIO_Lib
 		internal void ReadStatus()
 		{
 			Read(STATUS_CHARACTERISTIC, -1, (success, value) => {
-				if (!success || value == null || value.Length == 0) {
+				if (!success || value == null) {
 					return;
 				}
-				BatteryLevel = (value[0] < BATTERY_LEVELS.Length) ? BATTERY_LEVELS[value[0]] : WatchConstants.BatteryLevel.Unknown;
+				if (value.Length > 0) {
+					BatteryLevel = (value[0] < BATTERY_LEVELS.Length) ? BATTERY_LEVELS[value[0]] : WatchConstants.BatteryLevel.Unknown;
+				}
 				if (new SelfCheck(Identifier).EnableUpdateData) {
 					var history = new List<WatchStatus>();
 					for (int i = 1; i + 6 <= value.Length; i += 6) {
 						history.Add(new WatchStatus { Date = BitConverter.ToInt32(value, i), SelfAdjust = value[i + 4], SelfCharge = value[i + 5] });
 					}
 					StatusData.Instance.Replace(Identifier, history);
+					// A watch that reports no day yet has today, the day it is connected on.
+					if (history.Count == 0) {
+						StatusData.Instance.AddStatus(Identifier, HTCityTimeInfo.DateTime, false, false);
+					}
 				}
 			});
 		}

@@ -28,7 +28,7 @@ namespace ObvaLix.Tests
         }
 
         [Fact]
-        public void TheStatusCardOfAQXSV3HomePageDrawsTheWatchsSelfAdjustments()
+        public void TheStatusCardOfAQXSV3HomePageDrawsTheSelfAdjustmentsOfAWatchThatReportsNoDayYet()
         {
             AppRun.Apart(typeof(HomePageModelTests), nameof(StatusCard), AppRun.NewDataFolder(), "QXSV3");
         }
@@ -111,7 +111,7 @@ namespace ObvaLix.Tests
 
         static void StatusCard(string data, string model)
         {
-            FirstRunWithStatus(data, model);
+            StartTests.FirstRun(data, model);
             var home = (HomePage)ShownPage();
             Assert.Equal("HomeStatusCard", home.CardNavigation.CurrentCard.GetType().Name);
             Assert.NotEmpty(home.PageContent.Descendants().OfType<DordarioHomeStatusGraphView>().First().GraphData);
@@ -119,7 +119,7 @@ namespace ObvaLix.Tests
 
         static void SelfCheckLog(string data, string model)
         {
-            FirstRunWithStatus(data, model);
+            StartTests.FirstRun(data, model);
             var home = (HomePage)App.Model.Navigation.PageAt(0);
             Assert.Single(AppSettings.Instance.GetSelfCheckList(home.Watch.Identifier));
         }
