@@ -252,12 +252,12 @@ namespace ObvaLix.Tests
 		{
 		}
 
-		/// <summary> Puts a value in the watch's status characteristic, as the watch itself keeps it. </summary>
-		internal static void SetWatchStatus(string address, byte[] value)
+		/// <summary> Puts a value in the watch's status characteristic (or another one named), as the watch itself keeps it. </summary>
+		internal static void SetWatchStatus(string address, byte[] value, string uuid = "26eb4100-b012-49a8-b1f8-394fb2032b0f")
 		{
 			var gatt = Android.Bluetooth.BluetoothAdapter.DefaultAdapter.GetRemoteDevice(address).ConnectGatt(new Application(), false, new QuietCallback());
 			var characteristic = gatt.GetService(Java.Util.UUID.FromString("26eb0000-b012-49a8-b1f8-394fb2032b0f"))
-				.GetCharacteristic(Java.Util.UUID.FromString("26eb4100-b012-49a8-b1f8-394fb2032b0f"));
+				.GetCharacteristic(Java.Util.UUID.FromString(uuid));
 			characteristic.SetValue(value);
 			gatt.WriteCharacteristic(characteristic);
 			gatt.Disconnect();
