@@ -81,21 +81,23 @@ namespace ObvaLix.Tests
         internal static void Pair(string model)
         {
             // A model is picked; the scan finds the watch in range (it advertises the model), which is
-            // registered from the popup, connected, and its home page shown.
+            // registered from the popup, connected, and its home page shown. A model without pages
+            // of its own (named as it advertises, e.g. GWF-A1000) gets the factories' default, QXMZ1's.
+            string code = model.StartsWith("QX") ? model : "QXMZ1";
             Views(ShownPage()).OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATButton_GM5000").OnClicked();
             Pump();
             Assert.StartsWith("BtOnGuidancePage", ShownPage().GetType().Name);
             var popup = App.Model.Navigation.Descendants().OfType<View>().Single(v => v.GetType().Name.StartsWith("DetectWatchPopup"));
-            Assert.Equal("DetectWatchPopup" + model, popup.GetType().Name, true);
+            Assert.Equal("DetectWatchPopup" + code, popup.GetType().Name, true);
             popup.Descendants().OfType<DordarioCompoundControl>().Single(v => v.AutomationId == "ATButton_RegistWatch").OnClicked();
             Pump();
-            Assert.Equal("ConnectingPage" + model, ShownPage().GetType().Name, true);
+            Assert.Equal("ConnectingPage" + code, ShownPage().GetType().Name, true);
             Pump();
 
             // The home page is the root; a model may show a first-time walkthrough over it.
             var home = Assert.IsAssignableFrom<HomePage>(App.Model.Navigation.PageAt(0));
-            Assert.Equal("HomePage" + model, home.GetType().Name);
-            Assert.Equal(model, home.Watch.WatchModel.ToString());
+            Assert.Equal("HomePage" + code, home.GetType().Name);
+            Assert.Equal(model, DORDARIO_Lib.WatchUtils.GetShortModelName(home.Watch.WatchModel));
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using Android.App;
 using AndroidX.Core.App;
 using Android.Bluetooth;
+using Android.Content;
 using BraroVex;
 using DORDARIO_Lib;
 using DORDARIO_Lib.Native;
@@ -21,7 +22,7 @@ namespace ObvaLix.Tests
     public class WatchAndPhoneStartTests
     {
         [Fact]
-        public void TheWatchsReasonToConnectIsReportedAndItsOffClockIsFoundAndSet()
+        public void AWatchThatConnectsForItsTimeAdjustmentWithItsClockOffShowsTheAlertAndSyncNowSetsIt()
         {
             AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(ReasonToConnect), AppRun.NewDataFolder());
         }
@@ -44,29 +45,31 @@ namespace ObvaLix.Tests
             AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(WeeklyTimeAdjustmentCheck), AppRun.NewDataFolder());
         }
 
-        static BluetoothDevice PairedWatch(string data)
+        static BluetoothDevice PairedWatch(string data, string model = "QXST8")
         {
-            StartTests.FirstRun(data);
+            StartTests.FirstRun(data, model);
             return BluetoothAdapter.DefaultAdapter.GetRemoteDevice(BLEManager.Instance.ConnectingWatch.Identifier);
         }
 
         static void ReasonToConnect(string data)
         {
-            BluetoothDevice watch = PairedWatch(data);
+            BluetoothDevice watch = PairedWatch(data, "GWF-A1000");
 
-            // An hour on, the watch's clock is off by as much, and it connects by itself for a
-            // reason on which the app checks its time (CHECK_TIME): the library left its clock,
-            // and finds it differs.
+            // An hour on, the watch's clock is off by as much, and it connects by itself for its
+            // time adjustment: the library leaves its clock, the app reads it and its self-check
+            // finds it differs.
             CityTimeInfo.UtcNow = () => DateTime.UtcNow.AddHours(1);
-            watch.ConnectFor(KindOfConnection.MDMR_ALONE.ToString());
+            watch.ConnectFor(KindOfConnection.MTLK_2_PERIPHERAL.ToString());
             Pump();
-            Assert.Equal(ConnectionState.CONNECTED, BLEManager.Instance.ConnectionState);
-            Assert.Equal(KindOfConnection.MDMR_ALONE, App.Model.LastKindOfConnection);
-            Assert.True(BLEManager.Instance.IsDifferentWatchTimeState(watch.Address));
+            Assert.Equal(KindOfConnection.MTLK_2_PERIPHERAL, App.Model.LastKindOfConnection);
+            AlertDialog alert = Assert.Single(AlertDialog.Showing, d => d.Title == AppResources.time_is_out_of_sync);
 
-            // The sync that the app asks for sets the watch's clock.
-            BLEManager.Instance.ForcedTimeAdjust(watch.Address);
+            // Sync now: the app tells that the watch's clock is set, and read back it no longer
+            // differs.
+            Assert.Equal(AppResources.sync_now, alert.Buttons[(int)DialogButtonType.Positive]);
+            alert.Click((int)DialogButtonType.Positive);
             Pump();
+            Assert.Contains(AlertDialog.Showing, d => d.Message == AppResources.the_watch_time_has_been_adjusted);
             BLEManager.Instance.ConnectingWatch.ReadCharacteristic(WatchConstants.GattTarget.CHECK_TIME);
             Pump();
             Assert.False(BLEManager.Instance.IsDifferentWatchTimeState(watch.Address));
