@@ -6,6 +6,7 @@ using DORDARIO_Lib;
 using Xamarin.Forms;
 using Xunit;
 using static ObvaLix.Tests.AppRun;
+using static ObvaLix.Tests.SettingsTests;
 
 namespace ObvaLix.Tests
 {
@@ -31,12 +32,6 @@ namespace ObvaLix.Tests
         public void TheIntervalAndStopwatchCardsOfAQXSA8ShowWhatTheWatchHolds()
         {
             AppRun.Apart(typeof(ExtensionModulesTests), nameof(ShowTheWatchsIntervalAndStopwatch), AppRun.NewDataFolder(), "QXSA8");
-        }
-
-        static void Tap(string id)
-        {
-            App.Model.Navigation.Descendants().OfType<DordarioCompoundControl>().Single(v => v.AutomationId == id).OnClicked();
-            Pump();
         }
 
         static void WithdrawTheConsent(string data)
