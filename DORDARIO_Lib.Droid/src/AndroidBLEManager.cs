@@ -25,6 +25,9 @@ namespace DORDARIO_Lib.Droid
 		/// <summary> The descriptor that turns a characteristic's notifications on. </summary>
 		private const string CLIENT_CONFIG_UUID = "00002902-0000-1000-8000-00805f9b34fb";
 
+		/// <summary> The characteristics that the watch notifies, turned on one after another at connect. </summary>
+		private static readonly int[] NOTIFIED_CHARACTERISTICS = { FIND_ME_CHARACTERISTIC, MISSION_LOG_CHARACTERISTIC };
+
 		public event EventHandler<OnExternalObjectDisposingEventArgs> OnExternalObjectDisposing = delegate { };
 
 		private readonly Dictionary<string, Java.Lang.Object> mExternalObjects = new Dictionary<string, Java.Lang.Object>();
@@ -227,12 +230,9 @@ namespace DORDARIO_Lib.Droid
 			{
 				BluetoothGattService service = gatt.GetService(UUID.FromString(SERVICE_UUID));
 				if (status == GattStatus.Success && service != null) {
-					// The watch asks to find the phone by notifying; the link counts once that is heard.
-					BluetoothGattCharacteristic findMe = service.GetCharacteristic(CharacteristicUuid(FIND_ME_CHARACTERISTIC, -1));
-					gatt.SetCharacteristicNotification(findMe, true);
-					BluetoothGattDescriptor config = findMe.GetDescriptor(UUID.FromString(CLIENT_CONFIG_UUID));
-					config.SetValue(BluetoothGattDescriptor.EnableNotificationValue);
-					gatt.WriteDescriptor(config);
+					// The watch asks to find the phone and reports its mission log by notifying; the
+					// link counts once the last of them is heard.
+					Subscribe(gatt, 0);
 				} else {
 					gatt.Disconnect();
 				}
@@ -240,14 +240,32 @@ namespace DORDARIO_Lib.Droid
 
 			public override void OnDescriptorWrite(BluetoothGatt gatt, BluetoothGattDescriptor descriptor, GattStatus status)
 			{
-				mManager.OnDeviceConnected(mManager.mGattIdentifier);
+				// GATT takes one descriptor write at a time: the next is sent once this one is answered.
+				int next = Array.FindIndex(NOTIFIED_CHARACTERISTICS, c => CharacteristicUuid(c, -1).Equals(descriptor.Characteristic.Uuid)) + 1;
+				if (next < NOTIFIED_CHARACTERISTICS.Length) {
+					Subscribe(gatt, next);
+				} else {
+					mManager.OnDeviceConnected(mManager.mGattIdentifier);
+				}
 			}
 
 			public override void OnCharacteristicChanged(BluetoothGatt gatt, BluetoothGattCharacteristic characteristic)
 			{
-				if (characteristic.Uuid.Equals(CharacteristicUuid(FIND_ME_CHARACTERISTIC, -1))) {
-					mManager.OnDeviceNotified(mManager.mGattIdentifier, FIND_ME_CHARACTERISTIC, characteristic.GetValue());
+				foreach (int notified in NOTIFIED_CHARACTERISTICS) {
+					if (characteristic.Uuid.Equals(CharacteristicUuid(notified, -1))) {
+						mManager.OnDeviceNotified(mManager.mGattIdentifier, notified, characteristic.GetValue());
+					}
 				}
+			}
+
+			/// <summary> Turns on the notifications of the characteristic at that place in NOTIFIED_CHARACTERISTICS. </summary>
+			private static void Subscribe(BluetoothGatt gatt, int place)
+			{
+				BluetoothGattCharacteristic notified = gatt.GetService(UUID.FromString(SERVICE_UUID)).GetCharacteristic(CharacteristicUuid(NOTIFIED_CHARACTERISTICS[place], -1));
+				gatt.SetCharacteristicNotification(notified, true);
+				BluetoothGattDescriptor config = notified.GetDescriptor(UUID.FromString(CLIENT_CONFIG_UUID));
+				config.SetValue(BluetoothGattDescriptor.EnableNotificationValue);
+				gatt.WriteDescriptor(config);
 			}
 
 			public override void OnCharacteristicRead(BluetoothGatt gatt, BluetoothGattCharacteristic characteristic, GattStatus status)

@@ -30,11 +30,13 @@ namespace DORDARIO_Lib
 
 		/// <summary>
 		/// Where the watch tells why it connected (the name of its KindOfConnection; blank when the
-		/// phone connected it), read at connect, and asks to find the phone (1 to ring, 0 to stop),
-		/// which the platform hears as a notification.
+		/// phone connected it), read at connect, asks to find the phone (1 to ring, 0 to stop) and
+		/// reports a mission log command (the end time as the watch's clock, then the name of its
+		/// MissionLogCommand); the platform hears the last two as notifications.
 		/// </summary>
 		protected internal const int REASON_CHARACTERISTIC = 0x52;
 		protected internal const int FIND_ME_CHARACTERISTIC = 0x53;
+		protected internal const int MISSION_LOG_CHARACTERISTIC = 0x55;
 
 		public static BLEManager Instance { get; private set; }
 
@@ -333,13 +335,21 @@ namespace DORDARIO_Lib
 			});
 		}
 
-		/// <summary> The watch changed a characteristic that the platform listens to: it asks to find the phone, or to stop. </summary>
+		/// <summary>
+		/// The watch changed a characteristic that the platform listens to: it asks to find the
+		/// phone, or to stop, or reports a mission log command.
+		/// </summary>
 		protected void OnDeviceNotified(string identifier, int characteristic, byte[] value)
 		{
 			PostToMainThread(() => {
 				var watch = mConnectingWatch;
 				if (watch != null && watch.Identifier == identifier && characteristic == FIND_ME_CHARACTERISTIC && value != null && value.Length > 0) {
 					FindMeManager.Instance.UpdateFindMeState(value[0] != 0, true);
+				}
+				MissionLogCommand command;
+				if (watch != null && watch.Identifier == identifier && characteristic == MISSION_LOG_CHARACTERISTIC && value != null && value.Length > 8
+					&& Enum.TryParse(Encoding.UTF8.GetString(value, 8, value.Length - 8), out command)) {
+					OnMissionLogUpdated(this, new OnMisssionLogUpdatedEventArgs { Command = command, EndDateAndTime = ConnectingWatch.DecodeTime(value) });
 				}
 			});
 		}

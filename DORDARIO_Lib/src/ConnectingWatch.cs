@@ -429,7 +429,7 @@ namespace DORDARIO_Lib
 			return BitConverter.GetBytes(time.Ticks);
 		}
 
-		private static DateTime DecodeTime(byte[] value)
+		internal static DateTime DecodeTime(byte[] value)
 		{
 			return new DateTime(BitConverter.ToInt64(value, 0));
 		}

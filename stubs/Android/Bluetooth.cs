@@ -1,7 +1,7 @@
 // Stands in for Android.Bluetooth and the watch on the other end: one watch that answers a scan,
 // connects, keeps what is written to each characteristic and answers a read with it. The phone's
-// user can turn the adapter off and on; the watch's user can make it connect for a reason and ask
-// to find the phone.
+// user can turn the adapter off and on; the watch's user can make it connect for a reason, ask
+// to find the phone and start or stop a mission log.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -131,11 +131,13 @@ namespace Android.Bluetooth
 
 		/// <summary>
 		/// Where, in the watch's service, it tells why it connected (the library's name of the
-		/// kind of connection) and asks to find the phone (1 to ring, 0 to stop).
+		/// kind of connection), asks to find the phone (1 to ring, 0 to stop) and reports a
+		/// mission log command (the end time's ticks, then the library's name of the command).
 		/// </summary>
 		static readonly UUID Service = UUID.FromString ("26eb0000-b012-49a8-b1f8-394fb2032b0f");
 		static readonly UUID Reason = UUID.FromString ("26eb5300-b012-49a8-b1f8-394fb2032b0f");
 		static readonly UUID FindMe = UUID.FromString ("26eb5400-b012-49a8-b1f8-394fb2032b0f");
+		static readonly UUID MissionLog = UUID.FromString ("26eb5600-b012-49a8-b1f8-394fb2032b0f");
 
 		readonly Dictionary<UUID, Dictionary<UUID, byte[]>> mStore = new Dictionary<UUID, Dictionary<UUID, byte[]>> ();
 		BluetoothGatt mGatt;
@@ -182,6 +184,16 @@ namespace Android.Bluetooth
 		{
 			Write (Service, FindMe, new byte [] { (byte) (start ? 1 : 0) });
 			mGatt?.Notify (Service, FindMe);
+		}
+
+		/// <summary>
+		/// The watch tells the connected phone of its mission log: the command given (the
+		/// library's name of it) and when it ends.
+		/// </summary>
+		public void ReportMissionLog (string command, DateTime end)
+		{
+			Write (Service, MissionLog, BitConverter.GetBytes (end.Ticks).Concat (Encoding.UTF8.GetBytes (command)).ToArray ());
+			mGatt?.Notify (Service, MissionLog);
 		}
 
 		/// <summary>

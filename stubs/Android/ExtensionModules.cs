@@ -2,7 +2,8 @@
 // com/dordario/obvalix2/ext/…/xamarin/WatchIFReceptor classes and their data classes). A call that
 // the app waits for is routed, by JNI type and encoded member, to a plain answer: the callback that
 // the module makes on the output or observer the app handed in, carrying what the app handed the
-// module for that watch, else the module's "nothing measured" (null, 0). Bound data objects keep
+// module for that watch, else the module's "nothing measured" (null, 0). The mission log status
+// handed to the MudMaster module is kept for the host's user to read. Bound data objects keep
 // what is set on them. Every other call answers null, 0 or false; the modules' screens stay inert.
 using System;
 using System.Collections.Generic;
@@ -69,7 +70,7 @@ namespace Java.Interop
 	/// <summary>
 	/// The modules' Java side: the calls the app waits for, and the values of their data objects.
 	/// </summary>
-	static class ExtensionModules
+	public static class ExtensionModules
 	{
 		const string Gdpr = "com/dordario/obvalix2/ext/common/gdpr/xamarin/WatchIFReceptor";
 		const string Frogman = "com/dordario/obvalix2/ext/frogman/xamarin/WatchIFReceptor";
@@ -100,6 +101,7 @@ namespace Java.Interop
 			{ Rangeman + ".sendHomeMenuData.(Ljava/lang/String;L" + Rangeman + "$WatchIFReceptorOutput;)V", a => Call (a [1], "setUnknownCount", 0) },
 			{ Steptracker + ".sendIntervalTimerData.(L" + Steptracker + "$IntervalData;Ljava/lang/String;Landroid/content/Context;)V", a => Hold (Steptracker + "$IntervalData" + a [1], a [0]) },
 			{ Steptracker + ".sendStopWatchData.(L" + Steptracker + "$StopWatchData;Ljava/lang/String;Landroid/content/Context;)V", a => Hold (Steptracker + "$StopWatchData" + a [1], a [0]) },
+			{ Mudmaster + ".updateMissionLogStatus.(L" + Mudmaster + "$MissionLogData;Ljava/lang/String;Landroid/content/Context;)V", a => Hold (Mudmaster + "$MissionLogData" + a [1], a [0]) },
 			{ Steptracker + ".sendActivityHomeMenuData.(Ljava/lang/String;L" + Steptracker + "$WatchIFReceptorOutput;)V", a => {
 				// No steps measured (no counts, no last update, the seven days of the week with no
 				// steps), with the interval timer and stopwatch that the app sent for the watch.
@@ -211,6 +213,15 @@ namespace Java.Interop
 		{
 			lock (mHeld)
 				return mHeld.TryGetValue (key, out var value) ? value : null;
+		}
+
+		/// <summary>
+		/// The mission log status (its MissionLogData) that the app last handed the MudMaster
+		/// module for the watch, or null: the host's user reads it here.
+		/// </summary>
+		public static Java.Lang.Object MissionLog (string watch)
+		{
+			return Held (Mudmaster + "$MissionLogData" + watch) as Java.Lang.Object;
 		}
 
 		/// <summary>

@@ -8,6 +8,9 @@ using Android.Content;
 using BraroVex;
 using DORDARIO_Lib;
 using DORDARIO_Lib.Native;
+using Java.Interop;
+using SyvoVik.MudMaster.Native;
+using Com.Dordario.Obvalix2.Ext.Mudmaster.Xamarin;
 using ObvaLix.Resx;
 using Xunit;
 using static ObvaLix.Tests.AppRun;
@@ -16,8 +19,9 @@ namespace ObvaLix.Tests
 {
     /// <summary>
     /// What the watch and the phone start by themselves, with the app running from its start: the
-    /// watch connects for a reason of its own and asks to find the phone, the phone's user turns
-    /// Bluetooth off and on, and the alarm service starts the weekly time adjustment check.
+    /// watch connects for a reason of its own, asks to find the phone and reports a mission log,
+    /// the phone's user turns Bluetooth off and on, and the alarm service starts the weekly time
+    /// adjustment check.
     /// </summary>
     public class WatchAndPhoneStartTests
     {
@@ -31,6 +35,12 @@ namespace ObvaLix.Tests
         public void AFindMeFromTheWatchShowsThePopupAndItsEndHidesIt()
         {
             AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(FindMe), AppRun.NewDataFolder());
+        }
+
+        [Fact]
+        public void ARunThatAQXSD9ReportsIsHandedToTheMudMasterModuleWithItsEnd()
+        {
+            AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(MissionLog), AppRun.NewDataFolder());
         }
 
         [Fact]
@@ -92,6 +102,19 @@ namespace ObvaLix.Tests
             Pump();
             Assert.Empty(AlertDialog.Showing);
             Assert.IsAssignableFrom<HomePage>(ShownPage());
+        }
+
+        static void MissionLog(string data)
+        {
+            BluetoothDevice watch = PairedWatch(data, "QXSD9");
+
+            // The wearer starts a run on the watch: the module keeps the running status, ending
+            // when the watch said.
+            watch.ReportMissionLog(MissionLogCommand.RunAndJog.ToString(), new DateTime(2024, 5, 1, 18, 30, 0));
+            Pump();
+            var log = Assert.IsType<WatchIFReceptor.MissionLogData>(ExtensionModules.MissionLog(watch.Address));
+            Assert.Equal((int)MissionLogState.OtherSport_Running, log.Status);
+            Assert.Equal("20240501183000", log.Date);
         }
 
         static void BluetoothOffAndOn(string data)
