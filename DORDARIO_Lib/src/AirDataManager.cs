@@ -189,6 +189,11 @@ namespace DORDARIO_Lib
 		{
 			mIsWriting = false;
 			BLEManager.Instance.RaiseAirDataUpdateCompleted(new OnAirDataUpdateCompletedEventArgs { Watch = watch, AirData = mAirData, Success = success });
+			// With new software the watch restarts: it is connected again once it is back.
+			if (success && mAirData == AirData.Rom) {
+				BLEManager.Instance.mIsWatchRestarting = true;
+				return;
+			}
 			UpdateNext(watch);
 		}
 	}

@@ -61,6 +61,9 @@ namespace DORDARIO_Lib
 		/// <summary> Watches whose time is adjusted on their next connection. </summary>
 		private readonly List<string> mPendingTimeAdjusts = new List<string>();
 
+		/// <summary> The connecting watch took new software and restarts. </summary>
+		internal bool mIsWatchRestarting;
+
 		private ConnectingWatch mConnectingWatch;
 		private ConnectingWatch mDemoWatch;
 		private ConnectionState mConnectionState = ConnectionState.Disconnected;
@@ -344,7 +347,10 @@ namespace DORDARIO_Lib
 			});
 		}
 
-		/// <summary> The link is down, or never came up (then the connect failed). </summary>
+		/// <summary>
+		/// The link is down, or never came up (then the connect failed). A watch that restarts
+		/// is connected again once it is back.
+		/// </summary>
 		protected void OnDeviceDisconnected(string identifier)
 		{
 			PostToMainThread(() => {
@@ -353,11 +359,16 @@ namespace DORDARIO_Lib
 					return;
 				}
 				mConnectingWatch = null;
+				bool restarting = mIsWatchRestarting;
+				mIsWatchRestarting = false;
 				if (mConnectionState == ConnectionState.CONNECTED) {
 					UpdateRegisteredWatch(watch);
 				}
 				watch.OnDisconnected();
-				SetConnectionState(watch, ConnectionState.Disconnected);
+				SetConnectionState(watch, ConnectionState.Disconnected, restarting);
+				if (restarting) {
+					RequestReconnectRegisteredWatches();
+				}
 			});
 		}
 
@@ -589,13 +600,14 @@ namespace DORDARIO_Lib
 			});
 		}
 
-		private void SetConnectionState(ConnectingWatch watch, ConnectionState state)
+		private void SetConnectionState(ConnectingWatch watch, ConnectionState state, bool restarting = false)
 		{
 			mConnectionState = state;
 			var args = new ConnectionStateUpdateEventArgs {
 				Watch = watch,
 				ConnectionState = state,
-				KindOfConnection = KindOfConnection
+				KindOfConnection = KindOfConnection,
+				IsDisconnectedForUpdateWatchSoft = restarting
 			};
 			PostToMainThread(() => OnConnectionStateUpdated(this, args));
 		}

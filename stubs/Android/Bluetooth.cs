@@ -1,7 +1,8 @@
 // Stands in for Android.Bluetooth and the watch on the other end: one watch that answers a scan,
 // connects, keeps what is written to each characteristic and answers a read with it. The phone's
 // user can turn the adapter off and on; the watch's user can make it connect for a reason and ask
-// to find the phone.
+// to find the phone. Once its software (Rom) is written, the watch restarts: it drops the link
+// and advertises again a moment later.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -198,6 +199,30 @@ namespace Android.Bluetooth
 				gatt.OnDropped ();
 		}
 
+		/// <summary>
+		/// Where the watch takes the version of its software (Rom), the last write of an update.
+		/// </summary>
+		internal static readonly UUID RomVersion = UUID.FromString ("26eb5101-b012-49a8-b1f8-394fb2032b0f");
+
+		/// <summary>
+		/// While the watch restarts, it answers no scan.
+		/// </summary>
+		internal bool IsRestarting { get; private set; }
+
+		/// <summary>
+		/// The watch restarts with its new software: the link drops, and a moment later it
+		/// advertises again (heard only in range).
+		/// </summary>
+		internal void Restart ()
+		{
+			IsRestarting = true;
+			Unlink (true);
+			new Handler ().PostDelayed (() => {
+				IsRestarting = false;
+				BluetoothAdapter.DefaultAdapter.BluetoothLeScanner.Advertise (this);
+			}, 1000);
+		}
+
 		internal byte[] Read (UUID service, UUID characteristic)
 		{
 			lock (mStore)
@@ -272,6 +297,8 @@ namespace Android.Bluetooth
 				mCallback.OnCharacteristicWrite (this, characteristic, GattStatus.Success);
 				if (mNotifying.Contains (characteristic))
 					mCallback.OnCharacteristicChanged (this, characteristic);
+				if (characteristic.Uuid.Equals (BluetoothDevice.RomVersion))
+					Device.Restart ();
 			});
 			return true;
 		}
@@ -447,7 +474,7 @@ namespace Android.Bluetooth.LE
 
 		/// <summary>
 		/// The watch in range answers at once, and again whenever it advertises; with Bluetooth
-		/// off nothing is heard.
+		/// off, or while the watch restarts, nothing is heard.
 		/// </summary>
 		public void StartScan (ScanCallback callback)
 		{
@@ -471,7 +498,7 @@ namespace Android.Bluetooth.LE
 
 		static void Answer (ScanCallback callback, BluetoothDevice device)
 		{
-			if (BluetoothAdapter.DefaultAdapter.IsEnabled && BluetoothDevice.IsWatchInRange)
+			if (BluetoothAdapter.DefaultAdapter.IsEnabled && BluetoothDevice.IsWatchInRange && !device.IsRestarting)
 				Looper.MainLooper.Post (() => callback.OnScanResult (ScanCallbackType.AllMatches, new ScanResult (device)));
 		}
 	}

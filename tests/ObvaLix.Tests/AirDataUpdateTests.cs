@@ -20,7 +20,7 @@ namespace ObvaLix.Tests
     public class AirDataUpdateTests
     {
         [Fact]
-        public void NoLeavesTheWatchAsItWasAndYesWritesTheDataSoTheNextConnectDoesNotAsk()
+        public void NoLeavesTheWatchAsItWasAndYesWritesTheDataTheWatchRestartsAndTheNextConnectDoesNotAsk()
         {
             var data = NewDataFolder();
             AppRun.Apart(typeof(StartTests), nameof(StartTests.FirstRun), data);
@@ -99,17 +99,23 @@ namespace ObvaLix.Tests
                 Assert.Empty(AlertDialog.Showing);
 
                 // The watch still holds none, so the next connect asks again; the progress overlay
-                // shows the writing until the completion.
+                // shows the writing until the completion. Then the watch restarts with its new
+                // software and is connected again, on the same connecting page.
                 Reconnect();
                 var shown = new List<string>();
                 BLEManager.Instance.OnAirDataWriteProgressUpdated += (sender, e) =>
                     shown.Add(e.Progress + " " + Views(ShownPage()).Single(v => v.AutomationId == "ATLabel_UpdatingAirData").IsVisible);
+                var page = ShownPage();
+                var states = new List<string>();
+                BLEManager.Instance.OnConnectionStateUpdated += (sender, e) =>
+                    states.Add(e.ConnectionState + " " + e.IsDisconnectedForUpdateWatchSoft + " " + (ShownPage() == page));
                 Answer(AppResources.confirmation_message_of_the_watch_rom_update, DialogButtonType.Positive);
                 Assert.Equal(101, shown.Count);
                 Assert.Equal("0 True", shown.First());
                 Assert.Equal("50 True", shown[50]);
                 Assert.Equal("100 True", shown.Last());
                 Confirm(AppResources.the_watch_software_updated);
+                Assert.Equal(new[] { "Disconnected True True", "CONNECTING False True", "CONNECTED False True" }, states);
 
                 // The watch holds version 2 now: no question on the next connect.
                 Reconnect();
