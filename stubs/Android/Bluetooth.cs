@@ -2,6 +2,8 @@
 // connects, keeps what is written to each characteristic and answers a read with it. The phone's
 // user can turn the adapter off and on; the watch's user can make it connect for a reason, ask
 // to find the phone and start or stop a mission log.
+// Once its software (Rom) is written, the watch restarts: it drops the link and advertises again
+// a moment later.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -210,6 +212,30 @@ namespace Android.Bluetooth
 				gatt.OnDropped ();
 		}
 
+		/// <summary>
+		/// Where the watch takes the version of its software (Rom), the last write of an update.
+		/// </summary>
+		internal static readonly UUID RomVersion = UUID.FromString ("26eb5101-b012-49a8-b1f8-394fb2032b0f");
+
+		/// <summary>
+		/// While the watch restarts, it answers no scan.
+		/// </summary>
+		internal bool IsRestarting { get; private set; }
+
+		/// <summary>
+		/// The watch restarts with its new software: the link drops, and a moment later it
+		/// advertises again (heard only in range).
+		/// </summary>
+		internal void Restart ()
+		{
+			IsRestarting = true;
+			Unlink (true);
+			new Handler ().PostDelayed (() => {
+				IsRestarting = false;
+				BluetoothAdapter.DefaultAdapter.BluetoothLeScanner.Advertise (this);
+			}, 1000);
+		}
+
 		internal byte[] Read (UUID service, UUID characteristic)
 		{
 			lock (mStore)
@@ -284,6 +310,8 @@ namespace Android.Bluetooth
 				mCallback.OnCharacteristicWrite (this, characteristic, GattStatus.Success);
 				if (mNotifying.Contains (characteristic))
 					mCallback.OnCharacteristicChanged (this, characteristic);
+				if (characteristic.Uuid.Equals (BluetoothDevice.RomVersion))
+					Device.Restart ();
 			});
 			return true;
 		}
@@ -459,7 +487,7 @@ namespace Android.Bluetooth.LE
 
 		/// <summary>
 		/// The watch in range answers at once, and again whenever it advertises; with Bluetooth
-		/// off nothing is heard.
+		/// off, or while the watch restarts, nothing is heard.
 		/// </summary>
 		public void StartScan (ScanCallback callback)
 		{
@@ -483,7 +511,7 @@ namespace Android.Bluetooth.LE
 
 		static void Answer (ScanCallback callback, BluetoothDevice device)
 		{
-			if (BluetoothAdapter.DefaultAdapter.IsEnabled && BluetoothDevice.IsWatchInRange)
+			if (BluetoothAdapter.DefaultAdapter.IsEnabled && BluetoothDevice.IsWatchInRange && !device.IsRestarting)
 				Looper.MainLooper.Post (() => callback.OnScanResult (ScanCallbackType.AllMatches, new ScanResult (device)));
 		}
 	}
