@@ -314,7 +314,8 @@ namespace DORDARIO_Lib
 
 		/// <summary>
 		/// The link is up: the watch's reason to connect and its cities are read before it counts
-		/// as connected.
+		/// as connected; a watch that connects for a long-range satellite time adjustment tells its
+		/// mission stamps too.
 		/// </summary>
 		protected void OnDeviceConnected(string identifier)
 		{
@@ -326,6 +327,9 @@ namespace DORDARIO_Lib
 						if (success && value != null && Enum.TryParse(Encoding.UTF8.GetString(value), out kind)) {
 							KindOfConnection = kind;
 							mIsConnectedByWatch = true;
+							if (kind == KindOfConnection.LongRangeSatelliteTimeAdjustmentConnection) {
+								watch.ReadMissionStamps(stamps => OnMissionStampUpdated(this, new OnMissionStampUpdatedEventArgs { Watch = watch, KindOfConnection = kind, StampList = stamps }));
+							}
 						}
 						watch.ReadCities();
 					});

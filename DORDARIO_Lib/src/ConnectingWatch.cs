@@ -36,6 +36,9 @@ namespace DORDARIO_Lib
 		/// <summary> The watch's status characteristic, read on connecting. </summary>
 		private const int STATUS_CHARACTERISTIC = 0x40;
 
+		/// <summary> Where the watch keeps its mission stamps, read on a long-range satellite time adjustment connection. </summary>
+		private const int MISSION_STAMP_CHARACTERISTIC = 0x54;
+
 		private WT5CityInfo mWT5CityInfo = new WT5CityInfo();
 		private bool mIsWritingCities;
 
@@ -319,6 +322,20 @@ namespace DORDARIO_Lib
 			});
 		}
 
+		/// <summary> Reads the mission stamps that the watch took: the times of its points, each encoded as its clock. </summary>
+		internal void ReadMissionStamps(Action<List<DateTime>> onRead)
+		{
+			Read(MISSION_STAMP_CHARACTERISTIC, -1, (success, value) => {
+				if (success && value != null) {
+					var stamps = new List<DateTime>();
+					for (int i = 0; i + 8 <= value.Length; i += 8) {
+						stamps.Add(DecodeTime(value, i));
+					}
+					onRead(stamps);
+				}
+			});
+		}
+
 		/// <summary> Sets the watch's clock (its CHECK_TIME characteristic) to the home city's time. </summary>
 		internal void WriteTime(Action<bool> onWritten)
 		{
@@ -429,9 +446,9 @@ namespace DORDARIO_Lib
 			return BitConverter.GetBytes(time.Ticks);
 		}
 
-		private static DateTime DecodeTime(byte[] value)
+		private static DateTime DecodeTime(byte[] value, int index = 0)
 		{
-			return new DateTime(BitConverter.ToInt64(value, 0));
+			return new DateTime(BitConverter.ToInt64(value, index));
 		}
 
 		private class Request

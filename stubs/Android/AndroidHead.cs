@@ -1056,15 +1056,36 @@ namespace Android.Locations
 		public const string GpsProvider = "gps";
 		public const string NetworkProvider = "network";
 
-		public bool IsProviderEnabled (string provider)
-		{
-			return false;
-		}
-
-		public bool IsLocationEnabled { get { return false; } }
+		/// <summary>
+		/// The providers that the phone's user has turned on; all are off at first.
+		/// </summary>
+		static readonly HashSet<string> mEnabled = new HashSet<string> ();
 
 		/// <summary>
-		/// No provider is enabled, so none knows a location.
+		/// Turns a provider on, or off, as the phone's user does in the location settings.
+		/// </summary>
+		public static void Enable (string provider)
+		{
+			lock (mEnabled)
+				mEnabled.Add (provider);
+		}
+
+		public static void Disable (string provider)
+		{
+			lock (mEnabled)
+				mEnabled.Remove (provider);
+		}
+
+		public bool IsProviderEnabled (string provider)
+		{
+			lock (mEnabled)
+				return mEnabled.Contains (provider);
+		}
+
+		public bool IsLocationEnabled { get { return GetProviders (true).Count > 0; } }
+
+		/// <summary>
+		/// No provider has fixed a location.
 		/// </summary>
 		public Location GetLastKnownLocation (string provider)
 		{
@@ -1073,7 +1094,7 @@ namespace Android.Locations
 
 		public IList<string> GetProviders (bool enabledOnly)
 		{
-			return enabledOnly ? new List<string> () : new List<string> { GpsProvider, NetworkProvider };
+			return new List<string> { GpsProvider, NetworkProvider }.FindAll (p => !enabledOnly || IsProviderEnabled (p));
 		}
 	}
 }

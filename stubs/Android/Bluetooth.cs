@@ -1,7 +1,8 @@
 // Stands in for Android.Bluetooth and the watch on the other end: one watch that answers a scan,
 // connects, keeps what is written to each characteristic and answers a read with it. The phone's
-// user can turn the adapter off and on; the watch's user can make it connect for a reason and ask
-// to find the phone.
+// user can turn the adapter off and on; the watch's user can make it connect for a reason, ask
+// to find the phone and take mission stamps (the times of points, which it keeps), and sees the
+// message that the phone last told it to show.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -131,11 +132,15 @@ namespace Android.Bluetooth
 
 		/// <summary>
 		/// Where, in the watch's service, it tells why it connected (the library's name of the
-		/// kind of connection) and asks to find the phone (1 to ring, 0 to stop).
+		/// kind of connection), asks to find the phone (1 to ring, 0 to stop) and keeps its
+		/// mission stamps (the ticks of each, 8 bytes); and where the phone tells it a message to
+		/// show (how it calls attention to it, 1 byte, then the text).
 		/// </summary>
 		static readonly UUID Service = UUID.FromString ("26eb0000-b012-49a8-b1f8-394fb2032b0f");
 		static readonly UUID Reason = UUID.FromString ("26eb5300-b012-49a8-b1f8-394fb2032b0f");
 		static readonly UUID FindMe = UUID.FromString ("26eb5400-b012-49a8-b1f8-394fb2032b0f");
+		static readonly UUID Stamps = UUID.FromString ("26eb5500-b012-49a8-b1f8-394fb2032b0f");
+		static readonly UUID Message = UUID.FromString ("26eb9100-b012-49a8-b1f8-394fb2032b0f");
 
 		readonly Dictionary<UUID, Dictionary<UUID, byte[]>> mStore = new Dictionary<UUID, Dictionary<UUID, byte[]>> ();
 		BluetoothGatt mGatt;
@@ -182,6 +187,24 @@ namespace Android.Bluetooth
 		{
 			Write (Service, FindMe, new byte [] { (byte) (start ? 1 : 0) });
 			mGatt?.Notify (Service, FindMe);
+		}
+
+		/// <summary>
+		/// The watch's user takes points: the watch keeps their times, in place of those it kept.
+		/// </summary>
+		public void TakeStamps (params DateTime[] times)
+		{
+			Write (Service, Stamps, times.SelectMany (t => BitConverter.GetBytes (t.Ticks)).ToArray ());
+		}
+
+		/// <summary>
+		/// The message that the watch shows, the one last told; null before any.
+		/// </summary>
+		public string ShownMessage {
+			get {
+				var value = Read (Service, Message);
+				return value.Length > 0 ? Encoding.UTF8.GetString (value, 1, value.Length - 1) : null;
+			}
 		}
 
 		/// <summary>

@@ -34,6 +34,12 @@ namespace ObvaLix.Tests
         }
 
         [Fact]
+        public void MissionStampsOnALongRangeSatelliteConnectionWithLocationOnShowTheMessageOnTheWatch()
+        {
+            AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(MissionStamps), AppRun.NewDataFolder());
+        }
+
+        [Fact]
         public void BluetoothOffShowsItsPopupAndOnHidesItAndReconnects()
         {
             AppRun.Apart(typeof(WatchAndPhoneStartTests), nameof(BluetoothOffAndOn), AppRun.NewDataFolder());
@@ -92,6 +98,47 @@ namespace ObvaLix.Tests
             Pump();
             Assert.Empty(AlertDialog.Showing);
             Assert.IsAssignableFrom<HomePage>(ShownPage());
+        }
+
+        static void MissionStamps(string data)
+        {
+            BluetoothDevice watch = PairedWatch(data, "QXSB1");
+            DateTime now = DateTime.Now;
+
+            // The watch took two points and connects for its time adjustment: with the phone's
+            // location off, the watch is told nothing.
+            ConnectForTimeAdjustment(watch, now.AddHours(-2), now.AddHours(-1));
+            Assert.Null(watch.ShownMessage);
+
+            // GPS on, but the watch took no point.
+            Android.Locations.LocationManager.Enable(Android.Locations.LocationManager.GpsProvider);
+            ConnectForTimeAdjustment(watch);
+            Assert.Null(watch.ShownMessage);
+
+            // GPS on, and two points: the app tells the watch that its time is adjusted and the
+            // point memory performed, which the watch shows.
+            ConnectForTimeAdjustment(watch, now.AddHours(-2), now.AddHours(-1));
+            Assert.Equal(AppResources.the_watch_time_has_been_adjusted + Environment.NewLine + AppResources.point_memory_performed, watch.ShownMessage);
+        }
+
+        /// <summary>
+        /// The watch keeps the stamps and connects for its long-range satellite time adjustment.
+        /// After such a connection the app stays on its connecting page and scans no more, so a
+        /// watch connected so is first reached again as the phone's user would: Bluetooth off and on.
+        /// </summary>
+        static void ConnectForTimeAdjustment(BluetoothDevice watch, params DateTime[] stamps)
+        {
+            if (BLEManager.Instance.KindOfConnection == KindOfConnection.LongRangeSatelliteTimeAdjustmentConnection)
+            {
+                BluetoothAdapter.DefaultAdapter.Disable();
+                BluetoothAdapter.DefaultAdapter.Enable();
+                Pump();
+            }
+            watch.TakeStamps(stamps);
+            watch.ConnectFor(KindOfConnection.LongRangeSatelliteTimeAdjustmentConnection.ToString());
+            Pump();
+            Assert.Equal(ConnectionState.CONNECTED, BLEManager.Instance.ConnectionState);
+            Assert.Equal(KindOfConnection.LongRangeSatelliteTimeAdjustmentConnection, BLEManager.Instance.KindOfConnection);
         }
 
         static void BluetoothOffAndOn(string data)
