@@ -350,11 +350,13 @@ namespace DORDARIO_Lib
 		{
 			PostToMainThread(() => {
 				var watch = mConnectingWatch;
-				if (watch != null && watch.Identifier == identifier && characteristic == FIND_ME_CHARACTERISTIC && value != null && value.Length > 0) {
-					FindMeManager.Instance.UpdateFindMeState(value[0] != 0, true);
+				if (watch == null || watch.Identifier != identifier || value == null) {
+					return;
 				}
 				MissionLogCommand command;
-				if (watch != null && watch.Identifier == identifier && characteristic == MISSION_LOG_CHARACTERISTIC && value != null && value.Length > 8
+				if (characteristic == FIND_ME_CHARACTERISTIC && value.Length > 0) {
+					FindMeManager.Instance.UpdateFindMeState(value[0] != 0, true);
+				} else if (characteristic == MISSION_LOG_CHARACTERISTIC && value.Length > 8
 					&& Enum.TryParse(Encoding.UTF8.GetString(value, 8, value.Length - 8), out command)) {
 					OnMissionLogUpdated(this, new OnMisssionLogUpdatedEventArgs { Command = command, EndDateAndTime = ConnectingWatch.DecodeTime(value) });
 				}
