@@ -221,11 +221,11 @@ namespace BraroVex
         }
 
         /// <summary>
-        /// The finalizer runs the same teardown as an explicit Dispose.
+        /// The finalizer queues the same teardown as an explicit Dispose on the main thread.
         /// </summary>
         ~DordarioContentPage()
         {
-            Dispose();
+            Device.BeginInvokeOnMainThread(Dispose);
         }
 
         /// <summary>
@@ -235,6 +235,7 @@ namespace BraroVex
         /// </summary>
         public virtual void Dispose()
         {
+            GC.SuppressFinalize(this);
             State = PageState.Disposed;
             UnregisterSharedWatchView();
             UnregisterSharedWatchShadow();
@@ -524,8 +525,8 @@ namespace BraroVex
 
         /// <summary>
         /// The button animates from its current translation down to zero (v runs 1-&gt;0), so
-        /// aFinalXPos/aFinalYPos are not used here. The shared Animation object and handle mean
-        /// that starting a new show/hide cancels the previous one.
+        /// aFinalXPos/aFinalYPos are not used here. The shared handle means that starting a new
+        /// show/hide cancels the previous one.
         /// </summary>
         public void ShowSettingButtonAnimation(DordarioButton aButton , uint aLength, double aFinalXPos, double aFinalYPos)
         {
@@ -539,6 +540,7 @@ namespace BraroVex
                 aButton.TranslationY = v * startY;
             };
 
+            animations = new Animation();
             DordarioAnimUtils.AddAnimation(animations, a, aLength, 0, aLength, 1, 0, Easing.CubicOut);
             animations.Commit(this, ANIMATION_HANDLE, 20, aLength);
         }
@@ -569,6 +571,7 @@ namespace BraroVex
                 aButton.TranslationY = v * aFinalYPos;
             };
 
+            animations = new Animation();
             DordarioAnimUtils.AddAnimation(animations, a, aLength, 0, aLength, 0, 1, Easing.CubicIn);
             animations.Commit(this, ANIMATION_HANDLE, 20, aLength);
         }
@@ -651,9 +654,9 @@ namespace BraroVex
             if (State == PageState.Disposed) {
                 return null;
             }
-            // The name is unique for each call through the tick count and is tracked until the
-            // animation completes.
-            var name = GetType().Name + "_anim_" + DateTime.Now.Ticks;
+            // The name is unique for each call through the tick count and a new Guid, and is
+            // tracked until the animation completes.
+            var name = GetType().Name + "_anim_" + DateTime.Now.Ticks + "_" + Guid.NewGuid().ToString("N");
             animation.Commit(this, name, rate, duration, easing, (pos, aborted) => {
                 // Aborted animations are left out here because AbortAnimation/AbortAllAnimations
                 // remove them from the list themselves.
