@@ -447,7 +447,7 @@ namespace BraroVex
                 }
                 // Index 0 is the newest value, drawn at the rightmost (current) line; higher
                 // indexes move left.
-                for (int i = 0; i < mGraphLineHeight.Length;i++){
+                for (int i = 0; mGraphLineHeight != null && i < mGraphLineHeight.Length;i++){
                     double h = mGraphLineHeight[i];
                     var line = mVerticalGraphLine[mVerticalGraphLine.Count - 1 - i];
 
