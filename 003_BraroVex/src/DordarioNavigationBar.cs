@@ -400,6 +400,10 @@ namespace BraroVex
 			set
 			{
 				if (value) {
+					if (null != mActivityIndicator) {
+						mActivityIndicator.IsRunning = false;
+						mLayout.Children.Remove (mActivityIndicator);
+					}
 					// Sits at the right edge, 35 by 35, inside an 8 right margin.
 					mActivityIndicator = new DordarioActivityIndicator {
 						IsRunning = true,
@@ -440,6 +444,9 @@ namespace BraroVex
 			set
 			{
 				if (value) {
+					if (null != mSearchBar) {
+						this.IsVisibleSearchBar = false;
+					}
 					// 表示
 					mSearchBar = new DordarioSearchBar {
 						AutomationId = "ATNavigationSearchbar",
@@ -657,6 +664,7 @@ namespace BraroVex
 						// While focused, the right button cancels the search instead of only
 						// raising RightButtonTapped. The handler is removed again in the unfocused
 						// branch.
+						this.RightButton.Clicked -= SearchBarCancel;
 						this.RightButton.Clicked += SearchBarCancel;
 
 						// The label is measured after RightText is assigned, so the width matches
@@ -768,6 +776,7 @@ namespace BraroVex
 
 			} else {
 				// 検索バー非表示
+				this.RightButton.Clicked -= SearchBarCancel;
 				if( null != mLabelTitle ) {
 					mLabelTitle.IsVisible = true;
 				}
