@@ -66,11 +66,12 @@ namespace BraroVex
 		}
 
 		/// <summary>
-		/// This private field hides Switch.Toggled, so handlers attached through the base event are
-		/// not called by InvokeToggleEvent.
+		/// This private field hides Switch.Toggled; InvokeToggleEvent sets IsToggled so that handlers
+		/// attached through the base event are called.
 		/// </summary>
 		private EventHandler<ToggledEventArgs> Toggled;
 		internal void InvokeToggleEvent(bool toggle) {
+			IsToggled = toggle;
 			var lATable = new ToggledEventArgs (toggle);
 			if (Toggled != null) {
 				Toggled (this, lATable);
