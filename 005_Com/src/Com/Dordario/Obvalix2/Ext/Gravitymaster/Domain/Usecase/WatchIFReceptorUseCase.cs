@@ -99,7 +99,7 @@ namespace Com.Dordario.Obvalix2.Ext.Gravitymaster.Domain.Usecase {
 				const string __id = "setDemoMode.(Z)V";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (value);
-				_members.StaticMethods.InvokeVoidMethod (__id, __args);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 		}
 
