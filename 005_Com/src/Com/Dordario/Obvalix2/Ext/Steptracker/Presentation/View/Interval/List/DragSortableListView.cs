@@ -321,18 +321,17 @@ namespace Com.Dordario.Obvalix2.Ext.Steptracker.Presentation.View.Interval.List
 			}
 		}
 
-		WeakReference weak_implementor_DuringDrag;
-
 		/// <summary>
 		/// The target is held weakly, so this view never keeps the implementor alive by itself. The
-		/// getter returns null once it has been collected.
+		/// getter returns null once it has been collected. Java holds one listener, so both properties
+		/// and the StopDrag event share the implementor kept in weak_implementor_SetOnDragListener.
 		/// </summary>
 		DragSortableListView.IOnDragListenerImplementor ImplDuringDrag {
 			get {
-				return weak_implementor_DuringDrag == null ? null : weak_implementor_DuringDrag.Target as DragSortableListView.IOnDragListenerImplementor;
+				return weak_implementor_SetOnDragListener == null ? null : weak_implementor_SetOnDragListener.Target as DragSortableListView.IOnDragListenerImplementor;
 			}
 			set {
-				weak_implementor_DuringDrag = new WeakReference (value, true);
+				weak_implementor_SetOnDragListener = new WeakReference (value, true);
 			}
 		}
 		
@@ -345,21 +344,19 @@ namespace Com.Dordario.Obvalix2.Ext.Steptracker.Presentation.View.Interval.List
 				if (__ex == null) {
 					__ex = new DragSortableListView.IOnDragListenerImplementor (this);
 					ImplDuringDrag = __ex;
-					return;
+					SetOnDragListener (__ex);
 				}
 
 				__ex.OnDuringDragHandler = value;
 			}
 		}
 
-		WeakReference weak_implementor_StartDragEvent;
-
 		DragSortableListView.IOnDragListenerImplementor ImplStartDragEvent {
 			get {
-				return weak_implementor_StartDragEvent == null ? null : weak_implementor_StartDragEvent.Target as DragSortableListView.IOnDragListenerImplementor;
+				return weak_implementor_SetOnDragListener == null ? null : weak_implementor_SetOnDragListener.Target as DragSortableListView.IOnDragListenerImplementor;
 			}
 			set {
-				weak_implementor_StartDragEvent = new WeakReference (value, true);
+				weak_implementor_SetOnDragListener = new WeakReference (value, true);
 			}
 		}
 		
@@ -372,7 +369,7 @@ namespace Com.Dordario.Obvalix2.Ext.Steptracker.Presentation.View.Interval.List
 				if (__ex == null) {
 					__ex = new DragSortableListView.IOnDragListenerImplementor (this);
 					ImplStartDragEvent = __ex;
-					return;
+					SetOnDragListener (__ex);
 				}
 
 				__ex.OnStartDragHandler = value;
