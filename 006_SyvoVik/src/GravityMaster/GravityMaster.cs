@@ -22,10 +22,9 @@ namespace SyvoVik.GravityMaster
 
         public event EventHandler<Native.OnGeocodingResultEventArgs> OnGeocodingResult = (@as, by) => { };
         /// <summary>
-        /// Private and never read here, so displayed results reach no subscriber outside this
-        /// class.
+        /// Raised with this facade as sender when the platform reports a displayed result.
         /// </summary>
-        private EventHandler<Native.OnIsDisplayedResultEventArgs> OnIsDisplayedResult = (@as, by) => { };
+        public event EventHandler<Native.OnIsDisplayedResultEventArgs> OnIsDisplayedResult = (@as, by) => { };
 
         /// <summary>
         /// Private so Instance stays the only object; the events keep this facade as sender.
