@@ -35,10 +35,9 @@ namespace SyvoVik.StepTracker
         public event EventHandler<Native.WatchStatusRequestEventArgs> GetWatchStatusRequest = (@as, by) => { };
 
         /// <summary>
-        /// Private and never read here, so displayed results from the platform reach no outside
-        /// subscriber.
+        /// Displayed results from the platform are re-raised here for outside subscribers.
         /// </summary>
-        private EventHandler<Native.OnIsDisplayedResultEventArgs> OnIsDisplayedResult = (@as, by) => { };
+        public event EventHandler<Native.OnIsDisplayedResultEventArgs> OnIsDisplayedResult = (@as, by) => { };
 
         public event EventHandler<Native.OnKeepConnectionEventArgs> OnKeepConnection = (@as, by) => { };
 
