@@ -190,10 +190,6 @@ namespace SyvoVik.Droid.GravityMaster
                 {
                     IsDisplayed = isDisplayed
                 });
-                OnIsDisplayedResult(this, new OnIsDisplayedResultEventArgs
-                {
-                    IsDisplayed = isDisplayed
-                });
             });
             WatchIFReceptor.IsDisplayed(mIsDisplayedCallback);
         }
