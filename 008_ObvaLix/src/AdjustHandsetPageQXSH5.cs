@@ -174,16 +174,16 @@ namespace ObvaLix
             children.Add(mBackButton, constraintBackX, constraintY);
             Constraint constraintForeX = Constraint.RelativeToParent((parent) => { return (parent.Width / 2) + (hSpacing / 2); });
             children.Add(mForeButton, constraintForeX, constraintY);
-            AbsoluteLayout.SetLayoutFlags(mBackFore, AbsoluteLayoutFlags.All);
+            AbsoluteLayout.SetLayoutFlags(mBackFore, AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.WidthProportional);
             // Height of the bottom band that holds the step buttons; 65 + 66 + 10 = 141, plus 42
             // for the buttons gives 183 on the standard layout, or 65 + 86 + 20 + 42 = 213 on the
             // oblong one.
             double backFramTop = 65 + (mOblong ? 86 : 66) + (mOblong ? 20 : 10);
             double backFormHeight = 42;
             double backFormY = backFramTop + backFormHeight;
-            // With All flags, X = 0.5 and Y = 1 pin the band to the bottom and width 1 makes it
-            // full width, but the height backFormY stays absolute because the Y-proportional flag
-            // leaves it unscaled.
+            // With position and width proportional, X = 0.5 and Y = 1 pin the band to the bottom
+            // and width 1 makes it full width, while the height backFormY stays absolute because
+            // no height-proportional flag is set.
             AbsoluteLayout.SetLayoutBounds(mBackFore, new Rectangle(0.5, 1, 1, backFormY));
             mMessageLabel = new DordarioLabel
             {
