@@ -44,6 +44,7 @@ namespace ObvaLix
             }
             else
             {
+                mWatch = null;
                 return;
             }
             InitLayout();
