@@ -135,8 +135,13 @@ namespace ObvaLix
             if (e.Different && !AppSettings.Instance.IsNotDisplayWatchTimeStateUpdatedAlert(e.Watch.Identifier))
             {
                 string message = AppResources.the_time_displayed_in_the_application_may_differ_depending_on_the_operation_of_the_watch;
-                // CurrentPage is not null-checked here, unlike in NotifyTimezoneChanged.
-                bool result = await CurrentPage.DisplayAlert(null, message, AppResources.sync_now, AppResources.no);
+                // As in NotifyTimezoneChanged, the prompt is skipped when CurrentPage is null.
+                GarrezoAppPage page = CurrentPage;
+                if (page == null)
+                {
+                    return;
+                }
+                bool result = await page.DisplayAlert(null, message, AppResources.sync_now, AppResources.no);
                 if (result)
                 {
                     if(e.Watch.Identifier != null)
