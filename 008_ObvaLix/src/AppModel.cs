@@ -463,7 +463,9 @@ using System.Globalization;
 				mBLEManager.OnAirDataUpdateCompleted -= OnAirDataUpdateCompleted;
 				mLocationManager.OnLocationManagerStateUpdated -= OnLocationManagerStateUpdated;
 				mLocationManager.OnConvertGPSLatLngToChinaLatLng -= MLocationManager_OnConvertGPSLatLngToChinaLatLng;
-				mNativeAppInterface.AppEventHandler -= MNativeAppInterface_AppEventHandler;
+				if (mNativeAppInterface != null) {
+					mNativeAppInterface.AppEventHandler -= MNativeAppInterface_AppEventHandler;
+				}
 				mAppTheme = null;
 				mNativeAppInterface = null;
 				mNavigation = null;
