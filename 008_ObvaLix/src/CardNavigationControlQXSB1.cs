@@ -828,10 +828,10 @@ namespace ObvaLix
                 App.Model.Navigation.ContentsArea.Width / 2,
                 1);
             // Both side lines are half-width rects clipped by LineWidth: the left one ends at the
-            // right edge image, and the right one starts after it.
+            // left edge image, and the right one starts after the right edge image.
             AbsoluteLayout.SetLayoutBounds(this.LeftBorder, boaderRect);
             var borderNavi = LeftBorder as ClippingLine;
-            borderNavi.LineWidth(edgeRect.X);
+            borderNavi.LineWidth(rect.X - (space + 14));
 
             boaderRect = new Rectangle(
                 App.Model.Navigation.ContentsArea.Width / 2,
