@@ -517,7 +517,7 @@ namespace ObvaLix
             // reached below.
             var savedCurIndex = this.CardIndex;
             
-            this.CardIndex = index;
+            this.CardIndex = oldIndex;
 
             // A forced switch skips all page animation and lays everything out at once.
             if (force)
