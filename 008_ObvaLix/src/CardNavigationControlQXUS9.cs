@@ -425,7 +425,7 @@ namespace ObvaLix
 			// 最大・最小補正
 			var newIndex = Math.Max(0, Math.Min(index, (uint)(CardItems.Count - 1)));
 			var prevIndex = CardIndex;
-			CardIndex = index;
+			CardIndex = newIndex;
 
 			if (force)
 			{
