@@ -195,9 +195,9 @@ namespace ObvaLix
                 // fades to the alternative, 50 to 95% holds it, and the last 5% fades back.
                 animation.Add(0.45, 0.5, new Animation(o => FadeAnimation(o), 0, 1));
                 animation.Add(0.95, 1, new Animation(o => FadeAnimation(o), 1, 0));
-                // The finished callback restarts the cycle only while repeating is still set, so
-                // stopping ends the loop.
-                animation.Commit(this, ANIMATION_NAME, 16, 10000, Easing.Linear, (arg1, arg2) => { if (mRepeating) { StartAnimationIfNecessary(); } });
+                // The finished callback restarts the cycle only when the cycle was not aborted and
+                // repeating is still set, so stopping ends the loop.
+                animation.Commit(this, ANIMATION_NAME, 16, 10000, Easing.Linear, (arg1, arg2) => { if (mRepeating && !arg2) { StartAnimationIfNecessary(); } });
             }
         }
 
