@@ -94,7 +94,7 @@ namespace ObvaLix
 					"ANIMATION_CONNECT_INDICATOR",
 					16, 4000,
 					Easing.Linear,
-					(f, b) => { if(mRepeat){ StartAnimationIfNecessary(); } },
+					(f, b) => { if(mRepeat && !b){ StartAnimationIfNecessary(); } },
 					null
 				);
 			}
