@@ -296,8 +296,7 @@ namespace ObvaLix
             // Flags must be set before subscribing and writing, so an early response clears a bit
             // that is already set.
             mRWCharacteristicFlags = RWCityNameFlag | RWTideDataFlag;
-            // Unsubscribed only once both writes succeed; after a failure the handler stays
-            // attached, and the next SendTideData adds another subscription.
+            // Unsubscribed once both writes succeed or as soon as any write fails.
             mConnectingWatch.OnWriteResponse += new EventHandler<WriteResponseEventArgs>(OnWriteResponse);
             mConnectingWatch.WriteCharacteristic(mWatchCityNameData);
             mConnectingWatch.WriteCharacteristic(mWatchTideData);
@@ -322,10 +321,10 @@ namespace ObvaLix
             }
 
             AdobeMobileAnalytics adobe = AdobeMobileAnalytics.Instance;
-            // Any failed response reports failure immediately, so a second response may still
-            // arrive and be reported too.
+            // Any failed response reports failure immediately and detaches the handler.
             if (e.Result != WatchConstants.GattResult.Success)
             {
+                mConnectingWatch.OnWriteResponse -= OnWriteResponse;
                 NotifyTideDataResults(false, mConnectingWatch);
                 // Error Tracking
                 adobe.ActionFailedBLECommunication();
