@@ -344,6 +344,8 @@ namespace ObvaLix
                 if (mMessageLine <= 1)
                 {
                     HeightRequest = 50.0;
+                    AbsoluteLayout.SetLayoutFlags(mVerticalLayout, AbsoluteLayoutFlags.PositionProportional);
+                    AbsoluteLayout.SetLayoutBounds(mVerticalLayout, new Rectangle(0, 0.5, 76.0d, AbsoluteLayout.AutoSize));
                 }
                 else
                 {
