@@ -67,7 +67,7 @@ namespace ObvaLix
 						                                   ImagePosY = CalcWatchTopYpos(316, 380),
 						                                   ImageWidth = 290,
 						                                   ImageHeight = 380,
-						                                   LayoutFlags = AbsoluteLayoutFlags.PositionProportional
+						                                   LayoutFlags = AbsoluteLayoutFlags.XProportional
 					                                   }
 				}
 			};
@@ -77,7 +77,7 @@ namespace ObvaLix
 				// The watch is 500 high around the same centre 316, so its top is 66 minus both
 				// bar heights.
 				var wTopY = CalcWatchTopYpos(316, 500);
-				AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.PositionProportional);
+				AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.XProportional);
 				AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(0.5, wTopY, 266, 500));
 			}
 
