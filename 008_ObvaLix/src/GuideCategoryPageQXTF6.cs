@@ -165,10 +165,10 @@ namespace ObvaLix
                 HeightRequest = workHeight,
                 HorizontalOptions = LayoutOptions.FillAndExpand
             };
-            // Width is proportional and height comes from HeightRequest (61.5), so the bar spans
+            // Width is proportional and height is the bar height (61.5), so the bar spans
             // the page width at a fixed height.
             AbsoluteLayout.SetLayoutFlags(workBarLayout, AbsoluteLayoutFlags.WidthProportional);
-            AbsoluteLayout.SetLayoutBounds(workBarLayout, new Rectangle(0, 0, AbsoluteLayout.AutoSize, 1));
+            AbsoluteLayout.SetLayoutBounds(workBarLayout, new Rectangle(0, 0, 1, workHeight));
 
             var workCardNum = 0;
             foreach (var cateId in Categories())
