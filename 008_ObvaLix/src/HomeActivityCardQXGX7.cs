@@ -1644,12 +1644,12 @@ namespace ObvaLix
                 foreach (var srcLogData in srcLogDatas)
                 {
                     double latitude = 0.0;
-                    // double.TryParse uses the current culture, so the decimal separator follows
-                    // the device locale.
-                    if (double.TryParse(srcLogData.Latitude, out latitude))
+                    // Parsed with the invariant culture, so the decimal separator is always a dot
+                    // whatever the device locale.
+                    if (double.TryParse(srcLogData.Latitude, NumberStyles.Float, CultureInfo.InvariantCulture, out latitude))
                     {
                         double longitude = 0.0;
-                        if (double.TryParse(srcLogData.Longitude, out longitude))
+                        if (double.TryParse(srcLogData.Longitude, NumberStyles.Float, CultureInfo.InvariantCulture, out longitude))
                         {
                             logDatas.Add(new ActivityLogViewQXGX7.LogData { Latitude = latitude, Longitude = longitude });
                         }
@@ -1666,10 +1666,10 @@ namespace ObvaLix
                 foreach (var srcPointData in srcPointDatas)
                 {
                     double latitude = 0.0;
-                    if (double.TryParse(srcPointData.Latitude, out latitude))
+                    if (double.TryParse(srcPointData.Latitude, NumberStyles.Float, CultureInfo.InvariantCulture, out latitude))
                     {
                         double longitude = 0.0;
-                        if (double.TryParse(srcPointData.Longitude, out longitude))
+                        if (double.TryParse(srcPointData.Longitude, NumberStyles.Float, CultureInfo.InvariantCulture, out longitude))
                         {
                             pointDatas.Add(new ActivityLogViewQXGX7.LogData { Latitude = latitude, Longitude = longitude });
                         }
