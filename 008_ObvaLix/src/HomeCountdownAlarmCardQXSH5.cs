@@ -1127,7 +1127,7 @@ namespace ObvaLix
 
                                 for (int roopDay = day; !isCheckComplete && roopDay <= maxDay; roopDay++)
                                 {
-                                    if (aDay <= maxDay)
+                                    if (roopDay <= maxDay)
                                     {
                                         checkDateTime = new DateTime(year, aMonth, roopDay,
                                             StartHour, StartMinute, 0);
