@@ -115,16 +115,17 @@ namespace ObvaLix
             //  Set labels
             //
             string watchName = "";
-            if(Watch != null)
+            IWatch watch = Watch;
+            if(watch != null)
             {
                 // Registered and connecting watches show their nickname. Any other watch shows its
                 // short model name, and no watch leaves the label empty.
-                if(Watch is RegisteredWatch)
-                    watchName = ((RegisteredWatch)Watch).NickName;
-                else if(Watch is ConnectingWatch)
-                    watchName = ((ConnectingWatch)Watch).NickName;
+                if(watch is RegisteredWatch)
+                    watchName = ((RegisteredWatch)watch).NickName;
+                else if(watch is ConnectingWatch)
+                    watchName = ((ConnectingWatch)watch).NickName;
                 else
-                    watchName = WatchUtils.GetShortModelName(Watch.WatchModel);
+                    watchName = WatchUtils.GetShortModelName(watch.WatchModel);
             }
             mWatchNameLabel.Text = watchName;
 
