@@ -277,7 +277,7 @@ namespace ObvaLix {
 				// 1.3s - 1.7s　フェードイン表示
 				AddPageCardAnimation(new CardAnimation(1300.0 / PageShowAnimDuration, 1700.0 / PageShowAnimDuration,
 					(progress) => { mBalloonView.Opacity = progress; }, 0.0, 1.0));
-			} else if (!willAppear && !aAnimate) {
+			} else if (!willAppear && aAnimate) {
 				// Capture the current opacities so an element that was only partly shown fades
 				// from that value instead of jumping to 1.
 				var balloonOpacity = mBalloonView.Opacity;
