@@ -338,7 +338,7 @@ namespace ObvaLix
 			}
 			else
 			{
-				if (!aAnimate)
+				if (aAnimate)
 				{
 					// Current opacities are captured so the fade-out never raises an element that
 					// was partly faded, as Math.Min keeps the lower value.
