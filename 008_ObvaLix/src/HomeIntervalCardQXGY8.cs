@@ -607,7 +607,7 @@ namespace ObvaLix
 					if (!isAnimPositionResolved)
 					{
 						isAnimPositionResolved = true;
-						lastItemValue = mGraphView.Items[mGraphView.Items.Count - 1].NormalizedValue;
+						lastItemValue = mGraphView.Items.Count > 0 ? mGraphView.Items[mGraphView.Items.Count - 1].NormalizedValue : 100;
 						// With a last NormalizedValue of 40, lastItemPosition = (100 - 40) / 100 /
 						// 1.25 = 0.48, so Animate reaches 0.6 linearly. The remaining 0.32 of p
 						// (lastItemPositionInv) then eases Animate from 0.6 to 1.
