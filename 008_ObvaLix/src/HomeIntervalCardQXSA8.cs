@@ -804,9 +804,9 @@ namespace ObvaLix
                         if (!isAnimPositionResolved)
                         {
                             isAnimPositionResolved = true;
-                            itemValue = mGraphView.Items[mGraphView.Items.Count - 1].NormalizedValue;
-                            // Reads the last graph item, so the item list must hold at least one
-                            // entry when this first runs. It is resolved once, on the first tick,
+                            itemValue = (mGraphView.Items.Count > 0) ? mGraphView.Items[mGraphView.Items.Count - 1].NormalizedValue : 100;
+                            // Reads the last graph item, or uses 100 when the item list is empty,
+                            // so the whole sweep eases out. It is resolved once, on the first tick,
                             // and reused for the rest of the animation.
                             itemPosition = ((100.0 - itemValue) / 100.0) / 1.25;
                             itemPositionInv = (0.8 - itemPosition);
