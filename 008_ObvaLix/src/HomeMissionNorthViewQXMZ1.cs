@@ -64,7 +64,7 @@ namespace ObvaLix
                 totalTime = value;
                 // 600,000,000 ticks are one minute, so the value is in minutes. For example, 90
                 // gives 1:30:00.
-                Description.TotalTime = new TimeSpan(value * 600000000L);
+                if (Description != null) Description.TotalTime = new TimeSpan(value * 600000000L);
             }
         }
 
@@ -76,7 +76,7 @@ namespace ObvaLix
             set
             {
                 totalDive = value;
-                Description.TotalDive = value;
+                if (Description != null) Description.TotalDive = value;
             }
         }
 
@@ -116,9 +116,9 @@ namespace ObvaLix
         /// </summary>
         ~HomeMissionNorthViewQXMZ1()
         {
-            PointButton.Clicked -= ButtonPoint_Clicked;
-            TargetMark.Clicked -= ButtonPoint_Clicked;
-            Description.Clicked -= ButtonPoint_Clicked;
+            if (PointButton != null) PointButton.Clicked -= ButtonPoint_Clicked;
+            if (TargetMark != null) TargetMark.Clicked -= ButtonPoint_Clicked;
+            if (Description != null) Description.Clicked -= ButtonPoint_Clicked;
 
             PointButton = null;
             TargetMark = null;
