@@ -231,14 +231,23 @@ namespace ObvaLix
         }
 
         /// <summary>
-        /// The finalizer dereferences all three controls without null checks, so it assumes
-        /// UpdateLayout has run at least once.
+        /// The finalizer detaches the handlers only from the controls that UpdateLayout has
+        /// created, so it also runs safely when UpdateLayout was never called.
         /// </summary>
         ~HomeMissionNorthViewQXSB1()
         {
-            this.PointButton.Clicked -= this.ButtonPoint_Clicked;
-            this.TargetMark.Clicked -= this.ButtonPoint_Clicked;
-            this.Description.Clicked -= this.ButtonPoint_Clicked;
+            if (this.PointButton != null)
+            {
+                this.PointButton.Clicked -= this.ButtonPoint_Clicked;
+            }
+            if (this.TargetMark != null)
+            {
+                this.TargetMark.Clicked -= this.ButtonPoint_Clicked;
+            }
+            if (this.Description != null)
+            {
+                this.Description.Clicked -= this.ButtonPoint_Clicked;
+            }
             this.PointButton = null;
             this.TargetMark = null;
             this.GuideImage = null;
