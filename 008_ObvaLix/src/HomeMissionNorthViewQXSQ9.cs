@@ -140,13 +140,22 @@ namespace ObvaLix
         }
 
         /// <summary>
-        /// Assumes UpdateLayout has run; otherwise these members are null when the finalizer runs.
+        /// These members are null if UpdateLayout never ran, so each is checked first.
         /// </summary>
         ~HomeMissionNorthViewQXSQ9()
         {
-            this.PointButton.Clicked -= this.ButtonPoint_Clicked;
-            this.TargetMark.Clicked -= this.ButtonPoint_Clicked;
-            this.Description.Clicked -= this.ButtonPoint_Clicked;
+            if (this.PointButton != null)
+            {
+                this.PointButton.Clicked -= this.ButtonPoint_Clicked;
+            }
+            if (this.TargetMark != null)
+            {
+                this.TargetMark.Clicked -= this.ButtonPoint_Clicked;
+            }
+            if (this.Description != null)
+            {
+                this.Description.Clicked -= this.ButtonPoint_Clicked;
+            }
             this.PointButton = null;
             this.TargetMark = null;
             this.GuideImage = null;
