@@ -63,7 +63,10 @@ namespace ObvaLix
             {
                 totalTime = value;
                 // 600,000,000 ticks are one minute, so the value is in minutes.
-                Description.TotalTime = new TimeSpan(value * 600000000L);
+                if (Description != null)
+                {
+                    Description.TotalTime = new TimeSpan(value * 600000000L);
+                }
             }
         }
 
@@ -75,7 +78,10 @@ namespace ObvaLix
             set
             {
                 totalDive = value;
-                Description.TotalDive = value;
+                if (Description != null)
+                {
+                    Description.TotalDive = value;
+                }
             }
         }
 
@@ -114,9 +120,9 @@ namespace ObvaLix
         /// </summary>
         ~HomeMissionSouthViewQXMZ1()
         {
-            TargetMark.Clicked -= ButtonPoint_Clicked;
-            PointButton.Clicked -= ButtonPoint_Clicked;
-            Description.Clicked -= ButtonPoint_Clicked;
+            if (TargetMark != null) TargetMark.Clicked -= ButtonPoint_Clicked;
+            if (PointButton != null) PointButton.Clicked -= ButtonPoint_Clicked;
+            if (Description != null) Description.Clicked -= ButtonPoint_Clicked;
 
             TargetMark = null;
             PointButton = null;
