@@ -58,13 +58,22 @@ namespace ObvaLix
         }
 
         /// <summary>
-        /// Needs UpdateLayout to have run, or these members are null.
+        /// These members are null if UpdateLayout never ran, so each is checked first.
         /// </summary>
         ~HomeMissionSouthViewQXSQ9()
         {
-            this.TargetMark.Clicked -= this.ButtonPoint_Clicked;
-            this.PointButton.Clicked -= this.ButtonPoint_Clicked;
-            this.Description.Clicked -= this.ButtonPoint_Clicked;
+            if (this.TargetMark != null)
+            {
+                this.TargetMark.Clicked -= this.ButtonPoint_Clicked;
+            }
+            if (this.PointButton != null)
+            {
+                this.PointButton.Clicked -= this.ButtonPoint_Clicked;
+            }
+            if (this.Description != null)
+            {
+                this.Description.Clicked -= this.ButtonPoint_Clicked;
+            }
             this.TargetMark = null;
             this.PointButton = null;
             this.GuideImage = null;
