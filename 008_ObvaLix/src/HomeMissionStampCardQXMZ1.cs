@@ -160,6 +160,7 @@ namespace ObvaLix
 
             // Both maps start hidden on every appearance; only ShowMapView (page transition) or
             // the fade animation brings them back, and only outside China and Hong Kong.
+            mMapView.IsVisible = true;
             mMapView.Opacity = 0;
             mMapView2.Opacity = 0;
 
