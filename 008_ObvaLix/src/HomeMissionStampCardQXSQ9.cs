@@ -122,7 +122,7 @@ namespace ObvaLix
             Log.Debug("", "HomeMissionStampCardQXSQ9.OnAppearingStarted({0})", isPageTransition);
             base.OnAppearingStarted(isPageTransition);
 
-            mIsChina = ((mLocationManager.GetCountryCode() == CountryCode.JP) || (mLocationManager.GetCountryCode() == CountryCode.CH));
+            mIsChina = (mLocationManager.GetCountryCode() == CountryCode.CN);
             mSouthView.UpdateLayout(mIsChina);
             mNorthView.UpdateLayout(mIsChina);
             mAllPoint.UpdateLayout(AppResources.all_point, true);
