@@ -415,11 +415,14 @@ namespace ObvaLix
         {
             // The overlay is hidden on success and failure alike; only a successful fix reloads
             // the date and position.
-            HideLoadingOverlay();
-            if (args.Result)
+            Device.BeginInvokeOnMainThread(() =>
             {
-                UpdateData();
-            }
+                HideLoadingOverlay();
+                if (args.Result)
+                {
+                    UpdateData();
+                }
+            });
         }
     }
 }
