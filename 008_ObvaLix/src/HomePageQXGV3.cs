@@ -395,11 +395,14 @@ namespace ObvaLix
         {
             // The overlay is hidden on both success and failure; only a successful register
             // triggers a fresh read of the log.
-            HideLoadingOverlay();
-            if (args.Result)
+            Device.BeginInvokeOnMainThread(() =>
             {
-                UpdateData();
-            }
+                HideLoadingOverlay();
+                if (args.Result)
+                {
+                    UpdateData();
+                }
+            });
         }
     }
 }
