@@ -136,8 +136,8 @@ namespace ObvaLix
 	   			bool isShowWithStatusCard = aCardItem is HomeStatusCardQXUS9;
 				if (isShowWithStatusCard && !mIsCalledWalkthrough)
 				{
-					// Holds true once an attempt has been made, so the walkthrough is tried at
-					// most once per page instance.
+					// Holds true once an attempt has been made; it is cleared again if that
+					// attempt ends without pushing the walkthrough, so a later call can retry.
 					mIsCalledWalkthrough = OneceCallWalkthroughPage();
 				}
 		    }
@@ -162,8 +162,8 @@ namespace ObvaLix
 					var start = DateTime.Now;
 					var navigation = Navigation;
 					// Polls every 50 ms for up to 10 s until this page is the only page on the
-					// stack. If the timeout passes first, the check below fails and no walkthrough
-					// is pushed, although this method has already returned true.
+					// stack. If the timeout passes first, the check below fails, no walkthrough
+					// is pushed, input is re-enabled and mIsCalledWalkthrough is cleared for a retry.
 					while (navigation.CountPages > 1 || navigation.PageIndex(this) != 0)
 					{
 						await Task.Delay(50);
@@ -186,8 +186,20 @@ namespace ObvaLix
                                 // actually pushed, so a skipped attempt leaves it set for this
                                 // watch.
                                 AppSettings.Instance.SetFirstTimeWalkThrough(Watch.Identifier, false);
-								IsUserInteractionEnable = true;
 							}
+							else
+							{
+								mIsCalledWalkthrough = false;
+							}
+							IsUserInteractionEnable = true;
+						});
+					}
+					else
+					{
+						Device.BeginInvokeOnMainThread(() =>
+						{
+							mIsCalledWalkthrough = false;
+							IsUserInteractionEnable = true;
 						});
 					}
 				});
