@@ -245,7 +245,11 @@ namespace ObvaLix
                         // The stored date is shifted by the home-city time zone offset, which is
                         // added as minutes; e.g. an offset of 540 adds 9 hours.
                         DateTime dt = mModel.LastAdjustDate(mWatchIdentifier);
-                        if (mWatch is ConnectingWatch)
+                        if (dt == DateTime.MinValue)
+                        {
+                            // No adjustment recorded; the value is passed on unshifted.
+                        }
+                        else if (mWatch is ConnectingWatch)
                         {
                             dt = dt.AddMinutes(((ConnectingWatch)mWatch).HTCity.CityTimeInfo.TimeZone);
                         }
@@ -283,7 +287,10 @@ namespace ObvaLix
                         if (mWatch is ConnectingWatch)
                         {
                             var w = (ConnectingWatch)mWatch;
-                            dt = dt.AddMinutes(w.HTCity.CityTimeInfo.TimeZone);
+                            if (dt != DateTime.MinValue)
+                            {
+                                dt = dt.AddMinutes(w.HTCity.CityTimeInfo.TimeZone);
+                            }
                             // The battery meter only appears for a connected watch; a registered
                             // watch gets level -1 and a hidden meter.
                             mChargeLayout.Update(dt, HomeStatusUtilsUS9.CreateBatteryLevel4Mini(w.BatteryLevel));
@@ -293,7 +300,10 @@ namespace ObvaLix
                         {
                             mChargeLayout.IsBatteryMeterVisible = false;
                             var w = (RegisteredWatch)mWatch;
-                            dt = dt.AddMinutes(w.HTCity.CityTimeInfo.TimeZone);
+                            if (dt != DateTime.MinValue)
+                            {
+                                dt = dt.AddMinutes(w.HTCity.CityTimeInfo.TimeZone);
+                            }
                             mChargeLayout.Update(dt, -1);
                         }
 
