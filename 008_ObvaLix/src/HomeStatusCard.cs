@@ -74,7 +74,7 @@ namespace ObvaLix
             // The stored adjust time is shifted by the home-time city's zone offset in minutes
             // before it is shown. DateTime.MinValue means there is no record, and the labels keep
             // their single-space placeholder.
-            DateTime adjustDate = mModel.LastAdjustDate(Watch.Identifier);
+            DateTime adjustDate = (Watch == null) ? DateTime.MinValue : mModel.LastAdjustDate(Watch.Identifier);
             if (adjustDate != DateTime.MinValue)
             {
                 if (mode == DisplayMode.Connected || mode == DisplayMode.Unconnect) 
@@ -108,7 +108,7 @@ namespace ObvaLix
                 }
                 // Graph data is rebuilt only once after construction or after each reconnect,
                 // because HomePage_OnConnectionStateChanged sets this flag again.
-                if (mIsNeedGraphData)
+                if (mIsNeedGraphData && Watch != null)
                 {
                     mIsNeedGraphData = false;
                     DateTime dt;
@@ -175,7 +175,7 @@ namespace ObvaLix
 
                 // Only the first entry of the self-update list is shown as the firmware version.
                 // An empty list leaves the label unchanged.
-                List<SelfUpdateStatus> selfUpdateStatus = mModel.SelfUpdateStatusList(Watch.Identifier);
+                List<SelfUpdateStatus> selfUpdateStatus = mModel.SelfUpdateStatusList(Watch?.Identifier);
                 if (selfUpdateStatus.Count > 0)
                 {
                     mUpdateVersionLabel.Text = selfUpdateStatus.ElementAt(0).Version;
@@ -530,6 +530,10 @@ namespace ObvaLix
                 // animation.
                 mIsNeedGraphData = true;
                 mIsNeedAnimation = true;
+                if (mChargedBatteryMeter != null)
+                {
+                    mChargedBatteryMeter.IsVisible = true;
+                }
             } 
             else 
             {
