@@ -301,7 +301,7 @@ namespace ObvaLix
 
             }
 
-            DateTime lastAdjustDate = mModel.LastAdjustDate(Watch.Identifier);
+            DateTime lastAdjustDate = (Watch == null) ? DateTime.MinValue : mModel.LastAdjustDate(Watch.Identifier);
             if (lastAdjustDate != DateTime.MinValue)
             {
                 if (mode == DisplayMode.Connected || mode == DisplayMode.Unconnect)
@@ -334,7 +334,7 @@ namespace ObvaLix
 
                 // The graph data is built once per request. The constructor and each reconnect set
                 // the flag again.
-                if (mIsNeedGraphData)
+                if (mIsNeedGraphData && Watch != null)
                 {
                     mIsNeedGraphData = false;
 
@@ -412,7 +412,7 @@ namespace ObvaLix
             // The first-time flag is stored per watch under the watch identifier plus "SelfCheck".
             // It is cleared at once so the forced result display happens only once per watch. Demo
             // mode neither reads nor clears it.
-            if (!App.Model.IsDemoMode && AppSettings.Instance.GetFirstTimeWalkThrough(Watch.Identifier + "SelfCheck"))
+            if (!App.Model.IsDemoMode && Watch != null && AppSettings.Instance.GetFirstTimeWalkThrough(Watch.Identifier + "SelfCheck"))
             {
                 showSelfCheckResult = true;
                 AppSettings.Instance.SetFirstTimeWalkThrough(Watch.Identifier + "SelfCheck", false);
@@ -427,7 +427,7 @@ namespace ObvaLix
                 SelfCheck(true);
                 showSelfCheckResult = false;
             }
-            else if (AppSettings.Instance.LastSelfCheckOver24Hours(Watch.Identifier))
+            else if (Watch != null && AppSettings.Instance.LastSelfCheckOver24Hours(Watch.Identifier))
             {
                 SelfCheck(true);
             }
@@ -1473,6 +1473,10 @@ namespace ObvaLix
             }
             else
             {
+                if (Watch == null)
+                {
+                    return;
+                }
                 identifier = Watch.Identifier;
             }
             mLastSelfCheckLogInfo = AppSettings.Instance.GetLastSelfCheck(identifier);
