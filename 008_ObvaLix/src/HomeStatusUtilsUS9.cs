@@ -237,10 +237,10 @@ namespace ObvaLix
 
                         if (index > 1)
                         {
-                            // This walks status.Count - 1 entries, not index, so with more than 90
-                            // days it emits points beyond the displayed window; a point is added
-                            // every interval days before subtracting that day's value.
-                            for (int i = 0; i < status.Count - 1; i++)
+                            // This walks index - 1 entries, staying within the displayed window;
+                            // a point is added every interval days before subtracting that day's
+                            // value.
+                            for (int i = 0; i < index - 1; i++)
                             {
                                 if (i % interval == 0)
                                 {
