@@ -158,7 +158,8 @@ namespace ObvaLix
             CheckStepComplete(DateTime.UtcNow, Watch.Identifier);
             // Marks that a step-data result was handled; from then on, dialog events store their
             // count instead of showing the popup at once.
-            StepNum = -1;
+            if (StepNum < 0)
+                StepNum = -1;
         }
 
         private void OnReceiveMudMasterStepDataResultsForDialog(object sender, MudMasterIFController.OnReceiveMudMasterStepDataResultsEventArgsForDialog e)
@@ -826,6 +827,9 @@ namespace ObvaLix
 
         protected override void DisposeItem()
         {
+            mMudMasterIF.OnReceiveMudMasterStepDataResultsForDialog -= OnReceiveMudMasterStepDataResultsForDialog;
+            mMudMasterIF.OnReceiveMudMasterStepDataResult -= OnReceiveMudMasterStepDataResult;
+
             mTodayButton.Clicked -= MTodayButton_Clicked;
             mTodayButton = null;
 
