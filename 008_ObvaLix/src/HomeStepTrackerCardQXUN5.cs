@@ -96,9 +96,11 @@ namespace ObvaLix
 		private void OnReceiveMudMasterStepDataResult(object sender, MudMasterIFController.OnReceiveMudMasterStepDataResultsEventArgs e)
 		{
 			// A plain step-data result re-queries the log without subscribing OnUpdateData, so it
-			// does not refresh the card. It also marks any pending popup as handled.
+			// does not refresh the card. It also marks that a result was handled, keeping a goal
+			// count that is still waiting for its popup.
 			CheckStepComplete(DateTime.UtcNow, Watch.Identifier);
-            StepNum = -1;
+            if (StepNum < 0)
+                StepNum = -1;
         }
 
         /// <summary>
@@ -760,6 +762,9 @@ namespace ObvaLix
 
         protected override void DisposeItem()
         {
+            mMudMasterIF.OnReceiveMudMasterStepDataResultsForDialog -= OnReceiveMudMasterStepDataResultsForDialog;
+            mMudMasterIF.OnReceiveMudMasterStepDataResult -= OnReceiveMudMasterStepDataResult;
+
             mTodayButton.Clicked -= MTodayButton_Clicked;
             mTodayButton = null;
 
