@@ -1920,18 +1920,21 @@ namespace ObvaLix
                 mAllActivityButton.Opacity = opacity;
                 mLastUpdateView.Opacity = opacity;
 
-                // This repeats the percent calculation from UpdateDataAndLayout, so
-                // mStepTrackerDisplayData must be set before this runs.
-                int goalSteps = Math.Max(1, mStepTrackerDisplayData.GoalSteps);
-                mTodayProgress.CurrentValue = mStepTrackerDisplayData.Steps * 100 / goalSteps;
-                mTodayProgress.Animate = 1;
-                int count = 0;
-                foreach (var progress in mWeekProgress)
+                // This repeats the percent calculation from UpdateDataAndLayout when
+                // mStepTrackerDisplayData has been set.
+                if (mStepTrackerDisplayData != null)
                 {
-                    var data = mStepTrackerDisplayData.WeeklyData[count];
-                    progress.CurrentValue = data.Steps * 100 / goalSteps;
-                    progress.Animate = 1;
-                    ++count;
+                    int goalSteps = Math.Max(1, mStepTrackerDisplayData.GoalSteps);
+                    mTodayProgress.CurrentValue = mStepTrackerDisplayData.Steps * 100 / goalSteps;
+                    mTodayProgress.Animate = 1;
+                    int count = 0;
+                    foreach (var progress in mWeekProgress)
+                    {
+                        var data = mStepTrackerDisplayData.WeeklyData[count];
+                        progress.CurrentValue = data.Steps * 100 / goalSteps;
+                        progress.Animate = 1;
+                        ++count;
+                    }
                 }
 
                 mGoalImage.ClippingRect = new Rectangle(0, 0, mGoalImage.Width, mGoalImage.Height);
