@@ -309,7 +309,7 @@ namespace ObvaLix {
 				var watch = mWatchProvider.GetWatch();
 				var isConnecting = (watch is ConnectingWatch);
 				navigation.IsVisibleNavigationBarBackground =
-					mStopWatchDisplayData.IsWatchDataDiff && isConnecting;
+					mStopWatchDisplayData != null && mStopWatchDisplayData.IsWatchDataDiff && isConnecting;
 			}
 		}
 
@@ -335,7 +335,7 @@ namespace ObvaLix {
 			// The "newer data on the watch" title shows only when the watch is connecting and
 			// reports a difference. It uses the same condition as the navigation-bar background
 			// set in OnAppearingStarted.
-			if(mStopWatchDisplayData.IsWatchDataDiff && isConnecting) {
+			if(mStopWatchDisplayData != null && mStopWatchDisplayData.IsWatchDataDiff && isConnecting) {
 				// HomePageのTitleView表示
 				var titleView = new DordarioLabel() {
 					Text = ObvaLix.Resx.AppResources.watch_edit_data_available,
@@ -587,7 +587,7 @@ namespace ObvaLix {
 						foreach(var view in contentEnableViews) {
 							view.Opacity = 1;
 						}
-						mTargetTimeTotalView.Opacity = TotalViewExchangeAlpha(IsNoData == false, mStopWatchDisplayData.Enable);
+						mTargetTimeTotalView.Opacity = TotalViewExchangeAlpha(IsNoData == false, mStopWatchDisplayData != null && mStopWatchDisplayData.Enable);
 						foreach(var info in mTargetTimeInfoVieList) {
 							info.Opacity = 1;
 						}
@@ -682,7 +682,7 @@ namespace ObvaLix {
 						foreach(var view in contentEnableViews) {
 							view.Opacity = 1;
 						}
-						mTargetTimeTotalView.Opacity = TotalViewExchangeAlpha(IsNoData == false, mStopWatchDisplayData.Enable);
+						mTargetTimeTotalView.Opacity = TotalViewExchangeAlpha(IsNoData == false, mStopWatchDisplayData != null && mStopWatchDisplayData.Enable);
 						foreach(var info in mTargetTimeInfoVieList) {
 							info.Opacity = 1;
 							info.AnimPosition = 1;
@@ -735,7 +735,7 @@ namespace ObvaLix {
 					view.Opacity = 1;
 				}
 
-				mTargetTimeTotalView.Opacity = TotalViewExchangeAlpha(IsNoData == false, mStopWatchDisplayData.Enable);
+				mTargetTimeTotalView.Opacity = TotalViewExchangeAlpha(IsNoData == false, mStopWatchDisplayData != null && mStopWatchDisplayData.Enable);
 				foreach(var info in mTargetTimeInfoVieList) {
 					info.Opacity = 1;
 					info.AnimPosition = 1;
