@@ -590,10 +590,10 @@ namespace ObvaLix
             double rectY = watchCenterY - CardNavigation.WATCH_HEIGHT / 2;
             double watchWidth = CardNavigation.WATCH_WIDTH;
             double watchHeight = CardNavigation.WATCH_HEIGHT;
-            // The watch is centered at 15% of the width and centered vertically.
+            // The watch is centered at 15% of the width and vertically at watchCenterY.
             WatchBounds = new Rectangle(
                 parentWidth * 0.15 - watchWidth / 2,
-                (parentHeight - watchHeight) / 2,
+                rectY,
                 watchWidth,
                 watchHeight
             );
