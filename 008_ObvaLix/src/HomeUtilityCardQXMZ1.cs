@@ -163,8 +163,9 @@ namespace ObvaLix
                     ConnectingWatch lConnectingWatch = lWatch as ConnectingWatch;
                     // The read is a two-step chain. The alarm response triggers the timer read,
                     // and the handler is removed only after the timer response or an unexpected
-                    // target. Responses whose result is not Success are ignored, so the state
-                    // stays at NoData.
+                    // target. A response whose result is not Success also removes it, and the
+                    // state stays at NoData.
+                    lConnectingWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
                     lConnectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                     // Read the first alarm of the watch
                     lConnectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM, -1);
@@ -256,6 +257,10 @@ namespace ObvaLix
                     }
                 }
             }
+            else if (lConnectingWatch != null)
+            {
+                lConnectingWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+            }
         }
 
         internal void AlarmResultCallback(WatchSettingForALMData alarmData)
@@ -318,6 +323,12 @@ namespace ObvaLix
 
             mAlarmButton.Clicked -= MAlarmInfoView_Clicked;
             mTimerButton.Clicked -= MTimerInfoView_Clicked;
+
+            ConnectingWatch lDisposeWatch = mWatchProvider.GetWatch() as ConnectingWatch;
+            if (lDisposeWatch != null)
+            {
+                lDisposeWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+            }
 
             base.DisposeItem();
         }
