@@ -96,9 +96,9 @@ namespace ObvaLix
                 if(mDataRetrievalState != DataRetrievalState.TimerRead)
                 {
                     SetDataRetrievalState(DataRetrievalState.NoData);
-                    // The handler is detached only after a successful timer read, so after a
-                    // failed read it stays subscribed, and a later appearance adds a second
-                    // subscription.
+                    // The handler is detached after a successful timer read; after a failed read
+                    // it stays subscribed, so it is removed first and never added twice.
+                    connectingWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
                     connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                     connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForTMR);
                 }
@@ -203,6 +203,11 @@ namespace ObvaLix
 
         protected override void DisposeItem()
         {
+            var connectingWatch = mWatchProvider.GetWatch() as ConnectingWatch;
+            if (connectingWatch != null)
+            {
+                connectingWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+            }
             // destroy timer info view
             mTimerInfoView = null;
             // Unhooks the click handler so the disposed card receives no further clicks.
