@@ -349,7 +349,7 @@ namespace ObvaLix
 				const double fadeInAnimationDuration = 600;
 				var fadeInAnimation =
 					new CardAnimation(200.0 / PageShowAnimDuration,
-									  fadeInAnimationDuration,
+									  fadeInAnimationDuration / PageShowAnimDuration,
 									  (o) =>
 									  {
 										  foreach (var captionView in captionViews)
