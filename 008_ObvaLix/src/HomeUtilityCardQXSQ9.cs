@@ -292,9 +292,10 @@ namespace ObvaLix
 				if (mDataRetrievalState != DataRetrievalState.TimerRead)
 				{
 					SetDataRetrievalState(DataRetrievalState.NoData);
-					// The handler is added on each appearance that reads again. It is removed only
-					// when the timer read succeeds or an unknown target answers. Failed responses
-					// leave it attached.
+					// The handler is attached once per watch, on each appearance that reads again.
+					// It is removed when the timer read succeeds, an unknown target answers, or
+					// the card is disposed.
+					connectedWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
 					connectedWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
 					connectedWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM);
 				}
@@ -501,6 +502,12 @@ namespace ObvaLix
 
 			mAlarmButton.Clicked -= MAlarmInfoView_Clicked;
 			mTimerButton.Clicked -= MTimerInfoView_Clicked;
+
+			var connectedWatch = mWatchProvider.GetWatch() as ConnectingWatch;
+			if (connectedWatch != null)
+			{
+				connectedWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+			}
 
 			base.DisposeItem();
 		}
