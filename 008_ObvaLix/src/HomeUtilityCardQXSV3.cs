@@ -259,6 +259,7 @@ namespace ObvaLix
                     // unexpected target.
                     SetDataRetrievalState(DataRetrievalState.NoData);
                     // 腕時計データ取得ハンドラ設定
+                    watch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
                     watch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                     // アラーム情報 読込
                     watch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM);
@@ -479,6 +480,11 @@ namespace ObvaLix
             //--------------------------------------
             // 各情報の表示一式
             //--------------------------------------
+            var watch = Watch as ConnectingWatch;
+            if (watch != null)
+            {
+                watch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+            }
             mAlarmInfoView = null;
             mTimerInfoView = null;
             // Buttons stay alive after the views are released, so their click handlers are
