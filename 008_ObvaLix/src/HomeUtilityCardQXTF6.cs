@@ -212,7 +212,7 @@ namespace ObvaLix
 
 				var fade = new CardAnimation(
 					200 / (double)this.PageShowAnimDuration,
-					600,
+					600 / (double)this.PageShowAnimDuration,
 					(double position) =>
 					{
 						foreach (var v in captionViews)
