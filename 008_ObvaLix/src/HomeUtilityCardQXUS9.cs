@@ -229,6 +229,7 @@ namespace ObvaLix
                     SetDataRetrievalState(DataRetrievalState.NoData);
                     // Subscribe before starting the read so the first response cannot arrive
                     // before the handler is attached.
+                    connectingWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
                     connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                     // Get settings
                     connectingWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM, -1);
@@ -423,6 +424,10 @@ namespace ObvaLix
         /// </summary>
         protected override void DisposeItem()
         {
+            if (Watch is ConnectingWatch connectingWatch)
+            {
+                connectingWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+            }
             mAlarmInfoView = null;
             mTimerInfoView = null;
             mAlarmButton.Clicked -= MAlarmInfoView_Clicked;
