@@ -101,9 +101,8 @@ namespace ObvaLix
                 {
                     mIsDisclosureIconVisible = value;
                     DisclosureIcon.Opacity = mIsDisclosureIconVisible ? 1.0f : 0.0f;
-                    // Uses the view's current size, which may still be the unset default if this
-                    // is called before the first layout.
-                    LayoutContent(this.Width, this.Height);
+                    // Uses the size given to the last LayoutContent call.
+                    LayoutContent(mWidth, mHeight);
                 }
             }
         }
