@@ -560,9 +560,9 @@ namespace ObvaLix
             }
 
             var aAnalytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            // These reads assume both cities were found. With no watch, or a watch of another
-            // type, firstCity is null here.
-            aAnalytics.ActionStartWorldTimeSetting(firstCity.CityName, secondCity.CityName);
+            // A city name is passed as null when that city was not found, for example with no
+            // watch or a watch of another type.
+            aAnalytics.ActionStartWorldTimeSetting(firstCity?.CityName, secondCity?.CityName);
 
             if (!IsInSwapCity && Watch is ConnectingWatch)
             {
@@ -591,8 +591,8 @@ namespace ObvaLix
             }
 
             var aAnalytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            // Same assumption as in the world-time handler.
-            aAnalytics.ActionStartWorldTimeSwitching(firstCity.CityName, secondCity.CityName);
+            // Same handling of missing cities as in the world-time handler.
+            aAnalytics.ActionStartWorldTimeSwitching(firstCity?.CityName, secondCity?.CityName);
 
             if (mWatchProvider.GetWatch() is ConnectingWatch connectingWatch1)
             {
@@ -644,12 +644,19 @@ namespace ObvaLix
                 {
                     bool hasSucceed = (e.Result == WatchConstants.GattResult.Success);
                     // The overlay finishes its hide animation before the card animates back.
-                    // Success is passed to the overlay as a flag.
+                    // Success is passed to the overlay as a flag; a failure cancels the preview.
                     mOverlay.RequestHide(() => {
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
                         // 都市入れ替え表示を通常表示に戻す（アニメーション付き）
-                        ExecuteSwapHtWtFinishAnimation();
+                        if (hasSucceed)
+                        {
+                            ExecuteSwapHtWtFinishAnimation();
+                        }
+                        else
+                        {
+                            ExecuteSwapHtWtCancelAnimation();
+                        }
                     }, hasSucceed);
                 }
 
@@ -773,17 +780,17 @@ namespace ObvaLix
                         CardNavigation.RegisterClock(mHtInfoView, connectingWatch.HTCity);
                         CardNavigation.RegisterClock(mWtInfoView, connectingWatch.WTCity);
                         CardNavigation.StartClockUpdater();
-
-                        mHtCityForSwap = null;
-                        mWtCityForSwap = null;
-
-                        mMaskView.IsVisible = false;
-                        mCancelButton.IsVisible = false;
-                        mMessageLabel.IsVisible = false;
-                        mMaskView.TranslationY = 0;
-                        CardNavigation.Owner.IsUserInteractionEnable = true;
-                        CardNavigation.IsFlickEnable = true;
                     }
+
+                    mHtCityForSwap = null;
+                    mWtCityForSwap = null;
+
+                    mMaskView.IsVisible = false;
+                    mCancelButton.IsVisible = false;
+                    mMessageLabel.IsVisible = false;
+                    mMaskView.TranslationY = 0;
+                    CardNavigation.Owner.IsUserInteractionEnable = true;
+                    CardNavigation.IsFlickEnable = true;
                     var homePage = CardNavigation.Owner as HomePageQXGY8;
                     homePage.UpdateData();
 
@@ -806,16 +813,22 @@ namespace ObvaLix
             CardNavigation.Owner.IsUserInteractionEnable = false;
 
             // A screenshot is faded out over the reset view to hide the instant jump back. A null
-            // path means no animation, and input stays disabled.
+            // path means no animation; the views are reset at once and input is enabled again.
             var task = DependencyService.Get<IDependencyUtils>().CaptureScreen("worldtime_cencel.png");
             Task.Run(async () => {
                 var sw = new Stopwatch();
                 sw.Start();
 
-                await task;
+                try
+                {
+                    await task;
+                }
+                catch (Exception)
+                {
+                }
 
                 Device.BeginInvokeOnMainThread(() => {
-                    var filePath = task.Result;
+                    var filePath = task.Status == TaskStatus.RanToCompletion ? task.Result : null;
                     if (filePath != null)
                     {
                         sw.Stop();
@@ -913,6 +926,11 @@ namespace ObvaLix
                             CardNavigation.StartWatchMoveAnimationTimer();
 
                         }, 20);
+                    }
+                    else
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
                     }
                 });
             });
@@ -1192,14 +1210,14 @@ namespace ObvaLix
             mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXGY8.WT_CITY_NAME_COLOR;
             mWtInfoView.DateView.TranslationX = 0;
             mWtInfoView.ClockView.TranslationX = 0;
-            // The swapped cities are set first; connected watches then re-register their real
-            // cities below. If neither swap field is set, both pass null.
-            mWtInfoView.SetCity(mHtCityForSwap);
+            // The cities from before the swap are set back. If neither swap field is set, both
+            // pass null.
+            mWtInfoView.SetCity(mWtCityForSwap);
             mHtInfoView.CityNameLabel.TranslationX = 0;
             mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXGY8.HT_CITY_NAME_COLOR;
             mHtInfoView.DateView.TranslationX = 0;
             mHtInfoView.ClockView.TranslationX = 0;
-            mHtInfoView.SetCity(mWtCityForSwap);
+            mHtInfoView.SetCity(mHtCityForSwap);
 
             mSendButton.TranslationY = 0;
 
