@@ -88,6 +88,12 @@ namespace ObvaLix
             InitContent();
         }
 
+        protected override void DisposeItem()
+        {
+            mBLEManager.OnCurrentTimeStateUpdated -= BLEManager_OnCurrentTimeStateUpdated;
+            base.DisposeItem();
+        }
+
         void InitContent()
         {
             var theme = App.Model.AppTheme();
@@ -632,8 +638,9 @@ namespace ObvaLix
                 }
             }
             var adobeAnalytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            // ht and wt stay null when no watch is available. CityName is read without a check.
-            adobeAnalytics.ActionStartWorldTimeSetting(ht.CityName, wt.CityName);
+            // ht and wt stay null when no watch is available; a missing city is passed as a null
+            // name.
+            adobeAnalytics.ActionStartWorldTimeSetting(ht?.CityName, wt?.CityName);
 
             if (!IsInSwapCity && Watch is ConnectingWatch)
             {
@@ -677,8 +684,8 @@ namespace ObvaLix
                 }
             }
             var adobeAnalytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            // As above, the cities must be non-null before the name is read.
-            adobeAnalytics.ActionStartWorldTimeSwitching(ht.CityName, wt.CityName);
+            // As above, a missing city is passed as a null name.
+            adobeAnalytics.ActionStartWorldTimeSwitching(ht?.CityName, wt?.CityName);
 
             var connectingWatch = mWatchProvider.GetWatch() as ConnectingWatch;
             if (connectingWatch != null)
@@ -736,14 +743,21 @@ namespace ObvaLix
                 if (mOverlay != null)
                 {
                     var isSuccess = e.Result == WatchConstants.GattResult.Success;
-                    // The finish animation runs once the overlay has hidden, on both success and
-                    // failure. The result only goes to RequestHide.
+                    // The finish animation runs once the overlay has hidden, on success. A failure
+                    // cancels the preview instead.
                     mOverlay.RequestHide(() =>
                     {
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
 
-                        ExecuteSwapHtWtFinishAnimation();
+                        if (isSuccess)
+                        {
+                            ExecuteSwapHtWtFinishAnimation();
+                        }
+                        else
+                        {
+                            ExecuteSwapHtWtCancelAnimation();
+                        }
                     }, isSuccess);
                 }
 
@@ -774,8 +788,12 @@ namespace ObvaLix
 
         void BLEManager_OnCurrentTimeStateUpdated(object sender, Native.OnCurrentTimeStateUpdatedEventArgs e)
         {
-            // Watch is dereferenced, so this handler expects a current watch. Only events for this
-            // card's watch are handled.
+            // Without a current watch nothing is handled. Only events for this card's watch are
+            // handled.
+            if (Watch == null)
+            {
+                return;
+            }
             if (e.Watch.Identifier == Watch.Identifier)
             {
                 // Only a completed, successful time update refreshes the home city.
@@ -923,8 +941,8 @@ namespace ObvaLix
                 mFadedOutViews.Clear();
                 mTranslatedViews.Clear();
 
-                // The cities, clocks and controls are restored from the watch only if it is still
-                // connected.
+                // The cities and clocks are restored from the watch only if it is still
+                // connected. The controls are always restored.
                 var connectingWatch = mWatchProvider.GetWatch() as ConnectingWatch;
                 if (connectingWatch != null)
                 {
@@ -939,18 +957,18 @@ namespace ObvaLix
                     CardNavigation.RegisterClock(mWtInfoView, new RawTimeProvider(connectingWatch.WTCity));
 
                     CardNavigation.StartClockUpdater();
-
-                    mHtCityForSwap = null;
-                    mWtCityForSwap = null;
-
-                    mMaskView.IsVisible = false;
-                    mCancelButton.IsVisible = false;
-                    mMessageLabel.IsVisible = false;
-                    mMaskView.TranslationY = 0;
-
-                    homePage.IsUserInteractionEnable = true;
-                    CardNavigation.IsFlickEnable = true;
                 }
+
+                mHtCityForSwap = null;
+                mWtCityForSwap = null;
+
+                mMaskView.IsVisible = false;
+                mCancelButton.IsVisible = false;
+                mMessageLabel.IsVisible = false;
+                mMaskView.TranslationY = 0;
+
+                homePage.IsUserInteractionEnable = true;
+                CardNavigation.IsFlickEnable = true;
 
                 CardNavigation.StartWatchMoveAnimationTimer();
             }, 30);
@@ -974,12 +992,24 @@ namespace ObvaLix
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
 
-                await task;
+                try
+                {
+                    await task;
+                }
+                catch (Exception)
+                {
+                }
 
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    string captureFile = task.Result;
-                    // If the capture fails, nothing happens and user interaction stays disabled.
+                    string captureFile = task.Status == TaskStatus.RanToCompletion ? task.Result : null;
+                    // If the capture fails, the views are reverted at once and user interaction is
+                    // enabled again.
+                    if (captureFile == null)
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
+                    }
                     if (captureFile != null)
                     {
                         sw.Stop();
@@ -1404,13 +1434,13 @@ namespace ObvaLix
             mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXMZ1.WT_CITY_NAME_COLOR;
             mWtInfoView.DateView.TranslationX = 0;
             mWtInfoView.ClockView.TranslationX = 0;
-            mWtInfoView.SetCity(mHtCityForSwap);
+            mWtInfoView.SetCity(mWtCityForSwap);
 
             mHtInfoView.CityNameLabel.TranslationX = 0;
             mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXMZ1.HT_CITY_NAME_COLOR;
             mHtInfoView.DateView.TranslationX = 0;
             mHtInfoView.ClockView.TranslationX = 0;
-            mHtInfoView.SetCity(mWtCityForSwap);
+            mHtInfoView.SetCity(mHtCityForSwap);
 
             mSendButton.TranslationY = 0;
 
