@@ -612,9 +612,9 @@ namespace ObvaLix
             }
 
             var adobe = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            // This dereferences the cities without a null check. If there is no watch, or it is
-            // neither connecting nor registered, the click throws here.
-            adobe.ActionStartWorldTimeSetting(htCity.CityName, wtCity.CityName);
+            // A missing city, with no watch or one that is neither connecting nor registered, is
+            // passed as a null name.
+            adobe.ActionStartWorldTimeSetting(htCity?.CityName, wtCity?.CityName);
             // While in swap mode the world-time button only logs. It never opens the settings
             // page.
             if (!IsInSwapCity && Watch is ConnectingWatch)
@@ -648,7 +648,7 @@ namespace ObvaLix
             var adobe = AdobeAnalytics.AdobeMobileAnalytics.Instance;
             // The analytics call runs before the swap check, so it is logged even when swapping is
             // disabled or already in progress.
-            adobe.ActionStartWorldTimeSwitching(htCity.CityName, wtCity.CityName);
+            adobe.ActionStartWorldTimeSwitching(htCity?.CityName, wtCity?.CityName);
 
             var conWatch = mWatchProvider.GetWatch() as ConnectingWatch;
             if (conWatch != null)
@@ -700,7 +700,8 @@ namespace ObvaLix
                 {
                     bool isSuccess = (e.Result == WatchConstants.GattResult.Success);
                     // The overlay shows success or failure before hiding. The finish animation
-                    // runs only after that and only if the overlay still exists. If the card
+                    // runs only after that, only on success and only if the overlay still exists;
+                    // a failure cancels the preview instead. If the card
                     // disappeared first, OnDisappearingStarted has already cleared the overlay,
                     // and the views are reverted on disappearing.
                     mOverlay.RequestHide(() =>
@@ -708,7 +709,14 @@ namespace ObvaLix
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
 
-                        ExecuteSwapHtWtFinishAnimation();
+                        if (isSuccess)
+                        {
+                            ExecuteSwapHtWtFinishAnimation();
+                        }
+                        else
+                        {
+                            ExecuteSwapHtWtCancelAnimation();
+                        }
                     }, isSuccess);
                 }
 
@@ -831,9 +839,10 @@ namespace ObvaLix
                         mMessageLabel.IsVisible = false;
                         mMaskView.TranslationY = 0;
 
-                        CardNavigation.Owner.IsUserInteractionEnable = true;
-                        CardNavigation.IsFlickEnable = true;
                     }
+
+                    CardNavigation.Owner.IsUserInteractionEnable = true;
+                    CardNavigation.IsFlickEnable = true;
 
                     // This cast assumes the owner is a HomePageQXSA8.
                     var homePageQXSA8 = CardNavigation.Owner as HomePageQXSA8;
@@ -857,18 +866,24 @@ namespace ObvaLix
 
                 var task = DependencyService.Get<IDependencyUtils>().CaptureScreen("worldtime_cencel.png");
                 // The capture is awaited off the UI thread, and the views are touched only back on
-                // the main thread. If the capture is null, nothing resets and user interaction
-                // stays disabled.
+                // the main thread. If the capture is null or fails, the views are reverted without
+                // the animation.
                 Task.Run(async () =>
                 {
                     var stopwatch = new System.Diagnostics.Stopwatch();
                     stopwatch.Start();
 
-                    await task;
+                    try
+                    {
+                        await task;
+                    }
+                    catch (Exception)
+                    {
+                    }
 
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        var capture = task.Result;
+                        var capture = task.Status == TaskStatus.RanToCompletion ? task.Result : null;
                         if (capture != null)
                         {
                             stopwatch.Stop();
@@ -981,6 +996,11 @@ namespace ObvaLix
                                 CardNavigation.IsFlickEnable = true;
                                 CardNavigation.StartWatchMoveAnimationTimer();
                             }, 20);
+                        }
+                        else
+                        {
+                            RevertViewsAfterSwapAnimation();
+                            CardNavigation.Owner.IsUserInteractionEnable = true;
                         }
                     });
                 });
@@ -1281,13 +1301,13 @@ namespace ObvaLix
             mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXSA8.WT_CITY_NAME_COLOR;
             mWtInfoView.DateView.TranslationX = 0;
             mWtInfoView.ClockView.TranslationX = 0;
-            mWtInfoView.SetCity(mHtCityForSwap);
+            mWtInfoView.SetCity(mWtCityForSwap);
 
             mHtInfoView.CityNameLabel.TranslationX = 0;
             mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXSA8.HT_CITY_NAME_COLOR;
             mHtInfoView.DateView.TranslationX = 0;
             mHtInfoView.ClockView.TranslationX = 0;
-            mHtInfoView.SetCity(mWtCityForSwap);
+            mHtInfoView.SetCity(mHtCityForSwap);
 
             mSendButton.TranslationY = 0;
             foreach (var view in mFadedOutViews)
