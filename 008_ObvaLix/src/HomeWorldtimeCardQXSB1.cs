@@ -579,9 +579,9 @@ namespace ObvaLix
             }
 
             var adobeInstance = AdobeMobileAnalytics.Instance;
-            // Both city lookups assume a watch that provides cities. The analytics call
-            // dereferences them before the watch type is checked.
-            adobeInstance.ActionStartWorldTimeSetting(htCity.CityName, wtCity.CityName);
+            // A city that the watch does not provide is passed to the analytics call as a null
+            // name.
+            adobeInstance.ActionStartWorldTimeSetting(htCity?.CityName, wtCity?.CityName);
 
             // Opening the world time settings is blocked during a swap session.
             if (!IsInSwapCity && Watch is ConnectingWatch)
@@ -611,7 +611,7 @@ namespace ObvaLix
             }
 
             var adobeInstance = AdobeMobileAnalytics.Instance;
-            adobeInstance.ActionStartWorldTimeSwitching(htCity.CityName, wtCity.CityName);
+            adobeInstance.ActionStartWorldTimeSwitching(htCity?.CityName, wtCity?.CityName);
 
             var watch2 = mWatchProvider.GetWatch() as ConnectingWatch;
             if (watch2 != null)
@@ -665,14 +665,23 @@ namespace ObvaLix
                 if (mOverlay != null)
                 {
                     // The overlay's closing result depends on whether the write succeeded. The
-                    // finish animation runs only after the overlay has gone.
+                    // finish animation, or on failure the cancel animation, runs only after the
+                    // overlay has gone.
+                    var isSuccess = e.Result == WatchConstants.GattResult.Success;
                     mOverlay.RequestHide(() =>
                     {
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
 
-                        ExecuteSwapHtWtFinishAnimation();
-                    }, e.Result == WatchConstants.GattResult.Success);
+                        if (isSuccess)
+                        {
+                            ExecuteSwapHtWtFinishAnimation();
+                        }
+                        else
+                        {
+                            ExecuteSwapHtWtCancelAnimation();
+                        }
+                    }, isSuccess);
                 }
 
                var adobeInstance = AdobeMobileAnalytics.Instance;
@@ -772,27 +781,27 @@ namespace ObvaLix
                     mFadedOutViews.Clear();
                     mTranslatedViews.Clear();
 
-                    // Clocks, the mask and input are restored only when a connected watch is
-                    // present. Otherwise only the move timer restarts.
+                    // Clocks are restored only when a connected watch is present. The mask,
+                    // input and the move timer are always restored.
                     var watch = mWatchProvider.GetWatch() as ConnectingWatch;
                     if (watch != null)
                     {
                         CardNavigation.RegisterClock(mHtInfoView, watch.HTCity);
                         CardNavigation.RegisterClock(mWtInfoView, watch.WTCity);
                         CardNavigation.StartClockUpdater();
-
-                        mHtCityForSwap = null;
-                        mWtCityForSwap = null;
-
-                        mMaskView.IsVisible = false;
-                        mCancelButton.IsVisible = false;
-                        mMessageLabel.IsVisible = false;
-
-                        mMaskView.TranslationY = 0;
-
-                        CardNavigation.Owner.IsUserInteractionEnable = true;
-                        CardNavigation.IsFlickEnable = true;
                     }
+
+                    mHtCityForSwap = null;
+                    mWtCityForSwap = null;
+
+                    mMaskView.IsVisible = false;
+                    mCancelButton.IsVisible = false;
+                    mMessageLabel.IsVisible = false;
+
+                    mMaskView.TranslationY = 0;
+
+                    CardNavigation.Owner.IsUserInteractionEnable = true;
+                    CardNavigation.IsFlickEnable = true;
 
                     CardNavigation.StartWatchMoveAnimationTimer();
                 },
@@ -818,13 +827,19 @@ namespace ObvaLix
                 var stopWatch = new Stopwatch();
                 stopWatch.Start();
 
-                await task;
+                try
+                {
+                    await task;
+                }
+                catch (Exception)
+                {
+                }
 
                 var action = new Action(() => {
 
-                    var capturedImage = task.Result;
-                    // When the capture returns null, no animation starts and user interaction
-                    // stays disabled.
+                    var capturedImage = task.Status == TaskStatus.RanToCompletion ? task.Result : null;
+                    // When the capture returns null or fails, no animation starts and the views
+                    // are reverted at once.
                     if (capturedImage != null)
                     {
                         stopWatch.Stop();
@@ -936,6 +951,11 @@ namespace ObvaLix
 
                         },
                         20);
+                    }
+                    else
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
                     }
                 });
 
@@ -1211,16 +1231,16 @@ namespace ObvaLix
             mWtInfoView.DateView.TranslationX = 0;
             mWtInfoView.ClockView.TranslationX = 0;
 
-            // This uses the same crossed SetCity as the finish path. If the swap cities are
-            // already null, null is passed on.
-            mWtInfoView.SetCity(mHtCityForSwap);
+            // This sets back the cities from before the swap. If the swap cities are already
+            // null, null is passed on.
+            mWtInfoView.SetCity(mWtCityForSwap);
 
             mHtInfoView.CityNameLabel.TranslationX = 0;
             mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXSB1.HT_CITY_NAME_COLOR;
             mHtInfoView.DateView.TranslationX = 0;
             mHtInfoView.ClockView.TranslationX = 0;
 
-            mHtInfoView.SetCity(mWtCityForSwap);
+            mHtInfoView.SetCity(mHtCityForSwap);
 
             mSendButton.TranslationY = 0;
 
