@@ -549,7 +549,7 @@ namespace ObvaLix
                 }
             }
             var analytics = AdobeMobileAnalytics.Instance;
-            analytics.ActionStartWorldTimeSetting(htCity.CityName, wtCity.CityName);
+            analytics.ActionStartWorldTimeSetting(htCity?.CityName, wtCity?.CityName);
 
             if (!IsInSwapCity && (Watch is ConnectingWatch))
             {
@@ -577,7 +577,7 @@ namespace ObvaLix
                 }
             }
             var analytics = AdobeMobileAnalytics.Instance;
-            analytics.ActionStartWorldTimeSwitching(htCity.CityName, wtCity.CityName);
+            analytics.ActionStartWorldTimeSwitching(htCity?.CityName, wtCity?.CityName);
 
             if (mWatchProvider.GetWatch() is ConnectingWatch watch)
             {
@@ -631,7 +631,14 @@ namespace ObvaLix
                     {
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
-                        ExecuteSwapHtWtFinishAnimation();
+                        if (isSuccess)
+                        {
+                            ExecuteSwapHtWtFinishAnimation();
+                        }
+                        else
+                        {
+                            RevertViewsAfterSwapAnimation();
+                        }
                     }, isSuccess);
                 }
 
@@ -757,18 +764,18 @@ namespace ObvaLix
                     CardNavigation.RegisterClock(mHtInfoView, watch.HTCity);
                     CardNavigation.RegisterClock(mWtInfoView, watch.WTCity);
                     CardNavigation.StartClockUpdater();
-                    mHtCityForSwap = null;
-                    mWtCityForSwap = null;
-
-                    mMaskView.IsVisible = false;
-                    mCancelButton.IsVisible = false;
-                    mMessageLabel.IsVisible = false;
-
-                    mMaskView.TranslationY = 0;
-                    
-                    CardNavigation.Owner.IsUserInteractionEnable = true;
-                    CardNavigation.IsFlickEnable = true;
                 }
+                mHtCityForSwap = null;
+                mWtCityForSwap = null;
+
+                mMaskView.IsVisible = false;
+                mCancelButton.IsVisible = false;
+                mMessageLabel.IsVisible = false;
+
+                mMaskView.TranslationY = 0;
+                
+                CardNavigation.Owner.IsUserInteractionEnable = true;
+                CardNavigation.IsFlickEnable = true;
                 CardNavigation.StartWatchMoveAnimationTimer();
             }, 30);
         }
@@ -791,11 +798,18 @@ namespace ObvaLix
             {
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
-                await task;
+                try
+                {
+                    await task;
+                }
+                catch (Exception ex)
+                {
+                    Log.Debug("", "HomeWorldtimeCardQXSD9.ExecuteSwapHtWtCancelAnimation() CaptureScreen: {0}", ex);
+                }
 
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    string filename = task.Result;
+                    string filename = (task.Status == TaskStatus.RanToCompletion) ? task.Result : null;
                     if (filename != null)
                     {
                         sw.Stop();
@@ -896,6 +910,11 @@ namespace ObvaLix
                             CardNavigation.StartWatchMoveAnimationTimer();
 
                         }, 20);
+                    }
+                    else
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
                     }
                 });
             });
@@ -1175,12 +1194,12 @@ namespace ObvaLix
             mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXSD9.WT_CITY_NAME_COLOR;
             mWtInfoView.DateView.TranslationX = 0;
             mWtInfoView.ClockView.TranslationX = 0;
-            mWtInfoView.SetCity(mHtCityForSwap);
+            mWtInfoView.SetCity(mWtCityForSwap);
             mHtInfoView.CityNameLabel.TranslationX = 0;
             mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXSD9.HT_CITY_NAME_COLOR;
             mHtInfoView.DateView.TranslationX = 0;
             mHtInfoView.ClockView.TranslationX = 0;
-            mHtInfoView.SetCity(mWtCityForSwap);
+            mHtInfoView.SetCity(mHtCityForSwap);
 
             mSendButton.TranslationY = 0;
             foreach (var v in mFadedOutViews)
