@@ -564,7 +564,7 @@ namespace ObvaLix
 
             var tracker = AdobeAnalytics.AdobeMobileAnalytics.Instance;
             // htCity and wtCity stay null when no watch is registered or connected.
-            tracker.ActionStartWorldTimeSetting(htCity.CityName, wtCity.CityName);
+            tracker.ActionStartWorldTimeSetting(htCity?.CityName, wtCity?.CityName);
 
             if (!IsInSwapCity && Watch is ConnectingWatch)
             {
@@ -594,7 +594,7 @@ namespace ObvaLix
             }
 
             var tracker = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            tracker.ActionStartWorldTimeSwitching(htCity.CityName, wtCity.CityName);
+            tracker.ActionStartWorldTimeSwitching(htCity?.CityName, wtCity?.CityName);
 
             var connectingWatch = mWatchProvider.GetWatch() as ConnectingWatch;
             if (connectingWatch != null)
@@ -645,12 +645,20 @@ namespace ObvaLix
             if (mOverlay != null)
             {
                 var isSuccess = e.Result == WatchConstants.GattResult.Success;
-                // The finish animation starts only after the overlay hides, whatever the result.
+                // The finish animation, or on failure the cancel animation, starts only after the
+                // overlay hides.
                 mOverlay.RequestHide(() => {
                     CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                     mOverlay = null;
 
-                    ExecuteSwapHtWtFinishAnimation();
+                    if (isSuccess)
+                    {
+                        ExecuteSwapHtWtFinishAnimation();
+                    }
+                    else
+                    {
+                        ExecuteSwapHtWtCancelAnimation();
+                    }
                 }, isSuccess);
 
             }
@@ -783,8 +791,8 @@ namespace ObvaLix
                 mFadedOutViews.Clear();
                 mTranslatedViews.Clear();
 
-                // Cities are read again from the watch, so a failed write shows the unchanged
-                // cities. If the watch is gone, input and flicking stay off here.
+                // Cities are read again from the watch while it is connected. Input and flicking
+                // come back on in any case.
                 var watch = mWatchProvider.GetWatch() as ConnectingWatch;
                 if (watch != null)
                 {
@@ -794,18 +802,18 @@ namespace ObvaLix
                     CardNavigation.RegisterClock(mHtInfoView, watch.HTCity);
                     CardNavigation.RegisterClock(mWtInfoView, watch.WTCity);
                     CardNavigation.StartClockUpdater();
-
-                    mHtCityForSwap = null;
-                    mWtCityForSwap = null;
-
-                    mMaskView.IsVisible = false;
-                    mCancelButton.IsVisible = false;
-                    mMessageLabel.IsVisible = false;
-                    mMaskView.TranslationY = 0.0;
-
-                    CardNavigation.Owner.IsUserInteractionEnable = true;
-                    CardNavigation.IsFlickEnable = true;
                 }
+
+                mHtCityForSwap = null;
+                mWtCityForSwap = null;
+
+                mMaskView.IsVisible = false;
+                mCancelButton.IsVisible = false;
+                mMessageLabel.IsVisible = false;
+                mMaskView.TranslationY = 0.0;
+
+                CardNavigation.Owner.IsUserInteractionEnable = true;
+                CardNavigation.IsFlickEnable = true;
                 CardNavigation.StartWatchMoveAnimationTimer();
             }, 30U);
         }
@@ -833,7 +841,14 @@ namespace ObvaLix
                 var sw = new Stopwatch();
                 sw.Start();
 
-                var captureResult = await task;
+                var captureResult = await task.ContinueWith(t =>
+                {
+                    if (t.IsFaulted)
+                    {
+                        Log.Debug("", "HomeWorldtimeCardQXSH5.CaptureScreen failed: {0}", t.Exception);
+                    }
+                    return t.Status == TaskStatus.RanToCompletion ? t.Result : null;
+                });
                 if(captureResult != null)
                 {
                     var duration1 = 700U;
@@ -939,6 +954,13 @@ namespace ObvaLix
                             CardNavigation.IsFlickEnable = true;
                             CardNavigation.StartWatchMoveAnimationTimer();
                         }, 20U);
+                    });
+                }
+                else
+                {
+                    Device.BeginInvokeOnMainThread(() => {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
                     });
                 }
             });
@@ -1330,16 +1352,15 @@ namespace ObvaLix
             mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXSH5.WT_CITY_NAME_COLOR;
             mWtInfoView.DateView.TranslationX = 0.0;
             mWtInfoView.ClockView.TranslationX = 0.0;
-            // The labels were moved across by translation, so once the translation is reset, each
-            // view gets the other city to keep the picture in the swapped state. The watch cities
-            // are then re-registered below.
-            mWtInfoView.SetCity(mHtCityForSwap);
+            // Once the translation is reset, each view gets back its city from before the swap.
+            // The watch cities are then re-registered below.
+            mWtInfoView.SetCity(mWtCityForSwap);
 
             mHtInfoView.CityNameLabel.TranslationX = 0.0;
             mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXSH5.HT_CITY_NAME_COLOR;
             mHtInfoView.DateView.TranslationX = 0.0;
             mHtInfoView.ClockView.TranslationX = 0.0;
-            mHtInfoView.SetCity(mWtCityForSwap);
+            mHtInfoView.SetCity(mHtCityForSwap);
 
             mSendButton.TranslationY = 0.0;
             foreach (var view in mFadedOutViews)
