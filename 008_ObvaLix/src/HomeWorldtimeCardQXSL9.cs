@@ -668,7 +668,7 @@ namespace ObvaLix
             }
 
             var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            analytics.ActionStartWorldTimeSetting(homeCity.CityName, worldCity.CityName);
+            analytics.ActionStartWorldTimeSetting(homeCity?.CityName, worldCity?.CityName);
 
             if (!IsInSwapCity && Watch is ConnectingWatch)
             {
@@ -698,7 +698,7 @@ namespace ObvaLix
             }
 
             var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            analytics.ActionStartWorldTimeSwitching(homeCity.CityName, worldCity.CityName);
+            analytics.ActionStartWorldTimeSwitching(homeCity?.CityName, worldCity?.CityName);
 
             var watch = mWatchProvider.GetWatch() as ConnectingWatch;
             if (watch != null)
@@ -748,15 +748,22 @@ namespace ObvaLix
 
                 if (mOverlay != null)
                 {
-                    // The overlay is hidden and the finish animation runs whether or not the write
-                    // succeeded. success only changes how the overlay is dismissed.
+                    // The overlay is hidden, then the finish animation runs if the write succeeded
+                    // and the cancel animation if it failed.
                     var success = e.Result == WatchConstants.GattResult.Success;
                     mOverlay.RequestHide(() =>
                     {
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
 
-                        ExecuteSwapHtWtFinishAnimation();
+                        if (success)
+                        {
+                            ExecuteSwapHtWtFinishAnimation();
+                        }
+                        else
+                        {
+                            ExecuteSwapHtWtCancelAnimation();
+                        }
 
                     }, success);
                 }
@@ -819,12 +826,12 @@ namespace ObvaLix
             Task.Run(async () =>
             {
                 var sw = Stopwatch.StartNew();
-                await task;
+                await Task.WhenAny(task);
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    var result = task.Result;
-                    // If the capture returns null, nothing runs. User interaction stays disabled
-                    // and the swap state remains in place.
+                    var result = task.Status == TaskStatus.RanToCompletion ? task.Result : null;
+                    // If the capture returns null or fails, the views are reset without the fade
+                    // and user interaction is enabled again.
                     if (result != null)
                     {
                         sw.Stop();
@@ -943,6 +950,11 @@ namespace ObvaLix
                         },
                                                                                   20);
                     }
+                    else
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
+                    }
                 });
             });
         }
@@ -1039,10 +1051,10 @@ namespace ObvaLix
                     mMessageLabel.IsVisible = false;
 
                     mMaskView.TranslationY = 0;
-                    CardNavigation.Owner.IsUserInteractionEnable = true;
-                    CardNavigation.IsFlickEnable = true;
                 }
 
+                CardNavigation.Owner.IsUserInteractionEnable = true;
+                CardNavigation.IsFlickEnable = true;
                 CardNavigation.StartWatchMoveAnimationTimer();
             }, 30);
         }
@@ -1361,15 +1373,15 @@ namespace ObvaLix
             mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXSL9.WT_CITY_NAME_COLOR;
             mWtInfoView.DateView.TranslationX = 0;
             mWtInfoView.ClockView.TranslationX = 0;
-            // Despite the name, this sets the info views to the swapped cities. After a cancel the
-            // lines below register the watch's actual cities again.
-            mWtInfoView.SetCity(mHtCityForSwap);
+            // The info views get back the cities from before the swap, and the lines below
+            // register the watch's actual cities again.
+            mWtInfoView.SetCity(mWtCityForSwap);
 
             mHtInfoView.CityNameLabel.TranslationX = 0;
             mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXSL9.HT_CITY_NAME_COLOR;
             mHtInfoView.DateView.TranslationX = 0;
             mHtInfoView.ClockView.TranslationX = 0;
-            mHtInfoView.SetCity(mWtCityForSwap);
+            mHtInfoView.SetCity(mHtCityForSwap);
 
             mSendButton.TranslationY = 0;
 
