@@ -618,7 +618,7 @@ namespace ObvaLix
                 }
             }
             AdobeMobileAnalytics analytics = AdobeMobileAnalytics.Instance;
-            analytics.ActionStartWorldTimeSetting(htCity.CityName, wtCity.CityName);
+            analytics.ActionStartWorldTimeSetting(htCity?.CityName, wtCity?.CityName);
 
             // Settings open only outside the preview and while connected.
             if (IsInSwapCity == false && Watch is ConnectingWatch)
@@ -651,7 +651,7 @@ namespace ObvaLix
                 }
             }
             AdobeMobileAnalytics analytics = AdobeMobileAnalytics.Instance;
-            analytics.ActionStartWorldTimeSwitching(htCity.CityName, wtCity.CityName);
+            analytics.ActionStartWorldTimeSwitching(htCity?.CityName, wtCity?.CityName);
 
             ConnectingWatch watch = mWatchProvider.GetWatch() as ConnectingWatch;
             if(watch != null)
@@ -713,7 +713,14 @@ namespace ObvaLix
                     {
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
-                        ExecuteSwapHtWtFinishAnimation();
+                        if (success)
+                        {
+                            ExecuteSwapHtWtFinishAnimation();
+                        }
+                        else
+                        {
+                            ExecuteSwapHtWtCancelAnimation();
+                        }
                     }, success);
                 }
 
@@ -819,24 +826,24 @@ namespace ObvaLix
                 mTranslatedViews.Clear();
 
                 ConnectingWatch connectingWatch = mWatchProvider.GetWatch() as ConnectingWatch;
-                // Clocks and controls are restored only while still connected.
+                // Clocks are restored only while still connected.
                 if (connectingWatch != null)
                 {
                     CardNavigation.RegisterClock(mHtInfoView, connectingWatch.HTCity);
                     CardNavigation.RegisterClock(mWtInfoView, connectingWatch.WTCity);
 
                     CardNavigation.StartClockUpdater();
-                    mHtCityForSwap = null;
-                    mWtCityForSwap = null;
-
-                    mMaskView.IsVisible = false;
-                    mCancelButton.IsVisible = false;
-                    mMessageLabel.IsVisible = false;
-                    mMaskView.TranslationY = 0;
-
-                    CardNavigation.Owner.IsUserInteractionEnable = true;
-                    CardNavigation.IsFlickEnable = true;
                 }
+                mHtCityForSwap = null;
+                mWtCityForSwap = null;
+
+                mMaskView.IsVisible = false;
+                mCancelButton.IsVisible = false;
+                mMessageLabel.IsVisible = false;
+                mMaskView.TranslationY = 0;
+
+                CardNavigation.Owner.IsUserInteractionEnable = true;
+                CardNavigation.IsFlickEnable = true;
 
                 CardNavigation.StartWatchMoveAnimationTimer();
             }, 30);
@@ -852,11 +859,19 @@ namespace ObvaLix
             {
                 var sw = new Stopwatch();
                 sw.Start();
-                await task;
+                string captured = null;
+                try
+                {
+                    captured = await task;
+                }
+                catch (Exception ex)
+                {
+                    Log.Debug("", "HomeWorldtimeCardQXSQ9.CaptureScreen failed: {0}", ex.Message);
+                }
 
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    string filePath = task.Result;
+                    string filePath = captured;
                     // When capture yields no file, no cancel animation starts.
                     if (filePath != null)
                     {
@@ -955,6 +970,11 @@ namespace ObvaLix
 
                                 CardNavigation.StartWatchMoveAnimationTimer();
                             }, 20);
+                    }
+                    else
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
                     }
                 });
             }
@@ -1299,6 +1319,8 @@ namespace ObvaLix
             ConnectingWatch connectingWatch = mWatchProvider.GetWatch() as ConnectingWatch;
             if (connectingWatch != null)
             {
+                mHtInfoView.SetCity(connectingWatch.HTCity);
+                mWtInfoView.SetCity(connectingWatch.WTCity);
                 CardNavigation.RegisterClock(mHtInfoView, connectingWatch.HTCity);
                 CardNavigation.RegisterClock(mWtInfoView, connectingWatch.WTCity);
 
