@@ -565,7 +565,7 @@ namespace ObvaLix
 
             AdobeAnalytics.AdobeMobileAnalytics analytics;
             analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            analytics.ActionStartWorldTimeSetting(ht.CityName, wt.CityName);
+            analytics.ActionStartWorldTimeSetting(ht?.CityName, wt?.CityName);
 
             // Analytics is sent before this check, but the world-time page opens only when
             // connected and no swap is in progress.
@@ -598,7 +598,7 @@ namespace ObvaLix
 
             AdobeAnalytics.AdobeMobileAnalytics analytics;
             analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            analytics.ActionStartWorldTimeSwitching(ht.CityName, wt.CityName);
+            analytics.ActionStartWorldTimeSwitching(ht?.CityName, wt?.CityName);
 
             // Swapping needs a connected watch that reports support for it. Otherwise an alert is
             // shown or nothing happens.
@@ -651,12 +651,20 @@ namespace ObvaLix
                 {
                     var isSuccess = e.Result == WatchConstants.GattResult.Success;
                     // The success flag is passed to the overlay. The finish animation runs in the
-                    // hide callback after the overlay is gone, whatever the result.
+                    // hide callback after the overlay is gone on success, the cancel animation on
+                    // failure.
                     mOverlay.RequestHide(() =>
                     {
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
-                        ExecuteSwapHtWtFinishAnimation();
+                        if (isSuccess)
+                        {
+                            ExecuteSwapHtWtFinishAnimation();
+                        }
+                        else
+                        {
+                            ExecuteSwapHtWtCancelAnimation();
+                        }
                     }, isSuccess);
                 }
                 var analytics = AdobeAnalytics.AdobeMobileAnalytics.Instance;
@@ -760,16 +768,16 @@ namespace ObvaLix
                     CardNavigation.RegisterClock(mHtInfoView, watch.HTCity);
                     CardNavigation.RegisterClock(mWtInfoView, watch.WTCity);
                     CardNavigation.StartClockUpdater();
-                    mHtCityForSwap = null;
-                    mWtCityForSwap = null;
-                    mMaskView.IsVisible = false;
-
-                    mCancelButton.IsVisible = false;
-                    mMessageLabel.IsVisible = false;
-                    mMaskView.TranslationY = 0;
-                    CardNavigation.Owner.IsUserInteractionEnable = true;
-                    CardNavigation.IsFlickEnable = true;
                 }
+                mHtCityForSwap = null;
+                mWtCityForSwap = null;
+                mMaskView.IsVisible = false;
+
+                mCancelButton.IsVisible = false;
+                mMessageLabel.IsVisible = false;
+                mMaskView.TranslationY = 0;
+                CardNavigation.Owner.IsUserInteractionEnable = true;
+                CardNavigation.IsFlickEnable = true;
                 CardNavigation.StartWatchMoveAnimationTimer();
             }, 30);
         }
@@ -794,15 +802,25 @@ namespace ObvaLix
             {
                 var sw = new Stopwatch();
                 sw.Start();
-                await t;
+                try
+                {
+                    await t;
+                }
+                catch (Exception)
+                {
+                }
 
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    var name = t.Result;
-                    // If the capture returns no name, nothing further runs and interaction stays
-                    // disabled as set above.
+                    var name = t.Status == TaskStatus.RanToCompletion ? t.Result : null;
+                    // If the capture returns no name, the views are restored directly and
+                    // interaction is enabled again.
                     if (name == null)
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
                         return;
+                    }
 
                     sw.Stop();
 
@@ -1177,7 +1195,7 @@ namespace ObvaLix
             mWtInfoView.DateView.TranslationX = 0;
             mWtInfoView.ClockView.TranslationX = 0;
             // This mirrors the finish path: positions are reset and the cities are exchanged
-            // between the two views.
+            // between the two views. With a connected watch, its cities are applied below.
             mWtInfoView.SetCity(mHtCityForSwap);
             mHtInfoView.CityNameLabel.TranslationX = 0;
             mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXST8.HT_CITY_NAME_COLOR;
@@ -1215,6 +1233,8 @@ namespace ObvaLix
             // RefreshCityInfo runs.
             if (mWatchProvider.GetWatch() is ConnectingWatch watch)
             {
+                mHtInfoView.SetCity(watch.HTCity);
+                mWtInfoView.SetCity(watch.WTCity);
                 CardNavigation.RegisterClock(mHtInfoView, watch.HTCity);
                 CardNavigation.RegisterClock(mWtInfoView, watch.WTCity);
                 CardNavigation.StartClockUpdater();
