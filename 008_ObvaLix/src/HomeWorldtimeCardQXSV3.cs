@@ -579,8 +579,8 @@ namespace ObvaLix
             }
 
             var adobe = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            // htCity and wtCity are dereferenced without a check, as in the swap handler.
-            adobe.ActionStartWorldTimeSetting(htCity.CityName, wtCity.CityName);
+            // A missing city is sent as a null name, as in the swap handler.
+            adobe.ActionStartWorldTimeSetting(htCity?.CityName, wtCity?.CityName);
 
             // Opening the world time page is blocked during the swap preview, and it needs a
             // connected watch.
@@ -613,9 +613,9 @@ namespace ObvaLix
             }
 
             var adobe = AdobeAnalytics.AdobeMobileAnalytics.Instance;
-            // htCity and wtCity are dereferenced here. A watch that is neither a ConnectingWatch
-            // nor a RegisteredWatch leaves them null.
-            adobe.ActionStartWorldTimeSwitching(htCity.CityName, wtCity.CityName);
+            // A watch that is neither a ConnectingWatch nor a RegisteredWatch leaves htCity and
+            // wtCity null, and null names are sent.
+            adobe.ActionStartWorldTimeSwitching(htCity?.CityName, wtCity?.CityName);
 
             var connecting = mWatchProvider.GetWatch() as ConnectingWatch;
             if (connecting != null)
@@ -675,7 +675,14 @@ namespace ObvaLix
                             CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                             mOverlay = null;
 
-                            ExecuteSwapHtWtFinishAnimation();
+                            if (success)
+                            {
+                                ExecuteSwapHtWtFinishAnimation();
+                            }
+                            else
+                            {
+                                ExecuteSwapHtWtCancelAnimation();
+                            }
                         }, success);
                 }
 
@@ -831,17 +838,17 @@ namespace ObvaLix
                     CardNavigation.RegisterClock(mHtInfoView, connecting.HTCity);
                     CardNavigation.RegisterClock(mWtInfoView, connecting.WTCity);
                     CardNavigation.StartClockUpdater();
-
-                    mHtCityForSwap = null;
-                    mWtCityForSwap = null;
-                    mMaskView.IsVisible = false;
-                    mCancelButton.IsVisible = false;
-                    mMessageLabel.IsVisible = false;
-                    mMaskView.TranslationY = 0;
-
-                    CardNavigation.Owner.IsUserInteractionEnable = true;
-                    CardNavigation.IsFlickEnable = true;
                 }
+
+                mHtCityForSwap = null;
+                mWtCityForSwap = null;
+                mMaskView.IsVisible = false;
+                mCancelButton.IsVisible = false;
+                mMessageLabel.IsVisible = false;
+                mMaskView.TranslationY = 0;
+
+                CardNavigation.Owner.IsUserInteractionEnable = true;
+                CardNavigation.IsFlickEnable = true;
 
                 CardNavigation.StartWatchMoveAnimationTimer();
             }, 30);
@@ -866,13 +873,19 @@ namespace ObvaLix
             {
                 var sw = new Stopwatch();
                 sw.Start();
-                await task;
+                try
+                {
+                    await task;
+                }
+                catch (Exception)
+                {
+                }
 
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    string result = task.Result;
-                    // If the capture returns null, nothing runs, and user interaction stays
-                    // disabled.
+                    string result = task.Status == TaskStatus.RanToCompletion ? task.Result : null;
+                    // If the capture returns null or fails, the views are reset at once without
+                    // the screenshot fade.
                     if (result != null)
                     {
                         sw.Stop();
@@ -972,6 +985,11 @@ namespace ObvaLix
                                 CardNavigation.IsFlickEnable = true;
                                 CardNavigation.StartWatchMoveAnimationTimer();
                             }, 20);
+                    }
+                    else
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
                     }
                 });
             });
@@ -1360,8 +1378,8 @@ namespace ObvaLix
             mWtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXSV3.WT_CITY_NAME_COLOR;
             mWtInfoView.DateView.TranslationX = 0;
             mWtInfoView.ClockView.TranslationX = 0;
-            // This shows the swapped cities, as the finish path does. After this, the clocks are
-            // re-registered from the watch.
+            // This shows the swapped cities, as the finish path does. After this, the cities and
+            // clocks are set again from a connected watch.
             mWtInfoView.SetCity(mHtCityForSwap);
 
             mHtInfoView.CityNameLabel.TranslationX = 0;
@@ -1401,6 +1419,8 @@ namespace ObvaLix
             var connecting = mWatchProvider.GetWatch() as ConnectingWatch;
             if (connecting != null)
             {
+                mHtInfoView.SetCity(connecting.HTCity);
+                mWtInfoView.SetCity(connecting.WTCity);
                 CardNavigation.RegisterClock(mHtInfoView, connecting.HTCity);
                 CardNavigation.RegisterClock(mWtInfoView, connecting.WTCity);
                 CardNavigation.StartClockUpdater();
