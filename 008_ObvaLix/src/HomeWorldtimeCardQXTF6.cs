@@ -623,8 +623,8 @@ namespace ObvaLix
             }
 
             AdobeMobileAnalytics mAdobeAnalytics = AdobeMobileAnalytics.Instance;
-            // Both cities must be non-null here, or reading CityName throws.
-            mAdobeAnalytics.ActionStartWorldTimeSetting(htCity.CityName, wtCity.CityName);
+            // A missing city is reported as a null name.
+            mAdobeAnalytics.ActionStartWorldTimeSetting(htCity?.CityName, wtCity?.CityName);
 
             // Opening the settings page is blocked during a swap and when no watch is connected.
             if (!IsInSwapCity && Watch as ConnectingWatch != null)
@@ -659,7 +659,7 @@ namespace ObvaLix
             }
 
             AdobeMobileAnalytics mAdobeAnalytics = AdobeMobileAnalytics.Instance;
-            mAdobeAnalytics.ActionStartWorldTimeSwitching(htCity.CityName, wtCity.CityName);
+            mAdobeAnalytics.ActionStartWorldTimeSwitching(htCity?.CityName, wtCity?.CityName);
 
             var watch2 = mWatchProvider.GetWatch() as ConnectingWatch;
             if (watch2 != null)
@@ -711,14 +711,21 @@ namespace ObvaLix
                 if (mOverlay != null)
                 {
                     bool isSuccessful = e.Result == WatchConstants.GattResult.Success;
-                    // The overlay hides first, with a success or failure result, and the finish
-                    // animation runs only after that, whatever the result.
+                    // The overlay hides first, with a success or failure result. After that the
+                    // finish animation runs on success and the cancel animation on failure.
                     mOverlay.RequestHide(() =>
                     {
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
 
-                        ExecuteSwapHtWtFinishAnimation();
+                        if (isSuccessful)
+                        {
+                            ExecuteSwapHtWtFinishAnimation();
+                        }
+                        else
+                        {
+                            ExecuteSwapHtWtCancelAnimation();
+                        }
 
                     }, isSuccessful);
                 }
@@ -854,17 +861,17 @@ namespace ObvaLix
                     CardNavigation.RegisterClock(mHtInfoView, watch.HTCity);
                     CardNavigation.RegisterClock(mWtInfoView, watch.WTCity);
                     CardNavigation.StartClockUpdater();
-
-                    mHtCityForSwap = null;
-                    mWtCityForSwap = null;
-
-                    mMaskView.IsVisible = false;
-                    mCancelButton.IsVisible = false;
-                    mMessageLabel.IsVisible = false;
-                    mMaskView.TranslationY = 0;
-                    CardNavigation.Owner.IsUserInteractionEnable = true;
-                    CardNavigation.IsFlickEnable = true;
                 }
+
+                mHtCityForSwap = null;
+                mWtCityForSwap = null;
+
+                mMaskView.IsVisible = false;
+                mCancelButton.IsVisible = false;
+                mMessageLabel.IsVisible = false;
+                mMaskView.TranslationY = 0;
+                CardNavigation.Owner.IsUserInteractionEnable = true;
+                CardNavigation.IsFlickEnable = true;
                 CardNavigation.StartWatchMoveAnimationTimer();
 
             }, 30);
@@ -889,15 +896,23 @@ namespace ObvaLix
                 Stopwatch stopwatch = new Stopwatch();
                 stopwatch.Start();
 
-                await task;
+                try
+                {
+                    await task;
+                }
+                catch (Exception)
+                {
+                }
 
                 Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
                 {
-                    // A null path means the capture failed. In that case the method returns with
-                    // user interaction still disabled.
-                    string path = task.Result;
+                    // A null path means the capture failed. In that case the views are restored
+                    // at once, user interaction is enabled again and the method returns.
+                    string path = task.Status == TaskStatus.RanToCompletion ? task.Result : null;
                     if (path == null)
                     {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
                         return;
                     }
 
@@ -1312,8 +1327,8 @@ namespace ObvaLix
 
             mWtInfoView.DateView.TranslationX = 0;
             mWtInfoView.ClockView.TranslationX = 0;
-            // The views are given the swapped copies and then re-registered below with the watch's
-            // current cities. Both are null if no swap ever started.
+            // The views are given the swapped copies and then set and re-registered below with the
+            // watch's current cities. Both are null if no swap ever started.
             mWtInfoView.SetCity(mHtCityForSwap);
 
             mHtInfoView.CityNameLabel.TranslationX = 0;
@@ -1356,6 +1371,8 @@ namespace ObvaLix
             {
                 watchView.AdjustHomeCity(watch.HTCity);
                 watchView.AdjustWorldCity(watch.WTCity);
+                mHtInfoView.SetCity(watch.HTCity);
+                mWtInfoView.SetCity(watch.WTCity);
                 CardNavigation.RegisterClock(mHtInfoView, watch.HTCity);
                 CardNavigation.RegisterClock(mWtInfoView, watch.WTCity);
                 CardNavigation.StartClockUpdater();
