@@ -578,8 +578,8 @@ namespace ObvaLix {
                 }
             }
             AdobeMobileAnalytics instance = AdobeMobileAnalytics.Instance;
-            // htCity and wtCity are null when no watch is present, and then this line throws.
-            instance.ActionStartWorldTimeSetting(htCity.CityName, wtCity.CityName);
+            // htCity and wtCity are null when no watch is present, and then null names are sent.
+            instance.ActionStartWorldTimeSetting(htCity?.CityName, wtCity?.CityName);
             
             if(!IsInSwapCity && Watch is ConnectingWatch)
             {
@@ -606,7 +606,7 @@ namespace ObvaLix {
                 }
             }
             AdobeMobileAnalytics instance = AdobeMobileAnalytics.Instance;
-            instance.ActionStartWorldTimeSwitching(htCity.CityName, wtCity.CityName);
+            instance.ActionStartWorldTimeSwitching(htCity?.CityName, wtCity?.CityName);
 
             ConnectingWatch watch = mWatchProvider.GetWatch() as ConnectingWatch;
             if(watch != null)
@@ -660,8 +660,12 @@ namespace ObvaLix {
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
                         // The finish animation runs after the overlay hides, so it is not drawn
-                        // under it.
-                        ExecuteSwapHtWtFinishAnimation();   // Overlayを消してからの方が邪魔にならない
+                        // under it. A failed write runs the cancel animation instead.
+                        if (success) {
+                            ExecuteSwapHtWtFinishAnimation();   // Overlayを消してからの方が邪魔にならない
+                        } else {
+                            ExecuteSwapHtWtCancelAnimation();
+                        }
                     }, success);
                 }
                 // AA計測
@@ -774,8 +778,8 @@ namespace ObvaLix {
                 watchOffset.Y, 
                 Easing.CubicOut));
 
-            // The clocks are only registered again if the watch is still connected. Without a
-            // connection, user interaction stays off until something else resets it.
+            // The clocks are only registered again if the watch is still connected. The mask and
+            // user interaction are restored either way.
             mSwapFinishAnimName = CardNavigation.Owner.StartAnimation (animation, msec, null, () => {
                 mSwapFinishAnimName = null;
                 mFadedInViews.Clear ();
@@ -789,16 +793,16 @@ namespace ObvaLix {
                     CardNavigation.RegisterClock(mHtInfoView, interchangedWatch.HTCity);
                     CardNavigation.RegisterClock(mWtInfoView, interchangedWatch.WTCity);
                     CardNavigation.StartClockUpdater();
-                    mHtCityForSwap = null;
-                    mWtCityForSwap = null;
-                    mMaskView.IsVisible = false;
-                    mCancelButton.IsVisible = false;
-                    mMessageLabel.IsVisible = false;
-
-                    mMaskView.TranslationY = 0;
-                    CardNavigation.Owner.IsUserInteractionEnable = true;
-                    CardNavigation.IsFlickEnable = true;
                 }
+                mHtCityForSwap = null;
+                mWtCityForSwap = null;
+                mMaskView.IsVisible = false;
+                mCancelButton.IsVisible = false;
+                mMessageLabel.IsVisible = false;
+
+                mMaskView.TranslationY = 0;
+                CardNavigation.Owner.IsUserInteractionEnable = true;
+                CardNavigation.IsFlickEnable = true;
                 CardNavigation.StartWatchMoveAnimationTimer();
             }, 30);
         }
@@ -820,12 +824,24 @@ namespace ObvaLix {
             {
                 Stopwatch miliSec = new Stopwatch();
                 miliSec.Start();
-                await tempConbinationFile;
+                string capturedFile = null;
+                try
+                {
+                    capturedFile = await tempConbinationFile;
+                }
+                catch (Exception ex)
+                {
+                    Debug.WriteLine(ex);
+                }
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    // A failed capture leaves user interaction turned off, because nothing in this
-                    // branch turns it back on.
-                    if (tempConbinationFile.Result != null)
+                    // A failed capture restores the views at once and turns user interaction back on.
+                    if (capturedFile == null)
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
+                    }
+                    else
                     {
                         miliSec.Stop();
                         GarrezoAppPage page = CardNavigation.Owner;
@@ -1244,6 +1260,8 @@ namespace ObvaLix {
             if (watch != null) {
                 watchView.AdjustHomeCity (watch.HTCity);
                 watchView.AdjustWorldCity (watch.WTCity);
+                mHtInfoView.SetCity (watch.HTCity);
+                mWtInfoView.SetCity (watch.WTCity);
                 CardNavigation.RegisterClock (mHtInfoView, watch.HTCity);
                 CardNavigation.RegisterClock (mWtInfoView, watch.WTCity);
                 CardNavigation.StartClockUpdater ();
