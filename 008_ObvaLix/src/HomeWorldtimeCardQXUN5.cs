@@ -624,8 +624,8 @@ namespace ObvaLix
                     wtCity = wt.WTCity;
                 }
             }
-            // Both cities are null when no watch is present, so this call needs a watch.
-            AdobeAnalytics.AdobeMobileAnalytics.Instance.ActionStartWorldTimeSetting(htCity.CityName, wtCity.CityName);
+            // Both cities are null when no watch is present, and then null names are sent.
+            AdobeAnalytics.AdobeMobileAnalytics.Instance.ActionStartWorldTimeSetting(htCity?.CityName, wtCity?.CityName);
 
             // The settings page opens only for a connected watch and never mid-swap.
             if ((IsInSwapCity == false) && (Watch is ConnectingWatch))
@@ -654,8 +654,8 @@ namespace ObvaLix
 					wtCity = wt.WTCity;
 				}
 			}
-            // Like the worldtime button, this needs both cities to be set.
-            AdobeAnalytics.AdobeMobileAnalytics.Instance.ActionStartWorldTimeSwitching(htCity.CityName, wtCity.CityName);
+            // Like the worldtime button, a missing city is sent as a null name.
+            AdobeAnalytics.AdobeMobileAnalytics.Instance.ActionStartWorldTimeSwitching(htCity?.CityName, wtCity?.CityName);
             var watch = mWatchProvider.GetWatch() as ConnectingWatch;
             if (watch != null)
             {
@@ -706,13 +706,20 @@ namespace ObvaLix
                 if (mOverlay != null)
                 {
                     bool isSuccess = (e.Result == WatchConstants.GattResult.Success);
-                    // The finish animation runs only after the overlay is hidden, whatever the
-                    // result. The watch and view then take the watch's current cities.
+                    // The finish animation runs only after the overlay is hidden, and only on
+                    // success. A failure runs the cancel animation instead.
                     mOverlay.RequestHide(() =>
                     {
                         CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
                         mOverlay = null;
-                        ExecuteSwapHtWtFinishAnimation();
+                        if (isSuccess)
+                        {
+                            ExecuteSwapHtWtFinishAnimation();
+                        }
+                        else
+                        {
+                            ExecuteSwapHtWtCancelAnimation();
+                        }
                     }, isSuccess);
                 }
 
@@ -831,7 +838,7 @@ namespace ObvaLix
                 mFadedOutViews.Clear();
                 mTranslatedViews.Clear();
                 // The state is only fully restored when the watch is still connected. Otherwise,
-                // input and flicking stay as they are until a later revert.
+                // only input and flicking are turned back on.
                 if (watch != null)
                 {
                     CardNavigation.WatchView.AdjustHomeCity(watch.HTCity);
@@ -849,10 +856,9 @@ namespace ObvaLix
                     mCancelButton.IsVisible = false;
                     mMessageLabel.IsVisible = false;
                     mMaskView.TranslationY = 0;
-
-                    CardNavigation.Owner.IsUserInteractionEnable = true;
-                    CardNavigation.IsFlickEnable = true;
                 }
+                CardNavigation.Owner.IsUserInteractionEnable = true;
+                CardNavigation.IsFlickEnable = true;
                 CardNavigation.StartWatchMoveAnimationTimer();
             }, 30);
         }
@@ -877,12 +883,20 @@ namespace ObvaLix
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
 
-                await task;
+                try
+                {
+                    await task;
+                }
+                catch (Exception ex)
+                {
+                    Log.Debug("", "HomeWorldtimeCardQXUN5.CaptureScreen failed: {0}", ex.Message);
+                }
 
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    var path = task.Result;
-                    // If capture fails, nothing more happens, so user interaction stays disabled.
+                    var path = (task.Status == TaskStatus.RanToCompletion) ? task.Result : null;
+                    // If capture fails, the views are restored at once and user interaction is
+                    // enabled again.
                     if (path != null)
                     {
                         sw.Stop();
@@ -981,6 +995,11 @@ namespace ObvaLix
                             CardNavigation.IsFlickEnable = true;
                             CardNavigation.StartWatchMoveAnimationTimer();
                         }, 20);
+                    }
+                    else
+                    {
+                        RevertViewsAfterSwapAnimation();
+                        CardNavigation.Owner.IsUserInteractionEnable = true;
                     }
                 });
             });
@@ -1357,6 +1376,8 @@ namespace ObvaLix
                 CardNavigation.WatchView.AdjustHomeCity(watch.HTCity);
                 CardNavigation.WatchView.AdjustWorldCity(watch.WTCity);
 
+                mHtInfoView.SetCity(watch.HTCity);
+                mWtInfoView.SetCity(watch.WTCity);
                 CardNavigation.RegisterClock(mHtInfoView, watch.HTCity);
                 CardNavigation.RegisterClock(mWtInfoView, watch.WTCity);
 
