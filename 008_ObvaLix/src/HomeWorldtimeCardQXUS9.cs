@@ -106,7 +106,7 @@ namespace ObvaLix
 		{
 			// Only a self-check sync for this same watch is handled. Events for other watches are
 			// ignored.
-			if (App.Model.IsSelfCheckSyncTime && e.Watch.Identifier == Watch.Identifier)
+			if (App.Model.IsSelfCheckSyncTime && Watch != null && e.Watch.Identifier == Watch.Identifier)
 			{
 				App.Model.HideTimeAdjustmentSynchronizingOverlay();
 				App.Model.IsSelfCheckSyncTime = false;
@@ -144,6 +144,8 @@ namespace ObvaLix
 
 			mMaskView = null;
 			mCancelView = null;
+
+			mBLEManager.OnCurrentTimeStateUpdated -= BLEmanager_OnCurrentTimeStateUpdated;
 
 			base.DisposeItem();
 		}
@@ -670,8 +672,8 @@ namespace ObvaLix
 
 			var analytics = AdobeMobileAnalytics.Instance;
 			// Both city lookups are used before the watch type is checked. With no watch these
-			// cities are null.
-			analytics.ActionStartWorldTimeSetting(htCity.CityName, wtCity.CityName);
+			// cities are null, and null names are sent.
+			analytics.ActionStartWorldTimeSetting(htCity?.CityName, wtCity?.CityName);
 
 			if (!IsInSwapCity && Watch is ConnectingWatch)
 			{
@@ -700,7 +702,7 @@ namespace ObvaLix
 				}
 			}
 			var analytics = AdobeMobileAnalytics.Instance;
-			analytics.ActionStartWorldTimeSwitching(htCity.CityName, wtCity.CityName);
+			analytics.ActionStartWorldTimeSwitching(htCity?.CityName, wtCity?.CityName);
 
 			var connectingWatch = mWatchProvider.GetWatch() as ConnectingWatch;
 			if (connectingWatch == null)
@@ -752,12 +754,20 @@ namespace ObvaLix
 					// Finishing is chained to the overlay hide so that the finish animation only
 					// starts after the overlay is gone.
 					var success = e.Result == WatchConstants.GattResult.Success;
-					// Hide the overlay and execute finish animation when it disappeared.
+					// Hide the overlay and execute finish animation when it disappeared, or the
+					// cancel animation when the write failed.
 					mOverlay.RequestHide(() =>
 					{
 						CardNavigation.Owner.Navigation.HideOverlay(mOverlay);
 						mOverlay = null;
-						ExecuteSwapHtWtFinishAnimation();
+						if (success)
+						{
+							ExecuteSwapHtWtFinishAnimation();
+						}
+						else
+						{
+							ExecuteSwapHtWtCancelAnimation();
+						}
 					}, success);
 				}
 
@@ -887,20 +897,20 @@ namespace ObvaLix
 					CardNavigation.RegisterClock(mHtInfoView, watch.HTCity);
 					CardNavigation.RegisterClock(mWtInfoView, watch.WTCity);
 					CardNavigation.StartClockUpdater();
-
-					mHtCityForSwap = null;
-					mWtCityForSwap = null;
-
-					mMaskView.IsVisible = false;
-					mCancelButton.IsVisible = false;
-					mMessageLabel.IsVisible = false;
-					mMaskView.TranslationY = 0;
-
-					// Input and flick stay locked for the whole finish animation and are only
-					// unlocked when the watch is still connected.
-					CardNavigation.Owner.IsUserInteractionEnable = true;
-					CardNavigation.IsFlickEnable = true;
 				}
+
+				mHtCityForSwap = null;
+				mWtCityForSwap = null;
+
+				mMaskView.IsVisible = false;
+				mCancelButton.IsVisible = false;
+				mMessageLabel.IsVisible = false;
+				mMaskView.TranslationY = 0;
+
+				// Input and flick stay locked for the whole finish animation and are
+				// unlocked when it ends.
+				CardNavigation.Owner.IsUserInteractionEnable = true;
+				CardNavigation.IsFlickEnable = true;
 
 				CardNavigation.StartWatchMoveAnimationTimer();
 			}, 30U);
@@ -928,7 +938,7 @@ namespace ObvaLix
 				var sw = new System.Diagnostics.Stopwatch();
 				sw.Start();
 
-				var result = await task;
+				var result = await task.ContinueWith(t => t.Status == TaskStatus.RanToCompletion ? t.Result : null);
 				if (result != null)
 				{
 					// Screenshot image obtained.
@@ -1048,6 +1058,14 @@ namespace ObvaLix
 							CardNavigation.StartWatchMoveAnimationTimer();
 						}, 20U);
 
+					});
+				}
+				else
+				{
+					Device.BeginInvokeOnMainThread(() =>
+					{
+						RevertViewsAfterSwapAnimation();
+						CardNavigation.Owner.IsUserInteractionEnable = true;
 					});
 				}
 			});
@@ -1368,8 +1386,8 @@ namespace ObvaLix
 			mWtInfoView.DateView.TranslationX = 0;
 			mWtInfoView.ClockView.TranslationX = 0;
 
-			// The views get the opposite city from the stored copies. If no swap copy was stored,
-			// the city is null.
+			// The views get the opposite city from the stored copies, and a connected watch's
+			// cities below. If no swap copy was stored, the city is null.
 			mWtInfoView.SetCity(mHtCityForSwap);
 			mHtInfoView.CityNameLabel.TranslationX = 0;
 			mHtInfoView.CityNameLabel.TextColor = HomeWorldtimeCityInfoViewQXUS9.HT_CITY_NAME_COLOR;
@@ -1414,6 +1432,8 @@ namespace ObvaLix
 			var watch = mWatchProvider.GetWatch() as ConnectingWatch;
 			if (watch != null)
 			{
+				mHtInfoView.SetCity(watch.HTCity);
+				mWtInfoView.SetCity(watch.WTCity);
 				CardNavigation.RegisterClock(mHtInfoView, watch.HTCity);
 				CardNavigation.RegisterClock(mWtInfoView, watch.WTCity);
 				CardNavigation.StartClockUpdater();
