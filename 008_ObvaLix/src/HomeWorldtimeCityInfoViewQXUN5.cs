@@ -197,7 +197,7 @@ namespace ObvaLix
             // clock baselines at fixed heights regardless of font metrics.
             CityNameLabel.Margin = new Thickness(0, 0, 0, 105 - descent);
             var cityLayout = new Rectangle(xBase, 1, INFO_AREA_WIDTH, AbsoluteLayout.AutoSize);
-            AbsoluteLayout.SetLayoutFlags(CityNameLabel, AbsoluteLayoutFlags.WidthProportional);
+            AbsoluteLayout.SetLayoutFlags(CityNameLabel, AbsoluteLayoutFlags.YProportional);
             AbsoluteLayout.SetLayoutBounds(CityNameLabel, cityLayout);
 
             descent = DependencyService.Get<IDependencyUtils>().GetFontMetricsDescent(DateView.DesignFont, DateView.FontSize);
@@ -227,7 +227,7 @@ namespace ObvaLix
                     1,
                     AbsoluteLayout.AutoSize,
                     AbsoluteLayout.AutoSize);
-                AbsoluteLayout.SetLayoutFlags(ClockView, AbsoluteLayoutFlags.WidthProportional);
+                AbsoluteLayout.SetLayoutFlags(ClockView, AbsoluteLayoutFlags.YProportional);
                 AbsoluteLayout.SetLayoutBounds(ClockView, clockLayout);
             }
         }
@@ -245,7 +245,7 @@ namespace ObvaLix
                 // 204.
                 double dateX = (width / 2 - textWidth) / 2 + xBase;
                 var dateLayout = new Rectangle(dateX, 1, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
-                AbsoluteLayout.SetLayoutFlags(DateView, AbsoluteLayoutFlags.WidthProportional);
+                AbsoluteLayout.SetLayoutFlags(DateView, AbsoluteLayoutFlags.YProportional);
                 AbsoluteLayout.SetLayoutBounds(DateView, dateLayout);
                 mLastDate = DateView.Text;
             }
