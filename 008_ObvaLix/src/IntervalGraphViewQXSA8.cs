@@ -138,7 +138,7 @@ namespace ObvaLix
                 totalValue = 1;
             }
 
-            uint minValue = 8;
+            uint minValue = System.Math.Min(8u, 100u / (uint)mItems.Count);
             int underValueItemNo = -1;
             // Repeats until no share is under the minimum, because shrinking the larger items can
             // push another item under it.
