@@ -107,6 +107,8 @@ namespace ObvaLix
 			base.OnCancel();
 			Opacity = 1;
 			SetOpacityChildren(this, 1.0f);
+			if (mState == State.Ready)
+				mLabel.Opacity = 0.3;
 		}
 
 		public override void OnClicked()
@@ -114,6 +116,8 @@ namespace ObvaLix
 			base.OnClicked();
 			Opacity = 1;
 			SetOpacityChildren(this, 1.0f);
+			if (mState == State.Ready)
+				mLabel.Opacity = 0.3;
 		}
 
 		protected override void LayoutChildren(double x, double y, double width, double height)
