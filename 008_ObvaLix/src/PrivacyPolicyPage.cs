@@ -139,9 +139,9 @@ namespace ObvaLix
 
         protected override void OnAppearingStarted()
         {
-            // This calls the base finished hook, not the started hook, so the base finished logic
-            // runs twice per appearance.
-            base.OnAppearingFinished();
+            // This calls the base started hook, so the base finished logic runs once per
+            // appearance.
+            base.OnAppearingStarted();
 
             NavigationBar.LeftButton.IsVisible = false;
             NavigationBar.BackgroundColor = Color.Transparent;
