@@ -107,6 +107,7 @@ namespace ObvaLix
             }
             else
             {
+                mWatch = null;
                 return;
             }
             InitLayout();
@@ -141,6 +142,7 @@ namespace ObvaLix
             else
             {
                 SetDataRetrievalState(DataRetrievalState.SensorRead);
+                AddClickedEvent(mIsNecessaryForFixUnitHT);
             }
         }
 
@@ -219,11 +221,6 @@ namespace ObvaLix
                     mSelectUseInHgForBaro = mSensorData.UseInHgForBaro;
                     mSelectUseFahrenheitForTemp = mSensorData.UseFahrenheitForTemp;
 
-                    // This runs UpdateData and ShoeSendButtonIfNeed before the Change fields below
-                    // are synced. The calls at the end of this branch repeat both once the pairs
-                    // are equal, and those later calls decide whether the button is visible.
-                    SetDataRetrievalState(DataRetrievalState.SensorRead);
-
                     mChangeUseMileForGps = mSelectUseMileForGps;
                     mChangeUseLongIntervalForAlti = mSelectUseLongIntervalForAlti;
                     mChangeUseGraphForAlti = mSelectUseGraphForAlti;
@@ -231,6 +228,11 @@ namespace ObvaLix
                     mChangeUseGraphForBaro = mSelectUseGraphForBaro;
                     mChangeUseInHgForBaro = mSelectUseInHgForBaro;
                     mChangeUseFahrenheitForTemp = mSelectUseFahrenheitForTemp;
+
+                    // This runs UpdateData and ShoeSendButtonIfNeed after the Change fields above
+                    // are synced. The calls at the end of this branch repeat both once the pairs
+                    // are equal, and those later calls decide whether the button is visible.
+                    SetDataRetrievalState(DataRetrievalState.SensorRead);
 
                     // Handlers are attached only after both reads have succeeded, so rows cannot
                     // be tapped while data is still missing. When the fix flag is set, the GPS
@@ -473,15 +475,18 @@ namespace ObvaLix
                 mDualTaskModeOverlay = null;
             }
 
-            lineDisplayScreen.Clicked -= this.lineDisplayScreen_Clicked;
-            lineDisplayTime.Clicked -= this.lineDisplayTime_Clicked;
-            lineGPSUnit.Clicked -= this.lineGPSUnit_Clicked;
-            lineHeightInterval.Clicked -= this.lineHeightInterval_Clicked;
-            lineHeightScreen.Clicked -= this.lineHeightScreen_Clicked;
-            lineHeightUnit.Clicked -= this.lineHeightUnit_Clicked;
-            linePTScreen.Clicked -= this.linePTScreen_Clicked;
-            linePTUnitB.Clicked -= this.linePTUnitB_Clicked;
-            linePTUnitT.Clicked -= this.linePTUnitT_Clicked;
+            if (lineDisplayScreen != null)
+            {
+                lineDisplayScreen.Clicked -= this.lineDisplayScreen_Clicked;
+                lineDisplayTime.Clicked -= this.lineDisplayTime_Clicked;
+                lineGPSUnit.Clicked -= this.lineGPSUnit_Clicked;
+                lineHeightInterval.Clicked -= this.lineHeightInterval_Clicked;
+                lineHeightScreen.Clicked -= this.lineHeightScreen_Clicked;
+                lineHeightUnit.Clicked -= this.lineHeightUnit_Clicked;
+                linePTScreen.Clicked -= this.linePTScreen_Clicked;
+                linePTUnitB.Clicked -= this.linePTUnitB_Clicked;
+                linePTUnitT.Clicked -= this.linePTUnitT_Clicked;
+            }
             base.OnDisappearingStarted();
         }
 
