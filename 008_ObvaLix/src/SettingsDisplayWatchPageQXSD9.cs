@@ -96,6 +96,10 @@ namespace ObvaLix
                 mWatch = BLEManager.Instance.ConnectingWatch;
                 InitLayout();
             }
+            else
+            {
+                mWatch = null;
+            }
         }
 
         protected override void OnAppearingFinished()
@@ -110,6 +114,7 @@ namespace ObvaLix
                     // again reruns UpdateData, so the labels are refilled from the kept data
                     // without another Bluetooth read.
                     SetDataRetrievalState(DataRetrievalState.SensorRead);
+                    AddClickedEvent();
                 }
                 // データを再取得する場合はローディング開始
                 else
@@ -133,8 +138,8 @@ namespace ObvaLix
             {
                 if (mWatch == null)
                 {
-                    // When not connected, the page goes home only if no watch was kept from an
-                    // earlier appearance. A page that already holds a watch stays open.
+                    // When not connected, the page goes home only if OnAppearingStarted kept no
+                    // watch. A page whose connection dropped after that stays open.
                     App.Model.BackToHomePage();
                 }
             }
@@ -182,6 +187,7 @@ namespace ObvaLix
                     // The selected value is the one the watch reports. It is the baseline that
                     // ShowSendButtonIfNeed compares the pending value against.
                     mSelectIsSet24H = mBasicData.IsSet24H;
+                    mChangeIsSet24H = mSelectIsSet24H;
 
                     if (mWatch != null)
                     {
@@ -424,8 +430,11 @@ namespace ObvaLix
                 mDualTaskModeOverlay = null;
             }
 
-            mLineUseSecondHandIndicatorForAlti.Clicked -= lineUseSecondHandIndicatorForAlti_Clicked;
-            mLineUseSecondHandIndicatorForBaro.Clicked -= lineUseSecondHandIndicatorForBaro_Clicked;
+            if (mLineUseSecondHandIndicatorForAlti != null)
+            {
+                mLineUseSecondHandIndicatorForAlti.Clicked -= lineUseSecondHandIndicatorForAlti_Clicked;
+                mLineUseSecondHandIndicatorForBaro.Clicked -= lineUseSecondHandIndicatorForBaro_Clicked;
+            }
 
             base.OnDisappearingStarted();
         }
