@@ -83,8 +83,8 @@ namespace ObvaLix
         }
 
         /// <summary>
-        /// InitLayout runs only when connected. If the page appears while disconnected, the
-        /// controls stay null and mWatch is never set.
+        /// InitLayout runs only when connected. If the page appears while disconnected, no
+        /// layout is built and mWatch is cleared.
         /// </summary>
         protected override void OnAppearingStarted()
         {
@@ -96,6 +96,10 @@ namespace ObvaLix
 
                 InitLayout();
             }
+            else
+            {
+                mWatch = null;
+            }
         }
 
         protected override void OnAppearingFinished()
@@ -103,7 +107,7 @@ namespace ObvaLix
             base.OnAppearingFinished();
 
             // If the connection drops after mWatch was captured, the page stays as it is and
-            // returns home only when it never had a watch.
+            // returns home only when OnAppearingStarted kept no watch.
             if (!App.Model.IsConnected)
             {
                 if (mWatch == null)
@@ -129,6 +133,7 @@ namespace ObvaLix
             else
             {
                 SetDataRetrievalState(DataRetrievalState.SensorRead);
+                AddClickedEvent();
             }
         }
 
@@ -407,8 +412,11 @@ namespace ObvaLix
 
             // The display-time handler is not detached here. Content is cleared on disappearing,
             // and a re-read attaches all three handlers again.
-            mLineUseSecondHandIndicatorForAlti.Clicked -= lineUseSecondHandIndicatorForAlti_Clicked;
-            mLineUseSecondHandIndicatorForBaro.Clicked -= lineUseSecondHandIndicatorForBaro_Clicked;
+            if (mLineUseSecondHandIndicatorForAlti != null)
+            {
+                mLineUseSecondHandIndicatorForAlti.Clicked -= lineUseSecondHandIndicatorForAlti_Clicked;
+                mLineUseSecondHandIndicatorForBaro.Clicked -= lineUseSecondHandIndicatorForBaro_Clicked;
+            }
 
             base.OnDisappearingStarted();
         }
