@@ -224,6 +224,7 @@ namespace ObvaLix
                     if (mIsConnected != value)
                     {
                         mIsConnected = value;
+                        ChangeAlternativeImage(mBlutoothImage, value);
                     }
                 }
             }
@@ -615,6 +616,9 @@ namespace ObvaLix
             mCurrentWatchDisplayMode = aWatchMode;
             CreatePartsFromList(aWatchMode, mBody_Buttons);
             CreatePartsFromList(aWatchMode, mFace_Bases);
+
+            ChangeAlternativeImage(mDSTImage, false);
+            ChangeAlternativeImage(mBlutoothImage, false);
         }
 
         // Dordario Menu 画面
