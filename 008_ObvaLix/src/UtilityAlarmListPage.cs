@@ -40,6 +40,7 @@ namespace ObvaLix
             }
             else
             {
+                mWatch = null;
                 return;
             }
 
