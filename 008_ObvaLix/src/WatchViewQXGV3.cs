@@ -1001,6 +1001,9 @@ namespace ObvaLix
 			mCurrentWatchDisplayMode = aWatchMode;
 			CreatePartsFromList(aWatchMode, mBody_Buttons);
 			CreatePartsFromList(aWatchMode, mFace_Bases);
+
+			ChangeAlternativeImage(mDSTImage, false);
+			ChangeAlternativeImage(mBlutoothImage, false);
 		}
 
 		protected override void InitWatch_forDordarioMenu()
