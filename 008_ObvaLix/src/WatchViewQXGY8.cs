@@ -940,12 +940,13 @@ namespace ObvaLix
         /// <param name="aWatchMode">a watch mode.</param>
         protected override void InitWatchParts(WatchMode aWatchMode)
         {
-            // Only the listed modes add entries; any other mode, such as CasioMenu, adds none.
+            // Only the listed modes add entries; any other mode adds none.
             // Dictionary.Add throws on a repeated key, so this may run only once per instance.
             // Each button list is shared by two categories, so changing one list changes both.
             switch (aWatchMode)
             {
                 case WatchMode.Default:
+                case WatchMode.DordarioMenu:
                     // World Time.
                     mFace_Bases.Add(WatchMode.DordarioMenu_WorldTimeTop,
                         new List<wParts>(){
