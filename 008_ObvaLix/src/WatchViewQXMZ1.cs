@@ -376,7 +376,7 @@ namespace ObvaLix
             {
                 // Home-time hands are not repositioned here, so they stay where an earlier call
                 // left them.
-                case WatchMode.AdjustHand_Execute_Hand1_3_5:
+                case WatchMode.AdjustHand_Execute_Hand1_2_3_6:
                     AdjustHandAnglesWorldTime(handMap, mWorldTimeAngles);
                     ChangeImageAngle(handMap, HandType.時分の日付部品, GetDateWheelAngle(5));
                     ChangeImageAngle(handMap, HandType.時分の曜日部品, 270);
