@@ -264,9 +264,9 @@ namespace ObvaLix
         {
             internal PartsId[] AltImages { get; set; }
             /// <summary>
-            /// -1 means no alternative image has been applied yet. The cache is kept on the part
-            /// object, and the parts below are static fields, so every WatchViewQXSA8 built from
-            /// one part reads and writes the same value.
+            /// -1 means no alternative image has been applied yet. The parts below are static
+            /// fields shared by every WatchViewQXSA8, so the per-view cache used for image updates
+            /// is kept on PartAndView instead.
             /// </summary>
             internal int AltIndex { get; set; } = -1;
             internal int DigitPos { get; set; } = -1;
@@ -479,6 +479,7 @@ namespace ObvaLix
         {
             internal WPartsQXSA8 Part { get; private set; }
             internal Xamarin.Forms.View View { get; private set; }
+            internal int AltIndex { get; set; } = -1;
             internal PartAndView(WPartsQXSA8 aPart = null, Xamarin.Forms.View aView = null)
             {
                 Part = aPart;
@@ -949,7 +950,7 @@ namespace ObvaLix
                     {
                         // -1 matches no index that is ever applied, so the next digit update sets
                         // every image of this mode instead of being skipped by the AltIndex cache.
-                        part.Part.AltIndex = -1;
+                        part.AltIndex = -1;
                     }
                 }
             }
@@ -1217,7 +1218,7 @@ namespace ObvaLix
                 ChangeAlternativeImage(aPart, index);
                 // Clearing the cache after a boolean update means the next boolean update always
                 // sets the source again, even when the value has not changed.
-                aPart.Part.AltIndex = -1;
+                aPart.AltIndex = -1;
             }
         }
         /// <summary>
@@ -1232,7 +1233,7 @@ namespace ObvaLix
             {
                 WPartsQXSA8 parts = aPart.Part;
                 DordarioImage image = aPart.View as DordarioImage;
-                if (parts.AltIndex != aIndex)
+                if (aPart.AltIndex != aIndex)
                 {
                     PartsId resId;
                     if (aIndex < 0)
@@ -1252,7 +1253,7 @@ namespace ObvaLix
                         if (image != null)
                         {
                             image.Source = resKey;
-                            parts.AltIndex = aIndex;
+                            aPart.AltIndex = aIndex;
                         }
                     }
                 }
