@@ -54,6 +54,7 @@ namespace ObvaLix.Droid {
             base.OnElementPropertyChanged(sender, e);
             if(e.PropertyName.Equals(ActivityLogViewQXGX7.LastLogChangedProperty.PropertyName)) {
                 this.Invalidate();
+                mNativeView?.Invalidate();
             }
         }
 
