@@ -59,6 +59,12 @@ namespace ObvaLix.Droid
 
 					SetNativeControl(mNativeView);
 				}
+				else
+				{
+					UpdateThumImage();
+					mAdapter = new ListAdapter(Context, mPclView, this);
+					mNativeView.SetAdapter(mAdapter);
+				}
 			}
 		}
 
@@ -317,7 +323,7 @@ namespace ObvaLix.Droid
 						}
 					}
 				}
-				else if (e.Action == MotionEventActions.Up)
+				else if (e.Action == MotionEventActions.Up || e.Action == MotionEventActions.Cancel)
 				{
 					mRenderer.IsEditing = false;
 				}
