@@ -45,7 +45,7 @@ namespace SyvoVik.GarreZo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="args"></param>
-        private EventHandler<OnIsDisplayedResultEventArgs> OnIsDisplayedResult = (sender, args) => { };
+        public event EventHandler<OnIsDisplayedResultEventArgs> OnIsDisplayedResult = (sender, args) => { };
 
         /// <summary>
         /// 未知データの存在有無を取得し、結果を返答する
@@ -146,7 +146,7 @@ namespace SyvoVik.GarreZo
             mQXGV1.OnHomeMenuOnTPResults += (sender, args) =>
                 OnHomeMenuOnTPResults(this, args);
 
-            // Relayed into a private delegate that nothing outside this class can subscribe to.
+            // Relayed with this facade as sender to outside subscribers.
             mQXGV1.OnIsDisplayedResult += (sender, args) =>
                 OnIsDisplayedResult(this, args);
 
