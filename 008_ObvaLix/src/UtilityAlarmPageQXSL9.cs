@@ -78,6 +78,7 @@ namespace ObvaLix
             }
             else
             {
+                mWatch = null;
                 return;
             }
 
@@ -788,8 +789,8 @@ namespace ObvaLix
 
             if (!App.Model.IsConnected)
             {
-                // A disconnected page with mWatch still set was built while connected. Only a page
-                // that was never built is sent home here.
+                // OnAppearingStarted leaves mWatch null when there is no connection, so the page
+                // goes back home.
                 if (mWatch == null)
                 {
                     App.Model.BackToHomePage(null, null, false);
