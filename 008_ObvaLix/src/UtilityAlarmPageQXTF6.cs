@@ -142,14 +142,15 @@ namespace ObvaLix
         {
             base.OnAppearingStarted();
 
-            // Without a connection, no content is built. OnAppearingFinished then returns to the
-            // home page when no watch was ever captured.
+            // Without a connection, no content is built and mWatch is cleared, so
+            // OnAppearingFinished returns to the home page.
             if (App.Model.IsConnected)
             {
                 mWatch = BLEManager.Instance.ConnectingWatch;
             }
             else
             {
+                mWatch = null;
                 return;
             }
             IDordarioTheme theme = App.Model.AppTheme();
