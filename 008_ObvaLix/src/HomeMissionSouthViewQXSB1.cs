@@ -130,14 +130,14 @@ namespace ObvaLix
         }
 
         /// <summary>
-        /// The finalizer dereferences all three controls without null checks, so it assumes
-        /// UpdateLayout has run at least once.
+        /// The finalizer detaches the handlers only from the controls that UpdateLayout has
+        /// created, so it also runs safely when UpdateLayout was never called.
         /// </summary>
         ~HomeMissionSouthViewQXSB1()
         {
-            TargetMark.Clicked -= ButtonPoint_Clicked;
-            PointButton.Clicked -= ButtonPoint_Clicked;
-            Description.Clicked -= ButtonPoint_Clicked;
+            if (TargetMark != null) TargetMark.Clicked -= ButtonPoint_Clicked;
+            if (PointButton != null) PointButton.Clicked -= ButtonPoint_Clicked;
+            if (Description != null) Description.Clicked -= ButtonPoint_Clicked;
             TargetMark = null;
             PointButton = null;
             GuideImage = null;
