@@ -181,8 +181,8 @@ namespace ObvaLix
 				Task.Run(async () =>
 				{
 					// Waits up to 10000 ms, polling every 50 ms, for this page to be the only page
-					// on the stack; if that never happens the walkthrough is not shown and the
-					// first-time flag stays set.
+					// on the stack; if that never happens the walkthrough is not shown, the
+					// first-time flag stays set, input is re-enabled and a later call can retry.
 					var timeout = 10000;
 					var start = DateTime.Now;
 					var navigation = Navigation;
@@ -203,11 +203,21 @@ namespace ObvaLix
 							// The page may have been destroyed while waiting off the main thread.
 							if (State == PageState.Disposed)
 							{
+								mIsCalledWalkthrough = false;
+								IsUserInteractionEnable = true;
 								return;
 							}
 							var wtPage = new WalkthroughPageQXTF7(showFeatures: true);
 							Navigation.Push(wtPage, AppModel.CreateBackgroundView());
 							AppSettings.Instance.SetFirstTimeWalkThrough(Watch.Identifier, false);
+							IsUserInteractionEnable = true;
+						});
+					}
+					else
+					{
+						Device.BeginInvokeOnMainThread(() =>
+						{
+							mIsCalledWalkthrough = false;
 							IsUserInteractionEnable = true;
 						});
 					}
@@ -408,9 +418,12 @@ namespace ObvaLix
 		/// </summary>
 		private void HandleOnUnknownDataResults(object sender, OnUnknownDataResultsEventArgs args)
 		{
-			HideLoadingOverlay ();
-			if (args.Result) 			{				
-				UpdateData(); 			}
+			Device.BeginInvokeOnMainThread (() =>
+			{
+				HideLoadingOverlay ();
+				if (args.Result) 			{				
+					UpdateData(); 			}
+			});
 		}
 
 		protected override CardNavigationControl CreateNavigationControl(GarrezoAppPage owner, IWatchProvider watchProvider, string backgroundImage, IList<CardItem> cardItems, uint defaultItemIndex = 0)
