@@ -167,7 +167,7 @@ namespace ObvaLix
                         ImagePosY        = new WatchTopYpos(316, 442).y,
                         ImageWidth       = 290,
                         ImageHeight      = 442,
-                        LayoutFlags      = AbsoluteLayoutFlags.PositionProportional,
+                        LayoutFlags      = AbsoluteLayoutFlags.XProportional,
                     }
                 },
     
@@ -179,7 +179,7 @@ namespace ObvaLix
                         ImagePosY        = new WatchTopYpos(316, 420).y,
                         ImageWidth       = 290,
                         ImageHeight      = 420,
-                        LayoutFlags      = AbsoluteLayoutFlags.PositionProportional,
+                        LayoutFlags      = AbsoluteLayoutFlags.XProportional,
                     }
                 },
                 { CateId.Timer, new GuideContent
@@ -190,7 +190,7 @@ namespace ObvaLix
                         ImagePosY        = new WatchTopYpos(316, 420).y,
                         ImageWidth       = 290,
                         ImageHeight      = 420,
-                        LayoutFlags      = AbsoluteLayoutFlags.PositionProportional,
+                        LayoutFlags      = AbsoluteLayoutFlags.XProportional,
                     }
                 },
                 { CateId.Alarm, new GuideContent
@@ -201,7 +201,7 @@ namespace ObvaLix
                         ImagePosY        = new WatchTopYpos(316, 420).y,
                         ImageWidth       = 290,
                         ImageHeight      = 420,
-                        LayoutFlags      = AbsoluteLayoutFlags.PositionProportional,
+                        LayoutFlags      = AbsoluteLayoutFlags.XProportional,
                     }
                 },
             };
@@ -210,11 +210,11 @@ namespace ObvaLix
             // WatchModes().
             mWatchView = WatchView.Create( DORDARIO_Lib.WatchConstants.WatchModel.QXSB1, WatchView.WatchMode.GuideCategory );
 
-            // X is 0.5 because PositionProportional is set, which centres the view horizontally.
+            // X is 0.5 because XProportional is set, which centres the view horizontally.
             // Y, width and height are absolute. The top Y is derived from a 480 height, so it
             // differs from the 442 and 420 image tops.
             AbsoluteLayout.SetLayoutBounds(mWatchView, new Rectangle(0.5, new WatchTopYpos(316, 480).y, 292, 480));
-            AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.PositionProportional);
+            AbsoluteLayout.SetLayoutFlags(mWatchView, AbsoluteLayoutFlags.XProportional);
 
             mDetailLabels = new Dictionary<LabelId,View>();
         }
