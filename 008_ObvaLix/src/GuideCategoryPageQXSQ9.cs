@@ -49,17 +49,17 @@ namespace ObvaLix
             // caption change between tabs. The keys must cover every entry in mCategories.
             base.mGuideContent = new Dictionary<GuideCategoryPage.CateId, GuideContent>
             {
-                { GuideCategoryPage.CateId.WorldTime,  new GuideContent{ CategoryName = ObvaLix.Resx.AppResources.guide_world_time,  ImageSourceName = "qx_sq9_guide_wt", ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(316, 390), ImageWidth = 290, ImageHeight = 390, LayoutFlags = AbsoluteLayoutFlags.PositionProportional } },
-                { GuideCategoryPage.CateId.StopWatch,  new GuideContent{ CategoryName = ObvaLix.Resx.AppResources.guide_stopwatch,   ImageSourceName = "qx_sq9_guide_sw", ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(316, 390), ImageWidth = 290, ImageHeight = 390, LayoutFlags = AbsoluteLayoutFlags.PositionProportional } },
-                { GuideCategoryPage.CateId.Timer,      new GuideContent{ CategoryName = ObvaLix.Resx.AppResources.guide_timer,       ImageSourceName = "qx_sq9_guide_tm", ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(316, 390), ImageWidth = 290, ImageHeight = 390, LayoutFlags = AbsoluteLayoutFlags.PositionProportional } },
-                { GuideCategoryPage.CateId.Alarm,      new GuideContent{ CategoryName = ObvaLix.Resx.AppResources.guide_alarm,       ImageSourceName = "qx_sq9_guide_al", ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(316, 390), ImageWidth = 290, ImageHeight = 390, LayoutFlags = AbsoluteLayoutFlags.PositionProportional } }
+                { GuideCategoryPage.CateId.WorldTime,  new GuideContent{ CategoryName = ObvaLix.Resx.AppResources.guide_world_time,  ImageSourceName = "qx_sq9_guide_wt", ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(316, 390), ImageWidth = 290, ImageHeight = 390, LayoutFlags = AbsoluteLayoutFlags.XProportional } },
+                { GuideCategoryPage.CateId.StopWatch,  new GuideContent{ CategoryName = ObvaLix.Resx.AppResources.guide_stopwatch,   ImageSourceName = "qx_sq9_guide_sw", ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(316, 390), ImageWidth = 290, ImageHeight = 390, LayoutFlags = AbsoluteLayoutFlags.XProportional } },
+                { GuideCategoryPage.CateId.Timer,      new GuideContent{ CategoryName = ObvaLix.Resx.AppResources.guide_timer,       ImageSourceName = "qx_sq9_guide_tm", ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(316, 390), ImageWidth = 290, ImageHeight = 390, LayoutFlags = AbsoluteLayoutFlags.XProportional } },
+                { GuideCategoryPage.CateId.Alarm,      new GuideContent{ CategoryName = ObvaLix.Resx.AppResources.guide_alarm,       ImageSourceName = "qx_sq9_guide_al", ImagePosX = 0.5, ImagePosY = CalcWatchTopYpos(316, 390), ImageWidth = 290, ImageHeight = 390, LayoutFlags = AbsoluteLayoutFlags.XProportional } }
             };
 
             // The watch view is 450 high and centred on the same Y of 316 as the 390-high guide
             // images. Both stay vertically centred on one point even though their heights differ.
             base.mWatchView = WatchView.Create(WatchConstants.WatchModel.QXSQ9, WatchView.WatchMode.GuideCategory);
             AbsoluteLayout.SetLayoutBounds(base.mWatchView, new Rectangle(0.5, CalcWatchTopYpos(316, 450), 270, 450));
-            AbsoluteLayout.SetLayoutFlags(base.mWatchView, AbsoluteLayoutFlags.PositionProportional);
+            AbsoluteLayout.SetLayoutFlags(base.mWatchView, AbsoluteLayoutFlags.XProportional);
 
             mDetailLabels = new Dictionary<LabelId, View>();
         }
