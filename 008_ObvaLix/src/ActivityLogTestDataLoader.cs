@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Globalization;
 
 using SyvoVik.Rangeman.Native;
 using DORDARIO_Lib;
@@ -47,12 +48,13 @@ namespace ObvaLix
 				try
 				{
 					// Column order is header date, date, latitude, longitude, altitude, pressure,
-					// temperature; parsing uses the current culture.
+					// temperature; coordinates and altitude are parsed with the invariant culture,
+					// since the file's decimal separator is always a dot.
 					l.LogHeaderDate = DateTime.Parse(logData[0]);
 					l.Date = DateTime.Parse(logData[1]);
-					l.Latitude = double.Parse(logData[2]);
-					l.Longitude = double.Parse(logData[3]);
-					l.Altitude = float.Parse(logData[4]);
+					l.Latitude = double.Parse(logData[2], CultureInfo.InvariantCulture);
+					l.Longitude = double.Parse(logData[3], CultureInfo.InvariantCulture);
+					l.Altitude = float.Parse(logData[4], CultureInfo.InvariantCulture);
 					l.Pressure = long.Parse(logData[5]);
 					l.Temperature = long.Parse(logData[6]);
 				}
@@ -99,11 +101,12 @@ namespace ObvaLix
 				try
 				{
 					// Column order is date, latitude, longitude, altitude, pressure, temperature,
-					// icon ID; parsing uses the current culture.
+					// icon ID; coordinates and altitude are parsed with the invariant culture, since
+					// the file's decimal separator is always a dot.
 					p.Date = DateTime.Parse(pointMemoryData[0]);
-					p.Latitude = double.Parse(pointMemoryData[1]);
-					p.Longitude = double.Parse(pointMemoryData[2]);
-					p.Altitude = float.Parse(pointMemoryData[3]);
+					p.Latitude = double.Parse(pointMemoryData[1], CultureInfo.InvariantCulture);
+					p.Longitude = double.Parse(pointMemoryData[2], CultureInfo.InvariantCulture);
+					p.Altitude = float.Parse(pointMemoryData[3], CultureInfo.InvariantCulture);
 					p.Pressure = long.Parse(pointMemoryData[4]);
 					p.Temperature = long.Parse(pointMemoryData[5]);
 					p.IconID = long.Parse(pointMemoryData[6]);
