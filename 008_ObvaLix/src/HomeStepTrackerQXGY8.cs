@@ -1365,9 +1365,8 @@ namespace ObvaLix
 
         /// <summary>
         /// Puts every view into its final appeared state, whether the animation ended or was cut
-        /// short. The bar values are recomputed from the snapshot, so a skipped animation still
-        /// shows correct data. This needs mStepTrackerDisplayData and all seven weekly entries to
-        /// be present.
+        /// short. The bar values are recomputed from the snapshot, when there is one, so a skipped
+        /// animation still shows correct data.
         /// </summary>
         public override void OnTransitionAnimationFinished(bool willAppear)
         {
@@ -1393,18 +1392,21 @@ namespace ObvaLix
                 mAllActivityButton.Opacity = lNormalOpacity;
                 mLastUpdateView.Opacity = lNormalOpacity;
 
-                int goal = Math.Max(1, mStepTrackerDisplayData.GoalSteps);
-                mTodayProgress.CurrentValue = mStepTrackerDisplayData.Steps * 100 / goal;
-                mTodayProgress.Animate = 1;
-                int lCount = 0;
-                foreach (StepProgressViewQXSD9 item in mWeekProgress)
+                if (mStepTrackerDisplayData != null)
                 {
-                    WeeklyCalenderData lItem = mStepTrackerDisplayData.WeeklyData[lCount];
+                    int goal = Math.Max(1, mStepTrackerDisplayData.GoalSteps);
+                    mTodayProgress.CurrentValue = mStepTrackerDisplayData.Steps * 100 / goal;
+                    mTodayProgress.Animate = 1;
+                    int lCount = 0;
+                    foreach (StepProgressViewQXSD9 item in mWeekProgress)
+                    {
+                        WeeklyCalenderData lItem = mStepTrackerDisplayData.WeeklyData[lCount];
 
-                    item.CurrentValue = lItem.Steps * 100 / goal;
-                    item.Animate = 1;
+                        item.CurrentValue = lItem.Steps * 100 / goal;
+                        item.Animate = 1;
 
-                    lCount++;
+                        lCount++;
+                    }
                 }
                 mGoalImage.ClippingRect = new Rectangle(0, 0, mGoalImage.Width, mGoalImage.Height);
 
