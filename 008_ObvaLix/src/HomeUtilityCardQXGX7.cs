@@ -401,9 +401,9 @@ namespace ObvaLix
 					// never show half-loaded values.
 					SetDataRetrievalState(DataRetrievalState.NoData);
 
-					// Subscribing on each retry can add the handler more than once if an earlier
-					// chain never finished, because the handler only removes itself on completion
-					// or an unexpected target.
+					// The handler only removes itself on completion or an unexpected target, so it
+					// is removed first and a retry never adds it twice.
+					watchService.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
 					watchService.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
 					watchService.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM);
 				}
@@ -603,6 +603,11 @@ namespace ObvaLix
 
 		protected override void DisposeItem()
 		{
+			var watchService = mWatchProvider.GetWatch() as ConnectingWatch;
+			if (watchService != null)
+			{
+				watchService.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+			}
 			// The views are cleared first so SetDataRetrievalState ignores any watch reply that
 			// arrives later.
 			mAlarmInfoView1 = null;
