@@ -530,6 +530,7 @@ namespace ObvaLix
                     SetDataRetrievalState(DataRetrievalState.NoData);
                     // The handler is subscribed before the read is issued, so the response cannot
                     // arrive before anyone is listening.
+                    cWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
                     cWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse; // スリープ中は繋がっていない可能性もあるので、Disconnectにはしない
                     cWatch.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM, -1);
                 }
@@ -721,6 +722,11 @@ namespace ObvaLix
 
         protected override void DisposeItem()
         {
+            var cWatch = mWatchProvider.GetWatch() as ConnectingWatch;
+            if (cWatch != null)
+            {
+                cWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+            }
             // Nulling the views makes SetDataRetrievalState ignore any later watch response.
             mAlarmInfoView1 = null;
             mAlarmInfoView2 = null;
