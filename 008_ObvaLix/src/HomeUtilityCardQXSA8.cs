@@ -341,6 +341,7 @@ namespace ObvaLix
                     // shown while a new one is pending.
                     SetDataRetrievalState(DataRetrievalState.NoData);
                     // Alarm設定の読み込み
+                    watchConnected.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
                     watchConnected.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                     watchConnected.ReadCharacteristic(WatchConstants.GattTarget.WatchSettingForALM, -1);
                 }
@@ -568,6 +569,11 @@ namespace ObvaLix
         /// </summary>
         protected override void DisposeItem()
         {
+            var watch = mWatchProvider.GetWatch() as ConnectingWatch;
+            if (watch != null)
+            {
+                watch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+            }
             mAlarmInfoView1 = null;
             mAlarmInfoView2 = null;
             mAlarmInfoView3 = null;
