@@ -160,6 +160,7 @@ namespace ObvaLix
                     SetDataRetrievalState(DataRetrievalState.NoData);
                 }
 
+                connectedWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
                 connectedWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                 // The timer is not requested here; the handler asks for it only after the alarm
                 // reply arrives, so the two reads always run alarm first, then timer.
@@ -342,6 +343,11 @@ namespace ObvaLix
         /// </summary>
         protected override void DisposeItem()
 		{
+			var watch = mWatchProvider.GetWatch() as ConnectingWatch;
+			if (watch != null)
+			{
+				watch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+			}
 			mAlarmInfoView = null;
 			mTimerInfoView = null;
 			mAlarmButton.Clicked -= MAlarmInfoView_Clicked;
