@@ -375,6 +375,7 @@ namespace ObvaLix
                 // Subscribe before issuing the read so the first response cannot be missed. The
                 // handler unsubscribes itself only after the timer response or an unexpected
                 // target.
+                connectingWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
                 connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
 
                 //Gattリクエスト
@@ -600,6 +601,11 @@ namespace ObvaLix
 
         protected override void DisposeItem()
         {
+            var connectingWatch = mWatchProvider.GetWatch() as ConnectingWatch;
+            if (connectingWatch != null)
+            {
+                connectingWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+            }
             // The views are nulled so that the guard in SetDataRetrievalState stops late
             // responses. The buttons stay referenced for the unsubscribes below.
             mAlarmInfoView1 = null;
