@@ -131,6 +131,7 @@ namespace ObvaLix
                 if (mDataRetrievalState != DataRetrievalState.TimerRead)
                 {
                     SetDataRetrievalState(DataRetrievalState.NoData);
+                    connectingWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
                     connectingWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                     connectingWatch.ReadCharacteristic(DORDARIO_Lib.WatchConstants.GattTarget.WatchSettingForALM, -1);
                 }
@@ -361,6 +362,11 @@ namespace ObvaLix
 
         protected override void DisposeItem()
         {
+            var watch = mWatchProvider.GetWatch() as DORDARIO_Lib.ConnectingWatch;
+            if (watch != null)
+            {
+                watch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+            }
             mAlarmInfoView = null;
             mTimerInfoView = null;
 
