@@ -504,6 +504,7 @@ namespace ObvaLix
                 SetDataRetrievalState(DataRetrievalState.NoData);
                 // The handler chains the second read and removes itself after the timer read. The
                 // first read must be issued after subscribing, or its response could be missed.
+                tConWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
                 tConWatch.OnUpdatedResponse += ConnectingWatch_OnUpdatedResponse;
                 // First of two reads: the 4-byte target carries the alarm and signal settings. The
                 // timer read is started from the response handler.
@@ -724,6 +725,11 @@ namespace ObvaLix
         /// </summary>
         protected override void DisposeItem()
         {
+            var tConWatch = mWatchProvider.GetWatch() as ConnectingWatch;
+            if (tConWatch != null)
+            {
+                tConWatch.OnUpdatedResponse -= ConnectingWatch_OnUpdatedResponse;
+            }
             mAlarmInfoView1 = null;
             mAlarmInfoView2 = null;
             mAlarmInfoView3 = null;
