@@ -200,10 +200,8 @@ namespace ObvaLix
             var offset = DependencyService.Get<IDependencyUtils>().GetFontMetricsDescent(this.CityNameLabel.DesignFont, this.CityNameLabel.FontSize);
             this.CityNameLabel.Margin = new Thickness(0, 0, 0, 105 - offset);
             var nameLabelBounds = new Rectangle(startX, 1, INFO_AREA_WIDTH, AbsoluteLayout.AutoSize);
-            // Only the position is proportional, so a plain pixel x such as 156 is read as a
-            // fraction. Any value of 1 or more places the label at the right edge, and only the
-            // margin and centred text position it.
-            AbsoluteLayout.SetLayoutFlags(this.CityNameLabel, AbsoluteLayoutFlags.PositionProportional);
+            // Only y is proportional: y = 1 puts the label at the bottom, and the margin lifts it.
+            AbsoluteLayout.SetLayoutFlags(this.CityNameLabel, AbsoluteLayoutFlags.YProportional);
             AbsoluteLayout.SetLayoutBounds(this.CityNameLabel, nameLabelBounds);
 
             offset = DependencyService.Get<IDependencyUtils>().GetFontMetricsDescent(this.DateView.DesignFont, this.DateView.FontSize);
@@ -230,7 +228,7 @@ namespace ObvaLix
                 // example, text 100 wide in the home area gives (148 - 100) / 2 + 156 = 180.
                 double clockStartX = (INFO_AREA_WIDTH - textWidth) / 2 + + (mIsHometime ? INFO_AREA_WIDTH + 8 : 0);
                 var clockViewBounds = new Rectangle(clockStartX, 1, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
-                AbsoluteLayout.SetLayoutFlags(this.ClockView, AbsoluteLayoutFlags.PositionProportional);
+                AbsoluteLayout.SetLayoutFlags(this.ClockView, AbsoluteLayoutFlags.YProportional);
                 AbsoluteLayout.SetLayoutBounds(this.ClockView, clockViewBounds);
             }
         }
@@ -250,7 +248,7 @@ namespace ObvaLix
                 // 156 = 194.
                 double startDateX = (width / 2 - textWidth) / 2 + startX;
                 var dateViewBounds = new Rectangle(startDateX, 1, AbsoluteLayout.AutoSize, AbsoluteLayout.AutoSize);
-                AbsoluteLayout.SetLayoutFlags(this.DateView, AbsoluteLayoutFlags.PositionProportional);
+                AbsoluteLayout.SetLayoutFlags(this.DateView, AbsoluteLayoutFlags.YProportional);
                 AbsoluteLayout.SetLayoutBounds(this.DateView, dateViewBounds);
                 // The text is recorded only after placement, so a date first set before any width
                 // is known still gets placed on a later call that has a width.
