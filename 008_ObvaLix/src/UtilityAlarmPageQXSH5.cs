@@ -122,6 +122,7 @@ namespace ObvaLix
 			{
 				// When disconnected, no content is built at all. OnAppearingFinished then sends
 				// the user back to the home page.
+				mWatch = null;
 				return;
 			}
 			mWatch = BLEManager.Instance.ConnectingWatch;
