@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using BraroVex;
 using DORDARIO_Lib;
+using ObvaLix.Resx;
 using Xamarin.Forms;
 using Xunit;
 using static ObvaLix.Tests.AppRun;
@@ -56,6 +57,22 @@ namespace ObvaLix.Tests
             Assert.Equal("SettingsConnectedWatchPageQXSD9", ShownPage().GetType().Name);
             Tap("ATButton_WatchShowSettings");
             Assert.Equal("SettingsDisplayWatchPageQXSD9", ShownPage().GetType().Name);
+            // The 24-hour display sent; on the page opened again only the pressure hand changed and
+            // sent, and the watch stays on 24 hours.
+            Tap("ATButton_DisplayTime");
+            var sheet = Android.App.AlertDialog.Showing.Single();
+            sheet.Click(Array.IndexOf(sheet.Items, AppResources.display_24h));
+            Pump();
+            HomeScreenTests.Click(Views(ShownPage()).OfType<Button>().Single(v => v.AutomationId == "ATButton_Send"));
+            Back();
+            Tap("ATButton_WatchShowSettings");
+            Tap("ATButton_Baro");
+            sheet = Android.App.AlertDialog.Showing.Single();
+            sheet.Click(Array.IndexOf(sheet.Items, AppResources.pressure_difference));
+            Pump();
+            HomeScreenTests.Click(Views(ShownPage()).OfType<Button>().Single(v => v.AutomationId == "ATButton_Send"));
+            Assert.True(new WatchSettingForBasicData(ReadFromTheWatch(WatchConstants.GattTarget.BASIC)).IsSet24H);
+            Assert.True(AppSettings.Instance.GetIsSet24H(BLEManager.Instance.ConnectingWatch.Identifier));
             Back();
             Tap("ATButton_ModeCustomize");
             Assert.Equal("SettingsModeCustomizePageQXSD9", ShownPage().GetType().Name);
