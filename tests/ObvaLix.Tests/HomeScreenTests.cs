@@ -21,6 +21,15 @@ namespace ObvaLix.Tests
             AppRun.Apart(typeof(HomeScreenTests), nameof(WorldTimeAndUtility), AppRun.NewDataFolder());
         }
 
+        [Fact]
+        public void TheGuideOfAnUnconnectedWatchOpensAndReturnsToItsHomePage()
+        {
+            // The guide card's balloon restarts its cycle on the way back; an app that no longer
+            // returns from it is a failure, not a hang.
+            var run = System.Threading.Tasks.Task.Run(() => AppRun.Apart(typeof(HomeScreenTests), nameof(OpenTheGuideUnconnected), AppRun.NewDataFolder()));
+            Assert.True(run.Wait(TimeSpan.FromSeconds(120)), "the app's main loop did not come back");
+        }
+
         internal static HomePage ShowCard(int index)
         {
             var home = Assert.IsAssignableFrom<HomePage>(ShownPage());
@@ -58,6 +67,21 @@ namespace ObvaLix.Tests
         {
             ShownPage().NavigationBar.LeftButton.OnClicked();
             Pump();
+        }
+
+        static void OpenTheGuideUnconnected(string data)
+        {
+            StartTests.FirstRun(data, "QXSL9");
+            Android.Bluetooth.BluetoothDevice.IsWatchInRange = false;
+            BLEManager.Instance.DisconnectWatch(BLEManager.Instance.ConnectingWatch.Identifier);
+            Pump();
+            var card = ShowCard(0).CardNavigation.CurrentCard;
+            Find<DordarioCompoundControl>(card, "ATButton_Guide").OnClicked();
+            Pump();
+            Assert.StartsWith("GuideCategoryPage", ShownPage().GetType().Name);
+            Settle();
+            Back();
+            Assert.Same(card, Assert.IsAssignableFrom<HomePage>(ShownPage()).CardNavigation.CurrentCard);
         }
 
         static void WorldTimeAndUtility(string data)
