@@ -1,9 +1,0 @@
-using System.Runtime.CompilerServices;
-using Android.Runtime;
-
-namespace Com.Dordario.Obvalix2.Ext.Rangeman.Xamarin 
-{
-    public partial class WatchIFReceptor
-    {
-    }
-}
