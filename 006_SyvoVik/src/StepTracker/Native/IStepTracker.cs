@@ -17,7 +17,7 @@ namespace SyvoVik.StepTracker.Native
 	}
 
 	// Custom event arguments
-#if OTHER_VERSION // another version of these request args; the callers use the ones in IStepTracker.cs
+#if OTHER_VERSION // another version of these request args; the callers use the ones in StepTrackerEX.cs
 	public class IntervalTimerDataRequestEventArgs : EventArgs
 	{
 		public string WatchIdentifier { get; set; }
