@@ -1,4 +1,4 @@
-// Stands in for the Amap (Gaode) map SDK: the classes and interfaces that the 004 bindings name,
+// Stands in for the Amap (Gaode) map SDK: the classes and interfaces that the ObtaRel.Droid bindings name,
 // as peers only.
 using System;
 using Android.Runtime;

@@ -1,5 +1,5 @@
 // Stands in for the Mono.Android and AndroidX types that the Android
-// head (009) and its implementations (007) name: services, receivers, dialogs, notifications,
+// head (ObvaLix.Droid) and its implementations (SyvoVik.Droid) name: services, receivers, dialogs, notifications,
 // drawing and views. Nothing is shown; a call that would reach the system answers null, 0 or false.
 using System;
 using System.Collections.Generic;

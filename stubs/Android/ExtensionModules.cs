@@ -1,4 +1,4 @@
-// Stands in for the Java side of the watch extension modules behind the 005 bindings (the
+// Stands in for the Java side of the watch extension modules behind the BindingLibrary.Droid.GravityMaster bindings (the
 // com/dordario/obvalix2/ext/…/xamarin/WatchIFReceptor classes and their data classes). A call that
 // the app waits for is routed, by JNI type and encoded member, to a plain answer: the callback that
 // the module makes on the output or observer the app handed in, carrying what the app handed the

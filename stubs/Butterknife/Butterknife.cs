@@ -1,4 +1,4 @@
-// Stands in for the Butterknife Java library: the nested callback enums that the 005 bindings name.
+// Stands in for the Butterknife Java library: the nested callback enums that the BindingLibrary.Droid.GravityMaster bindings name.
 using System;
 using Android.Runtime;
 

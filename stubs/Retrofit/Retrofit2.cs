@@ -1,4 +1,4 @@
-// Stands in for the Retrofit Java library: the classes that the 005 bindings name, as peers only.
+// Stands in for the Retrofit Java library: the classes that the BindingLibrary.Droid.GravityMaster bindings name, as peers only.
 using System;
 using Android.Runtime;
 
