@@ -263,12 +263,6 @@ namespace ObvaLix
         private class WPartsQXSA8 : wParts
         {
             internal PartsId[] AltImages { get; set; }
-            /// <summary>
-            /// -1 means no alternative image has been applied yet. The parts below are static
-            /// fields shared by every WatchViewQXSA8, so the per-view cache used for image updates
-            /// is kept on PartAndView instead.
-            /// </summary>
-            internal int AltIndex { get; set; } = -1;
             internal int DigitPos { get; set; } = -1;
             internal override bool IsFlashHands { get { return false; } }
             internal bool IsDigitalDigit
