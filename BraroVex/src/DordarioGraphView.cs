@@ -451,7 +451,7 @@ namespace BraroVex
                     double h = mGraphLineHeight[i];
                     var line = mVerticalGraphLine[mVerticalGraphLine.Count - 1 - i];
 
-                    double widht = i == 0 ? 1.5 : 0.5;
+                    double lineWidth = i == 0 ? 1.5 : 0.5;
                     double left = i == 0 ? 0.25 : 0;
 
                     if (i == 0)
@@ -472,7 +472,7 @@ namespace BraroVex
                     line.Opacity = 1;
                     // Height 0 here; CreateGraphLineExpandAction grows the bars during the
                     // animation.
-                    AbsoluteLayout.SetLayoutBounds(line, new Rectangle(GRAPH_LEFT_MARGINE + verticalEdge * (mVerticalLineCount - 1 - i) - left, offsetY + GRAPH_HEIGHT - h, widht, 0));
+                    AbsoluteLayout.SetLayoutBounds(line, new Rectangle(GRAPH_LEFT_MARGINE + verticalEdge * (mVerticalLineCount - 1 - i) - left, offsetY + GRAPH_HEIGHT - h, lineWidth, 0));
                 }
             }
 

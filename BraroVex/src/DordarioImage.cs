@@ -65,11 +65,11 @@ namespace BraroVex
             
             var preferredSize = base.OnSizeRequest(Double.PositiveInfinity, Double.PositiveInfinity);
             var preferredWidth = preferredSize.Request.Width;
-            var preferredHieght = preferredSize.Request.Height;
-            if (preferredWidth == 0 || preferredHieght == 0) return new SizeRequest(new Size(0.0, 0.0));
+            var preferredHeight = preferredSize.Request.Height;
+            if (preferredWidth == 0 || preferredHeight == 0) return new SizeRequest(new Size(0.0, 0.0));
 
             var fitSizeWidth = preferredWidth;
-            var fitSizeHeight = preferredHieght;
+            var fitSizeHeight = preferredHeight;
             
             switch (FitSize) {
                 case FitSizeFlags.FitWidth:
@@ -83,7 +83,7 @@ namespace BraroVex
                     if (!Double.IsInfinity(heightConstraint)) {
                         // scale the size ( keep aspect ratio )
                         fitSizeHeight = heightConstraint;
-                        fitSizeWidth = heightConstraint * ( fitSizeWidth / preferredHieght );
+                        fitSizeWidth = heightConstraint * ( fitSizeWidth / preferredHeight );
                     }
                 break;
                 default:

@@ -651,16 +651,16 @@ namespace BraroVex
 					if (mIsVisibleSearchBarCancel) {
 						// Cancelボタン表示
 						var s = 25; // カスタマイズしない
-						var canselBtnMarginRight = 10;
+						var cancelBtnMarginRight = 10;
 
 						// サーチバー表示中ならキャンセルボタン表示
-						string cnacelTxt = null;
+						string cancelTxt = null;
 						if (mTheme != null) {
-							cnacelTxt = mTheme.GetText (ThemeCancelTextKey);
+							cancelTxt = mTheme.GetText (ThemeCancelTextKey);
 						}
 						// Falls back to "Cancel" when there is no theme or the theme returns null
 						// for the key.
-						RightText = (cnacelTxt != null) ? cnacelTxt : "Cancel";
+						RightText = (cancelTxt != null) ? cancelTxt : "Cancel";
 						// While focused, the right button cancels the search instead of only
 						// raising RightButtonTapped. The handler is removed again in the unfocused
 						// branch.
@@ -675,7 +675,7 @@ namespace BraroVex
 						// margin and a 10 gap. It is then reduced by s, because the bar itself is
 						// shifted left by s. For example, a 50-wide label gives 50 + 15 + 10 - 25
 						// = 50.
-						var searchBarMarginRight = cancelBtnWidth + Device.OnPlatform (15, 15, 15) + canselBtnMarginRight - s;
+						var searchBarMarginRight = cancelBtnWidth + Device.OnPlatform (15, 15, 15) + cancelBtnMarginRight - s;
 
 						if (Device.RuntimePlatform == Device.iOS) {
 						// iPhoneの場合はRectangleを使用する

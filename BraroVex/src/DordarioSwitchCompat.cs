@@ -72,9 +72,9 @@ namespace BraroVex
 		private EventHandler<ToggledEventArgs> Toggled;
 		internal void InvokeToggleEvent(bool toggle) {
 			IsToggled = toggle;
-			var lATable = new ToggledEventArgs (toggle);
+			var args = new ToggledEventArgs (toggle);
 			if (Toggled != null) {
-				Toggled (this, lATable);
+				Toggled (this, args);
 			}
 		}
 	}

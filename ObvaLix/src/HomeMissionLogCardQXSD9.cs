@@ -434,13 +434,13 @@ namespace ObvaLix
             AbsoluteLayout.SetLayoutBounds(mLocationPointCenter, new Rectangle(buttonLocationPointCenterX, buttonLocationPointCenterY, buttonLocationPointCenterWidth, buttonLocationPointCenterHeight));
 
             // N62'0'10.6″/W6'46'38.6  
-            double xxx = parentWidth / 2;
+            double x = parentWidth / 2;
             // The layout is placed so the line's bottom, at 55 + 86 = 141 inside it, lands at 37%
             // of the content height. That point is where the map anchor goes.
-            double yyy = marginTop + (mainContentHeight * 0.37) - (55 + buttonLocationPointLineHeight);
+            double y = marginTop + (mainContentHeight * 0.37) - (55 + buttonLocationPointLineHeight);
             double width = parentWidth / 2;
             double height = 166;
-            Rectangle locationPointLayoutBounds = new Rectangle(xxx, yyy, width, height);
+            Rectangle locationPointLayoutBounds = new Rectangle(x, y, width, height);
             FindElement(mLocationPointLayout).Bounds = locationPointLayoutBounds;
 
             // These 4 units are added to the label width and taken back off for the arrow X. The
