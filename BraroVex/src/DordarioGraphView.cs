@@ -1399,7 +1399,7 @@ namespace BraroVex
                         int vPitch = GetVerticalPitch(data[0]);
                         // 166 matches frameHeight in LayoutAdjustHomeGraphFrame; keep the two the
                         // same.
-                        double fullHeight = mState == GraphState.adjust ? GRAPH_HEIGHT : (double)166;
+                        double fullHeight = mState == GraphState.adjust ? GRAPH_HEIGHT : 166;
                         // The top grid line stands for 8 pitches. For data[0] = 30 the pitch is 5,
                         // maximum 40, and 30 maps to 30 * 132 / 40 = 99.
                         double maximum = vPitch * (HORIAONTAL_LINE_COUNT_ADJUST - 1);

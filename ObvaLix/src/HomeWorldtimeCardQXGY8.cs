@@ -835,7 +835,7 @@ namespace ObvaLix
                         // Capture time is taken from the planned 700 ms fade. E.g. a 300 ms
                         // capture gives a duration of 1000 + 700 - 300 = 1400 ms and a fade start
                         // of 700 ms, so the whole sequence still ends about 1700 ms after the tap.
-                        uint elapsed = (uint)Math.Min(sw.ElapsedMilliseconds, (long)700); // ms
+                        uint elapsed = (uint)Math.Min(sw.ElapsedMilliseconds, 700); // ms
                         uint duration = (uint)(1000 + 700 - elapsed); // ms
 
                         var homePage = CardNavigation.Owner as HomePage;
