@@ -246,7 +246,7 @@ namespace ObvaLix
                 // Seconds are rounded to one decimal; e.g. 35.6895 gives N35°41′22.2″. Seconds
                 // that round to 60 carry into the minutes.
                 second = Math.Round((decimalPoint - minute) * 60, 1);
-                CarrySeconds(ref truncated, ref minute, ref second, 1);
+                MapUtil.CarrySeconds(ref truncated, ref minute, ref second, 1);
 
                 return String.Format("N{0}{1}{2:#0}{3}{4:#0.#}{5}", truncated, deg, minute, min, second, sec);
             }
@@ -258,7 +258,7 @@ namespace ObvaLix
                 decimalPoint = (truncated - aValue) * 60;
                 minute = Math.Truncate(decimalPoint);
                 second = Math.Round((decimalPoint - minute) * 60, 1);
-                CarrySeconds(ref truncated, ref minute, ref second, -1);
+                MapUtil.CarrySeconds(ref truncated, ref minute, ref second, -1);
 
                 // The degrees are negated so the sign is shown only by the S prefix.
                 return String.Format("S{0}{1}{2:#0}{3}{4:#0.#}{5}", -truncated, deg, minute, min, second, sec);
@@ -288,7 +288,7 @@ namespace ObvaLix
                 decimalPoint = (aValue - truncated) * 60;
                 minute = Math.Truncate(decimalPoint);
                 second = Math.Round((decimalPoint - minute) * 60, 1);
-                CarrySeconds(ref truncated, ref minute, ref second, 1);
+                MapUtil.CarrySeconds(ref truncated, ref minute, ref second, 1);
 
                 return String.Format("E{0}{1}{2:#0}{3}{4:#0.#}{5}", truncated, deg, minute, min, second, sec);
             }
@@ -298,28 +298,12 @@ namespace ObvaLix
                 decimalPoint = (truncated - aValue) * 60;
                 minute = Math.Truncate(decimalPoint);
                 second = Math.Round((decimalPoint - minute) * 60, 1);
-                CarrySeconds(ref truncated, ref minute, ref second, -1);
+                MapUtil.CarrySeconds(ref truncated, ref minute, ref second, -1);
 
                 // West longitudes show positive degrees after W, in the same way S works for
                 // latitude.
                 return String.Format("W{0}{1}{2:#0}{3}{4:#0.#}{5}", -truncated, deg, minute, min, second, sec);
             }
-        }
-
-        private static void CarrySeconds(ref double aDeg, ref double aMin, ref double aSec, double aStep)
-        {
-            if (aSec < 60)
-            {
-                return;
-            }
-            aSec = 0;
-            aMin++;
-            if (aMin < 60)
-            {
-                return;
-            }
-            aMin = 0;
-            aDeg += aStep;
         }
 
         private static readonly CultureInfo CULTUREINFO_US = new CultureInfo("en-US");

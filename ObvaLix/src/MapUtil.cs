@@ -65,7 +65,7 @@ namespace ObvaLix
             return string.Format("W{0}°{1:#0}′{2:#0.#}″", -tmpDegMinus, tmpInMinMinus, tmpSecMinus);
         }
 
-        private static void CarrySeconds(ref double aDeg, ref double aMin, ref double aSec, double aStep)
+        internal static void CarrySeconds(ref double aDeg, ref double aMin, ref double aSec, double aStep)
         {
             if (aSec < 60)
                 return;
