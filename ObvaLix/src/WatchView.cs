@@ -1100,12 +1100,15 @@ namespace ObvaLix
 
         /// <summary>
         /// Tints the flashable hands white with alpha aAlpha, using the Multiply filter set in
-        /// CreatePartsImage. Throws if the current display mode has no hand set, because hand_map
-        /// is not null-checked here.
+        /// CreatePartsImage. The call is ignored if the current display mode has no hand set.
         /// </summary>
         internal void FlashHands(double aAlpha)
         {
             Dictionary<HandType, DordarioImage> hand_map = GetHandMap(GetWatchDisplayMode());
+            if (hand_map == null)
+            {
+                return;
+            }
             foreach (HandType item in FlashHandTypes())
             {
                 DordarioImage img = hand_map.GetValueOrDefault(item);
