@@ -21,6 +21,7 @@ namespace ObvaLix
         private static readonly Dictionary<WatchMode, double> mMaxOpacities = new Dictionary<WatchMode, double>(){
             {WatchMode.DordarioMenu_GuideTop_Preconnect,1},
             {WatchMode.DordarioMenu_GuideTop_Postconnect,1},
+            {WatchMode.DordarioMenu_MissionStamp,1},
             {WatchMode.DordarioMenu_WorldTimeTop,1},
             {WatchMode.DordarioMenu_Utility,1}
         };

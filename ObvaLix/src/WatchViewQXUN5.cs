@@ -200,6 +200,7 @@ namespace ObvaLix
             {
             { WatchMode.DordarioMenu_GuideTop_Preconnect, 1d },
             { WatchMode.DordarioMenu_GuideTop_Postconnect, 1d },
+            { WatchMode.DordarioMenu_MissionStamp, 1d },
             { WatchMode.DordarioMenu_WorldTimeTop, 1d },
             { WatchMode.DordarioMenu_Utility, 1d },
             };
