@@ -807,8 +807,8 @@ namespace ObvaLix
 
 			var showSendButton = false;
 
-			// Only successful reads clear their bit. After a failure the flags stay non-zero, so
-			// the block below is not reached for that response.
+			// A successful read clears its bit. A failed one ends the wait: the handler is detached
+			// and the flags are cleared, so the block below reports the failure at once.
 			if (e.Result == WatchConstants.GattResult.Success)
 			{
 				if (e.Target == WatchConstants.GattTarget.CountDownAlarmTitle)
@@ -867,6 +867,11 @@ namespace ObvaLix
 
 					ShowButtonAnimation(mSendWatchButton, mAnimFlag);
 				}
+			}
+			else
+			{
+				mWatch.OnUpdatedResponse -= Watch_OnUpdatedResponse;
+				mReadCharacteristicFlags = 0;
 			}
 
 			// 送信
