@@ -828,8 +828,8 @@ namespace ObvaLix
 
             bool successReadData = false;
 
-            // A failed read leaves its bit set. The result is then handled below only if the flags
-            // are already zero.
+            // A successful read clears its bit. A failed one ends the wait: the handler is detached
+            // and the flags are cleared, so the result is handled below at once.
             if (e.Result == DordarioLib.WatchConstants.GattResult.Success)
             {
                 if (e.Target == DordarioLib.WatchConstants.GattTarget.CountDownAlarmTitle)
@@ -881,6 +881,11 @@ namespace ObvaLix
                     successReadData = true;
                     ShowButtonAnimation(mSendWatchButton, mAnimFlag);
                 }
+            }
+            else
+            {
+                mWatch.OnUpdatedResponse -= Watch_OnUpdatedResponse;
+                mReadCharacteristicFlags = 0;
             }
 
             if (mReadCharacteristicFlags == 0)
