@@ -858,9 +858,14 @@ namespace ObvaLix
                     ShowButtonAnimation(mSendWatchButton, mAnimFlag);
                 }
             }
+            else
+            {
+                mWatch.OnUpdatedResponse -= Watch_OnUpdatedResponse;
+                mReadCharacteristicFlags = 0;
+            }
 
-            // The alert and overlay handling runs only after both reads are in. A result for just
-            // one characteristic leaves the overlay up.
+            // The alert and overlay handling runs once both reads are in, or at once after a
+            // failed read. A success for just one characteristic leaves the overlay up.
             if (mReadCharacteristicFlags == 0)
             {
                 if (mWriteFlag)
