@@ -918,7 +918,7 @@ namespace ObvaLix
 		/// <param name="sender">Sender.</param>
 		/// <param name="e">E.</param>
 		//　送信完了の処理
-		void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
+		async void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
 		{
 			if ((e.Target != WatchConstants.GattTarget.CountDownAlarmTitle) &&
 				(e.Target != WatchConstants.GattTarget.CountDownAlarmSetting))
@@ -938,8 +938,8 @@ namespace ObvaLix
 				eventLogger118.ActionFailedBLECommunication();
 			}
 
-			// A failed write leaves its bit set, so the read-back is never started. The overlay is
-			// removed only when the page disappears.
+			// A failed write ends the send: the read-back is not started, the overlay is removed and
+			// the failure is shown.
 			if (e.Result == WatchConstants.GattResult.Success)
 			{
 				if (e.Target == WatchConstants.GattTarget.CountDownAlarmTitle)
@@ -966,6 +966,16 @@ namespace ObvaLix
 					mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmTitle, target);
 					mWatch.ReadCharacteristic(WatchConstants.GattTarget.CountDownAlarmSetting, target);
 				}
+			}
+			else
+			{
+				mWatch.OnWriteResponse -= Watch_OnWriteResponse;
+				if (mLoadingOverlay != null)
+				{
+					Navigation.HideOverlay(mLoadingOverlay);
+					mLoadingOverlay = null;
+				}
+				await DisplayWriteResponseAlert(e.Result);
 			}
 		}
 			
