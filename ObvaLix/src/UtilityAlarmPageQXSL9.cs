@@ -934,7 +934,7 @@ namespace ObvaLix
         /// Records analytics for every write response to these two targets, then clears the bit of
         /// each successful write.
         /// </summary>
-        private void Watch_OnWriteResponse(object sender, DordarioLib.WriteResponseEventArgs e)
+        private async void Watch_OnWriteResponse(object sender, DordarioLib.WriteResponseEventArgs e)
         {
             if ((e.Target != DordarioLib.WatchConstants.GattTarget.CountDownAlarmTitle) &&
                 (e.Target != DordarioLib.WatchConstants.GattTarget.CountDownAlarmSetting))
@@ -979,6 +979,16 @@ namespace ObvaLix
                     mWatch.ReadCharacteristic(DordarioLib.WatchConstants.GattTarget.CountDownAlarmTitle, targetIndex);
                     mWatch.ReadCharacteristic(DordarioLib.WatchConstants.GattTarget.CountDownAlarmSetting, targetIndex);
                 }
+            }
+            else
+            {
+                mWatch.OnWriteResponse -= Watch_OnWriteResponse;
+                if (mLoadingOverlay != null)
+                {
+                    Navigation.HideOverlay(mLoadingOverlay);
+                    mLoadingOverlay = null;
+                }
+                await DisplayWriteResponseAlert(e.Result);
             }
         }
 
