@@ -910,7 +910,7 @@ namespace ObvaLix
         //--------------------------------------------------
         // [S-O]Watch - 書き込みレスポンス
         //--------------------------------------------------
-        private void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
+        private async void Watch_OnWriteResponse(object sender, WriteResponseEventArgs e)
         {
             // The same filtering applies to write responses. Analytics are recorded for each of
             // the two writes separately.
@@ -960,6 +960,16 @@ namespace ObvaLix
 
 
                 }
+            }
+            else
+            {
+                mWatch.OnWriteResponse -= Watch_OnWriteResponse;
+                if (mLoadingOverlay != null)
+                {
+                    Navigation.HideOverlay(mLoadingOverlay);
+                    mLoadingOverlay = null;
+                }
+                await DisplayWriteResponseAlert(e.Result);
             }
         }
 
