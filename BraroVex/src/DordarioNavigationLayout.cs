@@ -221,13 +221,6 @@ namespace BraroVex
 				lCurrentRightWidth = Math.Max (mRightStack[lCount].Width + 15.0, lCurrentRightWidth);
 			}
 
-			if (mSeparator != null) {
-				// The separator is a 0.5-high line pinned to the bottom edge across the full
-				// width.
-				var lRect = new Rectangle (0, height - 0.5, width, 0.5);
-				mSeparator.Layout (lRect);
-			}
-
 			if (mTitleStack.Count > 0) {
 				int lCount = mTitleStack.Count - 1;
 				View lCurrentView = mTitleStack [lCount];
@@ -237,6 +230,13 @@ namespace BraroVex
 					lCurrentView.Margin = new Thickness (lCurrentWidth, 0, lCurrentRightWidth, 0);
 					base.LayoutChildren (x, y, width, height);
 				}
+			}
+
+			if (mSeparator != null) {
+				// The separator is a 0.5-high line pinned to the bottom edge across the full
+				// width.
+				var lRect = new Rectangle (0, height - 0.5, width, 0.5);
+				mSeparator.Layout (lRect);
 			}
 		}
 	}

@@ -58,6 +58,15 @@ namespace ObvaLix.Tests
         {
             Start(data);
             Assert.IsType<PrivacyNoticeAgreementPage>(ShownPage());
+            // Each layout of the navigation bar, also the one that a new title brings, keeps its bottom line.
+            var bar = (Layout<View>)ShownPage().NavigationBar.Content;
+            var line = bar.Children.OfType<DordarioSeparator>().Single();
+            int layouts = 0, lineGone = 0;
+            bar.LayoutChanged += (s, e) => { layouts++; lineGone += line.Bounds.Height == 0 ? 1 : 0; };
+            ShownPage().NavigationBar.PushTitleView(new Label());
+            Pump();
+            Assert.True(layouts > 0);
+            Assert.Equal(0, lineGone);
         }
 
         internal static void FirstRun(string data, string model = "QXST8")
