@@ -368,7 +368,7 @@ namespace ObvaLix
                 { DordarioNavigationBarButton.ThemeKey, Color.Transparent },
 
                 //DemoEscapeButton
-                { DordarioDemoEscapeButton.ThemeKey, Color.FromRgba(15, 15, 15, 0.3f) },
+                { DordarioDemoEscapeButton.ThemeKey, Color.FromRgba(15, 15, 15, 76) },
                 { DordarioSwitch.ThemeKeyTrackOnKey, Color.FromRgb(227, 11, 32) },
                 { DordarioSwitch.ThemeKeyTrackOffKey, Color.Black },
 

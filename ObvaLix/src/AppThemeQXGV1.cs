@@ -72,7 +72,7 @@ namespace ObvaLix {
         };
         /// <summary>
         /// Background colours. FromRgba with double components takes 0 to 1 per channel, so
-        /// FromRgba(1, 1, 1, 0.45) is white at 45 percent opacity, while FromRgba(15, 15, 15, 0.3f)
+        /// FromRgba(1, 1, 1, 0.45) is white at 45 percent opacity, while FromRgba(15, 15, 15, 76)
         /// takes the int overload, 0 to 255, giving near-black at 30 percent.
         /// </summary>
         private readonly Dictionary<string, Color> mBackgroundColor = new Dictionary<string, Color> {
@@ -85,7 +85,7 @@ namespace ObvaLix {
           { DordarioSeparator.ThemeKey, Color.FromRgb(0xC1, 0xC1, 0xC1) },
           { DordarioSettingLineButton.ThemeKey, Color.FromRgba(1, 1, 1, 0.45) },
           { DordarioNavigationBarButton.ThemeKey, Color.Transparent },
-          { DordarioDemoEscapeButton.ThemeKey, Color.FromRgba(15, 15, 15, 0.3f) },
+          { DordarioDemoEscapeButton.ThemeKey, Color.FromRgba(15, 15, 15, 76) },
           { DordarioSwitch.ThemeKeyTrackOnKey, Color.FromRgb(0xED, 0x2A, 0x1D) },
           { DordarioSwitch.ThemeKeyTrackOffKey, Color.FromRgba(255, 255, 255, 0.45) },
           { AppTheme.COLOR_SETTING_LINE_BUTTONS, Color.Transparent },

@@ -78,7 +78,8 @@ namespace ObvaLix
         };
 
             // These entries use the double overload of FromRgba, whose components run from 0 to 1.
-            // FromRgba(1d, 1d, 1d, 0.45d) is white at 45% opacity, and 0.7d is white at 70%.
+            // FromRgba(1d, 1d, 1d, 0.45d) is white at 45% opacity, and 0.7d is white at 70%. The demo
+            // escape button's takes the int overload: FromRgba(15, 15, 15, 76) is near-black at 30%.
             // Mixing the int and double overloads changes the scale of each number.
             mBackgroundColor = new Dictionary<string, Color>() {
             { DordarioLabel.ThemeKey, Color.Transparent },
@@ -90,7 +91,7 @@ namespace ObvaLix
             { DordarioSeparator.ThemeKey, Color.FromRgb(193, 193, 193) },
             { DordarioSettingLineButton.ThemeKey, Color.FromRgba(1d, 1d, 1d, 0.45d) },
             { DordarioNavigationBarButton.ThemeKey, Color.Transparent },
-            { DordarioDemoEscapeButton.ThemeKey, Color.FromRgba(15d, 15d, 15d, 0.3d) },
+            { DordarioDemoEscapeButton.ThemeKey, Color.FromRgba(15, 15, 15, 76) },
             { DordarioSwitch.ThemeKeyTrackOnKey, Color.FromRgb(237, 42, 29) },
             { DordarioSwitch.ThemeKeyTrackOffKey, Color.FromRgba(255d, 255d, 255d, 0.45d) },
             { AppTheme.COLOR_SETTING_LINE_BUTTONS, Color.Transparent },
