@@ -86,9 +86,10 @@ namespace ObvaLix.Droid {
             if(!string.IsNullOrEmpty(name)) {
                 element.IsLoading = true;
                 // A cache hit bumps the reference count in RequestBitmap, matching the decrement
-                // done when the element is detached.
+                // done when the source changes or the element is detached.
                 if(mCacheManager.Contains(name)) {
                     var bitmap = mCacheManager.RequestBitmap(name);
+                    mCacheManager.RemoveBitmap(mNativeView.BitmapName);
                     mNativeView.SetBitmap(name, bitmap);
                     element.IsLoading = false;
                     // Clipping and redraw are posted to the main thread so this branch finishes
@@ -146,6 +147,7 @@ namespace ObvaLix.Droid {
                                 // bitmap.
                                 resizedBmp = mCacheManager.RequestBitmap(name);
                             }
+                            mCacheManager.RemoveBitmap(mNativeView.BitmapName);
                             mNativeView.SetBitmap(name, resizedBmp);
                             element.IsLoading = false;
                             Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
@@ -180,6 +182,7 @@ namespace ObvaLix.Droid {
                     using(Canvas canvas = new Canvas(bitmap)) {
                         canvas.DrawColor(bgColor.ToAndroid());
                     }
+                    mCacheManager.RemoveBitmap(mNativeView.BitmapName);
                     // This bitmap is not added to the cache, so RemoveBitmap finds nothing under
                     // this name.
                     mNativeView.SetBitmap(this.Class.Name + "_tmp_background", bitmap);
@@ -262,7 +265,7 @@ namespace ObvaLix.Droid {
 
             public void RemoveBitmap(string name) {
                 lock (sCache) {
-                    if (Contains(name)) {
+                    if (name != null && Contains(name)) {
                         sCache[name].Count -= 1;
                         // Recycles only once the count reaches zero.
                         if (sCache[name].Count < 1) {
