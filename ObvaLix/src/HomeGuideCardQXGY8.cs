@@ -20,7 +20,6 @@ namespace ObvaLix
         private DordarioImage mPopConnectPointer;
         private DordarioImage mPopDisconnectPointer;
         private DordarioAnimatableImage mPopLine;
-        private bool mAnimate;
 
         private IWatch Watch { get => mWatchProvider?.GetWatch(); }
         /// <summary>
@@ -231,7 +230,6 @@ namespace ObvaLix
                 mPopLine,
                 mBalloonView,
             };
-            mAnimate = aAnimate;
             if (aWillAppear)
             {
                 // Every view starts hidden and the line is clipped to 1 pixel, so nothing shows
@@ -244,8 +242,8 @@ namespace ObvaLix
                 lWatchView.FadeDordarioMenuMode(CurrentWatchMode, 1.0);
                 lWatchView.Opacity = 1;
 
-                // Without animation the views stay at opacity 0 here. Note that
-                // OnTransitionAnimationFinished only restores them when mAnimate is true.
+                // Without animation the views stay at opacity 0 until
+                // OnTransitionAnimationFinished shows them.
                 if (aAnimate)
                 {
                     // Times are fractions of PageShowAnimDuration (1200). For example, 300/1200 =
@@ -320,19 +318,16 @@ namespace ObvaLix
             View popPointer = (Watch is ConnectingWatch) ? mPopDisconnectPointer : mPopConnectPointer;
             if (willAppear)
             {
-                if (mAnimate)
-                {
-                    Log.Debug("", "HomeGuideCardQXGY8.OnTransitionAnimationFinished() appeaered");
-                    foreach (var i in lAllViews) { i.Opacity = 1; }
-                    popPointer.Opacity = 1;
-                    popPointer.Scale = 1;
-                    // Clears the partial clip so the full line shows even if the last animation
-                    // frame stopped short of full height.
-                    mPopLine.ClippingRect = new Rectangle(0, 0, mPopLine.DisplayingWidth, mPopLine.DisplayingHeight);
+                Log.Debug("", "HomeGuideCardQXGY8.OnTransitionAnimationFinished() appeaered");
+                foreach (var i in lAllViews) { i.Opacity = 1; }
+                popPointer.Opacity = 1;
+                popPointer.Scale = 1;
+                // Clears the partial clip so the full line shows even if the last animation
+                // frame stopped short of full height.
+                mPopLine.ClippingRect = new Rectangle(0, 0, mPopLine.DisplayingWidth, mPopLine.DisplayingHeight);
 
-                    mBalloonView.StartAnimationIfNecessary();
-                    CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
-                }
+                mBalloonView.StartAnimationIfNecessary();
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {

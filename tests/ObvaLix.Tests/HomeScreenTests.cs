@@ -26,8 +26,11 @@ namespace ObvaLix.Tests
         {
             // The guide card's balloon restarts its cycle on the way back; an app that no longer
             // returns from it is a failure, not a hang.
-            var run = System.Threading.Tasks.Task.Run(() => AppRun.Apart(typeof(HomeScreenTests), nameof(OpenTheGuideUnconnected), AppRun.NewDataFolder()));
-            Assert.True(run.Wait(TimeSpan.FromSeconds(120)), "the app's main loop did not come back");
+            foreach (var model in new[] { "QXSL9", "QXGY8", "QXSA8" })
+            {
+                var run = System.Threading.Tasks.Task.Run(() => AppRun.Apart(typeof(HomeScreenTests), nameof(OpenTheGuideUnconnected), AppRun.NewDataFolder(), model));
+                Assert.True(run.Wait(TimeSpan.FromSeconds(120)), "the app's main loop did not come back");
+            }
         }
 
         internal static HomePage ShowCard(int index)
@@ -69,19 +72,24 @@ namespace ObvaLix.Tests
             Pump();
         }
 
-        static void OpenTheGuideUnconnected(string data)
+        static void OpenTheGuideUnconnected(string data, string model)
         {
-            StartTests.FirstRun(data, "QXSL9");
+            StartTests.FirstRun(data, model);
             Android.Bluetooth.BluetoothDevice.IsWatchInRange = false;
             BLEManager.Instance.DisconnectWatch(BLEManager.Instance.ConnectingWatch.Identifier);
             Pump();
-            var card = ShowCard(0).CardNavigation.CurrentCard;
+            var home = Assert.IsAssignableFrom<HomePage>(ShownPage());
+            home.CardNavigation.SetCardIndex(0);
+            Pump();
+            var card = home.CardNavigation.CurrentCard;
             Find<DordarioCompoundControl>(card, "ATButton_Guide").OnClicked();
             Pump();
             Assert.StartsWith("GuideCategoryPage", ShownPage().GetType().Name);
             Settle();
             Back();
             Assert.Same(card, Assert.IsAssignableFrom<HomePage>(ShownPage()).CardNavigation.CurrentCard);
+            // The card comes back at once, without its show animation, and is seen again.
+            Assert.Equal(1, Find<DordarioCompoundControl>(card, "ATButton_Guide").Opacity);
         }
 
         static void WorldTimeAndUtility(string data)
