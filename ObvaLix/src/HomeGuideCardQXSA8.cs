@@ -29,7 +29,6 @@ namespace ObvaLix
         private DordarioImage mPopConnectPointer;
         private DordarioImage mPopDisconnectPointer;
         private DordarioAnimatableImage mPopLine;
-        bool mAnimate;
 
         // 対象のウォッチ
         private IWatch Watch { get { return mWatchProvider?.GetWatch(); } }
@@ -252,15 +251,12 @@ namespace ObvaLix
 
             base.InitTransitionAnimations(aWillAppear, aAnimate);
             View[] views = {mWatchNameLabel, mShowGuideButton, mPopDisconnectPointer, mPopConnectPointer, mPopLine, mBalloonView};
-            // Stored so OnTransitionAnimationFinished can tell an animated appear, which it
-            // finishes, from an immediate one, which it leaves alone.
-            mAnimate = aAnimate;
             if (aWillAppear)
             {
                 foreach(View v in views)
                 {
-                    // Every part starts hidden. Without animation they stay at 0 opacity, because
-                    // only the animated path restores them.
+                    // Every part starts hidden. Without animation they stay at 0 opacity until
+                    // OnTransitionAnimationFinished shows them.
                     v.Opacity = 0;
                 }
                 // The line starts clipped to 1 point high and grows to full height in animPopline.
@@ -337,22 +333,19 @@ namespace ObvaLix
             View popPointer = Watch is ConnectingWatch ? mPopDisconnectPointer : mPopConnectPointer;
             if (willAppear)
             {
-                if (mAnimate)
+                Log.Debug("", "HomeGuideCardQXSA8.OnTransitionAnimationFinished() appeaered");
+                foreach(View v in views)
                 {
-                    Log.Debug("", "HomeGuideCardQXSA8.OnTransitionAnimationFinished() appeaered");
-                    foreach(View v in views)
-                    {
-                        v.Opacity = 1;
-                    }
-                    popPointer.Opacity = 1;
-                    popPointer.Scale = 1;
-
-                    // Ensures the line ends fully revealed even if the last animation frame did
-                    // not reach the full height.
-                    mPopLine.ClippingRect = new Rectangle(0, 0, mPopLine.DisplayingWidth, mPopLine.DisplayingHeight);
-                    mBalloonView.StartAnimationIfNecessary();
-                    CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
+                    v.Opacity = 1;
                 }
+                popPointer.Opacity = 1;
+                popPointer.Scale = 1;
+
+                // Ensures the line ends fully revealed even if the last animation frame did
+                // not reach the full height.
+                mPopLine.ClippingRect = new Rectangle(0, 0, mPopLine.DisplayingWidth, mPopLine.DisplayingHeight);
+                mBalloonView.StartAnimationIfNecessary();
+                CardNavigation.WatchView.ChangeDordarioMenuMode(CurrentWatchMode);
             }
             else
             {
