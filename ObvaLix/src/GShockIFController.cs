@@ -282,6 +282,10 @@ namespace ObvaLix {
             // 「都市番号」が0以上で指定された場合
             if (args.CityNo.HasValue && 0 <= args.CityNo.GetValueOrDefault()) {
                 var info = mDordarioCityData.GetCity((uint)args.CityNo.Value);
+                if (info == null) {
+                    mGSExtLibIF.OnWorldTimeInfoResults(retData);
+                    return;
+                }
                 retData.cityNo = (int)info.CityNo;
                 retData.cityName = info.CityName;
                 retData.countryName = info.CountryName;
