@@ -647,7 +647,6 @@ namespace ObvaLix
                 
                 switch(this.State)
                 {
-                    case PageState.Disappearing:
                     case PageState.Initialized:
                     case PageState.Appearing:
                         {
@@ -657,6 +656,7 @@ namespace ObvaLix
                         {
                             return this.mAppearingAnimation == null;
                         }
+                    case PageState.Disappearing:
                     case PageState.Disappeared:
                         default:
                             {
