@@ -263,6 +263,9 @@ namespace ObvaLix
 			mIsShowBtOffOverlay = IsBtOffPopup ();
 			mIsFirstTime = true;
 
+			mExtGV1Library.OnHomeMenuOnTPResults -= OnHomeMenuOnTPResults;
+			mExtGV1Library.OnUnknownDataResults -= HandleOnUnknownDataResults;
+
 			base.OnDisappearingStarted ();
 
 
