@@ -33,6 +33,12 @@ namespace ObvaLix.Tests
             }
         }
 
+        [Fact]
+        public void AQXTF7HomePageLeftForTheSettingsAndShownAgainHearsTheWatchLibraryOnce()
+        {
+            AppRun.Apart(typeof(HomeScreenTests), nameof(LeaveAndReturn), AppRun.NewDataFolder());
+        }
+
         internal static HomePage ShowCard(int index)
         {
             var home = Assert.IsAssignableFrom<HomePage>(ShownPage());
@@ -90,6 +96,25 @@ namespace ObvaLix.Tests
             Assert.Same(card, Assert.IsAssignableFrom<HomePage>(ShownPage()).CardNavigation.CurrentCard);
             // The card comes back at once, without its show animation, and is seen again.
             Assert.Equal(1, Find<DordarioCompoundControl>(card, "ATButton_Guide").Opacity);
+        }
+
+        static void LeaveAndReturn(string data)
+        {
+            // The home page, back from its first-time walkthrough, leaves for the settings and
+            // returns: the watch library holds no more of its result handlers than before.
+            StartTests.FirstRun(data, "QXTF7");
+            Assert.Equal("WalkthroughPageQXTF7", ShownPage().GetType().Name);
+            SettingsTests.Back();
+            Settle();
+            var results = typeof(SyvoVik.GarreZo.QXGV1).GetField("OnHomeMenuOnTPResults", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Func<int> handlers = () => ((Delegate)results.GetValue(SyvoVik.GarreZo.QXGV1.Instance)).GetInvocationList().Length;
+            int heard = handlers();
+            SettingsTests.Tap("ATNavigationButton_Right");
+            Assert.Equal("SettingsPage", ShownPage().GetType().Name);
+            SettingsTests.Back();
+            Settle();
+            Assert.Equal("HomePageQXTF7", ShownPage().GetType().Name);
+            Assert.Equal(heard, handlers());
         }
 
         static void WorldTimeAndUtility(string data)
