@@ -477,9 +477,9 @@ namespace SyvoVik.Droid.MudMaster
         /// Gives the library's demo identifier when the argument equals the virtual watch
         /// identifier saved at setup. Any other identifier, and null, is returned unchanged. Before
         /// setup it is always returned unchanged. The same mapping is applied to identifiers coming
-        /// back from the library before they reach the app observers, so for the observers the demo
-        /// identifier turns back into the virtual one only when the library sends back the
-        /// identifier it was given.
+        /// back from the library before they reach the app observers; it never turns the demo
+        /// identifier back into the virtual one; the app's controller takes a null identifier from
+        /// the library as the virtual watch.
         /// </summary>
         private static string ConvertNativeWatchIdentifier(string watchIdentifier)
         {
