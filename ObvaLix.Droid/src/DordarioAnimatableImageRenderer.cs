@@ -103,7 +103,7 @@ namespace ObvaLix.Droid {
                         else if(element.ClippingRadius > 0) {
                             this.UpdateClippingRadius();
                         }
-                        if(!mNativeView.IsDisposed) {
+                        if(mNativeView != null && !mNativeView.IsDisposed) {
                             mNativeView.Invalidate();
                         }
                     });
@@ -116,14 +116,15 @@ namespace ObvaLix.Droid {
                     var task = BitmapFactory.DecodeResourceAsync(
                         this.Resources, (int)drawableId);
                     // Decoding and scaling run off the UI thread; only the clipping and the redraw
-                    // are posted back.
+                    // are posted back. The view is kept here, as detaching clears the field.
+                    var nativeView = mNativeView;
                     Task.Run(async () => {
                         await task;
                         var bitmap = task.Result;
-                        // Control is null once the renderer has been detached, and then the
+                        // The view is disposed once the renderer has been detached, and then the
                         // decoded bitmap is simply dropped.
                         if(this.Control != null) {
-                            if(mNativeView.IsDisposed) {
+                            if(nativeView.IsDisposed) {
                                 bitmap.Recycle();
                                 return;
                             }
@@ -147,8 +148,8 @@ namespace ObvaLix.Droid {
                                 // bitmap.
                                 resizedBmp = mCacheManager.RequestBitmap(name);
                             }
-                            mCacheManager.RemoveBitmap(mNativeView.BitmapName);
-                            mNativeView.SetBitmap(name, resizedBmp);
+                            mCacheManager.RemoveBitmap(nativeView.BitmapName);
+                            nativeView.SetBitmap(name, resizedBmp);
                             element.IsLoading = false;
                             Xamarin.Forms.Device.BeginInvokeOnMainThread(() => {
                                 if (!element.ClippingRect.IsEmpty) {
@@ -157,8 +158,8 @@ namespace ObvaLix.Droid {
                                 else if (element.ClippingRadius > 0) {
                                     this.UpdateClippingRadius();
                                 }
-                                if(!mNativeView.IsDisposed) {
-                                    mNativeView.Invalidate();
+                                if(!nativeView.IsDisposed) {
+                                    nativeView.Invalidate();
                                 }
                             });
                         }
