@@ -366,12 +366,14 @@ namespace ObvaLix.Droid {
 
             public void SetClippingMode(ClippingModes mode) {
                 if(IsDisposed) return;
+                // A mask needs a bitmap: while the image still loads the mode stays, and the load's
+                // end sets ClipRadius again.
+                if(mode == ClippingModes.ClipRadius && mBitmap == null) return;
                 // Runs only on a mode change, so setting ClipRadius again does not rebuild the
                 // mask.
                 if(ClippingMode != mode) {
                     this.ClippingMode = mode;
                     if(ClippingMode == ClippingModes.ClipRadius) {
-                        // Needs a bitmap already set; mBitmap is read here without a null check.
                         Bitmap resizedBitmap = Bitmap.CreateBitmap(
                                                    mBitmap.Width, mBitmap.Height, Bitmap.Config.Argb4444);
                         Canvas canvas = new Canvas(resizedBitmap);
